@@ -1,0 +1,70 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+
+namespace ItemsSetting
+{
+    public partial class FrmD_生日提醒 : FrmBaseDialog
+    {
+        public FrmD_生日提醒()
+        {
+            InitializeComponent();
+        }
+        private void FrmD_生日提醒_Load(object sender, EventArgs e)
+        {
+            // Only the designer columns show, bound through DataPropertyName.
+            dgv_Main.AutoGenerateColumns = false;
+            cb_邻近日期.SelectedIndex = 0;
+            refreshData();
+        }
+        #region 函数
+        private void refreshData()
+        {
+            // Any choice other than 七天内 keeps the 30-day window.
+            int dTime = 30;
+            if (cb_邻近日期.SelectedItem.ToString() == "七天内")
+            {
+                dTime = 7;
+            }
+            DateTime dt = DateTime.Now;
+            // The day becomes an eight-digit yyyyMMdd number, so numeric order matches date order
+            // and it can be compared with the first eight characters of birthday.
+            int iStart = int.Parse(dt.ToString("yyyyMMdd"));
+            DateTime dt2 = DateTime.Now.AddDays(dTime);
+            int iEnd = int.Parse(dt2.ToString("yyyyMMdd"));
+
+            string strQuery = "";
+            if (iStart <= iEnd)
+            {
+                strQuery = "select * from customer where substr(birthday,1,8)>=" + iStart + " and substr(birthday,1,8)<=" + iEnd;
+            }
+            else
+            {
+                strQuery = "select * from customer where substr(birthday,1,8)>=" + iStart + " or substr(birthday,1,8)<=" + iEnd;
+            }
+
+            db_Customer db_Customer = new db_Customer();
+            DataSet ds = db_Customer.SelectCustomerByCond(strQuery);
+            // A null result clears the grid and the count instead of leaving the previous list.
+            if (ds == null)
+            {
+                dgv_Main.DataSource = null;
+                txt_合计.Text = "";
+                return;
+            }
+
+            dgv_Main.DataSource = ds.Tables[0];
+            txt_合计.Text = "共找到" + ds.Tables[0].Rows.Count.ToString() + "名顾客";
+        }
+        #endregion
+
+        #region 事件
+        private void cb_邻近日期_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            refreshData();
+        }
+        #endregion
+    }
+}

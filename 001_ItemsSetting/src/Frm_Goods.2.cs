@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.Editors;
+using DevComponents.Editors.DateTimeAdv;
+
+using Frame;
+using Common;
+using RightManage;
+
+namespace ItemsSetting
+{
+    public partial class Frm_Goods : FrmBaseFrame
+    {
+
+        #region --初始化
+        public Frm_Goods()
+        {
+            // Creates the designer-defined controls, which must exist before any control on this
+            // form is used.
+            InitializeComponent();
+        }
+        #endregion
+
+        #region --过程方法
+
+        #endregion
+
+    }
+}

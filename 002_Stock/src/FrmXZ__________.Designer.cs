@@ -1,0 +1,228 @@
+namespace Stock
+{
+    partial class FrmD_盘点方式
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.cb_盘点方式 = new Common.MyComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.panel_简易盘点 = new System.Windows.Forms.Panel();
+            this.chk_盘点区分批号 = new System.Windows.Forms.CheckBox();
+            this.chk_盘点区分供应商 = new System.Windows.Forms.CheckBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.panel_Bottom.SuspendLayout();
+            this.panel_BottomBtn.SuspendLayout();
+            ((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
+            ((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
+            ((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_简易盘点.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btn_Cancel
+            // 
+            this.btn_Cancel.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_Cancel.Location = new System.Drawing.Point(147, 4);
+            this.btn_Cancel.Size = new System.Drawing.Size(84, 28);
+            // 
+            // btn_Ok
+            // 
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btn_Ok.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_Ok.Location = new System.Drawing.Point(51, 4);
+            this.btn_Ok.Size = new System.Drawing.Size(90, 28);
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            // 
+            // panel_Bottom
+            // 
+            this.panel_Bottom.Location = new System.Drawing.Point(0, 152);
+            this.panel_Bottom.Size = new System.Drawing.Size(356, 35);
+            // 
+            // panel_BottomBtn
+            // 
+            this.panel_BottomBtn.Location = new System.Drawing.Point(115, 0);
+            this.panel_BottomBtn.Size = new System.Drawing.Size(241, 35);
+            // 
+            // panel_Top
+            // 
+            ((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(356, 40);
+            ((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+            ((Frame.FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            ((Frame.FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            ((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
+            // 
+            // panel_Close
+            // 
+            ((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(266, 0);
+            ((Frame.FrmBaseFrame)this).panel_Close.Visible = false;
+            // 
+            // lb_Caption
+            // 
+            ((Frame.FrmBaseFrame)this).lb_Caption.Size = new System.Drawing.Size(356, 40);
+            ((Frame.FrmBaseFrame)this).lb_Caption.Text = "盘点方式";
+            // 
+            // panel_Main
+            // 
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.label3);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.cb_盘点方式);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.panel_简易盘点);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.label2);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.label1);
+            ((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(356, 187);
+            ((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            ((Frame.FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            ((Frame.FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            ((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.label1, 0);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.label2, 0);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_简易盘点, 0);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.cb_盘点方式, 0);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.label3, 0);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(28, 10);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(63, 14);
+            this.label1.TabIndex = 6;
+            this.label1.Text = "盘点方式：";
+            // 
+            // cb_盘点方式
+            // 
+            this.cb_盘点方式.Add_Space = false;
+            this.cb_盘点方式.allowDown = true;
+            this.cb_盘点方式.allowEnter = true;
+            this.cb_盘点方式.allowUp = true;
+            this.cb_盘点方式.ContentType = Common.EnumContentType.中文和英文和数字;
+            this.cb_盘点方式.DisplayMember = "";
+            this.cb_盘点方式.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cb_盘点方式.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_盘点方式.FormattingEnabled = true;
+            this.cb_盘点方式.ItemHeight = 17;
+            this.cb_盘点方式.Items.AddRange(new object[] {
+            "简易盘点",
+            "完全盘点"});
+            this.cb_盘点方式.Location = new System.Drawing.Point(97, 6);
+            this.cb_盘点方式.Name = "cb_盘点方式";
+            this.cb_盘点方式.option = "";
+            this.cb_盘点方式.Size = new System.Drawing.Size(196, 23);
+            this.cb_盘点方式.TabIndex = 7;
+            this.cb_盘点方式.SelectedIndexChanged += new System.EventHandler(this.cb_盘点方式_SelectedIndexChanged);
+            // 
+            // label2
+            // 
+            this.label2.BackColor = System.Drawing.Color.Transparent;
+            this.label2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label2.ForeColor = System.Drawing.Color.Red;
+            this.label2.Location = new System.Drawing.Point(12, 104);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(332, 18);
+            this.label2.TabIndex = 6;
+            this.label2.Text = "商品在禁用库区，也可进行批量盘点。";
+            // 
+            // panel_简易盘点
+            // 
+            this.panel_简易盘点.Controls.Add(this.chk_盘点区分批号);
+            this.panel_简易盘点.Controls.Add(this.chk_盘点区分供应商);
+            this.panel_简易盘点.Location = new System.Drawing.Point(31, 42);
+            this.panel_简易盘点.Name = "panel_简易盘点";
+            this.panel_简易盘点.Size = new System.Drawing.Size(283, 53);
+            this.panel_简易盘点.TabIndex = 8;
+            // 
+            // chk_盘点区分批号
+            // 
+            this.chk_盘点区分批号.AutoSize = true;
+            this.chk_盘点区分批号.BackColor = System.Drawing.Color.Transparent;
+            this.chk_盘点区分批号.Location = new System.Drawing.Point(66, 4);
+            this.chk_盘点区分批号.Name = "chk_盘点区分批号";
+            this.chk_盘点区分批号.Size = new System.Drawing.Size(110, 18);
+            this.chk_盘点区分批号.TabIndex = 89;
+            this.chk_盘点区分批号.Text = "只盘当前批号";
+            this.chk_盘点区分批号.UseVisualStyleBackColor = false;
+            // 
+            // chk_盘点区分供应商
+            // 
+            this.chk_盘点区分供应商.AutoSize = true;
+            this.chk_盘点区分供应商.BackColor = System.Drawing.Color.Transparent;
+            this.chk_盘点区分供应商.Location = new System.Drawing.Point(66, 31);
+            this.chk_盘点区分供应商.Name = "chk_盘点区分供应商";
+            this.chk_盘点区分供应商.Size = new System.Drawing.Size(124, 18);
+            this.chk_盘点区分供应商.TabIndex = 88;
+            this.chk_盘点区分供应商.Text = "只盘当前供应商";
+            this.chk_盘点区分供应商.UseVisualStyleBackColor = false;
+            // 
+            // label3
+            // 
+            this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label3.ForeColor = System.Drawing.Color.Red;
+            this.label3.Location = new System.Drawing.Point(12, 126);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(332, 24);
+            this.label3.TabIndex = 9;
+            this.label3.Text = "简易盘点：只盘存在的商品；\r\n完全盘点：把未盘的商品全部查出来，数量按照其先前的数量。";
+            // 
+            // FrmD_盘点方式
+            // 
+            this.AcceptButton = null;
+            this.ClientSize = new System.Drawing.Size(356, 227);
+            this.Font = new System.Drawing.Font("宋体", 10.5F);
+            this.Name = "FrmD_盘点方式";
+            this.Text = "";
+            this.Load += new System.EventHandler(this.FrmD_盘点方式_Load);
+            this.panel_Bottom.ResumeLayout(false);
+            this.panel_BottomBtn.ResumeLayout(false);
+            ((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
+            ((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
+            ((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
+            ((Frame.FrmBaseFrame)this).panel_Main.PerformLayout();
+            this.panel_简易盘点.ResumeLayout(false);
+            this.panel_简易盘点.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private Common.MyComboBox cb_盘点方式;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel panel_简易盘点;
+        private System.Windows.Forms.CheckBox chk_盘点区分供应商;
+        private System.Windows.Forms.CheckBox chk_盘点区分批号;
+        public string _Type_盘点方式;
+        public int _区分供应商;
+        public int _区分批号;
+        private System.Windows.Forms.Label label3;
+    }
+}

@@ -1,0 +1,258 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Frame;
+using Frame.PassportNoUI;
+using Parameters;
+using DataQuery;
+
+namespace Stock
+{
+    public partial class Frm_InLib_EditNew : FrmBaseSizeFrame
+    {
+        #region 随时校验
+
+        //检测：行中是否有已存在的商品
+        string Check_已存在商品()
+        {
+            DataSet ds = new db_Soldalix_InNew().Get_ByStore(PubConstant.iSoldalixTao_UserID, GetStore_InPiao(_oPiaoIn).ToString());
+
+            string reStr = "";
+            if (ds != null)
+            {
+                reStr = "库存中已有" + ds.Tables[0].Rows.Count + "条记录";
+            }
+
+            int iCount = 0;
+            foreach (DataGridViewRow row in dgv_Main.Rows)                          //依次遍历当前单的行
+            {
+                if (Convert.ToString(row.Cells["s_来源商品"].Value) == "已有")
+                {
+                    iCount++;
+                }
+            }
+
+            if (iCount > 0)
+            {
+                if (reStr != "")
+                {
+                    reStr += "，";
+                }
+                reStr += "\r\n共" + iCount + "行商品已有，";                           //找到了重复的
+            }
+
+            if (reStr != "")
+            {
+                MessageBox.Show(reStr + "，如需请点撤单按钮\r\n", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            return "";
+        }
+
+        //检测：行中是否有已存在的商品是否启用序列号管理
+        string Check_已存在的商品是否启用序列号管理()
+        {
+            string strMsg = "";
+
+            foreach (DataGridViewRow row in dgv_Main.Rows)                          //依次遍历当前单的行
+            {
+                if (Convert.ToString(row.Cells["s_来源商品"].Value) != "已有") continue;
+
+                string strGoodCode = Convert.ToString(row.Cells["s_商品编码"].Value);
+                if (strGoodCode == "") continue;
+
+                o_Goods goods = PubConstant.hGoods[strGoodCode] as o_Goods;
+                if (goods == null) continue;
+                if (goods.i_序列号管理 != 1) continue;
+
+                strMsg += goods.s_商品名称;
+                // Model and colour are added only if either is set, e.g. "name$M1$red$". An empty
+                // result means none.
+                if (goods.s_型号 != "" || goods.s_颜色 != "")
+                {
+                    strMsg += "$" + goods.s_型号 + "$" + goods.s_颜色 + "$";
+                }
+                strMsg += "\r\n";
+            }
+
+            return strMsg;
+        }
+
+        #endregion
+
+
+        /// <summary>
+        /// 选择商品
+        /// </summary>
+        private void btn_选择商品_Click(object sender, EventArgs e)
+        {
+            SelectType();
+        }
+
+        private void SelectType()
+        {
+            if (dgv_Main.CurrentRow == null)
+                return;
+
+            // Commits the pending edit before the modal dialog takes focus.
+            dgv_Main.EndEdit();
+
+            Common.FrmD_SelectGoodsType frm = new Common.FrmD_SelectGoodsType();
+            frm._CheckBoxes = false;
+            if(frm.ShowDialog() == DialogResult.Cancel)
+                return;
+
+            if (dgv_Main.CurrentRow.IsNewRow)
+            {
+                dgv_Main.Rows.Add();
+                // Rows.Add keeps the new-row placeholder last, so the added row sits at RowCount -
+                // 2. Moving there makes the category go into a real row rather than the
+                // placeholder.
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["s_商品名称"];
+            }
+
+            dgv_Main.CurrentRow.Cells["s_一级类别名称"].Value = frm._oGoodsType.s_名称;
+            dgv_Main.CurrentRow.Cells["s_一级类别"].Value = frm._oGoodsType.s_编号;
+
+            // Setting CurrentCell to a hidden cell throws, so the move only happens when the name
+            // column is visible.
+            if (dgv_Main.CurrentRow.Cells["s_商品名称"].Visible)
+            {
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["s_商品名称"];
+            }
+            dgv_Main.BeginEdit(true);
+        }
+
+        #region 重载事件
+
+        /// <summary>
+        /// 重载：窗体快捷键命令
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            //Left快捷键
+            if (keyData == Keys.Left && (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused))
+            {
+                PubFunction.Move_NextCell(dgv_Main, -1, false, true);
+                return true;
+            }
+
+            if (keyData == Keys.Right && (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused))
+            {
+                PubFunction.Move_NextCell(dgv_Main, 1, false, true);
+                return true;
+            }
+
+            // This must come before the general Return branch, which would otherwise consume the
+            // key.
+            if (keyData == Keys.Return && txt_供应商IME.Focused)
+            {
+                btn_供应商.PerformClick();
+                return true;
+            }
+
+            //F5快捷键
+            if (keyData == Keys.F5)
+            {
+                btn_选择已有商品.PerformClick();
+                return true;
+            }
+
+            // Swallowing Escape keeps the grid from cancelling the cell being edited.
+            if (keyData == Keys.Escape && dgv_Main.IsCurrentCellInEditMode)
+            {
+                return true;
+            }
+
+            if (keyData == Keys.Return)
+            {
+                if (dgv_Main.CurrentCell == null)
+                    return false;
+
+                if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
+                {
+                    if (dgv_Main.CurrentCell.OwningColumn.Name == "s_一级类别")
+                    {
+                        SelectType();
+                    }
+                    else
+                    {
+                        PubFunction.Move_NextCell(dgv_Main, 1, true, true);
+                    }
+                }
+                // Return is reported handled whenever a current cell exists, even when the grid
+                // has no focus.
+                return true;
+            }
+
+            return false;
+        }
+
+        #endregion
+
+        private void dgv_Main_CellValidated(object sender, DataGridViewCellEventArgs e)
+        {
+            string sColName = dgv_Main.Columns[e.ColumnIndex].Name;
+            if (sColName != "i_数量" && sColName != "m_成本单价") return;
+
+            decimal dec_数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["i_数量"].Value);
+            // Negative quantities are stored as positive, e.g. -3 becomes 3.
+            if (dec_数量 < 0)
+            {
+                dgv_Main.Rows[e.RowIndex].Cells["i_数量"].Value = Math.Abs(dec_数量);
+            }
+
+            // Re-read after the sign correction.
+            dec_数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["i_数量"].Value);
+            decimal dec_单价 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["m_成本单价"].Value);
+
+            // The amount is not written while the current row is the new-row placeholder.
+            if (dgv_Main.CurrentRow.IsNewRow) return;
+
+            //数量或单价修改后，修改金额
+            dgv_Main.Rows[e.RowIndex].Cells["m_金额"].Value = Math.Round(dec_数量 * dec_单价, 2);
+        }
+
+        //刷新合计，数量合计和金额合计
+        void set_刷新合计()
+        {
+            // Rows.Count includes the new-row placeholder, so 1 means no data rows. For example, 4
+            // rows give 3 items.
+            if (dgv_Main.Rows.Count <= 1)
+            {
+                txt_品种.Text = "";
+                txt_数量.Text = "";
+                txt_金额.Text = "";
+                return;
+            }
+            txt_品种.Text = "" + (dgv_Main.Rows.Count - 1);
+            // "0.##" drops trailing zeros, e.g. 5.50 shows "5.5".
+            txt_数量.Text = PubFunction.Get_SumByColumn(dgv_Main, "i_数量", "").ToString("0.##");
+            txt_金额.Text = PubFunction.Get_SumByColumn(dgv_Main, "m_金额", "").ToString("0.00");
+        }
+
+        private void dgv_Main_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            MessageBox.Show("格式错误！");
+            // Clearing the text before CancelEdit keeps the bad input from staying in the cell.
+            if (dgv_Main.EditingControl != null)
+            {
+                dgv_Main.EditingControl.Text = "";
+            }
+            dgv_Main.CancelEdit();
+        }
+
+        private void dgv_Main_CellLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dgv_Main.Rows[e.RowIndex].IsNewRow)
+            {
+                // Only the placeholder row's index is kept. Any other row resets it to -1.
+                _iCurrentEditRowIndex = e.RowIndex;
+            }
+            else
+            {
+                _iCurrentEditRowIndex = -1;
+            }
+        }
+    }
+}

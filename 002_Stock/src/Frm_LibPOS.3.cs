@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+using Common;
+using DataQuery;
+using RightManage;
+using DevComponents.DotNetBar;
+using Frame;
+using Stock.Model;
+
+namespace Stock
+{
+    public partial class Frm_LibPOS : FrmBaseFrame
+    {
+        public Frm_LibPOS()
+        {
+            // Builds the designer-made controls; run before any control is used.
+            InitializeComponent();
+
+        }
+
+    }
+}

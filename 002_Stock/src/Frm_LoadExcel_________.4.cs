@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using Frame;
+using DataQuery;
+
+namespace Stock
+{
+    public partial class Frm_LoadExcel_销售出库商品导入 : FrmBaseFrame
+    {
+    }
+}

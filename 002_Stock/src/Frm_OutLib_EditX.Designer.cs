@@ -1,0 +1,6 @@
+namespace Stock
+{
+    partial class Frm_OutLib_EditX
+    {
+    }
+}

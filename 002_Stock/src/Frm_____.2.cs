@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Frame.Class;
+using Parameters;
+
+namespace Stock
+{
+    public partial class Frm_简易盘点 : Frame.FrmBaseFrame
+    {
+        //--------------------------------------------//
+        public o_PanJallabex _oPanJallabexA
+        {
+            // Null when Load could not create, lock or find a count.
+            get { return _oCurrentPanJallabex; }
+        }
+
+        public Frm_简易盘点()
+        {
+            InitializeComponent();
+            _oPanJallabexID = "";
+            _WindowState = Res.data(2762);
+            funcs.SetDataGridViewX(this);
+        }
+
+        // 窗体加载
+        private void Frm_简易盘点_Load(object sender, EventArgs e)
+        {
+            //样式风格
+            new Frame.CommFun().SetForm(dgv_Main);
+            //单据审核权限
+            _IsHave_单据审核权 = RightManage.MyRight.IsHaveRight(My_System.ID_操作员, Res.data(5938), Res.data(11222));
+            //
+            cb_商品停用.SelectedIndex = 0;
+            tree_Goods.View(); //刷新树
+            //查询出满足条件的盘点，或者新增
+            _oCurrentPanJallabex = set_当前盘点();
+            // Null means creating or locking the count failed, or the count to open was not found.
+            // IsInitOk stays false, so Shown closes the form.
+            if (_oCurrentPanJallabex == null) return;
+            //初始化库存数据-盘点批
+            Init_盘点批商品仓库数据();
+            // No tab is selected when no warehouse matched. The form then stays open but cannot
+            // save.
+            if (tab_Libs.SelectedTab == null)
+            {
+                this.AllowSave = false;
+                panel_Top.Enabled = true;
+                funcs.ShowWarning(Res.data(16438));
+                return;
+            }
+            _oCurrentLib = (o_Lib)biz_Lib.GetModel(Res.data(16418) + tab_Libs.SelectedTab.Tag.ToString());
+            // 设置当前盘点批
+            _oCurrentPanJallabexPi = set_当前盘点批(_oCurrentPanJallabex.ID_盘点, _oCurrentLib.ID_仓库GUID);
+            // Import is hidden whenever stock is split by supplier or by batch number.
+            if ((_区分供应商 == 1) || (_区分批号 == 1))
+            {
+                btn_盘点机导入.Visible = false;
+            }
+            //
+            IsInitOk = true;
+        }
+        
+        //窗体首次显示时
+        private void Frm_简易盘点_Shown(object sender, EventArgs e)
+        {
+            if (IsInitOk == false)
+            {
+                this.Close();
+                return;
+            }
+            //管理员才能拷贝
+            if (My_System.UserName == Res.data(11276))
+            {
+                dgv_Main.Columns.Remove(Res.data(16142));
+                dgv_Main.Columns.Remove(Res.data(16156));
+                dgv_Main.Columns.Remove(Res.data(16170));
+            }
+            dgv_Main.Columns[Res.data(16184)].Visible = My_Environment.Is显示供应商;
+            Refresh_盘点商品列表();
+
+            //根据状态选择合适的控件
+            set_简易盘点批状态();
+            if (_IsHave_单据审核权 == false)
+            {
+                btn_修正库存.Enabled = false; //审核权限
+            }
+            if (_oCurrentPanJallabex == null) return;
+            if (_oCurrentPanJallabex.区分供应商_商品库存 == 0)
+            {
+                dgv_Main.Columns[Res.data(16184)].Visible = false;
+            }
+            if (_oCurrentPanJallabex.区分批号_商品库存 == 0)
+            {
+                dgv_Main.Columns[Res.data(5846)].Visible = false;
+            }
+        }
+        
+        //设置当前盘点
+        private o_PanJallabex set_当前盘点()
+        {
+            o_PanJallabex oPanJallabex = null;
+            int iID_盘点 = 0;
+            // With the constructor's default state, a new count is created. The other branch opens
+            // the count named by _oPanJallabexID.
+            if (_WindowState == Res.data(2762))
+            {
+                oPanJallabex = new o_PanJallabex();
+                oPanJallabex.时间 = My_Environment.DateNow; // 刷新盘点时间
+                oPanJallabex.ID_盘点状态 = 0;
+                oPanJallabex.盘点单位_面向库存 = Res.data(4778);
+                oPanJallabex.区分供应商_商品库存 = _区分供应商;
+                oPanJallabex.区分批号_商品库存 = _区分批号;
+                if (biz_PanJallabex.Add(oPanJallabex, ref iID_盘点) == false)
+                {
+                    MessageBox.Show(Res.data(16468), Res.data(16488), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return null;
+                }
+                // The new ID must be stored before locking, because the lock is keyed on it.
+                oPanJallabex.ID_盘点 = iID_盘点;
+
+                //检查锁定
+                if (My_System.db_Lock(My_System.BusyState_功能.简易盘点, oPanJallabex.ID_盘点) == false)
+                {
+                    funcs.ShowWarning(Res.data(16496));
+                    return null;
+                }
+            }
+            else if (_WindowState == Res.data(2692))
+            {
+                oPanJallabex = (o_PanJallabex)biz_PanJallabex.GetModel(_oPanJallabexID);
+                if (oPanJallabex == null)
+                {
+                    MessageBox.Show(Res.data(16520), Res.data(16488), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return null;
+                }
+            }
+
+            return oPanJallabex;
+        }
+
+        //当打开窗体要选择不同的Tab显示不同的数据
+        private o_PanJallabexPi set_当前盘点批(int ID_盘点, int ID_仓库)
+        {
+            o_PanJallabexPi oPanJallabexPi = null;
+            string strWhere = Res.data(16540)
+                        + ID_盘点.ToString()        //当前ID
+                        + Res.data(16554)
+                        + ID_仓库.ToString()
+                        + Res.data(16578);
+            oPanJallabexPi = (o_PanJallabexPi)biz_PanJallabexPi.GetModel(strWhere);
+            // An existing batch for this count and warehouse is reused, so reopening a tab never
+            // adds a second one.
+            if ((oPanJallabexPi != null))
+            {
+                return oPanJallabexPi;
+            }
+
+            //查找不到盘点批，则新增一个盘点批
+            oPanJallabexPi = new o_PanJallabexPi();
+            oPanJallabexPi.ID_仓库GUID = ID_仓库;
+            oPanJallabexPi.ID_盘点 = ID_盘点;
+            oPanJallabexPi.盘点单位_面向库存 = Res.data(4778);
+            oPanJallabexPi.操作员 = My_System.UserName;
+            string strResult = biz_PanJallabexPi.Add(oPanJallabexPi, _区分供应商, _区分批号, true);
+            if (strResult == "")
+            {
+                funcs.ShowWarning(Res.data(16610) + strResult);
+                return null;
+            }
+            _oCurrentPanJallabexPi = oPanJallabexPi;
+            
+            return oPanJallabexPi;
+        }
+        
+        //初始化各个仓库的Tab及其盘点批
+        private void Init_盘点批商品仓库数据()
+        {
+            string strWhere;
+            os_Lib oos = null;
+            o_Lib[] oLibs = null;
+            Image.GetThumbnailImageAbort callback;
+            o_Lib oLib = null;
+            DevComponents.DotNetBar.TabItem ti;
+            Image img;
+            tab_Libs.Tabs.Clear();
+            dgv_Main.AllowUserToAddRows = false;
+            strWhere = Res.data(16634);
+            if (My_Lib.HasCurrentLib)
+            {
+                strWhere = strWhere + Res.data(16554) + My_Lib.ID_仓库GUID.ToString();
+            }
+            strWhere = strWhere + Res.data(16644);
+            oos = (os_Lib)biz_Lib.GetModelLst(strWhere);
+            callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
+            if (oos == null) return;
+            if (oos.objs == null) return;
+            if (oos.objs.Length <= 0) return;
+            oLibs = oos.objs;
+            int i = 0;
+            for (i = 0; i < oLibs.Length; i++)
+            {
+                oLib = oLibs[i];
+                ti = new DevComponents.DotNetBar.TabItem();
+                ti.Name = Res.data(16668) + oLib.名称;
+                ti.Text = oLib.名称;
+                ti.Tag = oLib.ID_仓库GUID;
+                img = (Image)Stock.Properties.Resources.ResourceManager.GetObject(oLib.图标);
+                if (img != null)
+                    ti.Image = img.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
+                tab_Libs.Tabs.Add(ti);
+                if (_oCurrentPanJallabex != null)
+                {
+                    // Every warehouse gets a batch while the tabs are built. The return value is
+                    // dropped, and the field changes only when a batch is newly created. Load then
+                    // sets the current batch for the selected tab.
+                    set_当前盘点批(_oCurrentPanJallabex.ID_盘点, oLib.ID_仓库GUID);
+                }
+            }
+        }
+        
+        //根据盘点批状态设置界面
+        public void set_简易盘点批状态()
+        {
+            // Status 4 is an audited batch: quantities are locked, only differing lines are
+            // listed, and stock can no longer be corrected.
+            if (_oCurrentPanJallabexPi.ID_盘点批状态 == 4)
+            {
+                //表示单据已经审核：灰背景,只读
+                dgv_Main.Columns[Res.data(16206)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns[Res.data(16206)].ReadOnly = true;
+                chk_只显示差异行.Checked = true;
+                btn_修正库存.Enabled = false;
+            }
+            else
+            {
+                dgv_Main.Columns[Res.data(16206)].DefaultCellStyle.BackColor = Color.White;
+                dgv_Main.Columns[Res.data(16206)].ReadOnly = false;
+                chk_只显示差异行.Checked = false;
+                if (_IsHave_单据审核权 == true)
+                {
+                    // Auditors can correct stock only when the list has rows.
+                    btn_修正库存.Enabled = (dgv_Main.Rows.Count > 0);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The save must run before _oCurrentPanJallabexPi is switched, so the edits go to the batch of
+        /// the warehouse being left.
+        /// </summary>
+        private void tab_Libs_SelectedTabChanged(object sender, DevComponents.DotNetBar.TabStripTabChangedEventArgs e)
+        {
+            // Tab changes during Load, from clearing and adding tabs, come before IsInitOk is set.
+            // Skipping them here avoids saving or loading before the count and its batch exist.
+            if (IsInitOk == false)
+            {
+                return;
+            }
+            // 保存当前列表
+            Save_盘点商品列表(null);
+            //
+            _oCurrentLib = (o_Lib)biz_Lib.GetModel(Res.data(16418) + tab_Libs.SelectedTab.Tag.ToString());
+            // 切换当前的盘点批
+            _oCurrentPanJallabexPi = set_当前盘点批(_oCurrentPanJallabex.ID_盘点, _oCurrentLib.ID_仓库GUID);
+            // 初始化数据
+            Refresh_盘点商品列表();
+            // This runs after the refresh so that Rows.Count reflects the new list. Changing the
+            // diff-only box here also fires its CheckedChanged handler, which saves and refreshes
+            // again.
+            set_简易盘点批状态();
+        }
+
+        //============================================      关闭窗体      
+        private void Frm_简易盘点_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // 保存当前列表
+            Save_盘点商品列表(null);
+            if (this.ParentUIForm != null)
+            {
+                this.ParentUIForm.Visible = false;
+            }
+        }
+
+        //
+        public Boolean ThumbnailCallback()
+        {
+            return false;
+        }
+
+        private void chk_只显示差异行_CheckedChanged(object sender, EventArgs e)
+        {
+            // Edits are saved before the list is rebuilt with the new filter, so they are not
+            // lost.
+            Save_盘点商品列表(null);
+            Refresh_盘点商品列表();
+            // Progress is shown only for the full list.
+            lb_当前仓库名称.Visible = lb_进度条百分比.Visible = progressBar_盘点进度.Visible = !chk_只显示差异行.Checked;
+        }
+    }
+}

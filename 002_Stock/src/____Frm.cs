@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using Parameters;
+using Common;
+using Frame;
+using Parameters.KuCun;
+using DataQuery;
+
+namespace Stock
+{
+    public partial class Frm_分批盘点 : FrmBaseSizeFrame
+    {
+    }
+}

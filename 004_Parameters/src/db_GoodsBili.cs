@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using Frame;
+using Frame.Database;
+
+namespace Parameters
+{
+	public class db_GoodsBili : base_db
+	{
+		public db_GoodsBili()
+		{
+		}
+
+		public bool Insert(o_GoodsBili obj1)
+		{
+			SqlBuilder @object = new SqlBuilder();
+			@object.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			@object.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			@object.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			@object.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			return dbFunction.ExecuteSQL((string)@object.GetSql_Insert());
+		}
+
+		public bool Insert(o_GoodsBili obj1, ref int autoID)
+		{
+			SqlBuilder @object = new SqlBuilder();
+			@object.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			@object.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			@object.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			@object.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			return ((DBConnect)dbFunction).ExecuteSQL((string)@object.GetSql_Insert(), ref autoID);
+		}
+
+		public bool Update(o_GoodsBili obj1)
+		{
+			SqlBuilder @object = new SqlBuilder();
+			@object.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			@object.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			@object.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			@object.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			@object.SetUpdateWhere((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			@object.SetUpdateWhere((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			return dbFunction.ExecuteSQL((string)@object.GetSql_Update());
+		}
+
+		public bool Update(o_GoodsBili obj1, string fieldList)
+		{
+			SqlBuilder @object = new SqlBuilder();
+			@object.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			string[] array = fieldList.Split(new char[] { ',' });
+			int i = 0;
+			while (i < array.Length)
+			{
+				if (!@object.AddField(array[i].Trim(), CommonX.ReturnPropertyResult(obj1, array[i].Trim())))
+				{
+					return false;
+				}
+				i++;
+			}
+			@object.SetUpdateWhere((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			@object.SetUpdateWhere((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			return dbFunction.ExecuteSQL((string)@object.GetSql_Update());
+		}
+
+		public bool Delete(string str_上级ID, string str_下级ID)
+		{
+			string text = (string)obfuscator._DebugDecrypt(11990);
+			text += (string)obfuscator._DebugDecrypt(438892);
+			text = string.Concat(new string[]
+			{
+				text,
+				(string)obfuscator._DebugDecrypt(438936),
+				EscapeValue(str_上级ID),
+				(string)obfuscator._DebugDecrypt(438966),
+				EscapeValue(str_下级ID)
+			});
+			return dbFunction.ExecuteSQL(text);
+		}
+
+		public DataSet SelectAll()
+		{
+			string text = (string)obfuscator._DebugDecrypt(12088);
+			text += (string)obfuscator._DebugDecrypt(438992);
+			text += (string)obfuscator._DebugDecrypt(439034);
+			return (DataSet)dbFunction.GetDataSet(text);
+		}
+
+		public DataSet SelectByID(string str_上级ID, string str_下级ID)
+		{
+			string text = (string)obfuscator._DebugDecrypt(439076);
+			text = string.Concat(new string[]
+			{
+				text,
+				(string)obfuscator._DebugDecrypt(438936),
+				EscapeValue(str_上级ID),
+				(string)obfuscator._DebugDecrypt(438966),
+				EscapeValue(str_下级ID)
+			});
+			return (DataSet)dbFunction.GetDataSet(text);
+		}
+
+		public DataSet SelectByCond(string cond)
+		{
+			string text = (string)obfuscator._DebugDecrypt(439136);
+			text += cond;
+			return (DataSet)dbFunction.GetDataSet(text);
+		}
+
+		public bool Delete_关联ID(string str_ID)
+		{
+			string text = (string)obfuscator._DebugDecrypt(11990);
+			text += (string)obfuscator._DebugDecrypt(438892);
+			text = string.Concat(new string[]
+			{
+				text,
+				(string)obfuscator._DebugDecrypt(438936),
+				EscapeValue(str_ID),
+				(string)obfuscator._DebugDecrypt(439208),
+				EscapeValue(str_ID)
+			});
+			return dbFunction.ExecuteSQL(text);
+		}
+
+		private static string EscapeValue(string value)
+		{
+			return value == null ? null : value.Replace("'", "''");
+		}
+	}
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Data;
+using Frame;
+using Frame.Database;
+namespace Parameters
+{
+	/// <summary>
+	/// 代码生成器生成的dal
+	/// </summary>
+    public partial class db_Soldalix_In : base_db
+	{
+		/// <param name="obj1">o_Soldalix_In</param>
+        public bool Insert(o_Soldalix_In obj1)
+        {
+            SqlBuilder sqlBuilder;
+            sqlBuilder = new SqlBuilder();
+            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.ZONGHE__ZJK_SOLDALIX_IN);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_RU_KU_PIAOID, obj1.入库票ID);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PINID, obj1.商品ID);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_XU_HAO, obj1.序号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHI_JIAN, obj1.时间);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHU_LIANG, obj1.数量);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_JIA_, obj1.进价);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_E_, obj1.金额);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_PI_HAO, obj1.批号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_FU_SHU_LIANG, obj1.副数量);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PING_XU_LIE_HAO, obj1.序列号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_YOU_XIAO_QI, obj1.有效期);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_HAN_ZI_BEI_ZHU, obj1.帐备注);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SOLDALIX_GONG_YING_SHANG_ID, obj1.帐供应商ID);
+            string sql = sqlBuilder.GetSql_Insert();
+            return dbFunction.ExecuteSQL(sql);
+        }
+		/// <param name="obj1">o_Soldalix_In</param>
+        /// <param name="autoID">主键</param>
+        public bool Insert(o_Soldalix_In obj1, ref int autoID)
+        {
+            SqlBuilder sqlBuilder;
+            sqlBuilder = new SqlBuilder();
+            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.ZONGHE__ZJK_SOLDALIX_IN);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_RU_KU_PIAOID, obj1.入库票ID);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PINID, obj1.商品ID);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_XU_HAO, obj1.序号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHI_JIAN, obj1.时间);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHU_LIANG, obj1.数量);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_JIA_, obj1.进价);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_E_, obj1.金额);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_PI_HAO, obj1.批号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_FU_SHU_LIANG, obj1.副数量);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PING_XU_LIE_HAO, obj1.序列号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_YOU_XIAO_QI, obj1.有效期);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_HAN_ZI_BEI_ZHU, obj1.帐备注);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SOLDALIX_GONG_YING_SHANG_ID, obj1.帐供应商ID);
+            string sql = sqlBuilder.GetSql_Insert();
+            return dbFunction.ExecuteSQL(sql, ref autoID);
+        }
+		/// <param name="obj1">o_Soldalix_In</param>
+		public bool Update(o_Soldalix_In obj1)
+		{
+			SqlBuilder sqlBuilder;
+			sqlBuilder = new SqlBuilder();
+			sqlBuilder.SetTableName(SqlOfficialText.Table_Name.ZONGHE__ZJK_SOLDALIX_IN);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_RU_KU_PIAOID,  obj1.入库票ID);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PINID,  obj1.商品ID);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_XU_HAO,  obj1.序号);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHI_JIAN,  obj1.时间);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHU_LIANG,  obj1.数量);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_JIA_,  obj1.进价);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_E_,  obj1.金额);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_PI_HAO,  obj1.批号);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_FU_SHU_LIANG,  obj1.副数量);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PING_XU_LIE_HAO,  obj1.序列号);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_YOU_XIAO_QI,  obj1.有效期);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_HAN_ZI_BEI_ZHU,  obj1.帐备注);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SOLDALIX_GONG_YING_SHANG_ID,  obj1.帐供应商ID);
+			sqlBuilder.SetUpdateWhere(SqlOfficialText.Table_Column.ENGLISH_RU_KU_ZHANGID,  obj1.入库帐ID);
+			string sql = sqlBuilder.GetSql_Update();
+			return dbFunction.ExecuteSQL(sql);
+		}
+		/// <param name="obj1">o_Soldalix_In</param>
+        /// <param name="fieldList">需要修改的字段列表</param>
+        public bool Update(o_Soldalix_In obj1, string fieldList)
+        {
+            SqlBuilder sqlBuilder;
+            string[] filedArr = fieldList.Split(',');
+            sqlBuilder = new SqlBuilder();
+            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.ZONGHE__ZJK_SOLDALIX_IN);
+            for (int i = 0; i < filedArr.Length; i++)
+            {
+                if (!sqlBuilder.AddField(filedArr[i].Trim(), CommonX.ReturnPropertyResult(obj1, filedArr[i].Trim())))
+                {
+                    return false;
+                }
+            }            
+            sqlBuilder.SetUpdateWhere(SqlOfficialText.Table_Column.ENGLISH_RU_KU_ZHANGID, obj1.入库帐ID);
+            string sql = sqlBuilder.GetSql_Update();
+            return dbFunction.ExecuteSQL(sql);
+        }
+		/// <summary>
+		/// 按主键删除一条数据
+		/// </summary>
+		/// <param name="str_入库帐ID"></param>
+		/// <returns>bool</returns>
+		public bool Delete(string str_入库帐ID)
+		{
+            string sql = SqlOfficialText.term_10.sql_001 + SqlOfficialText.term_10.sql_002;
+            sql += SqlOfficialText.term_27.sql_003 + str_入库帐ID;
+            return dbFunction.ExecuteSQL(sql);
+		}
+		/// <summary>
+		/// 获取数据集
+		/// </summary>
+		/// <returns>dataSet</returns>
+		public DataSet SelectAll()
+		{
+            string sql = SqlOfficialText.term_27.sql_009;
+			sql += SqlOfficialText.term_27.sql_010;
+			sql += SqlOfficialText.term_27.sql_011;
+            return dbFunction.GetDataSet(sql);
+		}
+		/// <summary>
+		/// 按主键查询数据
+		/// </summary>
+		/// <param name="str_入库帐ID"></param>
+		/// <returns>dataSet</returns>
+		public DataSet SelectByID(string str_入库帐ID)
+		{
+			string sql = SqlOfficialText.term_27.sql_012;
+            sql += SqlOfficialText.term_27.sql_003 + str_入库帐ID;
+            return dbFunction.GetDataSet(sql);
+ 		}
+		/// <summary>
+		/// 按条件查询数据
+		/// </summary>
+		/// <param name="cond">条件语句</param>
+		/// <returns>dataSet</returns>
+		public DataSet SelectByCond(string cond)
+		{
+			string sql = SqlOfficialText.term_27.sql_017 + cond;
+ 			return dbFunction.GetDataSet(sql);
+		}
+    }
+}

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.Editors;
+using Frame;
+using RightManage;
+using System.Threading;
+using Parameters;
+
+namespace MainSpace
+{	
+	public partial class MainForm : DevComponents.DotNetBar.Office2007Form ,IInterAction
+	{        
+        public Frm_UseReg FrmReg;
+        //添加商品窗口
+        private Common.FrmD_SelectGoodsX _frmD_SelectGoodsX;
+        //关于窗口
+        private Frm_About FrmAbout = new Frm_About();
+        //窗口数量控制类
+        private Frm_AllButtons FrmButtons = new Frm_AllButtons();
+
+        //导航上的图片闪烁控制标记
+        private bool _play;
+
+        //当前功能界面数据库操作变量
+        private Parameters.db_Right dbright = new Parameters.db_Right();
+
+       
+        #region 导航的Menu菜单事件
+
+        /// <summary>
+        /// 关闭菜单
+        /// </summary>
+        private Dictionary<string, ContextMenuStrip> menuDictionary = new Dictionary<string, ContextMenuStrip>();
+
+        private bool isRelative;//菜单是以TabItem附件弹出，还是以最右下角弹出。
+
+        #endregion
+
+        private bool _is_提示退出 = true;
+
+        private string str_标题 = "";
+
+        private string str_网址 = "";
+
+        private DateTime dt_宣传日期 = DateTime.MinValue;
+
+        private Frame.ServerRent.Web1.o_Service _RentInfo;
+
+        private System.ComponentModel.IContainer components;
+
+        private System.Windows.Forms.ToolStripMenuItem menu_Windows;
+
+        private System.Windows.Forms.ToolStripMenuItem menu_Windows1;
+
+        private System.Windows.Forms.ToolStripMenuItem menu_Windows2;
+
+        private System.Windows.Forms.ToolStripMenuItem menu_Windows3;
+
+        private System.Windows.Forms.ToolStripMenuItem menu_Help;
+
+        private System.Windows.Forms.ToolStripMenuItem menu_Calculator;
+
+        private System.Windows.Forms.ToolStripMenuItem menu_Register;
+
+        private System.Windows.Forms.ToolStripMenuItem menu_About;
+
+        private System.Windows.Forms.Timer tim_Action;
+
+        private System.Windows.Forms.MenuStrip m_MainMenu;
+
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+
+        private DevComponents.DotNetBar.ButtonX btn_库存;
+        private DevComponents.DotNetBar.ButtonX btn_应付;
+        private DevComponents.DotNetBar.ButtonX btn_应收;
+        private DevComponents.DotNetBar.ButtonX btn_资金;
+        private DevComponents.DotNetBar.LabelX labelX1;
+
+        private DevComponents.DotNetBar.Bar bar_Status;
+        private DevComponents.DotNetBar.LabelItem labelItem_日期;
+        private DevComponents.DotNetBar.LabelItem labelItem_操作员;
+        private DevComponents.DotNetBar.LabelItem labelItem_数据库;
+        private DevComponents.DotNetBar.LabelItem labelItem_提示信息;
+
+        private DevComponents.DotNetBar.StyleManager styleManagerMain;
+
+        private DevComponents.DotNetBar.PanelEx tabPanel_ToolBar;
+        private DevComponents.DotNetBar.PanelEx panelEx2;
+        private System.Windows.Forms.Timer tim_TestDog;
+
+        private DevComponents.DotNetBar.LabelItem labelItem_公司;
+
+        private System.Windows.Forms.ContextMenuStrip menu_导航;
+        private System.Windows.Forms.ToolStripMenuItem MenuItem_Close;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private DevComponents.DotNetBar.PanelEx panelEx1;
+        private DevComponents.DotNetBar.PanelEx panel_TabBg;
+        private DevComponents.DotNetBar.TabStrip tabStrip_Nav;
+        private DevComponents.DotNetBar.LabelX lb_About;
+        private DevComponents.DotNetBar.BalloonTip balloonTip1;
+        private System.ComponentModel.BackgroundWorker backgroundWorker_云服务;
+        private System.Windows.Forms.Timer timer_定时执行云备份;
+        private System.ComponentModel.BackgroundWorker backgroundWorker_宣传;
+        #region 初始化变量
+
+        /// <summary>
+        /// 强制重新加载整个界面
+        /// </summary>
+        public void Reload_整个界面(string rightFileName)
+        {
+            // If the rights file is missing, nothing below runs and the current menus, tabs and
+            // toolbar window stay as they were.
+            if (!File.Exists(rightFileName))
+            {
+                MessageBox.Show("[文本1]");
+                return;
+            }
+            FntTopMenu_NavTab(rightFileName);
+
+            Parameters.db_Right rt = new Parameters.db_Right();
+            rt.mfunc_LoadRightFile();
+            string o = (string)rt.mfunc_GetErrorInfo();
+            // A non-empty error text means the rights file could not be loaded, so the application
+            // exits rather than run with an incomplete menu.
+            if (o != "")
+            {
+                MessageBox.Show("[文本2]" + o);
+                // Application.Exit does not stop the current method, so the return is needed to
+                // skip the menu and window setup below.
+                Application.Exit();
+                return;
+            }
+
+            // Setting MainMenuStrip lets menus of MDI child windows merge into this menu.
+            this.MainMenuStrip = m_MainMenu;
+            // The menu is cleared first so that a repeated reload does not add the permitted items
+            // a second time.
+            m_MainMenu.Items.Clear();
+            mfunc_强制重载用户权限菜单(global_Set.sNowOperatorID.Trim());//加载SMS用户权限
+            Load_menu(m_MainMenu, global_Set.sNowOperatorID, "");
+            // Every top-level item is cast to ToolStripMenuItem, so a separator or other item type
+            // at this level would throw InvalidCastException.
+            for (int i = 0; i < m_MainMenu.Items.Count; i++)
+            {
+                FormatMenu((ToolStripMenuItem)m_MainMenu.Items[i]);
+            }
+
+            foreach (Control cc in this.Controls)
+            {
+                // Only the first MdiClient found is hooked, so child windows are tracked only when
+                // they open inside that client area.
+                if (cc.GetType() == typeof(MdiClient))
+                {
+                    cc.ControlAdded += new ControlEventHandler(MDIClient_ControlAdded);//mdi窗体子窗体打开
+
+                    cc.ControlRemoved += new ControlEventHandler(MDIClient_ControlRemoved);//mdi窗体子窗体关闭
+                    break;
+                }
+            }
+            FrmButtons.Father = this;
+            FrmButtons.FrmMain = this;
+            FrmButtons.Left = 0;
+            FrmButtons.Top = 0;
+            // This calls the resize handler directly with null sender and args, so that handler
+            // must not rely on either.
+            MainForm_SizeChanged(null, null);
+            FrmButtons.Show();
+            FrmButtons.BringToFront();
+
+            // The "请选择" tab is added only once, even when the interface is reloaded several times.
+            if (tabStrip_Nav.Tabs["请选择"] != null)
+            {
+                return;
+            }
+            TabItem item = new TabItem();
+            item.Name = "请选择";
+            item.Text = "[文本3]";
+            item.BackColor = Color.FromName("[文本4]");
+            item.Visible = false;
+            item.Tooltip = "[文本5]";
+            item.MouseDown += new MouseEventHandler(tabItem_MouseDown);
+            tabStrip_Nav.Tabs.Add(item);
+        }
+        #endregion
+        #region 构造
+        public MainForm()
+        {
+            InitializeComponent();
+            // With this off, Windows Forms does not throw when the background workers or timers
+            // touch controls from another thread.
+            Control.CheckForIllegalCrossThreadCalls = false;
+            this.EnableGlass = false;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Finance
+{
+    public partial class FrmQ_YingShouFu : Frame.FrmBaseFrame
+    {
+        public YingSF _yingSF = YingSF.未选择;
+        public int _UnitID;
+        public Boolean _IsAllSelect;//是否是从生成结单界面而来
+        private Parameters.o_Supplier _oSupplier;
+        private Parameters.o_Customer _oCustomer;
+        private System.ComponentModel.IContainer components;
+        private DevComponents.DotNetBar.PanelEx panel_Result;
+        private DevComponents.DotNetBar.PanelEx panel_Cond;
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private Common.DateInterval date_日期1;
+        private DevComponents.DotNetBar.TabControl tc_Records;
+        private DevComponents.DotNetBar.TabItem tab_单位;
+        private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
+        private DevComponents.DotNetBar.TabItem tab_全部单位;
+        private Frame.MyControls.dgvToolButton dgvToolButton1;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn13;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn14;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn15;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn16;
+        private System.Windows.Forms.Label label1;
+        private Frame.TextBoxLine textBoxLine1;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Main_All;
+        private System.Windows.Forms.Label label2;
+        private Frame.TextBoxLine txt_付款_All;
+        private Frame.MyControls.LableLine txt_单位;
+        private DevComponents.DotNetBar.ButtonX btn_单位;
+        private System.Windows.Forms.Label lb_单位;
+        private DevComponents.DotNetBar.ButtonX btn_作废;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_detail_All;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx cb_条件;
+        private DevComponents.DotNetBar.LabelX labelX2;
+        private Common.MagicQuery Query_万能查询;
+        private System.Windows.Forms.CheckBox ck_顾客或供应商;
+        private System.Windows.Forms.CheckBox ck_显示作废记录;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Splitter splitter1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 票号_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 品种数_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 入库金额_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售金额_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 付款额_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 收款额_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 欠款额_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 优惠额__全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 本次付款_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 本次收款_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 本次优惠_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 付款方式__全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售方式_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 入库方式_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 采购员_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 收款员_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 操作员__全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 业务员_全部;
+        private System.Windows.Forms.DataGridViewButtonColumn btn_明细_全部;
+        private Frame.TextBoxLine txt_明细;
+        private System.Windows.Forms.Label label3;
+        private Frame.MyControls.dgvToolButton dgvToolButton2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 付款记录ID_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 单位ID_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 日期_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 供应商_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 单据号_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 收款或付款_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 金额_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 优惠额_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 来源_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 记录来源_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 付款方式_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 付款人_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 操作时间;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 收款人_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 操作员_全部;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 是否已作废_ALL;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 作废人员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 作废时间;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 备注_全部;
+
+        public FrmQ_YingShouFu()
+        {
+            InitializeComponent();
+            // -1 means no unit was chosen. myInit passes it to the lookups as a string.
+            _UnitID = -1;//单位ID
+        }
+
+        private void FrmQ_YingShouFu_Load(object sender, EventArgs e)
+        {
+            if (FunctionName.Trim() != "")
+            {
+                if (FunctionName.Trim() == "按应付查询")
+                {
+                    _yingSF = YingSF.应付;
+                    cb_条件.Items.Clear();
+                    cb_条件.Items.AddRange(new object[] { "", "源单号", "按应付查询", "对方单号" });
+                    // In payable mode this column is hidden rather than removed, so it is still
+                    // there for later lookups by name.
+                    dgv_detail_All.Columns["收款员_全部"].Visible = false;
+                }
+                if (FunctionName.Trim() == "按应收查询")
+                {
+                    _yingSF = YingSF.应收;
+                    cb_条件.Items.Clear();
+                    cb_条件.Items.AddRange(new object[] { "", "单位库存情况", "按应收查询", "库存金额" });
+                }
+                cb_条件.SelectedIndex = 0;//
+
+                // The void button is hidden in both named query modes.
+                btn_作废.Visible = false;
+                _IsAllSelect = true;//初始时为真
+            }
+
+            // Must run after the mode is chosen above. It removes the grid columns that belong to
+            // the other mode. With an empty FunctionName the mode stays 未选择, so no columns are
+            // removed and no party is looked up.
+            myInit();
+
+            // Runs after myInit so that the query control starts from the configured grids.
+            Query_万能查询.InitQueryData();
+        }
+
+        private void FrmQ_YingShouFu_Shown(Object sender, EventArgs e)
+        {
+            // The first query runs on Shown rather than Load, after the mode, columns and default
+            // dates are all in place.
+            Refresh_Dgv_Main_All();
+        }
+
+        /// <summary>
+        /// 条件语句
+        /// </summary>
+        /// <returns></returns>
+        private string getCommonSelectCond()
+        {
+            string where = "";//注意SQL注入式攻击
+            String[] nameString = new String[5];
+            // The range covers whole days: Date1 at 00:00:00 through Date2 at 23:59:59. If both
+            // dates are the same day, that gives 24 hours of that one day. Any time part of Date2
+            // is ignored.
+            nameString[0] = "单位记账_日期>='";
+            nameString[1] = date_日期1.Date1.ToString("yyyy-MM-dd");
+            nameString[2] = " 00:00:00' and 单位记账_日期<='";
+            nameString[3] = date_日期1.Date2.ToString("yyyy-MM-dd");
+            nameString[4] = " 23:59:59'";
+            where = string.Concat(nameString);
+            YingSF yingsf = _yingSF;
+            // This switch only touches columns that myInit kept for the same mode. Indexing a
+            // column that myInit removed would fail, so both switches have to change together.
+            // Building the condition also updates the caption and column visibility as a side
+            // effect.
+            switch (yingsf)
+            {
+                case YingSF.应收:
+                    where += " and 蛋__类型='应收'";
+                    lb_Caption.Text = "应收欠款与收款";
+                    dgv_Main_All.Columns["顾客_全部"].Visible = true;
+                    dgv_detail_All.Columns["销售金额_全部"].Visible = true;
+                    dgv_detail_All.Columns["收款额_全部"].Visible = true;
+                    dgv_detail_All.Columns["本次收款_全部"].Visible = true;
+                    dgv_detail_All.Columns["销售方式_全部"].Visible = true;
+                    break;
+                case YingSF.应付:
+                    where += " and 蛋__类型='应付'";
+                    lb_Caption.Text = "应付欠款与付款";
+                    dgv_Main_All.Columns["供应商_全部"].Visible = true;
+                    dgv_detail_All.Columns["入库金额_全部"].Visible = true;
+                    dgv_detail_All.Columns["付款额_全部"].Visible = true;
+                    dgv_detail_All.Columns["本次付款_全部"].Visible = true;
+                    dgv_detail_All.Columns["入库方式_全部"].Visible = true;
+                    break;
+                // This mode changes no columns, and myInit does not handle it either, so every
+                // column stays as designed.
+                case YingSF.应收及应付:
+                    where += " and 蛋__类型='应收及应付'";
+                    lb_Caption.Text = "应收及应付";
+                    break;
+            }
+            // In both modes the second, third and fourth combo items map to 单位记账_库存金额 >0, =0 and
+            // <0. The empty first item adds no filter.
+            if (cb_条件.Text == "源单号" || cb_条件.Text == "单位库存情况") where += " and 单位记账_库存金额>0";
+            if (cb_条件.Text == "按应收查询" || cb_条件.Text == "按应付查询") where += " and 单位记账_库存金额=0";
+            if (cb_条件.Text == "库存金额" || cb_条件.Text == "对方单号") where += " and 单位记账_库存金额<0";
+            return where;
+        }
+
+        /// <summary>
+        /// 公共出库查询SQL表达式
+        /// </summary>
+        /// <returns></returns>
+        private string getSelectCond_All()
+        {
+            String where = null;
+            where = getCommonSelectCond();
+            // The party filter applies only when the box is checked and a party was found for the
+            // mode. Otherwise every party in range is listed.
+            if (ck_顾客或供应商.Checked)
+            {
+                YingSF yingsf = _yingSF;
+                switch (yingsf)
+                {
+                    case YingSF.应收:
+                        if (_oCustomer != null)
+                        {
+                            where = string.Concat(where, " and 蛋_顾客='", (_oCustomer.Name ?? "").Replace("'", "''"), "'");
+                        }
+                        break;
+                    case YingSF.应付:
+                        if (_oSupplier != null)
+                        {
+                            where = string.Concat(where, " and 蛋_供应商='", (_oSupplier.Name ?? "").Replace("'", "''"), "'");
+                        }
+                        break;
+                }
+            }
+            // Voided rows are excluded unless the user asks to see them.
+            if (ck_显示作废记录.Checked == false)
+            {
+                where = where + " and 蛋_是否已作废='假'";
+            }
+            // The free-form query text is joined with " and ", so it must be a bare condition that
+            // can follow the earlier clauses.
+            if (Query_万能查询.GetConditionOrderBy() != "")
+            {
+                where = string.Concat(where, " and ", Query_万能查询.GetConditionOrderBy());
+            }
+            return where;
+        }
+
+        private void myInit()
+        {
+            dgv_Main_All.AutoGenerateColumns = false;
+
+            dgv_detail_All.AutoGenerateColumns = false;
+            // Formatting to a date string and parsing it back drops the time, so the default range
+            // starts at midnight one month before today.
+            date_日期1.Date1 = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            date_日期1.Date2 = DateTime.Now;
+
+            switch (_yingSF)
+            {
+                case YingSF.应付:
+                    lb_单位.Text = "供应商";
+                    tab_单位.Text = "供应商";
+                    tab_全部单位.Text = "全部供应商";
+                    // Looks up the party by _UnitID, which the caller sets before Load. With the
+                    // default -1 or an unknown ID the result is null, the box stays empty and the
+                    // party filter is skipped.
+                    _oSupplier = Parameters.TongYong.getsSupplierByRecordID(_UnitID.ToString());
+                    if (_oSupplier != null)
+                    {
+                        txt_单位.Text = _oSupplier.Name;
+                    }
+                    dgv_Main_All.Columns.Remove("顾客_全部");
+                    dgv_detail_All.Columns.Remove("销售金额_全部");
+                    dgv_detail_All.Columns.Remove("收款额_全部");
+                    dgv_detail_All.Columns.Remove("本次收款_全部");
+                    dgv_detail_All.Columns.Remove("销售方式_全部");
+                    break;
+                case YingSF.应收:
+                    lb_单位.Text = "顾客";
+                    tab_单位.Text = "顾客";
+                    tab_全部单位.Text = "全部顾客";
+                    _oCustomer = Parameters.TongYong.getsCustomerByRecordID(_UnitID.ToString());
+                    if (_oCustomer != null)
+                    {
+                        txt_单位.Text = _oCustomer.Name;
+                    }
+                    dgv_Main_All.Columns.Remove("供应商_全部");
+                    // The receivable mode keeps the shared payment-method column and only renames
+                    // its header.
+                    dgv_Main_All.Columns["付款方式_全部"].HeaderText = "收款方式";
+                    dgv_detail_All.Columns.Remove("入库金额_全部");
+                    dgv_detail_All.Columns.Remove("付款额_全部");
+                    dgv_detail_All.Columns.Remove("本次付款_全部");
+                    dgv_detail_All.Columns.Remove("入库方式_全部");
+                    break;
+            }
+        }
+    }
+
+
+}

@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+using Microsoft.Win32;
+using System.Runtime.CompilerServices;
+
+namespace Finance.Startup
+{
+	internal partial class Bootstrap
+	{
+		/// <summary>
+		/// Empty body; NoInlining keeps every call to it a real call that the JIT cannot fold away.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void Initialize()
+		{
+		}
+
+		private static bool isInitialized = false;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Bootstrap()
+		{
+			ujZ5OqMj063pMdQRKD94(this);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static Bootstrap()
+		{
+		}
+	}
+}

@@ -1,0 +1,900 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Parameters;
+using DevComponents.DotNetBar;
+using Frame;
+using RightManage;
+using DevComponents.DotNetBar.Controls;
+using Frame.MyControls;
+using Frame.GridView;
+namespace Common
+{
+    /// <summary>
+    /// Dialog that lists slips of _strPiaoType and _strPiaoState and returns the confirmed slip's
+    /// ID in _strPiaoID with DialogResult.OK. The caller sets the public fields before showing it.
+    /// </summary>
+    public class FrmD_ChoosePiaoOut : FrmBaseDialog
+    {
+        private System.ComponentModel.IContainer components;
+        private DevComponents.DotNetBar.ButtonX btn_删除;
+        private DevComponents.DotNetBar.ButtonX btn_清空;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_票;
+        private DevComponents.DotNetBar.PanelEx panel_已收款;
+        private DateInterval dtp_日期;
+        private DevComponents.DotNetBar.ButtonX btn_查询;
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private DevComponents.DotNetBar.ButtonX btn_选择顾客;
+        private Frame.MyControls.LableLine txt_顾客;
+        private DevComponents.DotNetBar.PanelEx panel_草稿;
+        private Frame.MyControls.LableLine txt_顾客2;
+        private DevComponents.DotNetBar.ButtonX btn_选择顾客_草稿票;
+        private DevComponents.DotNetBar.LabelX labelX2;
+        private DevComponents.DotNetBar.Controls.TextBoxX txt_票号;
+        private DevComponents.DotNetBar.LabelX labelX3;
+        private DevComponents.DotNetBar.ButtonX buttonX1;
+        private DevComponents.DotNetBar.LabelX labelX4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售票ID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 日期1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 票号;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客名称;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 品种数;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售金额;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 业务员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 操作员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 收款员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 付款方式;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 单据号;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
+        private Frame.MyControls.dgvToolButton dgvToolButton_Goods;
+
+        /// <summary>
+        /// May hold several types separated by commas. getSelectCond then builds an IN list instead
+        /// of an equality test.
+        /// </summary>
+        public string _strPiaoType = "销售";
+        public string _strPiaoState = "草稿";
+        /// <summary>
+        /// Only meaningful after the dialog closes with OK. It is also assigned when the recheck
+        /// rejects a slip.
+        /// </summary>
+        public string _strPiaoID = "";
+        o_Customer _oCustomer = null;
+        bool _is_允许选中已审核的票;
+        public FrmD_ChoosePiaoOut(bool Is_允许选中已审核的票)
+        {
+            InitializeComponent();
+            _is_允许选中已审核的票 = Is_允许选中已审核的票;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.btn_删除 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_清空 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_查询 = new DevComponents.DotNetBar.ButtonX();
+            this.panel_已收款 = new DevComponents.DotNetBar.PanelEx();
+            this.txt_顾客 = new Frame.MyControls.LableLine(this.components);
+            this.dtp_日期 = new DateInterval();
+            this.btn_选择顾客 = new DevComponents.DotNetBar.ButtonX();
+            this.labelX3 = new DevComponents.DotNetBar.LabelX();
+            this.labelX1 = new DevComponents.DotNetBar.LabelX();
+            this.dgv_票 = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.销售票ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.日期1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.票号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.顾客名称 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.品种数 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.销售金额 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.业务员 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.操作员 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.收款员 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.付款方式 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.单据号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.备注 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.panel_草稿 = new DevComponents.DotNetBar.PanelEx();
+            this.txt_票号 = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txt_顾客2 = new Frame.MyControls.LableLine(this.components);
+            this.btn_选择顾客_草稿票 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
+            this.labelX2 = new DevComponents.DotNetBar.LabelX();
+            this.labelX4 = new DevComponents.DotNetBar.LabelX();
+            this.dgvToolButton_Goods = new Frame.MyControls.dgvToolButton(this.components);
+            this.panel_Bottom.SuspendLayout();
+            this.panel_BottomBtn.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Main.SuspendLayout();
+            this.panel_已收款.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_票)).BeginInit();
+            this.panel_草稿.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btn_Cancel
+            // 
+            this.btn_Cancel.Location = new System.Drawing.Point(152, 9);
+            this.btn_Cancel.Size = new System.Drawing.Size(117, 35);
+            this.btn_Cancel.Text = "取消";
+            // 
+            // btn_Ok
+            // 
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btn_Ok.Location = new System.Drawing.Point(28, 9);
+            this.btn_Ok.Size = new System.Drawing.Size(117, 35);
+            this.btn_Ok.Text = "确定";
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            // 
+            // panel_Bottom
+            // 
+            this.panel_Bottom.Controls.Add(this.btn_删除);
+            this.panel_Bottom.Controls.Add(this.btn_清空);
+            this.panel_Bottom.Location = new System.Drawing.Point(0, 443);
+            this.panel_Bottom.Size = new System.Drawing.Size(834, 51);
+            this.panel_Bottom.Controls.SetChildIndex(this.btn_清空, 0);
+            this.panel_Bottom.Controls.SetChildIndex(this.btn_删除, 0);
+            this.panel_Bottom.Controls.SetChildIndex(this.panel_BottomBtn, 0);
+            // 
+            // panel_BottomBtn
+            // 
+            this.panel_BottomBtn.Location = new System.Drawing.Point(553, 0);
+            this.panel_BottomBtn.Size = new System.Drawing.Size(281, 51);
+            // 
+            // panel_Top
+            // 
+            this.panel_Top.Size = new System.Drawing.Size(834, 47);
+            this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            this.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+            this.panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Top.Style.GradientAngle = 90;
+            // 
+            // panel_Close
+            // 
+            this.panel_Close.Location = new System.Drawing.Point(721, 0);
+            this.panel_Close.Size = new System.Drawing.Size(113, 47);
+            // 
+            // btn_导航
+            // 
+            this.btn_导航.Size = new System.Drawing.Size(34, 33);
+            // 
+            // btn_Close
+            // 
+            this.btn_Close.Size = new System.Drawing.Size(105, 33);
+            // 
+            // lb_Caption
+            // 
+            this.lb_Caption.Size = new System.Drawing.Size(834, 47);
+            this.lb_Caption.Text = "销售单";
+            // 
+            // panel_Main
+            // 
+            this.panel_Main.Controls.Add(this.dgv_票);
+            this.panel_Main.Controls.Add(this.panel_草稿);
+            this.panel_Main.Controls.Add(this.panel_已收款);
+            this.panel_Main.Location = new System.Drawing.Point(0, 47);
+            this.panel_Main.Size = new System.Drawing.Size(834, 494);
+            this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.TabIndex = 0;
+            this.panel_Main.Controls.SetChildIndex(this.panel_已收款, 0);
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.SetChildIndex(this.panel_草稿, 0);
+            this.panel_Main.Controls.SetChildIndex(this.dgv_票, 0);
+            // 
+            // btn_删除
+            // 
+            this.btn_删除.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btn_删除.ColorTable = DevComponents.DotNetBar.eButtonColor.Blue;
+            this.btn_删除.Location = new System.Drawing.Point(7, 8);
+            this.btn_删除.Name = "btn_删除";
+            this.btn_删除.Size = new System.Drawing.Size(47, 23);
+            this.btn_删除.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btn_删除.TabIndex = 8;
+            this.btn_删除.Text = "删除";
+            this.btn_删除.Visible = false;
+            this.btn_删除.Click += new System.EventHandler(this.btn_删除_Click);
+            // 
+            // btn_清空
+            // 
+            this.btn_清空.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btn_清空.ColorTable = DevComponents.DotNetBar.eButtonColor.Blue;
+            this.btn_清空.Location = new System.Drawing.Point(58, 8);
+            this.btn_清空.Name = "btn_清空";
+            this.btn_清空.Size = new System.Drawing.Size(47, 23);
+            this.btn_清空.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btn_清空.TabIndex = 8;
+            this.btn_清空.Text = "清空";
+            this.btn_清空.Visible = false;
+            this.btn_清空.Click += new System.EventHandler(this.btn_清空_Click);
+            // 
+            // btn_查询
+            // 
+            this.btn_查询.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btn_查询.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btn_查询.Location = new System.Drawing.Point(622, 8);
+            this.btn_查询.Name = "btn_查询";
+            this.btn_查询.Size = new System.Drawing.Size(75, 23);
+            this.btn_查询.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btn_查询.TabIndex = 10;
+            this.btn_查询.Text = "查询";
+            this.btn_查询.Click += new System.EventHandler(this.btn_查询_Click);
+            // 
+            // panel_已收款
+            // 
+            this.panel_已收款.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panel_已收款.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panel_已收款.Controls.Add(this.dgvToolButton_Goods);
+            this.panel_已收款.Controls.Add(this.txt_顾客);
+            this.panel_已收款.Controls.Add(this.dtp_日期);
+            this.panel_已收款.Controls.Add(this.btn_选择顾客);
+            this.panel_已收款.Controls.Add(this.btn_查询);
+            this.panel_已收款.Controls.Add(this.labelX3);
+            this.panel_已收款.Controls.Add(this.labelX1);
+            this.panel_已收款.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_已收款.Location = new System.Drawing.Point(0, 0);
+            this.panel_已收款.Name = "panel_已收款";
+            this.panel_已收款.Size = new System.Drawing.Size(834, 35);
+            this.panel_已收款.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_已收款.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_已收款.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_已收款.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panel_已收款.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_已收款.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_已收款.Style.GradientAngle = 90;
+            this.panel_已收款.TabIndex = 11;
+            // 
+            // txt_顾客
+            // 
+            this.txt_顾客.BackgroundStyle.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.txt_顾客.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Blue;
+            this.txt_顾客.BackgroundStyle.BorderBottomWidth = 1;
+            this.txt_顾客.BackgroundStyle.Class = "";
+            this.txt_顾客.LineColor = System.Drawing.Color.Blue;
+            this.txt_顾客.Location = new System.Drawing.Point(413, 3);
+            this.txt_顾客.Name = "txt_顾客";
+            this.txt_顾客.Size = new System.Drawing.Size(158, 28);
+            this.txt_顾客.TabIndex = 15;
+            // 
+            // dtp_日期
+            // 
+            this.dtp_日期._BeginDate = new System.DateTime(2011, 9, 26, 0, 0, 0, 0);
+            this.dtp_日期._CurrentDate = new System.DateTime(2011, 9, 26, 10, 49, 42, 716);
+            this.dtp_日期._EndDate = new System.DateTime(2011, 9, 26, 10, 49, 42, 716);
+            this.dtp_日期._IsHorizontal = true;
+            this.dtp_日期.BackColor = System.Drawing.Color.Transparent;
+            this.dtp_日期.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dtp_日期.Location = new System.Drawing.Point(42, 7);
+            this.dtp_日期.MaximumSize = new System.Drawing.Size(320, 23);
+            this.dtp_日期.MinimumSize = new System.Drawing.Size(320, 23);
+            this.dtp_日期.Name = "dtp_日期";
+            this.dtp_日期.Size = new System.Drawing.Size(320, 23);
+            this.dtp_日期.TabIndex = 9;
+            // 
+            // btn_选择顾客
+            // 
+            this.btn_选择顾客.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btn_选择顾客.Location = new System.Drawing.Point(574, 10);
+            this.btn_选择顾客.Name = "btn_选择顾客";
+            this.btn_选择顾客.Size = new System.Drawing.Size(42, 23);
+            this.btn_选择顾客.TabIndex = 14;
+            this.btn_选择顾客.Text = "选客户";
+            this.btn_选择顾客.Click += new System.EventHandler(this.btn_选择顾客_Click);
+            // 
+            // labelX3
+            // 
+            this.labelX3.AutoSize = true;
+            this.labelX3.BackgroundStyle.Class = "";
+            this.labelX3.Location = new System.Drawing.Point(376, 12);
+            this.labelX3.Name = "labelX3";
+            this.labelX3.Size = new System.Drawing.Size(36, 20);
+            this.labelX3.TabIndex = 11;
+            this.labelX3.Text = "顾客";
+            // 
+            // labelX1
+            // 
+            this.labelX1.AutoSize = true;
+            this.labelX1.BackgroundStyle.Class = "";
+            this.labelX1.Location = new System.Drawing.Point(9, 12);
+            this.labelX1.Name = "labelX1";
+            this.labelX1.Size = new System.Drawing.Size(36, 20);
+            this.labelX1.TabIndex = 11;
+            this.labelX1.Text = "日期";
+            // 
+            // dgv_票
+            // 
+            this.dgv_票.AllowUserToAddRows = false;
+            this.dgv_票.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.dgv_票.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("宋体", 10.5F);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgv_票.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dgv_票.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgv_票.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.销售票ID,
+            this.日期1,
+            this.票号,
+            this.顾客名称,
+            this.品种数,
+            this.销售金额,
+            this.业务员,
+            this.操作员,
+            this.收款员,
+            this.付款方式,
+            this.单据号,
+            this.备注});
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("宋体", 10.5F);
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgv_票.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgv_票.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_票.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
+            this.dgv_票.Location = new System.Drawing.Point(0, 70);
+            this.dgv_票.MultiSelect = false;
+            this.dgv_票.Name = "dgv_票";
+            this.dgv_票.ReadOnly = true;
+            this.dgv_票.RowHeadersWidth = 25;
+            this.dgv_票.RowTemplate.Height = 23;
+            this.dgv_票.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgv_票.Size = new System.Drawing.Size(834, 373);
+            this.dgv_票.TabIndex = 12;
+            this.dgv_票.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_票_CellMouseDoubleClick);
+            this.dgv_票.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgv_票_KeyDown);
+            // 
+            // 销售票ID
+            // 
+            this.销售票ID.DataPropertyName = "销售票ID";
+            this.销售票ID.HeaderText = "销售票ID";
+            this.销售票ID.Name = "销售票ID";
+            this.销售票ID.ReadOnly = true;
+            this.销售票ID.Visible = false;
+            // 
+            // 日期1
+            // 
+            this.日期1.DataPropertyName = "日期";
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle4.Format = "yyyy-MM-dd HH:mm:ss";
+            this.日期1.DefaultCellStyle = dataGridViewCellStyle4;
+            this.日期1.HeaderText = "日期";
+            this.日期1.Name = "日期1";
+            this.日期1.ReadOnly = true;
+            this.日期1.Width = 80;
+            // 
+            // 票号
+            // 
+            this.票号.DataPropertyName = "票号";
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.票号.DefaultCellStyle = dataGridViewCellStyle5;
+            this.票号.HeaderText = "票号";
+            this.票号.Name = "票号";
+            this.票号.ReadOnly = true;
+            // 
+            // 顾客名称
+            // 
+            this.顾客名称.DataPropertyName = "顾客名称";
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.顾客名称.DefaultCellStyle = dataGridViewCellStyle6;
+            this.顾客名称.HeaderText = "顾客";
+            this.顾客名称.Name = "顾客名称";
+            this.顾客名称.ReadOnly = true;
+            this.顾客名称.Width = 165;
+            // 
+            // 品种数
+            // 
+            this.品种数.DataPropertyName = "品种数";
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.品种数.DefaultCellStyle = dataGridViewCellStyle7;
+            this.品种数.HeaderText = "品种数";
+            this.品种数.Name = "品种数";
+            this.品种数.ReadOnly = true;
+            this.品种数.Width = 55;
+            // 
+            // 销售金额
+            // 
+            this.销售金额.DataPropertyName = "销售金额";
+            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle8.Format = "0.00";
+            this.销售金额.DefaultCellStyle = dataGridViewCellStyle8;
+            this.销售金额.HeaderText = "金额";
+            this.销售金额.Name = "销售金额";
+            this.销售金额.ReadOnly = true;
+            this.销售金额.Width = 75;
+            // 
+            // 业务员
+            // 
+            this.业务员.DataPropertyName = "业务员";
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.业务员.DefaultCellStyle = dataGridViewCellStyle9;
+            this.业务员.HeaderText = "业务员";
+            this.业务员.Name = "业务员";
+            this.业务员.ReadOnly = true;
+            this.业务员.Width = 70;
+            // 
+            // 操作员
+            // 
+            this.操作员.DataPropertyName = "操作员";
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.操作员.DefaultCellStyle = dataGridViewCellStyle10;
+            this.操作员.HeaderText = "操作员";
+            this.操作员.Name = "操作员";
+            this.操作员.ReadOnly = true;
+            this.操作员.Width = 70;
+            // 
+            // 收款员
+            // 
+            this.收款员.DataPropertyName = "收款员";
+            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.收款员.DefaultCellStyle = dataGridViewCellStyle11;
+            this.收款员.HeaderText = "收款员";
+            this.收款员.Name = "收款员";
+            this.收款员.ReadOnly = true;
+            this.收款员.Width = 70;
+            // 
+            // 付款方式
+            // 
+            this.付款方式.DataPropertyName = "付款方式";
+            dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.付款方式.DefaultCellStyle = dataGridViewCellStyle12;
+            this.付款方式.HeaderText = "付款方式";
+            this.付款方式.Name = "付款方式";
+            this.付款方式.ReadOnly = true;
+            this.付款方式.Width = 70;
+            // 
+            // 单据号
+            // 
+            this.单据号.DataPropertyName = "单据号";
+            this.单据号.HeaderText = "单据号";
+            this.单据号.Name = "单据号";
+            this.单据号.ReadOnly = true;
+            // 
+            // 备注
+            // 
+            this.备注.DataPropertyName = "备注";
+            dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.备注.DefaultCellStyle = dataGridViewCellStyle13;
+            this.备注.HeaderText = "备注";
+            this.备注.Name = "备注";
+            this.备注.ReadOnly = true;
+            // 
+            // panel_草稿
+            // 
+            this.panel_草稿.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panel_草稿.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panel_草稿.Controls.Add(this.txt_票号);
+            this.panel_草稿.Controls.Add(this.txt_顾客2);
+            this.panel_草稿.Controls.Add(this.btn_选择顾客_草稿票);
+            this.panel_草稿.Controls.Add(this.buttonX1);
+            this.panel_草稿.Controls.Add(this.labelX2);
+            this.panel_草稿.Controls.Add(this.labelX4);
+            this.panel_草稿.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_草稿.Location = new System.Drawing.Point(0, 35);
+            this.panel_草稿.Name = "panel_草稿";
+            this.panel_草稿.Size = new System.Drawing.Size(834, 35);
+            this.panel_草稿.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_草稿.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_草稿.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_草稿.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panel_草稿.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_草稿.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_草稿.Style.GradientAngle = 90;
+            this.panel_草稿.TabIndex = 13;
+            this.panel_草稿.Visible = false;
+            // 
+            // txt_票号
+            // 
+            this.txt_票号.Border.Class = "TextBoxBorder";
+            this.txt_票号.FocusHighlightEnabled = true;
+            this.txt_票号.ImeMode = System.Windows.Forms.ImeMode.Off;
+            this.txt_票号.Location = new System.Drawing.Point(42, 6);
+            this.txt_票号.MaxLength = 100;
+            this.txt_票号.Name = "txt_票号";
+            this.txt_票号.Size = new System.Drawing.Size(175, 23);
+            this.txt_票号.TabIndex = 16;
+            this.txt_票号.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_票号_KeyDown);
+            // 
+            // txt_顾客2
+            // 
+            this.txt_顾客2.BackgroundStyle.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.txt_顾客2.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Blue;
+            this.txt_顾客2.BackgroundStyle.BorderBottomWidth = 1;
+            this.txt_顾客2.BackgroundStyle.Class = "";
+            this.txt_顾客2.LineColor = System.Drawing.Color.Blue;
+            this.txt_顾客2.Location = new System.Drawing.Point(267, 2);
+            this.txt_顾客2.Name = "txt_顾客2";
+            this.txt_顾客2.Size = new System.Drawing.Size(158, 29);
+            this.txt_顾客2.TabIndex = 15;
+            // 
+            // btn_选择顾客_草稿票
+            // 
+            this.btn_选择顾客_草稿票.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btn_选择顾客_草稿票.Location = new System.Drawing.Point(430, 9);
+            this.btn_选择顾客_草稿票.Name = "btn_选择顾客_草稿票";
+            this.btn_选择顾客_草稿票.Size = new System.Drawing.Size(33, 23);
+            this.btn_选择顾客_草稿票.TabIndex = 14;
+            this.btn_选择顾客_草稿票.Text = "选客户";
+            this.btn_选择顾客_草稿票.Click += new System.EventHandler(this.btn_选择顾客_草稿票_Click);
+            // 
+            // buttonX1
+            // 
+            this.buttonX1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonX1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonX1.Location = new System.Drawing.Point(468, 9);
+            this.buttonX1.Name = "buttonX1";
+            this.buttonX1.Size = new System.Drawing.Size(75, 23);
+            this.buttonX1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonX1.TabIndex = 10;
+            this.buttonX1.Text = "查询";
+            this.buttonX1.Click += new System.EventHandler(this.btn_查询_Click);
+            // 
+            // labelX2
+            // 
+            this.labelX2.BackgroundStyle.Class = "";
+            this.labelX2.Location = new System.Drawing.Point(10, 7);
+            this.labelX2.Name = "labelX2";
+            this.labelX2.Size = new System.Drawing.Size(37, 23);
+            this.labelX2.TabIndex = 11;
+            this.labelX2.Text = "票号";
+            // 
+            // labelX4
+            // 
+            this.labelX4.AutoSize = true;
+            this.labelX4.BackgroundStyle.Class = "";
+            this.labelX4.Location = new System.Drawing.Point(226, 11);
+            this.labelX4.Name = "labelX4";
+            this.labelX4.Size = new System.Drawing.Size(36, 20);
+            this.labelX4.TabIndex = 11;
+            this.labelX4.Text = "顾客";
+            // 
+            // dgvToolButton_Goods
+            // 
+            this.dgvToolButton_Goods.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.dgvToolButton_Goods.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgvToolButton_Goods.dgv_Using = this.dgv_票;
+            this.dgvToolButton_Goods.ExcelCaption = null;
+            this.dgvToolButton_Goods.isToExcelAndPrint = false;
+            this.dgvToolButton_Goods.Location = new System.Drawing.Point(789, 8);
+            this.dgvToolButton_Goods.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.BelowLeft;
+            this.dgvToolButton_Goods.Name = "dgvToolButton_Goods";
+            this.dgvToolButton_Goods.NoShowColumns = "";
+            this.dgvToolButton_Goods.Size = new System.Drawing.Size(37, 24);
+            this.dgvToolButton_Goods.TabIndex = 56;
+            this.dgvToolButton_Goods.Text = "工具";
+            this.dgvToolButton_Goods.TheEndText = "";
+            this.dgvToolButton_Goods.TheHeaderText = "";
+            // 
+            // FrmD_ChoosePiaoOut
+            // 
+            this.AcceptButton = null;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(834, 541);
+            this.Font = new System.Drawing.Font("宋体", 10.5F);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
+            this.MaximizeBox = true;
+            this.Name = "FrmD_ChoosePiaoOut";
+            this.Text = "选择销售单";
+            this.Load += new System.EventHandler(this.FrmD_ChoosePiaoOut_Load);
+            this.Shown += new System.EventHandler(this.FrmD_ChoosePiaoOut_Shown);
+            this.panel_Bottom.ResumeLayout(false);
+            this.panel_BottomBtn.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Main.ResumeLayout(false);
+            this.panel_已收款.ResumeLayout(false);
+            this.panel_已收款.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_票)).EndInit();
+            this.panel_草稿.ResumeLayout(false);
+            this.panel_草稿.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        private void FrmD_ChoosePiaoOut_Load(object sender, EventArgs e)
+        {
+            this.lb_Caption.Text = this._strPiaoType + "单" + this._strPiaoState;
+            this.dgv_票.AutoGenerateColumns = false;
+            this.dtp_日期._BeginDate = System.DateTime.Now.Date;
+            this.dtp_日期._EndDate = System.DateTime.Now.Date;
+            this.dgvToolButton_Goods.set_精简模式();
+            // This must run before RefreshData_Piao. Hiding panel_已收款 is what drops the date
+            // filter in getSelectCond, so draft slips are listed regardless of date. 销售票ID is kept
+            // because selection and deletion read it by name.
+            if (this._strPiaoState == "草稿")
+            {
+                this.btn_清空.Visible = true;
+                this.btn_删除.Visible = true;
+                this.dgv_票.Columns.Remove("操作员");
+                this.dgv_票.Columns.Remove("收款员");
+                this.dgv_票.Columns.Remove("付款方式");
+                this.panel_已收款.Visible = false;
+                this.panel_草稿.Visible = true;
+            }
+            RefreshData_Piao();
+        }
+        private void FrmD_ChoosePiaoOut_Shown(object sender, EventArgs e)
+        {
+            this.dgv_票.Focus();
+        }
+        //刷新数据
+        private void RefreshData_Piao()
+        {
+            DataSet _dataSet = null;
+            db_Piao_Out _db_Piao_Out = null;
+
+            _db_Piao_Out = new db_Piao_Out();
+            _dataSet = _db_Piao_Out.SelectPiaoInfoByCond(getSelectCond());
+            if (_dataSet == null)
+            {
+                this.dgv_票.DataSource = null;
+            }
+            else
+            {
+                this.dgv_票.DataSource = _dataSet.Tables[0];
+            }
+
+            this.dgv_票.Focus();
+        }
+        //组合查询条件
+        private string getSelectCond()
+        {
+            //根据票状态获取查询票条件信息
+            string _strSelectCond = " and 票状态='" + _strPiaoState + "'";
+
+            //根据票类型获取查询票条件信息
+            string[] piaoTypes = _strPiaoType.Split(',');
+
+            //根据票号获取查询票条件信息
+            if (!this.txt_票号.Text.Trim().Equals(""))
+            {
+                // Doubling single quotes keeps a quote in the slip number from ending the string
+                // literal.
+                _strSelectCond = _strSelectCond + @" and 单据号='" + this.txt_票号.Text.Replace("'", "''") + @"'";
+            }
+
+            if (piaoTypes.Length == 1)
+            {
+                _strSelectCond = _strSelectCond + " and 票类型='" + _strPiaoType + "'";
+            }
+            else
+            {
+                // The leading empty literal lets every type be appended with a leading comma. For
+                // example, "销售,退货" gives in ('','销售','退货').
+                _strSelectCond = _strSelectCond + " and 票类型 in (''";
+                for (int i = 0; i < piaoTypes.Length; i++)
+                {
+                    string strPiaoType = piaoTypes[i];
+                    _strSelectCond = _strSelectCond + ",'" + strPiaoType + "'";
+                }
+                _strSelectCond = _strSelectCond + ")";
+            }
+
+            //根据日期获取查询票条件信息
+            if (this.panel_已收款.Visible)
+            {
+                // Dates are wrapped in # as date literals. This filter applies only while the
+                // non-draft panel is showing.
+                string[] piaoInfoCondition =new String[6];
+                piaoInfoCondition[0] = _strSelectCond;
+                piaoInfoCondition[1] = " and 销售日期 between #";
+                piaoInfoCondition[2] = this.dtp_日期._BeginDate.ToString("yyyy-MM-dd HH:mm:ss");
+                piaoInfoCondition[3] = "# and #";
+                piaoInfoCondition[4] = this.dtp_日期._EndDate.ToString("yyyy-MM-dd HH:mm:ss");
+                piaoInfoCondition[5] = "# and 销售票ID between 1 and 100000000";
+                _strSelectCond = string.Concat(piaoInfoCondition);
+            }
+
+            // Both customer buttons write this one field, and only one panel is visible at a time.
+            if (_oCustomer!=null)
+            {
+                _strSelectCond = _strSelectCond +  @" and 客户ID=" + _oCustomer.顾客ID;
+            }
+            
+            // The warehouse restriction applies only in chain mode with a nonzero LimitLibID.
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+            {
+                _strSelectCond = _strSelectCond +  " and 库房ID=" + global_Set.LimitLibID.ToString();
+            }
+
+            return _strSelectCond;
+        }
+
+        /// <summary>
+        /// btn_Ok has DialogResult.None, so the form stays open on every early return. It closes
+        /// only through the explicit OK below.
+        /// </summary>
+        private void btn_Ok_Click(object sender, EventArgs e)
+        {
+            if (dgv_票.RowCount < 1)
+            {
+                return;
+            }
+            if (dgv_票.SelectedRows.Count >= 1)
+            {
+                this._strPiaoID = this.dgv_票.SelectedRows[0].Cells["销售票ID"].Value.ToString();
+                // The slip is re-read by ID because the grid may be stale. A null result means it
+                // was deleted or changed since the last refresh.
+                o_Piao_Out _oPiao_Out = biz_Piao_Out.Query_oByID(this._strPiaoID);
+                if (_oPiao_Out != null)
+                {
+                    // Non-draft slips are accepted only when the constructor flag allows approved
+                    // slips.
+                    if (_oPiao_Out.票状态 != "草稿")
+                    {
+                        if (!this._is_允许选中已审核的票)
+                        {
+                            MessageBox.Show("该单据已被操作，请重新选择票！");
+                            return;
+                        }
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("该单据已被删除或其他人操作，请重新选择票！" + this._strPiaoID);
+                    return;
+                }
+
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+            
+        }
+
+        private void dgv_票_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // Enter and double-click both go through btn_Ok, so they get the same recheck.
+                this.btn_Ok.PerformClick();
+            }
+        }
+
+        private void dgv_票_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            this.btn_Ok.PerformClick();
+        }
+
+        private void btn_查询_Click(object sender, EventArgs e)
+        {
+
+            RefreshData_Piao();
+
+        }
+
+        private void btn_选择顾客_Click(object sender, EventArgs e)
+        {
+            // The button text holds the state. "清除" means a customer is set, and clicking clears
+            // it instead of opening the chooser.
+            if (this.btn_选择顾客.Text == "清除")
+            {
+                this._oCustomer = null;
+                this.txt_顾客.Text = "";
+                this.btn_选择顾客.Text = "选客户";
+                return;
+            }
+            FrmD_ChooseCustomer _frmChooseCustomer = new FrmD_ChooseCustomer();
+            _frmChooseCustomer._Allow_添加顾客 = false;
+            if (_frmChooseCustomer.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            // Only reached on OK, where the chooser is expected to supply a customer.
+            this._oCustomer = _frmChooseCustomer.oCustomer;
+            this.txt_顾客.Text = this._oCustomer.顾客名称;
+            this.btn_选择顾客.Text = "清除";
+        }
+
+        private void btn_选择顾客_草稿票_Click(object sender, EventArgs e)
+        {
+            
+            {
+                if (this.btn_选择顾客_草稿票.Text == "清除")
+                {
+                    this._oCustomer = null;
+                    this.txt_顾客2.Text = "";
+                    this.btn_选择顾客_草稿票.Text = "选客户";
+                    return;
+                }
+                FrmD_ChooseCustomer _frmChooseCustomer = new FrmD_ChooseCustomer();
+                _frmChooseCustomer._Allow_添加顾客 = false;
+                if (_frmChooseCustomer.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                this._oCustomer = _frmChooseCustomer.oCustomer;
+                this.txt_顾客2.Text = this._oCustomer.顾客名称; 
+                this.btn_选择顾客_草稿票.Text = "清除";
+            }
+        }
+
+        private void btn_清空_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("确定清空？", "警告", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+            // Deletes every row currently listed, so the result depends on the active filters. A
+            // failed deletion shows its error, and the loop continues with the next row.
+            for (int i = 0; i < this.dgv_票.Rows.Count; i++)
+            {
+                string 销售票ID = dgv_票.Rows[i].Cells["销售票ID"].Value.ToString();
+                string error = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(销售票ID);
+                if (error != "")
+                {
+                    MessageBox.Show(error, "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            // Reloads so rows that were deleted disappear and rows that failed stay visible.
+            RefreshData_Piao();
+        }
+
+        private void btn_删除_Click(object sender, EventArgs e)
+        {
+            string error;
+            // Without a current row there is nothing to delete, so no confirmation is asked.
+            if (this.dgv_票.CurrentRow == null)
+            {
+                return;
+            }
+            if (MessageBox.Show("确定删除？", "警告", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+            string 销售票ID = DataType.string_from_obj(this.dgv_票.CurrentRow.Cells["销售票ID"].Value);
+            // An empty string means success. Any other text is the error message shown to the
+            // user.
+            error = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(销售票ID);
+            if (error != "")
+            {
+                MessageBox.Show(error, "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            RefreshData_Piao();
+        }
+
+        private void txt_票号_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                RefreshData_Piao();
+            }
+        }
+
+    }
+}

@@ -1,0 +1,219 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using Frame;
+using Parameters;
+
+namespace Common
+{
+    public class FrmD_InputCustomer : FrmBaseDialog
+    {
+        private TextNumBox txt_拼音码;
+        private TextNumBox txt_条码;
+        private TextNumBox txt_证件号码;
+        private TextNumBox txt_积分;
+        private TextNumBox txt_应收额;
+        private TextNumBox txt_联系电话;
+        private TextNumBox txt_顾客地址;
+        private TextNumBox txt_顾客备注;
+        private Label lb_Msg;
+        private TextNumBox txt_期初应收额;
+        private MyComboBox cb_顾客类型;
+        private Frame.MyControls.LableLine txt_折扣;
+        private CheckBox chk_是否允许欠款;
+        private CheckBox chk_已停用;
+        private MyComboBox txt_所属区域;
+        private Label lb_默认顾客;
+        private TextNumBox txt_预收款;
+        private Frame.MyControls.LableLine txt_分类;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_生日;
+        private MyComboBox cb_选定价格;
+        private TextNumBox txt_传真;
+        private TextNumBox txt_联系电话2;
+        private TextNumBox txt_QQ;
+        private TextNumBox txt_Email;
+        private MyComboBox cb_默认业务员;
+        private MyComboBox cb_默认付款方式;
+        private TextNumBox txt_联系人;
+        private TextNumBox txt_累计积分;
+        private TextNumBox txt_累计消费金额;
+        private TextNumBox txt_欠款限额;
+        private CheckBox chk_是否积分;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_开户日期;
+        private TextNumBox txt_顾客名称;
+        private TextNumBox txt_期初预收额;
+
+        /// <summary>
+        /// 操作类型
+        /// </summary>
+        public string _strOperatorType;
+
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        public o_Customer _oCustomer;
+
+        public string _CustomerTreeText;
+
+
+        /// <summary>
+        /// 编辑 标题
+        /// </summary>
+        private string _strObjectName = "顾客";
+
+        /// <summary>
+        /// 编辑 顾客ID
+        /// </summary>
+        private string _str顾客ID;
+
+        /// <summary>
+        /// 显示编辑内容
+        /// </summary>
+        private void ShowTexts()
+        {
+            Parameters.o_CustomerType oCustomerType = null;
+            decimal dec = 0;
+
+            this.lb_Msg.Text = "";
+
+            // _strOperatorType must be set before this runs. A blank value disables the whole
+            // panel.
+            if (_strOperatorType.Trim() == "")
+            {
+                this.lb_Msg.Text = "操作类型为空";
+                this.panel_Main.Enabled = false;
+                return;
+            }
+
+            this.lb_Caption.Text = GetOperatorTexts(_strOperatorType, _strObjectName, "信息");
+
+            // 修改 and 查看 need a customer. 新增 can run with none.
+            if (_strOperatorType == "修改" || _strOperatorType == "查看")
+            {
+                if (_oCustomer == null)
+                {
+                    this.lb_Msg.Text = "ERROR";
+                    this.panel_Main.Enabled = false;
+                    return;
+                }
+            }
+
+            if (_oCustomer != null)
+            {
+                if (_strOperatorType == "新增")
+                {
+                    // This writes to the passed-in object, not just the form, so a record added
+                    // from the default customer is never shown or treated as the default.
+                    _oCustomer.默认顾客 = 0;
+                }
+
+                // The default customer always shows 是否积分 unchecked, whatever its stored flag.
+                if (_oCustomer.默认顾客 == 1)
+                {
+                    this.lb_默认顾客.Text = "默认顾客";
+                    this.chk_是否积分.Checked = false;
+                }
+                else
+                {
+                    this.lb_默认顾客.Text = "";
+                    this.chk_是否积分.Checked = (_oCustomer.是否积分 == 1);
+                }
+
+                _str顾客ID = _oCustomer.顾客id.ToString();
+
+                this.txt_顾客名称.Text = _oCustomer.顾客名称.ToString();
+                // A 复制 keeps every field but 拼音码, which starts blank.
+                if (_strOperatorType == "复制")
+                {
+                    this.txt_拼音码.Text = "";
+                }
+                else
+                {
+                    this.txt_拼音码.Text = _oCustomer.拼音码.ToString();
+                }
+                this.txt_条码.Text = _oCustomer.行业信息.ToString();
+
+                this.txt_证件号码.Text = _oCustomer.证件号码.ToString();
+                this.cb_顾客类型.SelectedItem = (object)_oCustomer.顾客类型;
+                this.txt_所属区域.Text = _oCustomer.所属区域.ToString();
+                this.dtp_生日.Text = _oCustomer.生日.ToString();
+                this.dtp_开户日期.Text = _oCustomer.开户日期.ToString();
+                this.txt_联系电话.Text = _oCustomer.联系电话.ToString();
+                this.txt_顾客地址.Text = _oCustomer.顾客地址.ToString();
+
+                // Balances, limits and points are filled only for 修改 and 查看, so new and copied
+                // records start with these fields empty.
+                if (_strOperatorType == "修改" || _strOperatorType == "查看")
+                {
+                    this.txt_积分.Text = _oCustomer.帐面积分.ToString();
+                    this.txt_期初应收额.Text = _oCustomer.期初应收额.ToString();
+                    this.txt_期初预收额.Text = _oCustomer.期初预收额.ToString();
+                    this.txt_欠款限额.Text = _oCustomer.欠款限额.ToString();
+                    this.txt_累计积分.Text = _oCustomer.累计积分.ToString();
+                    this.txt_累计消费金额.Text = _oCustomer.累计消费金额.ToString();
+                    this.txt_应收额.Text = _oCustomer.帐面应收额.ToString();
+                    this.txt_预收款.Text = _oCustomer.帐面预收额.ToString();
+                }
+
+                this.chk_是否允许欠款.Checked = (_oCustomer.是否允许欠款 == 1);
+                this.chk_已停用.Checked = (_oCustomer.是否停用 == 1);
+                this.txt_顾客备注.Text = _oCustomer.备注.ToString();
+                txt_分类.Text = _CustomerTreeText;
+                this.cb_选定价格.Text = _oCustomer.选定价格序号;
+
+                this.txt_Email.Text = _oCustomer.邮箱;
+                this.txt_QQ.Text = _oCustomer.QQ;
+                this.txt_传真.Text = _oCustomer.传真;
+                this.txt_联系电话2.Text = _oCustomer.联系电话2;
+
+                this.cb_默认业务员.SelectedItem = (object)_oCustomer.默认业务员序号;
+                this.cb_默认付款方式.SelectedItem = (object)_oCustomer.默认付款方式序号;
+                this.txt_联系人.Text = _oCustomer.联系人;
+            }
+
+            // This runs after the fields are filled, so a new record's 开户日期 (formatted
+            // yyyy年MM月dd日) and points flag override any values copied from _oCustomer.
+            if (_strOperatorType == "新增")
+            {
+                this.dtp_开户日期.Text = DateTime.Now.ToString("yyyy" + @"年" + "MM" + @"月" + "dd" + @"日");
+                this.chk_是否积分.Checked = true;
+            }
+
+            // Opening balances cannot be changed after creation. The white background keeps them
+            // looking like the other fields, and TabStop false removes them from tab order.
+            if (_strOperatorType == "修改" || _strOperatorType == "查看")
+            {
+                this.txt_期初应收额.ReadOnly = true;
+                this.txt_期初应收额.BackColor = Color.White;
+                this.txt_期初应收额.TabStop = false;
+
+                this.txt_期初预收额.ReadOnly = true;
+                this.txt_期初预收额.BackColor = Color.White;
+                this.txt_期初预收额.TabStop = false;
+            }
+
+            // This must follow the SelectedItem assignment above. With no type selected or none
+            // found, txt_折扣 is left unchanged.
+            if (cb_顾客类型.SelectedItem != null)
+            {
+                oCustomerType =
+                    (o_CustomerType)_临时数据集.GetO_DiscriminatorType(this.cb_顾客类型.SelectedItem.ToString());
+            }
+
+            if (oCustomerType != null)
+            {
+                // The stored 整张单折扣 is divided by 100 before display, so a stored 8500 shows as
+                // "85.00%".
+                dec = oCustomerType._整张单折扣 / 100;
+
+                txt_折扣.Text = dec.ToString("0.00") + "%";
+            }
+        }
+
+
+
+
+    }
+}

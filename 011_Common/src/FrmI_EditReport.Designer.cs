@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+using grdesLib;
+using grproLib;
+using AxgrdesLib;
+
+namespace Common
+{
+}

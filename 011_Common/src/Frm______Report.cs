@@ -1,0 +1,384 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using grproLib;
+using System.Text.RegularExpressions;
+
+namespace Common
+{
+    public class Frm_添加条件_Report : Frame.FrmBaseDialog
+    {
+        private System.ComponentModel.IContainer components;
+        public DevComponents.DotNetBar.LabelX lb_列名;
+        public MyComboBox cb_符号;
+        private DevComponents.Editors.ComboItem 等于;
+        private DevComponents.Editors.ComboItem 大于;
+        private DevComponents.Editors.ComboItem 大于等于;
+        private DevComponents.Editors.ComboItem 小于;
+        private DevComponents.Editors.ComboItem 小于等于;
+        private DevComponents.Editors.ComboItem 不等于;
+        private DevComponents.Editors.ComboItem 开头;
+        private DevComponents.Editors.ComboItem 包含;
+        public Frame.TextNumBox txt_条件值;
+        public Frame.TextNumBox txt_dgv列名;
+        public int _iDgv当前列 = 0;
+        public int _iDgv当前行 = 0;
+        private GRFieldType _DataType;
+
+        public Frm_添加条件_Report()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lb_列名 = new DevComponents.DotNetBar.LabelX();
+            this.txt_条件值 = new Frame.TextNumBox();
+            this.cb_符号 = new MyComboBox();
+            this.等于 = new DevComponents.Editors.ComboItem();
+            this.大于 = new DevComponents.Editors.ComboItem();
+            this.大于等于 = new DevComponents.Editors.ComboItem();
+            this.小于 = new DevComponents.Editors.ComboItem();
+            this.小于等于 = new DevComponents.Editors.ComboItem();
+            this.不等于 = new DevComponents.Editors.ComboItem();
+            this.开头 = new DevComponents.Editors.ComboItem();
+            this.包含 = new DevComponents.Editors.ComboItem();
+            this.txt_dgv列名 = new Frame.TextNumBox();
+            this.panel_Bottom.SuspendLayout();
+            this.panel_BottomBtn.SuspendLayout();
+            base.panel_Close.SuspendLayout();
+            base.panel_Top.SuspendLayout();
+            base.panel_Main.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btn_Cancel
+            // 
+            this.btn_Cancel.Location = new System.Drawing.Point(14, 3);
+            this.btn_Cancel.Size = new System.Drawing.Size(52, 24);
+            this.btn_Cancel.Visible = false;
+            // 
+            // btn_Ok
+            // 
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btn_Ok.Location = new System.Drawing.Point(124, 3);
+            this.btn_Ok.Size = new System.Drawing.Size(88, 24);
+            this.btn_Ok.Text = "确定";
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            // 
+            // panel_Bottom
+            // 
+            this.panel_Bottom.Controls.Add(this.txt_dgv列名);
+            this.panel_Bottom.Location = new System.Drawing.Point(0, 47);
+            this.panel_Bottom.Size = new System.Drawing.Size(426, 38);
+            this.panel_Bottom.Controls.SetChildIndex(this.panel_BottomBtn, 0);
+            this.panel_Bottom.Controls.SetChildIndex(this.txt_dgv列名, 0);
+            // 
+            // panel_BottomBtn
+            // 
+            this.panel_BottomBtn.Location = new System.Drawing.Point(185, 0);
+            this.panel_BottomBtn.Size = new System.Drawing.Size(241, 38);
+            // 
+            // lb_Caption
+            // 
+            base.lb_Caption.Size = new System.Drawing.Size(426, 0);
+            base.lb_Caption.Text = "添加条件";
+            // 
+            // panel_Close
+            // 
+            base.panel_Close.Location = new System.Drawing.Point(329, 0);
+            base.panel_Close.Size = new System.Drawing.Size(97, 0);
+            // 
+            // panel_Top
+            // 
+            base.panel_Top.Size = new System.Drawing.Size(426, 0);
+            base.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            base.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            base.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+            base.panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            base.panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            base.panel_Top.Style.GradientAngle = 90;
+            // 
+            // panel_Main
+            // 
+            base.panel_Main.Controls.Add(this.txt_条件值);
+            base.panel_Main.Controls.Add(this.lb_列名);
+            base.panel_Main.Controls.Add(this.cb_符号);
+            base.panel_Main.Location = new System.Drawing.Point(0, 0);
+            base.panel_Main.Size = new System.Drawing.Size(426, 85);
+            base.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            base.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            base.panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            base.panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            base.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            base.panel_Main.Style.GradientAngle = 90;
+            base.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            base.panel_Main.Controls.SetChildIndex(this.cb_符号, 0);
+            base.panel_Main.Controls.SetChildIndex(this.lb_列名, 0);
+            base.panel_Main.Controls.SetChildIndex(this.txt_条件值, 0);
+            // 
+            // lb_列名
+            // 
+            this.lb_列名.BackgroundStyle.Class = "";
+            this.lb_列名.ForeColor = System.Drawing.Color.Black;
+            this.lb_列名.Location = new System.Drawing.Point(3, 23);
+            this.lb_列名.Margin = new System.Windows.Forms.Padding(4);
+            this.lb_列名.Name = "lb_列名";
+            this.lb_列名.Size = new System.Drawing.Size(99, 19);
+            this.lb_列名.TabIndex = 8;
+            this.lb_列名.Text = "条件";
+            this.lb_列名.TextAlignment = System.Drawing.StringAlignment.Far;
+            // 
+            // txt_条件值
+            // 
+            this.txt_条件值.allowDown = true;
+            this.txt_条件值.allowEnter = true;
+            this.txt_条件值.AllowNegative = true;
+            this.txt_条件值.allowUp = true;
+            this.txt_条件值.Border.Class = "TextBoxBorder";
+            this.txt_条件值.DecimalPlaces = 4;
+            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.非法字符等于Enter清空数据;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.txt;
+            this.txt_条件值.Location = new System.Drawing.Point(162, 19);
+            this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
+            this.txt_条件值.Name = "txt_条件值";
+            this.txt_条件值.Size = new System.Drawing.Size(235, 23);
+            this.txt_条件值.TabIndex = 6;
+            // 
+            // cb_符号
+            // 
+            this.cb_符号.Add_Space = false;
+            this.cb_符号.allowDown = true;
+            this.cb_符号.allowEnter = true;
+            this.cb_符号.allowUp = true;
+            this.cb_符号.ContentType = EnumContentType.none;
+            this.cb_符号.DisplayMember = "Text";
+            this.cb_符号.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cb_符号.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_符号.FormattingEnabled = true;
+            this.cb_符号.ItemHeight = 17;
+            this.cb_符号.Items.AddRange(new object[] {
+            this.包含,
+            this.等于,
+            this.开头,
+            this.不等于,
+            this.大于,
+            this.大于等于,
+            this.小于,
+            this.小于等于});
+            this.cb_符号.Location = new System.Drawing.Point(105, 19);
+            this.cb_符号.Margin = new System.Windows.Forms.Padding(4);
+            this.cb_符号.MaxDropDownItems = 16;
+            this.cb_符号.Name = "cb_符号";
+            this.cb_符号.option = "";
+            this.cb_符号.Size = new System.Drawing.Size(58, 23);
+            this.cb_符号.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.cb_符号.TabIndex = 7;
+            // 
+            // 等于
+            // 
+            this.等于.Text = "等于";
+            // 
+            // 大于
+            // 
+            this.大于.Text = "大于";
+            // 
+            // 大于等于
+            // 
+            this.大于等于.Text = "大于等于";
+            // 
+            // 小于
+            // 
+            this.小于.Text = "小于";
+            // 
+            // 小于等于
+            // 
+            this.小于等于.Text = "小于等于";
+            // 
+            // 不等于
+            // 
+            this.不等于.Text = "不等于";
+            // 
+            // 开头
+            // 
+            this.开头.Text = "开头";
+            // 
+            // 包含
+            // 
+            this.包含.Text = "包含";
+            // 
+            // txt_dgv列名
+            // 
+            this.txt_dgv列名.allowDown = true;
+            this.txt_dgv列名.allowEnter = true;
+            this.txt_dgv列名.AllowNegative = true;
+            this.txt_dgv列名.allowUp = true;
+            this.txt_dgv列名.Border.Class = "TextBoxBorder";
+            this.txt_dgv列名.DecimalPlaces = 0;
+            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.非法字符等于Enter清空数据;
+            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.txt;
+            this.txt_dgv列名.Location = new System.Drawing.Point(13, 4);
+            this.txt_dgv列名.Margin = new System.Windows.Forms.Padding(4);
+            this.txt_dgv列名.Name = "txt_值1";
+            this.txt_dgv列名.Size = new System.Drawing.Size(82, 23);
+            this.txt_dgv列名.TabIndex = 7;
+            this.txt_dgv列名.Visible = false;
+            // 
+            // Frm_添加条件_Report
+            // 
+            this.ClientSize = new System.Drawing.Size(426, 85);
+            this.Font = new System.Drawing.Font("宋体", 10.5F);
+            this.Name = "Frm_添加条件_Report";
+            this.Text = "添加条件";
+            this.panel_Bottom.ResumeLayout(false);
+            this.panel_BottomBtn.ResumeLayout(false);
+            base.panel_Close.ResumeLayout(false);
+            base.panel_Top.ResumeLayout(false);
+            base.panel_Main.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        public GRFieldType DataType
+        {
+            get
+            {
+                return _DataType;
+            }
+            set
+            {
+                _DataType = value;
+                // Assigning DataType rebuilds the operator list and input mode, so set it before
+                // showing the dialog.
+                set控件数据类型();
+            }
+        }
+        private void set控件数据类型()
+        {
+            // Clearing first keeps repeated DataType assignments from stacking duplicate
+            // operators. A type outside the three cases leaves the list empty, so OK can only ever
+            // report that no condition is selected.
+            cb_符号.Items.Clear();
+            switch(_DataType)
+            {
+                case GRFieldType.grftFloat:
+                case GRFieldType.grftInteger:
+                    cb_符号.Items.AddRange(new object[]
+                            {
+                                等于,
+                                大于,
+                                大于等于,
+                                小于,
+                                小于等于,
+                                不等于
+                            });
+                    // Non-numeric characters are filtered while typing, but the text is still
+                    // parsed on OK.
+                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.于非数值以外的字母符号进行非法清除;
+                    break;
+                case GRFieldType.grftString:
+                    cb_符号.Items.AddRange(new object[]
+                            {
+                                包含,
+                                等于,
+                                开头,
+                                不等于
+                            });
+                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.txt;
+                    break;
+                // Dates use the numeric operators but free-text input, so the format is checked
+                // only on OK.
+                case GRFieldType.grftDateTime:
+                    cb_符号.Items.AddRange(new object[]
+                            {
+                                等于,
+                                大于,
+                                大于等于,
+                                小于,
+                                小于等于,
+                                不等于
+                            });
+                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.txt;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// btn_Ok has DialogResult None, so the dialog stays open until every check below passes.
+        /// </summary>
+        private void btn_Ok_Click(object sender, EventArgs e)
+        {
+            if(cb_符号.SelectedIndex < 0)
+            {
+                MessageBox.Show("请选择条件！");
+                return;
+            }
+            if(_DataType==GRFieldType.grftFloat || _DataType==GRFieldType.grftInteger)
+            {
+                try
+                {
+                    // The value is parsed only to validate it, for both integer and float fields,
+                    // so an integer field also accepts a fractional number. Empty text fails and
+                    // shows the message.
+                    decimal.Parse(txt_条件值.Text);
+                }
+                catch
+                {
+                    MessageBox.Show("数据类型不符，请重新输入条件！");
+                    return;
+                }
+            }
+            if(_DataType==GRFieldType.grftDateTime)
+            {
+                try
+                {
+                    // Requires the text to start with a four-digit year, a hyphen, a one- or
+                    // two-digit month, a hyphen and a one- or two-digit day. Anything after that
+                    // prefix is left to DateTime.Parse.
+                    if(!Regex.IsMatch(txt_条件值.Text, @"^\d{4}-\d{1,2}-\d{1,2}"))
+                    {
+                        throw new Exception("日期格式错误");
+                    }
+                    DateTime.Parse(txt_条件值.Text);
+                    if(!txt_条件值.Text.Contains("-"))
+                    {
+                        throw new Exception("日期格式错误");
+                    }
+                    if(txt_条件值.Text.Contains("--"))
+                    {
+                        throw new Exception("日期格式错误");
+                    }
+                }
+                catch
+                {
+                    MessageBox.Show("数据类型不符，请重新输入条件！");
+                    return;
+                }
+            }
+            this.DialogResult=DialogResult.OK;
+            this.Close();
+        }
+    }
+}

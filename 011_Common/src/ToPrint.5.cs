@@ -1,0 +1,154 @@
+using System;
+using System.Data;
+using System.Runtime.CompilerServices;
+
+namespace Common
+{
+    //1.221 打印财务模块:收付款
+    public static partial class ToPrint
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void print_收付款(Parameters.o_YingSF_rec oRec, printType printtype)
+        {
+            Parameters.o_Customer oCstm = null;
+            Parameters.o_Supplier oSpl = null;
+
+            // Every field starts as an empty string so values a branch does not set print blank
+            // rather than null.
+            String Main_Name_建行 = "", Unit_Name_建行 = "", Tel_建行 = "", Info_建行 = "", Add_Info_建行 = "", Spl_Info_建行 = "", 型号_建行 = "";
+            Decimal dec_result = 0;
+            String sAmtType = "";
+            Int32 IntUnit = 0;
+            String sRecType = "";
+
+            if (oRec == null)
+            {
+                return;
+            }
+            // Records whose unit id is below 1 have no party to look up and print nothing, so no
+            // form is shown.
+            if (GetUnitId(oRec) < 1)
+            {
+                return;
+            }
+
+            sRecType = (String)GetRecType(oRec);
+            if (sRecType == "收款")
+            {
+                型号_建行 = (String)GetText(32008);
+                IntUnit = GetUnitId(oRec);
+                oCstm = (Parameters.o_Customer)FindCustomer(IntUnit.ToString());
+                Main_Name_建行 = (String)GetCustomerName(oCstm);
+                dec_result = GetCustomerBalance(oCstm);
+                Unit_Name_建行 = (String)GetCustomerUnit(oCstm);
+                sAmtType = (String)GetText(32018);
+                Tel_建行 = (String)GetCustomerTel(oCstm);
+                Info_建行 = (String)GetCustomerInfo(oCstm);
+                Add_Info_建行 = (String)GetCustomerAddress(oCstm);
+            }
+            else if (sRecType == "付款")
+            {
+                型号_建行 = (String)GetText(32026);
+                IntUnit = GetUnitId(oRec);
+                oSpl = (Parameters.o_Supplier)FindSupplier(IntUnit.ToString());
+                Main_Name_建行 = (String)GetSupplierName(oSpl);
+                dec_result = GetSupplierBalance(oSpl);
+                Unit_Name_建行 = (String)GetSupplierUnit(oSpl);
+                // Only the supplier branch fills this, and it leaves phone, info and address
+                // empty, so those parameters and columns print blank for payments.
+                Spl_Info_建行 = (String)GetSupplierInfo(oSpl);
+                sAmtType = (String)GetText(2408);
+            }
+            else
+            {
+                // Any type other than the two above is treated as a customer record, but takes its
+                // caption from the same text as the payment branch.
+                型号_建行 = (String)GetText(32026);
+                IntUnit = GetUnitId(oRec);
+                oCstm = (Parameters.o_Customer)FindCustomer(IntUnit.ToString());
+                Main_Name_建行 = (String)GetCustomerName(oCstm);
+                dec_result = GetCustomerBalance(oCstm);
+                Unit_Name_建行 = (String)GetCustomerUnit(oCstm);
+                sAmtType = (String)GetText(32018);
+                Tel_建行 = (String)GetCustomerTel(oCstm);
+                Info_建行 = (String)GetCustomerInfo(oCstm);
+                Add_Info_建行 = (String)GetCustomerAddress(oCstm);
+            }
+
+            Frm_PrintBase frm1 = new Frm_PrintBase("CwTemple01_建行.frx", 型号_建行, printtype);
+
+            //打印参数
+            SetParameter(frm1, GetText(32036), Main_Name_建行);
+            SetParameter(frm1, GetText(13422), GetBookkeeper(oRec));
+            // Formats the date with Chinese year, month and day markers, keeping two-digit month
+            // and day.
+            SetParameter(frm1, "datav", GetRecDate(oRec).ToString("yyyy年MM月dd日"));
+            SetParameter(frm1, GetText(32100), GetComment(oRec));
+            SetParameter(frm1, "amt_big", GetAmountInWords(oRec));
+            // Formats to two decimals, so 1234.5 prints as "1234.50".
+            SetParameter(frm1, GetText(13392), GetAmount(oRec).ToString("0.00"));
+            SetParameter(frm1, GetText(32160), GetAuditor(oRec));
+            SetParameter(frm1, GetText(32192), GetRecMny(oRec).ToString("0.00"));
+            SetParameter(frm1, GetText(32224), dec_result.ToString("0.00"));
+            SetParameter(frm1, "printUP_Column_single", ToMoneyText(GetRecMny(oRec), false));
+            SetParameter(frm1, GetText(12940), GetOperator(oRec));
+            SetParameter(frm1, GetText(13048), GetCode(oRec));
+            SetParameter(frm1, GetText(13612), Tel_建行);
+            SetParameter(frm1, GetText(13546), Info_建行);
+            SetParameter(frm1, GetText(13578), Add_Info_建行);
+
+            //打印数据表
+            DataTable dt = new DataTable();
+            // Column names come from GetText, and the same keys are used again when filling the
+            // row, so both lists must change together.
+            dt.Columns.Add((String)GetText(32286), typeof(String));
+            dt.Columns.Add((String)GetText(32298), typeof(String));
+            dt.Columns.Add((String)GetText(32308), typeof(String));
+            dt.Columns.Add("comment", typeof(String));
+            dt.Columns.Add((String)GetText(32330), typeof(String));
+            dt.Columns.Add((String)GetText(4696), typeof(String));
+            dt.Columns.Add((String)GetText(32340), typeof(Decimal));
+            dt.Columns.Add("amtmny", typeof(Decimal));
+            dt.Columns.Add("amt_t", typeof(Decimal));
+            dt.Columns.Add("guimen", typeof(String));
+            dt.Columns.Add("oper", typeof(String));
+            dt.Columns.Add("CstmName", typeof(String));
+            dt.Columns.Add("code", typeof(String));
+            dt.Columns.Add("SplName", typeof(String));
+            dt.Columns.Add((String)GetText(32406), typeof(String));
+            dt.Columns.Add((String)GetText(1004), typeof(String));
+            dt.Columns.Add((String)GetText(1090), typeof(String));
+            dt.Columns.Add((String)GetText(32422), typeof(String));
+
+            // The table always holds exactly one row, and it repeats the parameter values so the
+            // template can bind to either source.
+            DataRow dr = dt.NewRow();
+            dr[(String)GetText(32286)] = Main_Name_建行;
+            dr[(String)GetText(32298)] = GetBookkeeper(oRec);
+            dr[(String)GetText(32308)] = GetRecDate(oRec).ToString("yyyy年MM月dd日");
+            dr["comment"] = GetComment(oRec);
+            dr[(String)GetText(32330)] = GetAmountInWords(oRec);
+            dr[(String)GetText(4696)] = GetAuditor(oRec);
+            dr[(String)GetText(32340)] = GetRecMny(oRec);
+            dr["amtmny"] = dec_result;
+            dr["amt_t"] = GetAmount(oRec).ToString("0.00");
+            dr["guimen"] = ToMoneyText(GetRecMny(oRec), false);
+            dr["oper"] = GetOperator(oRec);
+            dr["CstmName"] = Unit_Name_建行;
+            dr["code"] = GetCode(oRec);
+            dr["SplName"] = Spl_Info_建行;
+            dr[(String)GetText(32406)] = sAmtType;
+            dr[(String)GetText(1004)] = Tel_建行;
+            dr[(String)GetText(1090)] = Info_建行;
+            dr[(String)GetText(32422)] = Add_Info_建行;
+            dt.Rows.Add(dr);
+
+            //创建打印数据列表
+            SetPrintData(frm1, dt);
+
+            // Blocks until the print form is closed.
+            frm1.ShowDialog();
+        }
+
+    }
+}

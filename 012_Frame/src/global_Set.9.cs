@@ -1,0 +1,38 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Frame
+{
+    public partial class global_Set
+    {
+        /// <summary>
+        /// The cast throws InvalidCastException for a non-string argument. File.Delete does nothing
+        /// when the file does not exist.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DeleteFile(object path)
+        {
+            File.Delete((string)path);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ConcatStrings(object first, object second, object third, object fourth)
+        {
+            // Null arguments are treated as empty text, so the result is never null.
+            return string.Concat((string)first, (string)second, (string)third, (string)fourth);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool SaveLocalSettings()
+        {
+            return SaveAll_LocalSetting();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetStartupPath()
+        {
+            return Application.StartupPath;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace Frame
+{
+    using System.Windows.Forms;
+
+    public partial class intFile
+    {
+        public int value;
+        private string _saveName;
+
+        public intFile(string saveName, int defaultValue)
+        {
+            OnCreated(this);
+            this.value = defaultValue;
+            this._saveName = saveName;
+        }
+
+        public bool Save()
+        {
+            // Created outside the try, so a failure here throws instead of returning false.
+            IniFiles iniFile = new IniFiles("str_187594");
+            try
+            {
+                iniFile.WriteInteger("str_187624", this._saveName, this.value);
+                return true;
+            }
+            catch
+            {
+                // Any write exception becomes false and its cause is discarded.
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace Frame
+{
+    public partial class stringDB
+    {
+        public string value;
+        private string _saveName;
+
+        public stringDB(string saveName, string defaultValue)
+        {
+            // OnCreated runs before value and name are set, so the constructor arguments overwrite
+            // anything the hook assigns.
+            OnCreated(this);
+            this.value = defaultValue;
+            this._saveName = saveName;
+        }
+
+        public bool Save()
+        {
+            if (!IniSetting.SaveGlobalSet("str_2458", this._saveName, this.value))
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+}

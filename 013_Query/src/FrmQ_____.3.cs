@@ -1,0 +1,103 @@
+using System;
+using System.Data.OleDb;
+using Common;
+using Parameters;
+using DevComponents.DotNetBar;
+using System.Windows.Forms;
+using Finance;
+using Frame;
+namespace Query
+{
+    public partial class FrmQ_销售查询 : Frame.FrmBaseFrame
+    {
+          private void btn_序列号_Click(object sender, EventArgs e)
+        {
+            if (dgv_全部明细.RowCount < 1)
+                return;
+            if (dgv_全部明细.CurrentRow == null)
+                return;
+            FrmD_QuerySerial frmd = new FrmD_QuerySerial();
+            frmd._str_序列号 = dgv_全部明细.CurrentRow.Cells["序列号"].Value.ToString();
+            frmd.ShowDialog();
+        }
+
+        private void btn_打印_Click(object sender, EventArgs e)
+        {
+            if (dgv_票.RowCount < 0)
+                return;
+            if (this.dgv_票.CurrentRow == null)
+                return;
+            string wo = this.dgv_票.CurrentRow.Cells["wo单号"].Value.ToString();
+            o_Piao_Out pin = (o_Piao_Out)BLL_Piao_Out.QueryByStr_out(wo);
+            if (pin == null)
+            {
+                MessageBox.Show("当前行为null，请检查！", "提示！", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // Only manual tickets ("手工") are checked; they are blocked whenever Verify.HandleS(13)
+            // returns true, and other tickets print without the check.
+            if (pin.Fj_ewm == "手工")
+                if (Verify.HandleS(13))
+                {
+                    MessageBox.Show("手工票无权打印！");
+                    return;
+                }
+            PrintPiao(GetPiaoPrintSource(wo), cb_分组查询.Text);
+        }
+
+        private void btn_评价_Click(object sender, EventArgs e)
+        {
+            o_Piao_Out del;
+            if (dgv_票.RowCount < 0)
+                return;
+            if (this.dgv_票.CurrentRow == null)
+                return;
+            del = (o_Piao_Out)BLL_Piao_Out.QueryByStr_out(this.dgv_票.CurrentRow.Cells["wo单号"].Value.ToString());
+            if (del == null)
+            {
+                MessageBox.Show("未找到该票据！");
+                return;
+            }
+            Frame.Frm_InputDialog frm_InputDialog = new Frm_InputDialog();
+            frm_InputDialog.CaptionText = "请输入评价信息";
+            // Prefill with the stored evaluation so the user edits it rather than retyping it.
+            frm_InputDialog.returnText = del.Remark9;
+            if (frm_InputDialog.ShowDialog() == DialogResult.Cancel)
+                return;
+            string p = frm_InputDialog.returnText;
+            // Remark9 keeps at most the first 40 characters; longer input is cut silently.
+            if (p.Length > 40)
+                p = p.Substring(0, 40);
+            del.Remark9 = p;
+            if (!BLL_Piao_Out.OperateDel(del, "Upd"))
+                MessageBox.Show("评价保存失败！");
+            // The ticket list reloads even when the save fails.
+            this.RefreshData_Piao();
+        }
+        private void btn_显示图片_Click(object sender, EventArgs e)
+        {
+            if (this._FrmD_商品图片 == null)
+            {
+                this._FrmD_商品图片 = new FrmD_商品图片();
+                this._FrmD_商品图片._groupName = this.GetType().FullName;
+                // Created once and reused; as an owned form it stays above this form and closes
+                // with it.
+                this.AddOwnedForm(this._FrmD_商品图片);
+            }
+            this._FrmD_商品图片.Text = this.dgv_全部明细.CurrentRow == null ? "商品图片" : this.dgv_全部明细.CurrentRow.Cells["cp"].Value.ToString();
+            this._FrmD_商品图片.Visible = true;
+            // Take focus back so the grid keeps receiving keys after the picture window appears.
+            this.Activate();
+        }
+        private void dgv_全部明细_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (this._FrmD_商品图片 != null && this._FrmD_商品图片.Visible)
+            {
+                // Re-run the button handler so the open picture window follows the newly selected
+                // row.
+                btn_显示图片.PerformClick();
+            }
+        }
+    }
+    
+}

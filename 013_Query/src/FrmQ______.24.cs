@@ -1,0 +1,226 @@
+using Common;
+using Frame;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Query
+{
+    public partial class FrmQ_采购排行榜 : FrmBaseFrame  
+    {
+        public FrmQ_采购排行榜()
+        {
+            this.InitializeComponent();
+        }
+        private void FrmQ_采购排行榜_Load(object sender, EventArgs e)
+        {
+            InitWindow();
+        }
+        #region 初始化
+        private void InitWindow()
+        {
+            // Remove detail columns by user rights. Removing a column by name throws if it is not
+            // there, so this must run only once per form.
+            if (RightAuthentication.HavePermission(mGlZR1K5NHp95FD7f5r(24450), this.rightList))
+            {
+                this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(11462));
+                this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(9352));
+            }
+            if (!RightAuthentication.HavePermission(mGlZR1K5NHp95FD7f5r(4830), mGlZR1K5NHp95FD7f5r(4838), this.rightList))
+            {
+                this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(1522));
+            }
+
+            this.Tree_Goods_商品排行.InitTree();
+
+            this.TreeGoods_分类排行.InitTree();
+            this.TreeGoods_分类排行.RefreshTree(true);
+
+            this.dgv_商品排行.SetDataGridView(false);
+            this.dgv_分类排行.SetDataGridView(false);
+            this.dgv_供应商排行.SetDataGridView(false);
+            this.dgv_票.SetDataGridView(false);
+            this.dgv_全部明细.SetDataGridView(false);
+            this.dgv_明细.SetDataGridView(false);
+
+            // Every start date is one month before the server's time, not the client's. It is
+            // formatted, joined with a fixed suffix and parsed back.
+            dtp_商品排行.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_商品排行.dtp_end.Value = this.ServiceDateTime();
+            this.dtp_分类排行.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_分类排行.dtp_end.Value = this.ServiceDateTime();
+            this.dtp_供应商排行.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_供应商排行.dtp_end.Value = this.ServiceDateTime();
+            this.dtp_分类排行_帐.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_分类排行_帐.dtp_end.Value = this.ServiceDateTime();
+            this.dtp_供应商排行_票.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_供应商排行_票.dtp_end.Value = this.ServiceDateTime();
+
+            // Only the goods ranking loads on open. The other tabs load when their query button is
+            // pressed.
+            this.Refresh_商品排行();
+        }
+        #endregion
+        #region 商品排行
+        // 获取条件
+        private string getCond_商品排行()
+        {
+            string condition = "";
+            string[] array = new string[5];
+            array[0] = mGlZR1K5NHp95FD7f5r(4856);
+            array[1] = this.dtp_商品排行.dtp_start.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[2] = mGlZR1K5NHp95FD7f5r(4872);
+            array[3] = this.dtp_商品排行.dtp_end.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[4] = mGlZR1K5NHp95FD7f5r(4900);
+            condition = string.Concat(array);
+            // The root node (level 0) or a node without a tag adds no category filter, so all
+            // goods in the range are ranked.
+            if (this.Tree_Goods_商品排行.SelectedNode != null && this.Tree_Goods_商品排行.SelectedNode.Level != 0 && this.Tree_Goods_商品排行.SelectedNode.Tag != null)
+            {
+                Parameters.o_GoodsType goodsType = (Parameters.o_GoodsType)this.Tree_Goods_商品排行.SelectedNode.Tag;
+                condition = condition + mGlZR1K5NHp95FD7f5r(32538) + goodsType.ToString() + mGlZR1K5NHp95FD7f5r(13398);
+            }
+            return condition;
+        }
+        // 刷新【商品排行】
+        private void Refresh_商品排行()
+        {
+            Parameters.db_Piao_In db_Piao_In = new Parameters.db_Piao_In();
+            DataSet dataSet = db_Piao_In.sp_D_Cai_Order_排行(this.getCond_商品排行());
+            // With no result, clear the grid and the summary so the previous query's figures do
+            // not stay on screen.
+            if (dataSet == null)
+            {
+                this.dgv_商品排行.SetTableStyle(null);
+                this.txt_商品排行.Text = "";
+                return;
+            }
+            this.dgv_商品排行.SetTableStyle(dataSet.Tables[0]);
+            // The summary shows the row count and two column sums, each with its own number
+            // format.
+            this.txt_商品排行.Text = mGlZR1K5NHp95FD7f5r(9032) + this.dgv_商品排行.RowCount.ToString() + mGlZR1K5NHp95FD7f5r(46362) + this.dgv_商品排行.GetSum(mGlZR1K5NHp95FD7f5r(46078), "").ToString(mGlZR1K5NHp95FD7f5r(4366)) + mGlZR1K5NHp95FD7f5r(46386) + this.dgv_商品排行.GetSum(mGlZR1K5NHp95FD7f5r(46056), "").ToString(mGlZR1K5NHp95FD7f5r(604)) + mGlZR1K5NHp95FD7f5r(6234);
+        }
+        private void btn_查询_Click(object sender, EventArgs e)
+        {
+            this.Refresh_商品排行();
+        }
+        /// <summary>
+        /// A new tree selection re-runs the query at once with the current dates.
+        /// </summary>
+        private void Tree_Goods_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            this.Refresh_商品排行();
+        }
+        #endregion
+        #region 分类排行
+        private void btn_查询_分类排行_Click(object sender, EventArgs e)
+        {
+            // Copy the ranking's range into the detail range, so the detail lines for a selected
+            // row cover the same period the ranking was built from. Row selection reads only these
+            // copied values.
+            this.dtp_分类排行_帐.dtp_start.Value = this.dtp_分类排行.dtp_start.Value;
+            this.dtp_分类排行_帐.dtp_end.Value = this.dtp_分类排行.dtp_end.Value;
+            this.Refresh_分类排行();
+        }
+        // 刷新【分类排行】
+        private void Refresh_分类排行()
+        {
+            string text = "";
+            bool showTotal = false;
+            string[] array = new string[5];
+            array[0] = mGlZR1K5NHp95FD7f5r(4856);
+            array[1] = this.dtp_分类排行.dtp_start.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[2] = mGlZR1K5NHp95FD7f5r(4872);
+            array[3] = this.dtp_分类排行.dtp_end.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[4] = mGlZR1K5NHp95FD7f5r(4900);
+            string text2 = string.Concat(array);
+            if (this.TreeGoods_分类排行.SelectedNode != null && this.TreeGoods_分类排行.SelectedNode.Level != 0 && this.TreeGoods_分类排行.SelectedNode.Tag != null)
+            {
+                Parameters.o_GoodsType goodsType = (Parameters.o_GoodsType)this.TreeGoods_分类排行.SelectedNode.Tag;
+                text2 = text2 + mGlZR1K5NHp95FD7f5r(7740) + goodsType.ToString() + mGlZR1K5NHp95FD7f5r(7624);
+            }
+            if (text2.Contains(mGlZR1K5NHp95FD7f5r(7740)))
+            {
+                // Take the text between the two markers in the condition as the category value
+                // passed separately to the ranking query. This only runs when the category
+                // fragment was appended above.
+                int num = text2.IndexOf(mGlZR1K5NHp95FD7f5r(42682)) + mGlZR1K5NHp95FD7f5r(42682).Length;
+                int num2 = text2.IndexOf(mGlZR1K5NHp95FD7f5r(42698));
+                text = text2.Substring(num, num2 - num);
+            }
+            // With no category picked, the value stays empty and the query is asked to include the
+            // total.
+            if (text.Equals(""))
+            {
+                showTotal = true;
+            }
+            DataSet dataSet = new Parameters.db_Piao_In().sp_D_GetGoodsRank(text2, text, showTotal);
+            if (dataSet == null)
+			{
+                this.dgv_分类排行.SetTableStyle(null);
+                this.txt_分类排行.Text = "";
+                return;
+            }
+            this.dgv_分类排行.SetTableStyle(dataSet.Tables[0]);
+            this.txt_分类排行.Text = mGlZR1K5NHp95FD7f5r(9032) + this.dgv_分类排行.RowCount.ToString() + mGlZR1K5NHp95FD7f5r(46362) + this.dgv_分类排行.GetSum(mGlZR1K5NHp95FD7f5r(46198), "").ToString(mGlZR1K5NHp95FD7f5r(4366)) + mGlZR1K5NHp95FD7f5r(46386) + this.dgv_分类排行.GetSum(mGlZR1K5NHp95FD7f5r(46218), "").ToString(mGlZR1K5NHp95FD7f5r(604)) + mGlZR1K5NHp95FD7f5r(6234);
+        }
+        private void TreeGoods_分类排行_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            this.Refresh_分类排行();
+        }
+        #endregion
+
+        #region 帐【分类排行】
+
+        //类别详细
+        private void dgv_分类排行_SelectionChanged(object sender, EventArgs e)
+        {
+            // With no current row there is no category to look details up for.
+            if (this.dgv_分类排行.CurrentRow == null)
+            {
+                return;
+            }
+            string[] array = new string[5];
+            array[0] = mGlZR1K5NHp95FD7f5r(4856);
+            array[1] = this.dtp_分类排行_帐.dtp_start.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[2] = mGlZR1K5NHp95FD7f5r(4872);
+            array[3] = this.dtp_分类排行_帐.dtp_end.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[4] = mGlZR1K5NHp95FD7f5r(4900);
+            string cond = string.Concat(array);
+            // The category comes from the selected ranking row, not from the tree.
+            cond = cond + mGlZR1K5NHp95FD7f5r(7740) + this.dgv_分类排行.CurrentRow.Cells[mGlZR1K5NHp95FD7f5r(11722)].Value.ToString() + mGlZR1K5NHp95FD7f5r(7624);
+            cond += mGlZR1K5NHp95FD7f5r(46408);
+            DataSet dataSet = new Parameters.db_Piao_In().V_D_SelGoodsPiaoDetail(cond);
+            if (dataSet == null)
+            {
+                this.dgv_全部明细.SetTableStyle(null);
+                this.txt_合计分类排行帐.Text = "";
+            }
+            else
+            {
+                this.dgv_全部明细.SetTableStyle(dataSet.Tables[0]);
+                // The summary counts the detail rows only and has no sums.
+                this.txt_合计分类排行帐.Text = mGlZR1K5NHp95FD7f5r(7848) + this.dgv_全部明细.RowCount + mGlZR1K5NHp95FD7f5r(32388);
+            }
+        }
+        #endregion
+
+        #region 供应商排行
+        private string getCond_供应商排行()
+        {
+            string condition = "";
+            string[] array = new string[5];
+            array[0] = mGlZR1K5NHp95FD7f5r(4856);
+            array[1] = this.dtp_供应商排行.dtp_start.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[2] = mGlZR1K5NHp95FD7f5r(4872);
+            array[3] = this.dtp_供应商排行.dtp_end.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[4] = mGlZR1K5NHp95FD7f5r(4900);
+            condition = string.Concat(array);
+            return condition + mGlZR1K5NHp95FD7f5r(46526);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Parameters;
+using Common;
+using Frame;
+using DevComponents.Editors;
+using Frame.MyControls;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar;
+using RightManage;
+
+namespace Query
+{
+    public partial class FrmQ_报损报溢查询 : FrmBaseFrame
+    {
+        public FrmQ_报损报溢查询()
+        { 
+            this._cb_类型 = "";
+            InitializeComponent();
+        }
+
+        private void FrmQ_报损报溢查询_Load(object sender, EventArgs e)
+        {
+            if (LoginUser.RoleName == "PPSC12")
+            {
+                this.dgv_明细.Columns.Remove("成本");
+                this.dgv_明细.Columns.Remove("成本金额");
+                this.dgv_全部明细.Columns.Remove("进价");
+                this.dgv_全部明细.Columns.Remove("进价金额");
+            }
+            this.myInit();
+        }
+
+        private void myInit()
+        {
+            this.cb_仓库_单.Text = this.cb_仓库_明细.Text = "全部";
+            this.cb_查询方式_单.Text = "报损报溢";
+            this.cb_查询方式_明细.Text = "报损报溢";
+            bool allWarehouses = UserRight.Instance.CheckRight("报损报溢查询", "查看全部仓库");
+            if (!allWarehouses && LoginUser.LimitWarehouse && LoginUser.WarehouseID != 0)
+            {
+                this.cb_仓库_单.Enabled = this.cb_仓库_明细.Enabled = false;
+                this.cb_仓库_单.SelectedValue = this.cb_仓库_明细.SelectedValue = LoginUser.WarehouseID;
+            }
+            if (this._cb_类型 == "报损")
+            {
+                this.cb_查询方式_单.Text = "报损";
+                this.cb_查询方式_明细.Text = "报损";
+            }
+            else if (this._cb_类型 == "报溢")
+            {
+                this.cb_查询方式_单.Text = "报溢";
+                this.cb_查询方式_明细.Text = "报溢";
+            }
+            this.dgv_票.AllowUserToAddRows = false;
+            this.dgv_明细.AllowUserToAddRows = false;
+            this.dgv_全部明细.AllowUserToAddRows = false;
+            this.dtp_明细.Date1 = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_明细.Date2 = DateTime.Now;
+            this.dtp_单.Date1 = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_单.Date2 = DateTime.Now;
+            this.RefreshData_Piao();
+            this.RefreshData_AllMingXi();
+            this.Query_票.InitQuery();
+            this.Query_全部明细.InitQuery();
+        }
+
+        private string getCond_票()
+        {
+            string result = "";
+            string[] array = new string[5];
+            array[0] = " and (acterdate between '";
+            array[1] = this.dtp_单.Date1.ToString("yyyy-MM-dd");
+            array[2] = "' and '";
+            array[3] = this.dtp_单.Date2.ToString("yyyy-MM-dd");
+            array[4] = "')";
+            result = string.Concat(array);
+            if (this.txt_票号_单.Text.Trim() != "")
+            {
+                result = result + " and Chd_SerialNo like '%" + this.txt_票号_单.Text.Trim().Replace("'", "''") + "%'";
+            }
+            if (this.cb_查询方式_单.Text == "报损报溢")
+            {
+                result += " and 类型 in ('报损','报溢')";
+            }
+            if (this.cb_查询方式_单.Text == "报损")
+            {
+                result += " and 类型='报损'";
+            }
+            if (this.cb_查询方式_单.Text == "报溢")
+            {
+                result += " and 类型='报溢'";
+            }
+            if (this.cb_仓库_单.Text.Trim() != "全部")
+            {
+                result = result + " AND 仓库ID=" + Convert.ToInt32(this.cb_仓库_单.SelectedValue);
+            }
+            result = result + " " + this.Query_票.MagicWhere;
+            return result;
+        }
+
+        private string getCond_明细()
+        {
+            string result = "";
+            string[] array = new string[5];
+            array[0] = " and (acterdate between '";
+            array[1] = this.dtp_明细.Date1.ToString("yyyy-MM-dd");
+            array[2] = "' and '";
+            array[3] = this.dtp_明细.Date2.ToString("yyyy-MM-dd");
+            array[4] = "')";
+            result = string.Concat(array);
+            if (this.txt_票号_明细.Text.Trim() != "")
+            {
+                result = result + " and Chd_SerialNo like '%" + this.txt_票号_明细.Text.Trim().Replace("'", "''") + "%'";
+            }
+            if (this.cb_查询方式_明细.Text == "报损报溢")
+            {
+                result += " and 类型 in ('报损','报溢')";
+            }
+            if (this.cb_查询方式_明细.Text == "报损")
+            {
+                result += " and 类型='报损'";
+            }
+            if (this.cb_查询方式_明细.Text == "报溢")
+            {
+                result += " and 类型='报溢'";
+            }
+            if (this.cb_仓库_明细.Text.Trim() != "全部")
+            {
+                result = result + " AND 仓库ID=" + Convert.ToInt32(this.cb_仓库_明细.SelectedValue);
+            }
+            if (this.txt_条码_明细.Text.Trim() != "")
+            {
+                result = result + " and 条码='" + this.txt_条码_明细.Text.Replace("'", "''") + "'";
+            }
+            if (this.txt_品名_明细.Text.Trim() != "")
+            {
+                result = result + " and 商品 like '%" + this.txt_品名_明细.Text.Trim().Replace("'", "''") + "%'";
+            }
+            if (this.txt_输入码_明细.Text.Trim() != "")
+            {
+                result = result + " and 输入码 like '%" + this.txt_输入码_明细.Text.Trim().Replace("'", "''") + "%'";
+            }
+            result = result + " " + this.Query_全部明细.MagicWhere;
+            return result;
+        }
+
+        private void RefreshData_Piao()
+        {
+            db_Piao_In db_Piao_In = new db_Piao_In();
+            DataSet dataSet = db_Piao_In.GetDataSet(this.getCond_票());
+            if (dataSet != null)
+            {
+                this.dgv_票.DataSource = dataSet.Tables[0];
+                this.txt_票合计.Text = "合计:共" + this.dgv_票.RowCount + "张,数量:" + this.dgv_票.SumColumn("数量", "").ToString() + ",小计二:" + this.dgv_票.SumColumn("小计二", "").ToString("C2");
+            }
+            else
+            {
+                this.dgv_票.DataSource = null;
+                this.dgv_明细.DataSource = null;
+                this.txt_票合计.Text = "";
+            }
+            string current = "日期:" + this.dtp_单.Date1.ToString("yyyy-MM-dd") + "至" + this.dtp_单.Date2.ToString("yyyy-MM-dd");
+            this.dgvToolButton2.Title = current;
+            this.dgvToolButton2.Footer = this.txt_票合计.Text;
+        }
+
+        private void RefreshData_MingXi()
+        {
+            if (this.dgv_票.CurrentRow == null)
+            {
+                this.dgv_明细.DataSource = null;
+                return;
+            }
+            db_Soldalix_In db_Soldalix_In = new db_Soldalix_In();
+            DataSet dataSet = db_Soldalix_In.GetDataBySerialNo(this.dgv_票.CurrentRow.Cells["Chd_SerialNo"].Value.ToString());
+            if (dataSet == null)
+            {
+                this.dgv_明细.DataSource = null;
+                return;
+            }
+            this.dgv_明细.DataSource = dataSet.Tables[0]; 
+        }
+    }
+}
