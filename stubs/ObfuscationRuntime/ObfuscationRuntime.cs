@@ -1,0 +1,37 @@
+// Stand-in for the obfuscation runtime that the shipped assemblies carried: the hidden-string
+// lookups and the start-up call that the parts name. It decodes nothing: every lookup returns an
+// empty string, and the start-up call does nothing.
+namespace btFy13pd5uf4WC4h18
+{
+    public static class kgbOBx7BanbFa22Hp9
+    {
+        public static string ol99ukmDA(int id) => "";
+    }
+}
+
+namespace StringTable
+{
+    public static class Lookup
+    {
+        public static string ol99ukmDA(int id) => "";
+    }
+
+    public static class ResourceTable
+    {
+        public static string ol99ukmDA(int id) => "";
+    }
+}
+
+namespace cJxwT5Abi5ieaPFhYb
+{
+    public static class VGBw0HDkD6ecRxNgrT
+    {
+        public static void wjZuP1XzLdr2k() { }
+    }
+}
+
+// service_Manage's name for the same lookup.
+public static class Cryptography
+{
+    public static string GetString(int id) => "";
+}
