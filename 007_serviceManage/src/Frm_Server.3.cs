@@ -5,9 +5,20 @@ using System.Windows.Forms;
 
 namespace service_Manage
 {
+    /// <summary>
+    /// Whether a service of Frm_Server (dynamic IP, cloud backup) is running.
+    /// </summary>
+    public enum enum_State
+    {
+        停止,
+        启动
+    }
+
     public partial class Frm_Server : Form
     {
         #region ===================变量
+        private enum_State _stateNow_动态IP;
+        private enum_State _stateNow_云备份;
         /// <summary>
         /// 当前状态_动态IP
         /// </summary>

@@ -1,6 +1,5 @@
 namespace service_Manage
 {
-    using Class;
     using System;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;

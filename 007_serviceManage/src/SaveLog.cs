@@ -165,4 +165,15 @@ namespace service_Manage
             return fileInfo;
         }
 	}
+
+	/// <summary>
+	/// Kind of a statement written by SaveLog.Write_Sql.
+	/// </summary>
+	public enum SqlLogType
+	{
+		OK_Query,
+		OK_Edit,
+		OK_Edit_0_Line,
+		Error
+	}
 }

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
-using ExBase.Common;
-using ExBase.Crypt;
 using System.Reflection;
 
 namespace service_Manage

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using service_Manage.Service_Manage;
 
 namespace service_Manage.Database
 {
