@@ -156,7 +156,7 @@ namespace ItemsSetting
             }
             // A null return is treated as failure. Any other string, including an empty one, is
             // shown as completion.
-            string strMessage = My_System.数据库.DeleteData(ListTableNames);
+            string strMessage = Parameters.My_System.数据库.DeleteData(ListTableNames);
             if (strMessage != null)
             {
                 MessageBox.Show("清空完成：" + strMessage);

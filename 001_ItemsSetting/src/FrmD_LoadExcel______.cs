@@ -63,8 +63,8 @@ namespace ItemsSetting
             if (o != null)
             {
                 list_字段列表.DataSource = o.objs;
-                list_字段列表.DisplayMember = "EnglishName";
-                list_字段列表.ValueMember = "Type";
+                list_字段列表.DisplayMember = "DisplayMember";
+                list_字段列表.ValueMember = "SelectedValue";
 
                 list_字段列表.SelectedIndex = 0;
             }

@@ -12,7 +12,7 @@ namespace ItemsSetting
 
 		public FrmD_保存短信内容()
         {
-            base.SetStyle();
+            SetAll_双缓存();
             InitializeComponent();
         }
 
@@ -43,7 +43,7 @@ namespace ItemsSetting
 			}
 
 
-			String str_文件名 = CommonX.LoadReg("Mellemex", "短信保存", txt_文件名.Text,"");
+			String str_文件名 = CommonX.LoadReg("SMS_CONTENT", "SMS", txt_文件名.Text,"");
 			if (str_文件名 != "")
 			{
 				MessageBox.Show(txt_文件名.Text + "：该文件名已存在，不能保存");
@@ -51,7 +51,7 @@ namespace ItemsSetting
 				return;
 			}
 
-			if (CommonX.SaveReg("Mellemex", "短信保存", txt_文件名.Text, txt_短信内容.Text))
+			if (CommonX.SaveReg("SMS_CONTENT", "SMS", txt_文件名.Text, txt_短信内容.Text))
 			{
 				MessageBox.Show("保存成功");
 				base.DialogResult = DialogResult.OK;

@@ -11,7 +11,6 @@ namespace ItemsSetting
     {
         public FrmD_批量设置折扣()
         {
-            X1YVdli2HJlWVVdr6KF(this);
             InitializeComponent();
         }
 

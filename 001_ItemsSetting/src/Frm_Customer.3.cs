@@ -7,7 +7,6 @@ using Frame;
 using Frame.MyControls;
 using Common;
 using Parameters;
-using DataBase;
 using System.Web;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -24,17 +23,12 @@ namespace ItemsSetting
         private void FrmQ_Customer_Load(object sender, EventArgs e)
         {
             dgv_Main.DisabledAlternatingRowColors = false;
-            // The column is removed, not just hidden, so later lookups of it by name on this grid
-            // find nothing when this check fails.
-            if (!JIL.maga.Is度量衡())
-            {
-                dgv_Main.Columns.Remove("dgvtxt_合计销售数量");
-            }
             this.Query_销售单.Hide();
             InitImageList();
-            string strSql = (string)MySql_DBA.GetValue("parameters", "销售单", "reg_id", "Edition");
-            // Edition "版本B" opens on the icon view. Any other value opens on the grid.
-            if ((strSql == "版本B"))
+            string strSql = CommonX.LoadReg("顾客资料界面", "默认型式", "顾客资料", "表格");
+            // The view last chosen with the 图形/表格 buttons: "图形" opens on the icon view. Any
+            // other value opens on the grid.
+            if ((strSql == "图形"))
             {
                 this.tabControl1.SelectTab(this.tabItem_图形);
             }
@@ -53,14 +47,15 @@ namespace ItemsSetting
 
         public void setControls_售价方案()
         {
-            if (JIL.maga.Get售价方案() == "dgvgCbx_售价方案")
+            // "0" means no price scheme: customers then get their prices from the customer type.
+            if (global_Set.is_售价方案 != "0")
             {
                 // While the grid is in save mode, column visibility is left untouched. The menu
                 // item's visibility is always updated.
                 if (!this.dgvToolButton1.is_保存)
                 {
-                    this.dgv_Main.Columns["dgvgCbx_售价方案"].Visible = true;
-                    this.dgv_Main.Columns["dgvcbx_顾客类型"].Visible = false;
+                    this.dgv_Main.Columns["选定价格"].Visible = true;
+                    this.dgv_Main.Columns["顾客类型"].Visible = false;
                 }
                 this.设定顾客类型ToolStripMenuItem.Visible = false;
             }
@@ -68,8 +63,8 @@ namespace ItemsSetting
             {
                 if (!this.dgvToolButton1.is_保存)
                 {
-                    this.dgv_Main.Columns["dgvgCbx_售价方案"].Visible = false;
-                    this.dgv_Main.Columns["dgvcbx_顾客类型"].Visible = true;
+                    this.dgv_Main.Columns["选定价格"].Visible = false;
+                    this.dgv_Main.Columns["顾客类型"].Visible = true;
                 }
                 this.设定顾客类型ToolStripMenuItem.Visible = true;
             }
@@ -77,7 +72,7 @@ namespace ItemsSetting
 
         private void Frm_Customer_Shown(object sender, EventArgs e)
         {
-            this.custTree.SetTree();
+            this.custTree.Refresh_Tree();
             this.refresh_列表和头像_并合计();
         }
 
@@ -94,32 +89,12 @@ namespace ItemsSetting
         private void btn_修改_Click(object sender, EventArgs e)
         {
             Parameters.o_Customer _oCustomer = null;
-            string strObjectName = "";
-            if (this.tabControl1.SelectedTab == this.tabItem_表格)
+            string strObjectName = getSelectedCustomerID();
+            if (strObjectName == "")
             {
-                if (dgv_Main.Rows.Count < 1)
-                {
-                    return;
-                }
-                if (dgv_Main.SelectedRows.Count < 1)
-                {
-                    return;
-                }
-                strObjectName = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString();
+                return;
             }
-            if (this.tabControl1.SelectedTab == this.tabItem_图形)
-            {
-                if (this.lstv_顾客.Items.Count < 1)
-                {
-                    return;
-                }
-                if (this.lstv_顾客.SelectedItems.Count < 1)
-                {
-                    return;
-                }
-                strObjectName = this.lstv_顾客.SelectedItems[0].Tag.ToString();
-            }
-            _oCustomer = (Parameters.o_Customer)Function.Get物件ByName(strObjectName);
+            _oCustomer = Parameters.biz_Customer.Query_oByID(strObjectName);
             if ((object)_oCustomer == null)
             {
                 MessageBox.Show("没有找到对应的" + _strObjectName + "！");
@@ -127,12 +102,10 @@ namespace ItemsSetting
             }
             Common.FrmD_InputCustomer frm = new Common.FrmD_InputCustomer();
             frm._oCustomer = _oCustomer;
-            frm._strOperatorType = ("Modify");
-            frm._CustomerTreeNumber = _oCustomer.oCustomerTree;
-            // The category object is looked up as "CustomerTree_" + category number + "Total". If
-            // none is found, the dialog gets an empty category text.
-            Parameters.o_CustomerTree oCustomerTree = (Parameters.o_CustomerTree)JIL.maga.Get物件ByName("CustomerTree_" + _oCustomer.oCustomerTree + "Total");
-            frm._CustomerTreeText = oCustomerTree == null ? "" : oCustomerTree.Text;
+            frm._strOperatorType = ("修改");
+            frm._CustomerTreeNumber = _oCustomer.分类编号;
+            // If the category is not found, the dialog gets an empty category text.
+            frm._CustomerTreeText = get分类名称(_oCustomer.分类编号);
             if (frm.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -140,75 +113,52 @@ namespace ItemsSetting
             this.refresh_列表和头像_并合计();
             if (this.tabControl1.SelectedTab == this.tabItem_表格)
             {
-                // The refresh rebuilds the grid, so the edited row is reselected by its number.
-                // The icon view gets no reselection.
-                Function.SelectDgvRow(dgv_Main, "dgvtxtNumber", strObjectName);
+                // The refresh rebuilds the grid, so the edited row is reselected by its ID. The
+                // icon view gets no reselection.
+                CommFun.SelectEditRow(dgv_Main, "顾客ID", strObjectName);
             }
         }
 
         private void btn_删除_Click(object sender, EventArgs e)
         {
             Parameters.o_Customer _oCustomer = null;
-            string strNumber = "";
-            if (this.tabControl1.SelectedTab == this.tabItem_表格)
+            string strNumber = getSelectedCustomerID();
+            if (strNumber == "")
             {
-                if (this.dgv_Main.Rows.Count < 1)
-                {
-                    return;
-                }
-                if (this.dgv_Main.SelectedRows.Count < 1)
-                {
-                    return;
-                }
-                strNumber = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString();
+                return;
             }
-            else if (this.tabControl1.SelectedTab == this.tabItem_图形)
-            {
-                if (this.lstv_顾客.Items.Count < 1)
-                {
-                    return;
-                }
-                if (this.lstv_顾客.SelectedItems.Count < 1)
-                {
-                    return;
-                }
-                strNumber = this.lstv_顾客.SelectedItems[0].Tag.ToString();
-            }
-            _oCustomer = (Parameters.o_Customer)Function.Get物件ByName(strNumber);
+            _oCustomer = Parameters.biz_Customer.Query_oByID(strNumber);
             if ((object)_oCustomer == null)
             {
                 //如果获得的对象为null
                 return;
             }
-            // A non-empty deletion hint blocks the delete before the user is even asked to
-            // confirm.
-            string sz = _oCustomer.Get删除提示();
-            if (sz != "")
+            // A customer that bills already use blocks the delete before the user is even asked
+            // to confirm.
+            if (Parameters.biz_Customer.QueryCustomer_Used(strNumber))
             {
-                MessageBox.Show(sz);
+                MessageBox.Show(_strObjectName + _oCustomer.顾客名称 + "已有业务单据，不能删除！");
                 return;
             }
-            if (DialogResult.Cancel == MessageBox.Show("确定要删除" + _strObjectName + _oCustomer._Name + "吗？", "", MessageBoxButtons.OKCancel))
+            if (DialogResult.Cancel == MessageBox.Show("确定要删除" + _strObjectName + _oCustomer.顾客名称 + "吗？", "", MessageBoxButtons.OKCancel))
             {
                 return;
             }
             // The customer is deleted before its contact details. If this delete fails, the
             // details are kept and nothing else changes.
-            if (!Function.delObjectByName(strNumber))
+            if (!new Parameters.db_Customer().Delete(strNumber))
             {
                 MessageBox.Show("删除被中断!此顾客异常现存！");
                 return;
             }
-            // The contact detail set is keyed by "Customers" plus the customer number. A missing
-            // set means there are no details to remove.
-            Parameters.os_CustomerAppend osSC = (Parameters.os_CustomerAppend)JIL.maga.GetObjectSet("Customers" + strNumber);
-            if (osSC != null)
+            // A missing set means there are no details to remove.
+            Parameters.os_CustomerAppend osSC = Parameters.biz_CustomerAppend.Query_osByCond("顾客ID=" + _oCustomer.顾客ID.ToString());
+            if (osSC != null && osSC.objs != null)
             {
                 for (int i = 0; i < osSC.objs.Length; i++)
                 {
-                    int dcAppend = osSC.objs[i]._dcNumber;
                     //删除此顾客的联系人明细
-                    Function.delObjectByNumber(dcAppend.ToString());
+                    Parameters.biz_CustomerAppend.Delete(osSC.objs[i].信息ID.ToString());
                 }
             }
             this.refresh_列表和头像_并合计();
@@ -221,53 +171,33 @@ namespace ItemsSetting
             Common.FrmD_InputCustomer frm = new Common.FrmD_InputCustomer();
             if (IsCopyNew)
             {
-                if (this.tabControl1.SelectedTab == this.tabItem_表格)
+                strObjectName = getSelectedCustomerID();
+                if (strObjectName == "")
                 {
-                    if (this.dgv_Main.Rows.Count < 1)
-                    {
-                        return;
-                    }
-                    if (this.dgv_Main.SelectedRows.Count < 1)
-                    {
-                        return;
-                    }
-                    strObjectName = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString();
-                    _oCustomer = (Parameters.o_Customer)Function.Get物件ByName(strObjectName);
+                    return;
                 }
-                if (this.tabControl1.SelectedTab == this.tabItem_图形)
-                {
-                    if (this.lstv_顾客.Items.Count < 1)
-                    {
-                        return;
-                    }
-                    if (this.lstv_顾客.SelectedItems.Count < 1)
-                    {
-                        return;
-                    }
-                    strObjectName = this.lstv_顾客.SelectedItems[0].Tag.ToString();
-                    _oCustomer = (Parameters.o_Customer)Function.Get物件ByName(strObjectName);
-                }
+                _oCustomer = Parameters.biz_Customer.Query_oByID(strObjectName);
                 if ((object)_oCustomer == null)
                 {
                     MessageBox.Show("没有找到对应的" + _strObjectName + "！");
                     return;
                 }
-                // These totals are zeroed so the copied customer starts with no stock, transfers,
-                // sales or receipts. Only its other fields carry over into the new record.
-                _oCustomer.dcin库存 = 0;
-                _oCustomer.dc合计金额转入 = 0;
-                _oCustomer.dc合计金额转出 = 0;
-                _oCustomer.dc合计本位币转出 = 0;
-                _oCustomer.dc合计本位币转入 = 0;
-                _oCustomer.dc合计销售数量 = 0;
-                _oCustomer.dc合计销售额 = 0;
-                _oCustomer.dc合计销售本位币 = 0;
-                _oCustomer.dc合计收款 = 0;
-                _oCustomer.dc合计收款本位币 = 0;
-                frm._CustomerTreeNumber = _oCustomer.oCustomerTree;
-                Parameters.o_CustomerTree oCustomerTree = (Parameters.o_CustomerTree)JIL.maga.Get物件ByName("CustomerTree_" + _oCustomer.oCustomerTree + "Total");
-                frm._CustomerTreeText = oCustomerTree == null ? "" : oCustomerTree.Text;
-                frm._strOperatorType = ("CopyNew");
+                // These amounts are zeroed so the copied customer starts with no balances, points
+                // or sales. Only its other fields carry over into the new record.
+                _oCustomer.积分 = 0;
+                _oCustomer.应收额 = 0;
+                _oCustomer.预收款 = 0;
+                _oCustomer.储值金额 = 0;
+                _oCustomer.期初应收额 = 0;
+                _oCustomer.期初已收额 = 0;
+                _oCustomer.期初欠款额 = 0;
+                _oCustomer.期初优惠额 = 0;
+                _oCustomer.期初预收额 = 0;
+                _oCustomer.累计积分 = 0;
+                _oCustomer.累计消费金额 = 0;
+                frm._CustomerTreeNumber = _oCustomer.分类编号;
+                frm._CustomerTreeText = get分类名称(_oCustomer.分类编号);
+                frm._strOperatorType = ("复制");
             }
             else
             {
@@ -275,10 +205,10 @@ namespace ItemsSetting
                 // a category only when a deeper node is selected.
                 if (this.custTree.SelectedNode != null && this.custTree.SelectedNode.Level > 0)
                 {
-                    frm._CustomerTreeNumber = ((Parameters.o_CustomerTree)this.custTree.SelectedNode.Tag).Number;
-                    frm._CustomerTreeText = this.custTree.GetNodeText(this.custTree.SelectedNode);
+                    frm._CustomerTreeNumber = ((Parameters.o_CustomerTree)this.custTree.SelectedNode.Tag).分类编号;
+                    frm._CustomerTreeText = ((Parameters.o_CustomerTree)this.custTree.SelectedNode.Tag).名称;
                 }
-                frm._strOperatorType = ("New");
+                frm._strOperatorType = ("新增");
             }
             // For a plain new customer this is null, and the dialog creates the record itself.
             frm._oCustomer = _oCustomer;
@@ -287,12 +217,43 @@ namespace ItemsSetting
                 return;
             }
             this.refresh_列表和头像_并合计();
-            if (this.tabControl1.SelectedTab == this.tabItem_表格)
+            if (this.tabControl1.SelectedTab == this.tabItem_表格 && frm._oCustomer != null)
             {
-                // This relies on the dialog leaving a non-null customer with its number set
-                // whenever it closes without Cancel.
-                Function.SelectDgvRow(dgv_Main, "dgvtxtNumber", frm._oCustomer.Number.ToString());
+                CommFun.SelectEditRow(dgv_Main, "顾客ID", frm._oCustomer.顾客ID.ToString());
             }
+        }
+
+        /// <summary>
+        /// The ID of the customer selected in the view on the selected tab; "" when none is.
+        /// </summary>
+        private string getSelectedCustomerID()
+        {
+            if (this.tabControl1.SelectedTab == this.tabItem_图形)
+            {
+                if (this.lstv_顾客.SelectedItems.Count < 1)
+                {
+                    return "";
+                }
+                return this.lstv_顾客.SelectedItems[0].Name;
+            }
+            if (this.dgv_Main.SelectedRows.Count < 1)
+            {
+                return "";
+            }
+            return Convert.ToString(dgv_Main.SelectedRows[0].Cells["顾客ID"].Value);
+        }
+
+        /// <summary>
+        /// The name of the customer category with this 分类编号; "" when there is none.
+        /// </summary>
+        private string get分类名称(string str_分类编号)
+        {
+            if (string.IsNullOrEmpty(str_分类编号))
+            {
+                return "";
+            }
+            Parameters.o_CustomerTree oCustomerTree = Parameters.biz_CustomerTree.Query_oByCond("分类编号='" + str_分类编号.Replace("'", "''") + "'");
+            return oCustomerTree == null ? "" : oCustomerTree.名称;
         }
 
         /// <summary>

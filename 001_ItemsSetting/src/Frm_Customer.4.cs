@@ -18,18 +18,19 @@ namespace ItemsSetting
         /// <returns></returns>
         public DataSet getCustomerDataSet()
         {
-            string str_tab = "";
+            // 0 means no limit ("全部显示").
+            int i_top = 0;
             if (cb_数量显示类型.SelectedItem == ci_前100名)
             {
-                str_tab = "top 100";
+                i_top = 100;
             }
             if (cb_数量显示类型.SelectedItem == ci_前1000名)
             {
-                str_tab = " top 1000 ";
+                i_top = 1000;
             }
             string str_sql = getSQL();
 
-            DataSet ds = (DataSet)new Parameters.db_Customer().DsSelect(str_sql, str_tab);
+            DataSet ds = new Parameters.db_Customer().SelectCustomerByCond(" where " + str_sql, i_top);
             return ds;
         }
 
@@ -48,14 +49,12 @@ namespace ItemsSetting
             this.dgv_Main.DataSource = ds.Tables[0];
             int i_合计 = ds.Tables[0].Rows.Count;
             this.txt_合计.Text = "个数统计:" + i_合计.ToString();
-            this.txt_合计.Text = this.txt_合计.Text + "  列1合计:"
-                + Frame.DgvTool.GetColumnSum(dgv_Main, "列1", "").ToString();
-            this.txt_合计.Text = this.txt_合计.Text + "  列2合计:"
-                + Frame.DgvTool.GetColumnSum(dgv_Main, "列2", "").ToString();
-            this.txt_合计.Text = this.txt_合计.Text + "  列3合计:"
-                + Frame.DgvTool.GetColumnSum(dgv_Main, "列3", "").ToString();
-            this.txt_合计.Text = this.txt_合计.Text + "  列4合计:"
-                + Frame.DgvTool.GetColumnSum(dgv_Main, "列4", "").ToString();
+            this.txt_合计.Text = this.txt_合计.Text + "  应收额合计:"
+                + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "应收额", "").ToString();
+            this.txt_合计.Text = this.txt_合计.Text + "  预收款合计:"
+                + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "预收款", "").ToString();
+            this.txt_合计.Text = this.txt_合计.Text + "  积分合计:"
+                + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "积分", "").ToString();
         }
 
         /// <summary>
@@ -73,41 +72,32 @@ namespace ItemsSetting
                 {
                     Parameters.o_CustomerTree oCustTree
                         = (Parameters.o_CustomerTree)custTree.SelectedNode.Tag;
-                    if (oCustTree.Column0 > 0)
+                    // A prefix match, so the customers of the sub-categories are listed too.
+                    if (oCustTree.分类ID > 0)
                     {
                         str_sql +=
-                        @"(顾客类型 in (" + oCustTree.ShortIDS + ")) and ";
+                        @"(T_Customer.分类编号 like '" + oCustTree.分类编号.Replace("'", "''") + "%') and ";
                     }
                 }
             }
-            str_sql = str_sql + " " + Query_销售单.WhereSQL;
+            str_sql = str_sql + "(" + Query_销售单.getWhere() + ") and ";
 
             if (txt_顾客名称.Text.Trim() != "")
             {
                 string str_name = txt_顾客名称.Text.Trim().Replace("'", "''");
-                str_sql += @"(名称 like '%" + str_name + "%') and ";
+                str_sql += @"(顾客名称 like '%" + str_name + "%') and ";
             }
             if (txt_电话拼音码条码.Text.Trim() != "")
             {
                 string str_code = txt_电话拼音码条码.Text.Trim().Replace("'", "''");
-                str_sql +=
-                @"(ID_顾客 in (select ID_顾客 from Customer where  
-                    ID_顾客 like '" + str_code + "%' or ";
-                str_sql += @"学名 like '%" + str_code + "%' or ";
-                str_sql += @"名称 like '%" + str_code + "%' or ";
-                str_sql += @"电话拼音码条码 like '" + str_code + @"%')) and ";
+                str_sql += @"(联系电话 like '" + str_code + "%' or ";
+                str_sql += @"拼音码 like '%" + str_code + "%' or ";
+                str_sql += @"条码 like '" + str_code + @"%') and ";
             }
-            if (str_sql.Length != 0)
-            {
-                str_sql += " 1=1 ";
-            }
-            else
-            {
-                str_sql = " 1=1 ";
-            }
+            str_sql += " 1=1 ";
             if (chk_显示停用.Checked == false)
             {
-                str_sql += " and 停用=0 ";
+                str_sql += " and T_Customer.已停用=0 ";
             }
             return str_sql;
         }
@@ -135,28 +125,14 @@ namespace ItemsSetting
         {
             Parameters.o_Customer obj_Cust = null;
 
-            string str_num = "";
-            if (tabControl1.SelectedTab == this.tabItem_表格)
+            string str_num = getSelectedCustomerID();
+            if (str_num == "")
             {
-                if (dgv_Main.SelectedRows.Count < 1)
-                {
-                    DevComponents.DotNetBar.MessageBoxEx.Show("未选择顾客");
-                    return;
-                }
-                str_num
-                    = this.dgv_Main.SelectedRows[0].Cells[_strObjectName + "期初应收"].Value.ToString();
-            }
-            if (tabControl1.SelectedTab == this.tabItem_图形)
-            {
-                if (lstv_顾客.SelectedItems.Count < 1)
-                {
-                    DevComponents.DotNetBar.MessageBoxEx.Show("未选择顾客");
-                    return;
-                }
-                str_num = lstv_顾客.SelectedItems[0].Tag.ToString();
+                DevComponents.DotNetBar.MessageBoxEx.Show("未选择顾客");
+                return;
             }
 
-            obj_Cust = (Parameters.o_Customer)Parameters.db_Customer.GetObject(str_num);
+            obj_Cust = Parameters.biz_Customer.Query_oByID(str_num);
             if (obj_Cust == null)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("未找到该顾客");
@@ -166,7 +142,7 @@ namespace ItemsSetting
             Frame.Frm_InputDialog frmInput = new Frame.Frm_InputDialog();
             frmInput.CaptionText = "期初应收金额";
             frmInput.PromptText = "请输入期初应收金额";
-            frmInput.returnText = obj_Cust.期初应收.ToString();
+            frmInput.returnText = obj_Cust.期初应收额.ToString();
             if (frmInput.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -184,23 +160,27 @@ namespace ItemsSetting
                 return;
             }
 
-            if (de == obj_Cust.期初应收)
+            if (de == obj_Cust.期初应收额)
             {
                 return;
             }
-            if (de < obj_Cust.已收金额 + obj_Cust.平账金额)
+            // What was already received or discounted against the opening amount bounds it from
+            // below.
+            if (de < obj_Cust.期初已收额 + obj_Cust.期初优惠额)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("期初应收不能小于"
-                    + (obj_Cust.已收金额 + obj_Cust.平账金额).ToString() + "");
+                    + (obj_Cust.期初已收额 + obj_Cust.期初优惠额).ToString() + "");
                 return;
             }
 
-            decimal de_差额 = obj_Cust.期初应收 - de;
-            obj_Cust.期初应收 = de;
-            obj_Cust.应收余额 = obj_Cust.应收余额 - de_差额;
-            obj_Cust.结余 = obj_Cust.结余 - de_差额;
+            // The receivable moves by the same amount as the opening figure: opening 500 changed
+            // to 800 adds 300 to it.
+            decimal de_差额 = obj_Cust.期初应收额 - de;
+            obj_Cust.期初应收额 = de;
+            obj_Cust.期初欠款额 = de - obj_Cust.期初已收额 - obj_Cust.期初优惠额;
+            obj_Cust.应收额 = obj_Cust.应收额 - de_差额;
 
-            if (!obj_Cust.Update("期初应收"))
+            if (!Parameters.biz_Customer.Modify(obj_Cust, "期初应收额,期初欠款额,应收额"))
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("保存失败");
                 return;
@@ -219,16 +199,16 @@ namespace ItemsSetting
 
             this.imageListMain.ColorDepth = ColorDepth.Depth32Bit;
 
-            image = Frame.BaseCode.GetImage("Wechat_32");
+            image = CommonBiz.GetImageResource("Wechat_32");
             this.imageListMain.Images.Add("Wechat32", image);
 
-            image = Frame.BaseCode.GetImage("Wechat_24");
+            image = CommonBiz.GetImageResource("Wechat_24");
             this.imageListMain.Images.Add("Wechat24", image);
 
-            image = Frame.BaseCode.GetImage("Chart_32");
+            image = CommonBiz.GetImageResource("Chart_32");
             this.tabItem_图形.Image = image;
 
-            image = Frame.BaseCode.GetImage("Management_32");
+            image = CommonBiz.GetImageResource("Management_32");
             this.tabItem_表格.Image = image;
         }
 
@@ -237,10 +217,10 @@ namespace ItemsSetting
         /// </summary>
         private void refresh_顾客类型列表()
         {
-            os_CustomerType os_cusType = Parameters.db_CustomerType.GetObjectSource();
+            os_CustomerType os_cusType = Parameters.biz_CustomerType.QueryAll();
 
             this.lstv_顾客.Groups.Clear();
-            if (os_cusType == null)
+            if (os_cusType == null || os_cusType.objs == null)
             {
                 return;
             }
@@ -257,9 +237,9 @@ namespace ItemsSetting
                 o_CustomerType os_cus = objs[zz];
 
                 ListViewGroup lv_group = new ListViewGroup("全部分类列表", HorizontalAlignment.Left);
-                lv_group.Name = os_cus.名称;
-                lv_group.Header = "  " + os_cus.名称;
-                lv_group.Tag = os_cus.ID;
+                lv_group.Name = os_cus.类型名称;
+                lv_group.Header = "  " + os_cus.类型名称;
+                lv_group.Tag = os_cus.顾客类型ID;
                 this.lstv_顾客.Groups.Add(lv_group);
             }
         }

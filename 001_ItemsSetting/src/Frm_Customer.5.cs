@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Parameters;
 using Common;
+using Frame;
 
 namespace ItemsSetting
 {
@@ -13,14 +14,15 @@ namespace ItemsSetting
         {
             this.tabControl1.SelectedTab = this.tabItem_表格;
             this.refresh_列表和头像_并合计();
-            DB_Action_Record.AddActionRecord("顾客", "查找", "", " 查看了顾客表格");
+            // Remembered, so the next Load opens on this view.
+            CommonX.SaveReg("顾客资料界面", "默认型式", "顾客资料", "表格");
         }
 
         private void btn_图形_Click(object sender, EventArgs e)
         {
             this.tabControl1.SelectedTab = this.tabItem_图形;
             this.refresh_列表和头像_并合计();
-            DB_Action_Record.AddActionRecord("顾客", "查找", "", " 显示了顾客图形");
+            CommonX.SaveReg("顾客资料界面", "默认型式", "顾客资料", "图形");
         }
         private void refresh_列表和头像(DataSet ds)
         {
@@ -41,20 +43,22 @@ namespace ItemsSetting
             this.lstv_顾客.Visible = false;
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
-                名称 = ds.Tables[0].Rows[i][db_Customer.Stru_名称].ToString();
-                编号 = ds.Tables[0].Rows[i][db_Customer.Stru_编号].ToString();
-                Key = ds.Tables[0].Rows[i][db_Customer.Stru_类型].ToString();
-                // A group number of 0 gets the "集团" image key.
-                if (Convert.ToInt32(ds.Tables[0].Rows[i][db_Customer.Stru_集团编号]) == 0)
+                名称 = ds.Tables[0].Rows[i]["顾客名称"].ToString();
+                编号 = ds.Tables[0].Rows[i]["顾客ID"].ToString();
+                Key = ds.Tables[0].Rows[i]["顾客类型ID"].ToString();
+                // Registered members get the large picture, the others the small one (the keys
+                // InitImageList adds).
+                if (DataType.int_from_obj(ds.Tables[0].Rows[i]["是否正式会员"]) == 1)
                 {
-                    图片 = "集团";
+                    图片 = "Wechat32";
                 }
                 else
                 {
-                    图片 = db_Customer.Stru_集团编号;
+                    图片 = "Wechat24";
                 }
                 item = new ListViewItem(名称);
                 item.Name = 编号;
+                item.Tag = 编号;
                 item.ImageKey = 图片;
                 // The item's group comes from the customer type column.
                 item.Group = this.getListViewGroup(Key);
@@ -117,7 +121,7 @@ namespace ItemsSetting
             }
             else
             {
-                MessageBoxEx.Show("您现在没有选择任何记录，请先选择记录！");
+                MessageBox.Show("您现在没有选择任何记录，请先选择记录！");
             }
         }
         /// <summary>
@@ -128,14 +132,14 @@ namespace ItemsSetting
         {
             string tempStr = "";
             int tempID;
-            // This walks every row in the grid, not just the selected ones. Rows whose number is
+            // This walks every row in the grid, not just the selected ones. Rows whose ID is
             // below 1 are left out.
             for (int i = 0; i < this.dgv_Main.RowCount; i++)
             {
-                tempID = Convert.ToInt32(this.dgv_Main.Rows[i].Cells[db_Customer.Stru_编号].Value);
+                tempID = Convert.ToInt32(this.dgv_Main.Rows[i].Cells["顾客ID"].Value);
                 if (tempID >= 1)
                 {
-                    tempStr = tempStr + "'," + tempID;
+                    tempStr = tempStr + tempID + ",";
                 }
             }
             return tempStr.TrimEnd(',');
@@ -177,35 +181,34 @@ namespace ItemsSetting
         {
             // caAction tells the dialog which field to set, so it must be assigned before setCa
             // runs.
-            caAction = db_Customer.Stru_ca1;
+            caAction = "格式化编辑";
             setCa();
         }
 
         void 设定分类树分类ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Same dialog as above, but here it sets the category tree class.
-            this.caAction = db_Customer.Stru_Pc_ClassID;
+            this.caAction = "格式化新增";
             setCa();
         }
 
         void 默认顾客设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmD_InputCustomer frmd = new FrmD_InputCustomer();
-            o_Customer cus = (o_Customer)this.getSelectedCustomer();
+            o_Customer cus = biz_Customer.GetDefaultCustomer();
             if (cus == null)
             {
-                MessageBoxEx.Show("您没有选中顾客记录。");
+                MessageBox.Show("没有默认顾客记录。");
 
                 return;
             }
             else
             {
                 frmd._oCustomer = cus;
-                frmd._strOperatorType = DBOperatorType.StrUpdate;
+                frmd._strOperatorType = "修改";
             }
-            frmd._CustomerTreeNumber = cus.编号;
-            o_CustomerTree cust = (o_CustomerTree)db_Customer.GetModel_Catalog(frmd._CustomerTreeNumber.ToString());
-            frmd._CustomerTreeText = cust == null ? "" : cust.名称;
+            frmd._CustomerTreeNumber = cus.分类编号;
+            frmd._CustomerTreeText = get分类名称(cus.分类编号);
 
             // Any result other than Cancel reloads the list.
             if (frmd.ShowDialog() != DialogResult.Cancel)
@@ -242,24 +245,30 @@ namespace ItemsSetting
             FrmD_ChooseMyCombox frm = new FrmD_ChooseMyCombox();
             frm.myTitle = "顾客默认付款方式";
             string IDs = this.GetCustomersIDs();
-            DataSet ds = (DataSet)(new db_Finance_ZiChan(this.DataBaseCon)).Get资产科目(false, true);
+            DataSet ds = new db_Finance_ZiChan().SelectByCond_销售收款对话框("", false);
             if (IDs == "")
             {
-                MessageBoxEx.Show("您现在没有选择任何记录，请先选择记录！");
+                MessageBox.Show("您现在没有选择任何记录，请先选择记录！");
+                return;
+            }
+            if (ds == null)
+            {
+                MessageBox.Show("没有付款方式.");
                 return;
             }
             frm.mycombox.DataSource = ds.Tables[0];
-            // The combo shows the first column of the asset account table.
-            frm.mycombox.DisplayMember = ds.Tables[0].Columns[0].ColumnName;//编号
+            // The combo shows the account's name and stands for its ID.
+            frm.mycombox.DisplayMember = db_Finance_ZiChan.cStr_资产;
+            frm.mycombox.ValueMember = "资产分类ID";
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                if (db_Customer_Info.UpdatePayMode(new db_Customer(this.DataBaseCon), frm.mycombox.SelectedValue.ToString(),IDs))
+                if (new db_Customer().update_付款方式(frm.mycombox.SelectedValue.ToString(), IDs))
                 {
                      this.refresh_列表和头像_并合计();
                 }
                 else
                 {
-                    MessageBoxEx.Show("操作失败.");
+                    MessageBox.Show("操作失败.");
 
                 }
             }

@@ -28,7 +28,7 @@ namespace ItemsSetting
             // to choose one for nobody.
             if (string.IsNullOrEmpty(strIDs))
             {
-                VisibleMsgE("请选择要设定默认职员的顾客");
+                MessageBox.Show("请选择要设定默认职员的顾客");
                 return;
             }
 
@@ -37,16 +37,16 @@ namespace ItemsSetting
                 return;
             }
 
-            if (Update(new db_Customer(), f.mycombox.SelectedValue.ToString(), strIDs))
+            if (new db_Customer().update_业务员(f.mycombox.SelectedValue.ToString(), strIDs))
             {
                 refresh_列表和头像_并合计();
 
-                VisibleMsgE("设定成功!");
+                MessageBox.Show("设定成功!");
 
                 return;
             }
 
-            VisibleMsgE("设定失败!");
+            MessageBox.Show("设定失败!");
         }
 
         private void Query_销售单_MagicQuery查询事件()
@@ -63,10 +63,9 @@ namespace ItemsSetting
 
         private void txt_顾客名称_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter saves the text to the dropdown history, then runs the search.
+            // Enter runs the search.
             if (e.KeyChar == (char)13)
             {
-                HelpCommon.AddItemToDropdownHistory(txt_顾客名称);
                 Query_销售单_MagicQuery查询事件();
             }
         }
@@ -75,7 +74,6 @@ namespace ItemsSetting
         {
             if (e.KeyChar == (char)13)
             {
-                HelpCommon.AddItemToDropdownHistory(txt_电话拼音码条码);
                 Query_销售单_MagicQuery查询事件();
             }
         }
@@ -98,14 +96,14 @@ namespace ItemsSetting
             {
                 if (lstv_顾客.Items.Count < 1)
                 {
-                    VisibleMsgE("请选择要修改期初预收额的顾客");
+                    MessageBox.Show("请选择要修改期初预收额的顾客");
 
                     return;
                 }
 
                 if (lstv_顾客.SelectedItems.Count < 1)
                 {
-                    VisibleMsgE("请选择要修改期初预收额的顾客");
+                    MessageBox.Show("请选择要修改期初预收额的顾客");
 
                     return;
                 }
@@ -117,28 +115,27 @@ namespace ItemsSetting
             {
                 if (dgv_Main.RowCount < 1)
                 {
-                    VisibleMsgE("请选择要修改期初预收额的顾客");
+                    MessageBox.Show("请选择要修改期初预收额的顾客");
 
                     return;
                 }
 
                 if (dgv_Main.SelectedRows.Count < 1)
                 {
-                    VisibleMsgE("请选择要修改期初预收额的顾客");
+                    MessageBox.Show("请选择要修改期初预收额的顾客");
 
                     return;
                 }
 
-                // Only the first selected row is used; its ID comes from the column named after
-                // the object plus "_ID".
-                strIDs = dgv_Main.SelectedRows[0].Cells[_strObjectName + "_ID"].Value.ToString();
+                // Only the first selected row is used.
+                strIDs = dgv_Main.SelectedRows[0].Cells["顾客ID"].Value.ToString();
             }
 
-            Parameters.o_Customer o_顾客 = (Parameters.o_Customer)BaseBusiness.GetOneObject(strIDs);
+            Parameters.o_Customer o_顾客 = Parameters.biz_Customer.Query_oByID(strIDs);
 
             if (o_顾客 == null)
             {
-                VisibleMsgE("必须选择顾客列表中的顾客，来增加期初预收额！");
+                MessageBox.Show("必须选择顾客列表中的顾客，来增加期初预收额！");
 
                 return;
             }
@@ -147,7 +144,7 @@ namespace ItemsSetting
 
             frm_敲单.CaptionText = "期初预收对话框";
             frm_敲单.PromptText = "请输入新的期初预收额";
-            frm_敲单.returnText = o_顾客.PreReceiveablePeriodE.ToString();
+            frm_敲单.returnText = o_顾客.期初预收额.ToString();
 
             if (frm_敲单.ShowDialog() == DialogResult.Cancel) return;
 
@@ -160,38 +157,38 @@ namespace ItemsSetting
             }
             catch (Exception)
             {
-                VisibleMsgE("输入的金额无效！");
+                MessageBox.Show("输入的金额无效！");
 
                 return;
             }
 
             // An unchanged amount returns without saving and without a message.
-            if (o_顾客.PreReceiveablePeriodE == d_append期初预收额)
+            if (o_顾客.期初预收额 == d_append期初预收额)
             {
                 return;
             }
 
             // The balance moves by the same amount as the opening figure. Opening 500 changed to
             // 800 gives -300, so a balance of 200 becomes 500.
-            decimal d_加的钱 = o_顾客.PreReceiveablePeriodE - d_append期初预收额;
+            decimal d_加的钱 = o_顾客.期初预收额 - d_append期初预收额;
 
             // Lowering the opening figure takes the difference off the balance. Opening 500 cut to
             // 100 with a balance of 300 would leave -100, so the change is refused.
-            if (o_顾客.PreReceiveableE - d_加的钱 < 0)
+            if (o_顾客.预收款 - d_加的钱 < 0)
             {
-                VisibleMsgE("修改后预收余额将小于0,当前预收余额为:" + o_顾客.PreReceiveableE.ToString() + ",不能修改！");
+                MessageBox.Show("修改后预收余额将小于0,当前预收余额为:" + o_顾客.预收款.ToString() + ",不能修改！");
 
                 return;
             }
 
-            o_顾客.PreReceiveablePeriodE = d_append期初预收额;
-            o_顾客.PreReceiveableE = o_顾客.PreReceiveableE - d_加的钱;
+            o_顾客.期初预收额 = d_append期初预收额;
+            o_顾客.预收款 = o_顾客.预收款 - d_加的钱;
 
             // Only the opening amount and the balance columns are written, and the two are saved
             // together.
-            if (!BaseBusiness.UpdateObject(o_顾客, " PreReceiveablePeriodE,PreReceiveableE "))
+            if (!Parameters.biz_Customer.Modify(o_顾客, "期初预收额,预收款"))
             {
-                VisibleMsgE("修改失败！");
+                MessageBox.Show("修改失败！");
 
                 return;
             }
@@ -199,7 +196,7 @@ namespace ItemsSetting
             DataSet ds_顾客 = getCustomerDataSet();
             Refresh_dgv_并计算合计(ds_顾客);
 
-            VisibleMsgE("修改成功！");
+            MessageBox.Show("修改成功！");
         }
 
         #region --- 导入Excel数据 ---

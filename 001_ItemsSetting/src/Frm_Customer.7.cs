@@ -14,15 +14,6 @@ namespace ItemsSetting
     public partial class Frm_Customer : Frame.FrmBaseFrame
     {
         /// <summary>
-        /// Controls are created in InitializeComponent, so nothing may touch them before this call
-        /// returns.
-        /// </summary>
-        public Frm_Customer()
-        {
-            InitializeComponent();
-        }
-
-        /// <summary>
         /// These helpers take the target as object and cast it inside, so passing the wrong control
         /// type fails only at run time with InvalidCastException, and a null target fails on the
         /// member access. Plain values (bool, int, enums, colours) are typed, while reference

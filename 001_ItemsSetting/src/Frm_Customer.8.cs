@@ -14,13 +14,6 @@ namespace ItemsSetting
 {
 	public partial class Frm_Customer : FrmBaseFrame
 	{
-		private DataGridViewTextBoxColumn 应收额;
-		private DataGridViewTextBoxColumn 预收款;
-		private DataGridViewTextBoxColumn 期初应收额;
-		private DataGridViewTextBoxColumn 期初已收额;
-		private DataGridViewTextBoxColumn 期初欠款额;
-		private DataGridViewTextBoxColumn 期初优惠额;
-		private DataGridViewTextBoxColumn 期初预收额;
 
 		internal static object GetComboSelectedItem(object combo)
 		{

@@ -13,12 +13,6 @@ namespace ItemsSetting
     {
 
         #region --初始化
-        public Frm_Goods()
-        {
-            // Creates the designer-defined controls, which must exist before any control on this
-            // form is used.
-            InitializeComponent();
-        }
         #endregion
 
         #region --过程方法

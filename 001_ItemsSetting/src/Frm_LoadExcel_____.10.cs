@@ -6,9 +6,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using DevComponents.AdvTree;
-using Common.UI;
-using ItemsSetting.BLL;
-using ItemsSetting.Model;
 
 namespace ItemsSetting
 {

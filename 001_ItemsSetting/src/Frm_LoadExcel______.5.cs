@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Frame.ExcelImport;
 namespace ItemsSetting
 {
     public partial class Frm_LoadExcel_供应商资料 : Frame.FrmBaseFrame

@@ -13,7 +13,7 @@ namespace ItemsSetting
         {
             #region 显示数据库日志
 
-            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.AES);
+            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rijndael);
 
             if (lst_显示日志列表.SelectedIndex < 0)
             {
@@ -62,13 +62,13 @@ namespace ItemsSetting
                 {
                     // Each line is decrypted on its own, so each line must hold one complete
                     // encrypted entry.
-                    temp日志 = temp日志 + sc.SymmetryDecryptBig64Short(listString_Log[i]);
+                    temp日志 = temp日志 + sc.DecryptString(listString_Log[i]);
 
                     if (i % 100 == 0)
                     {
                         if (isWriteNewLog)
                         {
-                            mfw.softWrite(temp日志);
+                            mfw.Write(temp日志);
                         }
                         else
                         {
@@ -87,8 +87,8 @@ namespace ItemsSetting
 
                 if (isWriteNewLog)
                 {
-                    mfw.softWrite(temp日志);
-                    mfw.softClose();
+                    mfw.Write(temp日志);
+                    mfw.Close();
                     MessageBox.Show("写入完成");
                 }
                 else
@@ -115,7 +115,7 @@ namespace ItemsSetting
 
         private void show_日志()
         {
-            SymmetryCrypt syCrypt = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.AES);
+            SymmetryCrypt syCrypt = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rijndael);
 
             if (lst_显示日志列表.SelectedIndex < 0)
             {
@@ -157,15 +157,15 @@ namespace ItemsSetting
             // blank line are never shown or collected.
             while (temp日志 != "" && temp日志 != null)
             {
-                Sql_Log.Add(syCrypt.SymmetryDecryptBig64Short(temp日志));
+                Sql_Log.Add(syCrypt.DecryptString(temp日志));
 
-                txt_显示日志.AppendText(syCrypt.SymmetryDecryptBig64Short(temp日志));
+                txt_显示日志.AppendText(syCrypt.DecryptString(temp日志));
 
                 i++;
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.VSt(mfr.linesCount, i);
+                    _frm_进度条.AddValue(mfr.linesCount, i);
                 }
 
                 temp日志 = mfr.ReadLine();
@@ -187,7 +187,7 @@ namespace ItemsSetting
         {
             #region 显示程序日志
 
-            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.AES);
+            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rijndael);
 
             if (lst_显示程序日志列表.SelectedIndex < 0)
             {
@@ -213,7 +213,7 @@ namespace ItemsSetting
             temp日志 = mfr.ReadLine();
             while (temp日志 != "" && temp日志 != null)
             {
-                txt_显示日志.AppendText(sc.SymmetryDecryptBig64Short(temp日志));
+                txt_显示日志.AppendText(sc.DecryptString(temp日志));
 
                 temp日志 = mfr.ReadLine();
             }
@@ -278,7 +278,7 @@ namespace ItemsSetting
 
             try
             {
-                DataSet ds = (DataSet)SocketPubCalrodex.ss10_通用SQL操作(sql);
+                DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet_throw(sql);
 
                 if (ds != null)
                 {
@@ -323,7 +323,7 @@ namespace ItemsSetting
 
             try
             {
-                SocketPubCalrodex.ss13_通用SQL(sql);
+                Frame.Database.base_db.dbFunction.ExecuteSQL_throw(sql);
                 MessageBox.Show("操作成功");
             }
             catch (Exception ex)
@@ -334,7 +334,7 @@ namespace ItemsSetting
 
         private void Show_只列库存变化()
         {
-            SymmetryCrypt syCrypt = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.AES);
+            SymmetryCrypt syCrypt = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rijndael);
 
             if (lst_显示日志列表.SelectedIndex < 0)
             {
@@ -371,7 +371,7 @@ namespace ItemsSetting
             temp日志 = mfr.ReadLine();
             while (temp日志 != "" && temp日志 != null)
             {
-                string decryStr = syCrypt.SymmetryDecryptBig64Short(temp日志);
+                string decryStr = syCrypt.DecryptString(temp日志);
 
                 decryStr = decryStr.Trim();
 
@@ -379,16 +379,16 @@ namespace ItemsSetting
                 // again and keeps its whitespace.
                 if (decryStr.Contains("库存变化．") || decryStr.Contains("入库") || decryStr.Contains("出库"))
                 {
-                    txt_显示日志.AppendText(syCrypt.SymmetryDecryptBig64Short(temp日志));
+                    txt_显示日志.AppendText(syCrypt.DecryptString(temp日志));
 
-                    Sql_Log.Add(syCrypt.SymmetryDecryptBig64Short(temp日志));
+                    Sql_Log.Add(syCrypt.DecryptString(temp日志));
                 }
 
                 j++;
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.VSt(mfr.linesCount, j);
+                    _frm_进度条.AddValue(mfr.linesCount, j);
                 }
 
                 temp日志 = mfr.ReadLine();

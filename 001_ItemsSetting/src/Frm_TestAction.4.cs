@@ -37,7 +37,7 @@ namespace ItemsSetting
 
             for (int j = 0; j < mc.Count; j++)
             {
-                _frm_进度条.Set_进度(mc.Count, j);
+                _frm_进度条.AddValue(mc.Count, j);
 
                 // Each record is one line break plus the text after it, so the text before the
                 // first break is never tested. For example, "a\nb\nc" gives "\nb" and "\nc".
@@ -158,7 +158,7 @@ namespace ItemsSetting
                     break;
                 }
 
-                decrypted_Line = sf.Decrypting(textLine);
+                decrypted_Line = sf.DecryptString(textLine);
                 decrypted_Line = decrypted_Line.Trim();
 
                 // SQL marker lines and any line containing "Exception" are kept for every ID. The
@@ -182,14 +182,14 @@ namespace ItemsSetting
                 if (have_find)
                 {
                     // The untrimmed decrypted line is appended with no separator added.
-                    txt_显示日志.AppendText(sf.Decrypting(textLine));
-                    Sql_Log.Add(sf.Decrypting(textLine));
+                    txt_显示日志.AppendText(sf.DecryptString(textLine));
+                    Sql_Log.Add(sf.DecryptString(textLine));
                 }
 
                 i++;
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.Set_进度(myFile_Read.linesCount, i);
+                    _frm_进度条.AddValue(myFile_Read.linesCount, i);
                 }
             }
 
@@ -205,7 +205,7 @@ namespace ItemsSetting
 
         private void chk_自动上传内存错误日志_CheckedChanged(object sender, EventArgs e)
         {
-            Frame.global_Set.Write_Ini_String( "config.ini", "ops", "auto_upload_memory_error_log", chk_自动上传内存错误日志.Checked ? 1 : 0 ) ;
+            CommonX.SaveReg(GetString(490), GetString(102628), GetString(102636), chk_自动上传内存错误日志.Checked ? 1 : 0);
         }
 
         protected override void Dispose(bool disposing)

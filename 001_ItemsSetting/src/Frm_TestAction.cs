@@ -37,7 +37,7 @@ namespace ItemsSetting
         private ListBox lst_显示日志列表;
         private Label lb_分类;
         private Button btn_删除日志;
-        private TabControl tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
         private TabPage tabPage1;
         private TabPage tabPage2;
         private TabPage tabPage3;
@@ -84,7 +84,7 @@ namespace ItemsSetting
         {
             show_日志列表();
             show_程序日志列表();
-            int autoUpload = ReadIntSetting(GetString(490), GetString(102628), GetString(102636), 0);
+            int autoUpload = CommonX.LoadReg(GetString(490), GetString(102628), GetString(102636), 0);
             if (autoUpload == 1)
             {
                 chk_自动上传内存错误日志.Checked = true;
@@ -92,46 +92,46 @@ namespace ItemsSetting
         }
         private void btn_库存增加_Click(object sender, EventArgs e)
         {
-            PlayStockAnimation(GetString(102656));
+            Common.CommonFunction.PlayAction(GetString(102656));
         }
         private void btn_库存减少动画_Click(object sender, EventArgs e)
         {
-            PlayStockAnimation(GetString(102668));
+            Common.CommonFunction.PlayAction(GetString(102668));
         }
         private void btn_调库动画_Click(object sender, EventArgs e)
         {
-            PlayStockAnimation(GetString(102680));
+            Common.CommonFunction.PlayAction(GetString(102680));
         }
 
 
 
         private void btn_现金增加_Click(object sender, EventArgs e)
         {
-            PlayAccountAnimation(GetString(102688), GetString(102700));
+            Common.CommonFunction.PlayAction(GetString(102688), GetString(102700));
         }
         private void btn_现金减少_Click(object sender, EventArgs e)
         {
-            PlayAccountAnimation(GetString(102712), GetString(102700));
+            Common.CommonFunction.PlayAction(GetString(102712), GetString(102700));
         }
 
 
 
         private void btn_应收增加_Click(object sender, EventArgs e)
         {
-            PlayAccountAnimation(GetString(102724), GetString(102700));
+            Common.CommonFunction.PlayAction(GetString(102724), GetString(102700));
         }
         private void btn_应收减少_Click(object sender, EventArgs e)
         {
-            PlayAccountAnimation(GetString(102736), GetString(102700));
+            Common.CommonFunction.PlayAction(GetString(102736), GetString(102700));
         }
 
         private void btn_应付增加_Click(object sender, EventArgs e)
         {
-            PlayAccountAnimation(GetString(102748), GetString(102700));
+            Common.CommonFunction.PlayAction(GetString(102748), GetString(102700));
         }
         private void btn_应付减少_Click(object sender, EventArgs e)
         {
-            PlayAccountAnimation(GetString(102760), GetString(102700));
+            Common.CommonFunction.PlayAction(GetString(102760), GetString(102700));
         }
 
 
@@ -147,7 +147,7 @@ namespace ItemsSetting
             btn_库存增加.PerformClick();
             btn_现金减少.PerformClick();
             btn_应付增加.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
         /// <summary>
         /// Mirrors the purchase audit with every step reversed: stock down, cash up, payable down.
@@ -157,7 +157,7 @@ namespace ItemsSetting
             btn_库存减少动画.PerformClick();
             btn_现金增加.PerformClick();
             btn_应付减少.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
 
 
@@ -168,7 +168,7 @@ namespace ItemsSetting
             btn_库存减少动画.PerformClick();
             btn_现金增加.PerformClick();
             btn_应收增加.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
         /// <summary>
         /// Mirrors the sales audit with every step reversed: stock up, cash down, receivable down.
@@ -178,7 +178,7 @@ namespace ItemsSetting
             btn_库存增加.PerformClick();
             btn_现金减少.PerformClick();
             btn_应收减少.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
 
 
@@ -189,13 +189,13 @@ namespace ItemsSetting
         {
             btn_现金减少.PerformClick();
             btn_应付减少.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
         private void btn_应收付款_Click(object sender, EventArgs e)
         {
             btn_现金增加.PerformClick();
             btn_应收减少.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
 
 
@@ -205,23 +205,23 @@ namespace ItemsSetting
         private void btn_调库审核_Click(object sender, EventArgs e)
         {
             btn_调库动画.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
         private void btn_报损审核_Click(object sender, EventArgs e)
         {
             btn_库存减少动画.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
         private void btn_报溢审核_Click(object sender, EventArgs e)
         {
             btn_库存增加.PerformClick();
-            ShowTip(GetString(102772));
+            MessageBox.Show(GetString(102772));
         }
         private void btn_顺序播放_Click(object sender, EventArgs e)
         {
             // The four steps are passed as one sequence rather than as separate clicks.
-            PlaySequence(GetString(102656), GetString(-1115586414), GetString(102794), GetString(102816));
-            ShowTip(GetString(102772));
+            Common.CommonFunction.PlayAction(GetString(102656), GetString(-1115586414), GetString(102794), GetString(102816));
+            MessageBox.Show(GetString(102772));
         }
         /// <summary>
         /// Probes one file per month from 2009 through 2049, which is 41 × 12 = 492 existence
@@ -293,6 +293,14 @@ namespace ItemsSetting
 
         private void listBox_显示日志列表_Click(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        internal static string GetString(int id)
+        {
+            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DBHelper.Bll;
 using Common;
 
 namespace ItemsSetting

@@ -11,29 +11,28 @@ namespace ItemsSetting
 
         public Frm_提成设置()
         {
-            Common.ControlFont.FrmControlFont(this);
             InitializeComponent();
         }
 
         private void Frm_提成设置_Load(object sender, EventArgs e)
         {
-            dgv_Main.Columns["商品编号"].ValueType = typeof(string);
-            dgv_Main.Columns["商品名称"].ValueType = typeof(string);
-            dgv_Main.Columns["常见名称"].ValueType = typeof(string);
+            dgv_Main.Columns["商品ID"].ValueType = typeof(string);
+            dgv_Main.Columns["品名"].ValueType = typeof(string);
+            dgv_Main.Columns["品牌"].ValueType = typeof(string);
             dgv_Main.Columns["规格"].ValueType = typeof(string);
             dgv_Main.Columns["单位"].ValueType = typeof(string);
-            dgv_Main.Columns["销售价"].ValueType = typeof(decimal);
-            dgv_Main.Columns["提成比例"].ValueType = typeof(decimal);
-            dgv_Main.Columns["提成金额"].ValueType = typeof(decimal);
+            dgv_Main.Columns["售价"].ValueType = typeof(decimal);
+            dgv_Main.Columns["百分比提成"].ValueType = typeof(decimal);
+            dgv_Main.Columns["单品提成"].ValueType = typeof(decimal);
             dgv_Main.Columns["条码"].ValueType = typeof(string);
-            dgv_Main.Columns["修改状态"].ValueType = typeof(string);
+            dgv_Main.Columns["修改标记"].ValueType = typeof(string);
 
             // Without the blank new row, the save loop sees only loaded rows.
             dgv_Main.AllowUserToAddRows = false;
             dgv_业务员.AllowUserToAddRows = false;
 
-            GoodsTypeTree.LoadTree();
-            btn_查询.Init();
+            GoodsTypeTree.Refresh_Tree();
+            btn_查询.refresh_Dgv所有列();
 
             refresh_Dgv();
 
@@ -72,11 +71,11 @@ namespace ItemsSetting
             {
                 Parameters.o_GoodsType o_GoodsType = (Parameters.o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
 
-                if (o_GoodsType.类别ID > 0)
+                if (o_GoodsType.分类ID > 0)
                 {
                     // A prefix match, so rows whose category code starts with the selected code
                     // also match.
-                    s_Where = s_Where + " (类别编码 like '" + o_GoodsType.类别编码 + "%' ) and ";
+                    s_Where = s_Where + " (分类编号 like '" + o_GoodsType.分类编号.Replace("'", "''") + "%' ) and ";
                 }
             }
 
@@ -84,7 +83,7 @@ namespace ItemsSetting
             {
                 // Single quotes are doubled so a quote typed in the filter stays inside the SQL
                 // literal.
-                s_Where = s_Where + " (商品名称 like '%" + txt_品名.Text.Trim().Replace("'", "''") + "%' ) and ";
+                s_Where = s_Where + " (品名 like '%" + txt_品名.Text.Trim().Replace("'", "''") + "%' ) and ";
             }
 
             if (txt_拼音码.Text.Trim() != "")
@@ -98,13 +97,13 @@ namespace ItemsSetting
             }
 
             // Every earlier clause ends in "and", so the condition from btn_查询 must close the
-            // string. Example: name "奶" gives " (商品名称 like '%奶%' ) and  " followed by that
+            // string. Example: name "奶" gives " (品名 like '%奶%' ) and  " followed by that
             // condition.
             s_Where = s_Where + " " + btn_查询.getWhere();
 
             if (chk_仅显示设置商品.Checked == true)
             {
-                s_Where = s_Where + " and  未设置 =0";
+                s_Where = s_Where + " and  已设置 =1";
             }
 
             DataSet ds = new Parameters.db_TiCheng_Setting().DsQuery(s_Where);
@@ -123,43 +122,39 @@ namespace ItemsSetting
 
                     DataGridViewRow dr = dgv_Main.Rows[dgv_Main.RowCount - 1];
 
-                    dr.Cells["商品编号"].Value = ds.Tables[0].Rows[i_Incre]["商品编号"];
+                    dr.Cells["商品ID"].Value = ds.Tables[0].Rows[i_Incre]["商品ID"];
 
-                    dr.Cells["拼音码"].Value = ds.Tables[0].Rows[i_Incre]["拼音码"];
+                    dr.Cells["品名"].Value = ds.Tables[0].Rows[i_Incre]["品名"];
 
-                    dr.Cells["商品名称"].Value = ds.Tables[0].Rows[i_Incre]["商品名称"];
-
-                    dr.Cells["常见名称"].Value = ds.Tables[0].Rows[i_Incre]["常见名称"];
+                    dr.Cells["品牌"].Value = ds.Tables[0].Rows[i_Incre]["品牌"];
 
                     dr.Cells["规格"].Value = ds.Tables[0].Rows[i_Incre]["规格"];
 
-                    dr.Cells["销售价"].Value = ds.Tables[0].Rows[i_Incre]["销售价格"];
+                    dr.Cells["售价"].Value = ds.Tables[0].Rows[i_Incre]["售价"];
 
-                    dr.Cells["提成比例"].Value = ds.Tables[0].Rows[i_Incre]["提成比例"];
+                    dr.Cells["百分比提成"].Value = ds.Tables[0].Rows[i_Incre]["百分比提成"];
 
-                    dr.Cells["提成金额"].Value = ds.Tables[0].Rows[i_Incre]["提成金额"];
+                    dr.Cells["单品提成"].Value = ds.Tables[0].Rows[i_Incre]["单品提成"];
 
                     dr.Cells["单位"].Value = ds.Tables[0].Rows[i_Incre]["单位"];
 
                     dr.Cells["条码"].Value = ds.Tables[0].Rows[i_Incre]["条码"];
 
-                    // Loaded rows start unchanged; only rows whose status changes afterwards are
+                    dr.Cells["备注"].Value = ds.Tables[0].Rows[i_Incre]["备注"];
+
+                    // Loaded rows start unchanged; only rows whose mark is set afterwards are
                     // written on save.
-                    dr.Cells["修改状态"].Value = "未修改";
+                    dr.Cells["修改标记"].Value = "";
                 }
 
                 txt_合计.Text = "合计：" + dgv_Main.Rows.Count.ToString() + "条";//合计
             }
-
-            Common.Draw_DataGridView.DrawRow(dgv_Main);
 
             dgv_Main.CellValueChanged += dgv_Main_CellValueChanged;//更新以后应再次注册该事件
         }
 
         private void btn_保存_Click(object sender, EventArgs e)
         {
-            string s_商品编号;
-
             Parameters.o_TiCheng_Setting o_Setting;
 
             string s_Error;
@@ -170,63 +165,37 @@ namespace ItemsSetting
                 return;
             }
 
-            s_商品编号 = "";
-
-            o_Setting = null;
+            bool bl_已保存 = false;
 
             s_Error = "";
 
             foreach (DataGridViewRow dr in dgv_Main.Rows)
             {
-                if (dr.Cells["修改状态"].Value.ToString() == "未修改") { continue; }
+                if (Convert.ToString(dr.Cells["修改标记"].Value) == "") { continue; }
 
-                // Here the flag means at least one row was written, which picks the message below;
-                // it is always cleared at the end.
-                bl_是否修改 = true;
+                // At least one row was written, which picks the message below.
+                bl_已保存 = true;
 
-                s_商品编号 = dr.Cells["商品编号"].Value.ToString();
+                o_Setting = new Parameters.o_TiCheng_Setting();
 
-                o_Setting = Parameters.db_TiCheng_Setting.GetModel(s_商品编号);
+                o_Setting.商品ID = DataType.int_from_obj(dr.Cells["商品ID"].Value);
 
-                // With no stored record the row is inserted; otherwise the record is updated by
-                // 商品编号.
-                if (o_Setting == null)
+                o_Setting.百分比提成 = DataType.decimal_from_obj(dr.Cells["百分比提成"].Value);
+
+                o_Setting.单品提成 = DataType.decimal_from_obj(dr.Cells["单品提成"].Value);
+
+                // With no stored record the row is inserted; otherwise the record of the goods is
+                // updated.
+                if (!Parameters.biz_TiCheng_Setting.Save(o_Setting))
                 {
-                    o_Setting = new Parameters.o_TiCheng_Setting();
-
-                    // Convert.ToInt32 throws FormatException if the product number is not numeric.
-                    o_Setting.商品编号 = Convert.ToInt32(s_商品编号);
-
-                    o_Setting.提成金额 = Convert.ToDecimal(dr.Cells["提成金额"].Value);
-
-                    o_Setting.条码 = Convert.ToString(dr.Cells["条码"].Value);
-
-                    o_Setting.提成比例 = Convert.ToDecimal(dr.Cells["提成比例"].Value);
-
-                    if (!o_Setting.Insert())
-                    {
-                        s_Error = s_Error + "新增失败：" + dr.Cells["商品名称"].Value.ToString() + "\r\n";
-                    }
-                }
-                else
-                {
-                    o_Setting.提成金额 = Convert.ToDecimal(dr.Cells["提成金额"].Value);
-
-                    o_Setting.条码 = Convert.ToString(dr.Cells["条码"].Value);
-
-                    o_Setting.提成比例 = Convert.ToDecimal(dr.Cells["提成比例"].Value);
-
-                    if (!o_Setting.Update("商品编号"))
-                    {
-                        s_Error = s_Error + "更新失败：" + dr.Cells["商品名称"].Value.ToString() + "\r\n";
-                    }
+                    s_Error = s_Error + "保存失败：" + Convert.ToString(dr.Cells["品名"].Value) + "\r\n";
                 }
 
-                // The status is reset after each attempt, so the next save skips this row.
-                dr.Cells["修改状态"].Value = "未修改";
+                // The mark is reset after each attempt, so the next save skips this row.
+                dr.Cells["修改标记"].Value = "";
             }
 
-            if (bl_是否修改)
+            if (bl_已保存)
             {
                 if (s_Error != "")
                 {
@@ -234,12 +203,12 @@ namespace ItemsSetting
                 }
                 else
                 {
-                    Success("更新成功");
+                    MessageBox.Show("更新成功");
                 }
             }
             else
             {
-                Success("无需更新");
+                MessageBox.Show("无需更新");
             }
 
             bl_是否修改 = false;

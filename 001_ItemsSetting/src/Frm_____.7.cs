@@ -31,14 +31,14 @@ public partial class Frm_提成设置 : FrmBaseFrame
         {
             return;
         }
-        string cell_type = (string)this.dgv_Main.Columns[e.ColumnIndex].DataPropertyName;
-        if (cell_type == "修改")
+        string cell_type = this.dgv_Main.Columns[e.ColumnIndex].Name;
+        if (cell_type == "修改标记")
         {
             return;
         }
-        if (getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["修改"]) == "")
+        if (getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["修改标记"]) == "")
         {
-            this.dgv_Main.Rows[e.RowIndex].Cells["修改"].Value = "*";
+            this.dgv_Main.Rows[e.RowIndex].Cells["修改标记"].Value = "*";
             if (bl_是否修改 == false)
             {
                 bl_是否修改 = true;
@@ -101,7 +101,7 @@ public partial class Frm_提成设置 : FrmBaseFrame
         }
 
         db_Employee db = new db_Employee();
-        System.Data.DataSet ds员工 = db.GetListDS(where_string);
+        System.Data.DataSet ds员工 = db.SelectByCond(where_string);
         dgv_业务员.Rows.Clear();
         if (ds员工 != null)
         {
@@ -110,13 +110,14 @@ public partial class Frm_提成设置 : FrmBaseFrame
             {
                 this.dgv_业务员.Rows.Add();
                 DataGridViewRow row = dgv_业务员.Rows[dgv_业务员.RowCount - 1];
-                row.Cells["编号"].Value = dt.Rows[i]["编号"];
+                row.Cells["员工ID"].Value = dt.Rows[i]["员工ID"];
                 row.Cells["姓名"].Value = dt.Rows[i]["姓名"];
-                row.Cells["部门"].Value = dt.Rows[i]["部门"];
+                row.Cells["性别"].Value = dt.Rows[i]["性别"];
                 row.Cells["职务"].Value = dt.Rows[i]["职务"];
-                row.Cells["业务提成"].Value = dt.Rows[i]["业务提成"];
-                // The 序号 column is the edit marker: "" means unchanged and "*" means edited.
-                row.Cells["序号"].Value = "";
+                row.Cells["提成比例"].Value = dt.Rows[i]["提成比例"];
+                // The 修改标记_业务员 column is the edit marker: "" means unchanged and "*" means
+                // edited.
+                row.Cells["修改标记_业务员"].Value = "";
             }
             this.txt_业务员合计.Text = "共" + dt.Rows.Count.ToString() + "条";
         }
@@ -134,17 +135,17 @@ public partial class Frm_提成设置 : FrmBaseFrame
         {
             return;
         }
-        string cell_type = (string)this.dgv_业务员.Columns[e.ColumnIndex].DataPropertyName;
+        string cell_type = this.dgv_业务员.Columns[e.ColumnIndex].Name;
         // Writing "*" into the marker raises this event again, so changes to the marker column
         // itself are ignored.
-        if (cell_type == "序号")
+        if (cell_type == "修改标记_业务员")
         {
             return;
         }
         // Only the first change to a row sets the marker and the flag.
-        if (getCellText(this.dgv_业务员.Rows[e.RowIndex].Cells["序号"]) == "")
+        if (getCellText(this.dgv_业务员.Rows[e.RowIndex].Cells["修改标记_业务员"]) == "")
         {
-            this.dgv_业务员.Rows[e.RowIndex].Cells["序号"].Value = "*";
+            this.dgv_业务员.Rows[e.RowIndex].Cells["修改标记_业务员"].Value = "*";
             if (bl_修改业务员提成 == false)
             {
                 bl_修改业务员提成 = true;
@@ -173,31 +174,31 @@ public partial class Frm_提成设置 : FrmBaseFrame
         o_Employee o_员工 = null;
         foreach (DataGridViewRow dr in this.dgv_业务员.Rows)
         {
-            if (getCellText(dr.Cells["序号"]) == "")
+            if (getCellText(dr.Cells["修改标记_业务员"]) == "")
             {
                 continue;
             }
-            o_员工 = o_Employee.GetModel(dr.Cells["编号"].Value.ToString());
+            o_员工 = biz_Employee.Query_oByID(dr.Cells["员工ID"].Value.ToString());
             if (o_员工 == null)
             {
                 msg += dr.Cells["姓名"].Value.ToString() + "不存在\r\n";
             }
             else
             {
-                o_员工.业务提成 = Convert.ToDecimal(dr.Cells["业务提成"].Value);
-                if (!o_员工.Update("业务提成"))
+                o_员工.提成比例 = DataType.decimal_from_obj(dr.Cells["提成比例"].Value);
+                if (!biz_Employee.Modify(o_员工, "提成比例"))
                 {
                     msg += "*" + dr.Cells["姓名"].Value.ToString() + "保存失败\r\n";
                 }
             }
             // The marker is cleared even when the employee was missing or the update failed, so
             // that row is not sent again on the next save.
-            dr.Cells["序号"].Value = "";
+            dr.Cells["修改标记_业务员"].Value = "";
         }
         // The edit flag takes priority, then any collected failures, then success.
         if (bl_修改业务员提成 == false)
         {
-            PubUtils.ShowMsg("没有数据被修改");
+            MessageBox.Show("没有数据被修改");
         }
         else if (msg != "")
         {
@@ -205,7 +206,7 @@ public partial class Frm_提成设置 : FrmBaseFrame
         }
         else
         {
-            PubUtils.ShowMsg("保存成功");
+            MessageBox.Show("保存成功");
         }
         bl_修改业务员提成 = false;
     }
@@ -214,15 +215,13 @@ public partial class Frm_提成设置 : FrmBaseFrame
     {
         if (is_允许排列用户录入值)
         {
-            this.dgv_Main.Columns["商品金额_大户一"].SortMode = DataGridViewColumnSortMode.Automatic;
-            this.dgv_Main.Columns["商品金额_价格二"].SortMode = DataGridViewColumnSortMode.Automatic;
-            this.dgv_Main.Columns["商品库存_大户一"].SortMode = DataGridViewColumnSortMode.Automatic;
+            this.dgv_Main.Columns["百分比提成"].SortMode = DataGridViewColumnSortMode.Automatic;
+            this.dgv_Main.Columns["单品提成"].SortMode = DataGridViewColumnSortMode.Automatic;
         }
         else
         {
-            this.dgv_Main.Columns["商品金额_大户一"].SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgv_Main.Columns["商品金额_价格二"].SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgv_Main.Columns["商品库存_大户一"].SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgv_Main.Columns["百分比提成"].SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgv_Main.Columns["单品提成"].SortMode = DataGridViewColumnSortMode.NotSortable;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace ItemsSetting
                     { 
                         // An untouched tick cell is null, so null counts as unticked; comparing
                         // ToString() with "True" accepts both bool and string cell values.
-                        if (dgvR_1.Cells["bool_选择"].Value != null && dgvR_1.Cells["bool_选择"].Value.ToString() == true.ToString())
+                        if (dgvR_1.Cells["选择"].Value != null && dgvR_1.Cells["选择"].Value.ToString() == true.ToString())
                         {
                             // Null means the dialog field was left empty, so the row keeps its
                             // existing value.
@@ -30,7 +30,7 @@ namespace ItemsSetting
                             }
                             if (dec百分批 != null)
                             {
-                                dgvR_1.Cells["百分批提成"].Value = dec百分批;                     
+                                dgvR_1.Cells["百分比提成"].Value = dec百分批;                     
                             }
                         }
                     }
@@ -53,7 +53,7 @@ namespace ItemsSetting
             bool bo存在 = false;
             foreach (DataGridViewRow dgvR in dgv_Main.Rows)
             {
-                if (dgvR.Cells["bool_选择"].Value != null && dgvR.Cells["bool_选择"].Value.ToString() == true.ToString())
+                if (dgvR.Cells["选择"].Value != null && dgvR.Cells["选择"].Value.ToString() == true.ToString())
                 {
                     bo存在 = true;
                 }

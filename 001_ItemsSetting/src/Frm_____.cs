@@ -23,35 +23,34 @@ namespace ItemsSetting
             if (dgv_售价.Rows.Count < 1) return;
             if (dgv_售价.CurrentRow == null) return;
             #endregion
-            // Throws if the price level cell is empty or not an integer.
-            int int_pricelevel = Convert.ToInt32(dgv_售价.CurrentRow.Cells["tcol_price_level"].Value.ToString());
-            dgv_售价.CurrentRow.Cells["tcol_special_mode"].Value.ToString();
-            if (int_pricelevel < 1) return;
-            var o = (o_Goods)ClientInterface.GetType(int_pricelevel.ToString());
+            // Throws if the goods ID cell is empty or not an integer.
+            int int_商品ID = Convert.ToInt32(dgv_售价.CurrentRow.Cells["商品ID"].Value.ToString());
+            if (int_商品ID < 1) return;
+            o_Goods o = biz_Goods.Query_oByID(int_商品ID.ToString());
 
             if (o == null)
             {
-                dgv_售价.定位行("tcol_price_level", int_pricelevel.ToString());
+                CommFun.SelectEditRow(dgv_售价, "商品ID", int_商品ID.ToString());
                 return;
             }
-            // Any mode other than 1 is switched to 1, so after a toggle the mode is always 0 or 1.
-            if (o.int_特价方式 == 1)
+            // Any value other than 1 is switched to 1, so after a toggle the flag is always 0 or 1.
+            if (o.是否特价商品 == 1)
             {
-                o.int_特价方式 = 0;
+                o.是否特价商品 = 0;
             }
-            else o.int_特价方式 = 1;
-            // Only the special-mode column is written back.
-            if (o.SaveToDatabase("tcol_special_mode"))
+            else o.是否特价商品 = 1;
+            // Only the special-price flag is written back.
+            if (biz_Goods.Modify(o, "是否特价商品"))
             {
                 RefreshData();
             }
             else
             {
-                MessageManager.ShowMsgBox("ITEMSSETTING_MAINFORM_EXCP_PRELEVELNOTFOUND: " + int_pricelevel.ToString());
+                MessageBox.Show("保存失败,商品ID:" + int_商品ID.ToString());
             }
-            // RefreshData reloads the grid, so the row is found again by price level to keep the
-            // cursor on the level that was toggled.
-            dgv_售价.定位行("tcol_price_level", int_pricelevel.ToString());
+            // RefreshData reloads the grid, so the row is found again by goods ID to keep the
+            // cursor on the goods that was toggled.
+            CommFun.SelectEditRow(dgv_售价, "商品ID", int_商品ID.ToString());
         }
 
         /// <summary>
@@ -62,7 +61,7 @@ namespace ItemsSetting
             #region 是否有选择记录
             if (!is选择记录())
             {
-                MessageManager.ShowMsgBox("ITEMSSETTING_EXCP_NOADJUSTROWSLECTED");
+                MessageBox.Show("请先选择记录");
                 return;
             }
             #endregion
@@ -76,17 +75,17 @@ namespace ItemsSetting
                 #region 原数据判断
                 // A row counts as ticked when its checkbox cell holds any non-empty value. The
                 // same test is used in is选择记录.
-                if (r.Cells["ck_chose"].Value == null
-                    || r.Cells["ck_chose"].Value.ToString().Equals(""))
+                if (r.Cells["选择"].Value == null
+                    || r.Cells["选择"].Value.ToString().Equals(""))
                 { continue; }
                 #endregion
-                r.Cells["tcol_discount"].Value = dec_浮动比例;
+                r.Cells["折扣"].Value = dec_浮动比例;
                 is改变 = true;
             }
             // Nothing was ticked, so no message is shown.
             if (!is改变) { return; }
             // Changes stay in the grid until the user saves.
-            MessageManager.ShowMsgBox("数据已调整，请使用保存按钮");
+            MessageBox.Show("数据已调整，请使用保存按钮");
             return;
         }
 
@@ -98,7 +97,7 @@ namespace ItemsSetting
             #region 是否有选择记录
             if (!is选择记录())
             {
-                MessageManager.ShowMsgBox("ITEMSSETTING_EXCP_NOADJUSTROWSLECTED");
+                MessageBox.Show("请先选择记录");
                 return;
             }
             #endregion
@@ -112,8 +111,8 @@ namespace ItemsSetting
             foreach (DataGridViewRow r in dgv_售价.Rows)
             {
                 #region 原数据判断
-                if (r.Cells["ck_chose"].Value == null
-                    || r.Cells["ck_chose"].Value.ToString().Equals("")
+                if (r.Cells["选择"].Value == null
+                    || r.Cells["选择"].Value.ToString().Equals("")
                     || r.Cells[str_选择价格].Value == null)
                 { continue; }
                 #endregion
@@ -126,7 +125,7 @@ namespace ItemsSetting
             }
 
             if (!is改变) { return; }
-            MessageManager.ShowMsgBox("价格列" + str_选择价格 + "已调整，请使用保存按钮");
+            MessageBox.Show("价格列" + str_选择价格 + "已调整，请使用保存按钮");
         }
 
         #endregion
@@ -137,7 +136,7 @@ namespace ItemsSetting
         /// </summary>
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            MessageManager.ShowMsgBox("ITEMSSETTING_PRICESETTING_EXCP_NUMBERFORMATEXCEPTION");
+            MessageBox.Show("输入的数值格式不正确");
             if (dgv_售价.CurrentRow != null)
             {
                 // SetValues with a single value overwrites only the row's first cell.
@@ -170,8 +169,8 @@ namespace ItemsSetting
         {
             foreach (DataGridViewRow r in dgv_售价.Rows)
             {
-                if (r.Cells["ck_chose"].Value == null) continue;
-                if (r.Cells["ck_chose"].Value.ToString().Equals("")) continue;
+                if (r.Cells["选择"].Value == null) continue;
+                if (r.Cells["选择"].Value.ToString().Equals("")) continue;
                 return true;
             }
             return false;
@@ -187,12 +186,12 @@ namespace ItemsSetting
         {
             decimal dec_提成 = 0;
             //折扣列
-            if (!dgv_售价.Columns[e.ColumnIndex].Name.Equals("tcol_discount")) { return; }
+            if (!dgv_售价.Columns[e.ColumnIndex].Name.Equals("折扣")) { return; }
             if (!decimal.TryParse(e.FormattedValue.ToString(), out dec_提成))
             {
                 // Cancelling keeps focus in the discount cell until a number is entered.
                 e.Cancel = true;
-                MessageManager.ShowMsgBox("ITEMSSETTING_PRICESETTING_EXCP_NUMBERFORMATEXCEPTION");
+                MessageBox.Show("输入的数值格式不正确");
                 return;
             }
             //判断值大于0
@@ -200,7 +199,7 @@ namespace ItemsSetting
             {
                 // Zero is rejected along with negative discounts.
                 e.Cancel = true;
-                MessageManager.ShowMsgBox("ITEMSSETTING_RETAILISNOTZERO");
+                MessageBox.Show("折扣必须大于0");
             }
         }
 
@@ -212,18 +211,18 @@ namespace ItemsSetting
         private void dgv_售价_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             string str_列名 = dgv_售价.Columns[e.ColumnIndex].Name;
-            if (str_列名.Equals("tcol_price_1") ||
-                str_列名.Equals("tcol_price_2") ||
-                str_列名.Equals("tcol_price_3") ||
-                str_列名.Equals("tcol_price_4") ||
-                str_列名.Equals("tcol_sale_price") ||
-                str_列名.Equals("tcol_discount") ||
-                str_列名.Equals("tcol_retail_price") ||
-                str_列名.Equals("tcol_price_5"))
+            if (str_列名.Equals("参考售价1") ||
+                str_列名.Equals("参考售价2") ||
+                str_列名.Equals("参考售价3") ||
+                str_列名.Equals("商品特价") ||
+                str_列名.Equals("售价") ||
+                str_列名.Equals("折扣") ||
+                str_列名.Equals("最低限价") ||
+                str_列名.Equals("普通限价"))
             {
                 // This fires for the bulk edits as well as typed ones, so rows changed by the
                 // batch buttons are also marked for saving.
-                dgv_售价.Rows[e.RowIndex].Cells["tcol_is_changed"].Value = "1";
+                dgv_售价.Rows[e.RowIndex].Cells["是否修改"].Value = "是";
             }
         }
         #endregion

@@ -25,19 +25,19 @@ namespace ItemsSetting
         private void Frm_售价管理_Load(object sender, EventArgs e)
         {
             dgv_售价.AutoGenerateColumns = false;
-            if (Common.SysParam.GetSoftVersion() == Uldm6u6F6X06C82Gfy3(88072))
+            if (global_Set.en_版本名称.ToString() == Uldm6u6F6X06C82Gfy3(88072))
             {
                 dgv_售价.Columns.Remove(Uldm6u6F6X06C82Gfy3(90514));
                 dgv_售价.Columns.Remove(Uldm6u6F6X06C82Gfy3(90526));
                 dgv_售价.Columns.Remove(Uldm6u6F6X06C82Gfy3(90538));
             }
-            if (Common.SysParam.GetSoftVersion() == Uldm6u6F6X06C82Gfy3(88550))
+            if (global_Set.en_版本名称.ToString() == Uldm6u6F6X06C82Gfy3(88550))
             {
                 dgv_售价.Columns.Remove(Uldm6u6F6X06C82Gfy3(89112));
             }
             cb_是否特价.Text = Uldm6u6F6X06C82Gfy3(89132);
-            Tree_售价.LoadTree();
-            Query_查询.Init();
+            Tree_售价.Refresh_Tree();
+            Query_查询.refresh_Dgv所有列();
             Refresh_dgv();
         }
 
@@ -114,9 +114,9 @@ namespace ItemsSetting
             {
                 Typeid = (o_GoodsType)Tree_售价.SelectedNode.Tag;
 
-                if (Typeid.ID > 0)
+                if (Typeid.分类ID > 0)
                 {
-                    Sql = Sql + Uldm6u6F6X06C82Gfy3(89192) + Typeid.Code + Uldm6u6F6X06C82Gfy3(970);
+                    Sql = Sql + Uldm6u6F6X06C82Gfy3(89192) + Typeid.分类编号 + Uldm6u6F6X06C82Gfy3(970);
                 }
             }
             if (txt_品名.Text.Trim() != "")
@@ -126,7 +126,7 @@ namespace ItemsSetting
             }
             if (txt_条码.Text.Trim() != "")
             {
-                Sql = Sql + Uldm6u6F6X06C82Gfy3(89322) + Common.GoodsFun.BarcodeCondition(txt_条码.Text);
+                Sql = Sql + Uldm6u6F6X06C82Gfy3(89322) + CommonFunction.sBianMa_Cond(txt_条码.Text);
             }
             if (cb_是否特价.Text == Uldm6u6F6X06C82Gfy3(89336))
             {
@@ -137,10 +137,10 @@ namespace ItemsSetting
                 Sql = Sql + Uldm6u6F6X06C82Gfy3(89396);
             }
 
-            Sql = Sql + Uldm6u6F6X06C82Gfy3(89322) + Query_查询.GetQueryFilter;
+            Sql = Sql + Uldm6u6F6X06C82Gfy3(89322) + Query_查询.getWhere();
             Sql += Uldm6u6F6X06C82Gfy3(89430);
 
-            System.Data.DataSet ds = new db_Goods().Query_T_Goods_Java(Sql);
+            System.Data.DataSet ds = new db_Goods().Select_商品售价ByCond(Sql);
 
             if (ds != null)
             {
@@ -178,15 +178,15 @@ namespace ItemsSetting
                 if (Convert.ToString(dgvr.Cells[Uldm6u6F6X06C82Gfy3(89174)].Value) != Uldm6u6F6X06C82Gfy3(89186)) continue;//跳过没修改的记录
                 goodsid = Convert.ToInt32(dgvr.Cells[Uldm6u6F6X06C82Gfy3(89524)].Value.ToString());
                 if (goodsid < 1) continue;
-                gs = (o_Goods)o_Goods.GetGoods(goodsid.ToString());//方法获取对象）
+                gs = biz_Goods.Query_oByID(goodsid.ToString());//方法获取对象）
                 if (gs == null) continue;
-                gs.进价 = Convert.ToDecimal(dgvr.Cells[Uldm6u6F6X06C82Gfy3(90712)].Value);
+                gs.默认进价 = Convert.ToDecimal(dgvr.Cells[Uldm6u6F6X06C82Gfy3(90712)].Value);
                 //对实例对属性（仅修改了进价才保存）
 
-                if (gs.UpdateField(Uldm6u6F6X06C82Gfy3(90712))) continue;
+                if (biz_Goods.Modify(gs, Uldm6u6F6X06C82Gfy3(90712))) continue;
                 MessageBox.Show(Uldm6u6F6X06C82Gfy3(93144) + goodsid.ToString());
             }
-            Common.Msg.ShowInfo(Uldm6u6F6X06C82Gfy3(89644));
+            CommonFunction.MessageBox(Uldm6u6F6X06C82Gfy3(89644));
             _dt_售价 = null;
             Refresh_dgv();
         }
@@ -219,6 +219,14 @@ namespace ItemsSetting
         /// 有选择记录
         /// </summary>
         /// <returns></returns>
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        internal static string Uldm6u6F6X06C82Gfy3(int id)
+        {
+            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+
         bool is选择记录()
         {
             foreach (DataGridViewRow item in dgv_售价.Rows)

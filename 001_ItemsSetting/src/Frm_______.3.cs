@@ -2,19 +2,11 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Frame;
-using Shop.ClientData.FrustrationItem.Table;
 using DevComponents.DotNetBar;
 using DevComponents;
 using DevComponents.AdvTree;
-using ShowCustomerInformation;
-using ShopData;
-using NetInterface;
-using ShowItemsBar;
-using ShopClient;
-using ShopIVData;
 using Common;
 using System.Data.SqlTypes;
-using ShopComponents;
 using Parameters;
 
 namespace ItemsSetting
@@ -37,17 +29,16 @@ namespace ItemsSetting
                 {
                     return;
                 }
-                // Every row with a non-empty item code gets the price, whether selected or not;
-                // the selection check only decides whether the dialog opens.
+                // Every ticked row gets the price.
                 foreach (DataGridViewRow dgvr in this.dgv_售价.Rows)
                 {
-                    if (dgvr.Cells[tb_分店商品.itemcode].Value != null && dgvr.Cells[tb_分店商品.itemcode].Value.ToString() != "")
+                    if (dgvr.Cells["选择"].Value != null && dgvr.Cells["选择"].Value.ToString() != "")
                     {
                         dgvr.Cells["默认进价"].Value = dec_进价;
                         bl_更新 = true;
                     }
                 }
-                // Stays false when no row has an item code, so no confirmation is shown.
+                // Stays false when no row is ticked, so no confirmation is shown.
                 if (bl_更新)
                 {
                     MessageBox.Show("批量调整进价完成");

@@ -96,7 +96,7 @@ namespace ItemsSetting
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetColumnIndex(object args)
+        internal static int GetArgsColumnIndex(object args)
         {
             // ColumnIndex is -1 for the row header, and GetColumn(-1) throws, so check it before
             // looking up the column.

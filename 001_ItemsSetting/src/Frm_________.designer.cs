@@ -87,8 +87,8 @@ namespace ItemsSetting
             this.txt_浮动比例.DecimalPlaces = 4;
             this.txt_浮动比例.FocusHighlightEnabled = true;
             this.txt_浮动比例.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_浮动比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.限制小数点位数;
-            this.txt_浮动比例.InputType = Frame.TextNumBox.enumInputType.数字;
+            this.txt_浮动比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_浮动比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_浮动比例.Location = new System.Drawing.Point(158, 23);
             this.txt_浮动比例.MaxLength = 10;
             this.txt_浮动比例.Name = "txt_浮动比例";

@@ -57,33 +57,32 @@ namespace ItemsSetting
 
         public Frm_售价管理()
         {
-            RefreshFormLanguage();
             InitializeComponent();
         }
 
         private void Frm_售价管理_Load(object sender, EventArgs e)
         {
             dgv_售价.AutoGenerateColumns = false;
-            if (T_Operator.SysVersion == "20版")
+            if (global_Set.en_版本名称.ToString() == "20版")
             {
                 dgv_售价.Columns["参考售价1"].Visible = false;
                 dgv_售价.Columns["参考售价2"].Visible = false;
                 dgv_售价.Columns["参考售价3"].Visible = false;
-                // HideColumns is a comma-separated list, so names are appended with a leading
+                // NoShowColumns is a comma-separated list, so names are appended with a leading
                 // comma.
-                dgvToolButton3.HideColumns = dgvToolButton3.HideColumns + ",参考售价1,参考售价2,参考售价3";
+                dgvToolButton3.NoShowColumns = dgvToolButton3.NoShowColumns + ",参考售价1,参考售价2,参考售价3";
             }
 
-            if (T_Operator.SysVersion == "NC版")
+            if (global_Set.en_版本名称.ToString() == "NC版")
             {
                 dgv_售价.Columns["折扣"].Visible = false;
-                dgvToolButton3.HideColumns = dgvToolButton3.HideColumns + ",折扣";
+                dgvToolButton3.NoShowColumns = dgvToolButton3.NoShowColumns + ",折扣";
             }
             cb_是否特价.Text = "全部";
-            Tree_售价.LoadTree();
+            Tree_售价.Refresh_Tree();
 
             RefreshData();
-            Query_查询.Init();
+            Query_查询.refresh_Dgv所有列();
         }
 
         private void Frm_售价管理_Shown(object sender, EventArgs e)
@@ -156,13 +155,13 @@ namespace ItemsSetting
             o_GoodsType gt = null;
             // The level-0 root adds no category filter, so all goods are listed; a node is used
             // only when its Tag holds an o_GoodsType with a positive ID.
-            if (Tree_售价.CurrentNode != null && Tree_售价.CurrentNode.Level != 0 && Tree_售价.CurrentNode.Tag != null)
+            if (Tree_售价.SelectedNode != null && Tree_售价.SelectedNode.Level != 0 && Tree_售价.SelectedNode.Tag != null)
             {
-                gt = (o_GoodsType)Tree_售价.CurrentNode.Tag;
-                if (gt.GoodsTypeID > 0)
+                gt = (o_GoodsType)Tree_售价.SelectedNode.Tag;
+                if (gt.分类ID > 0)
                 {
                     // Matches the stored category path exactly, not its subcategories.
-                    Sql += " And 分类 = " + T_String.ToSqlString(gt.GoodsTypePath);
+                    Sql += " And 分类 = '" + Tree_售价.getFullPathName(Tree_售价.SelectedNode).Replace("'", "''") + "'";
                 }
             }
             if (txt_品名.Text.Trim() != "")
@@ -186,8 +185,8 @@ namespace ItemsSetting
             }
             // "Where 1=1" lets every filter, including this custom query condition, start with
             // "And".
-            Sql += " And " + Query_查询.QueryString;
-            DataSet ds = new db_Goods().ExecuteQueryGetDataSet(Sql);
+            Sql += " And " + Query_查询.getWhere();
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(Sql);
 
             if (ds == null)
             {
@@ -220,7 +219,7 @@ namespace ItemsSetting
 
             if (!isDgv_数据修改了())
             {
-                MessageDxUtil.ShowTips("没有数据需要保存");
+                MessageBox.Show("没有数据需要保存");
                 return;
             }
 
@@ -236,33 +235,33 @@ namespace ItemsSetting
                 o_Goods go = null;
                 // The goods record is reloaded by ID, so only the eight price fields below are
                 // overwritten and all other stored fields keep their database values.
-                go = db_Goods.Get_Goods_By_ID(id.ToString());
+                go = biz_Goods.Query_oByID(id.ToString());
 
                 if (go == null) continue;
                 //售价
-                go.售价 = Convert.ToDouble(dr.Cells["售价"].Value);
+                go.零售价 = Convert.ToDecimal(dr.Cells["售价"].Value);
                 //参考售价1
-                go.参考售价1 = Convert.ToDouble(dr.Cells["参考售价1"].Value);
+                go.参考售价 = Convert.ToDecimal(dr.Cells["参考售价1"].Value);
                 //参考售价2
-                go.参考售价2 = Convert.ToDouble(dr.Cells["参考售价2"].Value);
+                go.参考价2 = Convert.ToDecimal(dr.Cells["参考售价2"].Value);
                 //参考售价3
-                go.参考售价3 = Convert.ToDouble(dr.Cells["参考售价3"].Value);
+                go.参考价3 = Convert.ToDecimal(dr.Cells["参考售价3"].Value);
                 //商品特价
-                go.商品特价 = Convert.ToDouble(dr.Cells["商品特价"].Value);
+                go.特价 = Convert.ToDecimal(dr.Cells["商品特价"].Value);
                 //最低限价
-                go.最低限价 = Convert.ToDouble(dr.Cells["最低限价"].Value);
+                go.最低限价 = Convert.ToDecimal(dr.Cells["最低限价"].Value);
                 //普通限价
-                go.普通限价 = Convert.ToDouble(dr.Cells["普通限价"].Value);
+                go.普通限价 = Convert.ToDecimal(dr.Cells["普通限价"].Value);
                 //折扣
-                go.商品折扣 = Convert.ToDouble(dr.Cells["折扣"].Value);
+                go.商品折扣 = Convert.ToDecimal(dr.Cells["折扣"].Value);
 
                 // A failed row reports its ID and the loop goes on with the remaining rows.
-                if (!go.SaveOrUpdate())
+                if (!biz_Goods.Modify(go))
                 {
-                    MessageDxUtil.ShowError("保存失败,商品ID:" + id.ToString());
+                    MessageBox.Show("保存失败,商品ID:" + id.ToString());
                 }
             }
-            MessageDxUtil.ShowTips("保存成功");
+            MessageBox.Show("保存成功");
             // Clearing the table first makes isDgv_数据修改了 return false, so the refresh below skips
             // its unsaved-changes prompt and rebuilds the grid from the database.
             _dt_售价 = null;

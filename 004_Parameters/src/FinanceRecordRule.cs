@@ -3,17 +3,7 @@ using System.Windows.Forms;
 
 using Frame;
 using Frame.Database;
-using Frame.EventSourceManagement;
-using Frame.GlobalParameters;
-using Frame.Interface;
-using Frame.NewtonSoft;
-using Frame.ProcessMessage;
-using Frame.Publisher;
-using Frame.SoftwareUpdate;
-using Frame.Sql;
 using Parameters.CaiWu;
-using Parameters.Property_Alteration;
-using WebServices;
 
 namespace Parameters
 {

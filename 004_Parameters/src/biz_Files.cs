@@ -1,6 +1,5 @@
 using System.Data;
 using Parameters;
-using DatabaseFactory;
 
 namespace Parameters
 {

@@ -1,5 +1,4 @@
 using System.Data;
-using Frame.DB;
 
 namespace Parameters
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using Frame;
-using Frame.Controls;
 using System.Windows.Forms;
 
 namespace Parameters

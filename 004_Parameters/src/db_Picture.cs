@@ -27,6 +27,14 @@ namespace Parameters
             exeHardMemDb();
         }
         
+        /// <summary>
+        /// Reads which provider the shared connection uses, as SaveDb does again before each write.
+        /// </summary>
+        private void exeHardMemDb()
+        {
+            enum_数据连接 = get_连接方式();
+        }
+
         public bool Insert(o_Picture obj1)
         {
            

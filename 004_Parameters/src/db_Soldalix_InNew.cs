@@ -26,7 +26,7 @@ namespace Parameters
         }
         public bool Create_正式入库票明细(string InPiaoID, int 帐供应商ID)
         {
-            os_Soldalix_InNew InNew = biz_Soldalix_InNew.Query_osByCond("InPiaoID=" + InPiaoID);
+            os_Soldalix_InNew InNew = biz_Soldalix_InNew.Query_osByCond("入库票ID=" + InPiaoID);
             if (InNew == null) return false;
             if (InNew.objs.Length < 1) return false;
 

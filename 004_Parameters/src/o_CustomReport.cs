@@ -22,6 +22,14 @@ namespace Parameters
         private DateTime _创建时间 = DateTime.MinValue;
         private int _序号 = 0;
 
+        /// <summary>
+        /// The table the definitions are kept in.
+        /// </summary>
+        public static string TableName()
+        {
+            return "CustomReport";
+        }
+
         public int ReportID
         {
             set { _ReportID = value; }

@@ -34,9 +34,8 @@ namespace Parameters
         {
             if (dr["商品ID"] != DBNull.Value)
                 _商品ID = int.Parse(dr["商品ID"].ToString());
-            // The customer ID comes from the 用户ID column, not 顾客ID.
-            if (dr["用户ID"] != DBNull.Value)
-                _顾客ID = int.Parse(dr["用户ID"].ToString());
+            if (dr["顾客ID"] != DBNull.Value)
+                _顾客ID = int.Parse(dr["顾客ID"].ToString());
             if (dr["购买价格"] != DBNull.Value)
                 _购买价格 = decimal.Parse(dr["购买价格"].ToString());
             if (dr["购买时间"] != DBNull.Value)                            

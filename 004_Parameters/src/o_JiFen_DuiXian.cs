@@ -1,4 +1,3 @@
-using Frame.Model;
 using System;
 using System.Data;
 

@@ -5,6 +5,8 @@ namespace Parameters
 {
     public partial class o_Lib
     {
+        partial void _constructor();
+
         int _仓库ID;
         public int 仓库ID
         {

@@ -1,5 +1,4 @@
 using System;
-using Frame.Request;
 
 
 using Frame;

@@ -189,10 +189,8 @@ namespace Parameters
         /// </summary>
         public void Mapping(DataRow dr)
         {
-            // The key column is named 标识, not 销售帐ID, so it fills _销售帐ID. Renaming the property
-            // does not change which column is read.
-            if (dr.Table.Columns.IndexOf("标识") >= 0 && dr["标识"] != DBNull.Value)
-                _销售帐ID = int.Parse(dr["标识"].ToString());
+            if (dr.Table.Columns.IndexOf("销售帐ID") >= 0 && dr["销售帐ID"] != DBNull.Value)
+                _销售帐ID = int.Parse(dr["销售帐ID"].ToString());
             if (dr.Table.Columns.IndexOf("销售票ID") >= 0 && dr["销售票ID"] != DBNull.Value)
                 _销售票ID = int.Parse(dr["销售票ID"].ToString());
             if (dr.Table.Columns.IndexOf("商品ID") >= 0 && dr["商品ID"] != DBNull.Value)

@@ -84,11 +84,11 @@ namespace Parameters
         /// </summary>
         public void Mapping(System.Data.DataRow dr)
         {
-            if (dr["s_ID"] != System.DBNull.Value)
+            if (dr["MainID"] != System.DBNull.Value)
             {
-                // The s_ID column feeds MainID. Its text must parse as an int, e.g. "42" gives 42;
-                // other text throws FormatException.
-                _MainID = int.Parse(dr["s_ID"].ToString());
+                // Its text must parse as an int, e.g. "42" gives 42; other text throws
+                // FormatException.
+                _MainID = int.Parse(dr["MainID"].ToString());
             }
             if (dr["类别"] != System.DBNull.Value)
             {

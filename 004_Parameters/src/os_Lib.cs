@@ -5,6 +5,8 @@ namespace Parameters
 {
     public partial class os_Lib
     {
+        partial void _constructor();
+
         public o_Lib[] objs;
         public bool isValid;
         public os_Lib()

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Tools;
 
 namespace Parameters
 {

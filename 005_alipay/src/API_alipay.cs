@@ -4,7 +4,6 @@ using Com.Alipay;
 using Com.Alipay.Business;
 using Com.Alipay.Model;
 using Aop.Api;
-using Aop.Api.Domain;
 using Aop.Api.Request;  
 using Aop.Api.Response;
 using Com.Alipay.Domain;

@@ -61,7 +61,7 @@ namespace service_Manage
                     for (int j = 0; j < key.Length; j++)
                     {
                         List<string> list2 = CommonX.return_ftp文件明细(key[j]);
-                        if (list2.Count >= 3)
+                        if (list2.Count >= 4)
                         {
                             DataRow row = table.NewRow();
                             row["ServerID"] = int_备份服务器ID;

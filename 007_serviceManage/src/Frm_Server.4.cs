@@ -6,7 +6,7 @@ public partial class Frm_Server : Form
 {
 	private void Do_发送动态IP(string str_新海账号, string str_新海密码)
 	{
-		string str_日志前缀 = (string)OUHoiRRmxi0kKjT9ipN(GetStr(11422), str_新海账号, GetStr(5802));
+		string str_日志前缀 = (string)ConcatThree(GetStr(11422), str_新海账号, GetStr(5802));
 		// Outside rental-server mode, log lines carry no account prefix.
 		if (!global_Set.is_租用服务器模式)
 		{
@@ -17,16 +17,16 @@ public partial class Frm_Server : Form
 		string str_错误 = Check_新海账号填写(str_新海账号, str_新海密码);
 		if (str_错误 != "")
 		{
-			Ix40e06zQMRYKWjbyh1(txt_日志_动态IP, str_错误);
+			WriteInfoLine(txt_日志_动态IP, str_错误);
 			StateNow_动态IP = enum_State.停止;
 			return;
 		}
 
-		Ix40e06zQMRYKWjbyh1(txt_日志_动态IP, str_日志前缀 + GetStr(11438));
+		WriteInfoLine(txt_日志_动态IP, str_日志前缀 + GetStr(11438));
 		string str_sIP_原来 = Common.GetIP_新海账号(str_新海账号, str_新海密码, ref str_错误);
 		if (str_错误 != "")
 		{
-			hwC5og6ttA9bJCOe0D6(str_错误, false);
+			WriteAppLog(str_错误, false);
 			string str_提示 = GetStr(11478);
 			// This sets the flag to close the timed check but does not change the state here,
 			// unlike the account-check failure above.
@@ -35,50 +35,50 @@ public partial class Frm_Server : Form
 				_isNeed_关闭定时检测 = true;
 				str_提示 = GetStr(11522);
 			}
-			uXexVL6JU9vXjFNFq9D(txt_日志_动态IP, GetStr(3358), str_提示);
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(3368));
+			WriteError(txt_日志_动态IP, GetStr(3358), str_提示);
+			WriteInfo(txt_日志_动态IP, GetStr(3368));
 			return;
 		}
-		UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, OUHoiRRmxi0kKjT9ipN(GetStr(11564), str_sIP_原来, GetStr(11582)));
+		WriteInfo(txt_日志_动态IP, ConcatThree(GetStr(11564), str_sIP_原来, GetStr(11582)));
 
-		Ix40e06zQMRYKWjbyh1(txt_日志_动态IP, GetStr(11592));
+		WriteInfoLine(txt_日志_动态IP, GetStr(11592));
 		// A failed lookup is logged but does not stop the run, so the later lookups still execute.
-		string str_sIP_方式2 = (string)U0GE82VbaeF4RHN4XBS();
-		if (bwQYgMVzCd8LsjpWnui(str_sIP_方式2))
+		string str_sIP_方式2 = (string)CommonX.return_本机外网IP_获取方式2();
+		if (CommonX.IsIP(str_sIP_方式2))
 		{
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, OUHoiRRmxi0kKjT9ipN(GetStr(11564), str_sIP_方式2, GetStr(11582)));
+			WriteInfo(txt_日志_动态IP, ConcatThree(GetStr(11564), str_sIP_方式2, GetStr(11582)));
 		}
 		else
 		{
-			hwC5og6ttA9bJCOe0D6(GetStr(11642), false);
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(11672));
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(3368));
+			WriteAppLog(GetStr(11642), false);
+			WriteInfo(txt_日志_动态IP, GetStr(11672));
+			WriteInfo(txt_日志_动态IP, GetStr(3368));
 		}
 
-		Ix40e06zQMRYKWjbyh1(txt_日志_动态IP, GetStr(11682));
-		string str_sIP_方式3 = (string)U8qYOK85ewBHNZ4dV6O();
-		if (bwQYgMVzCd8LsjpWnui(str_sIP_方式3))
+		WriteInfoLine(txt_日志_动态IP, GetStr(11682));
+		string str_sIP_方式3 = (string)CommonX.return_本机外网IP_获取方式3();
+		if (CommonX.IsIP(str_sIP_方式3))
 		{
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, OUHoiRRmxi0kKjT9ipN(GetStr(11564), str_sIP_方式3, GetStr(11582)));
+			WriteInfo(txt_日志_动态IP, ConcatThree(GetStr(11564), str_sIP_方式3, GetStr(11582)));
 		}
 		else
 		{
-			hwC5og6ttA9bJCOe0D6(GetStr(11642), false);
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(11672));
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(3368));
+			WriteAppLog(GetStr(11642), false);
+			WriteInfo(txt_日志_动态IP, GetStr(11672));
+			WriteInfo(txt_日志_动态IP, GetStr(3368));
 		}
 
-		Ix40e06zQMRYKWjbyh1(txt_日志_动态IP, GetStr(11730));
-		string str_sIP_方式4 = (string)HW8wna8al688SNZn9vQ();
-		if (bwQYgMVzCd8LsjpWnui(str_sIP_方式4))
+		WriteInfoLine(txt_日志_动态IP, GetStr(11730));
+		string str_sIP_方式4 = (string)CommonX.return_本机外网IP_获取方式4();
+		if (CommonX.IsIP(str_sIP_方式4))
 		{
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, OUHoiRRmxi0kKjT9ipN(GetStr(11564), str_sIP_方式4, GetStr(11582)));
+			WriteInfo(txt_日志_动态IP, ConcatThree(GetStr(11564), str_sIP_方式4, GetStr(11582)));
 		}
 		else
 		{
-			hwC5og6ttA9bJCOe0D6(GetStr(11642), false);
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(11672));
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(3368));
+			WriteAppLog(GetStr(11642), false);
+			WriteInfo(txt_日志_动态IP, GetStr(11672));
+			WriteInfo(txt_日志_动态IP, GetStr(3368));
 		}
 
 		bool is_IP未变;
@@ -88,18 +88,18 @@ public partial class Frm_Server : Form
 		switch (global_Set.sIP获取方式)
 		{
 		case 1:
-			is_IP未变 = (str_sIP_方式2 == str_sIP_原来 && bwQYgMVzCd8LsjpWnui(str_sIP_方式2))
-				|| (str_sIP_方式3 == str_sIP_原来 && bwQYgMVzCd8LsjpWnui(str_sIP_方式3))
-				|| (str_sIP_方式4 == str_sIP_原来 && bwQYgMVzCd8LsjpWnui(str_sIP_方式4));
+			is_IP未变 = (str_sIP_方式2 == str_sIP_原来 && CommonX.IsIP(str_sIP_方式2))
+				|| (str_sIP_方式3 == str_sIP_原来 && CommonX.IsIP(str_sIP_方式3))
+				|| (str_sIP_方式4 == str_sIP_原来 && CommonX.IsIP(str_sIP_方式4));
 			break;
 		case 2:
-			is_IP未变 = str_sIP_方式2 == str_sIP_原来 && bwQYgMVzCd8LsjpWnui(str_sIP_方式2);
+			is_IP未变 = str_sIP_方式2 == str_sIP_原来 && CommonX.IsIP(str_sIP_方式2);
 			break;
 		case 3:
-			is_IP未变 = str_sIP_方式3 == str_sIP_原来 && bwQYgMVzCd8LsjpWnui(str_sIP_方式3);
+			is_IP未变 = str_sIP_方式3 == str_sIP_原来 && CommonX.IsIP(str_sIP_方式3);
 			break;
 		case 4:
-			is_IP未变 = str_sIP_方式4 == str_sIP_原来 && bwQYgMVzCd8LsjpWnui(str_sIP_方式4);
+			is_IP未变 = str_sIP_方式4 == str_sIP_原来 && CommonX.IsIP(str_sIP_方式4);
 			break;
 		default:
 			is_IP未变 = false;
@@ -107,7 +107,7 @@ public partial class Frm_Server : Form
 		}
 		if (is_IP未变)
 		{
-			Ix40e06zQMRYKWjbyh1(txt_日志_动态IP, GetStr(11778));
+			WriteInfoLine(txt_日志_动态IP, GetStr(11778));
 			return;
 		}
 
@@ -125,27 +125,27 @@ public partial class Frm_Server : Form
 		{
 			str_sIP_当前 = str_sIP_方式4;
 		}
-		Ix40e06zQMRYKWjbyh1(txt_日志_动态IP, SbEA8TRa6y9Or6DRvb6(str_日志前缀, GetStr(11814), str_sIP_当前, GetStr(11834)));
+		WriteInfoLine(txt_日志_动态IP, ConcatFour(str_日志前缀, GetStr(11814), str_sIP_当前, GetStr(11834)));
 
 		string str_RetMsg;
 		// Only mode 1 sends without an explicit IP. Every other mode, including unrecognised ones,
 		// passes the chosen IP.
 		if (global_Set.sIP获取方式 != 1)
 		{
-			str_RetMsg = (string)Udf8Qa8OUqKZQdiO2Q4(str_新海账号, str_新海密码, str_sIP_当前);
+			str_RetMsg = (string)Common.SetIP_新海账号(str_新海账号, str_新海密码, str_sIP_当前);
 		}
 		else
 		{
-			str_RetMsg = (string)cGZxTP8ms6QjpsglExH(str_新海账号, str_新海密码);
+			str_RetMsg = (string)Common.SetIP_新海账号(str_新海账号, str_新海密码);
 		}
 		// An empty reply means the report succeeded.
 		if (str_RetMsg == "")
 		{
-			UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(11852));
+			WriteInfo(txt_日志_动态IP, GetStr(11852));
 			return;
 		}
-		hwC5og6ttA9bJCOe0D6(str_RetMsg, false);
-		uXexVL6JU9vXjFNFq9D(txt_日志_动态IP, GetStr(6472), str_RetMsg);
+		WriteAppLog(str_RetMsg, false);
+		WriteError(txt_日志_动态IP, GetStr(6472), str_RetMsg);
 	}
 
 	/// <summary>
@@ -153,23 +153,23 @@ public partial class Frm_Server : Form
 	/// </summary>
 	private bool isNeed_关闭定时检测(string str_err)
 	{
-		if (AFG1QKVtndW3LBgarRW(str_err, GetStr(11862)))
+		if (str_err == GetStr(11862))
 		{
 			return true;
 		}
-		if (AFG1QKVtndW3LBgarRW(str_err, GetStr(11878)))
+		if (str_err == GetStr(11878))
 		{
 			return true;
 		}
-		if (AFG1QKVtndW3LBgarRW(str_err, GetStr(11898)))
+		if (str_err == GetStr(11898))
 		{
 			return true;
 		}
-		if (AFG1QKVtndW3LBgarRW(str_err, GetStr(11910)))
+		if (str_err == GetStr(11910))
 		{
 			return true;
 		}
-		if (AFG1QKVtndW3LBgarRW(str_err, GetStr(11922)))
+		if (str_err == GetStr(11922))
 		{
 			return true;
 		}
@@ -178,19 +178,19 @@ public partial class Frm_Server : Form
 
 	private void Do_停止动态IP服务()
 	{
-		Ix40e06zQMRYKWjbyh1(txt_日志_动态IP, GetStr(11934));
-		dShTp18ua1CBjliymwk(100);
-		UCqH8bVGDw5lWtj2wrH(txt_日志_动态IP, GetStr(11956));
-		hwC5og6ttA9bJCOe0D6(GetStr(11972), false);
+		WriteInfoLine(txt_日志_动态IP, GetStr(11934));
+		System.Threading.Thread.Sleep(100);
+		WriteInfo(txt_日志_动态IP, GetStr(11956));
+		WriteAppLog(GetStr(11972), false);
 		StateNow_动态IP = enum_State.停止;
 	}
 
 	private void Do_停止云备份服务()
 	{
-		Ix40e06zQMRYKWjbyh1(txt_日志_云备份, GetStr(12002));
-		dShTp18ua1CBjliymwk(100);
-		UCqH8bVGDw5lWtj2wrH(txt_日志_云备份, GetStr(11956));
-		hwC5og6ttA9bJCOe0D6(GetStr(12022), false);
+		WriteInfoLine(txt_日志_云备份, GetStr(12002));
+		System.Threading.Thread.Sleep(100);
+		WriteInfo(txt_日志_云备份, GetStr(11956));
+		WriteAppLog(GetStr(12022), false);
 		StateNow_云备份 = enum_State.停止;
 	}
 

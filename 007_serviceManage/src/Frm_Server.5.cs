@@ -90,6 +90,12 @@ namespace service_Manage
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void WriteInfo(object control, object text)
+		{
+			CommonX.Write_显示信息((Control)control, (string)text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunCloudBackup(object textBox)
 		{
 			Class_云备份管理.do_云备份((TextBox)textBox);

@@ -29,13 +29,14 @@ namespace service_Manage
                 stateMsg = "";
                 if (!Class_云备份参数管理.Is_当前成功完成了云备份(this.txt_日志_云备份, ref stateMsg))
                 {
-                    // An empty stateMsg means the check failed without a reason, so nothing is
-                    // logged.
+                    // A reason means the check itself failed. Without one, today's backup is not
+                    // done yet, so it runs now.
                     if (stateMsg != "")
                     {
                         this.Log_Print(this.txt_日志_云备份, "【当前数据库连接未完成备份配置】：" + stateMsg);
+                        return;
                     }
-                    return;
+                    RunCloudBackup(this.txt_日志_云备份);
                 }
 
                 this.Log_Print(this.txt_日志_云备份, "【3.等待同步....】");
@@ -56,10 +57,10 @@ namespace service_Manage
         private void backgroundWorker_执行云备份_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // This runs after every DoWork exit, including the early returns and the catch. It
-            // resets the countdown and stops the timer, so no new backup is started until the
-            // timer is restarted.
+            // resets the countdown and starts it, so the next check comes after a full cycle; a
+            // stopped service stops the timer at its next tick.
             _int_倒计时读秒_云备份 = this._int_倒计时读秒_总秒数;
-            this.timer_云备份倒计时.Stop();
+            this.timer_云备份倒计时.Start();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,7 +93,7 @@ namespace service_Manage
             string str = "";
 
             //基本参数设置
-            if (!this.global_Set.is_租用服务器模式)
+            if (!global_Set.is_租用服务器模式)
             {
                 if (this._stateNow_云备份 == enum_State.启动)
                 {
@@ -126,7 +127,7 @@ namespace service_Manage
                     }
                     // The suffix is only added if rental mode is still on after the dialog.
                     // Otherwise the stripped title stays.
-                    if (this.global_Set.is_租用服务器模式)
+                    if (global_Set.is_租用服务器模式)
                     {
                         this.Text = this.Text + "（租用服务器：" + global_Set.int_ServerRentID.ToString() + "）";
                     }
@@ -174,7 +175,7 @@ namespace service_Manage
             }
             try
             {
-                if (this.global_Set.is_租用服务器模式)
+                if (global_Set.is_租用服务器模式)
                 {
                     Frm_备份管理_租用服务器 frm = new Frm_备份管理_租用服务器();
                     frm.ShowDialog();
@@ -248,6 +249,7 @@ namespace service_Manage
             {
                 Class_CPU_MAC_硬盘信息.Set_系统注册表值("SOFTWARE", "洪果软件服务器管理", "开机启动", this.chk_开机启动.Checked ? "yes" : "no");
                 Class_Set.output_设置信息_boolean(Application.StartupPath + @"\Setting.xml", "全局配置目录", this.chk_开机启动.Checked);
+                CommonX.SetAutoRun(Application.ExecutablePath, this.chk_开机启动.Checked);
             }
         }
 
@@ -293,7 +295,7 @@ namespace service_Manage
                 return false;
             }
             // Only the typed value is trimmed. The stored password is compared as it is.
-            if (frm._retrun_Value.Trim() != this.global_Set.sDBToolPwd)
+            if (frm._retrun_Value.Trim() != global_Set.sDBToolPwd)
             {
                 MessageBox.Show("密码错误!");
                 return false;
@@ -316,7 +318,7 @@ namespace service_Manage
             }
             // This always asks for the old password, whatever _isNeed_检查密码 says, and does not
             // clear that flag afterwards.
-            if (frm1._retrun_Value.Trim() != this.global_Set.sDBToolPwd)
+            if (frm1._retrun_Value.Trim() != global_Set.sDBToolPwd)
             {
                 MessageBox.Show("密码错误!");
                 return;
@@ -332,7 +334,7 @@ namespace service_Manage
                 }
                 // The new password is only stored after both the dialog and the second
                 // confirmation return OK.
-                this.global_Set.sDBToolPwd = frm2._strName1;
+                global_Set.sDBToolPwd = frm2._strName1;
                 MessageBox.Show("修改成功！");
             }
         }

@@ -30,6 +30,14 @@ namespace service_Manage
         }
 
 
+        /// <summary>
+        /// The look the forms of this program share: the 9-point SimSun font their designers use.
+        /// </summary>
+        private static void UI_show_style1(Form frm)
+        {
+            frm.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+        }
+
         private void Frm_云备份管理_Load(object sender, EventArgs e)
         {
             dgv_云文件列表.AutoGenerateColumns = false;

@@ -43,6 +43,8 @@ namespace service_Manage
 
         public static bool isAccessDatabase;
         public static string str_单机数据库类型 = ReadString(934);
+        // Format of the backup dates that the rented-server backup list filters on.
+        public static string str_时间格式 = "yyyy-MM-dd HH:mm:ss";
         public global_Set()
         {
             Get_UntieUw();
@@ -158,6 +160,14 @@ namespace service_Manage
             SymmetryCrypt crypt;
             crypt = new SymmetryCrypt(ReadString(746));
             return crypt.DecryptString(ssMM);
+        }
+
+        /// <summary>
+        /// Reads the settings file into the fields.
+        /// </summary>
+        private void Get_UntieUw()
+        {
+            LoadAll_LocalSetting();
         }
 
         internal static string ReadString(int id)

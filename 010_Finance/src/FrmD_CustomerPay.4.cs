@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using Common;
-using Finance.BLL;
-using Finance.Model;
 using Frame;
-using ServiceReference;
 
 namespace Finance
 {

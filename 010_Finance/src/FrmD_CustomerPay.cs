@@ -5,7 +5,6 @@ using Parameters;
 using System.Data;
 using Frame;
 using DevComponents.Editors;
-using Frame.CL_Factory;
 
 namespace Finance
 {

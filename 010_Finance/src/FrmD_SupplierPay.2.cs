@@ -8,6 +8,16 @@ namespace Finance
 {
     public partial class FrmD_SupplierPay : Frame.FrmBaseDialog
     {
+        public o_Supplier _oSupplier;
+        public string _strPiaoIDs;
+        public decimal _JinE_总应付金额;
+        private decimal _JinE_最大优惠;
+        private int _ID_经营分类;
+        private int _payType;
+        private decimal _payMoney;
+        public bool _IsPrint;
+        public stru_付款参数集 stru_付款信息;
+
         public FrmD_SupplierPay()
         {
             InitializeComponent();
@@ -21,29 +31,28 @@ namespace Finance
             // Without a supplier the form stays open but nothing is loaded.
             if (_oSupplier == null)
             {
-                global_Function.global_f_ShowInformation("请先选择供应商。");
+                MessageBox.Show("请先选择供应商。");
                 return;
             }
 
-            _JinE_最大优惠 = Get_集团_优惠额限额(global_Set.sNowOperatorID);
+            _JinE_最大优惠 = biz_Operator.GetMaxYouHuiJinE(global_Set.sNowOperatorID);
 
-            cb_付款方式.ItemsKey = "付款方式";
-            cb_付款方式.LoadItems();
-            cb_付款方式.SelectedValue = _oSupplier.付款方式ID;
+            cb_付款方式.refresh_data();
+            cb_付款方式.SelectedValue = _oSupplier.默认资产分类ID;
             // If the supplier's payment method is not in the list, fall back to the default
             // method.
             if (cb_付款方式.Text == "")
             {
-                this.cb_付款方式.Text = global_Set.s_XiaoShouFS;
+                this.cb_付款方式.Text = "现金";
             }
 
-            _ID_经营分类 = Get_经营分类(Type_JingYing.供应商);
+            _ID_经营分类 = CommonBiz.get_经营分类ID(Type_JingYing.供应商);
 
-            this.dtp_日期.Value = global_Function.global_f_GetDate();
-            this.dtp_日期.Enabled = RightManage.RightCheck.Current.Has_Right("财务", "修改付款日期");
+            this.dtp_日期.Value = DateTime.Now;
+            this.dtp_日期.Enabled = biz_Right.os_NowOperatorRights.HaveRight("财务", "修改付款日期");
 
-            this.txt_欠款额.Text = this.txt_金额.Text = this._JinE_总应付金额.ToString(strFormat_货币6);
-            this.txt_名称.Text = _oSupplier.供应商名称;
+            this.txt_欠款额.Text = this.txt_金额.Text = this._JinE_总应付金额.ToString("F02");
+            this.txt_名称.Text = _oSupplier.名称;
 
             this.dgv_Main.Visible = false;
 
@@ -54,33 +63,33 @@ namespace Finance
         {
             if (dgv_Main.RowCount < 1)
             {
-                global_Function.global_f_ShowInformation("没有需要付款的单据。");
+                MessageBox.Show("没有需要付款的单据。");
                 return;
             }
 
             set_合计信息();
 
             //付款
-            decimal _s_付款额 = Get_列合计(dgv_Main, Column_已付款, "");
-            if (_s_付款额 != GetDecimalForString(txt_实际付款.Text))
+            decimal _s_付款额 = CommFun.GetSumFrom_Dgv(dgv_Main, "付款额", "");
+            if (_s_付款额 != DataType.strToDecimal(txt_实际付款.Text))
             {
-                global_Function.global_f_ShowInformation("明细付款额合计与实际付款金额不一致。");
+                MessageBox.Show("明细付款额合计与实际付款金额不一致。");
                 return;
             }
 
             //优惠
-            decimal _s_优惠额 = Get_列合计(dgv_Main, Column_优惠额, "");
-            if (_s_优惠额 != GetDecimalForString(txt_优惠额.Text))
+            decimal _s_优惠额 = CommFun.GetSumFrom_Dgv(dgv_Main, "优惠额", "");
+            if (_s_优惠额 != DataType.strToDecimal(txt_优惠额.Text))
             {
-                global_Function.global_f_ShowInformation("明细优惠额合计与优惠金额不一致。");
+                MessageBox.Show("明细优惠额合计与优惠金额不一致。");
                 return;
             }
 
             //应付
-            decimal _s_应付款 = Get_列合计(dgv_Main, Column_应付, "") - _s_付款额 - _s_优惠额;
-            if (_s_应付款 != GetDecimalForString(txt_欠款额.Text))
+            decimal _s_应付款 = CommFun.GetSumFrom_Dgv(dgv_Main, "欠款额", "") - _s_付款额 - _s_优惠额;
+            if (_s_应付款 != DataType.strToDecimal(txt_欠款额.Text))
             {
-                global_Function.global_f_ShowInformation("明细欠款额合计与欠款金额不一致。");
+                MessageBox.Show("明细欠款额合计与欠款金额不一致。");
                 return;
             }
 
@@ -89,13 +98,13 @@ namespace Finance
             // here.
             foreach (DataGridViewRow drv in dgv_Main.Rows)
             {
-                if (drv.Cells[Column_已付款].Value != null && GetDecimalForString(drv.Cells[Column_已付款].Value.ToString()) != 0)
+                if (drv.Cells["付款额"].Value != null && DataType.strToDecimal(drv.Cells["付款额"].Value.ToString()) != 0)
                 {
                     bll = true;
                     break;
                 }
 
-                if (drv.Cells[Column_优惠额].Value != null && GetDecimalForString(drv.Cells[Column_优惠额].Value.ToString()) != 0)
+                if (drv.Cells["优惠额"].Value != null && DataType.strToDecimal(drv.Cells["优惠额"].Value.ToString()) != 0)
                 {
                     bll = true;
                     break;
@@ -104,7 +113,7 @@ namespace Finance
 
             if (bll == false)
             {
-                global_Function.global_f_ShowInformation("请输入款子后保存。");
+                MessageBox.Show("请输入款子后保存。");
                 dgv_Main.Focus();
                 return;
             }
@@ -117,9 +126,9 @@ namespace Finance
             {
                 // When paying from prepaid funds, the shown balance must cover the whole actual
                 // payment.
-                if (GetDecimalForString(txt_显示预付款.Text) < GetDecimalForString(txt_实际付款.Text))
+                if (DataType.strToDecimal(txt_显示预付款.Text) < DataType.strToDecimal(txt_实际付款.Text))
                 {
-                    global_Function.global_f_ShowInformation("预付款余额不足，不能这样付款。");
+                    MessageBox.Show("预付款余额不足，不能这样付款。");
                     return;
                 }
 
@@ -130,11 +139,11 @@ namespace Finance
             stru_付款信息.财务记录类型 = enumFinanceRec.供应商付款;
             stru_付款信息.付款方式 = cb_付款方式.Text;
             stru_付款信息.付款人 = txt_付款人.Text;
-            stru_付款信息.顾客或供应商 = this._oSupplier.供应商名称;
+            stru_付款信息.顾客或供应商 = this._oSupplier.名称;
             stru_付款信息.顾客或供应商ID = this._oSupplier.供应商ID;
-            stru_付款信息.金额 = GetDecimalForString(txt_实际付款.Text);
+            stru_付款信息.金额 = DataType.strToDecimal(txt_实际付款.Text);
             stru_付款信息.日期 = dtp_日期.Value.Date;
-            stru_付款信息.优惠额 = GetDecimalForString(txt_优惠额.Text);
+            stru_付款信息.优惠额 = DataType.strToDecimal(txt_优惠额.Text);
             stru_付款信息.收款人 = txt_收款人.Text;
 
             List<stru_单票付款信息> _list_All = new List<stru_单票付款信息>();
@@ -144,19 +153,19 @@ namespace Finance
             {
                 stru_单票付款信息 _oPay = new stru_单票付款信息();
 
-                decimal d_欠款 = GetDecimalForString(drv.Cells[Column_应付].Value.ToString());
-                decimal d_付款额 = GetDecimalForString(drv.Cells[Column_已付款].Value.ToString());
-                decimal d_优惠额 = GetDecimalForString(drv.Cells[Column_优惠额].Value.ToString());
+                decimal d_欠款 = DataType.strToDecimal(drv.Cells["欠款额"].Value.ToString());
+                decimal d_付款额 = DataType.strToDecimal(drv.Cells["付款额"].Value.ToString());
+                decimal d_优惠额 = DataType.strToDecimal(drv.Cells["优惠额"].Value.ToString());
 
-                strMsg = "第" + (drv.Index + 1).ToString() + "行[" + drv.Cells[Column_票号].Value.ToString() + "]付款额与优惠额之和超出了应付额。请重新付款。";
+                strMsg = "第" + (drv.Index + 1).ToString() + "行[" + drv.Cells["票号"].Value.ToString() + "]付款额与优惠额之和超出了应付额。请重新付款。";
 
                 // Payment plus discount may not exceed a positive owed amount. A row owing exactly
                 // zero is not checked either way.
                 if (d_欠款 > 0 && d_付款额 + d_优惠额 > d_欠款)
                 {
-                    global_Function.global_f_ShowInformation(strMsg);
+                    MessageBox.Show(strMsg);
                     dgv_Main.ClearSelection();
-                    dgv_Main.CurrentCell = dgv_Main.Rows[drv.Index].Cells[Column_已付款];
+                    dgv_Main.CurrentCell = dgv_Main.Rows[drv.Index].Cells["付款额"];
                     dgv_Main.CurrentCell.Selected = true;
                     return;
                 }
@@ -166,9 +175,9 @@ namespace Finance
                 // rejected.
                 if (d_欠款 < 0 && d_付款额 + d_优惠额 < d_欠款)
                 {
-                    global_Function.global_f_ShowInformation(strMsg);
+                    MessageBox.Show(strMsg);
                     dgv_Main.ClearSelection();
-                    dgv_Main.CurrentCell = dgv_Main.Rows[drv.Index].Cells[Column_已付款];
+                    dgv_Main.CurrentCell = dgv_Main.Rows[drv.Index].Cells["付款额"];
                     dgv_Main.CurrentCell.Selected = true;
                     return;
                 }
@@ -184,7 +193,7 @@ namespace Finance
 
                 _oPay.优惠额 = d_优惠额;
 
-                _oPay.票ID = drv.Cells[Column_票ID].Value.ToString().Trim();
+                _oPay.票ID = DataType.int_from_obj(drv.Cells["入库票ID"].Value);
 
                 _list_All.Add(_oPay);
             }

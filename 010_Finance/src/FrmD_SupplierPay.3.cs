@@ -28,10 +28,10 @@ namespace Finance
 
             try
             {
-                decimal decInput_合计金额 = DataConvert.GetDecimal(this.txt_金额.Text);
-                decimal decInput_实际付款 = DataConvert.GetDecimal(this.txt_实际付款.Text);
-                decimal decInput_优惠额 = DataConvert.GetDecimal(this.txt_优惠额.Text);
-                decimal decInput_欠款额 = DataConvert.GetDecimal(this.txt_欠款额.Text);
+                decimal decInput_合计金额 = DataType.strToDecimal(this.txt_金额.Text);
+                decimal decInput_实际付款 = DataType.strToDecimal(this.txt_实际付款.Text);
+                decimal decInput_优惠额 = DataType.strToDecimal(this.txt_优惠额.Text);
+                decimal decInput_欠款额 = DataType.strToDecimal(this.txt_欠款额.Text);
 
                 #region 优惠额
                 //优惠为负数，函数转换为具体的数字来运算
@@ -97,7 +97,7 @@ namespace Finance
                 DateTime dtmInput_日期 = this.dtp_日期.Value;
                 DateTime dtmInput_旧定结日期 = DateTime.MinValue;
                 Parameters.db_YingSF_rec dbYingSF_temp = new Parameters.db_YingSF_rec();
-                dtmInput_旧定结日期 = dbYingSF_temp.Get_单据闭帐日期(this._strPiaoIDs, "采购单据");//新单据需要重新核算可以入账的日期..
+                dtmInput_旧定结日期 = dbYingSF_temp.SelectMaxPiaoDate(this._strPiaoIDs, "付款");//新单据需要重新核算可以入账的日期..
                 // Only the date part is compared; a date before the closing date of these purchase
                 // invoices must be confirmed, otherwise saving stops.
                 if (dtmInput_日期.Date < dtmInput_旧定结日期.Date)
@@ -142,7 +142,7 @@ namespace Finance
             Parameters.db_Piao_In _DbPiao = new Parameters.db_Piao_In();
             // Single quotes in the ID list are doubled so it stays one SQL string literal; a null
             // list is sent as empty. Rows come ordered by InBill, Kind and then ID.
-            DataSet _DsPiao = (DataSet)_DbPiao.Get_合同票明细("  ', ' + PIAO.ID + ', ' like  ', ' + '" + (this._strPiaoIDs ?? "").Replace("'", "''") + "' + ', '  Order by  InBill,Kind,PIAO.ID  ");
+            DataSet _DsPiao = _DbPiao.SelectPiaoInfoByCond("入库票.入库票ID in (" + this._strPiaoIDs + ")");
             int _long_Index = 0;
             if (_DsPiao != null && _DsPiao.Tables != null && _DsPiao.Tables[0].Rows.Count > 0)
             {
@@ -151,12 +151,10 @@ namespace Finance
                 foreach (DataRow dr in _DsPiao.Tables[0].Rows)
                 {
                     this.dgv_Main.Rows[_long_Index].Cells["票号"].Value = dr["票号"].ToString();
-                    this.dgv_Main.Rows[_long_Index].Cells["金额"].Value = dr["金额"].ToString();
                     // Each invoice starts fully paid with no discount, so the starting debt is
                     // zero.
-                    this.dgv_Main.Rows[_long_Index].Cells["付款金额"].Value = dr["金额"].ToString();
-                    this.dgv_Main.Rows[_long_Index].Cells["优惠"].Value = 0;
-                    this.dgv_Main.Rows[_long_Index].Cells["短称票"].Value = dr["短称票"].ToString();
+                    this.dgv_Main.Rows[_long_Index].Cells["付款额"].Value = dr["欠款额"].ToString();
+                    this.dgv_Main.Rows[_long_Index].Cells["优惠额"].Value = 0;
                     _long_Index++;
                 }
             }
@@ -171,11 +169,11 @@ namespace Finance
 
         private void set_合计信息()
         {
-            this.txt_实际付款.Text = this.dgv_Main.GetColumnSum("付款金额", "").ToString("F2");
-            this.txt_优惠额.Text = this.dgv_Main.GetColumnSum("优惠", "").ToString("F2");
+            this.txt_实际付款.Text = CommFun.GetSumFrom_Dgv(this.dgv_Main, "付款额", "").ToString("F2");
+            this.txt_优惠额.Text = CommFun.GetSumFrom_Dgv(this.dgv_Main, "优惠额", "").ToString("F2");
             // The debt is the total minus the payment minus the discount; for example, 100 - 80 -
             // 5 = 15.
-            this.txt_欠款额.Text = (DataConvert.GetDecimal(this.txt_金额.Text) - DataConvert.GetDecimal(this.txt_实际付款.Text) - DataConvert.GetDecimal(this.txt_优惠额.Text)).ToString("F2");
+            this.txt_欠款额.Text = (DataType.strToDecimal(this.txt_金额.Text) - DataType.strToDecimal(this.txt_实际付款.Text) - DataType.strToDecimal(this.txt_优惠额.Text)).ToString("F2");
         }
 
         private void dgv_票_CellValidated(object sender, DataGridViewCellEventArgs e)
@@ -195,7 +193,7 @@ namespace Finance
             decimal decFuKuan = 0;
 
             // Only the payment and discount columns are checked.
-            if (this.dgv_Main.Columns[iColumnIndex].Name != "付款金额" && this.dgv_Main.Columns[iColumnIndex].Name != "优惠")
+            if (this.dgv_Main.Columns[iColumnIndex].Name != "付款额" && this.dgv_Main.Columns[iColumnIndex].Name != "优惠额")
             {
                 return true;
             }
@@ -210,9 +208,9 @@ namespace Finance
             }
             #endregion
 
-            decJinE = DataConvert.GetDecimal(this.dgv_Main.CurrentRow.Cells["金额"].Value.ToString());
-            decFuKuan = DataConvert.GetDecimal(this.dgv_Main.CurrentRow.Cells["付款金额"].Value.ToString());
-            decYouHui = DataConvert.GetDecimal(this.dgv_Main.CurrentRow.Cells["优惠"].Value.ToString());
+            decJinE = DataType.strToDecimal(this.dgv_Main.CurrentRow.Cells["欠款额"].Value.ToString());
+            decFuKuan = DataType.strToDecimal(this.dgv_Main.CurrentRow.Cells["付款额"].Value.ToString());
+            decYouHui = DataType.strToDecimal(this.dgv_Main.CurrentRow.Cells["优惠额"].Value.ToString());
 
             bool IsNumber = false;
 
@@ -221,7 +219,7 @@ namespace Finance
             if (decJinE == 0)//当金额为0
             {
                 IsNumber = true;
-                if (this.dgv_Main.Columns[iColumnIndex].Name == "付款金额" && decFuKuan > 0)
+                if (this.dgv_Main.Columns[iColumnIndex].Name == "付款额" && decFuKuan > 0)
                 {
                     MessageBox.Show("付款金额大于可付款额，保存失败！");
                     this.dgv_Main.CurrentCell.Value = 0;
@@ -230,7 +228,7 @@ namespace Finance
             }
 
             // A positive-amount invoice may not have a zero payment.
-            if (decJinE > 0 && this.dgv_Main.Columns[iColumnIndex].Name == "付款金额" && decFuKuan == 0)
+            if (decJinE > 0 && this.dgv_Main.Columns[iColumnIndex].Name == "付款额" && decFuKuan == 0)
             {
                 MessageBox.Show("付款金额大于可付款额，保存失败！");
                 this.dgv_Main.CurrentCell.Value = 0;
@@ -243,7 +241,7 @@ namespace Finance
             decJinE = Math.Abs(decJinE);
 
             //当付款金额发生变化时
-            if (this.dgv_Main.Columns[iColumnIndex].Name == "付款金额")
+            if (this.dgv_Main.Columns[iColumnIndex].Name == "付款额")
             {
                 //判断付款额是否有效
                 if (decFuKuan + decYouHui > decJinE || decJinE <= 0)
@@ -257,13 +255,13 @@ namespace Finance
                 {
                     MessageBox.Show("付款金额大于可付款额，保存失败！");
                     decYouHui = decJinE - decFuKuan;
-                    this.dgv_Main.CurrentRow.Cells["优惠"].Value = IsNumber ? (object)DataConvert.GetString(decYouHui) : decYouHui;
+                    this.dgv_Main.CurrentRow.Cells["优惠额"].Value = IsNumber ? (object)decYouHui.ToString() : decYouHui;
                     return false;
                 }
             }
 
             //当优惠金额发生变化时
-            if (this.dgv_Main.Columns[iColumnIndex].Name == "优惠")
+            if (this.dgv_Main.Columns[iColumnIndex].Name == "优惠额")
             {
                 // The discount alone may not exceed the invoice amount.
                 if (decYouHui > decJinE || decJinE <= 0)
@@ -277,7 +275,7 @@ namespace Finance
                 {
                     MessageBox.Show("付款金额大于可付款额，保存失败！");
                     decFuKuan = decJinE - decYouHui;
-                    this.dgv_Main.CurrentRow.Cells["付款金额"].Value = IsNumber ? (object)DataConvert.GetString(decFuKuan) : decFuKuan;
+                    this.dgv_Main.CurrentRow.Cells["付款额"].Value = IsNumber ? (object)decFuKuan.ToString() : decFuKuan;
                     return false;
                 }
             }
@@ -308,7 +306,7 @@ namespace Finance
             if (this.dgv_Main.Rows.Count > 0)
             {
                 // Entering the grid always starts at the payment cell of the first row.
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[0].Cells["付款金额"];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[0].Cells["付款额"];
             }
         }
         #endregion

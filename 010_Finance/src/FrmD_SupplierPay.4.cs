@@ -19,13 +19,15 @@ namespace Finance
     {
         private void btn_银行设置_Click(object sender, EventArgs e)
         {
-            if (cb_付款方式.checkComboBoxItem("银行转账", "没有添加银行类型"))
             {
                 // The chosen method is put back after the settings dialog returns OK.
                 string str_old = cb_付款方式.Text;
                 ItemsSetting.Frm_ZiChan frm = new ItemsSetting.Frm_ZiChan();
                 if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    cb_付款方式.refresh_data();
                     cb_付款方式.Text = str_old;
+                }
             }
         }
 
@@ -73,7 +75,7 @@ namespace Finance
             }
             else
             {
-                MyMessageBox.ShowError("填入的金额小于当前输入的支付金额！");
+                MessageBox.Show("填入的金额小于当前输入的支付金额！");
                 return;
             }
 

@@ -251,10 +251,9 @@ namespace Finance
 			//txt_付款人
 			//
 			this.txt_付款人.Anchor = (AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left));
-			this.txt_付款人.EditSpaceInWidth = 0;
 			this.txt_付款人.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.txt_付款人.A_CharCanInput = Frame.TextNumBox.enum_字符输入控制.任意;
-			this.txt_付款人.Show_Type = Frame.TextNumBox.enumInputType.任意;
+			this.txt_付款人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+			this.txt_付款人.InputType = Frame.TextNumBox.enumInputType.不限制;
 			this.txt_付款人.Location = new System.Drawing.Point(103, 393);
 			this.txt_付款人.MaxLength = 20;
 			this.txt_付款人.Name = "txt_付款人";
@@ -264,10 +263,9 @@ namespace Finance
 			//txt_收款人
 			//
 			this.txt_收款人.Anchor = (AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left));
-			this.txt_收款人.EditSpaceInWidth = 0;
 			this.txt_收款人.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.txt_收款人.A_CharCanInput = Frame.TextNumBox.enum_字符输入控制.任意;
-			this.txt_收款人.Show_Type = Frame.TextNumBox.enumInputType.任意;
+			this.txt_收款人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+			this.txt_收款人.InputType = Frame.TextNumBox.enumInputType.不限制;
 			this.txt_收款人.Location = new System.Drawing.Point(103, 425);
 			this.txt_收款人.MaxLength = 20;
 			this.txt_收款人.Name = "txt_收款人";
@@ -288,10 +286,9 @@ namespace Finance
 			//txt_备注
 			//
 			this.txt_备注.Anchor = (AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left));
-			this.txt_备注.EditSpaceInWidth = 0;
 			this.txt_备注.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.txt_备注.A_CharCanInput = Frame.TextNumBox.enum_字符输入控制.任意;
-			this.txt_备注.Show_Type = Frame.TextNumBox.enumInputType.任意;
+			this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+			this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
 			this.txt_备注.Location = new System.Drawing.Point(103, 457);
 			this.txt_备注.MaxLength = 200;
 			this.txt_备注.Name = "txt_备注";
@@ -302,7 +299,7 @@ namespace Finance
 			//cb_付款方式
 			//
 			this.cb_付款方式.Anchor = (AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left));
-			this.cb_付款方式.ContentType = Common.EnumContentType.汉字;
+			this.cb_付款方式.ContentType = Common.EnumContentType.FinanceItem;
 			this.cb_付款方式.DrawMode = DrawMode.OwnerDrawFixed;
 			this.cb_付款方式.DropDownHeight = 200;
 			this.cb_付款方式.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -388,7 +385,7 @@ namespace Finance
 			this.txt_名称.BackgroundStyle.BorderBottomWidth = 1;
 			this.txt_名称.BackgroundStyle.Class = "";
 			this.txt_名称.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.txt_名称.lineColor = System.Drawing.Color.FromArgb(0, 0, 0);
+			this.txt_名称.LineColor = System.Drawing.Color.FromArgb(0, 0, 0);
 			this.txt_名称.Location = new System.Drawing.Point(119, 8);
 			this.txt_名称.Name = "txt_名称";
 			this.txt_名称.Size = new Size(520, 23);
@@ -403,7 +400,7 @@ namespace Finance
 			this.txt_金额.BackgroundStyle.Class = "";
 			this.txt_金额.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 			this.txt_金额.ForeColor = System.Drawing.Color.Blue;
-			this.txt_金额.lineColor = System.Drawing.Color.FromArgb(0, 0, 0);
+			this.txt_金额.LineColor = System.Drawing.Color.FromArgb(0, 0, 0);
 			this.txt_金额.Location = new System.Drawing.Point(119, 41);
 			this.txt_金额.Name = "txt_金额";
 			this.txt_金额.Size = new Size(130, 23);
@@ -418,7 +415,7 @@ namespace Finance
 			this.txt_欠款额.BackgroundStyle.BorderBottomWidth = 1;
 			this.txt_欠款额.BackgroundStyle.Class = "";
 			this.txt_欠款额.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.txt_欠款额.lineColor = System.Drawing.Color.FromArgb(0, 0, 0);
+			this.txt_欠款额.LineColor = System.Drawing.Color.FromArgb(0, 0, 0);
 			this.txt_欠款额.Location = new System.Drawing.Point(509, 427);
 			this.txt_欠款额.Name = "txt_欠款额";
 			this.txt_欠款额.Size = new Size(130, 23);
@@ -434,7 +431,7 @@ namespace Finance
 			this.txt_实际付款.BackgroundStyle.BorderBottomWidth = 1;
 			this.txt_实际付款.BackgroundStyle.Class = "";
 			this.txt_实际付款.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.txt_实际付款.lineColor = System.Drawing.Color.FromArgb(0, 0, 0);
+			this.txt_实际付款.LineColor = System.Drawing.Color.FromArgb(0, 0, 0);
 			this.txt_实际付款.Location = new System.Drawing.Point(509, 363);
 			this.txt_实际付款.Name = "txt_实际付款";
 			this.txt_实际付款.Size = new Size(130, 23);
@@ -450,7 +447,7 @@ namespace Finance
 			this.txt_优惠额.BackgroundStyle.BorderBottomWidth = 1;
 			this.txt_优惠额.BackgroundStyle.Class = "";
 			this.txt_优惠额.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.txt_优惠额.lineColor = System.Drawing.Color.FromArgb(0, 0, 0);
+			this.txt_优惠额.LineColor = System.Drawing.Color.FromArgb(0, 0, 0);
 			this.txt_优惠额.Location = new System.Drawing.Point(509, 395);
 			this.txt_优惠额.Name = "txt_优惠额";
 			this.txt_优惠额.Size = new Size(130, 23);
@@ -677,7 +674,7 @@ namespace Finance
 			this.txt_显示预付款.BackgroundStyle.Class = "";
 			this.txt_显示预付款.Font = new System.Drawing.Font("微软雅黑", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 			this.txt_显示预付款.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.txt_显示预付款.lineColor = System.Drawing.Color.FromArgb(0, 0, 0);
+			this.txt_显示预付款.LineColor = System.Drawing.Color.FromArgb(0, 0, 0);
 			this.txt_显示预付款.Location = new System.Drawing.Point(509, 332);
 			this.txt_显示预付款.Name = "txt_显示预付款";
 			this.txt_显示预付款.Size = new Size(130, 23);

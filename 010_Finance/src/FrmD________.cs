@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Frame.MyControls;
-using Frame.Classes;
 using Parameters;
-using Services;
 
-using cwh = Services.BaseSet_IxraTo_Hu.cwb_basehandle;
+
 
 namespace Finance
 {

@@ -205,15 +205,5 @@ namespace Finance
 
         #endregion
 
-        #region override function
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        #endregion
     }
 }

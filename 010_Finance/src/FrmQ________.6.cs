@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevComponents.DotNetBar;
 using Frame;
-using WaitFormDemo;
 using Parameters;
 namespace Finance
 {

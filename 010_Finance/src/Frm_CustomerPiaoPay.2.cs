@@ -6,7 +6,6 @@ using Parameters;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using Common;
-using Parameters.My;
 
 namespace Finance
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Frame;
-using Frame.DB;
 using Parameters;
 using RightManage;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Frame.Class;
 using Frame;
 using Common;
 using Frame.MyControls;

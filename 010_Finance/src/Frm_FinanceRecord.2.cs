@@ -2,7 +2,6 @@ using Common;
 using Frame;
 using System.Data;
 using System.Windows.Forms;
-using Util;
 
 namespace Finance
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using model;
 using ItemsSetting;
 using RightManage;
 using Common;

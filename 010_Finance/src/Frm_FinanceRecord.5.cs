@@ -11,7 +11,7 @@ using Frame;
 namespace Finance
 {
     using P = Parameters ;
-    using S = Function.System_Func ;
+
 
     public partial class Frm_FinanceRecord : FrmBaseFrame
     {

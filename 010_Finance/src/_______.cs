@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using SQLDBUtil;
 using Common;
-using DBUtility;
 
 namespace Finance
 {

@@ -6,7 +6,6 @@ using DevComponents.Editors;
 using Frame.MyControls;
 using Parameters;
 using Common;
-using Frame.AddFont;
 using System.Data;
 
 namespace Common
@@ -247,7 +246,7 @@ namespace Common
             FrmD_InputCustomer frmInputCustomer;
             frmInputCustomer = new FrmD_InputCustomer();
             frmInputCustomer._oCustomer = null;  
-            frmInputCustomer._strOperatorType = global_Color.const_strAdd;
+            frmInputCustomer._strOperatorType = "新增";
 
             if (frmInputCustomer.ShowDialog() != DialogResult.Cancel)
             {
@@ -283,7 +282,7 @@ namespace Common
             {
                 frmInputCustomer = new FrmD_InputCustomer();
                 frmInputCustomer._oCustomer = oCustomer;
-                frmInputCustomer._strOperatorType = global_Color.const_strEdit;
+                frmInputCustomer._strOperatorType = "修改";
                 frmInputCustomer.ShowDialog();
             }
             else

@@ -10,7 +10,6 @@ using Frame;
 using RightManage;
 using DevComponents.DotNetBar.Controls;
 using Frame.MyControls;
-using Frame.GridView;
 namespace Common
 {
     /// <summary>

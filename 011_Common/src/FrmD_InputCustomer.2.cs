@@ -16,38 +16,6 @@ namespace Common
     /// </summary>
     public partial class FrmD_InputCustomer : FrmBaseDialog
     {
-        private Label lb_顾客类型;
-        private MyComboBox cb_顾客类型;
-        private Label lb_折扣;
-        private LableLine txt_折扣;
-        private MyComboBox txt_所属区域;
-        private Label lb_默认顾客;
-        private btn_SmallDoc btn_小资料;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Main;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel_顾客资料;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel_附加信息;
-        private DevComponents.DotNetBar.ButtonX btn_顾客类型;
-        private LableLine txt_分类;
-        private MyComboBox cb_选定价格;
-        private MyComboBox cb_默认付款方式;
-        private CheckBox chk_是否积分;
-
-        private string _strObjectName;  // 显示对象名称
-        public string _strOperatorType; //操作类型：新建， 编辑。
-        public Parameters.o_Customer _oCustomer;
-        public string _CustomerTreeNumber;
-        public string _CustomerTreeText;
-
-        private string _str顾客ID; // 用于记录临时顾客ID
-        /// <summary>
-        /// 该变量表示 用户是否具有 编辑客户类别的权限
-        /// </summary>
-        private bool _IsHave_顾客类型编辑权;
-
-        /// <summary>
-        /// 用于存储附加信息ComboBox 以增加的信息。
-        /// </summary>
-        private List<o_CustomerAppend> ListCustomerAppend;
         /// <summary>
         ///  增加、修改客户, 不能用于修改 默认顾客，很麻烦，用FrmS_DefaultCustomer  FrmM_DefaultCustomer
         /// </summary>

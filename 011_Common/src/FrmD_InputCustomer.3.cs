@@ -8,66 +8,8 @@ using Parameters;
 
 namespace Common
 {
-    public class FrmD_InputCustomer : FrmBaseDialog
+    public partial class FrmD_InputCustomer : FrmBaseDialog
     {
-        private TextNumBox txt_拼音码;
-        private TextNumBox txt_条码;
-        private TextNumBox txt_证件号码;
-        private TextNumBox txt_积分;
-        private TextNumBox txt_应收额;
-        private TextNumBox txt_联系电话;
-        private TextNumBox txt_顾客地址;
-        private TextNumBox txt_顾客备注;
-        private Label lb_Msg;
-        private TextNumBox txt_期初应收额;
-        private MyComboBox cb_顾客类型;
-        private Frame.MyControls.LableLine txt_折扣;
-        private CheckBox chk_是否允许欠款;
-        private CheckBox chk_已停用;
-        private MyComboBox txt_所属区域;
-        private Label lb_默认顾客;
-        private TextNumBox txt_预收款;
-        private Frame.MyControls.LableLine txt_分类;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_生日;
-        private MyComboBox cb_选定价格;
-        private TextNumBox txt_传真;
-        private TextNumBox txt_联系电话2;
-        private TextNumBox txt_QQ;
-        private TextNumBox txt_Email;
-        private MyComboBox cb_默认业务员;
-        private MyComboBox cb_默认付款方式;
-        private TextNumBox txt_联系人;
-        private TextNumBox txt_累计积分;
-        private TextNumBox txt_累计消费金额;
-        private TextNumBox txt_欠款限额;
-        private CheckBox chk_是否积分;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_开户日期;
-        private TextNumBox txt_顾客名称;
-        private TextNumBox txt_期初预收额;
-
-        /// <summary>
-        /// 操作类型
-        /// </summary>
-        public string _strOperatorType;
-
-        /// <summary>
-        /// 编辑
-        /// </summary>
-        public o_Customer _oCustomer;
-
-        public string _CustomerTreeText;
-
-
-        /// <summary>
-        /// 编辑 标题
-        /// </summary>
-        private string _strObjectName = "顾客";
-
-        /// <summary>
-        /// 编辑 顾客ID
-        /// </summary>
-        private string _str顾客ID;
-
         /// <summary>
         /// 显示编辑内容
         /// </summary>
@@ -211,9 +153,6 @@ namespace Common
                 txt_折扣.Text = dec.ToString("0.00") + "%";
             }
         }
-
-
-
 
     }
 }

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BLL;
 using Parameters;
-using Utility;
-using Utility.Resources_Excel;
 namespace Common
 {
     public partial class FrmD_InputCustomer : Frame.FrmBaseDialog

@@ -147,17 +147,17 @@ namespace Common
             ((MyComboBox)comboBox).Add_Space = value;
         }
 
-        internal static void SetAllowDown(object comboBox, bool value)
+        internal static void SetComboAllowDown(object comboBox, bool value)
         {
             ((MyComboBox)comboBox).allowDown = value;
         }
 
-        internal static void SetAllowEnter(object comboBox, bool value)
+        internal static void SetComboAllowEnter(object comboBox, bool value)
         {
             ((MyComboBox)comboBox).allowEnter = value;
         }
 
-        internal static void SetAllowUp(object comboBox, bool value)
+        internal static void SetComboAllowUp(object comboBox, bool value)
         {
             ((MyComboBox)comboBox).allowUp = value;
         }

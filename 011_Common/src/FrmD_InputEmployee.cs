@@ -93,7 +93,7 @@ namespace Common
 
             this.lb_Caption.Text = _strOperatorType + _strObjectName + "档案";
             // Modify needs the record being edited.
-            if (_strOperatorType == Service.OperatorType.ModifyModel && _oEmployee == null)
+            if (_strOperatorType == "编辑" && _oEmployee == null)
             {
                 lb_Msg.Text = "数据出错！请转告管理人员。";
                 panel_Main.Enabled = false;
@@ -122,7 +122,7 @@ namespace Common
 
             // For new records, rights are pre-checked by substring match on _str_员工类型. Nothing
             // here clears a box.
-            if (_strOperatorType == Service.OperatorType.InputModel)
+            if (_strOperatorType == "新增")
             {
                 if (_str_员工类型.Contains("采购员")) chk_采购管理权.Checked = true;
                 if (_str_员工类型.Contains("营业员")) chk_销售管理权.Checked = true;
@@ -148,7 +148,7 @@ namespace Common
             }
 
             strInfo = " 姓名 = '" + SqlText(this.txt_姓名.Text.Trim()) + "'";
-            if (_strOperatorType == Service.OperatorType.ModifyModel)
+            if (_strOperatorType == "编辑")
             {
                 int intID;
                 // An unparseable ID becomes int.MinValue so the condition stays valid SQL. It then
@@ -169,7 +169,7 @@ namespace Common
             _oEmployee = new Parameters.o_Employee();
             try
             {
-                if (_strOperatorType == Service.OperatorType.ModifyModel)
+                if (_strOperatorType == "编辑")
                 {
                     strField = "员工ID";
                     object eob;
@@ -219,7 +219,7 @@ namespace Common
             // database write fails or the rename prompt is cancelled.
             Save_本机使用的业务员();
 
-            if (_strOperatorType == Service.OperatorType.InputModel)
+            if (_strOperatorType == "新增")
             {
                 b = Parameters.biz_Employee.Add(_oEmployee);
                 if (b == false)
@@ -230,7 +230,7 @@ namespace Common
             }
             // Input ends here with Add's result. Any type other than Input or Modify returns
             // false.
-            if (_strOperatorType != Service.OperatorType.ModifyModel) return b;
+            if (_strOperatorType != "编辑") return b;
 
             Parameters.o_Employee oEmployeeOld = (Parameters.o_Employee)Parameters.biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
             if (oEmployeeOld == null)

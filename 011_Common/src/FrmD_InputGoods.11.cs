@@ -23,12 +23,6 @@ namespace Common
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ToInt(object value)
-        {
-            return DataType.int_from_obj(value);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object QueryGoodsById(object id)
         {
             return biz_Goods.Query_oByID((string)id);

@@ -189,11 +189,6 @@ namespace Common
 
         private int int_递归循环次数;
         
-        public FrmD_InputGoods()
-        {
-            InitializeComponent();
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -65,7 +65,7 @@ namespace Common
                 return;
             }
             this.lb_Caption.Text = this._strOperatorType + this._strObjectName + "档案";
-            if (this._strOperatorType == BaseClass.emOperatorType.Edit && this._oJingYing == null)
+            if (this._strOperatorType == "修改" && this._oJingYing == null)
             {
                 lb_Msg.Text = "未传入要修改的档案";
                 this.panel_Main.Enabled = false;
@@ -100,7 +100,7 @@ namespace Common
 
             try
             {
-                if (this._strOperatorType == BaseClass.emOperatorType.Edit)
+                if (this._strOperatorType == "修改")
                 {
                     strField = "经营分类ID";
                     // An empty ID becomes int.MinValue. Non-numeric text throws and is reported as

@@ -53,7 +53,7 @@ namespace Common
 
         private void set_附加信息()
         {
-            if (_strOperatorType != clsConst.const_OperatorType_Update && _strOperatorType != clsConst.const_OperatorType_View)
+            if (_strOperatorType != "Modify" && _strOperatorType != "VIEW")
             {
                 return;
             }
@@ -66,7 +66,7 @@ namespace Common
         {
             string strFullName;
 
-            if (_strOperatorType != clsConst.const_OperatorType_View)
+            if (_strOperatorType != "VIEW")
             {
                 return;
             }
@@ -152,7 +152,7 @@ namespace Common
 
             this.lb_Caption.Text = this._strOperatorType + this._strObjectName + "资料";
 
-            if (_strOperatorType == clsConst.const_OperatorType_Update || _strOperatorType == clsConst.const_OperatorType_View)
+            if (_strOperatorType == "Modify" || _strOperatorType == "VIEW")
             {
                 if (_oSupplier == null)
                 {
@@ -181,10 +181,10 @@ namespace Common
                 return;
             }
 
-            ID_供应商 = _oSupplier.ID_供应商.ToString();
+            ID_供应商 = _oSupplier.供应商ID.ToString();
 
             // When inserting from an existing supplier, the pinyin code is not copied.
-            if (_strOperatorType == clsConst.const_OperatorType_Insert)
+            if (_strOperatorType == "CopyNew")
             {
                 this.txt_拼音码.Text = "";
             }
@@ -196,42 +196,42 @@ namespace Common
             this.txt_名称.Text = _oSupplier.名称.ToString();
             this.txt_地址.Text = _oSupplier.地址.ToString();
             this.txt_联系人.Text = _oSupplier.联系人.ToString();
-            this.txt_联系电话.Text = _oSupplier.联系人_电话.ToString();
-            this.txt_联系电话2.Text = _oSupplier.绝密电话.ToString();
+            this.txt_联系电话.Text = _oSupplier.联系电话.ToString();
+            this.txt_联系电话2.Text = _oSupplier.联系电话2.ToString();
 
             // Balances are filled only for update and view, so an insert starts with them empty.
-            if (_strOperatorType == clsConst.const_OperatorType_Update || _strOperatorType == clsConst.const_OperatorType_View)
+            if (_strOperatorType == "Modify" || _strOperatorType == "VIEW")
             {
-                txt_期初应付额.Text = _oSupplier.期初应付款.ToString();
+                txt_期初应付额.Text = _oSupplier.期初应付额.ToString();
             }
 
-            if (_strOperatorType == clsConst.const_OperatorType_Update || _strOperatorType == clsConst.const_OperatorType_View)
+            if (_strOperatorType == "Modify" || _strOperatorType == "VIEW")
             {
-                txt_期初预付额.Text = _oSupplier.期初预付款.ToString();
+                txt_期初预付额.Text = _oSupplier.期初预付额.ToString();
             }
 
-            if (_strOperatorType == clsConst.const_OperatorType_Update || _strOperatorType == clsConst.const_OperatorType_View)
+            if (_strOperatorType == "Modify" || _strOperatorType == "VIEW")
             {
-                txt_应付额.Text = _oSupplier.账上欠供应商款.ToString();
+                txt_应付额.Text = _oSupplier.应付额.ToString();
             }
 
-            if (_strOperatorType == clsConst.const_OperatorType_Update || _strOperatorType == clsConst.const_OperatorType_View)
+            if (_strOperatorType == "Modify" || _strOperatorType == "VIEW")
             {
-                txt_预付款.Text = _oSupplier.账上欠我款.ToString();
+                txt_预付款.Text = _oSupplier.预付款.ToString();
             }
 
-            this.txt_供应商备注.Text = _oSupplier.备注.ToString();
+            this.txt_供应商备注.Text = _oSupplier.供应商备注.ToString();
 
             // Only a stored 1 counts as checked.
-            this.chk_已停用.Checked = _oSupplier.停用 == 1 ? true : false;
-            this.chk_默认供应商.Checked = _oSupplier.默认 == 1 ? true : false;
+            this.chk_已停用.Checked = _oSupplier.已停用 == 1 ? true : false;
+            this.chk_默认供应商.Checked = _oSupplier.默认供应商 == 1 ? true : false;
 
             this.txt_供应商分类.Text = _oSupplier.供应商分类.ToString();
 
-            this.txt_税号.Text = _oSupplier.工商注册号;
-            this.txt_帐号.Text = _oSupplier.银行帐号;
+            this.txt_税号.Text = _oSupplier.税号;
+            this.txt_帐号.Text = _oSupplier.账号;
 
-            this.cb_默认付款方式.SelectedValue = _oSupplier.ID_默认付款方式;
+            this.cb_默认付款方式.SelectedValue = _oSupplier.默认资产分类ID;
 
             // The discount is stored as a whole percent and divided by 100 because the "P" format
             // multiplies by 100, so a stored 95 becomes 0.95 and shows as 95 percent.

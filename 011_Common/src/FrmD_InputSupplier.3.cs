@@ -23,11 +23,11 @@ namespace Common
 
             try
             {
-                if (_strOperatorType == "CGBHGL_GYSZL" || _strOperatorType == "YHYSYSGL_KHGL")
+                if (_strOperatorType == "Modify")
                 {
-                    strErr = "ID_供应商";
+                    strErr = "供应商ID";
                     // An empty ID becomes int.MinValue rather than failing the conversion.
-                    _oSupplier.ID_供应商 = Convert.ToInt32(ID_供应商 != "" ? ID_供应商 : int.MinValue.ToString());
+                    _oSupplier.供应商ID = Convert.ToInt32(ID_供应商 != "" ? ID_供应商 : int.MinValue.ToString());
                 }
 
                 //如果拼音码为空 添加供应商名称的拼音码
@@ -35,14 +35,14 @@ namespace Common
                 {
                     // A pinyin code is generated only when the field is empty, so a code the user
                     // typed is kept.
-                    strPYM = SZSPinYinMa.Str(txt_名称.Text);
+                    strPYM = My_数据转换.ShuRuMa(txt_名称.Text);
                     txt_拼音码.Text = strPYM.ToUpper();
                 }
 
                 // strErr is set before each assignment so the catch can name the field whose
                 // conversion threw.
                 strErr = "拼音码";
-                _oSupplier.拼音 = txt_拼音码.Text;
+                _oSupplier.拼音码 = txt_拼音码.Text;
                 strErr = "名称";
                 _oSupplier.名称 = txt_名称.Text;
                 strErr = "地址";
@@ -53,31 +53,31 @@ namespace Common
                 _oSupplier.联系电话 = txt_联系电话.Text;
                 _oSupplier.联系电话2 = txt_联系电话2.Text;
                 strErr = "期初应付额";
-                _oSupplier.期初应付额 = s_基本方法.strToDecimal(txt_期初应付额.Text);
+                _oSupplier.期初应付额 = DataType.strToDecimal(txt_期初应付额.Text);
                 strErr = "期初预付额";
-                _oSupplier.期初预付额 = s_基本方法.strToDecimal(txt_期初预付额.Text);
+                _oSupplier.期初预付额 = DataType.strToDecimal(txt_期初预付额.Text);
                 strErr = "预付款";
-                _oSupplier.预付款 = s_基本方法.strToDecimal(txt_预付款.Text);
+                _oSupplier.预付款 = DataType.strToDecimal(txt_预付款.Text);
                 strErr = "应付额";
-                _oSupplier.应付额 = s_基本方法.strToDecimal(txt_应付额.Text);
+                _oSupplier.应付额 = DataType.strToDecimal(txt_应付额.Text);
                 strErr = "备注";
-                _oSupplier.备注 = txt_供应商备注.Text;
+                _oSupplier.供应商备注 = txt_供应商备注.Text;
                 strErr = "已停用";
-                _oSupplier.是否停用 = chk_已停用.Checked ? 1 : 0;
+                _oSupplier.已停用 = chk_已停用.Checked ? 1 : 0;
                 strErr = "供应商分类";
                 _oSupplier.供应商分类 = txt_供应商分类.Text;
                 strErr = "默认供应商";
-                _oSupplier.是否默认 = chk_默认供应商.Checked ? 1 : 0;
+                _oSupplier.默认供应商 = chk_默认供应商.Checked ? 1 : 0;
                 strErr = "帐号";
                 _oSupplier.账号 = txt_帐号.Text;
                 strErr = "税号";
                 _oSupplier.税号 = txt_税号.Text;
                 strErr = "默认付款方式";
-                _oSupplier.默认付款方式 = Convert.ToInt32(cb_默认付款方式.SelectedValue);
+                _oSupplier.默认资产分类ID = Convert.ToInt32(cb_默认付款方式.SelectedValue);
                 strErr = "采购折扣";
                 // The discount is typed as a percentage and stored as a fraction, so 15 becomes
                 // 0.15.
-                _oSupplier.采购折扣 = s_基本方法.strToDecimal(txt_采购折扣.Text) / 100;
+                _oSupplier.采购折扣 = DataType.strToDecimal(txt_采购折扣.Text) / 100;
             }
             catch
             {
@@ -92,16 +92,17 @@ namespace Common
                 return false;
             }
 
-            lngRes = _oSupplier.ID_供应商;
+            lngRes = _oSupplier.供应商ID;
 
-            // In this mode the record is always saved as new: the ID and lngRes are reset to 0,
-            // and the payable and payable balance both start at the opening payable.
-            if (_strOperatorType.Equals("QXXSYSGL_GYSGL_ZHSF"))
+            // A new supplier (also one copied from another) is always saved as new: the ID and
+            // lngRes are reset to 0, and the payable and the opening debt both start at the
+            // opening payable.
+            if (Is新增())
             {
                 _oSupplier.应付额 = _oSupplier.期初应付额;
-                _oSupplier.应付余额 = _oSupplier.期初应付额;
+                _oSupplier.期初欠款额 = _oSupplier.期初应付额;
                 lngRes = 0;
-                _oSupplier.ID_供应商 = 0;
+                _oSupplier.供应商ID = 0;
             }
 
             // lngRes goes in as the current ID and comes back holding the saved supplier's ID. A
@@ -124,7 +125,7 @@ namespace Common
 
             // The returned ID is stored before the extra entries are saved so that each entry
             // points at the saved supplier.
-            _oSupplier.ID_供应商 = lngRes;
+            _oSupplier.供应商ID = lngRes;
 
             if (ListSupplierAppend.Count <= 0)
             {
@@ -134,10 +135,10 @@ namespace Common
             //遍历添加附加信息
             foreach (o_SupplierAppend oAppend in ListSupplierAppend)
             {
-                oAppend.ID_供应商 = _oSupplier.ID_供应商;
+                oAppend.供应商ID = _oSupplier.供应商ID;
                 // Entries are saved one at a time. A failure stops the loop after the supplier and
                 // any earlier entries are already saved.
-                if (!biz_Supplier.保存供应商附加信息(oAppend))
+                if (!biz_SupplierAppend.Add(oAppend))
                 {
                     MessageBox.Show("保存附加信息失败");
                     return false;
@@ -151,7 +152,7 @@ namespace Common
         {
             if (e.KeyCode == Keys.Enter)
             {
-                FunctionKeys(btn_Ok);
+                btn_Ok.PerformClick();
             }
         }
 
@@ -159,18 +160,18 @@ namespace Common
         {
             if (txt_拼音码.Text == "")
             {
-                txt_拼音码.Text = SZSPinYinMa.Str(txt_名称.Text);
+                txt_拼音码.Text = My_数据转换.ShuRuMa(txt_名称.Text);
             }
 
-            txt_名称.Text = Replace(txt_名称.Text);
+            txt_名称.Text = CommonBiz.To_过滤特殊字符(txt_名称.Text);
         }
 
         #region 附加信息
 
         private void txt_期初应付额_TextChanged(object sender, EventArgs e)
         {
-            // In this mode the payable amount follows the opening payable as it is typed.
-            if (_strOperatorType.Equals("QXXSYSGL_GYSGL_ZHSF"))
+            // For a new supplier the payable amount follows the opening payable as it is typed.
+            if (Is新增())
             {
                 txt_应付额.Text = txt_期初应付额.Text;
             }
@@ -180,9 +181,9 @@ namespace Common
         {
             FrmD_添加名称信息 fdtxt;
 
-            // In these two modes the extra entries stay in ListSupplierAppend until Save. Other
+            // For a new supplier the extra entries stay in ListSupplierAppend until Save. Other
             // modes save through the child dialog and reload the grid from storage.
-            if (_strOperatorType == "QXXSYSGL_GYSGL_ZHSF" || _strOperatorType == "QXXSYSGL_GYSGL")
+            if (Is新增())
             {
                 fdtxt = new FrmD_添加名称信息();
                 fdtxt._OperatType = OperatType.Type_供应商新增详细信息;
@@ -215,7 +216,7 @@ namespace Common
 
         void refresh_Dgv详细信息()
         {
-            var oo = (os_SupplierAppend)biz_Supplier.获取供应商附加信息("ID_供应商=" + ID_供应商);
+            var oo = biz_SupplierAppend.Query_osByCond("供应商ID=" + DataType.strToInt(ID_供应商));
             if (oo != null && oo.objs != null && oo.objs.Length > 0)
                 dgv_Main.DataSource = oo.objs;
             else
@@ -229,7 +230,7 @@ namespace Common
                 return;
             }
 
-            if (!_strOperatorType.Equals("QXXSYSGL_GYSGL_ZHSF") && _strOperatorType != "QXXSYSGL_GYSGL")
+            if (!Is新增())
             {
                 FrmD_添加名称信息 fdtxt = new FrmD_添加名称信息();
 
@@ -237,7 +238,7 @@ namespace Common
 
                 fdtxt._ID_供应商 = ID_供应商;
 
-                fdtxt._oSupplierAppend = (o_SupplierAppend)biz_Supplier.获取单条供应商附加信息(dgv_Main.CurrentRow.Cells["LXR"].Value.ToString());
+                fdtxt._oSupplierAppend = biz_SupplierAppend.Query_oByID(dgv_Main.CurrentRow.Cells["信息ID"].Value.ToString());
 
                 if (fdtxt.ShowDialog() != DialogResult.OK)
                 {
@@ -260,9 +261,9 @@ namespace Common
 
             var nm = new o_SupplierAppend();
 
-            nm.ID_供应商 = Convert.ToInt32(dgv_Main.CurrentRow.Cells["ID_供应商"].Value);
+            nm.供应商ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["供应商ID"].Value);
             nm.名称 = dgv_Main.CurrentRow.Cells["名称"].Value.ToString();
-            nm.内容 = dgv_Main.CurrentRow.Cells["内容"].Value.ToString();
+            nm.信息 = dgv_Main.CurrentRow.Cells["信息"].Value.ToString();
 
             fdtxt1._oSupplierAppend = nm;
             if (fdtxt1.ShowDialog() != DialogResult.OK)
@@ -272,7 +273,7 @@ namespace Common
 
             // Only the name and content are copied back, and the entry keeps its supplier ID.
             ListSupplierAppend[a].名称 = fdtxt1._oSupplierAppend.名称;
-            ListSupplierAppend[a].内容 = fdtxt1._oSupplierAppend.内容;
+            ListSupplierAppend[a].信息 = fdtxt1._oSupplierAppend.信息;
 
             dgv_Main.DataSource = null;
             dgv_Main.DataSource = ListSupplierAppend;

@@ -272,7 +272,7 @@ namespace Common
             grid.DataSource = dataSource;
         }
 
-        internal static List<o_SupplierAppend> QueryAppendsByCondition(string condition)
+        internal static os_SupplierAppend QueryAppendsByCondition(string condition)
         {
             return biz_SupplierAppend.Query_osByCond(condition);
         }

@@ -20,7 +20,7 @@ namespace Common
                 return;
             }
 
-            if (_strOperatorType == "新增" || _strOperatorType == "修改")
+            if (Is新增())
             {
                 if (DialogResult.OK != MessageBox.Show("请保存供应商信息！", "提示", MessageBoxButtons.OKCancel))
                 {
@@ -39,7 +39,7 @@ namespace Common
                 return;
             }
 
-            Delete附加信息(this.dgv_Main.CurrentRow.Cells["ID"].Value.ToString());
+            biz_SupplierAppend.Delete(this.dgv_Main.CurrentRow.Cells["信息ID"].Value.ToString());
             refresh_Dgv详细信息();
         }
 
@@ -57,10 +57,10 @@ namespace Common
             string str_Temp;
             string str_InputValue;
             str_InputValue = this.txt_名称.Text;
-            str_Temp = Frame.CreatePinYin.ConvertFull(str_InputValue);
+            str_Temp = My_数据转换.str_转换全角为半角(str_InputValue);
             
             //中文转拼音码 
-            this.txt_拼音码.Text = Frame.CreatePinYin.GetPYString(str_Temp);
+            this.txt_拼音码.Text = My_数据转换.ShuRuMa(str_Temp);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Common
         /// </summary>
         private void txt_期初预付额_TextChanged(object sender, EventArgs e)
         {
-            if (_strOperatorType == "新增")
+            if (Is新增())
             {
                 this.txt_预付款.Text = this.txt_期初预付额.Text;
             }

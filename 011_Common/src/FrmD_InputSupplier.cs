@@ -95,6 +95,15 @@ namespace Common
         private List<o_SupplierAppend> ListSupplierAppend;
 
         /// <summary>
+        /// New, ADD and CopyNew add a supplier: its extra entries stay in ListSupplierAppend
+        /// until it is saved. Modify edits and VIEW shows one.
+        /// </summary>
+        private bool Is新增()
+        {
+            return _strOperatorType == "New" || _strOperatorType == "ADD" || _strOperatorType == "CopyNew";
+        }
+
+        /// <summary>
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>

@@ -49,11 +49,6 @@ namespace Common
             ((Form)form).MaximizeBox = value;
         }
 
-        internal static void SetControlName(object control, object name)
-        {
-            ((Control)control).Name = (string)name;
-        }
-
         /// <summary>
         /// The handler must be exactly this delegate type; a delegate of another type with the same
         /// signature still fails the cast.
@@ -71,12 +66,6 @@ namespace Common
         internal static void AddShown(object form, object handler)
         {
             ((Form)form).Shown += (EventHandler)handler;
-        }
-
-        internal static object GetControls(object control)
-        {
-            // The live collection is returned, typed as object.
-            return ((Control)control).Controls;
         }
 
         /// <summary>

@@ -141,23 +141,22 @@ namespace Common
         void ShowHistoryPrice()
         {
             // Hidden when there are no rows, no selection, or no customer (ID below 1).
-            if (dgv_Goods.RowCount < 1 || dgv_Goods.SelectedRows.Count < 1 || _rule.n客户ID < 1)
+            if (dgv_Goods.RowCount < 1 || dgv_Goods.SelectedRows.Count < 1 || _rule.int_顾客ID < 1)
             {
-                txt_历史价.Value = "";
+                txt_历史价.Text = "";
                 txt_历史价.Visible = false;
                 return;
             }
 
             panel_History.Visible = true;
 
-            string s商品编码 = dgv_Goods.SelectedRows[0].Cells["LIST_商品编码"].Value.ToString();
-            // For example, goods code A01 and customer 7 give "HistoryPrice_A01_7".
-            string sKey = "HistoryPrice_" + s商品编码 + "_" + _rule.n客户ID.ToString();
-            Parameters.o_HistoryPrice history = (Parameters.o_HistoryPrice)CommonFunction.Get_Cache(sKey);
+            int int_商品ID = Frame.DataType.int_from_obj(dgv_Goods.SelectedRows[0].Cells["商品ID"].Value);
+            // The customer's last purchase of this goods.
+            Parameters.o_HistoryPrice history = Parameters.biz_HistoryPrice.Query_oByCond("商品ID=" + int_商品ID + " and 顾客ID=" + _rule.int_顾客ID);
 
-            // On a cache miss the box shows empty text but stays visible. Prices use two decimals,
-            // so 12.5 shows as "12.50".
-            txt_历史价.Value = (history == null) ? "" : "现价:" + history.n现价.ToString("0.00") + " 历史价:" + history.n历史价.ToString("0.00");
+            // Without a purchase the box shows empty text but stays visible. Prices use two
+            // decimals, so 12.5 shows as "12.50".
+            txt_历史价.Text = (history == null) ? "" : "历史价:" + history.购买价格.ToString("0.00") + " " + history.购买时间.ToString("yyyy-MM-dd");
 
             txt_历史价.Visible = true;
         }

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Parameters;
 using Frame;
-using Frame.Class;
 using Common;
-using Application.Business_Logic;
-using Frame.MyDataGridView;
 using Frame.MyControls;
 
 

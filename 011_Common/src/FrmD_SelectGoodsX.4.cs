@@ -158,14 +158,14 @@ namespace Common
             {
                 frm._strType = FrmD_批量添加商品.en_操作类型.加工模板;
             }
-            // The Boiled handler is attached only for sales out and sales return, and only when v
-            // is set.
+            // The handler is attached only for sales out and sales return, and only when one is
+            // set.
             if (_strType == FrmD_批量添加商品.en_操作类型.销售出库.ToString()
                 || _strType == FrmD_批量添加商品.en_操作类型.销售退货.ToString())
             {
-                if (v != null)
+                if (_boiledHandler != null)
                 {
-                    frm.Boiled += new FrmD_批量添加商品.BoiledEventHandler(v.Invoke);
+                    frm.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(_boiledHandler.Invoke);
                 }
             }
             // After a confirmed add in code mode, the code text is selected so the next code typed

@@ -127,16 +127,12 @@ namespace Common
         }
 
         /// <summary>
-        /// 【委托】 当前商品是否为赠品 红色标记
-        /// </summary>
-        public delegate void BoiledEventHandler(string erp,string txm,ref bool aa); 
-        /// <summary>
-        /// Handlers are stored in v. Each one gets the flag by ref and can set it.
+        /// Handlers are stored in _boiledHandler.
         /// </summary>
         public event BoiledEventHandler do_销售出库_对赠品标记为红色字体
         {
-            add { this.v += value; }
-            remove { this.v -= value; }
+            add { this._boiledHandler += value; }
+            remove { this._boiledHandler -= value; }
         }
 
         //数量显示类型

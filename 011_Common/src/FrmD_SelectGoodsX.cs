@@ -66,77 +66,14 @@ namespace Common
 
         private BoiledEventHandler _boiledHandler;
 
+        /// <summary>
+        /// 窗口中当前活动的区域 (_sNowControl)
+        /// </summary>
+        private const string Tabstop_商品列表 = "商品列表";
+        private const string Tabstop_批量备选编码 = "批量备选编码";
+        private const string Tabstop_商品树 = "商品树";
+
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Panel panel_Cond;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Goods;
-        private Frame.MyControls.LableLine txt_历史价;
-        private GoodsTree Tree_Goods;
-        private System.Windows.Forms.Panel panel_History;
-        private System.Windows.Forms.Label lb_仓库;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_NowLib;
-        private System.Windows.Forms.RadioButton rb_按分类树;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_编码;
-        private System.Windows.Forms.RadioButton rb_按编码;
-        private System.Windows.Forms.Panel panel_Dgv;
-        private DevComponents.DotNetBar.PanelEx panel_Tree;
-        private DevComponents.DotNetBar.PanelEx panel_NowLib;
-        private DevComponents.DotNetBar.PanelEx panel_Goods;
-        private System.Windows.Forms.CheckBox chk_批量添加商品;
-        private System.Windows.Forms.Splitter splitter1;
-        private DevComponents.DotNetBar.PanelEx panel_显示区域;
-        private System.Windows.Forms.Label lb_进价;
-        private System.Windows.Forms.Label lb_提示;
-        private System.Windows.Forms.ContextMenuStrip Menu_商品菜单;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_修改商品信息;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_复制新增商品;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_显示商品图片;
-        private DevComponents.DotNetBar.ButtonX btn_商品菜单;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_拆分商品;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_合并商品;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_查看数量;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_刷新商品分类树;
-        private Frame.MyButton btn_设置;
-        private Frame.MyControls.dgvToolButton dgvToolButton_采购查询;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 库存ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 仓库ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 供应商ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 仓库名称;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 虚拟库存数量_库存;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位_1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 批号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 供应商;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 有效期;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 序列号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库日期;
-        private System.Windows.Forms.Label label6;
-        private MyComboBox cb_数量显示类型;
-        private ComboItem ci_前100名;
-        private ComboItem ci_前1000名;
-        private ComboItem ci_全部显示;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_新增商品;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 标识;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商家编码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 总数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 虚拟库存数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 默认进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 零售价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 参考售价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 参考价2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 参考价3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 特价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 普通限价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 最低限价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 拼音码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 分类;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
 
         public FrmD_SelectGoodsX()
         {
@@ -173,18 +110,18 @@ namespace Common
             // Set in Load, before Shown runs, because Shown appends to or edits this text
             // depending on the reversal setting.
             this.dgvToolButton_采购查询.Text = "订货单位";
-            this.dgvToolButton_采购查询.SetDgv();
+            this.dgvToolButton_采购查询.dgv_Using = dgv_Goods;
         }
         private void FrmD_SelectGoodsX_Shown(object sender, EventArgs e)
         {
             Load_窗口控件状态设置();
             // Settings are keyed by the window title, so forms with different Text values keep
             // separate settings. A missing entry gives 0.
-            _queryStyle = Frame.IO.XML.Parse(global_Set.Appkey, this.Text, "防止输入产生重复", 0);
+            _queryStyle = CommonX.LoadReg(this.Text, "Set", "防止输入产生重复", 0);
 
             // Any stored value other than the exact text "True" turns the red-match rendering off.
             // A missing entry defaults to on.
-            is_商品选择窗口启用红色匹配渲染 = Frame.IO.XML.Parse(Frame.global_Set.Appkey, this.Text, "红色匹配渲染", "True") == "True";
+            is_商品选择窗口启用红色匹配渲染 = CommonX.LoadReg(this.Text, "Set", "红色匹配渲染", "True") == "True";
 
             // Restores the lookup mode saved on the last close, putting the user straight into the
             // category tree.
@@ -194,7 +131,7 @@ namespace Common
             }
 
             // Exact text match, so any other wording of the setting takes the else branch.
-            if (Frame.global_Fun.get_排询设置_历史冲正() == "冲正模式 , 启用 / 正单隔离")
+            if (CommonX.LoadReg("Set", "排询设置", "历史冲正", "") == "冲正模式 , 启用 / 正单隔离")
             {
                 dgv_Goods.Columns[""].Visible = false;
                 dgv_Goods.Columns[""].Visible = false;
@@ -264,13 +201,13 @@ namespace Common
         {
             // Requires set_窗口功能类型 to have been called first, since _rule is null until then and
             // this line would throw.
-            _rule.set_当前仓库(int_仓库ID);
+            _rule.set_仓库ID(int_仓库ID);
 
-            // The buffered stock object is fetched only for a positive value, keyed by that value
-            // as text. Otherwise _oLib keeps whatever it held before.
-            if (_rule.get_int_库存量() > 0)
+            // The warehouse is fetched only for a positive ID. Otherwise _oLib keeps whatever it
+            // held before.
+            if (_rule.int_仓库ID > 0)
             {
-                _oLib = Frame.global_BufferData.get_o_Lib(_rule.get_int_库存量().ToString());
+                _oLib = biz_Lib.Query_oByID(_rule.int_仓库ID.ToString());
             }
         }
 
@@ -281,7 +218,7 @@ namespace Common
         public void set_顾客ID(int int_顾客ID)
         {
             // Like set_仓库ID, this relies on set_窗口功能类型 having created _rule.
-            _rule.set_查询数据_条件_公共Str3(int_顾客ID);
+            _rule.set_顾客ID(int_顾客ID);
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Frame.Class;
 using Parameters;
-using Pub_Class;
 using Frame;
 namespace Common
 {

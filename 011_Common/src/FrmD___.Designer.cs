@@ -60,9 +60,9 @@ namespace Common
             this.btn_编辑下级商品 = new DevComponents.DotNetBar.ButtonX();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Main.SuspendLayout();
             this.groupPanel_当前商品.SuspendLayout();
             this.panel_商品转换.SuspendLayout();
             this.groupPanel_下级商品.SuspendLayout();
@@ -89,39 +89,39 @@ namespace Common
             // 
             // panel_Top
             // 
-            ((Frame.FrmBaseFrame)this).panel_Top.Controls.Add(this.btn_编辑下级商品);
-            ((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(536, 40);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Top.Controls.SetChildIndex(((Frame.FrmBaseFrame)this).lb_Caption, 0);
-            ((Frame.FrmBaseFrame)this).panel_Top.Controls.SetChildIndex(this.btn_编辑下级商品, 0);
-            ((Frame.FrmBaseFrame)this).panel_Top.Controls.SetChildIndex(((Frame.FrmBaseFrame)this).panel_Close, 0);
+            this.panel_Top.Controls.Add(this.btn_编辑下级商品);
+            this.panel_Top.Size = new System.Drawing.Size(536, 40);
+            this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            this.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
+            this.panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Top.Style.GradientAngle = 90;
+            this.panel_Top.Controls.SetChildIndex(this.lb_Caption, 0);
+            this.panel_Top.Controls.SetChildIndex(this.btn_编辑下级商品, 0);
+            this.panel_Top.Controls.SetChildIndex(this.panel_Close, 0);
             // 
             // panel_Close
             // 
-            ((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(412, 0);
+            this.panel_Close.Location = new System.Drawing.Point(412, 0);
             // 
             // lb_Caption
             // 
-            ((Frame.FrmBaseFrame)this).lb_Caption.Size = new System.Drawing.Size(502, 40);
-            ((Frame.FrmBaseFrame)this).lb_Caption.Text = "商品转换";
+            this.lb_Caption.Size = new System.Drawing.Size(502, 40);
+            this.lb_Caption.Text = "商品转换";
             // 
             // panel_Main
             // 
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.panel_商品转换);
-            ((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(536, 322);
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_商品转换, 0);
+            this.panel_Main.Controls.Add(this.panel_商品转换);
+            this.panel_Main.Size = new System.Drawing.Size(536, 322);
+            this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.SetChildIndex(this.panel_商品转换, 0);
             // 
             // txt_拆分比例
             // 
@@ -787,9 +787,9 @@ namespace Common
             this.Load += new System.EventHandler(this.FrmD_拆分数量_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Main.ResumeLayout(false);
             this.groupPanel_当前商品.ResumeLayout(false);
             this.groupPanel_当前商品.PerformLayout();
             this.panel_商品转换.ResumeLayout(false);

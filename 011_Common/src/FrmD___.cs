@@ -23,47 +23,6 @@ namespace Common
         public o_NowLib nowLib;
         private bool _IsHave_进价利润查看权;
 
-        private System.ComponentModel.IContainer components;
-        private MyComboBox cb_选择下级商品;
-        private MyComboBox cb_单位_下级商品;
-        private TextNumBox txt_售价_下级商品;
-        private TextNumBox txt_规格_下级商品;
-        private LableLine lb_售价_下级商品;
-        private GroupPanel groupPanel_当前商品;
-        private LableLine lb_售价_当前商品;
-        private LableLine lb_单位_当前商品;
-        private LableLine lb_规格_当前商品;
-        private Label label19;
-        private Label label18;
-        private Label label17;
-        private Label lb_品名_当前商品;
-        private LableLine lb_单位_下级商品;
-        private LableLine lb_规格_下级商品;
-        private Label label24;
-        private Label label14;
-        private Label label23;
-        private Label label16;
-        private Label lb_换算说明_下级商品;
-        private Label label22;
-        private btn_SmallDoc btn_编辑单位_下级商品;
-        private Label lb_拆分数量;
-        private TextNumBox txt_拆分数量;
-        private LabelX lb_箭头标志;
-        private LableLine txt_拆后数量;
-        private Label lb_拆后数量说明;
-        private PanelEx panel_商品转换;
-        private LableLine txt_仓库_当前商品;
-        private Label label1;
-        private LableLine txt_数量_当前商品;
-        private Label label2;
-        private GroupPanel groupPanel_下级商品;
-        private MyComboBox cb_仓库_当前商品;
-        private Label lb_说明_选择下级商品;
-        private Label lb_换算说明_下级单位;
-        private LableLine lb_换算比例;
-        private ButtonX btn_编辑下级商品;
-        private CheckBox chk_指定批次;
-        private TextNumBox txt_拆分比例;
 
         public FrmD_拆分()
         {

@@ -15,16 +15,6 @@ namespace Common
 
         #region 构造函数
 
-        public FrmD_批量添加商品()        {
-
-            InitializeComponent();
-
-            // Starts at -1 rather than the default 0, so a caller that never assigns a discount
-            // leaves -1 here, distinct from an explicit 0.
-            dec_折扣 = -1;
- 
-        }
-
         #endregion
 
         #region 字段

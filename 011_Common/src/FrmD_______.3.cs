@@ -44,6 +44,9 @@ namespace Common
             // sales.
             this._IS清空商品ID为空 = true;
             this._sCustomerID = "";
+            // Starts at -1 rather than the default 0, so a caller that never assigns a discount
+            // leaves -1 here, distinct from an explicit 0.
+            dec_折扣 = -1;
         }
 
         private void FrmD_批量添加商品_Load(object sender, EventArgs e)

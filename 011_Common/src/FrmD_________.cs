@@ -12,61 +12,6 @@ namespace Common
         public string _groupName = "";
 
         private System.ComponentModel.IContainer components;
-        private DevComponents.DotNetBar.ButtonX btn_关闭;
-        private System.Windows.Forms.Panel panel_Size;
-        private System.Windows.Forms.Panel panel_Max;
-        private DevComponents.DotNetBar.ButtonX btn_不透明;
-        private DevComponents.DotNetBar.ButtonX btn_更透明;
-        private System.Windows.Forms.Panel panel_Full;
-        private System.Windows.Forms.Panel panel_合计;
-        private System.Windows.Forms.Panel panel_票信息;
-        private System.Windows.Forms.Panel panel_标题;
-        private System.Windows.Forms.Label lb_标题;
-        private System.Windows.Forms.Label lb_票号;
-        private System.Windows.Forms.Label txt_日期;
-        private System.Windows.Forms.Label txt_票号;
-        private System.Windows.Forms.Label lb_日期;
-        private System.Windows.Forms.Label txt_客户或供应商;
-        private System.Windows.Forms.Label lb_客户或供应商;
-        private System.Windows.Forms.Label txt_采购员或业务员;
-        private System.Windows.Forms.Label txt_单据号;
-        private System.Windows.Forms.Label lb_采购员或业务员;
-        private System.Windows.Forms.Label lb_单据号;
-        private System.Windows.Forms.Label lb_仓库信息;
-        private System.Windows.Forms.Label txt_合计品种;
-        private System.Windows.Forms.Label txt_合计数量;
-        private System.Windows.Forms.Label txt_合计金额;
-        private System.Windows.Forms.Label lb_合计品种;
-        private System.Windows.Forms.Label lb_合计数量;
-        private System.Windows.Forms.Label lb_合计金额;
-        private System.Windows.Forms.Label txt_备注信息;
-        private System.Windows.Forms.Label lb_备注信息;
-        private System.Windows.Forms.DataGridView dgv_Main;
-        private System.Windows.Forms.Label txt_票ID;
-        private System.Windows.Forms.Label lb_票ID;
-        private System.Windows.Forms.Label txt_交货日期;
-        private System.Windows.Forms.Label lb_交货日期;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 票ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 帐ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商家编码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 分类;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 多单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 售价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 金额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 未入库数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 出库数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 未完成数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 库存数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
 
         public FrmD_浮窗显示票账信息()
             : base()
@@ -92,10 +37,9 @@ namespace Common
 
         private void Refresh_票账信息()
         {
-            // This method only hides columns and never makes one visible. Kinds other than the
-            // four listed leave the labels and columns as they were.
-            if (_票账信息.浮窗显示票账类型 == enum_浮窗显示票账类型.采购订单 ||
-                _票账信息.浮窗显示票账类型 == enum_浮窗显示票账类型.采购票)
+            // This method only hides columns and never makes one visible. Kinds other than
+            // purchase and sales leave the labels and columns as they were.
+            if (_票账信息._票账类型 == enum_浮窗显示票账类型.采购)
             {
                 lb_客户或供应商.Text = "供应商:";
                 lb_采购员或业务员.Text = "采购员:";
@@ -114,8 +58,8 @@ namespace Common
                 dgv_Main.Columns["未完成数量"].Visible = false;
                 dgv_Main.Columns["库存数量"].Visible = false;
             }
-            else if (_票账信息.浮窗显示票账类型 == enum_浮窗显示票账类型.销售订单 ||
-                _票账信息.浮窗显示票账类型 == enum_浮窗显示票账类型.销售票)
+            else if (_票账信息._票账类型 == enum_浮窗显示票账类型.销售 ||
+                _票账信息._票账类型 == enum_浮窗显示票账类型.销售出库)
             {
                 lb_客户或供应商.Text = "客户:";
                 lb_采购员或业务员.Text = "业务员:";
@@ -132,23 +76,23 @@ namespace Common
             }
 
             // Enum member names are shown to the user as the title text.
-            this.Text = _票账信息.浮窗显示票账类型.ToString();
-            lb_Caption.Text = _票账信息.浮窗显示票账类型.ToString();            
-            lb_标题.Text = _票账信息.浮窗显示票账类型.ToString();
-            txt_票号.Text = _票账信息.票帐号信息;
-            txt_票ID.Text = _票账信息.票ID;
-            txt_日期.Text = _票账信息.单据日期;
-            txt_客户或供应商.Text = _票账信息.客户或供应商;
-            txt_单据号.Text = _票账信息.单位单号;
-            txt_采购员或业务员.Text = _票账信息.销售员;
-            txt_交货日期.Text = _票账信息.交货日期;
+            this.Text = _票账信息._票账类型.ToString();
+            lb_Caption.Text = _票账信息._票账类型.ToString();            
+            lb_标题.Text = _票账信息._票账类型.ToString();
+            txt_票号.Text = _票账信息._票号;
+            txt_票ID.Text = _票账信息._票ID;
+            txt_日期.Text = _票账信息._日期;
+            txt_客户或供应商.Text = _票账信息._客户或供应商;
+            txt_单据号.Text = _票账信息._单据号;
+            txt_采购员或业务员.Text = _票账信息._采购员或业务员;
+            txt_交货日期.Text = _票账信息._交货日期;
             // A null or empty warehouse shows placeholder text.
-            lb_仓库信息.Text = "(仓库:" + (string.IsNullOrEmpty(_票账信息.货存仓库) ? "薪无" : _票账信息.货存仓库);
-            txt_备注信息.Text = _票账信息.备注信息;
-            txt_合计品种.Text = _票账信息.dgv_合计品种;
-            txt_合计数量.Text = _票账信息.dgv_合计数量;
-            txt_合计金额.Text = _票账信息.dgv_合计金额;
-            dgv_Main.DataSource = _票账信息.dt;
+            lb_仓库信息.Text = "(仓库:" + (string.IsNullOrEmpty(_票账信息._仓库信息) ? "薪无" : _票账信息._仓库信息);
+            txt_备注信息.Text = _票账信息._备注信息;
+            txt_合计品种.Text = _票账信息._合计品种;
+            txt_合计数量.Text = _票账信息._合计数量;
+            txt_合计金额.Text = _票账信息._合计金额;
+            dgv_Main.DataSource = _票账信息._账明细数据;
            
             return;
         }
@@ -185,24 +129,24 @@ namespace Common
 
             // The first failed write stops the rest and returns false, but earlier writes stay
             // saved.
-            if (!XmlHelper.SaveNode(this._groupName, "Size", "Height", this.Height))
+            if (!CommonX.SaveReg(this._groupName, "Size", "Height", this.Height))
             {
                 return false;
             }
-            if (!XmlHelper.SaveNode(this._groupName, "Size", "Width", this.Width))
+            if (!CommonX.SaveReg(this._groupName, "Size", "Width", this.Width))
             {
                 return false;
             }
-            if (!XmlHelper.SaveNode(this._groupName, "Location", "X", this.Location.X))
+            if (!CommonX.SaveReg(this._groupName, "Location", "X", this.Location.X))
             {
                 return false;
             }
-            if (!XmlHelper.SaveNode(this._groupName, "Location", "Y", this.Location.Y))              
+            if (!CommonX.SaveReg(this._groupName, "Location", "Y", this.Location.Y))              
             {
                 return false;
             }
             // Opacity is stored as whole tenths, so 0.8 is saved as 8.
-            if (!XmlHelper.SaveNode(this._groupName, "Form", "Opacity", (int)(this.Opacity * 10)))
+            if (!CommonX.SaveReg(this._groupName, "Form", "Opacity", (int)(this.Opacity * 10)))
             {
                 return false;
             }
@@ -212,9 +156,18 @@ namespace Common
 
         private void ReadSetting()
         {
-            this.Width = XmlHelper.ReadNode(this._groupName, "Size", "Width", this.Width);
-            this.Height = XmlHelper.ReadNode(this._groupName, "Size", "Height", this.Height);
-            XmlHelper.ReadNode(this._groupName, "Form", "Opacity", (int)(this.Opacity * 10));
+            this.Width = CommonX.LoadReg(this._groupName, "Size", "Width", this.Width);
+            this.Height = CommonX.LoadReg(this._groupName, "Size", "Height", this.Height);
+            // Opacity is stored as whole tenths (see SaveSetting).
+            this.Opacity = CommonX.LoadReg(this._groupName, "Form", "Opacity", (int)(this.Opacity * 10)) / 10.0;
+        }
+
+        /// <summary>
+        /// 隔行变色：true 时偶数行用浅灰色，false 时所有行同色。
+        /// </summary>
+        private static void Set_Grid_ODD_EVEN(DataGridView dgv, bool isOddEven)
+        {
+            dgv.AlternatingRowsDefaultCellStyle.BackColor = isOddEven ? Color.FromArgb(224, 224, 224) : dgv.DefaultCellStyle.BackColor;
         }
 
         private void FrmD_商品图片_FormClosing(object sender, FormClosingEventArgs e)

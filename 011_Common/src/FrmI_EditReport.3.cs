@@ -376,6 +376,11 @@ namespace Common
             this.axGRDesigner.InsertNewObject(grdesLib.GRDesignerNewObject.grdoPicture);
         }
 
+        private void chartMenuItem_Click(object sender, EventArgs e)
+        {
+            this.axGRDesigner.InsertNewObject(grdesLib.GRDesignerNewObject.grdoChart);
+        }
+
         private void bsubReportMenuItem_Click(object sender, EventArgs e)
         {
             this.axGRDesigner.InsertNewObject(grdesLib.GRDesignerNewObject.grdoSubReport);

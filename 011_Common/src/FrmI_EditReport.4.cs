@@ -174,7 +174,7 @@ namespace Common
                     // Any exception from finding the control or setting its text is discarded. In
                     // that case the report silently keeps its previous text and the user sees no
                     // message.
-                    SetControlText(GetControlBox(GetReportControl(_currentReport, "ReportControl")), printerName);
+                    SetStaticBoxText(GetAsStaticBox(GetControlByName(_currentReport, "ReportControl")), printerName);
                 }
                 catch
                 {

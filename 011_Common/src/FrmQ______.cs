@@ -33,6 +33,29 @@ namespace Common
             SetAll_双缓存();
         }
 
+        /// <summary>
+        /// 打开自定义图表：模板为 Frm_自定义报表管理 下载到本地的报表文件。
+        /// </summary>
+        private void FrmQ_采购曲线图_Load(object sender, EventArgs e)
+        {
+            _ReportFile = Frame.global_Set.ReportPath + @"\" + _oCustomReport.FileID + ".rep";
+            this.Text = _oCustomReport.报表名称;
+            lb_Caption.Text = _oCustomReport.报表名称;
+
+            // The chart type follows the report's type; a table type keeps the line chart.
+            if (_oCustomReport.报表类型 == MapTypes.柱状图.ToString() || _oCustomReport.报表类型 == MapTypes.饼状图.ToString() || _oCustomReport.报表类型 == MapTypes.曲线图.ToString())
+            {
+                mapType = (int)Enum.Parse(typeof(MapTypes), _oCustomReport.报表类型);
+            }
+
+            gReport = new grproLib.GridppReportClass();
+            gReport.Initialize += gReport_Initialize;
+            grid_view.Report = gReport;
+
+            _IsInitOk = true;
+            grid_view.Refresh();
+        }
+
         private void gReport_Initialize()
         {
             short rowCount = 0;

@@ -317,6 +317,29 @@ namespace Common
 		{
 			InitializeComponent();
         }
+
+        /// <summary>
+        /// 打开自定义报表：模板为 Frm_自定义报表管理 下载到本地的报表文件。
+        /// </summary>
+        private void Frm_EditReport_Load(object sender, EventArgs e)
+        {
+            _ReportFile = Frame.global_Set.ReportPath + @"\" + _oCustomReport.FileID + ".rep";
+            _TagName = _oCustomReport.报表名称;
+            this.Text = _TagName;
+            lb_Caption.Text = _TagName;
+
+            _GridppReport.LoadFromFile(_ReportFile);
+            _GridppReport.Initialize += gReport_Initialize;
+            _GridppReport.FetchRecord += ReportFetchRecord;
+
+            magicQuery1.GridppReport_Using = _GridppReport;
+            magicQuery1.DisplayViewer_Using = grid_view;
+
+            grid_view.Report = _GridppReport;
+            grid_view.ShowToolbar = Is_显示工具条;
+            grid_view.Refresh();
+            magicQuery1.refresh_Dgv所有列();
+        }
         /// <summary>
         /// 报表格式化，显示/隐藏列，列标题，报表表头，条件框赋值
         /// </summary>

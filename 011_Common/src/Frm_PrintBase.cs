@@ -150,6 +150,10 @@ namespace Common
         {
             _GridppReport = new grproLib.GridppReportClass();
 
+            // The report asks for its captions and its detail rows while it is generated.
+            _GridppReport.Initialize += gReport_Initialize;
+            _GridppReport.FetchRecord += ReportFetchRecord;
+
             _StaticFieldTables = new Dictionary<string, string>();
 
             _MastColumnList = new Dictionary<string, bool>();
@@ -178,6 +182,35 @@ namespace Common
             InitializeComponent();
         }
 
+
+        /// <summary>
+        /// 打印窗口
+        /// </summary>
+        /// <param name="reportName">报表模板：ReportPath 下的文件名（无扩展名时为 .grf），printType.File 时为文件路径</param>
+        /// <param name="tagName">报表关键字（窗口标题）</param>
+        /// <param name="type">打印方式</param>
+        public Frm_PrintBase(string reportName, string tagName, printType type)
+            : this()
+        {
+            _ReportName = reportName ?? "";
+            _TagName = tagName ?? "";
+            _printType = type;
+
+            if (type == printType.File)
+            {
+                _ReportFilePath = "";
+            }
+            else if (_ReportName != "" && Path.GetExtension(_ReportName) == "")
+            {
+                _ReportName += ".grf";
+            }
+
+            // A missing template leaves the report empty; the design button then opens nothing.
+            if (File.Exists(_ReportFilePath + _ReportName))
+            {
+                _GridppReport.LoadFromFile(_ReportFilePath + _ReportName);
+            }
+        }
 
         /// <summary>
         /// 打印窗口 开窗事件

@@ -398,7 +398,7 @@ namespace Common
                 return;
             }
 
-            string file = Frame.global_Set.ReportPath + @"Frame_CustomReport\" + o.FileID + ".rdlc";
+            string file = Frame.global_Set.ReportPath + @"\" + o.FileID + ".rep";
             // A missing local layout is downloaded once. The second check decides, because the
             // download result is not inspected here.
             if (!System.IO.File.Exists(file))
@@ -566,7 +566,7 @@ namespace Common
             o = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (o == null) return "错误:" + int_ReportID;
 
-            string file = Frame.global_Set.ReportPath + @"Frame_CustomReport\" + o.FileID + ".rdlc";
+            string file = Frame.global_Set.ReportPath + @"\" + o.FileID + ".rep";
             if (!System.IO.File.Exists(file))
             {
                 return "上传失败，报表" + file;

@@ -151,15 +151,15 @@ namespace Common
 			//
 			// 等于
 			//
-			this.等于.Text = "等于";
+			this.等于.Text = "=";
 			//
 			// 大于
 			//
-			this.大于.Text = "大于";
+			this.大于.Text = ">";
 			//
 			// 小于
 			//
-			this.小于.Text = "小于";
+			this.小于.Text = "<";
 			//
 			// 包含
 			//
@@ -167,15 +167,15 @@ namespace Common
 			//
 			// 大于等于
 			//
-			this.大于等于.Text = "大于等于";
+			this.大于等于.Text = ">=";
 			//
 			// 小于等于
 			//
-			this.小于等于.Text = "小于等于";
+			this.小于等于.Text = "<=";
 			//
 			// 不等于
 			//
-			this.不等于.Text = "不等于";
+			this.不等于.Text = "<>";
 			//
 			// 开头
 			//

@@ -87,7 +87,7 @@ namespace Common
                 {
                     // Stock-in ignores the warehouse argument and uses the default warehouse here
                     // and at 116. It uses the passed warehouse only under a warehouse limit.
-                    setAll("进销 或 研发 分类", true, true, false, true,false, int_顾客ID_, M_Common_Ini.get_默认仓库ID());                    
+                    setAll("进销 或 研发 分类", true, true, false, true,false, int_顾客ID_, Frame.CommonX.LoadReg("Set", "仓库权限", "默认仓库ID", 0));                    
                 }
                 else if (_thisType == enum_选择商品类型.商品出库)
                 {
@@ -118,7 +118,7 @@ namespace Common
                     }
                     else if (_thisType == enum_选择商品类型.商品入库)
                     {
-                        setAll("进销 或 研发 分类", true, true, false, true,false, int_顾客ID_, M_Common_Ini.get_默认仓库ID());
+                        setAll("进销 或 研发 分类", true, true, false, true,false, int_顾客ID_, Frame.CommonX.LoadReg("Set", "仓库权限", "默认仓库ID", 0));
                     }
                     else if (_thisType == enum_选择商品类型.商品出库)
                     {

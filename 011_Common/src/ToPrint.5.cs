@@ -150,5 +150,45 @@ namespace Common
             frm1.ShowDialog();
         }
 
+        #region 收付款记录的取值
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string GetText(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+
+        private static int GetUnitId(Parameters.o_YingSF_rec oRec) { return oRec.单位ID; }
+        private static string GetRecType(Parameters.o_YingSF_rec oRec) { return oRec.收款或付款; }
+        private static string GetBookkeeper(Parameters.o_YingSF_rec oRec) { return oRec.收款人; }
+        private static DateTime GetRecDate(Parameters.o_YingSF_rec oRec) { return oRec.日期; }
+        private static string GetComment(Parameters.o_YingSF_rec oRec) { return oRec.备注; }
+        private static decimal GetAmount(Parameters.o_YingSF_rec oRec) { return oRec.金额; }
+        private static decimal GetRecMny(Parameters.o_YingSF_rec oRec) { return oRec.金额; }
+        private static string GetAmountInWords(Parameters.o_YingSF_rec oRec) { return ToMoneyText(oRec.金额, false); }
+        private static string GetAuditor(Parameters.o_YingSF_rec oRec) { return oRec.付款人; }
+        private static string GetOperator(Parameters.o_YingSF_rec oRec) { return oRec.操作员; }
+        private static string GetCode(Parameters.o_YingSF_rec oRec) { return oRec.单据号; }
+
+        private static string ToMoneyText(decimal amount, bool displayZero) { return Frame.My_数据转换.ToChineseMoney(amount, displayZero); }
+
+        private static Parameters.o_Customer FindCustomer(string id) { return Parameters.biz_Customer.Query_oByID(id); }
+        private static string GetCustomerName(Parameters.o_Customer o) { return o.顾客名称; }
+        private static string GetCustomerUnit(Parameters.o_Customer o) { return o.顾客名称; }
+        private static decimal GetCustomerBalance(Parameters.o_Customer o) { return o.应收额; }
+        private static string GetCustomerTel(Parameters.o_Customer o) { return o.联系电话; }
+        private static string GetCustomerInfo(Parameters.o_Customer o) { return o.联系人; }
+        private static string GetCustomerAddress(Parameters.o_Customer o) { return o.顾客地址; }
+
+        private static Parameters.o_Supplier FindSupplier(string id) { return Parameters.biz_Supplier.Query_oByID(id); }
+        private static string GetSupplierName(Parameters.o_Supplier o) { return o.名称; }
+        private static string GetSupplierUnit(Parameters.o_Supplier o) { return o.名称; }
+        private static decimal GetSupplierBalance(Parameters.o_Supplier o) { return o.应付额; }
+        private static string GetSupplierInfo(Parameters.o_Supplier o) { return o.名称; }
+
+        /// <summary>报表参数：同名的静态框显示该值</summary>
+        private static void SetParameter(Frm_PrintBase frm, string name, string value) { frm.set_控件赋值(name, value); }
+
+        private static void SetPrintData(Frm_PrintBase frm, DataTable dt) { frm.fill_From_DataTable(dt); }
+        #endregion
     }
 }

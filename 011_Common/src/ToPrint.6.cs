@@ -6,7 +6,6 @@ using Parameters;
 using grproLib;
 using Frame;
 using System.Windows.Forms;
-using Training.SessionHelper;
 
 namespace Common
 {

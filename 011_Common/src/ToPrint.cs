@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using Frame;
-using Frame.BLL;
-using Frame.DAL;
 
 using Parameters;
 
@@ -23,7 +21,7 @@ namespace Common
             // Only the type "OI" prints as an opening-stock receipt; every other type prints as a
             // purchase receipt.
             bool Is_新商品入库 = PiaoType == "OI";
-            ToPrint.print_采购打印(PiaoInID,Frame.global_Set.sReportFootnote1, Is_新商品入库, Frame.printType.prType_预览_打印);
+            ToPrint.print_采购打印(PiaoInID,Frame.global_Set.sReportFootnote1, Is_新商品入库, printType.prType_预览_打印);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void print_入库单(int PiaoInID, string PiaoType,printType printtype)

@@ -102,10 +102,12 @@ namespace Common
 
                 string strText = _myComboBox_Using.Text;
 
-                Frm_小资料 frm_SmallDoc = new Frm_小资料();
+                // The small-document dialog adds an entry to this category.
+                FrmD_添加小资料 frm_SmallDoc = new FrmD_添加小资料();
 
-                frm_SmallDoc._strSmallClass = strType;
-                frm_SmallDoc._strCaptionName = strType;
+                frm_SmallDoc._strObjectName = strType;
+                frm_SmallDoc._strType = strType;
+                frm_SmallDoc._strOperatorType = "新增";
 
                 // ShowDialog blocks until the dialog closes, so the combo is updated only after
                 // editing is finished.

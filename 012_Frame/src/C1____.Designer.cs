@@ -20,6 +20,11 @@ namespace Frame
             base.Dispose(disposing);
         }
 
+        public Frm_进度条()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.progressBarX1 = new ProgressBarX();

@@ -131,6 +131,11 @@ namespace Frame
             base.Location = new Point((Screen.PrimaryScreen.Bounds.Width - base.Width) / 2, (Screen.PrimaryScreen.Bounds.Height - base.Height) / 2);
         }
 
+        public Frmd_编辑菜单项()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             DataGridViewCellStyle style = new DataGridViewCellStyle();

@@ -25,6 +25,11 @@ namespace Frame
         protected DevComponents.DotNetBar.ButtonX btn_Ok;
         protected System.Windows.Forms.Panel panel_Bottom;
         protected System.Windows.Forms.Panel panel_BottomBtn;
+        public FrmBaseDialog()
+        {
+            InitializeComponent();
+        }
+
         /// <summary> 
         /// 设计器支持所需的方法 - 不要
         /// 使用代码编辑器修改此方法的内容。

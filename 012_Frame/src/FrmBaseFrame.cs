@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using NetSocketHelp;
 
 namespace Frame
 {
@@ -383,8 +382,8 @@ namespace Frame
 
             // The two main screens never open the guide editor on their own.
             if (NativeConfig.is_确定菜单
-                && this.GetType() != typeof(Frm_主界面)
-                && this.GetType() != typeof(Frm_多功能窗体))
+                && this.GetType().Name != "Frm_主界面"
+                && this.GetType().Name != "Frm_多功能窗体")
             {
                 show_导航编辑();
             }

@@ -39,6 +39,11 @@ namespace Frame
             base.Dispose(disposing);
         }
 
+        public FrmBaseSizeFrame()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Initializes the component.
         /// </summary>

@@ -25,6 +25,11 @@ namespace Frame
         /// are not displayed.
         /// </summary>
         public string str_msg = null;
+        public FrmD_Dialog()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
 

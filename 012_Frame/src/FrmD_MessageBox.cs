@@ -58,6 +58,11 @@ namespace Frame
             base.Dispose(disposing);
         }
         private System.ComponentModel.IContainer components;
+        public FrmD_MessageBox()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.lb_提示信息 = new System.Windows.Forms.Label();

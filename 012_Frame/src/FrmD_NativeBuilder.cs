@@ -32,6 +32,17 @@ namespace Frame
 
         #endregion
 
+        /// <summary>
+        /// The step editor for one window: its title, its type and the window itself.
+        /// </summary>
+        public FrmD_NativeBuilder(string formTitle, string type, Control formControl)
+        {
+            InitializeComponent();
+            this.moudle_formTitle = formTitle;
+            this.moudle_type = type;
+            this.currentFormControl = formControl;
+        }
+
         #region 方法 构造 初始化
 
 

@@ -51,6 +51,11 @@ namespace Frame
             base.Dispose(disposing);
         }
 
+        public FrmD_帐套管理()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();

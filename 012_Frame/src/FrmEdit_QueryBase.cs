@@ -59,6 +59,11 @@ namespace Frame
 		}
 
 		#region Windows 窗体设计器生成的代码
+		public FrmEdit_QueryBase()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
 		/// 此方法的内容。

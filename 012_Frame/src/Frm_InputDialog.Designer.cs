@@ -22,6 +22,11 @@ namespace Frame
 
 		#region Windows Form Designer generated code
 
+		public Frm_InputDialog()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.

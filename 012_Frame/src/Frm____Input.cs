@@ -67,6 +67,11 @@ namespace Frame
 
         
         #region 组件设计所需代码
+        public FrmD_菜单项Input()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.lb_Prompt = new System.Windows.Forms.Label();

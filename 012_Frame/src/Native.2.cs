@@ -466,6 +466,17 @@ namespace Frame
         }
 
         /// <summary>
+        /// 取所有已打开窗口的控件
+        /// </summary>
+        private void load_AllControl()
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                this.load_AllControl(form);
+            }
+        }
+
+        /// <summary>
         /// 取动态加载的控件
         /// </summary>
         /// <param name="c"></param>

@@ -2,6 +2,9 @@ namespace Frame
 {
     public partial class class_POS设置_不需保存
     {
+        /// <summary>Hook for code that adds to this class; without one the call does nothing.</summary>
+        partial void OnCreated(class_POS设置_不需保存 instance);
+
         public string sMoneyBoxPort;
         public string sCustomerDisplayPort;
         public int iAutoUnLockMoneyBox;

@@ -6,6 +6,9 @@ namespace Frame
 
     public partial class SerializeObj
     {
+        /// <summary>Hook for code that adds to this class; without one the call does nothing.</summary>
+        partial void OnCreated(SerializeObj instance);
+
         public SerializeObj()
         {
             OnCreated(this);

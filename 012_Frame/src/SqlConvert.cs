@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Factory;
 
 namespace Frame
 {
@@ -134,9 +133,9 @@ namespace Frame
         static string AccessSql_多个Case(object s)
         {
             /*Access中Left连接，case 进行替换，尤其case注意相应的括号↑*/
-            int a = s.ToString().ToUpper().LastIndexOf("END");
-            // The text is processed from the last END backwards: the tail is converted, then the
-            // head is handled again.
+            int a = s.ToString().ToUpper().LastIndexOf("CASE");
+            // The text is processed from the last CASE backwards: the tail from that CASE is
+            // converted, then the whole text is handled again until no CASE is left.
             if (a < 0) { return s.ToString(); }
             string str1 = s.ToString().Substring(0, a);
             string str2 = s.ToString().Substring(a);
@@ -154,8 +153,9 @@ namespace Frame
             myEvaluator.varr = string.Empty;
             myEvaluator.count = 0;
             myEvaluator.flag = false;
-            // A match runs from "case" past "then" and stops before the first +, / or - character.
-            Regex regex = new Regex(@"case{1}[^+/-]{1,}then{1}[^+/-]{1,}");
+            // One match a keyword: CASE with the expression of a simple CASE, each WHEN with its
+            // condition and value, ELSE with its value, and END.
+            Regex regex = new Regex(@"(?is)\b(?<case>case)\s+(?<if>(?:(?!\bwhen\b).)*?)\s*(?=\bwhen\b)|\b(?<case>when)\s+(?<if>.+?)\s+then\s+(?<then>.+?)(?=\s+(?:when|else|end)\b)|\b(?<case>else)\s+(?<then>.+?)(?=\s+end\b)|\b(?<case>end)\b");
             var a = regex.Replace((string)s, new MatchEvaluator(myEvaluator.Caseiif));
             return a;
         }
@@ -300,8 +300,8 @@ namespace Frame
             return "";
         }
         /// <summary>
-        /// Keeps state across the matches of one Replace call: varr, count of case matches and
-        /// whether a then was seen.
+        /// Keeps state across the matches of one Replace call: varr, count of WHEN matches and
+        /// whether an ELSE was seen.
         /// </summary>
         class Func
         {
@@ -313,40 +313,40 @@ namespace Frame
             public string Caseiif(Match m)
             {
                 string sr = m.Groups["case"].Value.ToLower();
-                if (sr == "if")
-                {
-                    varr = m.Groups["if"].Value;
-                    return @" if" + (varr == "" ? "" : varr + ",");
-                }
                 if (sr == "case")
                 {
-                    // Only the first case omits "iif(". Later ones open a new iif.
+                    // A simple CASE keeps its expression, so each WHEN is written as varr=condition.
+                    varr = m.Groups["if"].Value;
+                    return @"iif(" + (varr == "" ? "" : varr + "=");
+                }
+                if (sr == "when")
+                {
+                    // The first WHEN fills the iif( that CASE opened; each later one opens a new iif.
                     if (count == 0)
                     {
                         count++;
-                        return m.Groups["if"].Value + @"," + m.Groups["if"].Value;
+                        return m.Groups["if"].Value + @"," + m.Groups["then"].Value;
                     }
                     count++;
                     string[] spp = new string[5];
-                    spp[0] = @"iif(";
-                    spp[1] = varr == "" ? "" : varr + ",";
+                    spp[0] = @",iif(";
+                    spp[1] = varr == "" ? "" : varr + "=";
                     spp[2] = m.Groups["if"].Value;
                     spp[3] = @",";
-                    spp[4] = m.Groups["if"].Value;
+                    spp[4] = m.Groups["then"].Value;
                     return string.Concat(spp);
                 }
-                if (sr == "then")
+                if (sr == "else")
                 {
                     flag = true;
-                    return @"," + m.Groups["if"].Value;
+                    return @"," + m.Groups["then"].Value;
                 }
                 if (flag)
                 {
-                    // Closes as many parentheses as case matches counted. The comma is added only
-                    // before any then was seen.
+                    // END closes every iif that was opened; without an ELSE the last false value is null.
                     return new string(')', count);
                 }
-                return @"," + new string(')', count);
+                return @",null" + new string(')', count);
             }
             public string varr;
             public int count;

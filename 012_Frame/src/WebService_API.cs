@@ -240,7 +240,7 @@ namespace Frame
         /// </summary>
         /// <param name="cardName"></param>
         /// <returns></returns>
-        public static Frame.ServerRent.Web1.o_Service MibeRix_GetServiceInfo(string cardName)
+        public static Frame.ServerRent.Web1.o_Service NewSea_GetServiceInfo(string cardName)
         {
             try
             {

@@ -27,7 +27,7 @@ namespace Frame
             string decString = "";
             str = oNoMM.ToString();
             c = new SymmetryCrypt(config.EncryKey);
-            decString = c.Encrypto(str);
+            decString = c.EncryptString(str);
             decString = decString.Replace("%", "*3%3*");
             decString = decString.Replace(@"\", "*4%4*");
             decString = decString.Replace("'", "3917*0392&*rrf/??");
@@ -49,7 +49,7 @@ namespace Frame
             cc = cc.Replace("*3%3*", "%");
             cc = cc.Replace("3917*0392&*rrf/??", "'");
             SymmetryCrypt c = new SymmetryCrypt(config.EncryKey);
-            return c.Decrypto(cc);
+            return c.DecryptString(cc);
         }
 
         /// <summary>

@@ -130,7 +130,7 @@ namespace Frame
             // 3600 read as seconds is one hour.
             int_间隔N秒抓包 = 3600;
             int_间隔N秒同步 = 3600;
-            dt_最后抓包时间 = FiblICkogNpQ9oF6KcQ();
+            dt_最后抓包时间 = GetNow();
             is_找零自动变成预收款 = false;
             isAccessDatabase = true;
             str_单机数据库类型 = GetText(6364).ToString();
@@ -149,14 +149,14 @@ namespace Frame
             en_版本名称 = en_软件版本.ver_标准版;
             // AppStartPath must be assigned before the xml, report and log paths below, because
             // each of them is built from it.
-            AppStartPath = GllTEFkiDYrH376KuMN(PFJ8B9sMSeoro2ZBsw3(), GetText(6380)).ToString();
-            xmlFileName = GllTEFkiDYrH376KuMN((string)AppStartPath, GetText(6386)).ToString();
+            AppStartPath = Concat2(GetStartupPath(), GetText(6380)).ToString();
+            xmlFileName = Concat2((string)AppStartPath, GetText(6386)).ToString();
             _xml_RightFile = "";
             ConnectString = "";
             isRegistered = false;
             willThrowSqlError = true;
-            ReportPath = GllTEFkiDYrH376KuMN((string)AppStartPath, GetText(6436)).ToString();
-            DateTime c = FiblICkogNpQ9oF6KcQ();
+            ReportPath = Concat2((string)AppStartPath, GetText(6436)).ToString();
+            DateTime c = GetNow();
             // Drops the time of day, so 14:35 on a given day becomes 00:00 of that day. It is
             // captured once, when the type initializes.
             CurrentDate = c.Date;
@@ -171,7 +171,7 @@ namespace Frame
             sNowOfficeID = GetText(6466).ToString();
             sNowOfficeName = "";
             sCurrentWindowName = "";
-            save_log_Path = GllTEFkiDYrH376KuMN((string)AppStartPath, GetText(6484)).ToString();
+            save_log_Path = Concat2((string)AppStartPath, GetText(6484)).ToString();
             // An all-zero rectangle: origin at 0,0 with zero width and height.
             MainFormContent = default(System.Drawing.Rectangle);
             IInteraction = null;

@@ -2,6 +2,9 @@ namespace Frame
 {
     public partial class intDB
     {
+        /// <summary>Hook for code that adds to this class; without one the call does nothing.</summary>
+        partial void OnCreated(intDB instance);
+
         public int value;
         private string _saveName;
 

@@ -4,6 +4,9 @@ namespace Frame
 
     public partial class intFile
     {
+        /// <summary>Hook for code that adds to this class; without one the call does nothing.</summary>
+        partial void OnCreated(intFile instance);
+
         public int value;
         private string _saveName;
 

@@ -2,6 +2,9 @@ namespace Frame
 {
     public partial class stringFile
     {
+        /// <summary>Hook for code that adds to this class; without one the call does nothing.</summary>
+        partial void OnCreated(stringFile instance);
+
         public string value;
         private string _saveName;
 

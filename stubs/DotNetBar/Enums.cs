@@ -3,7 +3,7 @@
 namespace DevComponents.DotNetBar
 {
     public enum eAlertAnimation { None, LeftToRight }
-    public enum eBackgroundImagePosition { Stretch, BottomRight }
+    public enum eBackgroundImagePosition { Stretch, Tile, BottomRight }
     public enum eBallonStyle { Balloon }
     public enum eBalloonStem { Top }
     public enum eBarType { Toolbar, StatusBar }
@@ -34,7 +34,6 @@ namespace DevComponents.DotNetBar
     public enum eShortcut { None, AltDown }
     public enum eSplitterStyle { Office2007 }
     public enum eStyle { Office2007Blue }
-    public enum eStyleBackgroundImage { Stretch, Tile }
     public enum eStyleBorderType { None, Default, Solid, Etched, RaisedInner, RaisedTab, RecessedTab }
     public enum eStyleTextAlignment { Near, Center }
     public enum eTabCloseButtonPosition { Left, Right }
@@ -47,9 +46,4 @@ namespace DevComponents.DotNetBar
 namespace DevComponents.Editors
 {
     public enum eDateTimePickerFormat { Long, Short, Custom }
-}
-
-namespace DevComponents.Editors.DateTimeAdv
-{
-    public enum eDayPaintParts { All, None }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using Parameters.KuCun;
 using Parameters.ZiLiao;
 using Frame.Database;
-using Parameters.WebServices_client;
 
 namespace Parameters.CaiWu
 {

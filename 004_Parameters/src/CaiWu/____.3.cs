@@ -79,7 +79,7 @@ namespace Parameters.CaiWu
 
 
 
-                    if (biz_Piao_In.Modify(obj_票, Convert.ToString(obj_票.票ID)) == false)
+                    if (biz_Piao_In.Modify(obj_票, "付款额,优惠额,欠款额") == false)
                     {
                         throw new Exception("修改状态为出库中的票欠款额失败");
                     }

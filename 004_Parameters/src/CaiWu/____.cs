@@ -3,15 +3,7 @@ using System.Web;
 using System.Web.Services;
 using System.Xml.Serialization;
 using System.Web.Security;
-using Frame.Opration;
-using Frame.Page;
-using Frame.Procedure;
-using Frame.Web;
 using Frame.Database;
-using Frame.Network;
-using Frame.TreeView;
-using Frame.Client;
-using Frame.Object.Common;
 
 namespace Parameters.CaiWu
 {

@@ -375,7 +375,7 @@ namespace Parameters.KuCun
                 if (lst_SoldalixInP.Count > 0)
                 {
                     int nInFlag=0;
-                    if (!biz_Piao_In.Add(oPiaoIn, out nInFlag))
+                    if (!biz_Piao_In.Add(oPiaoIn, ref nInFlag))
                     {
                         throw new Exception("插入盘点" + oPiaoIn.入库方式 + "票表失败");
                     }
@@ -412,7 +412,7 @@ namespace Parameters.KuCun
                     // The loss ticket gets its number from the current date's maximum before it is
                     // inserted.
                     oPiaoInN.票号 = Biz_Common.SelectMaxNum("入库票", Biz_Common.CurrentDate());
-                    if (!biz_Piao_In.Add(oPiaoInN, out nInFlag))
+                    if (!biz_Piao_In.Add(oPiaoInN, ref nInFlag))
                     {
                         throw new Exception("插入盘点" + oPiaoInN.入库方式 + "票表失败");
                     }

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using Frame;
 using Frame.Database;
 
-using Biz;
 
 
 namespace Parameters.KuCun
@@ -21,7 +20,7 @@ namespace Parameters.KuCun
         /// <returns has_err="Y"></returns>
         public static string AuditingPiaoTo(string s调库票ID, string s调库方式)
         {
-            o_Piao_To hava_piaoTo = (o_Piao_To)Biz.biz_Piao_To.Query_oByID(s调库票ID);
+            o_Piao_To hava_piaoTo = (o_Piao_To)biz_Piao_To.Query_oByID(s调库票ID);
 
             if (hava_piaoTo == null)
                 return "该调库票不存在";
@@ -33,7 +32,7 @@ namespace Parameters.KuCun
             if (hava_piaoTo.票状态 == "已调出" && s调库方式 == "从本仓库调到目标仓")
                 return "该调库票已调出";
 
-            os_Soldalix_To Soldalix = (os_Soldalix_To)biz_Soldalix_To.Query_osByCond(" and ID=" + hava_piaoTo.调库票ID.ToString());
+            os_Soldalix_To Soldalix = (os_Soldalix_To)biz_Soldalix_To.Query_osByCond("调库票ID=" + hava_piaoTo.调库票ID.ToString());
 
             if (Soldalix == null || Soldalix.objs == null || Soldalix.objs.Length < 1)
                 return "该调库票没有提交需调库的明细";

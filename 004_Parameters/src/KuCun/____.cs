@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Frame;
-using Frame.GadTools;
 using Frame.Database;
 
 namespace Parameters.KuCun

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Base_Frame;
 using Frame;
 namespace Parameters.ShangPin
 {

@@ -1,7 +1,6 @@
 using System;
 using Frame;
 using Frame.Database;
-using Parameters.Other;
 
 namespace Parameters.ShangPin
 {
@@ -238,7 +237,7 @@ namespace Parameters.ShangPin
                     else
                     {
                         //修改 母体 记录的数量
-                        if (!biz_NowLib.Modify(o母体, o母体.库存ID.ToString()))
+                        if (!biz_NowLib.Modify(o母体))
                         {
                             return "请先进行盘检!";
                         }
@@ -253,7 +252,7 @@ namespace Parameters.ShangPin
             // started a new group with nothing merged, no write is needed.
             if (bl_Exit)
             {
-                if (!biz_NowLib.Modify(oDuplicate.objs[_int], oDuplicate.objs[_int].库存ID.ToString()))
+                if (!biz_NowLib.Modify(oDuplicate.objs[_int]))
                 {
                     return "请先进行盘检!";
                 }

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Frame.Database;
-using Frame.Entity;
 using Frame;
-using Frame.Function;
 namespace Parameters.XiaoShou
 {
     /// <summary>

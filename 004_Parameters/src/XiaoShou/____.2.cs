@@ -1,5 +1,4 @@
 using System;
-using Frame.EntityClass;
 using Frame.Database;
 using System.Windows.Forms;
 using Parameters;
@@ -131,8 +130,8 @@ namespace Parameters.XiaoShou
             conn.BeginTransaction();//这是数据库的事务开始
             try
             {
-                int int_AddedID;
-                if (!biz_Piao_Out.Add(oPiaoOutN, out int_AddedID))
+                int int_AddedID = 0;
+                if (!biz_Piao_Out.Add(oPiaoOutN, ref int_AddedID))
                     throw new Exception("增加销售出库单的票信息出错(2)。");
                 // The header ID must be known before the lines, because each line is stamped with
                 // it.
@@ -233,7 +232,7 @@ namespace Parameters.XiaoShou
                     newPiaoOutOrder.订单票ID = Added_Out_Order_ID;
 
                 //生成新的单时，先占用一下单子
-                if (!biz_BusyState.SetBusy_票(Parameters.My_System.BusyState_功能.销售订单, newPiaoOutOrder.订单票ID))
+                if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售订单, newPiaoOutOrder.订单票ID))
                 {
                     // The message is a single space, so the returned string is non-empty and still
                     // reads as a failure.

@@ -4,13 +4,8 @@ using Frame.Database;
 using System.Data;
 using Parameters;
 using Parameters.ShangPin;
-using Parameters.Biz;
 using Parameters.KuCun;
-using Parameters.XiTong;
 using Parameters.CaiWu;
-using Parameters.Service;
-using Parameters.HuiKuan;
-using Parameters.WeiXin;
 namespace Parameters.XiaoShou
 {
    public static class 销售出库
@@ -83,8 +78,8 @@ namespace Parameters.XiaoShou
                     throw new NoSendMessageException("对不起，找不到票,审核失败");
                 }
 
-                if (oPiaoOut.销售方式 == PayMentString.支付宝支付
-                    || oPiaoOut.销售方式 == PayMentString.微信支付)
+                if (oPiaoOut.销售方式 == PayMentString.to_支付宝支付
+                    || oPiaoOut.销售方式 == PayMentString.to_微信支付)
                 {
                    // Mobile payment is charged last, after every database write of the audit, and
                    // before Commit. If it fails, the exception rolls back all of those writes.
@@ -152,7 +147,7 @@ namespace Parameters.XiaoShou
             // Otherwise the lines keep their stored cost, and the ticket totals at the bottom are
             // not overwritten.
             bool is_计算平均成本 = global_Set.str_成本核算 == Type_成本核算.批发成本核算.ToString()
-                && (oPiaoOut.销售方式 == PayMentString.支付宝支付 || oPiaoOut.销售方式 == PayMentString.微信支付);
+                && (oPiaoOut.销售方式 == PayMentString.to_支付宝支付 || oPiaoOut.销售方式 == PayMentString.to_微信支付);
 
             #region 保存销售账
 
@@ -211,7 +206,7 @@ namespace Parameters.XiaoShou
                 }
                 #endregion
                 #region 更改 序列号状态
-                if (oPiaoOut.销售方式 != PayMentString.微信支付 && oPiaoOut.销售方式 != "赠送")
+                if (oPiaoOut.销售方式 != PayMentString.to_微信支付 && oPiaoOut.销售方式 != "赠送")
                 {
                     int int_仓库ID = oSoldalix_Out.仓库ID;
                     // The warehouse is swapped to the return warehouse only for the serial-number
@@ -319,10 +314,10 @@ namespace Parameters.XiaoShou
                 stru_work.备注 = "销售票号=" + oPiaoOut.票号 + "结账生成";
                 stru_work.顾客或供应商ID = stru_销售收款.顾客ID;
                 stru_work.金额 = stru_销售收款.deci_进预收款;
-                stru_work.财务记录类型 = Frame.enumFinanceRec.顾客_预收;
+                stru_work.财务记录类型 = enumFinanceRec.顾客_预收;
                 stru_work.日期 = oPiaoOut.日期;
                 stru_work.优惠额 = 0;
-                stru_work.资产分类ID = ((o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond("资产名称 ='预收款'")).资产分类ID;
+                stru_work.资产分类ID = ((o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond("名称 ='预收款'")).资产分类ID;
 
                 int int_work= 0;
                 #region 保存单据
@@ -603,14 +598,14 @@ namespace Parameters.XiaoShou
                     {
                         throw new throw_Exception(str_work, enum_业务.销售);
                     }
-                    if (oPiaoOut.销售方式 != PayMentString.微信支付 && oPiaoOut.销售方式 != "赠送")
+                    if (oPiaoOut.销售方式 != PayMentString.to_微信支付 && oPiaoOut.销售方式 != "赠送")
                     {
                         int int_仓库ID = oSoldalix_Out.仓库ID;
                         if (oSoldalix_Out.退入仓库ID > 0)
                         {
                             oSoldalix_Out.仓库ID = oSoldalix_Out.退入仓库ID;
                         }
-                        str_work = Parameters.ShangPin.序列号.Save_SoldalixOut_序列号(oSoldalix_Out, (oPiaoOut.销售方式 == PayMentString.支付宝支付 ? SerialNumberType.出库 : SerialNumberType.退货).ToString());
+                        str_work = Parameters.ShangPin.序列号.Save_SoldalixOut_序列号(oSoldalix_Out, (oPiaoOut.销售方式 == PayMentString.to_支付宝支付 ? SerialNumberType.出库 : SerialNumberType.退货).ToString());
                         if (str_work.Trim() != "")
                         {
                             throw new Exception(str_work);
@@ -782,7 +777,7 @@ namespace Parameters.XiaoShou
             oNowLib.副数量 = oSoldalix_Out.副数量 * (bl_数量成本取反 ? -1 : 1);
 
             str_work = Parameters.KuCun.库存管理.SaveNowLib(oNowLib,
-                is_退入仓库 ? 库存管理.Enum是否允许新增库存.允许 : 库存管理.Enum是否允许新增库存.不允许,
+                is_退入仓库 ? 库存管理.Enum是否允许新增库存.允许新增库存 : 库存管理.Enum是否允许新增库存.禁止新增库存,
                 Frame.global_Set.Allow产生负库存);
             if (str_work.Trim() != "")
             {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
-using Frame.Controls;
-using Frame.Page;
 using Parameters;
 
 namespace Parameters.ZiLiao

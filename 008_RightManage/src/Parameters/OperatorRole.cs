@@ -53,6 +53,13 @@ namespace Parameters
             if (dr["角色ID"] != System.DBNull.Value) this._角色ID = int.Parse(dr["角色ID"].ToString());
             if (dr["权限值"] != System.DBNull.Value) this._权限值 = dr["权限值"].ToString();
         }
+
+        public void Clear()
+        {
+            this._操作员ID = 0;
+            this._角色ID = 0;
+            this._权限值 = "";
+        }
     }
     public partial class os_OperatorRole
     {
@@ -97,5 +104,10 @@ namespace Parameters
             return true;
         }
 
+        public void Clear()
+        {
+            this.objs = null;
+            this.isValid = false;
+        }
     }
 }

@@ -194,7 +194,7 @@ namespace Parameters
         public static bool read_权限缓存(string str_操作员ID)
         {
 
-            dsAllRight = new db_OperatorRight().SelectByCond("操作员ID in (" + str_操作员ID);
+            dsAllRight = new db_OperatorRight().SelectByCond("操作员ID in (" + str_操作员ID + ")");
 
 
             if (dsAllRight == null)

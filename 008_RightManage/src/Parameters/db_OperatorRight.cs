@@ -9,6 +9,8 @@ namespace Parameters
     //操作员权限信息表
     public class db_OperatorRight : base_db
     {
+        private readonly string tableName = "OperatorRight";
+
         /// <summary>
         /// 构造函数
         /// </summary>

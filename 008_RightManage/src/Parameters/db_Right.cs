@@ -15,6 +15,13 @@ namespace Parameters
 
         
         private string pword;
+
+        /// <summary>
+        /// Column names of the menu rows that AllMenuInXML returns (the o_Right fields).
+        /// </summary>
+        public const string cR = "菜单标题";
+        public const string cFunctionName = "菜单标题";
+        public const string cFunctionID = "权限ID";
         /// <summary>
         /// 权限对象
         /// </summary>
@@ -135,11 +142,10 @@ namespace Parameters
                 }
 
                 doc.DocumentElement.AppendChild(pnode);
-                string xlspath = "/根节点/菜单节点[序号='" + obj1.权限ID + "']";
                 // The file is written before the database call. If the database step fails, the
                 // file already holds the new entry and the method still returns false.
                 if (!WriteRight(doc)) return false;
-                return dbFunction.ExecuteSQL(xlspath);
+                return this.Add(obj1.权限ID.ToString());
             }
             catch { return false; }
         }
@@ -888,9 +894,9 @@ where 序号=" + str_ID_Value;
         {
             // An empty ID returns false, which stops Add(List) at that point.
             if (str_权限ID == "") return false;
-            string strCmd = "select 权限ID from 权限表 where 权限ID=" + str_权限ID + "";
-
-            return dbFunction.ExecuteSQL(strCmd);
+            int i权限ID;
+            if (!int.TryParse(str_权限ID, out i权限ID)) return false;
+            return db_Command.Execute("insert into 权限表 (权限ID) values (?)", i权限ID);
         }
         private bool Del(DataSet ds)
         {
@@ -924,7 +930,8 @@ where 序号=" + tmp[0].ToString();
         private string Dec_Pass(string strMM)
         {
             string myMM = strMM;
-            myMM = myMM.Substring(1);
+            // Drops the prefix that Add_Pass puts in front.
+            myMM = myMM.Substring("aAsw2cD_".Length);
             myMM = myMM.Replace("f_003", "/");
             myMM = myMM.Replace("f_002", "-");
             myMM = myMM.Replace("f_001", "=");

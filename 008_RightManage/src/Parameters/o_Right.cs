@@ -179,6 +179,19 @@ namespace Parameters
             get { return _关联功能ID; }
             set { _关联功能ID = value; }
         }
+        #region 主窗体按功能打开窗口时读取的名称（与上面的字段相同）
+        public string sNamespace { get { return _DLL名称; } set { _DLL名称 = value; } }
+        public string sClassName { get { return _程序访问名称; } set { _程序访问名称 = value; } }
+        public string sFunctionName { get { return _附加信息; } set { _附加信息 = value; } }
+        public int iWindow { get { return _是否MDI窗口; } set { _是否MDI窗口 = value; } }
+        public int iModal { get { return _是否模式窗口; } set { _是否模式窗口 = value; } }
+        public string CaptionName { get { return _菜单标题; } set { _菜单标题 = value; } }
+        public string XPID { get { return _多窗口限制; } set { _多窗口限制 = value; } }
+        public int iRightID { get { return _权限ID; } set { _权限ID = value; } }
+        public string sRightName { get { return _业务权限名称; } set { _业务权限名称 = value; } }
+        public string sImagePath { get { return _按钮图片; } set { _按钮图片 = value; } }
+        #endregion
+
         /// <summary>
         /// Strings start as "" and numbers and flags as 0. Callers can then read any property
         /// without a null check, even when a column was null in the row given to Mapping.

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Parameters;
-using BasicOperation;
 using Frame;
 
 namespace RightManage
@@ -47,10 +46,10 @@ namespace RightManage
             String strID = "";
             for (int i = 0; i < ds.Tables[0].Rows.Count; ++i)
             {
-                str名称 = ds.Tables[0].Rows[i]["员工姓名"].ToString();
-                str角色 = ds.Tables[0].Rows[i]["类型"].ToString();
-                str状态 = ds.Tables[0].Rows[i]["状态"].ToString();
-                strID = ds.Tables[0].Rows[i]["id"].ToString();
+                str名称 = ds.Tables[0].Rows[i]["姓名"].ToString();
+                str角色 = ds.Tables[0].Rows[i]["权限类别"].ToString();
+                str状态 = ds.Tables[0].Rows[i]["是否停用"].ToString();
+                strID = ds.Tables[0].Rows[i]["操作员ID"].ToString();
 
                 ListViewItem lsv = new ListViewItem(str名称);
                 // The Tag holds the account id as a string; the password and report handlers parse
@@ -111,7 +110,7 @@ namespace RightManage
             {
                 if (dgv_Main.CurrentRow != null)
                 {
-                    id = Convert.ToInt32(dgv_Main.CurrentRow.Cells["id"].Value.ToString());
+                    id = Convert.ToInt32(dgv_Main.CurrentRow.Cells[_strObjectName + "ID"].Value.ToString());
                 }
             }
 
@@ -120,7 +119,7 @@ namespace RightManage
                 return;
             }
 
-            sfz = (o_Operator)Handler_AutoManageModel_Expanded.Acquire_Object_ByIDSource(id.ToString());
+            sfz = biz_Operator.Query_oByID(id.ToString());
 
             if (sfz == null)
             {
@@ -129,14 +128,14 @@ namespace RightManage
             }
 
             // Only the loaded object is changed here; nothing is saved unless the user confirms.
-            sfz.W_操作员密码 = "";
+            sfz.密码 = "";
 
             if (MessageBox.Show("删除密码", "确认", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
             {
                 return;
             }
 
-            if (!sfz.Update())
+            if (!biz_Operator.Modify(sfz))
             {
                 MessageBox.Show("修改数据错误！");
                 return;
@@ -151,7 +150,7 @@ namespace RightManage
             string strID = "";
             o_Operator sfz = null;
             // Unlike the password handler, this picks the view from the selected tab. The grid row
-            // is looked up by the column named _strObjectName plus "账号".
+            // is looked up by the column named _strObjectName plus "ID".
             if (tabControl1.SelectedTab == tabItem_表格)
             {
                 if (dgv_Main.RowCount < 1)
@@ -162,8 +161,8 @@ namespace RightManage
                 {
                     return;
                 }
-                strID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "账号"].Value.ToString();
-                sfz = (o_Operator)Handler_AutoManageModel_Expanded.Acquire_Object_ByIDSource(strID);
+                strID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+                sfz = biz_Operator.Query_oByID(strID);
             }
 
             if (tabControl1.SelectedTab == tabItem_图形)
@@ -177,7 +176,7 @@ namespace RightManage
                     return;
                 }
                 strID = this.lstv_顾客.SelectedItems[0].Tag.ToString();
-                sfz = (o_Operator)Handler_AutoManageModel_Expanded.Acquire_Object_ByIDSource(strID);
+                sfz = biz_Operator.Query_oByID(strID);
             }
 
             if (sfz == null)
@@ -187,16 +186,16 @@ namespace RightManage
             }
 
             FrmD_报表查看权 tFrmD_报表查看权 = new FrmD_报表查看权();
-            tFrmD_报表查看权._reportIDs = (string)sfz.ReportIDS;
+            tFrmD_报表查看权._reportIDs = sfz.reportIDs;
 
             if (tFrmD_报表查看权.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
 
-            sfz.ReportIDS = tFrmD_报表查看权._reportIDs;
-            // Writes only the ReportIDS field.
-            if (sfz.Update("ReportIDS"))
+            sfz.reportIDs = tFrmD_报表查看权._reportIDs;
+            // Writes only the reportIDs field.
+            if (biz_Operator.Modify(sfz, "reportIDs"))
             {
                 MessageBox.Show("修改成功！");
                 return;

@@ -30,7 +30,7 @@ namespace RightManage
             InitImageList();
             // With no stored setting the default "True" applies, and the form opens on the icon
             // view.
-            string strStyle = GlobalWmMethod.GetSetting("LiQueryStyle", "图表切换", "是否使用表格查询", "True");
+            string strStyle = CommonX.LoadReg("LiQueryStyle", "图表切换", "是否使用表格查询", "True");
             if (strStyle == "True")
             {
                 this.btn_图形.Visible = true;
@@ -87,8 +87,8 @@ namespace RightManage
                 {
                     if (dgv_Main.Rows.Count < 1) return;
                     if (dgv_Main.SelectedRows.Count < 1) return;
-                    // The grid column must be named _strObjectName + "编码", or this lookup fails.
-                    ID = dgv_Main.SelectedRows[0].Cells[_strObjectName+"编码"].Value.ToString();
+                    // The grid column must be named _strObjectName + "ID", or this lookup fails.
+                    ID = dgv_Main.SelectedRows[0].Cells[_strObjectName+"ID"].Value.ToString();
                 }
                 else if (tabControl1.SelectedTab == tabItem_图形)
                 {
@@ -97,7 +97,7 @@ namespace RightManage
                     // In the icon view each item's Tag holds the operator code.
                     ID = lstv_顾客.SelectedItems[0].Tag.ToString();
                 }
-                oResult = (Parameters.o_Operator)Parameters.db_Operator.getInfoByObject(ID);
+                oResult = Parameters.biz_Operator.Query_oByID(ID);
                 if (oResult == null)
                 {
                     MessageBox.Show("未找到所选" + _strObjectName + "的信息！");
@@ -106,7 +106,7 @@ namespace RightManage
             }
             frm = new FrmD_InputOperator();
             frm._oOperator = oResult;
-            frm._strOperatorType = "新增";
+            frm._strOperatorType = "录入";
             // Cancel leaves the list as it is. Any other dialog result reloads it.
             if (frm.ShowDialog() == DialogResult.Cancel)
             {
@@ -124,8 +124,8 @@ namespace RightManage
             {
                 if (dgv_Main.Rows.Count < 1) return;
                 if (dgv_Main.SelectedRows.Count < 1) return;
-                ID = dgv_Main.SelectedRows[0].Cells[_strObjectName+"编码"].Value.ToString();
-                oResult = (Parameters.o_Operator)Parameters.db_Operator.getInfoByObject(ID);
+                ID = dgv_Main.SelectedRows[0].Cells[_strObjectName+"ID"].Value.ToString();
+                oResult = Parameters.biz_Operator.Query_oByID(ID);
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -133,7 +133,7 @@ namespace RightManage
                 if (lstv_顾客.SelectedItems.Count < 1) return;
                 ListViewItem lsvItem = lstv_顾客.SelectedItems[0];
                 ID = lsvItem.Tag.ToString();
-                oResult = (Parameters.o_Operator)Parameters.db_Operator.getInfoByObject(ID);
+                oResult = Parameters.biz_Operator.Query_oByID(ID);
             }
             if (oResult == null)
             {
@@ -162,24 +162,24 @@ namespace RightManage
             {
                 if (dgv_Main.Rows.Count < 1) return;
                 if (dgv_Main.SelectedRows.Count < 1) return;
-                Id = dgv_Main.SelectedRows[0].Cells[_strObjectName+"编码"].Value.ToString();
-                oResult = (Parameters.o_Operator)Parameters.db_Operator.getInfoByObject(Id);
+                Id = dgv_Main.SelectedRows[0].Cells[_strObjectName+"ID"].Value.ToString();
+                oResult = Parameters.biz_Operator.Query_oByID(Id);
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
                 if (lstv_顾客.Items.Count < 1) return;
                 if (lstv_顾客.SelectedItems.Count < 1) return;
                 Id = lstv_顾客.SelectedItems[0].Tag.ToString();
-                oResult = (Parameters.o_Operator)Parameters.db_Operator.getInfoByObject(Id);
+                oResult = Parameters.biz_Operator.Query_oByID(Id);
             }
             // Unlike edit, a record that cannot be found is skipped with no message.
             if (oResult == null) { return; }
-            if (MessageBox.Show("你确定要删除这个" + _strObjectName + oResult.strMC + "吗？", "删除确认", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("你确定要删除这个" + _strObjectName + oResult.姓名 + "吗？", "删除确认", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
             // If the delete fails, the list is not refreshed.
-            if (Parameters.db_Operator.del(Id) == false)
+            if (Parameters.biz_Operator.Delete(Id) == false)
 			{
 				MessageBox.Show("删除出错!");
 				return;
@@ -203,7 +203,7 @@ namespace RightManage
         {
             string sql = getSQL();
             Parameters.db_Operator db = new Parameters.db_Operator();
-            DataSet ds = (DataSet)db.Load(sql);
+            DataSet ds = db.SelectAllByCond(sql);
             return ds;
         }
 
@@ -211,18 +211,18 @@ namespace RightManage
         {
             // "1=1" lets each filter be appended as " and ..." whether or not another filter came
             // before it.
-            string sql = "SELECT * from operator where 1=1 ";
+            string sql = "1=1 ";
             if (txt_姓名.Text.Trim() != "")
             {
                 // Single quotes are doubled to keep the literal intact. The name matches anywhere,
                 // so "明" finds any name containing it.
-                sql += " and strMC like '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%' ";
+                sql += " and 姓名 like '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%' ";
             }
 
             if (txt_输入码.Text.Trim() != "")
             {
                 // The input code matches only as a prefix.
-                sql += " and inputCode like '" + txt_输入码.Text.Trim().Replace("'", "''") + "%' ";
+                sql += " and 输入码 like '" + txt_输入码.Text.Trim().Replace("'", "''") + "%' ";
             }
             return sql;
         }
@@ -275,7 +275,7 @@ namespace RightManage
             btn_表格.Visible = !btn_图形.Visible;
             // The saved value follows btn_图形.Visible, so this always stores "False", which Load
             // reads back as the table view.
-            GlobalWmMethod.SaveSetting("LiQueryStyle", "图表切换", "是否使用表格查询", btn_图形.Visible ? "True" : "False");
+            CommonX.SaveReg("LiQueryStyle", "图表切换", "是否使用表格查询", btn_图形.Visible ? "True" : "False");
         }
 
 	}

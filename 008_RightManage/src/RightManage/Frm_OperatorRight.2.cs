@@ -20,7 +20,7 @@ namespace RightManage
             // Does nothing until the form has finished initialising.
             if (_IsInitOk == false) return;
 
-            os_Right osOperatorRight = (os_Right)db_Right.Select(db.sTableOperatorRight, iOperatorID.ToString());
+            os_Right osOperatorRight = biz_Right.QueryAllByOperator(iOperatorID.ToString());
 
             ArrayList Array_RightID = new ArrayList();
 
@@ -33,7 +33,7 @@ namespace RightManage
 
             for (int i = 0; i < osOperatorRight.objs.Length; i++)
             {
-                int iRightID = osOperatorRight.objs[i].ID;
+                int iRightID = osOperatorRight.objs[i].权限ID;
                 Array_RightID.Add(iRightID);
             }
 
@@ -65,7 +65,7 @@ namespace RightManage
                 // skipped row's node and its subtree are left untouched.
                 if (r[db_Right.cR].ToString() == 操作.成本确认)
                 {
-                    if (REAE.Cell(global_Set.i_成本核算, Type_成本核算.按照工序.ToString()) == true)
+                    if (global_Set.str_成本核算 == Type_成本核算.按照工序.ToString())
                     {
                         continue;
                     }
@@ -118,7 +118,7 @@ namespace RightManage
         void CreateTreeNodeBy(TreeNode tnParent)
         {
             // The rights table is queried again on every recursive call.
-            DataSet ds = new db_Right().SelectByCond(db.sTableOperatorRight, "");
+            DataSet ds = new db_Right().SelectByCond("os_Right", "");
 
             if (ds == null) return;
 
@@ -174,7 +174,7 @@ namespace RightManage
 
             foreach (o_Right oRight in osRight.objs)
             {
-                if (rightID == oRight.ID.ToString())
+                if (rightID == oRight.权限ID.ToString())
                 {
                     res = true;
 
@@ -280,13 +280,13 @@ namespace RightManage
 
         void AddTreeRoleRight(int iOperatorID)
         {
-            os_Right osOperatorRight1 = (os_Right)os_Right.Select(iOperatorID.ToString());
+            os_Right osOperatorRight1 = biz_Right.QueryRoleRight(iOperatorID.ToString());
 
             if (osOperatorRight1 != null)
             {
                 for (int i = 0; i < osOperatorRight1.objs.Length; i++)
                 {
-                    int iRightID = osOperatorRight1.objs[i].ID;
+                    int iRightID = osOperatorRight1.objs[i].权限ID;
                     FindNodeExt((TreeNode)tree_Menu.Nodes[0], iRightID, "按钮");
                 }
             }

@@ -22,16 +22,15 @@ namespace RightManage
                 return;
             }
             Parameters.o_OperatorRight parameters = new o_OperatorRight();
-            parameters.set_操作员ID(get_操作员ID());
-            parameters.set_只做查询("1");
-            // The check runs before SaveRight and before any rows are added, so a refused change
+            parameters.操作员ID = get_操作员ID();
+            parameters.权限值 = "1";
+            // The check runs before the rights cache is read and before any rows are added, so a refused change
             // writes nothing.
             if (!checkOper())
             {
                 return;
             }
-            int id = parameters.SaveRight();
-            Frame.global_Set.GlobalLogs.WriteLog(id.ToString());
+            biz_OperatorRight.read_权限缓存(parameters.操作员ID.ToString());
             iAddCount = 0; iDelCount = 0;
             SaveTreeAll(tree_Menu.Nodes[0], parameters, ref iAddCount, ref iDelCount);
             string s="";
@@ -45,7 +44,7 @@ namespace RightManage
             }
             s += "保存成功！";
             Frame.FrmD_CommonDialog dlg = new Frame.FrmD_CommonDialog();
-            dlg.Show(s);
+            dlg.ShowMsg(s);
         }
         private void btn_保存业务权限_Click(object sender, EventArgs e)
         {
@@ -62,32 +61,31 @@ namespace RightManage
             }
             iAddCount = 0; iDelCount = 0;
             parameters = new o_OperatorRight();
-            parameters.set_操作员ID(get_操作员ID());
-            int id = parameters.SaveRight();
-            Frame.global_Set.GlobalLogs.WriteLog(id.ToString());
+            parameters.操作员ID = get_操作员ID();
+            biz_OperatorRight.read_权限缓存(parameters.操作员ID.ToString());
             for (int i = 0; i < this.dg_BizRight.Rows.Count; i++)
             {
                 // The same parameters object is reused, so the ID and flag are set again for every
                 // row.
-                parameters.set_权限ID(Convert.ToInt32(dg_BizRight.Rows[i].Cells["Col_Right"].Value.ToString()));
-                parameters.set_只做查询("1");
+                parameters.权限ID = Convert.ToInt32(dg_BizRight.Rows[i].Cells["权限ID"].Value.ToString());
+                parameters.权限值 = "1";
                 // A cell value of "1" grants the right; any other value withdraws it.
-                if (dg_BizRight.Rows[i].Cells["checkBoxColumn1"].Value.ToString() == "1")
+                if (dg_BizRight.Rows[i].Cells["选中"].Value.ToString() == "1")
                 {
-                    if (parameters.AddRow(true))
+                    if (biz_OperatorRight.SaveIt(parameters, true))
                         iAddCount++;
                 }
                 else
                 {
-                    if (parameters.AddRow(false))
+                    if (biz_OperatorRight.SaveIt(parameters, false))
                         iDelCount++;
                 }
             }
             // The current user's rights are reloaded only when the saved operator is the one
             // logged in.
-            if (parameters.SaveRight().ToString() == Frame.global_Set.sNowOperatorID)
+            if (parameters.操作员ID.ToString() == Frame.global_Set.sNowOperatorID)
             {
-                Frame.global_Set.LoadOperatorRight(Frame.global_Set.GetOperatorRight(Frame.global_Set.sNowOperatorID));
+                biz_Right.os_NowOperatorRights = biz_Right.QueryAllByOperator_强制读取(Frame.global_Set.sNowOperatorID);
             }
             s = "";
             if (iAddCount > 0)
@@ -99,9 +97,9 @@ namespace RightManage
                 s += "取消权限" + iDelCount + "项。";
             }
             Frame.FrmD_CommonDialog dlg = new Frame.FrmD_CommonDialog();
-            dlg.Show("业务权限" + s);
+            dlg.ShowMsg("业务权限" + s);
             // Refreshes the table-tool flag after the business rights may have changed.
-            Frame.global_Set.IsHave_表格工具使用权 = Frame.global_Set.IsStdout("table", Frame.global_Set.sNowOperatorID);
+            Frame.global_Set.IsHave_表格工具使用权 = biz_Right.os_NowOperatorRights.HaveRight("表格工具权限", "使用");
         }
         private bool checkOper()
         {
@@ -110,8 +108,8 @@ namespace RightManage
             // Expects at least one row with 权限ID=1, since row 0 is read without a count check.
             ds_right = new Parameters.db_Right().SelectByCond("日志" ,"");
             drRight = ds_right.Tables[0].Select("权限ID=1");
-            int int_权限 = Convert.ToInt32(drRight[0]["Col_Right"].ToString());
-            string test = Func.CheckOperRight(get_操作员ID(), int_权限, isSelect(tree_Menu.Nodes[0], int_权限));
+            int int_权限 = Convert.ToInt32(drRight[0]["权限ID"].ToString());
+            string test = biz_OperatorRight.is除此操作员有操作员权限管理(get_操作员ID(), int_权限, isSelect(tree_Menu.Nodes[0], int_权限));
             if (!string.IsNullOrEmpty(test))
             {
                 MessageBox.Show(test);
@@ -149,8 +147,8 @@ namespace RightManage
             bool blCanInsert = false;
             if ((string)tnParent.Tag != "")
             {
-                objTmp.set_权限ID(int.Parse((string)tnParent.Tag));
-                blCanInsert = objTmp.AddRow(tnParent.Checked);
+                objTmp.权限ID = int.Parse((string)tnParent.Tag);
+                blCanInsert = biz_OperatorRight.SaveIt(objTmp, tnParent.Checked);
                 if (blCanInsert)
                 {
                     if (!tnParent.Checked)
@@ -218,15 +216,15 @@ namespace RightManage
             e.DrawBackground();
             Brush brush;
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
-                brush = Frame.CommonFunc.BackgroundColorSelected;
+                brush = SystemBrushes.HighlightText;
             else
-                brush = Frame.CommonFunc.BackgroundColorUnselected;
+                brush = SystemBrushes.WindowText;
             string s = "";
             // Index is -1 when there is no item to draw, and an empty string is drawn then.
             if (e.Index >= 0)
             {
                 o_Right cbi = (o_Right)(((ComboBox)sender).Items[e.Index]);
-                s = cbi.get_权限名称();
+                s = cbi.业务权限名称;
             }
             e.Graphics.DrawString(s, e.Font, brush, e.Bounds, StringFormat.GenericDefault);
             e.DrawFocusRectangle();
@@ -241,11 +239,11 @@ namespace RightManage
                 return;
             if (dg_BizRight.SelectedRows.Count < 1)
                 return;
-            if (dg_BizRight.SelectedRows[0].Cells["Col_Right"].Value == null)
+            if (dg_BizRight.SelectedRows[0].Cells["权限ID"].Value == null)
                 return;
-            o_Right OBiz = (Parameters.o_Right)Parameters.db_Right.GetModel(dg_BizRight.SelectedRows[0].Cells["Col_Right"].Value.ToString());
+            o_Right OBiz = Parameters.biz_Right.Query_oByID(dg_BizRight.SelectedRows[0].Cells["权限ID"].Value.ToString());
             if (OBiz != null)
-                lb_业务说明.Text = OBiz.get_权限说明();
+                lb_业务说明.Text = OBiz.功能说明;
         }
        
         

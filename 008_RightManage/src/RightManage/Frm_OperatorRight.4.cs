@@ -78,7 +78,7 @@ namespace RightManage
                 {
                     // The ID cell must hold integer text; a null value or non-numeric text throws
                     // here.
-                    id = Convert.ToInt32(this.dg_Operator.CurrentRow.Cells["ID"].Value.ToString());
+                    id = Convert.ToInt32(this.dg_Operator.CurrentRow.Cells["操作员ID"].Value.ToString());
                 }
             }
             else if (this.tabControl1.SelectedTab == this.tabItem_图形)

@@ -310,6 +310,7 @@ namespace RightManage
             // 
             // 操作员ID
             // 
+            this.操作员ID.DataPropertyName = "操作员ID";
             this.操作员ID.HeaderText = "";
             this.操作员ID.Name = "操作员ID";
             this.操作员ID.ReadOnly = true;
@@ -318,6 +319,7 @@ namespace RightManage
             // 姓名
             // 
             this.姓名.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.姓名.DataPropertyName = "姓名";
             this.姓名.HeaderText = "";
             this.姓名.Name = "姓名";
             this.姓名.ReadOnly = true;
@@ -387,12 +389,14 @@ namespace RightManage
             // 
             // 权限ID
             // 
+            this.权限ID.DataPropertyName = "权限ID";
             this.权限ID.HeaderText = "权限ID";
             this.权限ID.Name = "权限ID";
             this.权限ID.Visible = false;
             // 
             // 权限类别
             // 
+            this.权限类别.DataPropertyName = "权限类别";
             this.权限类别.HeaderText = "权限类别";
             this.权限类别.Name = "权限类别";
             this.权限类别.Visible = false;
@@ -401,12 +405,14 @@ namespace RightManage
             // 
             this.选中.HeaderText = "";
             this.选中.Name = "选中";
-            this.选中.ThreeState = true;
+            this.选中.FalseValue = "0";
+            this.选中.TrueValue = "1";
             this.选中.Width = 45;
             // 
             // 业务权限名称
             // 
             this.业务权限名称.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.业务权限名称.DataPropertyName = "业务权限名称";
             this.业务权限名称.HeaderText = "";
             this.业务权限名称.Name = "业务权限名称";
             // 
@@ -638,5 +644,6 @@ namespace RightManage
         private Frame.Check_All check_All1;
         private DevComponents.DotNetBar.ButtonX btn_图形;
         private DevComponents.DotNetBar.ButtonX btn_表格;
+        private bool _IsInitOk;
     }
 }

@@ -12,11 +12,16 @@ namespace RightManage
 {
     public partial class Frm_OperatorRight :FrmBaseFrame
     {
+        public Frm_OperatorRight()
+        {
+            InitializeComponent();
+        }
+
         #region 窗体加载
         private void Frm_OperatorRight_Load(object sender, EventArgs e)
         {
-            // Columns come from the designer; later code reads the cells by the names "ID" and
-            // "选择", so those columns must exist.
+            // Columns come from the designer; later code reads the cells by the names "操作员ID",
+            // "权限ID" and "选中", so those columns must exist.
             dg_Operator.AutoGenerateColumns = false;
             dg_BizRight.AutoGenerateColumns = false;
             Load_图片资源();
@@ -57,7 +62,7 @@ namespace RightManage
         {
             // When the key is missing, the default "img_ztz3" opens the icon view; any other
             // stored value opens the table view.
-            string img_平铺 = global_Set.GetINIString("ExcelImpInvoice", "Img_平铺", "Me.ini", "img_ztz3");
+            string img_平铺 = CommonX.LoadReg("ExcelImpInvoice", "Img_平铺", "Me.ini", "img_ztz3");
             if (img_平铺 == "img_ztz3")
             {
                 this.btn_图形.IsChecked = true;
@@ -72,7 +77,7 @@ namespace RightManage
 
         void load_操作员()
         {
-            os_Operator ops = (os_Operator)global_Set.Get_所有操作员();
+            os_Operator ops = biz_Operator.QueryAll();
             if (ops == null) { return; }
             if (ops.objs == null) { return; }
 
@@ -87,22 +92,22 @@ namespace RightManage
             {
                 o_Operator op = ops.objs[i];
 
-                string type = (String)op.operator_type;
+                string type = op.权限类别;
 
                 System.Windows.Forms.ListViewItem item =
-                    new System.Windows.Forms.ListViewItem(op.operator_姓名);
+                    new System.Windows.Forms.ListViewItem(op.姓名);
 
-                string id = op.ID.ToString();
+                string id = op.操作员ID.ToString();
                 item.Name = id;
-                if ((String)op.operator_状态 == "启用")
+                if (op.是否停用 != "1")
                 {
                     item.ImageKey = (type == "1") ? "1" : "0";
-                    item.Tag = (type == "1") ? lstv_operator.LargeImageList.Images[0] : lstv_operator.LargeImageList.Images[1];
+                    item.Tag = id;
                 }
                 else
                 {
                     item.ImageKey = (type == "1") ? "1_disable" : "0_disable";
-                    item.Tag = lstv_operator.LargeImageList.Images[2];
+                    item.Tag = id;
                 }
                 lstv_operator.Items.Add(item);
             }
@@ -183,20 +188,20 @@ namespace RightManage
         void Selected_业务逻辑权限(int ID_操作员)
         {
             if (!_IsInitOk) { return; }
-            os_Right e = (os_Right)OpfObjectList.SelectByOperator("os_BizRight", ID_操作员.ToString());
+            os_Right e = biz_Right.QueryByOperator("os_BizRight", ID_操作员.ToString());
             for (int j = 0; j < dg_BizRight.Rows.Count; j++)
             {
                 // The new-row placeholder has no ID value, so it is skipped before ToString is
                 // called.
                 if (dg_BizRight.Rows[j].IsNewRow) { continue; }
-                string i_bigType = dg_BizRight.Rows[j].Cells["ID"].Value.ToString();
+                string i_bigType = dg_BizRight.Rows[j].Cells["权限ID"].Value.ToString();
 
                 // Clear every tick first so rights left over from the previously selected operator
                 // do not stay checked.
-                dg_BizRight.Rows[j].Cells["选择"].Value = false;
+                dg_BizRight.Rows[j].Cells["选中"].Value = "0";
                 if (isSelect(e, i_bigType))
                 {
-                    dg_BizRight.Rows[j].Cells["选择"].Value = true;
+                    dg_BizRight.Rows[j].Cells["选中"].Value = "1";
                 }
             }
         }
@@ -205,16 +210,16 @@ namespace RightManage
         {
             if (!_IsInitOk) return;
 
-            os_Right r_obj = (os_Right)OpfObjectList.SelectByOperator("os_Right", iOperatorID.ToString());
+            os_Right r_obj = biz_Right.QueryByOperator("os_Right", iOperatorID.ToString());
             // The whole tree is unticked before the operator's rights are applied, for the same
             // reason.
-            SetTreeAll((TreeNode)this.tree_Menu.Nodes[0], false, global_Set.is_管理员());
+            SetTreeAll((TreeNode)this.tree_Menu.Nodes[0], false, SystemColors.WindowText);
             if (r_obj != null && r_obj.isValid)
             {
                 ArrayList mAlist = new ArrayList();
                 for (int i = 0; i < r_obj.objs.Length; i++)
                 {
-                    int int_Tag = Return_BytTable.sZeroDel(r_obj.objs[i]);
+                    int int_Tag = r_obj.objs[i].权限ID;
                     mAlist.Add(int_Tag);
                 }
                 FindNodeExt_New((TreeNode)this.tree_Menu.Nodes[0], ref mAlist, "0009C06");

@@ -53,8 +53,8 @@ namespace RightManage
 			this.panel_Edit.SuspendLayout();
 			this.panel_Grid.SuspendLayout();
 			this.panel_Function.SuspendLayout();
-			((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
-			((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
+			this.panel_Main.SuspendLayout();
+			this.panel_Close.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// dg_Main
@@ -101,8 +101,8 @@ namespace RightManage
 			// 
 			// panel_Main
 			// 
-			((Frame.FrmBaseFrame)this).panel_Main.Location = new System.Drawing.Point(261, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(515, 352);
+			this.panel_Main.Location = new System.Drawing.Point(261, 0);
+			this.panel_Main.Size = new System.Drawing.Size(515, 352);
 			// 
 			// txt_角色ID
 			// 
@@ -148,8 +148,8 @@ namespace RightManage
 			this.panel_Grid.ResumeLayout(false);
 			this.panel_Function.ResumeLayout(false);
 			this.panel_Function.PerformLayout();
-			((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
-			((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
+			this.panel_Main.ResumeLayout(false);
+			this.panel_Close.ResumeLayout(false);
 			this.ResumeLayout(false);
 
 		}

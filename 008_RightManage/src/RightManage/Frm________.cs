@@ -36,7 +36,7 @@ namespace RightManage
             string sql = "请选中报表名称选择要显示的报表,选中的报表才能够被收藏或显示";
             if (_reportIDs != "")//曾经选中过的
             {
-                sql = "进销存基础资料,采购管理,销售管理,财务管理,库存管理,报表统计,其他管理,客户订单管,生产工具,工厂管理,系统工具" + filter_IDs(_reportIDs) + "";
+                sql = "ReportID in (" + filter_IDs(_reportIDs) + ")";
             }
             os_CustomReport osTmp = (os_CustomReport)biz_CustomReport.Query_osByCond(sql);
             if (osTmp == null)
@@ -177,7 +177,7 @@ namespace RightManage
                 return "";
             }
 
-            string ss = "进销存基础资料,采购管理,销售管理,财务管理,库存管理,报表统计,其他管理,客户订单管,生产工具,工厂管理,系统工具" + filter_IDs(reportIDs) + "";
+            string ss = "ReportID in (" + filter_IDs(reportIDs) + ")";
             os_CustomReport os = (os_CustomReport)biz_CustomReport.Query_osByCond(ss);
             if (os == null)
             {

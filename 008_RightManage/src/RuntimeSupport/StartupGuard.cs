@@ -17,6 +17,15 @@ namespace RuntimeSupport
         {
         }
 
+        /// <summary>
+        /// Per-instance hook of the obfuscation runtime; like the start-up call of the stand-in
+        /// runtime (stubs/ObfuscationRuntime) it does nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeInstance(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StartupGuard()
         {

@@ -9,7 +9,6 @@ namespace WxZhiFu
 	{
 		public Frm_Main()
 		{
-			Xsp3oqmP49tZQwTTs4G(this);
 			this.InitializeComponent();
 		}
 
@@ -159,6 +158,7 @@ namespace WxZhiFu
 			Frm_Main._MCHID = "";
 			Frm_Main._KEY = "";
 			Frm_Main._SUBMCHID = "";
+			Frm_Main._BODY = "";
 		}
 
 		private static string GetResourceString(int id)
@@ -173,6 +173,11 @@ namespace WxZhiFu
 		public static string _KEY;
 
 		public static string _SUBMCHID;
+
+		/// <summary>
+		/// Goods description sent with a payment, before the order number.
+		/// </summary>
+		public static string _BODY;
 
 		private IContainer components;
 

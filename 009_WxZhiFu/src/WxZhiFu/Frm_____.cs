@@ -25,7 +25,6 @@ namespace WxZhiFu
 			// Runs before InitializeComponent, which reads every control name and caption through
 			// LookupString.
 			RunStartupTasks();
-			uW8W2YIiykHykNIiPo(this);
 			InitializeComponent();
 		}
 
@@ -171,7 +170,7 @@ namespace WxZhiFu
 
 		private static void RunStartupTasks()
 		{
-			Startup.ModuleInitializer.WarmUp();
+			cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.wjZuP1XzLdr2k();
 		}
 	}
 }

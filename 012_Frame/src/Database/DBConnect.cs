@@ -21,11 +21,11 @@ namespace Frame.Database
         /// <summary>
         /// Null until IniConnect has succeeded.
         /// </summary>
-        public OleDbCommand dbCommand1
+        public IDbCommand dbCommand1
         {
             get
             {
-                return (OleDbCommand)this.dbCommandBase;
+                return this.dbCommandBase;
             }
         }
 
@@ -154,14 +154,15 @@ namespace Frame.Database
 		private IDbConnection iMakeConnect()
 		{
             // For Access, only the "2000" type gets an OleDb object; any other str_单机数据库类型 value
-            // yields null. iMakeCommand and iMakeAdapter follow the same rule.
+            // yields null. The server database gets a SqlClient object, matching the SqlClient
+            // connection string built for it. iMakeCommand and iMakeAdapter follow the same rule.
             if (global_Set.isAccessDatabase)
             { 
 				if (global_Set.str_单机数据库类型 == "2000")
 				{return new OleDbConnection();}
 			}
 			else
-			{ return new OleDbConnection(); }
+			{ return new SqlConnection(); }
 			return null;
 		}
 
@@ -175,7 +176,7 @@ namespace Frame.Database
                 }
             }
             else
-            { return new OleDbCommand(); }
+            { return new SqlCommand(); }
             return null;
         }
 
@@ -189,7 +190,7 @@ namespace Frame.Database
                 }
             }
             else
-            { return new OleDbDataAdapter(); }
+            { return new SqlDataAdapter(); }
             return null;
         }
 
@@ -1033,8 +1034,8 @@ namespace Frame.Database
                 }
                 else
                 {
-                    OleDbDataAdapter dataAdapter = (OleDbDataAdapter)idbDataAdapter;
-                    new OleDbCommandBuilder(dataAdapter);
+                    SqlDataAdapter dataAdapter = (SqlDataAdapter)idbDataAdapter;
+                    new SqlCommandBuilder(dataAdapter);
                     num = dataAdapter.Update(dtNewData);
                     dataAdapter.Dispose();
                 }

@@ -23,6 +23,11 @@ namespace Frame.Database
 
         #region Windows 窗体设计器生成的代码
 
+        public FrmD_InputPath()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 设计器支持所需的方法 - 不要
         /// 使用代码编辑器修改此方法的内容。

@@ -45,6 +45,11 @@ namespace Frame.Database
         }
         #region Windows Form Designer generated code
 
+        public FrmD_修改密码()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.

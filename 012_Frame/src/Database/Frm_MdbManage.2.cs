@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar.Controls;
-using Frame.Controls_self;
 
 namespace Frame.Database
 {
@@ -210,18 +209,18 @@ namespace Frame.Database
             // names are.
             if (global_Set.sIniDataBase.ToLower() == dgv_帐套.SelectedRows[0].Cells[0].Value.ToString().ToLower())
             {
-                DBConnect.GetInstance().DbConnect1.Close();
+                base_db.dbFunction.DbConnect1.Close();
             }
 
             #endregion
 
-            Utilities.FileComPress.CompressFile(destPath);
+            Common_self.CompressDirectory(destPath);
 
             if (global_Set.sIniDataBase.ToLower() == dgv_帐套.SelectedRows[0].Cells[0].Value.ToString().ToLower())
             {
                 ConnectMsg openMsg = new ConnectMsg();
-                DataBase.SetConnectMsg(openMsg);
-                DBConnect.GetInstance().openMsg(openMsg);
+                openMsg.Read_XML_File();
+                base_db.dbFunction.IniConnect(openMsg);
             }
 
             MessageBox.Show("压缩成功！");

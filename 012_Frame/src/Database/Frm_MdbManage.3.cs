@@ -170,7 +170,7 @@ namespace Frame.Database
 
                 if (flag >= 30) flag = 0;
 
-                Frm_备份_U盘.SetProgress(frm_进度条, 30, flag);//修改进度条
+                frm_进度条.AddValue(30, flag);//修改进度条
 
                 frm_进度条.Refresh();
             }
@@ -237,7 +237,7 @@ namespace Frame.Database
 
                 if (flag >= 30) flag = 0;
 
-                Frm_备份_U盘.SetProgress(frm_进度条, 30, flag);//修改进度条
+                frm_进度条.AddValue(30, flag);//修改进度条
 
                 frm_进度条.Refresh();
             }
@@ -326,7 +326,7 @@ namespace Frame.Database
 
                 if (flag >= 30) flag = 0;
 
-                Frm_备份_U盘.SetProgress(frm_进度条, 30, flag);//修改进度条
+                frm_进度条.AddValue(30, flag);//修改进度条
 
                 frm_进度条.Refresh();
             }

@@ -1,7 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Metro;
-using Frame.BaseWorking;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -22,7 +20,7 @@ namespace Frame.Database
             // The flag is reset before each run, and only an empty result string from the copy
             // counts as success.
             _is备份还原成功 = false;
-            string result = 备份文件(_SourcePath, _TargetPath);
+            string result = Common_self.FileCopy(_SourcePath, _TargetPath);
             if (result == "")
             {
                 _is备份还原成功 = true;
@@ -34,7 +32,7 @@ namespace Frame.Database
         private void backgroundWorker_还原_DoWork(object sender, DoWorkEventArgs e)
         {
             _is备份还原成功 = false;
-            string result = 还原文件(_SourcePath, _TargetPath);
+            string result = Common_self.FileCopy(_SourcePath, _TargetPath);
             if (result == "")
             {
                 _is备份还原成功 = true;
@@ -115,11 +113,11 @@ namespace Frame.Database
                 {
                     value = 30;
                 }
-                UpdateProgress(frm, 100, value);
+                frm.AddValue(100, value);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
-            CloseProgress(frm);
+            frm.Close();
             frm = null;
             dgv_备份到云.DataSource = _dt_云备份列表;
             if (_str_RefreshErr != "")
@@ -180,11 +178,11 @@ namespace Frame.Database
                 {
                     value = 30;
                 }
-                UpdateProgress(frm, 100, value);
+                frm.AddValue(100, value);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
-            CloseProgress(frm);
+            frm.Close();
             frm = null;
             if (_str_SendErr != "")
             {
@@ -248,11 +246,11 @@ namespace Frame.Database
                 {
                     value = 30;
                 }
-                UpdateProgress(frm, 100, value);
+                frm.AddValue(100, value);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
-            CloseProgress(frm);
+            frm.Close();
             frm = null;
             //解压下载的压缩包
             RunCmd("WinRAR.exe e -o+ \"" + _压缩包名字 + "\"");
@@ -261,7 +259,7 @@ namespace Frame.Database
                 MessageBoxEx.Show("解压失败，未找到数据库文件");
                 return;
             }
-            string result = 还原文件(_解压后文件_全路径, _还原目标路径);
+            string result = Common_self.FileCopy(_解压后文件_全路径, _还原目标路径);
             if (result != "")
             {
                 MessageBoxEx.Show("还原失败：" + result);

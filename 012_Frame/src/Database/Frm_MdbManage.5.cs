@@ -2,17 +2,9 @@ using System;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using ConverDll;
 using Frame;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ConvertTo;
-using BLL;
-using WebServices;
-using WebServices.JsonHelper;
-using WebServices.ServiceResult;
-using MOLog;
-using WxPayAPI;
 
 namespace Frame.Database
 {
@@ -40,7 +32,7 @@ namespace Frame.Database
             string str_启用 = "";
             if (str_结果 == "")
             {
-                WriteLog(string.Concat("", global_Set.str_新海账号), true);
+                SaveLog.Write_App(string.Concat("", global_Set.str_新海账号), true);
                 return;
             }
             // Only a value of 1 enables backup. A non-numeric value throws FormatException.
@@ -53,7 +45,7 @@ namespace Frame.Database
             str_参数列表 = str_参数列表.Trim(new char[] { ',' });
             if (str_参数列表 == "")
             {
-                WriteLog(string.Concat("", global_Set.str_新海账号), true);
+                SaveLog.Write_App(string.Concat("", global_Set.str_新海账号), true);
                 return;
             }
             string[] arr_参数 = str_参数列表.Split(new char[] { ',' });
@@ -69,7 +61,7 @@ namespace Frame.Database
                 string str_最大容量 = "";
                 if (str_结果 == "")
                 {
-                    WriteLog(string.Concat("", global_Set.str_新海账号, "", str_项), true);
+                    SaveLog.Write_App(string.Concat("", global_Set.str_新海账号, "", str_项), true);
                     continue;
                 }
                 if (!string.IsNullOrEmpty(str_用户))

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;
-using AliPay;
-using WxPay;
 
 namespace Frame.Database
 {

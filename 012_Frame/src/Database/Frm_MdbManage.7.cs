@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Frame.Comps;
-using Frame.Database.Info;
 
 namespace Frame.Database
 {
@@ -40,12 +38,6 @@ namespace Frame.Database
         internal static void SetMinimizeBox(object form, bool value)
         {
             ((Form)form).MinimizeBox = value;
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object control, object name)
-        {
-            ((Control)control).Name = (string)name;
         }
 
         /// <summary>

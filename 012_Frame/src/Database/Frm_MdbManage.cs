@@ -5,13 +5,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using Frame.Code;
 using Frame.Database;
-using Frame.Frame_Computer;
-using Frame.Service;
-using Frame.Service.Shop;
-using Frame.UserControl;
 
 namespace Frame.Database
 {
@@ -119,7 +113,7 @@ namespace Frame.Database
                 }
             }
             _BackUpPath = _TextStr;
-            LogHelper.WriteLog(_TextStr);
+            SaveLog.Write_App(_TextStr, false);
             return true;
         }
 
@@ -156,7 +150,7 @@ namespace Frame.Database
             if (!global_Set.isAccessDatabase)
             {
                 tab_数据库管理.Visible = false;
-                ShowMessage("此功能需要在 " + FunctionName + " 目录下创建备份目录,并确保服务器允许程序创建、删除创建目录");
+                MessageBox.Show("此功能需要在 " + FunctionName + " 目录下创建备份目录,并确保服务器允许程序创建、删除创建目录");
             }
         }
 
@@ -167,7 +161,7 @@ namespace Frame.Database
         public void delOld_删除旧数据库备份()
         {
             //不存在备份的目录直接跳过
-            if (_BackUpPath.IsEmpty()) return;
+            if (string.IsNullOrEmpty(_BackUpPath)) return;
             DirectoryInfo di = new System.IO.DirectoryInfo(_BackUpPath);
 
             //所有备份文件 yyy-dd-mm hh-mm-ss
@@ -202,7 +196,7 @@ namespace Frame.Database
         {
             bool _BackResult;
             // An empty path means no backup folder was found, so nothing is copied.
-            if (_BackUpPath.IsEmpty()) return false;
+            if (string.IsNullOrEmpty(_BackUpPath)) return false;
             string _Source = _DBPath + global_Set.sIniDataBase + "." + global_Set.sIniMDBFileType;
             try
             {
@@ -217,7 +211,7 @@ namespace Frame.Database
                 {
                     //开始备份
                     string _Target = _BackUpPath + global_Set.sIniDataBase + "_" + DateTime.Now.ToString("yyyy_MM_dd-HH-mm-ss") + "." + global_Set.sIniMDBFileType;
-                    string _copyErr = FileHelper.CopyFile(_Source, _Target);
+                    string _copyErr = Common_self.FileCopy(_Source, _Target);
                     // CopyFile returns error text; an empty string means the copy succeeded.
                     _BackResult = (_copyErr == "");
                 }
@@ -225,7 +219,7 @@ namespace Frame.Database
             catch (System.Exception ex)
             {
                 // Exceptions are logged and reported as false rather than rethrown.
-                WriteLogTextNoRepeat("备份数据库过程中,发生错误!" + ex.GetExceptionMssage(), SqlLogType.Error);
+                SaveLog.Write_Sql("备份数据库过程中,发生错误!" + ex.Message, SqlLogType.Error);
                 _BackResult = false;
             }
             return _BackResult;

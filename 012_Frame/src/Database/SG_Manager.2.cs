@@ -2,10 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Config;
-using DataBase;
-using DataBase.Model;
-using SGTools;
 
 
 namespace Frame.Database

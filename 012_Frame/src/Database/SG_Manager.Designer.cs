@@ -122,7 +122,7 @@ namespace Frame.Database
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeObject(object c) => ((IDisposable)c).Dispose();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token) => JIeEb4un8IMKPGyRAi.M3rVYw9C4dON5ByYfI.KpJuP1hO7CAHk(token);
+        internal static RuntimeTypeHandle ResolveTypeHandle(int token) => typeof(SG_Manager).Module.ModuleHandle.ResolveTypeHandle(token);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Type GetTypeFromHandle(RuntimeTypeHandle c) => Type.GetTypeFromHandle(c);
 
@@ -168,8 +168,6 @@ namespace Frame.Database
         internal static void AddControl(object c, object e) => ((Control.ControlCollection)c).Add((Control)e);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetDock(object c, DockStyle e) => ((Control)c).Dock = e;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object c, object e) => ((Control)c).Name = (string)e;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetPadding(object c, Padding e) => ((Control)c).Padding = e;

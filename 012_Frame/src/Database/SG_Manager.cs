@@ -68,7 +68,6 @@ namespace Frame.Database
         #region Frm
         private void SG_Manager_Load(object sender, EventArgs e)
         {
-            txt_文字框_去掉了保存清空(txt_主机名称, lb_客户端_输入账号.Text);
         }
 
         private void SG_Manage_Shown(object sender, EventArgs e)
@@ -105,18 +104,18 @@ namespace Frame.Database
             // Rebuilds connection info from the stored settings and applies it to the shared
             // connection; the message shown depends on whether that succeeds.
             ConnectMsg conMsg = new ConnectMsg();
-            global_Set.GetConnectMsg(conMsg);
-            if (((DBConnect)global_Con1).DbConnect1 != null)
+            conMsg.Read_XML_File();
+            if (base_db.dbFunction.DbConnect1 != null)
             {
-                if (((DBConnect)global_Con1).SetConnectMsg(conMsg))
-                    MsgBox.ShowMsg("由于您当前数据库连接有误，您本次配置将失效！\n请先修改连接信息，重新连接！");
+                if (base_db.dbFunction.IniConnect(conMsg))
+                    MessageBox.Show("由于您当前数据库连接有误，您本次配置将失效！\n请先修改连接信息，重新连接！");
                 else
-                    MsgBox.ShowMsg("由于数据库连接失败，您本次配置将失效！");
+                    MessageBox.Show("由于数据库连接失败，您本次配置将失效！");
             }
             else
-                MsgBox.ShowMsg("由于数据库连接失败，您本次配置将失效！");
+                MessageBox.Show("由于数据库连接失败，您本次配置将失效！");
             // The shared connection is disposed on every close, whatever the outcome above.
-            global_Con1.Dispose();
+            base_db.dbFunction.CloseConnect();
         }
 
         private void rb_IP获取方式_CheckedChanged(object sender, EventArgs e)
@@ -190,10 +189,10 @@ namespace Frame.Database
             global_Set.str_实例名或端口号 = txt_实例名或端口号.Text;
 
             // Returns false and shows a message only when the settings fail to save.
-            if (global_Set.Save())
+            if (global_Set.SaveAll_LocalSetting())
                 return true;
 
-            MsgBox.ShowMsg("程序出错,没有IP获取方式被选择");
+            MessageBox.Show("程序出错,没有IP获取方式被选择");
             return false;
         }
 
@@ -208,7 +207,7 @@ namespace Frame.Database
             _conMsg.str_新海账号 = txt_客户端_输入账号.Text;
             _conMsg.str_新海密码 = txt_客户端_输入密码.Text;
             _conMsg.str_实例名或端口号 = txt_实例名或端口号.Text;
-            _conMsg.int_连接数据库超时_秒 = StringUtil.ToInt32(txt_连接超时_秒.Text);
+            _conMsg.int_连接数据库超时_秒 = DataType.strToInt(txt_连接超时_秒.Text);
 
             if (rb_使用主机名称.Checked)
                 _conMsg.type_IP获取方式 = Type_IP获取方式.通过主机名称;
@@ -219,20 +218,20 @@ namespace Frame.Database
 
             // Settings are saved only after a successful connection test, so a failed test leaves
             // the stored settings unchanged.
-            if (((DBConnect)global_Con1).ReConnect(_conMsg, true))
+            if (base_db.dbFunction.IniConnect(_conMsg, true))
             {      
                 _isConnectOk = true;
                 Save_客户端();
                 // A null sender means the call came from code (see btn_帐套管理_Click), so the success
                 // message is skipped.
                 if (sender != null)
-                    MsgBox.ShowMsg("");
+                    MessageBox.Show("");
                 btn_帐套管理.Focus();
             }
             else
             {
                 _isConnectOk = false;
-                MsgBox.ShowMsg("数据库连接失败!" + ((DBConnect)global_Con1).sErrMsg);
+                MessageBox.Show("数据库连接失败!" + base_db.dbFunction.sErrMsg);
             }
         }
 
@@ -268,11 +267,11 @@ namespace Frame.Database
             {
                 // In host-name mode neither lookup runs; both strings stay empty and the final
                 // branch shows nothing.
-                result = WebService_API.MibeRix_GetIP(txt_客户端_输入账号.Text, txt_客户端_输入密码.Text, ref str_IP);
+                str_IP = WebService_API.MibeRix_GetIP(txt_客户端_输入账号.Text, txt_客户端_输入密码.Text, ref result);
             }
             if (rb_租用服务器.Checked)
             {
-                result = WebService_API.ServerRent_GetIP(txt_客户端_输入账号.Text, txt_客户端_输入密码.Text, ref str_IP);
+                str_IP = WebService_API.ServerRent_GetIP(txt_客户端_输入账号.Text, txt_客户端_输入密码.Text, ref result);
             }
 
             // A returned address takes precedence over any result text; result is shown only when
@@ -280,18 +279,18 @@ namespace Frame.Database
             if (str_IP != "")
             {
                 if (rb_使用新海账号.Checked)
-                    MsgBox.ShowMsg("您的外网Ip为：" + str_IP);
+                    MessageBox.Show("您的外网Ip为：" + str_IP);
                 if (rb_租用服务器.Checked)
-                    MsgBox.ShowMsg("您的外网Ip为：" + str_IP);
+                    MessageBox.Show("您的外网Ip为：" + str_IP);
             }
             else if (result != "")
-                MsgBox.WarningMsg("获取Ip失败：" + result + "", "");
+                MessageBox.Show("获取Ip失败：" + result + "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
                 if (rb_使用新海账号.Checked)
-                    MsgBox.WarningMsg("" + txt_客户端_输入账号.Text, "");
+                    MessageBox.Show("" + txt_客户端_输入账号.Text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 if (rb_租用服务器.Checked)
-                    MsgBox.WarningMsg("", "");
+                    MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

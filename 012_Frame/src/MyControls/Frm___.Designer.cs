@@ -23,6 +23,11 @@ namespace Frame.MyControls
             base.Dispose( disposing );
 		}
 
+		public Frm_统计()
+		{
+			InitializeComponent();
+		}
+
 		///// <summary>
 		///// Required method for Designer support - do not modify
 		///// the contents of this method with the code editor.

@@ -26,6 +26,11 @@ namespace Frame.MyControls
 			base.Dispose(disposing);
 		}
 
+		public Frm_dgvHideCol()
+		{
+			InitializeComponent();
+		}
+
 		private void InitializeComponent()
 		{
 			clst_columns = new CheckedListBox();

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using CommonX = Frame.Class.Common;
 namespace Frame.MyControls
 {
     /// <summary>

@@ -31,6 +31,20 @@ namespace RightManage.Properties {
             }
         }
 
+        internal static System.Drawing.Bitmap btn_colose {
+            get {
+                object obj = ResourceManager.GetObject("btn_colose", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap logo {
+            get {
+                object obj = ResourceManager.GetObject("logo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap 员工_女 {
             get {
                 object obj = ResourceManager.GetObject("员工_女", resourceCulture);

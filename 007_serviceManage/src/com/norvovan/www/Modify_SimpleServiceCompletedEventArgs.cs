@@ -6,6 +6,11 @@ namespace service_Manage.com.norvovan.www {
         
         private object[] results;
         
+        internal Modify_SimpleServiceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
         public string Result {
             get {
                 this.RaiseExceptionIfNecessary();

@@ -33,6 +33,20 @@ namespace service_Manage.com.norvovan.www {
             Err = (string)results[1];
             return (os_CloudServer)results[0];
         }
+
+        [SoapHeader("CertificationProxyValue")]
+        [SoapDocumentMethod("http://tempuri.org/Get_CardGameServerIP", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public string Get_CardGameServerIP(string CardName, string Password) {
+            object[] results = this.Invoke("Get_CardGameServerIP", new object[] { CardName, Password });
+            return (string)results[0];
+        }
+
+        [SoapHeader("CertificationProxyValue")]
+        [SoapDocumentMethod("http://tempuri.org/Modify_SimpleService", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public string Modify_SimpleService(string CardName, string Password, string IP) {
+            object[] results = this.Invoke("Modify_SimpleService", new object[] { CardName, Password, IP });
+            return (string)results[0];
+        }
     }
 
     /// <summary>

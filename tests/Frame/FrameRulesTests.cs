@@ -1,0 +1,88 @@
+using Frame;
+using Xunit;
+
+namespace Tests.Frame
+{
+    /// <summary>
+    /// Every statement the program sends goes through SqlConvert.AutoConvertSql, which rewrites it for
+    /// the database in use.
+    /// </summary>
+    [Collection("global_Set")]
+    public class SqlConvertTests
+    {
+        private static string Convert(bool access, string localType, string sql)
+        {
+            global_Set.isAccessDatabase = access;
+            global_Set.str_单机数据库类型 = localType;
+            return SqlConvert.AutoConvertSql(sql);
+        }
+
+        [Fact]
+        public void Access_turns_a_searched_case_into_iif()
+        {
+            string sql = Convert(true, "Access", "select case when a=1 then 'x' else 'y' end as c from t");
+            Assert.Equal("select iif(a=1,'x' ,'y' ) as c from t", sql);
+        }
+
+        [Fact]
+        public void Access_turns_a_simple_case_with_two_whens_into_nested_iif_and_null_without_else()
+        {
+            string sql = Convert(true, "Access", "select case k when 1 then 'a' when 2 then 'b' end from t");
+            Assert.Equal("select iif(k=1,'a' ,iif(k=2,'b' ,null)) from t", sql);
+        }
+
+        [Fact]
+        public void Access_turns_each_of_several_cases_into_iif()
+        {
+            string sql = Convert(true, "Access", "select case when a=1 then 1 else 0 end, case when b=2 then 2 else 0 end from t");
+            Assert.Equal("select iif(a=1,1 ,0 ), iif(b=2,2 ,0 ) from t", sql);
+        }
+
+        [Fact]
+        public void Access_turns_text_columns_into_memo()
+        {
+            string sql = Convert(true, "Access", "create table t (note text)");
+            Assert.Equal("create table t (note MEMO )", sql);
+        }
+
+        [Fact]
+        public void Server_statement_keeps_its_case()
+        {
+            const string sql = "select case when a=1 then 'x' else 'y' end as c from t";
+            Assert.Equal(sql, Convert(false, "", sql));
+        }
+    }
+
+    public class SymmetryCryptTests
+    {
+        [Fact]
+        public void Decrypt_gives_back_what_was_encrypted()
+        {
+            var crypt = new SymmetryCrypt();
+            string secret = crypt.EncryptString("sa;密码123");
+            Assert.NotEqual("sa;密码123", secret);
+            Assert.Equal("sa;密码123", new SymmetryCrypt().DecryptString(secret));
+        }
+
+        [Fact]
+        public void Another_key_does_not_decrypt_it()
+        {
+            string secret = new SymmetryCrypt("key1").EncryptString("sa;密码123");
+            Assert.NotEqual("sa;密码123", new SymmetryCrypt("key2").DecryptString(secret));
+        }
+    }
+
+    public class MyStringTests
+    {
+        [Theory]
+        [InlineData("192.168.1.20", true)]
+        [InlineData("255.255.255.0", true)]
+        [InlineData("256.1.1.1", false)]
+        [InlineData("server-01", false)]
+        [InlineData("db.example.local", false)]
+        public void IsIP_tells_an_address_from_a_host_name(string value, bool isIp)
+        {
+            Assert.Equal(isIp, MyString.IsIP(value));
+        }
+    }
+}
