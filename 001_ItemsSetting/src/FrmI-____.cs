@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Parameters;
+using Frame;
 
 namespace ItemsSetting
 {
@@ -21,7 +22,7 @@ namespace ItemsSetting
             btn_图形.Checked = true;
             // With no stored value the default is "图形"; any stored value other than "图形" opens the
             // grid view.
-            string type = (string)GetRegeditItem("员工管理界面", "默认型式", "员工资料", "图形");
+            string type = CommonX.LoadReg("员工管理界面", "默认型式", "员工资料", "图形");
             if (type == "图形")
             {
                 btn_图形.Checked = true;
@@ -56,8 +57,26 @@ namespace ItemsSetting
             string cond = "";
             cond = cond_条件();
             db_Employee db = new db_Employee();
-            DataSet ds = (DataSet)db.GetDataSet(cond);
+            DataSet ds = (DataSet)db.SelectByCond(cond);
             return ds;
+        }
+
+        /// <summary>
+        /// The condition of the checked role button: storekeepers, salesmen or buyers hold the
+        /// stock, sales or purchase right; 全部 lists every employee.
+        /// </summary>
+        private string cond_条件()
+        {
+            if (rb_库管员.Checked) return "库存管理权=1";
+            if (rb_业务员.Checked) return "销售管理权=1";
+            if (rb_采购员.Checked) return "采购管理权=1";
+            return "";
+        }
+
+        private void rb_CheckedChanged(object sender, EventArgs e)
+        {
+            // Both buttons of a change raise this; only the one turned on reloads.
+            if (((RadioButton)sender).Checked) setListViewAndcount();
         }
         private void RefreshData(DataSet ds)
         {
@@ -80,10 +99,10 @@ namespace ItemsSetting
         {
             if (dgv_Main.RowCount < 1) return;
             if (dgv_Main.SelectedRows.Count < 1) return;
-            string prono = dgv_Main.SelectedRows[0].Cells["c_ID"].Value.ToString();
+            string prono = dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString();
 
             o_Employee o = null;
-            o = (o_Employee)GetData(prono);
+            o = biz_Employee.Query_oByID(prono);
             if (o == null)
             {
                 MessageBox.Show("未找到该员工资料!");
@@ -103,12 +122,11 @@ namespace ItemsSetting
             if (dgv_Main.RowCount < 1) return;
             if (dgv_Main.SelectedRows.Count < 1) return;
             // Only OK proceeds; closing the box also returns Cancel.
-            if (MessageBox.Show("确定要删除编码为" + dgv_Main.SelectedRows[0].Cells["c_Code"].Value.ToString() + "的员工吗？", "提示", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
+            if (MessageBox.Show("确定要删除员工" + dgv_Main.SelectedRows[0].Cells["姓名"].Value.ToString() + "吗？", "提示", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
             {
-                // The delete result goes to Deletecontent; non-empty text is a refusal, which is
-                // shown and leaves the list unrefreshed.
-                int a = Convert.ToInt32(delete(dgv_Main.SelectedRows[0].Cells["c_ID"].Value.ToString()));
-                string content = (string)Deletecontent(a);
+                // Non-empty text is a refusal, which is shown and leaves the list unrefreshed.
+                int a = Convert.ToInt32(dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString());
+                string content = biz_Employee.删除员工信息(a);
                 if (content != "")
                 {
                     MessageBox.Show(content);
@@ -130,7 +148,7 @@ namespace ItemsSetting
             // The other button always takes the opposite state, and the choice is stored so the
             // next Load restores this view.
             btn_表格.Checked = !btn_图形.Checked;
-            WriteRegeditItem("员工管理界面", "默认型式", "员工资料", btn_图形.Checked ? "图形" : "表格");
+            CommonX.SaveReg("员工管理界面", "默认型式", "员工资料", btn_图形.Checked ? "图形" : "表格");
         }
 
         private void btn_表格_Click(object sender, EventArgs e)
@@ -138,7 +156,7 @@ namespace ItemsSetting
             tabControl1.SelectedTab = tabItem_表格;
             btn_图形.Checked = false;
             btn_表格.Checked = !btn_图形.Checked;
-            WriteRegeditItem("员工管理界面", "默认型式", "员工资料", btn_图形.Checked ? "图形" : "表格");
+            CommonX.SaveReg("员工管理界面", "默认型式", "员工资料", btn_图形.Checked ? "图形" : "表格");
         }
 
         private void InitImageList()
@@ -146,13 +164,13 @@ namespace ItemsSetting
             Image image = null;
             // Set before any image is added, so both icons are stored at 32-bit depth.
             imageListMain.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            image = (Image)Resource_ItemsSetting.Resource.ResourceManager.GetObject("HelpPic2");
+            image = CommonBiz.GetImageResource("HelpPic2");
             imageListMain.Images.Add("icon2", image);
-            image = (Image)Resource_ItemsSetting.Resource.ResourceManager.GetObject("HelpPic3");
+            image = CommonBiz.GetImageResource("HelpPic3");
             imageListMain.Images.Add("icon3", image);
-            image = (Image)Resource_ItemsSetting.Resource.ResourceManager.GetObject("Redo13");
+            image = CommonBiz.GetImageResource("Redo13");
             btn_图形.Image = image;
-            image = (Image)Resource_ItemsSetting.Resource.ResourceManager.GetObject("表格");
+            image = CommonBiz.GetImageResource("表格");
             btn_表格.Image = image;
         }
 
@@ -170,11 +188,12 @@ namespace ItemsSetting
             if (ds == null) return;
             for (ix = 0; ix < ds.Tables[0].Rows.Count; ix++)
             {
-                strEmpName = ds.Tables[0].Rows[ix]["c_Code"].ToString();
-                strNote = ds.Tables[0].Rows[ix]["c_name"].ToString();
-                empId = ds.Tables[0].Rows[ix]["c_ID"].ToString();
-                path = ds.Tables[0].Rows[ix]["patPhotoFile"].ToString();
-                // A non-blank name is appended, e.g. code "A01" with name "X" shows as "A01(X)".
+                strEmpName = ds.Tables[0].Rows[ix]["姓名"].ToString();
+                strNote = ds.Tables[0].Rows[ix]["职务"].ToString();
+                empId = ds.Tables[0].Rows[ix]["员工ID"].ToString();
+                // Women get the second picture and group, everyone else the first.
+                path = ds.Tables[0].Rows[ix]["性别"].ToString() == "女" ? "icon3" : "icon2";
+                // A non-blank post is appended, e.g. name "X" with post "业务员" shows as "X(业务员)".
                 if (strNote.Trim() != "")
                 {
                     strEmpName = strEmpName + "(" + strNote + ")";
@@ -182,12 +201,10 @@ namespace ItemsSetting
                 eitem = new string[1];
                 eitem[0] = strEmpName;
                 lvi = new ListViewItem(eitem);
-                // Modification_图形 reads this c_ID back from Tag to load the employee.
+                // Modification_图形 reads this 员工ID back from Tag to load the employee.
                 lvi.Tag = empId;
                 lvi.ImageKey = path;
-                // ImageKey is the row's patPhotoFile value, so only "icon2" and "icon3" match
-                // images added in InitImageList and get a group; other values show without an
-                // image or group.
+                // "icon2" and "icon3" are the images added in InitImageList.
                 if (path == "icon2") lvi.Group = lstv_员工.Groups[0];
                 if (path == "icon3") lvi.Group = lstv_员工.Groups[1];
                 lstv_员工.Items.Add(lvi);
@@ -201,7 +218,7 @@ namespace ItemsSetting
             if (lstv_员工.SelectedItems.Count < 1) return;
             string prono = lstv_员工.SelectedItems[0].Tag.ToString();
             o_Employee o = null;
-            o = (o_Employee)GetData(prono);
+            o = biz_Employee.Query_oByID(prono);
             if (o == null)
             {
                 MessageBox.Show("未找到该员工资料!");
@@ -224,6 +241,54 @@ namespace ItemsSetting
         private void btn_打开_Click(object sender, EventArgs e)
         {
             Modification_图形();
+        }
+
+        private void bt_修改_Click(object sender, EventArgs e)
+        {
+            // Edits the employee selected in the view that is showing.
+            if (tabControl1.SelectedTab == tabItem_表格)
+                Modification_表格();
+            else
+                Modification_图形();
+        }
+
+        private void bt_新增_Click(object sender, EventArgs e)
+        {
+            Add(null);
+        }
+
+        private void bt_复制新增_Click(object sender, EventArgs e)
+        {
+            // The selected employee's fields prefill the new one.
+            string prono = "";
+            if (tabControl1.SelectedTab == tabItem_表格)
+            {
+                if (dgv_Main.SelectedRows.Count < 1) return;
+                prono = dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString();
+            }
+            else
+            {
+                if (lstv_员工.SelectedItems.Count < 1) return;
+                prono = lstv_员工.SelectedItems[0].Tag.ToString();
+            }
+            o_Employee o = biz_Employee.Query_oByID(prono);
+            if (o == null)
+            {
+                MessageBox.Show("未找到该员工资料!");
+                return;
+            }
+            o.员工ID = 0;
+            Add(o);
+        }
+
+        private void Add(o_Employee o)
+        {
+            FrmD_InputEmployee f = new FrmD_InputEmployee();
+            f._oEmployee = o;
+            f._strOperatorType = "新增";
+            f.Text = "员工资料";
+            if (f.ShowDialog() == DialogResult.Cancel) return;
+            setListViewAndcount();
         }
     }
 }

@@ -30,7 +30,8 @@ namespace ItemsSetting
 
         private void refresh_version()
         {
-            string old_version = Frame.IniSetting.LoadGlobalSet(Frame.IniSetting.configFile, "软件配置", "软件版本");
+            // With no stored version the program's own version counts as the current one.
+            string old_version = Frame.IniSetting.LoadGlobalSet("软件配置", "软件版本", Frame.global_Set.sSoftVersion);
             txt_目标版本.Text = Frame.global_Set.sSoftVersion.Substring(0, Frame.global_Set.sSoftVersion.IndexOf('.') + 2);
 
             txt_当前版本.Text = old_version.Substring(0, old_version.IndexOf('.') + 2);

@@ -23,9 +23,8 @@ namespace ItemsSetting
             // window.
             this.AddOwnedForm(_FrmD_商品图片);
             _FrmD_商品图片._groupName = this.GetType().FullName;
-            _FrmD_商品图片.is_保存 = false;
 
-            this.Query_商品.BindControl();
+            this.Query_商品.refresh_Dgv所有列();
 
             if (global_Set.en_版本名称 == en_软件版本.合作版)
             {
@@ -34,7 +33,7 @@ namespace ItemsSetting
 
             setControl();
 
-            if (!Global_Set.is_权限)
+            if (!biz_Right.os_NowOperatorRights.HaveRight("商品资料", "批量条码生成"))
             {
                 // The item is removed rather than hidden, so it cannot be made visible again while
                 // this form is open.
@@ -46,19 +45,13 @@ namespace ItemsSetting
         #region 设置控件状态
         public void setControl()
         {
-            // The special user only loses one column and never the three restricted ones. When
-            // is_保存 is set, nothing is hidden for anyone.
-            if (Global_Set.登入用户名 == 特定用户名)
-            {
-                if (dgvToolButton1.is_保存) { return; }
-                dgv_Main.Columns[特定用户隐藏列名].Visible = false;
-                return;
-            }
-
+            // An operator with the purchase-price right sees every column; for the others the
+            // three cost columns are hidden. When is_保存 is set, nothing is hidden for anyone.
             if (dgvToolButton1.is_保存) { return; }
-            dgv_Main.Columns[受限列名1].Visible = false;
-            dgv_Main.Columns[受限列名2].Visible = false;
-            dgv_Main.Columns[受限列名3].Visible = false;
+            if (biz_Right.os_NowOperatorRights.HaveRight("商品资料", "进价查看权")) { return; }
+            dgv_Main.Columns["默认进价"].Visible = false;
+            dgv_Main.Columns["最低限价"].Visible = false;
+            dgv_Main.Columns["普通限价"].Visible = false;
         }
         #endregion
 
@@ -68,12 +61,12 @@ namespace ItemsSetting
             // This is set before the first refresh, so binding cannot add columns beyond the
             // designed ones.
             dgv_Main.AutoGenerateColumns = false;
-            GoodsTypeTree.InitData();
+            GoodsTypeTree.Refresh_Tree();
             cb_数量显示类型.SelectedIndex = 0;
             isloaded = true;
             // The list first opens showing only goods that are not disabled.
             _enum_特定商品类型 = enum_特定商品.非停用;
-            btn_特定商品.Text = 按钮文本_非停用;
+            btn_特定商品.Text = "非停用商品";
             this.RefreshData();
         }
         #endregion
@@ -111,28 +104,28 @@ namespace ItemsSetting
                     return;
                 }
 
-                string 商品ID = this.dgv_Main.CurrentRow.Cells[关联键_商品ID].Value.ToString();
+                string 商品ID = this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
                 // Convert.ToInt32 throws if the ID cell is not numeric.
                 _商品ID = Convert.ToInt32(商品ID);
 
-                Parameters.o_Goods o_Goods = (Parameters.o_Goods)Goods_Manage.Get_商品(商品ID);
+                Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(商品ID);
                 if (o_Goods == null)
                 {
-                    MessageBox.Show(商品不存在提示);
+                    MessageBox.Show("商品不存在");
                     return;
                 }
 
-                // The copy starts with zero stock rather than the source item's quantity.
-                o_Goods._GoodsStock = 0;
+                // The copy starts with no stock value rather than the source item's.
+                o_Goods.库存总金额 = 0;
 
                 FrmD_InputGoods frmD_InputGoods = new FrmD_InputGoods();
-                frmD_InputGoods._strOperatorType = CopyNew;
+                frmD_InputGoods._strOperatorType = "复制";
                 frmD_InputGoods._oGoods = o_Goods;
-                frmD_InputGoods._GoodsTypeName = this.dgv_Main.CurrentRow.Cells[关联键_类别名称].Value.ToString();
-                frmD_InputGoods._GoodsTypeNumber = this.dgv_Main.CurrentRow.Cells[关联键_类别编码].Value.ToString();
+                frmD_InputGoods._GoodsTypeName = Convert.ToString(this.dgv_Main.CurrentRow.Cells["分类"].Value);
+                frmD_InputGoods._GoodsTypeNumber = Convert.ToString(this.dgv_Main.CurrentRow.Cells["分类编号"].Value);
 
                 // The grid reloads only when the dialog is confirmed.
-                if (frmD_InputGoods.ShowD() == System.Windows.Forms.DialogResult.Cancel)
+                if (frmD_InputGoods.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                 {
                     return;
                 }
@@ -141,7 +134,7 @@ namespace ItemsSetting
             }
 
             FrmD_InputGoods frmInputGoodsNew = new FrmD_InputGoods();
-            frmInputGoodsNew._strOperatorType = AddNew;
+            frmInputGoodsNew._strOperatorType = "新增";
             frmInputGoodsNew._oGoods = null;
 
             if (this.GoodsTypeTree.SelectedNode != null)
@@ -150,12 +143,12 @@ namespace ItemsSetting
                 // opens with no category filled in.
                 if (this.GoodsTypeTree.SelectedNode.Level >= 1)
                 {
-                    frmInputGoodsNew._GoodsTypeNumber = ((Parameters.o_GoodsType)this.GoodsTypeTree.SelectedNode.Tag)._GoodsTypeNumber;
-                    frmInputGoodsNew._GoodsTypeName = this.GoodsTypeTree.GetNodeName(this.GoodsTypeTree.SelectedNode);
+                    frmInputGoodsNew._GoodsTypeNumber = ((Parameters.o_GoodsType)this.GoodsTypeTree.SelectedNode.Tag).分类编号;
+                    frmInputGoodsNew._GoodsTypeName = ((Parameters.o_GoodsType)this.GoodsTypeTree.SelectedNode.Tag).名称;
                 }
             }
 
-            if (frmInputGoodsNew.ShowD() == System.Windows.Forms.DialogResult.Cancel)
+            if (frmInputGoodsNew.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {
                 return;
             }
@@ -180,23 +173,23 @@ namespace ItemsSetting
                 return;
             }
 
-            string 商品ID = this.dgv_Main.CurrentRow.Cells[关联键_商品ID].Value.ToString();
+            string 商品ID = this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
 
             _商品ID = Convert.ToInt32(商品ID);
 
-            Parameters.o_Goods o_Goods = (Parameters.o_Goods)Goods_Manage.Get_商品(商品ID);
+            Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(商品ID);
             if (o_Goods == null)
             {
-                MessageBox.Show(商品不存在提示);
+                MessageBox.Show("商品不存在");
                 return;
             }
 
             FrmD_InputGoods frmD_InputGoods = new FrmD_InputGoods();
             frmD_InputGoods._oGoods = o_Goods;
-            frmD_InputGoods._strOperatorType = Modify;
-            frmD_InputGoods._GoodsTypeName = this.dgv_Main.CurrentRow.Cells[关联键_类别名称].Value.ToString();
-            frmD_InputGoods._GoodsTypeNumber = this.dgv_Main.CurrentRow.Cells[关联键_类别编码].Value.ToString();
-            if (frmD_InputGoods.ShowD() == System.Windows.Forms.DialogResult.Cancel)
+            frmD_InputGoods._strOperatorType = "修改";
+            frmD_InputGoods._GoodsTypeName = Convert.ToString(this.dgv_Main.CurrentRow.Cells["分类"].Value);
+            frmD_InputGoods._GoodsTypeNumber = Convert.ToString(this.dgv_Main.CurrentRow.Cells["分类编号"].Value);
+            if (frmD_InputGoods.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {
                 return;
             }
@@ -219,36 +212,33 @@ namespace ItemsSetting
 
             // Deletion acts on the first selected row, not on CurrentRow, so with several rows
             // selected only one item is handled.
-            string 商品ID = this.dgv_Main.SelectedRows[0].Cells[关联键_商品ID].Value.ToString();
+            string 商品ID = this.dgv_Main.SelectedRows[0].Cells["商品ID"].Value.ToString();
 
-            Parameters.o_Goods o_Goods = (Parameters.o_Goods)Goods_Manage.Get_商品(商品ID);
+            Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(商品ID);
             if (o_Goods == null)
             {
                 // Unlike edit and copy, a missing item here is skipped without a message.
                 return;
             }
 
-            // An empty string means the item is not in use. Any other text is the reason it is,
-            // and deletion stops there.
-            string 检查结果 = (string)Goods_Manage.Check_商品使用(o_Goods._GoodsID);
-            if (检查结果 != "")
+            // Goods that bills already use cannot be deleted.
+            if (Parameters.biz_Goods.QueryGoods_Used(o_Goods.商品ID.ToString()))
             {
-                MessageBox.Show(检查结果);
+                MessageBox.Show("商品" + o_Goods.品名 + "已有业务单据，不能删除！");
                 return;
             }
 
             // Confirmation comes after the usage check, so the user is never asked about an item
             // that cannot be deleted.
-            if (MessageBox.Show(删除提示_前 + o_Goods._GoodsName + 删除提示_后, 提示标题, System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
+            if (MessageBox.Show("确定要删除商品" + o_Goods.品名 + "吗？", "提示", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
             {
                 return;
             }
 
-            // A non-empty result is an error message, and the grid is left unrefreshed.
-            string 删除结果 = (string)Goods_Manage.Delete_商品(商品ID);
-            if (删除结果 != "")
+            // A failed delete leaves the grid unrefreshed.
+            if (!new Parameters.db_Goods().Delete(商品ID))
             {
-                MessageBox.Show(删除结果);
+                MessageBox.Show("删除失败！");
                 return;
             }
             this.RefreshData();
@@ -260,9 +250,11 @@ namespace ItemsSetting
         /// </summary>
         enum enum_特定商品
         {
-            非停用,
-            含停用,
-            非套装
+            全部,
+            特价,
+            非特价,
+            停用,
+            非停用
         }
     }
 }

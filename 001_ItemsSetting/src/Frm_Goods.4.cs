@@ -18,11 +18,11 @@ namespace ItemsSetting
             if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level != 0 && GoodsTypeTree.SelectedNode.Tag != null)
             {
                 o_GoodsType goodsType = (o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
-                if (goodsType.ID > 0)
+                if (goodsType.分类ID > 0)
                 {
-                    // With wildcards on both sides this matches any 商品类型ID containing the selected
-                    // one, not only an equal one. The root node (level 0) adds no category filter.
-                    sqlWhere = sqlWhere + " and 商品类型ID like '%" + goodsType.商品类型ID + "%'";
+                    // A prefix match, so the goods of the sub-categories are listed too. The root
+                    // node (level 0) adds no category filter.
+                    sqlWhere = sqlWhere + " and goods.分类编号 like '" + SqlText(goodsType.分类编号) + "%'";
                 }
             }
             string strTop = "";
@@ -36,59 +36,56 @@ namespace ItemsSetting
             }
             if (txt_品名.Text.Trim() != "")
             {
-                sqlWhere = sqlWhere + " and 品名 like'%" + SqlText(txt_品名.Text.Trim()) + "%'";
+                sqlWhere = sqlWhere + " and goods.品名 like'%" + SqlText(txt_品名.Text.Trim()) + "%'";
             }
             if (txt_拼音码.Text.Trim() != "")
             {
-                sqlWhere = sqlWhere + " and 拼音码 like'%" + SqlText(txt_拼音码.Text.Trim()) + "%'";
+                sqlWhere = sqlWhere + " and goods.拼音码 like'%" + SqlText(txt_拼音码.Text.Trim()) + "%'";
             }
             if (txt_条码.Text.Trim() != "")
             {
-                sqlWhere = sqlWhere + " and 商品ID='" + SqlText(txt_条码.Text.Trim()) + "'";
+                sqlWhere = sqlWhere + " and goods.条码 like'" + SqlText(txt_条码.Text.Trim()) + "%'";
             }
             switch (_enum_特定商品类型)
             {
                 case enum_特定商品.特价:
-                    // Any value other than 'False' counts as a special price.
-                    sqlWhere = sqlWhere + " and 是否特价<>'False'";
+                    sqlWhere = sqlWhere + " and goods.是否特价商品=1";
                     break;
                 case enum_特定商品.非特价:
-                    sqlWhere = sqlWhere + " and 是否特价='False'";
+                    sqlWhere = sqlWhere + " and goods.是否特价商品=0";
                     break;
                 case enum_特定商品.非停用:
-                    sqlWhere = sqlWhere + " and 是否停用='False'";
+                    sqlWhere = sqlWhere + " and goods.已停用=0";
                     break;
                 case enum_特定商品.停用:
-                    sqlWhere = sqlWhere + " and 是否停用='True'";
+                    sqlWhere = sqlWhere + " and goods.已停用=1";
                     break;
                 default:
                     break;
             }
-            if (Query_商品.Text != "")
-            {
-                // This and the barcode box both filter on 商品ID; when both are filled, both must
-                // match.
-                sqlWhere = sqlWhere + " and 商品ID='" + SqlText(Query_商品.Text) + "'";
-            }
+            // The conditions set in the query panel.
+            sqlWhere = sqlWhere + " and (" + Query_商品.getWhere() + ")";
             // The ordering must be appended last, after every condition.
-            sqlWhere = sqlWhere + " order by 商品ID";
+            sqlWhere = sqlWhere + " order by goods.商品ID";
 
             db_Goods db = new db_Goods();
-            DataSet ds = db.GetDataBy_Key(sqlWhere, strTop);
+            DataSet ds = db.SelectGoodsInfByCond(" where 1=1 " + sqlWhere, strTop);
             if (ds == null || ds.Tables == null || ds.Tables[0].Rows.Count <= 0)
             {
-                dgv_Main.SetData(null);
+                dgv_Main.DataSource = null;
                 if (_FrmD_商品图片.Visible)
                 {
-                    _FrmD_商品图片.ShowPicture("");
+                    _FrmD_商品图片.Show_图片("");
                 }
                 txt_合计.Text = "";
                 return;
             }
-            dgv_Main.SetData(ds.Tables[0]);
+            dgv_Main.DataSource = ds.Tables[0];
             txt_合计.Text = "共:" + ds.Tables[0].Rows.Count.ToString();
-            dgvToolButton1.SelectRow_商品(dgv_Main);
-            dgv_Main.SelectValue("商品ID", _商品ID.ToString());
+            if (_商品ID > 0)
+            {
+                CommFun.SelectEditRow(dgv_Main, "商品ID", _商品ID.ToString());
+            }
             // One-shot reselection: _商品ID is cleared after use so later refreshes do not jump back
             // to that product.
             _商品ID = 0;
@@ -145,7 +142,7 @@ namespace ItemsSetting
         {
             if (dgv_Main.CurrentRow == null) return;
             // The dropped product is taken from the grid's current row, not from the drag data.
-            o_Goods o = o_Goods.GetBy_商品ID(dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
+            o_Goods o = biz_Goods.Query_oByID(dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
             if (o == null) return;
 
             Point newPoint = GoodsTypeTree.PointToClient(new Point(e.X, e.Y));
@@ -155,20 +152,20 @@ namespace ItemsSetting
             o_GoodsType goodsType = (o_GoodsType)destinationNode.Tag;
             if (goodsType == null) return;
             // IDs below 1 are rejected, matching the ID > 0 rule of the list filter.
-            if (goodsType.ID < 1) return;
+            if (goodsType.分类ID < 1) return;
 
-            if (o.商品类型ID == goodsType.商品类型ID)
+            if (o.分类编号 == goodsType.分类编号)
             {
-                MessageBox.Show("商品已经属于类型:" + goodsType.类型名称 + "，无需修改");
+                MessageBox.Show("商品已经属于类型:" + goodsType.名称 + "，无需修改");
                 return;
             }
             if (!_NoTip)
             {
                 FrmD_Tips ft = new FrmD_Tips();
-                string str_原类型 = dgv_Main.CurrentRow.Cells["商品类型"].Value == null ? "" : dgv_Main.CurrentRow.Cells["商品类型"].Value.ToString();
+                string str_原类型 = dgv_Main.CurrentRow.Cells["分类"].Value == null ? "" : dgv_Main.CurrentRow.Cells["分类"].Value.ToString();
                 ft._TipText =
                     "确定要修改商品(" + o.品名 + ")的类型:" +
-                    str_原类型 + "为:" + goodsType.类型名称 + "吗？";
+                    str_原类型 + "为:" + goodsType.名称 + "吗？";
                 if (ft.ShowDialog() == DialogResult.Cancel)
                 {
                     return;
@@ -176,9 +173,9 @@ namespace ItemsSetting
                 // Once the dialog's "no tip" choice is set, later drops skip confirmation.
                 _NoTip = ft._NoTip;
             }
-            o.商品类型ID = goodsType.商品类型ID;
-            // Only the 商品类型ID column is written.
-            if (!o.Update("商品类型ID"))
+            o.分类编号 = goodsType.分类编号;
+            // Only the 分类编号 column is written.
+            if (!biz_Goods.Modify(o, "分类编号"))
             {
                 MessageBox.Show("更改信息失败", "失败",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return;
@@ -236,7 +233,7 @@ namespace ItemsSetting
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // Reload the tree before the list so both reflect the imported data.
-                GoodsTypeTree.LoadGoodsTree();
+                GoodsTypeTree.Refresh_Tree();
                 RefreshData();
             }
 

@@ -23,24 +23,19 @@ namespace ItemsSetting {
             string[] arry = dgv_Main.SelectedRows[0].Cells["条码"].Value.ToString().Trim('[',']').Split(',');
             for (int i = 0; i < arry.Length; i++) {
                 DataRow dr = _dt_价签.NewRow();
-                dr["条码"] = arry[i];
-                dr["商品编号"] = dgv_Main.SelectedRows[0].Cells["商品编号"].Value.ToString();
-                dr["商品名称"] = dgv_Main.SelectedRows[0].Cells["商品名称"].Value;
-                dr["规格"] = dgv_Main.SelectedRows[0].Cells["规格"].Value;
-                dr["单位"] = dgv_Main.SelectedRows[0].Cells["单位"].Value;
-                dr["参考售价"] = dgv_Main.SelectedRows[0].Cells["参考售价"].Value;
-                // 促销价 is filled from the 写入价格 column, and 上架日期 below from 创建日期.
-                dr["促销价"] = dgv_Main.SelectedRows[0].Cells["写入价格"].Value;
-                dr["起订量"] = dgv_Main.SelectedRows[0].Cells["起订量"].Value;
-                dr["每打包件数"] = dgv_Main.SelectedRows[0].Cells["每打包件数"].Value;
-                dr["上架日期"] = dgv_Main.SelectedRows[0].Cells["创建日期"].Value;
+                Fill_价签行(dr, dgv_Main.SelectedRows[0], arry[i]);
                 _dt_价签.Rows.Add(dr);
             }
         }
         private void MenuItemPrint1_Click(object sender, EventArgs e) {
             if (dgv_Main.Rows.Count == 0) { return; }
-            // Passes the raw 条码 text of the first selected row, brackets included.
-            Common.Function_价签打印.gsPrintExcle(价签打印类型.单张, dgv_Main.SelectedRows[0].Cells["条码"].Value.ToString(), 1);
+            if (dgv_Main.SelectedRows.Count == 0) { return; }
+            // One tag for the first selected row, apart from the kept list.
+            DataTable dt = Create_价签表();
+            DataRow dr = dt.NewRow();
+            Fill_价签行(dr, dgv_Main.SelectedRows[0], Convert.ToString(dgv_Main.SelectedRows[0].Cells["条码"].Value));
+            dt.Rows.Add(dr);
+            ToPrint.print_打印价签(dt);
         }
         private void MenuItemPrintDuo_Click(object sender, EventArgs e) {
             if (dgv_Main.Rows.Count == 0) { return; }
@@ -53,22 +48,13 @@ namespace ItemsSetting {
                 string[] sArry = tmpDGVR.Cells["条码"].Value.ToString().Trim('[', ']').Split(',');
                 for (int i = 0; i < sArry.Length; i++) {
                     DataRow dr = _dt_价签.NewRow();
-                    dr["条码"] = sArry[i];
-                    dr["商品编号"] = tmpDGVR.Cells["商品编号"].Value.ToString();
-                    dr["商品名称"] = tmpDGVR.Cells["商品名称"].Value;
-                    dr["规格"] = tmpDGVR.Cells["规格"].Value;
-                    dr["单位"] = tmpDGVR.Cells["单位"].Value;
-                    dr["参考售价"] = tmpDGVR.Cells["参考售价"].Value;
-                    dr["促销价"] = tmpDGVR.Cells["写入价格"].Value;
-                    dr["起订量"] = tmpDGVR.Cells["起订量"].Value;
-                    dr["每打包件数"] = tmpDGVR.Cells["每打包件数"].Value;
-                    dr["上架日期"] = tmpDGVR.Cells["创建日期"].Value;
+                    Fill_价签行(dr, tmpDGVR, sArry[i]);
                     _dt_价签.Rows.Add(dr);
                 }
             }
             if (_dt_价签.Rows.Count <= 0)
                 return ;
-            Common.Function_价签打印.gsPrintExcle(价签打印类型.多张, _dt_价签, _dt_价签.Rows.Count);
+            ToPrint.print_打印价签(_dt_价签);
         }
         private void MenuItemPrintChoice_Click(object sender, EventArgs e) {
             FrmD_价签打印 FrmD_价签打印_obj = new FrmD_价签打印();
@@ -79,9 +65,28 @@ namespace ItemsSetting {
         private void dgv_Main_SelectionChanged(object sender, EventArgs e) {
             // The image window is refreshed only while it is open, with "" when there is no
             // current row.
-            if (Frame.GlobalObject.General_Function.xIsExistForm(_FrmD_商品图片)) {
-                _FrmD_商品图片.UpdateImage(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["条码"].Value.ToString());
+            if (_FrmD_商品图片 != null && _FrmD_商品图片.Visible) {
+                _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
             }            
+        }
+
+        /// <summary>
+        /// One price-tag row (the columns of Create_价签表) for one barcode of a goods row: the retail
+        /// price, the special price as the promotion price and the reference prices as the member
+        /// prices.
+        /// </summary>
+        private static void Fill_价签行(DataRow dr, DataGridViewRow row, string str_条码) {
+            dr["条码"] = str_条码;
+            dr["商品ID"] = Convert.ToString(row.Cells["商品ID"].Value);
+            dr["品名"] = row.Cells["品名"].Value;
+            dr["规格"] = row.Cells["规格"].Value;
+            dr["单位"] = row.Cells["单位"].Value;
+            dr["价格"] = DataType.decimal_from_obj(row.Cells["零售价"].Value);
+            dr["正常价格"] = row.Cells["零售价"].Value;
+            dr["促销价格"] = row.Cells["特价"].Value;
+            dr["会员价1"] = row.Cells["参考售价1"].Value;
+            dr["会员价2"] = row.Cells["参考售价2"].Value;
+            dr["会员价3"] = row.Cells["参考售价3"].Value;
         }
         private void btn_更多功能_Click(object sender, EventArgs e) {
             Menu_功能.Show(btn_更多功能, new Point(0, 0), ToolStripDropDownDirection.Left);

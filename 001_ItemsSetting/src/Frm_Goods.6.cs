@@ -16,7 +16,7 @@ namespace ItemsSetting
             {
                 _FrmD_商品图片.Visible = true;
                 // Column 1 holds the 商品ID used as the window caption.
-                _FrmD_商品图片.Text = dgv_Main.CurrentRow == null ? "无匹配结果！" : dgv_Main.CurrentRow.Cells[1].Value.ToString();
+                _FrmD_商品图片.Text = dgv_Main.CurrentRow == null ? "无匹配结果！" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
             }
         }
 
@@ -59,8 +59,8 @@ namespace ItemsSetting
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
                     o_Goods _oo = new o_Goods();
-                    _oo._set商品ID(Convert.ToInt32(dgv_Main.Rows[i].Cells[1].Value.ToString()));
-                    _oo._set分类编码(_o._get编码());
+                    _oo.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                    _oo.分类编号 = _o.分类编号;
                     y.Add(_oo);
                 }
                 if (Parameters.biz_Goods.modify分类编码By商品ID(y))
@@ -87,8 +87,8 @@ namespace ItemsSetting
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 o_Goods _o = new o_Goods();
-                _o._set商品ID(Convert.ToInt32(dgv_Main.Rows[i].Cells[1].Value.ToString()));
-                _o._set预警下限(o._deci_预警下限);
+                _o.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                _o.预警下限 = o._deci_预警下限;
                 y.Add(_o);
             }
             if (Parameters.biz_Goods.modify预警下限By商品ID(y))
@@ -109,8 +109,8 @@ namespace ItemsSetting
             for (int i = 0; i < dgv_Main.RowCount; i++)
             {
                 o_Goods o = new o_Goods();
-                o._set商品ID(Convert.ToInt32(dgv_Main.Rows[i].Cells[1].Value.ToString()));
-                o._set商品名称(dgv_Main.Rows[i].Cells[2].Value.ToString());
+                o.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                o.品名 = dgv_Main.Rows[i].Cells["品名"].Value.ToString();
                 list_goods.Add(o);
             }
 
@@ -147,7 +147,7 @@ namespace ItemsSetting
             {
                 // Convert.ToInt32 turns a null cell value into 0. The id < 1 check then skips that
                 // row.
-                int id = Convert.ToInt32(dgv_Main.Rows[i].Cells[1].Value);
+                int id = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value);
                 if (id < 1)
                     continue;
                 // The stored record is reloaded so that the other fields in the save come from the
@@ -155,10 +155,10 @@ namespace ItemsSetting
                 o_Goods _o = (o_Goods)Parameters.biz_Goods.get商品By商品ID(id.ToString());
                 if (_o == null)
                     continue;
-                _o._set积分金额(dec);
-                if (!_o._modify("请输入积分金额"))
+                _o.积分金额 = dec;
+                if (!Parameters.biz_Goods.Modify(_o, "积分金额"))
                 {
-                    MessageBox.Show(_o._get商品编码() + "," + _o._get商品名称() + "," + _o._get规格型号() + " 积分金额设置失败：" + _o._get积分金额().ToString());
+                    MessageBox.Show(_o.商家编码 + "," + _o.品名 + "," + _o.规格 + " 积分金额设置失败：" + _o.积分金额.ToString());
                     return;
                 }
             }

@@ -25,17 +25,17 @@ namespace ItemsSetting
             DataSet ds = null;
             Frame.Frm_进度条 fm = null;
 
-            if (MessageBoxEX.Show("此操作可能会因为拼音效验码重复而错误，且操作后将不可撤销，是否继续?", "[请确认],是否要继续此操作?", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+            if (MessageBox.Show("此操作可能会因为拼音效验码重复而错误，且操作后将不可撤销，是否继续?", "[请确认],是否要继续此操作?", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
             {
                 return;
             }
 
-            ds = new Parameters.db_Goods().GetData("a.[ID],a.[PinYin],a.[商品名称]");
+            ds = new Parameters.db_Goods().SelectAll();
 
             // A null result or an empty table ends here, before the progress window opens.
             if (ds==null || ds.Tables[0].Rows.Count <= 0)
             {
-                MessageBoxEX.Show("[没有找到任何商品]no.code:20160820001");
+                MessageBox.Show("[没有找到任何商品]no.code:20160820001");
                 return;
             }
 
@@ -49,24 +49,23 @@ namespace ItemsSetting
                     // i_max - 1.
                     for (int i=0,i_max=ds.Tables[0].Rows.Count; i<i_max; i++)
                     {
-                        // Column 0 is ID and column 2 is 商品名称, following the field order passed to
-                        // GetData.
-                        String id = ds.Tables[0].Rows[i][0].ToString();
-                        String v =  GBpy.Pinyin.GetPinyin2(ds.Tables[0].Rows[i][2].ToString(),8);
-                        fm.SetProcess(i_max, i);
+                        String id = ds.Tables[0].Rows[i]["商品ID"].ToString();
+                        String v = My_数据转换.ShuRuMa(ds.Tables[0].Rows[i]["品名"].ToString(), 8);
+                        fm.AddValue(i_max, i);
 
                         Parameters.o_Goods o = new o_Goods();
 
-                        o.PinYin = v;
+                        o.商品ID = Convert.ToInt32(id);
+                        o.拼音码 = v;
                         // The code is capped at 60 characters; a 75-character result keeps its
                         // first 60.
-                        o.PinYin = o.PinYin.Length > 60 ? o.PinYin.Substring(0, 60) : o.PinYin;
+                        o.拼音码 = o.拼音码.Length > 60 ? o.拼音码.Substring(0, 60) : o.拼音码;
 
-                        if (new db_Goods().Update(o, id) == false)
+                        if (biz_Goods.Modify(o, "拼音码") == false)
                         {
                             // Throwing skips the remaining rows and the refresh. Rows already
                             // updated are not revisited.
-                            throw new Exception("[failed." + ds.Tables[0].Rows[i][2].ToString() + ".no.code:20160820002");
+                            throw new Exception("[failed." + ds.Tables[0].Rows[i]["品名"].ToString() + ".no.code:20160820002");
                         }
                     }
 
@@ -74,13 +73,13 @@ namespace ItemsSetting
             }
             catch (Exception ex)
             {
-                Log.AddErrorLog(this.Text, ex);
-                MessageBoxEX.Show(ex.Message);
+                SaveLog.Write_App(this.Text + ":" + ex.Message);
+                MessageBox.Show(ex.Message);
                
             }
 
             // Runs after both success and a handled failure, so the progress window always closes.
-            if(fm!=null)fm.close();
+            if(fm!=null)fm.Close();
         }
 
        
@@ -116,8 +115,8 @@ namespace ItemsSetting
 
                 for (int i = 0; i < this.dgv_Main.SelectedRows.Count; i++)
                 {
-                    // Cell 0 must convert to an int. A non-numeric value throws here.
-                    key = Convert.ToInt32(this.dgv_Main.SelectedRows[i].Cells[0].Value);
+                    // The 商品ID cell must convert to an int. A non-numeric value throws here.
+                    key = Convert.ToInt32(this.dgv_Main.SelectedRows[i].Cells["商品ID"].Value);
                     ID = ID + key + ",";
                 }
 
@@ -137,18 +136,18 @@ namespace ItemsSetting
                 String ID = 界面商品ID;
                 if (ID.Equals("")==true)
                 {
-                    MessageBoxEX.Show("请选择至少一条数据");
+                    MessageBox.Show("请选择至少一条数据");
                     return;
 
                 }
-                if (MessageBoxEX.Show("[没有找到任何商品]no.code:20160820004", "[请确认],是否要继续此操作?", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
+                if (MessageBox.Show("确定启用选中的商品吗?", "[请确认],是否要继续此操作?", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
                 {
                     return;
                 }
 
-                if (!new db_Goods().Enable(ID, false))
+                if (!new db_Goods().Update_已停用(ID, false))
                 {
-                    MessageBoxEX.Show("[没有找到任何商品]no.code:20160820005");
+                    MessageBox.Show("启用失败");
                     return;
                 }
                 RefreshData();
@@ -163,18 +162,18 @@ namespace ItemsSetting
                 String ID = 界面商品ID;
                 if (ID.Equals("")==true)
                 {
-                    MessageBoxEX.Show("请选择至少一条数据");
+                    MessageBox.Show("请选择至少一条数据");
                     return;
                 }
-                if (MessageBoxEX.Show("[没有找到任何商品]no.code:20160820007", "[请确认],是否要继续此操作?", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
+                if (MessageBox.Show("确定停用选中的商品吗?", "[请确认],是否要继续此操作?", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
                 {
                     return;
 
                 }
 
-                if (!new db_Goods().Enable(ID, true))
+                if (!new db_Goods().Update_已停用(ID, true))
                 {
-                    MessageBoxEX.Show("[没有找到任何商品]no.code:20160820002");
+                    MessageBox.Show("停用失败");
                     return;
                 }
                 RefreshData();
@@ -184,7 +183,7 @@ namespace ItemsSetting
 
         private void btn_编辑分类_Click(object sender, EventArgs e)
         {
-            Frame.User控件.用户左右选择(GoodsTypeTree, btn_编辑分类);
+            GoodsTypeTree.do_弹出右键菜单(btn_编辑分类);
         }
 
         private void txt_品名_KeyDown(object sender, KeyEventArgs e)

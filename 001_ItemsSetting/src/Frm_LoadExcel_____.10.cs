@@ -22,13 +22,13 @@ namespace ItemsSetting
             if (!this.DesignMode)
             {
                 InitializeComponent();
-                base.InitFrame();
             }
         }
 
         private void Frm_LoadExcel_顾客资料_Load(object sender, EventArgs e)
         {
-            Global.SetDataGridView_Common(this.dgv_Main, false);
+            // The imported rows may be corrected in the grid before they are saved.
+            this.dgv_Main.ReadOnly = false;
         }
 
         private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
@@ -45,7 +45,7 @@ namespace ItemsSetting
                 {
                     // The file is first opened as a workbook; any exception from listing its
                     // sheets falls back to reading it as XML.
-                    CommFun.comByDataTable(this.cb_ExcelWorkSheet, this.LoadExcelTableName());
+                    this.cb_ExcelWorkSheet.DataSource = this.LoadExcelTableName();
                 }
                 catch (Exception)
                 {
@@ -53,7 +53,9 @@ namespace ItemsSetting
                     {
                         this._dt_XmlDataTable = ReadXml_顾客资料(openFileDialog1.FileName);
 
-                        // Clearing when the marker is already listed keeps it to a single entry.
+                        // DataSource must be released before Items can be edited. Clearing when the
+                        // marker is already listed keeps it to a single entry.
+                        this.cb_ExcelWorkSheet.DataSource = null;
                         if (this.cb_ExcelWorkSheet.Items.Contains("已读XML文件"))
                         {
                             this.cb_ExcelWorkSheet.Items.Clear();
@@ -69,8 +71,8 @@ namespace ItemsSetting
                         this._dt_XmlDataTable = null;
                     }
 
-                    CommFun.comByDataTable(this.cb_ExcelWorkSheet, null);
-                    this.ShowInfomation("读取Excel文件失败！");
+                    this.cb_ExcelWorkSheet.DataSource = null;
+                    MessageBox.Show("读取Excel文件失败！");
                 }
             }
         }
@@ -83,7 +85,7 @@ namespace ItemsSetting
         {
             ArrayList ar = new ArrayList();
 
-            foreach (DataRow _dr in OleDbHelper.GetOledbSchemaTable(txt_Excel文件路径.Text.Trim()).Rows)
+            foreach (DataRow _dr in Frame.CommFun.GetExcelSheetNames(txt_Excel文件路径.Text.Trim()).Rows)
             {
                 // The third column of each schema row is taken as the sheet name.
                 ar.Add(_dr[2]);
@@ -109,23 +111,11 @@ namespace ItemsSetting
             {
                 // Maps each expected column name to the type it is read as.
                 Dictionary<string, Type> _dit_Type = new Dictionary<string, Type>();
-                _dit_Type.Add("客户编号", typeof(string));
-                _dit_Type.Add("销售类型编号", typeof(uint));
-                _dit_Type.Add("公司名称", typeof(string));
-                _dit_Type.Add("公司地址", typeof(string));
-                _dit_Type.Add("上级公司编号", typeof(string));
-                _dit_Type.Add("联系人", typeof(string));
-                _dit_Type.Add("传真", typeof(string));
-                _dit_Type.Add("办公电话", typeof(string));
-                _dit_Type.Add("手机号码", typeof(string));
-                _dit_Type.Add("电子邮箱", typeof(string));
-                _dit_Type.Add("开票地址", typeof(string));
-                _dit_Type.Add("到货地址", typeof(string));
-                _dit_Type.Add("购货日期", typeof(string));
-                _dit_Type.Add("本次金额", typeof(float));
-                _dit_Type.Add("累计购货金额", typeof(float));
-                _dit_Type.Add("备注", typeof(string));
-                _ds = Frame.CommFun.GetExcelSheetContent(txt_Excel文件路径.Text.Trim(), " as " + cb_ExcelWorkSheet.Text.Trim(), _dit_Type);
+                // Columns not listed here are read as text.
+                _dit_Type.Add("积分", typeof(decimal));
+                _dit_Type.Add("期初应收额", typeof(decimal));
+                _dit_Type.Add("期初预收额", typeof(decimal));
+                _ds = Frame.CommFun.GetExcelSheetContent("SELECT * FROM [" + cb_ExcelWorkSheet.Text.Trim() + "]", txt_Excel文件路径.Text.Trim(), _dit_Type);
             }
             catch (Exception)
             {

@@ -29,7 +29,7 @@ namespace ItemsSetting
 
             if (!File.Exists(txt_Excel文件路径.Text) || cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                "请选择sheet".MessageBoxShow();
+                MessageBox.Show("请选择sheet");
                 return false;
             }
 
@@ -64,35 +64,35 @@ namespace ItemsSetting
             {
                 DataGridViewCellCollection _cells = dgv_Main.Rows[countXML_Rows].Cells;
 
-                if (_cells["_Cell_编号"].Value == null || _cells["_Cell_编号"].Value.ToString() == "")
+                if (_cells["顾客名称"].Value == null || _cells["顾客名称"].Value.ToString() == "")
                 {
-                    _string_错误信息 += "编号不能为空;";
+                    _string_错误信息 += "顾客名称不能为空;";
                 }
 
-                if (_cells["_Cell_折扣"].Value != null && _cells["_Cell_折扣"].Value.ToString() != ""
-                    && !decimal.TryParse(_cells["_Cell_折扣"].Value.ToString(), out _decimal_数值))
-                {
-                    _string_错误信息 += "折扣格式不正确;";
-                }
-
-                if (_cells["_Cell_积分"].Value != null && _cells["_Cell_积分"].Value.ToString() != ""
-                    && !decimal.TryParse(_cells["_Cell_积分"].Value.ToString(), out _decimal_数值))
+                if (_cells["积分"].Value != null && _cells["积分"].Value.ToString() != ""
+                    && !decimal.TryParse(_cells["积分"].Value.ToString(), out _decimal_数值))
                 {
                     _string_错误信息 += "积分格式不正确;";
                 }
 
-                if (_cells["_Cell_余额"].Value != null && _cells["_Cell_余额"].Value.ToString() != ""
-                    && !decimal.TryParse(_cells["_Cell_余额"].Value.ToString(), out _decimal_数值))
+                if (_cells["期初应收额"].Value != null && _cells["期初应收额"].Value.ToString() != ""
+                    && !decimal.TryParse(_cells["期初应收额"].Value.ToString(), out _decimal_数值))
                 {
-                    _string_错误信息 += "余额格式不正确;";
+                    _string_错误信息 += "期初应收额格式不正确;";
                 }
 
-                if (_cells["_Cell_业务员"].Value != null && _cells["_Cell_业务员"].Value.ToString() != "")
+                if (_cells["期初预收额"].Value != null && _cells["期初预收额"].Value.ToString() != ""
+                    && !decimal.TryParse(_cells["期初预收额"].Value.ToString(), out _decimal_数值))
                 {
-                    // Single quotes are doubled so the code stays a single literal inside the
+                    _string_错误信息 += "期初预收额格式不正确;";
+                }
+
+                if (_cells["默认业务员"].Value != null && _cells["默认业务员"].Value.ToString() != "")
+                {
+                    // Single quotes are doubled so the name stays a single literal inside the
                     // filter text.
-                    o_Employee _o_业务员 = (o_Employee)o_Employee.GetModel(
-                        "Code='" + _cells["_Cell_业务员"].Value.ToString().Replace("'", "''") + "'");
+                    o_Employee _o_业务员 = biz_Employee.Query_oByCond(
+                        "姓名='" + _cells["默认业务员"].Value.ToString().Replace("'", "''") + "'");
                     if (_o_业务员 == null)
                     {
                         _string_错误信息 += "业务员不存在;";
@@ -108,21 +108,20 @@ namespace ItemsSetting
                         _frm_进度条.Close();
                         _frm_进度条 = null;
                     }
-                    ("数据有误：" + _string_错误信息 + "\r\n请修改后重新导入").MessageBoxShow();
+                    MessageBox.Show("数据有误：" + _string_错误信息 + "\r\n请修改后重新导入");
                     return false;
                 }
 
-                // Any exception while reading the two date cells shows the file-read message, not
-                // a date-format message.
+                // A date cell that does not read as a date stops the check.
                 try
                 {
-                    if (_cells["_Cell_生日"].Value.ToString() != "")
+                    if (Convert.ToString(_cells["生日"].Value) != "")
                     {
-                        Convert.ToDateTime(_cells["_Cell_生日"].Value.ToString());
+                        Convert.ToDateTime(_cells["生日"].Value.ToString());
                     }
-                    if (_cells["_Cell_入会日期"].Value.ToString() != "")
+                    if (Convert.ToString(_cells["开户日期"].Value) != "")
                     {
-                        Convert.ToDateTime(_cells["_Cell_入会日期"].Value.ToString());
+                        Convert.ToDateTime(_cells["开户日期"].Value.ToString());
                     }
                 }
                 catch (Exception)
@@ -132,13 +131,13 @@ namespace ItemsSetting
                         _frm_进度条.Close();
                         _frm_进度条 = null;
                     }
-                    "无法读取所选Excel文件,听到请检查【登录/Excel表格】是否有开启".MessageBoxShow();
+                    MessageBox.Show("生日或开户日期不是日期,请修改后重新导入");
                     return false;
                 }
 
                 // Gathers each distinct non-empty category in the order it first appears. The
                 // match is case-sensitive.
-                string _string_类型 = _cells["_Cell_类型"].Value.ToString();
+                string _string_类型 = Convert.ToString(_cells["顾客类型"].Value);
                 if (_string_类型 != "" && !_list_顾客类型.Contains(_string_类型))
                 {
                     _list_顾客类型.Add(_string_类型);
@@ -146,7 +145,7 @@ namespace ItemsSetting
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.ProgressStep(dgv_Main.Rows.Count, countXML_Rows);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, countXML_Rows);
                 }
             }
 
@@ -160,7 +159,7 @@ namespace ItemsSetting
             List<string> _list_新类型 = new List<string>();
             // If no category list comes back, every category is treated as existing and the
             // checkbox stays hidden.
-            DataSet ds = (DataSet)new db_CustomerType().GetAllList();
+            DataSet ds = new db_CustomerType().SelectAll();
             if (ds != null)
             {
                 foreach (string _string_item in _list_顾客类型)
@@ -169,7 +168,7 @@ namespace ItemsSetting
                     // the table's CaseSensitive setting, which is false by default, so "VIP" would
                     // match "vip".
                     DataView dv = new DataView(ds.Tables[0]);
-                    dv.RowFilter = "TypeName='" + _string_item.Replace("'", "''") + "'";
+                    dv.RowFilter = "类型名称='" + _string_item.Replace("'", "''") + "'";
                     if (dv.Count == 0)
                     {
                         _list_新类型.Add(_string_item);

@@ -17,7 +17,8 @@ namespace ItemsSetting
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AutoSet_顾客分类()
         {
-            this._osCustomerTree = new os_CustomerTree();
+            // With no categories at all, every row is marked invalid below.
+            this._osCustomerTree = biz_CustomerTree.QueryAll() ?? new os_CustomerTree();
             for (int i = 0; i < this.dgv_Main.Rows.Count; i++)
             {
                 if (this.dgv_Main.Rows[i].Cells["分类编号"].Value != null)
@@ -26,24 +27,24 @@ namespace ItemsSetting
                     if (tree != null)
                     {
                         // Overwrites whatever name the row had, so code and name stay consistent.
-                        this.dgv_Main.Rows[i].Cells["颜色"].Value = tree.名称;
-                        this.dgv_Main.Rows[i].Cells["分类ID"].Value = tree.ID;
+                        this.dgv_Main.Rows[i].Cells["顾客分类"].Value = tree.名称;
+                        this.dgv_Main.Rows[i].Cells["分类ID"].Value = tree.分类ID;
                         continue;
                     }
                 }
-                if (this.dgv_Main.Rows[i].Cells["颜色"].Value != null)
+                if (this.dgv_Main.Rows[i].Cells["顾客分类"].Value != null)
                 {
-                    List<o_CustomerTree> list = this.retrun_By分类名称(this.dgv_Main.Rows[i].Cells["颜色"].Value.ToString());
+                    List<o_CustomerTree> list = this.retrun_By分类名称(this.dgv_Main.Rows[i].Cells["顾客分类"].Value.ToString());
                     // Null covers both no match and an ambiguous name. For example, two categories
                     // named alike give null, not the first.
                     if (list != null && list.Count == 1)
                     {
-                        this.dgv_Main.Rows[i].Cells["分类ID"].Value = list[0].ID;
-                        this.dgv_Main.Rows[i].Cells["分类编号"].Value = list[0].编号;
+                        this.dgv_Main.Rows[i].Cells["分类ID"].Value = list[0].分类ID;
+                        this.dgv_Main.Rows[i].Cells["分类编号"].Value = list[0].分类编号;
                         continue;
                     }
                 }
-                this.dgv_Main.Rows[i].Cells["颜色"].Value = null;
+                this.dgv_Main.Rows[i].Cells["顾客分类"].Value = null;
                 // -1 marks the row's category as invalid.
                 this.dgv_Main.Rows[i].Cells["分类ID"].Value = -1;
                 this.dgv_Main.Rows[i].Cells["分类编号"].Value = null;
@@ -53,11 +54,11 @@ namespace ItemsSetting
         [MethodImpl(MethodImplOptions.NoInlining)]
         private o_CustomerTree return_By分类编号(string TypeNumber)
         {
-            for (int i = 0; i < this._osCustomerTree.objs.Length; i++)
+            for (int i = 0; this._osCustomerTree.objs != null && i < this._osCustomerTree.objs.Length; i++)
             {
                 // The comparison is exact and case-sensitive. If codes repeat, the first entry
                 // wins.
-                if (this._osCustomerTree.objs[i].编号 == TypeNumber)
+                if (this._osCustomerTree.objs[i].分类编号 == TypeNumber)
                 {
                     return this._osCustomerTree.objs[i];
                 }
@@ -69,7 +70,7 @@ namespace ItemsSetting
         private List<o_CustomerTree> retrun_By分类名称(string TypeName)
         {
             List<o_CustomerTree> list = new List<o_CustomerTree>();
-            for (int i = 0; i < this._osCustomerTree.objs.Length; i++)
+            for (int i = 0; this._osCustomerTree.objs != null && i < this._osCustomerTree.objs.Length; i++)
             {
                 if (this._osCustomerTree.objs[i].名称 == TypeName)
                 {

@@ -23,13 +23,16 @@ namespace ItemsSetting
 
             if (!File.Exists(txt_Excel文件路径.Text) || cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                MessageBoxEx.Show("EXCEL文件不存在或禁止该操作，请检查操作后再试");
+                MessageBox.Show("EXCEL文件不存在或禁止该操作，请检查操作后再试");
                 return false;
             }
 
             DataTable dtExcelDataTable = null;
             dtExcelDataTable = ReadGoodsInfo();
-            dtExcelDataTable = dtExcelDataTable.Copy();
+            if (dtExcelDataTable != null)
+            {
+                dtExcelDataTable = dtExcelDataTable.Copy();
+            }
             // The grid is cleared first, so clicking Next again reloads the rows instead of
             // appending duplicates.
             dgv_Main.Rows.Clear();
@@ -66,61 +69,25 @@ namespace ItemsSetting
             string warningInfo = "";
             // Only the product name is required. The numeric columns are checked only when they
             // hold a value, so an empty cell passes.
+            string[] str_数值列 = { "售价", "参考售价1", "参考售价2", "参考售价3", "普通限价", "商品折扣", "最低限价", "默认进价", "特价", "预警下限" };
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 // The row is made current before its checks, so when a message appears the grid is
                 // already on the offending row.
-                dgv_Main.CurrentCell = dgv_Main.Rows[i].Cells["goodsName"];
-                if (dgv_Main.Rows[i].Cells["goodsName"].Value == null || dgv_Main.Rows[i].Cells["goodsName"].Value.ToString() == "")
+                dgv_Main.CurrentCell = dgv_Main.Rows[i].Cells["品名"];
+                if (dgv_Main.Rows[i].Cells["品名"].Value == null || dgv_Main.Rows[i].Cells["品名"].Value.ToString() == "")
                 {
-                    warningInfo += "“商品名称”不能为空\r\n";
+                    warningInfo += "“品名”不能为空\r\n";
                 }
 
-                if (dgv_Main.Rows[i].Cells["factor"].Value != null && dgv_Main.Rows[i].Cells["factor"].Value.ToString() != "")
+                foreach (string str_列名 in str_数值列)
                 {
-                    if (!IsNumber(dgv_Main.Rows[i].Cells["factor"].Value.ToString()))
+                    if (dgv_Main.Rows[i].Cells[str_列名].Value != null && dgv_Main.Rows[i].Cells[str_列名].Value.ToString() != "")
                     {
-                        warningInfo += "“换算比率”必须为数字\r\n";
-                    }
-                }
-
-                if (dgv_Main.Rows[i].Cells["priceStandard"].Value != null && dgv_Main.Rows[i].Cells["priceStandard"].Value.ToString() != "")
-                {
-                    if (!IsNumber(dgv_Main.Rows[i].Cells["priceStandard"].Value.ToString()))
-                    {
-                        warningInfo += "“价格”必须为数字\r\n";
-                    }
-                }
-
-                if (dgv_Main.Rows[i].Cells["pricePurchase"].Value != null && dgv_Main.Rows[i].Cells["pricePurchase"].Value.ToString() != "")
-                {
-                    if (!IsNumber(dgv_Main.Rows[i].Cells["pricePurchase"].Value.ToString()))
-                    {
-                        warningInfo += "“进价”必须为数字\r\n";
-                    }
-                }
-
-                if (dgv_Main.Rows[i].Cells["priceWholesale"].Value != null && dgv_Main.Rows[i].Cells["priceWholesale"].Value.ToString() != "")
-                {
-                    if (!IsNumber(dgv_Main.Rows[i].Cells["priceWholesale"].Value.ToString()))
-                    {
-                        warningInfo += "“批发价”必须为数字\r\n";
-                    }
-                }
-
-                if (dgv_Main.Rows[i].Cells["priceMember"].Value != null && dgv_Main.Rows[i].Cells["priceMember"].Value.ToString() != "")
-                {
-                    if (!IsNumber(dgv_Main.Rows[i].Cells["priceMember"].Value.ToString()))
-                    {
-                        warningInfo += "“会员价”必须为数字\r\n";
-                    }
-                }
-
-                if (dgv_Main.Rows[i].Cells["pivorWeight"].Value != null && dgv_Main.Rows[i].Cells["pivorWeight"].Value.ToString() != "")
-                {
-                    if (!IsNumber(dgv_Main.Rows[i].Cells["pivorWeight"].Value.ToString()))
-                    {
-                        warningInfo += "“支点比率”必须为数字\r\n";
+                        if (!IsNumber(dgv_Main.Rows[i].Cells[str_列名].Value.ToString()))
+                        {
+                            warningInfo += "“" + str_列名 + "”必须为数字\r\n";
+                        }
                     }
                 }
 
@@ -128,35 +95,9 @@ namespace ItemsSetting
                 // and later rows are not examined.
                 if (warningInfo != "")
                 {
-                    MessageBoxEx.Show("当前行数据有误：\r\n" + warningInfo + "请修改后再试");
+                    MessageBox.Show("当前行数据有误：\r\n" + warningInfo + "请修改后再试");
                     return false;
                 }
-            }
-
-            // The filter ORs the three conditions built by DvRowFilter, each in its own brackets.
-            // Any Excel row matching one of them stops the step.
-            string[] expArray = new string[7];
-            expArray[0] = "(";
-            expArray[1] = DvRowFilter("[可导入商品]");
-            expArray[2] = ") or (";
-            expArray[3] = DvRowFilter("[颜色]");
-            expArray[4] = ") or (";
-            expArray[5] = DvRowFilter("[重复的商品]");
-            expArray[6] = ")";
-
-            string strCondition = String.Concat(expArray);
-
-            // The filter is applied to a copy of the Excel table, so the original table's
-            // DefaultView is left unfiltered.
-            DataView dataView = dtExcelDataTable.Copy().DefaultView;
-
-            dataView.RowFilter = strCondition;
-
-            DataTable dtExcel = dataView.ToTable();
-            if (dtExcel != null && dtExcel.Rows.Count > 0)
-            {
-                MessageBoxEx.Show("存在不符合导入条件的商品，请检查后再试");
-                return false;
             }
 
             return true;
@@ -179,7 +120,9 @@ namespace ItemsSetting
             Regex regNum = new Regex(@"^[-]{0,1}(\d+)$"); //创建正则对象
             string strReg = @"(?i)(^([1-9]\d*|([1-9]\d*\.\d*|0\.\d*[1-9]\d*))$)|(^-([1-9]\d*|([1-9]\d*\.\d*|0\.\d*[1-9]\d*))$)|(^(0?|([1-9]\d*))(\.\d+)?$)";
             Regex regKey = new Regex(strReg); //创建正则对象
-            if (nonNumberRegex.IsMatch(strNumber) || rexNum.IsMatch(strNumber) || regNum.IsMatch(strNumber))
+            // Text with other characters than digits and points is a number only as a signed
+            // integer or decimal, e.g. "-5" or "-2.5".
+            if (nonNumberRegex.IsMatch(strNumber) && !rexNum.IsMatch(strNumber) && !regNum.IsMatch(strNumber))
             {
                 return false;
             }

@@ -14,6 +14,52 @@ namespace ItemsSetting
     public partial class Frm_LoadExcel_商品资料 : FrmBaseFrame
     {
         /// <summary>
+        /// The goods of one grid row (the columns of the import grid): 售价 is the retail price and
+        /// 参考售价1 to 3 the reference prices; "是", "1" or "True" switch 不计算库存 and 开启序列号 on.
+        /// With is自动生成拼音码, or a blank 拼音码 cell, the code is made from the name.
+        /// </summary>
+        internal static o_Goods Get_商品(DataGridViewRow row, bool is自动生成拼音码)
+        {
+            o_Goods o = new o_Goods();
+            o.品名 = Get_文本(row, "品名");
+            o.规格 = Get_文本(row, "规格");
+            o.单位 = Get_文本(row, "单位");
+            o.品牌 = Get_文本(row, "品牌");
+            o.条码 = Get_文本(row, "条码");
+            o.商家编码 = Get_文本(row, "商家编码");
+            o.商品备注 = Get_文本(row, "商品备注");
+            o.分类编号 = Get_文本(row, "分类编号");
+            o.分类1ID = DataType.int_from_obj(row.Cells["分类ID"].Value);
+            o.零售价 = DataType.decimal_from_obj(row.Cells["售价"].Value);
+            o.参考售价 = DataType.decimal_from_obj(row.Cells["参考售价1"].Value);
+            o.参考价2 = DataType.decimal_from_obj(row.Cells["参考售价2"].Value);
+            o.参考价3 = DataType.decimal_from_obj(row.Cells["参考售价3"].Value);
+            o.普通限价 = DataType.decimal_from_obj(row.Cells["普通限价"].Value);
+            o.最低限价 = DataType.decimal_from_obj(row.Cells["最低限价"].Value);
+            o.默认进价 = DataType.decimal_from_obj(row.Cells["默认进价"].Value);
+            o.特价 = DataType.decimal_from_obj(row.Cells["特价"].Value);
+            o.预警下限 = DataType.decimal_from_obj(row.Cells["预警下限"].Value);
+            // A blank discount means the full price.
+            o.商品折扣 = Get_文本(row, "商品折扣") == "" ? 1 : DataType.decimal_from_obj(row.Cells["商品折扣"].Value);
+            o.不计算库存 = is是(Get_文本(row, "不计算库存")) ? 1 : 0;
+            o.启用序列号 = is是(Get_文本(row, "开启序列号")) ? 1 : 0;
+            o.拼音码 = Get_文本(row, "拼音码");
+            if (is自动生成拼音码 || o.拼音码 == "")
+                o.拼音码 = My_数据转换.ShuRuMa(o.品名);
+            return o;
+        }
+
+        private static string Get_文本(DataGridViewRow row, string str_列名)
+        {
+            return Convert.ToString(row.Cells[str_列名].Value).Trim();
+        }
+
+        private static bool is是(string str_值)
+        {
+            return str_值 == "是" || str_值 == "1" || str_值.Equals("True", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// Builds one o_Goods per grid row, skips rows that duplicate another imported row on the
         /// chosen fields, and saves the rest in one call.
         /// </summary>
@@ -35,95 +81,43 @@ namespace ItemsSetting
             }
 
             int _int_重复数 = 0;//防重复字段重复的行数
-            int _int_货号重复数 = 0;//货号重复的行数
+            int _int_货号重复数 = 0;//商家编码重复的行数
             List<o_Goods> _ld_Goods = new List<o_Goods>();//要保存的商品信息
-            DataTable _dt_导入数据 = FormFunction.Get_DataTable(dgv_Main, true);
+            DataTable _dt_导入数据 = CommFun.Get_DataTable(dgv_Main, true);
             // Splitting an empty list gives one empty entry, so the empty-string check further
             // down, not the Count check, is what turns duplicate checking off.
             List<string> _systemColumns = new List<string>(_str_防重复字段.Split(','));
             bool _b_检查货号 = false;
-            // 货号 is tested on its own, so a repeated 货号 flags a row even when the other chosen
-            // fields differ. The remaining fields are then matched together as one combined
+            // 商家编码 is tested on its own, so a repeated 商家编码 flags a row even when the other
+            // chosen fields differ. The remaining fields are then matched together as one combined
             // filter.
-            if (_systemColumns.Contains(o_Goods.字段.str_货号))
+            if (_systemColumns.Contains(Type_导入字段.商家编码.ToString()))
             {
                 _b_检查货号 = true;
-                _systemColumns.Remove(o_Goods.字段.str_货号);
+                _systemColumns.Remove(Type_导入字段.商家编码.ToString());
             }
 
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 DataGridViewRow _row = dgv_Main.Rows[i];
-                o_Goods _goods = new o_Goods();
-
-                if (_row.Cells[o_Goods.字段.str_类别E].Value != null)
-                    _goods.GoodsTypes_ID = Convert.ToString(_row.Cells[o_Goods.字段.str_类别E].Value);
-                if (_row.Cells[o_Goods.字段.str_品名].Value != null)
-                    _goods.品名 = _row.Cells[o_Goods.字段.str_品名].Value.ToString();
-                if (_row.Cells[o_Goods.字段.str_规格].Value != null)
-                    _goods.规格 = _row.Cells[o_Goods.字段.str_规格].Value.ToString();
-                if (_row.Cells[o_Goods.字段.str_单位].Value != null)
-                    _goods.单位 = _row.Cells[o_Goods.字段.str_单位].Value.ToString();
-                if (_row.Cells[o_Goods.字段.str_产地].Value != null)
-                    _goods.产地 = _row.Cells[o_Goods.字段.str_产地].Value.ToString();
-                if (_row.Cells[o_Goods.字段.str_条码].Value != null)
-                    _goods.条码 = _row.Cells[o_Goods.字段.str_条码].Value.ToString();
-                if (_row.Cells[o_Goods.字段.str_进价].Value != null)
-                    _goods.进价 = Convert.ToDecimal(_row.Cells[o_Goods.字段.str_进价].Value).ToString();
-                if (_row.Cells[o_Goods.字段.str_备注].Value != null)
-                    _goods.备注 = _row.Cells[o_Goods.字段.str_备注].Value.ToString();
-                if (_row.Cells[o_Goods.字段.str_售价].Value != null)
-                    _goods.售价 = Convert.ToDecimal(_row.Cells[o_Goods.字段.str_售价].Value).ToString();
-                if (_row.Cells[o_Goods.字段.str_会员价].Value != null)
-                    _goods.会员价 = Convert.ToDecimal(_row.Cells[o_Goods.字段.str_会员价].Value).ToString();
-                if (_row.Cells[o_Goods.字段.str_批发价].Value != null)
-                    _goods.批发价 = Convert.ToDecimal(_row.Cells[o_Goods.字段.str_批发价].Value).ToString();
-                if (_row.Cells[o_Goods.字段.str_最低售价].Value != null)
-                    _goods.最低售价 = Convert.ToDecimal(_row.Cells[o_Goods.字段.str_最低售价].Value).ToString();
-                if (_row.Cells[o_Goods.字段.str_最高进价].Value != null)
-                    _goods.最高进价 = Convert.ToDecimal(_row.Cells[o_Goods.字段.str_最高进价].Value).ToString();
-                if (_row.Cells[o_Goods.字段.str_货号].Value != null)
-                    _goods.货号 = _row.Cells[o_Goods.字段.str_货号].Value.ToString();
-                _goods.库存下限 = Convert.ToString(_row.Cells[o_Goods.字段.str_库存下限].Value);
-                _goods.库存数量 = 0;
-                _goods.是否停用 = 0;
-                _goods.销售数量 = 0;
-                _goods.库存上限 = Convert.ToString(_row.Cells[o_Goods.字段.str_库存上限].Value);
-                // This replaces the decimal-converted 进价 set above with the cell text as it
-                // stands.
-                _goods.进价 = Convert.ToString(_row.Cells[o_Goods.字段.str_进价].Value);
-                _goods.保质期 = Convert.ToString(_row.Cells[o_Goods.字段.str_保质期].Value);
-                _goods.提成 = Convert.ToString(_row.Cells[o_Goods.字段.str_提成].Value);
-                if (_row.Cells[o_Goods.字段.str_是否停用].Value != null)
-                    _goods.是否停用 = _row.Cells[o_Goods.字段.str_是否停用].Value.ToString() == "是" ? 1 : 0;
-                if (_row.Cells[o_Goods.字段.str_是否积分].Value != null)
-                    _goods.是否积分 = _row.Cells[o_Goods.字段.str_是否积分].Value.ToString() == "是" ? 1 : 0;
-
-                // When pinyin codes are generated, the 输入码 column is ignored.
-                if (_Is_自动生成拼音码)
-                {
-                    if (_row.Cells[o_Goods.字段.str_品名].Value != null)
-                        _goods.输入码 = PinYin.Get_拼音码(_row.Cells[o_Goods.字段.str_品名].Value.ToString());
-                }
-                else if (_row.Cells[o_Goods.字段.str_输入码].Value != null)
-                    _goods.输入码 = _row.Cells[o_Goods.字段.str_输入码].Value.ToString();
+                o_Goods _goods = Get_商品(_row, _Is_自动生成拼音码);
 
                 if (_frm_进度条 != null)
-                    FormFunction.Set_PrograssBarControl(_frm_进度条, dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
 
                 bool _b_重复 = false;
                 if (_str_防重复字段 != "")
                 {
                     if (_b_检查货号)
                     {
-                        string _str_货号 = Convert.ToString(_row.Cells[o_Goods.字段.str_货号].Value);
+                        string _str_货号 = Convert.ToString(_row.Cells["商家编码"].Value);
                         if (!string.IsNullOrEmpty(_str_货号))
                         {
                             // Quotes are doubled for the DataTable filter syntax. "行号<>i" keeps a
                             // row from matching itself, which relies on 行号 in _dt_导入数据 equalling
-                            // the grid index. A blank 货号 is never counted as a duplicate.
-                            string _str_货号条件 = o_Goods.字段.str_货号 + "='" + _str_货号.Replace("'", "''") + "' and 行号<>" + i;
-                            if (FormFunction.Exists_数据(_dt_导入数据, _str_货号条件))
+                            // the grid index. A blank 商家编码 is never counted as a duplicate.
+                            string _str_货号条件 = "商家编码='" + _str_货号.Replace("'", "''") + "' and 行号<>" + i;
+                            if (CommFun.isHave_记录(_dt_导入数据, _str_货号条件))
                             {
                                 _int_货号重复数++;
                                 _b_重复 = true;
@@ -136,15 +130,13 @@ namespace ItemsSetting
                         foreach (string _str_字段 in _systemColumns)
                         {
                             string _str_列名 = _str_字段;
-                            // 类别 is compared through the 类别E column, the same column GoodsTypes_ID
-                            // is read from.
-                            if (_str_列名 == o_Goods.字段.str_类别) _str_列名 = o_Goods.字段.str_类别E;
+                            if (_str_列名 == "") continue;
                             // An empty cell becomes "" here, so rows that are blank in every
                             // chosen field match each other and are flagged.
                             _str_条件 = _str_条件 + " and " + _str_列名 + "='" + Convert.ToString(_row.Cells[_str_列名].Value).Replace("'", "''") + "'";
                         }
                         _str_条件 = _str_条件 + " and 行号<>" + i;
-                        if (FormFunction.Exists_数据(_dt_导入数据, _str_条件))
+                        if (CommFun.isHave_记录(_dt_导入数据, _str_条件))
                         {
                             _int_重复数++;
                             _b_重复 = true;
@@ -153,7 +145,7 @@ namespace ItemsSetting
                 }
 
                 // Both rows of a pair find each other, so both are marked red and neither is
-                // saved. For example, if rows 3 and 7 share a 货号, the 货号 count goes up by 2.
+                // saved. For example, if rows 3 and 7 share a 商家编码, the count goes up by 2.
                 if (_b_重复)
                 {
                     for (int j = 0; j < dgv_Main.Columns.Count; j++)
@@ -166,7 +158,7 @@ namespace ItemsSetting
             }
 
             if (_int_重复数 != 0 || _int_货号重复数 != 0)
-                MessageBox.Show("共有" + _int_重复数 + "行数据重复，" + _int_货号重复数 + "行货号重复。");
+                MessageBox.Show("共有" + _int_重复数 + "行数据重复，" + _int_货号重复数 + "行商家编码重复。");
 
             if (_ld_Goods.Count == 0)
             {
@@ -189,8 +181,8 @@ namespace ItemsSetting
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
-            if (Parameters.ShangPin.资料.Get_刷新方式() == 1)
-                Parameters.ShangPin.资料.Refresh_商品缓存();
+            // The main window's goods tree and goods list show the new goods.
+            CommonBiz.RefreshTree_SelectGoods();
             MessageBox.Show(_str_保存未成功原因);
             this.DialogResult = DialogResult.OK;
             this.Close();

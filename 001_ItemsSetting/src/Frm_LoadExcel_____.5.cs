@@ -23,33 +23,33 @@ namespace ItemsSetting
             // Checks stop at the first field that is too long, so only one message is shown per
             // record. Whitespace-only values are skipped. Limits count string.Length characters,
             // not bytes.
-            if (!string.IsNullOrWhiteSpace(oGoods.厂家) && oGoods.厂家.Length > 60)
+            if (!string.IsNullOrWhiteSpace(oGoods.品牌) && oGoods.品牌.Length > 60)
             {
-                return check_字段长度_提示("厂家", oGoods.厂家, 60);
+                return check_字段长度_提示("品牌", oGoods.品牌, 60);
             }
-            if (!string.IsNullOrWhiteSpace(oGoods.商品名称) && oGoods.商品名称.Length > 100)
+            if (!string.IsNullOrWhiteSpace(oGoods.品名) && oGoods.品名.Length > 100)
             {
-                return check_字段长度_提示("商品名称", oGoods.商品名称, 100);
+                return check_字段长度_提示("品名", oGoods.品名, 100);
             }
-            if (!string.IsNullOrWhiteSpace(oGoods.商品编码) && oGoods.商品编码.Length > 12)
+            if (!string.IsNullOrWhiteSpace(oGoods.商家编码) && oGoods.商家编码.Length > 12)
             {
-                return check_字段长度_提示("商品编码", oGoods.商品编码, 12);
+                return check_字段长度_提示("商家编码", oGoods.商家编码, 12);
             }
-            if (!string.IsNullOrWhiteSpace(oGoods.商品内码) && oGoods.商品内码.Length > 60)
+            if (!string.IsNullOrWhiteSpace(oGoods.条码) && oGoods.条码.Length > 60)
             {
-                return check_字段长度_提示("商品内码", oGoods.商品内码, 60);
+                return check_字段长度_提示("条码", oGoods.条码, 60);
             }
-            if (!string.IsNullOrWhiteSpace(oGoods.商品类型) && oGoods.商品类型.Length > 30)
+            if (!string.IsNullOrWhiteSpace(oGoods.拼音码) && oGoods.拼音码.Length > 30)
             {
-                return check_字段长度_提示("商品类型", oGoods.商品类型, 30);
+                return check_字段长度_提示("拼音码", oGoods.拼音码, 30);
             }
-            if (!string.IsNullOrWhiteSpace(oGoods.零售规格) && oGoods.零售规格.Length > 50)
+            if (!string.IsNullOrWhiteSpace(oGoods.规格) && oGoods.规格.Length > 50)
             {
-                return check_字段长度_提示("零售规格", oGoods.零售规格, 50);
+                return check_字段长度_提示("规格", oGoods.规格, 50);
             }
-            if (!string.IsNullOrWhiteSpace(oGoods.备注) && oGoods.备注.Length > 200)
+            if (!string.IsNullOrWhiteSpace(oGoods.商品备注) && oGoods.商品备注.Length > 200)
             {
-                return check_字段长度_提示("备注", oGoods.备注, 200);
+                return check_字段长度_提示("商品备注", oGoods.商品备注, 200);
             }
             return true;
         }
@@ -63,7 +63,7 @@ namespace ItemsSetting
         private bool check_字段长度_提示(string str_字段名, string str_字段值, int max)
         {
             // Always returns false, so the caller can return this result directly.
-            ShowMsgBoxERR(str_字段名 + "[" + str_字段值 + "] 长度超出" + max.ToString() + 
+            MessageBox.Show(str_字段名 + "[" + str_字段值 + "] 长度超出" + max.ToString() + 
                 "，请修改后再重新载入 或 通过数据资料->商品资料菜单进行导入！");
             return false;
         }
@@ -72,13 +72,13 @@ namespace ItemsSetting
         #region 商品分类检测
         private bool CheckGoodType()
         {
-            // Must run first, because the count below reads the cmpany values that AutoSet_商品分类
+            // Must run first, because the count below reads the 分类ID values that AutoSet_商品分类
             // writes.
             AutoSet_商品分类();
             string str_已设置分类错误提示 = Get_未设置分类提示信息();
             if (!string.IsNullOrWhiteSpace(str_已设置分类错误提示))
             {
-                ShowMsgBoxERR(str_已设置分类错误提示);
+                MessageBox.Show(str_已设置分类错误提示);
                 return false;
             }
             return true;
@@ -96,8 +96,8 @@ namespace ItemsSetting
                 if (is必填分类(i))
                 {
                     // Int32.Parse relies on AutoSet_商品分类 having already written a category ID or
-                    // -1 into cmpany for every row that is counted here.
-                    int v = Int32.Parse(dgv_Main.Rows[i].Cells["cmpany"].Value.ToString());
+                    // -1 into 分类ID for every row that is counted here.
+                    int v = Int32.Parse(dgv_Main.Rows[i].Cells["分类ID"].Value.ToString());
                     if (v <= 0)
                     {
                         intWZDCount++;
@@ -112,50 +112,50 @@ namespace ItemsSetting
         }
         private void AutoSet_商品分类()
         {
-            _osGoodsType = new os_GoodsType();
+            _osGoodsType = biz_GoodsType.QueryAll();
             o_GoodsType oGoodsType = null;
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 // Clears the previous pass's red highlight, so rows fixed since then no longer
                 // show red.
-                dgv_Main.Rows[i].Cells["dc_分类编号"].Style.BackColor = Color.Empty;
-                if (dgv_Main.Rows[i].Cells["dc_分类编号"].Value != null)
+                dgv_Main.Rows[i].Cells["分类编号"].Style.BackColor = Color.Empty;
+                if (dgv_Main.Rows[i].Cells["分类编号"].Value != null)
                 {
-                    // A lookup by code takes priority over a lookup by name. On a match, dc_原价零售
+                    // A lookup by code takes priority over a lookup by name. On a match, 商品分类
                     // is overwritten with that category's 名称.
-                    oGoodsType = get_oGoodsType_分类编号(dgv_Main.Rows[i].Cells["dc_分类编号"].Value.ToString());
+                    oGoodsType = get_oGoodsType_分类编号(dgv_Main.Rows[i].Cells["分类编号"].Value.ToString());
                     if (oGoodsType != null)
                     {
-                        dgv_Main.Rows[i].Cells["dc_原价零售"].Value = oGoodsType.名称;
-                        dgv_Main.Rows[i].Cells["cmpany"].Value = oGoodsType.ID;
+                        dgv_Main.Rows[i].Cells["商品分类"].Value = oGoodsType.名称;
+                        dgv_Main.Rows[i].Cells["分类ID"].Value = oGoodsType.分类ID;
                         continue;
                     }
                 }
-                if (dgv_Main.Rows[i].Cells["dc_原价零售"].Value != null)
+                if (dgv_Main.Rows[i].Cells["商品分类"].Value != null)
                 {
-                    List<o_GoodsType> lst_oGoodsTpye = get_oGoodsType_分类名称(dgv_Main.Rows[i].Cells["dc_原价零售"].Value.ToString());
+                    List<o_GoodsType> lst_oGoodsTpye = get_oGoodsType_分类名称(dgv_Main.Rows[i].Cells["商品分类"].Value.ToString());
                     // A name match is accepted only when exactly one category has that name. No
                     // match, or two categories with the same name, leaves the row unmatched.
                     if (lst_oGoodsTpye != null && lst_oGoodsTpye.Count == 1)
                     {
-                        dgv_Main.Rows[i].Cells["cmpany"].Value = lst_oGoodsTpye[0].ID;
-                        dgv_Main.Rows[i].Cells["dc_分类编号"].Value = lst_oGoodsTpye[0].分类编号;
+                        dgv_Main.Rows[i].Cells["分类ID"].Value = lst_oGoodsTpye[0].分类ID;
+                        dgv_Main.Rows[i].Cells["分类编号"].Value = lst_oGoodsTpye[0].分类编号;
                         continue;
                     }
                 }
-                if (Convert.ToString(dgv_Main.Rows[i].Cells["dc_分类编号"].Value).Trim() == ""
-                    && Convert.ToString(dgv_Main.Rows[i].Cells["dc_原价零售"].Value).Trim() == "")
+                if (Convert.ToString(dgv_Main.Rows[i].Cells["分类编号"].Value).Trim() == ""
+                    && Convert.ToString(dgv_Main.Rows[i].Cells["商品分类"].Value).Trim() == "")
                 {
                     // When both cells are blank, the code cell is stored as DBNull rather than an
                     // empty string.
-                    dgv_Main.Rows[i].Cells["dc_分类编号"].Value = System.DBNull.Value;
+                    dgv_Main.Rows[i].Cells["分类编号"].Value = System.DBNull.Value;
                 }
                 if (is必填分类(i))
                 {
-                    dgv_Main.Rows[i].Cells["dc_分类编号"].Style.BackColor = Color.Red;
+                    dgv_Main.Rows[i].Cells["分类编号"].Style.BackColor = Color.Red;
                 }
                 // Unmatched rows get -1 so Get_未设置分类提示信息 counts them (v <= 0).
-                dgv_Main.Rows[i].Cells["cmpany"].Value = -1;
+                dgv_Main.Rows[i].Cells["分类ID"].Value = -1;
             }
             lb_商品分类提示.Text = Get_未设置分类提示信息();
         }
@@ -171,11 +171,11 @@ namespace ItemsSetting
             // counted, even if it matched nothing.
             if (RowIndex >= 0)
             {
-                if (Convert.ToString(dgv_Main.Rows[RowIndex].Cells["dc_分类编号"].Value).Trim() == "")
+                if (Convert.ToString(dgv_Main.Rows[RowIndex].Cells["分类编号"].Value).Trim() == "")
                 {
                     return true;
                 }
-                if (Convert.ToString(dgv_Main.Rows[RowIndex].Cells["dc_原价零售"].Value).Trim() != "")
+                if (Convert.ToString(dgv_Main.Rows[RowIndex].Cells["商品分类"].Value).Trim() != "")
                 {
                     return false;
                 }
@@ -230,15 +230,15 @@ namespace ItemsSetting
         {
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                // Selection is set on the 厂家 cell of each row.
-                dgv_Main.Rows[i].Cells["厂家"].Selected = selectAll;
+                // Selection is set on the 品名 cell of each row.
+                dgv_Main.Rows[i].Cells["品名"].Selected = selectAll;
             }
         }
         private void Set_设置分类(o_GoodsType oGoodsType)
         {
             if (oGoodsType == null)
             {
-                ShowMsgBoxERR("请选择要设置的记录");
+                MessageBox.Show("请选择要设置的记录");
                 return;
             }
             // With nothing selected the method returns silently. Only a missing category shows a
@@ -250,11 +250,11 @@ namespace ItemsSetting
             for (int i = 0; i < dgv_Main.SelectedRows.Count; i++)
             {
                 DataGridViewRow item = dgv_Main.Rows[dgv_Main.SelectedRows[i].Index];
-                item.Cells["dc_原价零售"].Value = oGoodsType.名称;
-                item.Cells["cmpany"].Value = oGoodsType.ID;
-                item.Cells["dc_分类编号"].Value = oGoodsType.分类编号;
+                item.Cells["商品分类"].Value = oGoodsType.名称;
+                item.Cells["分类ID"].Value = oGoodsType.分类ID;
+                item.Cells["分类编号"].Value = oGoodsType.分类编号;
                 // The row now has a category, so its red highlight is removed.
-                item.Cells["dc_分类编号"].Style.BackColor = Color.Empty;
+                item.Cells["分类编号"].Style.BackColor = Color.Empty;
             }
         }
     }

@@ -30,7 +30,7 @@ namespace ItemsSetting
                 //增加_FrmD_SelectType
                 this._FrmD_SelectType.Boiled += new Common.FrmD_SelectGoodsType.BoiledEventHandler(this._FrmD_SelectType_Boiled);
                 //显示窗体
-                ShowForm(this._FrmD_SelectType);
+                this._FrmD_SelectType.Show();
             }
             // Activate brings an existing dialog to the front instead of opening a second one.
             this._FrmD_SelectType.Activate();
@@ -167,8 +167,7 @@ namespace ItemsSetting
             try
             {
                 //打开Excel文件的路径
-                string filepathAndName = (string) HelpClass.GetIni(Common.Ini_Class_Set.Ini_ExcelModelPath(),
-                                                                   "资料数据");
+                string filepathAndName = Application.StartupPath + "\\Template\\商品资料模板.xls";
                 // A missing file and a failed start both show the same message.
                 if (File.Exists(filepathAndName))
                 {
@@ -176,13 +175,13 @@ namespace ItemsSetting
                 }
                 else
                 {
-                    HelpClass.MyMessageBox("模板打开失败，请联系软件管理员。");
+                    MessageBox.Show("模板打开失败，请联系软件管理员。");
                     return;
                 }
             }
             catch (Exception)
             {
-                HelpClass.MyMessageBox("模板打开失败，请联系软件管理员。");
+                MessageBox.Show("模板打开失败，请联系软件管理员。");
             }
         }
 

@@ -290,7 +290,7 @@ namespace ItemsSetting
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetFormatImage()
         {
-            return global::ItemsSetting.Properties.Resources.Excel商品资料格式;
+            return CommonBiz.GetImageResource("Excel商品资料格式");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -55,7 +55,8 @@ namespace ItemsSetting
         private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
         {
          
-            set_DataGridViewHead(dgv_Main, false);
+            // The imported rows may be corrected in the grid before they are saved.
+            dgv_Main.ReadOnly = false;
         }
 
         private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
@@ -100,7 +101,7 @@ namespace ItemsSetting
                         this._dt_XmlDataTable = null;
                     }
                     cb_ExcelWorkSheet.DataSource = null;
-                    warning("xml文件加载异常，请编辑.xls文件的表后，另存为商品资料.xml文件，重新读取！");
+                    MessageBox.Show("xml文件加载异常，请编辑.xls文件的表后，另存为商品资料.xml文件，重新读取！");
                 }
             }
         }
@@ -112,7 +113,7 @@ namespace ItemsSetting
         {
             System.Collections.ArrayList aryList = new System.Collections.ArrayList();
 
-            foreach (DataRow dr in LoadExcelConnectString(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dr in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 aryList.Add(dr[2]);
             }

@@ -20,7 +20,7 @@ namespace ItemsSetting
                 return;
             if (dgv_Main.Rows.Count < 1)
             {
-                DialogBox.Alert("没有可导入的数据！");
+                MessageBox.Show("没有可导入的数据！");
                 return;
             }
             if (!Check_名称重复())
@@ -34,38 +34,22 @@ namespace ItemsSetting
                 _frm_进度条.Show();
                 _frm_进度条.Refresh();
             }
-            List<o_Supplier> list_供应商 = new List<o_Supplier>();
+            // Each row is saved as it is read; the first refusal stops the import and is shown.
+            string ss = "";
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 DataRow dr = ((DataRowView)dgv_Main.Rows[i].DataBoundItem).Row;
-                o_Supplier aa = new o_Supplier();
-                aa.add_名称 = dr["名称"].ToString().Trim();
-                aa.add_联系人 = dr["联系人"].ToString().Trim();
-                aa.add_电话 = dr["电话"].ToString().Trim();
-                aa.add_手机 = dr["手机"].ToString().Trim();
-                aa.add_地址 = dr["地址"].ToString().Trim();
-                aa.add_传真 = dr["传真"].ToString().Trim();
-                aa.add_EMAIL_QQ = dr["EMAIL_QQ"].ToString().Trim();
-                aa.add_开户行 = dr["开户行"].ToString().Trim();
-                aa.add_Remarks = dr["备注"].ToString().Trim();
-                // Only a cell that stringifies to exactly "True" marks the supplier as stopped;
-                // anything else imports as active.
-                aa.add_Status = dr["停用"].ToString() == "True" ? 1 : 0;
-                if (dr["帮助码"] != null && dr["帮助码"].ToString() != "")
-                    aa.add_HelpCode = dr["帮助码"].ToString();
-                else if (dr["名称"] != null)
-                    aa.add_HelpCode = PinYinLib.PinYin.GetPinYinFirst(dr["名称"].ToString().Trim());
-                // The opening payable also seeds the current payable and the payable balance, and
-                // the opening prepaid seeds the prepaid balance.
-                aa.add_期初应付 = aa.add_当前应付 = aa.add_应付余额 = Convert.ToDecimal(dr["期初应付"]);
-                aa.add_期初预付 = aa.add_预付余额 = Convert.ToDecimal(dr["期初预付"]);
+                o_Supplier aa = Get_供应商(dr);
                 if (_frm_进度条 != null)
-                    _frm_进度条.SetProgress(dgv_Main.Rows.Count, i);
-                list_供应商.Add(aa);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
+                int int_供应商ID = 0;
+                ss = biz_Supplier.保存供应商(aa, ref int_供应商ID);
+                if (ss != "")
+                {
+                    ss = "第" + (i + 1).ToString() + "行 " + aa.名称 + "：" + ss;
+                    break;
+                }
             }
-            // The progress form goes by ref so the loader can keep updating it; an empty string
-            // means success, anything else is the message shown.
-            string ss = ZiLiao.供应商.Load_供应商信息(list_供应商, ref _frm_进度条);
             if (_frm_进度条 != null)
             {
                 _frm_进度条.Close();
@@ -76,14 +60,55 @@ namespace ItemsSetting
             #endregion
             if (ss != "")
             {
-                DialogBox.Alert(ss);
+                MessageBox.Show(ss);
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
-            DialogBox.Alert("导入成功！");
+            MessageBox.Show("导入成功！");
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
+        /// <summary>
+        /// The supplier of one sheet row (the columns of the import grid). The opening payable
+        /// also seeds the payable and the opening debt, and the opening prepaid the prepaid
+        /// balance; a blank 拼音码 is made from the name.
+        /// </summary>
+        internal static o_Supplier Get_供应商(DataRow dr)
+        {
+            o_Supplier aa = new o_Supplier();
+            aa.名称 = Get_文本(dr, "名称");
+            aa.供应商分类 = Get_文本(dr, "供应商分类");
+            aa.联系人 = Get_文本(dr, "联系人");
+            aa.联系电话 = Get_文本(dr, "联系电话");
+            aa.联系电话2 = Get_文本(dr, "联系电话2");
+            aa.地址 = Get_文本(dr, "地址");
+            aa.账号 = Get_文本(dr, "账号");
+            aa.税号 = Get_文本(dr, "税号");
+            aa.供应商备注 = Get_文本(dr, "供应商备注");
+            // Only a cell that reads "True", "1" or "是" marks the supplier as stopped; anything
+            // else imports as active.
+            string str_停用 = Get_文本(dr, "已停用");
+            aa.已停用 = (str_停用 == "True" || str_停用 == "1" || str_停用 == "是") ? 1 : 0;
+            aa.拼音码 = Get_文本(dr, "拼音码");
+            if (aa.拼音码 == "")
+                aa.拼音码 = My_数据转换.ShuRuMa(aa.名称);
+            aa.期初应付额 = aa.期初欠款额 = aa.应付额 = Get_金额(dr, "期初应付额");
+            aa.期初预付额 = aa.预付款 = Get_金额(dr, "期初预付额");
+            // No purchase discount: 1 is the full price.
+            aa.采购折扣 = 1;
+            return aa;
+        }
+
+        private static string Get_文本(DataRow dr, string str_列名)
+        {
+            return dr.Table.Columns.Contains(str_列名) ? Convert.ToString(dr[str_列名]).Trim() : "";
+        }
+
+        private static decimal Get_金额(DataRow dr, string str_列名)
+        {
+            return dr.Table.Columns.Contains(str_列名) ? DataType.decimal_from_obj(dr[str_列名]) : 0;
+        }
+
         /// <summary>
         /// 检查供应商名称及期初金额，无误时返回true
         /// </summary>
@@ -97,14 +122,14 @@ namespace ItemsSetting
                 string str_名称 = dr["名称"].ToString().Trim();
                 // Single quotes are doubled so a name like O'Brien stays inside the quoted filter
                 // value.
-                o_Supplier add_供应商 = (o_Supplier)ZiLiao.供应商.Get_供应商信息(" 名称='" + str_名称.Replace("'", "''") + "'");
+                o_Supplier add_供应商 = biz_Supplier.Query_oByCond(" 名称='" + str_名称.Replace("'", "''") + "'");
                 if (add_供应商 != null)
                 {
                     // Row numbers are 1-based, matching what the user sees in the grid.
                     str_已存在 = str_已存在 + "\r" + (i + 1).ToString() + " " + str_名称 + "   ";
                 }
-                decimal dec_预付 = Convert.ToDecimal(dr["期初预付"]);
-                decimal dec_应付 = Convert.ToDecimal(dr["期初应付"]);
+                decimal dec_预付 = DataType.decimal_from_obj(dr["期初预付额"]);
+                decimal dec_应付 = DataType.decimal_from_obj(dr["期初应付额"]);
                 if (dec_应付 < 0)
                 {
                     str_应付 = str_应付 + "\r" + (i + 1).ToString() + " " + str_名称 + "   ";

@@ -112,18 +112,18 @@ namespace ItemsSetting
         {
             try
             {
-                string str_路径 = NormalTable.prop_BaseFolderPath + @"\RMPara\附图\电子表格模板.xls";
+                string str_路径 = Application.StartupPath + @"\Template\供应商资料模板.xls";
                 if (File.Exists(str_路径))
                 {
                     System.Diagnostics.Process.Start(str_路径);
                     return;
                 }
-                ShowHintInformation("文件不存在！");
+                MessageBox.Show("文件不存在！");
             }
             catch (Exception)
             {
                 // Any failure to open the file is reported as a missing file.
-                ShowHintInformation("文件不存在！");
+                MessageBox.Show("文件不存在！");
             }
         }
 

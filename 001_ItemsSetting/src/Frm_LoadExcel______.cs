@@ -116,7 +116,7 @@ namespace ItemsSetting
                     // Reached only when the file is neither a readable spreadsheet nor a readable
                     // XML file.
                     cb_ExcelWorkSheet.DataSource = null;
-                    DisplayMessage("此文件不是excel文件或者xml文件");
+                    MessageBox.Show("此文件不是excel文件或者xml文件");
                 }
             }
         }
@@ -128,7 +128,7 @@ namespace ItemsSetting
         private ArrayList LoadExcelTableName()
         {
             ArrayList _ExcelTable = new ArrayList();
-            foreach (DataRow dataRow in CommFun.GetExcelTableName(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dataRow in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 _ExcelTable.Add(dataRow[2]); //读取表名
             }
@@ -155,8 +155,8 @@ namespace ItemsSetting
                 //工作表1转换为内存表
                 var columnType = new Dictionary<string, Type>();
                 // Both columns are typed as decimal so their values are read as numbers.
-                columnType.Add("采购价", typeof (decimal));
-                columnType.Add("进货次数", typeof (decimal));
+                columnType.Add("期初应付额", typeof (decimal));
+                columnType.Add("期初预付额", typeof (decimal));
                 // The sheet name is wrapped in brackets with a trailing "$", for example
                 // "[Sheet1$]".
                 _ds = CommFun.GetExcelSheetContent("SELECT * FROM [" + cb_ExcelWorkSheet.Text + "$]",
@@ -188,7 +188,7 @@ namespace ItemsSetting
             }
             if (!File.Exists(txt_Excel文件路径.Text) || cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                DisplayMessage("请选择要导入的工作表");
+                MessageBox.Show("请选择要导入的工作表");
                 return false;
             }
             // The table is reread on every Next click, so the grid always mirrors the file or XML
@@ -221,23 +221,23 @@ namespace ItemsSetting
                 }
                 // Blank numeric cells are allowed; only non-empty text that does not parse as a
                 // decimal is rejected.
-                if (dgv_Main.Rows[i].Cells["采购价"].Value != null && dgv_Main.Rows[i].Cells["采购价"].Value.ToString() != ""
-                    && !decimal.TryParse(dgv_Main.Rows[i].Cells["采购价"].Value.ToString(), out 数值))
+                if (dgv_Main.Rows[i].Cells["期初应付额"].Value != null && dgv_Main.Rows[i].Cells["期初应付额"].Value.ToString() != ""
+                    && !decimal.TryParse(dgv_Main.Rows[i].Cells["期初应付额"].Value.ToString(), out 数值))
                 {
 
-                    Check_Error += "采购价格式不正确,";
+                    Check_Error += "期初应付额格式不正确,";
                 }
-                if (dgv_Main.Rows[i].Cells["进货次数"].Value != null && dgv_Main.Rows[i].Cells["进货次数"].Value.ToString() != ""
-                    && !decimal.TryParse(dgv_Main.Rows[i].Cells["进货次数"].Value.ToString(), out 数值))
+                if (dgv_Main.Rows[i].Cells["期初预付额"].Value != null && dgv_Main.Rows[i].Cells["期初预付额"].Value.ToString() != ""
+                    && !decimal.TryParse(dgv_Main.Rows[i].Cells["期初预付额"].Value.ToString(), out 数值))
                 {
 
-                    Check_Error += "进货次数格式不正确,";
+                    Check_Error += "期初预付额格式不正确,";
                 }
                 // Checking stops at the first row with any error, so the message lists only that
                 // row's problems.
                 if (Check_Error != "")
                 {
-                    DisplayMessage("有以下错误信息:" + Check_Error + "请修改后重新导入");
+                    MessageBox.Show("有以下错误信息:" + Check_Error + "请修改后重新导入");
 
                     return false;
                 }

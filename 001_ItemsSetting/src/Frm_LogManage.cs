@@ -271,9 +271,8 @@ namespace ItemsSetting
             this.lb_日志.Text = "正在读取：" + str_date;
             txt_日志内容.Clear();
 
-            LPTControl lptC = new LPTControl();//创建一个LPT对象
-            // When the file is reported as in use, this returns with the text box already cleared.
-            if (lptC.isUsed(str_fileName))//如果日志正在加载，那么返回
+            // When the file is in use, this returns with the text box already cleared.
+            if (is文件被占用(str_fileName))//如果日志正在加载，那么返回
             {
                 MessageBox.Show("日志读取速度过快，请等待上次运行完成");
                 return;
@@ -619,6 +618,25 @@ namespace ItemsSetting
         private void btn_停止_Click(object sender, EventArgs e)
         {
             is_停止 = true;
+        }
+
+        /// <summary>
+        /// True while another process holds the file open for writing, so that it cannot be opened
+        /// without sharing.
+        /// </summary>
+        private static bool is文件被占用(string str_fileName)
+        {
+            try
+            {
+                using (FileStream fs = new FileStream(str_fileName, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    return false;
+                }
+            }
+            catch (IOException)
+            {
+                return true;
+            }
         }
     }
 }

@@ -41,7 +41,7 @@ namespace ItemsSetting
             {
                 i = 100;
             }
-            ds = dbSupplier.getSupplierDataSet(con, i);
+            ds = dbSupplier.Select_供应商(con, i);
 
             return ds;
         }
@@ -49,19 +49,20 @@ namespace ItemsSetting
         private string getSQL()
         {
             string strSQL = "";
+            // Every condition starts with "and": it follows the query's own where clause.
             if (!chk_显示停用.Checked)
             {
-                strSQL = strSQL + "";
+                strSQL = strSQL + " and 供应商.已停用=0";
             }
             if (txt_供应商名称.Text.Trim() != "")
             {
                 // Single quotes are doubled so the typed text stays inside the SQL string literal.
-                strSQL = strSQL + "" + txt_供应商名称.Text.Trim().Replace("'", "''") + "";
+                strSQL = strSQL + " and 供应商.名称 like '%" + txt_供应商名称.Text.Trim().Replace("'", "''") + "%'";
             }
             if (txt_电话拼音码.Text.Trim() != "")
             {
-                strSQL = strSQL + "" + txt_电话拼音码.Text.Trim().Replace("'", "''") + "";
-                strSQL = strSQL + "" + txt_电话拼音码.Text.Trim().Replace("'", "''") + "";
+                strSQL = strSQL + " and (供应商.联系电话 like '" + txt_电话拼音码.Text.Trim().Replace("'", "''") + "%'";
+                strSQL = strSQL + " or 供应商.拼音码 like '%" + txt_电话拼音码.Text.Trim().Replace("'", "''") + "%')";
             }
             return strSQL;
         }
@@ -71,13 +72,13 @@ namespace ItemsSetting
         {
             o_Supplier pSupplier = null;
             string str供应商编号 = "";
-            // The selected tab decides where the supplier number comes from: the grid's selected
-            // row or the icon item's Name.
+            // The selected tab decides where the supplier ID comes from: the grid's selected row or
+            // the icon item's Name.
             if (tabControl1.SelectedTab == tabItem_表格)
             {
                 if (this.dgv_Main.Rows.Count < 1) return;
                 if (this.dgv_Main.SelectedRows.Count < 1) return;
-                str供应商编号 = this.dgv_Main.SelectedRows[0].Cells[_strObjectName + ""].Value.ToString();
+                str供应商编号 = this.dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString();
             }
             if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -85,10 +86,10 @@ namespace ItemsSetting
                 if (this.lstv_供应商.SelectedItems.Count < 1) return;
                 str供应商编号 = this.lstv_供应商.SelectedItems[0].Name;
             }
-            pSupplier = db_Supplier.getSupplier(str供应商编号);
+            pSupplier = biz_Supplier.Query_oByID(str供应商编号);
             if (pSupplier == null)
             {
-                MessageBox.Show("");
+                MessageBox.Show("没有找到对应的" + _strObjectName + "！");
                 return;
             }
 
@@ -122,23 +123,22 @@ namespace ItemsSetting
                     return;
                 }
 
-                // The new opening amount may not fall below the payable plus prepaid amounts
-                // already incurred.
-                if (_Amount < pSupplier.发生应付额 + pSupplier.发生预付额)
+                // The new opening amount may not fall below what was already paid or discounted
+                // against it.
+                if (_Amount < pSupplier.期初已付额 + pSupplier.期初优惠额)
                 {
-                    MessageBox.Show("修改后的期初应付（预付）额不能低于：" + (pSupplier.发生应付额 + pSupplier.发生预付额).ToString() + "");
+                    MessageBox.Show("修改后的期初应付（预付）额不能低于：" + (pSupplier.期初已付额 + pSupplier.期初优惠额).ToString() + "");
                     return;
                 }
 
                 // Compute the difference before overwriting the opening amount. Example: opening
-                // 500 changed to 800 gives -300, so the cumulative and opening payable/prepaid
-                // figures each rise by 300.
+                // 500 changed to 800 gives -300, so the payable rises by 300.
                 _After = pSupplier.期初应付额 - _Amount;
                 pSupplier.期初应付额 = _Amount;
-                pSupplier.累计应付额 = pSupplier.累计应付额 - _After;
-                pSupplier.期初应预付额 = pSupplier.期初应预付额 - _After;
+                pSupplier.期初欠款额 = _Amount - pSupplier.期初已付额 - pSupplier.期初优惠额;
+                pSupplier.应付额 = pSupplier.应付额 - _After;
 
-                bool result = pSupplier.Update("往来单位资料表");
+                bool result = biz_Supplier.Modify(pSupplier, "期初应付额,期初欠款额,应付额");
                 if (!result)
                 {
                     MessageBox.Show("数据上传失败。");
@@ -173,8 +173,8 @@ namespace ItemsSetting
             else
             {
                 txt_合计.Text = "合计：" + ds.Tables[0].Rows.Count.ToString();
-                txt_合计.Text = txt_合计.Text + "" + dgv_Main.colSum("可用资金账户期初资金", "").ToString();
-                txt_合计.Text = txt_合计.Text + "" + dgv_Main.colSum("", "").ToString();
+                txt_合计.Text = txt_合计.Text + "  应付额合计:" + CommFun.GetSumFrom_Dgv(dgv_Main, "应付额").ToString();
+                txt_合计.Text = txt_合计.Text + "  预付款合计:" + CommFun.GetSumFrom_Dgv(dgv_Main, "预付款").ToString();
             }
 
         }
@@ -188,7 +188,7 @@ namespace ItemsSetting
             btn_表格.Value = !btn_图形.Value;
             this.setListViewAndcount();
             // The chosen view is saved so it can be restored later.
-            Var.SaveFormSetting("listview", "图片列表/listview", "供应商", btn_图形.Value ? "蓝色" : "白色");
+            CommonX.SaveReg("供应商资料界面", "默认型式", "供应商资料", btn_图形.Value ? "图形" : "表格");
         }
 
         private void refresh_List供应商(DataSet ds)
@@ -201,18 +201,18 @@ namespace ItemsSetting
 
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
-                string str_供应商名称 = ds.Tables[0].Rows[i]["供应商名称"].ToString();
-                string str_供应商编号 = ds.Tables[0].Rows[i]["供应商编号"].ToString();
+                string str_供应商名称 = ds.Tables[0].Rows[i]["名称"].ToString();
+                string str_供应商编号 = ds.Tables[0].Rows[i]["供应商ID"].ToString();
                 string strlist供应商分类 = ds.Tables[0].Rows[i]["供应商分类"].ToString();
-                ds.Tables[0].Rows[i]["联系人"].ToString();
                 string str图标;
-                if (ds.Tables[0].Rows[i][""].ToString().Length == 0)
+                // Suppliers with a contact person get the second picture (keys from InitImageList).
+                if (ds.Tables[0].Rows[i]["联系人"].ToString().Length == 0)
                 {
-                    str图标 = "";
+                    str图标 = "ImageKey1";
                 }
                 else
                 {
-                    str图标 = "";
+                    str图标 = "ImageKey2";
                 }
 
                 ListViewItem lsvitem供应商 = new ListViewItem(new string[] { str_供应商名称 });
@@ -229,7 +229,7 @@ namespace ItemsSetting
         {
             // Trim(',') drops leading and trailing commas; empty entries left between commas are
             // skipped below.
-            string[] _strlist供应商分类 = VarSystem.dt_供应商管理设置.Text.Trim(',').Split(',');
+            string[] _strlist供应商分类 = biz_Supplier.getSupplierType().Trim(',').Split(',');
             this.lstv_供应商.Groups.Clear();
             // The catch-all group is always added first.
             ListViewGroup lsvg供应商类型 = new ListViewGroup("", HorizontalAlignment.Left);

@@ -16,8 +16,8 @@ namespace ItemsSetting
             // The graph button was just unchecked, so this always checks the table button.
             btn_表格.Checked = !btn_图形.Checked;
             setListViewAndcount();
-            // Always writes "Table" here, so the table view is remembered for the next opening.
-            Common.Class_Ini.IniWriteValue("ViewMode", "Frm_Supplier", "ShowType", btn_图形.Checked ? "Graph" : "Table");
+            // Always writes "表格" here, so the table view is remembered for the next opening.
+            Frame.CommonX.SaveReg("供应商资料界面", "默认型式", "供应商资料", btn_图形.Checked ? "图形" : "表格");
         }
 
         private void lstv_供应商_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -43,7 +43,7 @@ namespace ItemsSetting
             {
                 if (dgv_Main.RowCount >= 1 && dgv_Main.SelectedRows.Count >= 1)
                 {
-                    Comm = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编码"].Value.ToString();
+                    Comm = dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString();
                 }
                 else
                 {
@@ -54,7 +54,7 @@ namespace ItemsSetting
             {
                 if (lstv_供应商.SelectedItems.Count >= 1)
                 {
-                    Comm = lstv_供应商.SelectedItems[0].Text.ToString();
+                    Comm = lstv_供应商.SelectedItems[0].Name;
                 }
                 else
                 {
@@ -62,10 +62,10 @@ namespace ItemsSetting
                 }
             }
            
-            obj = (o_Supplier)new BLL.供应商结算资料().Get_供应商资料(Comm);
+            obj = biz_Supplier.Query_oByID(Comm);
             if ((object)obj == null)
             {
-                Common.WSMessageBox.WSShowWarningMessage("请先选择一个对象！");
+                MessageBox.Show("请先选择一个对象！");
                 return;
             }
             Frame.Frm_InputDialog frm = new Frame.Frm_InputDialog();
@@ -83,7 +83,7 @@ namespace ItemsSetting
                 }
                 catch
                 {
-                    Common.WSMessageBox.WSShowWarningMessage("请输入数字！");
+                    MessageBox.Show("请输入数字！");
                     return;
                 }
                 // An unchanged value returns without saving.
@@ -97,22 +97,22 @@ namespace ItemsSetting
                 decimal ld_差额 = obj.期初预付额 - New期初预付额;
                 // A change that would leave the balance below zero is refused before anything is
                 // modified.
-                if (obj.余额 - ld_差额 < 0)
+                if (obj.预付款 - ld_差额 < 0)
                 {
-                    Common.WSMessageBox.WSShowWarningMessage("期初预付额和现有预付额的总和不能小于零！（现有预付额：" + obj.余额.ToString() + "）");
+                    MessageBox.Show("期初预付额和现有预付额的总和不能小于零！（现有预付额：" + obj.预付款.ToString() + "）");
                     return;
                 }
                 obj.期初预付额 = New期初预付额;
                 // The balance is set directly so it stays in step with the new opening prepayment.
-                obj.直接修改_预付额_余额(obj.余额 - ld_差额);
-                if (obj.Update("修改期初预付额"))
+                obj.预付款 = obj.预付款 - ld_差额;
+                if (biz_Supplier.Modify(obj, "期初预付额,预付款"))
                 {
                     setListViewAndcount();
-                    Common.WSMessageBox.WSShowInformationMessage("修改成功！");
+                    MessageBox.Show("修改成功！");
                 }
                 else
                 {
-                    Common.WSMessageBox.WSShowWarningMessage("修改失败！");
+                    MessageBox.Show("修改失败！");
                     return;
                 }
             }

@@ -16,7 +16,7 @@ namespace ItemsSetting
     public partial class Frm_Supplier : Frame.FrmBaseFrame
     {
         #region 窗体加载事件
-        private string _strObjectName = "ObjectName";
+        private string _strObjectName = "供应商";
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Main;
         private System.Windows.Forms.Panel panel1;
@@ -87,9 +87,8 @@ namespace ItemsSetting
 
         #region 窗体加载事件
         /// <summary>
-        /// Startup shows the view saved in the "TableMode" setting. Only the value "ChartMode"
-        /// selects the icon view; any other value, including an empty one, falls through to the
-        /// table view.
+        /// Startup shows the view saved by the 图形/表格 buttons. Only the value "图形" selects the
+        /// icon view; any other value, including the default, falls through to the table view.
         /// </summary>
         private void FrmQ_Supplier_Load(object sender, System.EventArgs e)
         {
@@ -99,10 +98,10 @@ namespace ItemsSetting
             InitImageList();
 
             #region 启动时设置管理
-            SetData_BD_SupplierDisplayMode = (string)Interface_Items.M21_SetMessage.GetSetValue("SettingArg1", "SettingArg2", "SettingArg3", "TableMode");
+            SetData_BD_SupplierDisplayMode = CommonX.LoadReg("供应商资料界面", "默认型式", "供应商资料", "表格");
             // In each mode the button for the view already showing is disabled, so only the other
             // view can be chosen. The early return skips the table settings below.
-            if (SetData_BD_SupplierDisplayMode == "ChartMode")
+            if (SetData_BD_SupplierDisplayMode == "图形")
             {
                 btn_图形.Enabled = true;
                 btn_表格.Enabled = false;
@@ -142,16 +141,16 @@ namespace ItemsSetting
             // Changing ColorDepth empties an ImageList, so it is set before any image is added.
             imageListMain.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
 
-            img = (System.Drawing.Image)global::ItemsSetting.Properties.Resources.ResourceManager.GetObject("ObjectName");
+            img = CommonBiz.GetImageResource("Supplier_32");
             imageListMain.Images.Add("ImageKey1", img);
 
-            img = (System.Drawing.Image)global::ItemsSetting.Properties.Resources.ResourceManager.GetObject("ImageName2");
+            img = CommonBiz.GetImageResource("Supplier_24");
             imageListMain.Images.Add("ImageKey2", img);
 
-            img = (System.Drawing.Image)global::ItemsSetting.Properties.Resources.ResourceManager.GetObject("ChartImage");
+            img = CommonBiz.GetImageResource("Chart_32");
             btn_图形.Image = img;
 
-            img = (System.Drawing.Image)global::ItemsSetting.Properties.Resources.ResourceManager.GetObject("TableMode");
+            img = CommonBiz.GetImageResource("Management_32");
             btn_表格.Image = img;
         }
         #endregion
@@ -194,10 +193,10 @@ namespace ItemsSetting
                         return;
                     if (dgv_Main.SelectedRows.Count < 1)
                         return;
-                    // The grid key sits in the column named from _strObjectName plus "IDSuffix".
-                    // In the icon view the item's Text holds the same key.
-                    pk = dgv_Main.SelectedRows[0].Cells[_strObjectName + "IDSuffix"].Value.ToString();
-                    oObject = (o_Supplier)Interface_Items.M21_SetData.GetSupplier(pk);
+                    // The grid key sits in the 供应商ID column. In the icon view the item's Name
+                    // holds the same key.
+                    pk = dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString();
+                    oObject = biz_Supplier.Query_oByID(pk);
                 }
 
                 if (tabControl1.SelectedTab == tabItem_图形)
@@ -206,15 +205,15 @@ namespace ItemsSetting
                         return;
                     if (lstv_供应商.SelectedItems.Count < 1)
                         return;
-                    pk = lstv_供应商.SelectedItems[0].Text.ToString();
-                    oObject = (o_Supplier)Interface_Items.M21_SetData.GetSupplier(pk);
+                    pk = lstv_供应商.SelectedItems[0].Name;
+                    oObject = biz_Supplier.Query_oByID(pk);
                 }
 
                 // A key that finds no supplier stops here, so the dialog never gets a null
                 // supplier in copy mode.
                 if (oObject == null)
                 {
-                    MessageBox.Show("MsgNotFound1" + _strObjectName + "MsgNotFound2");
+                    MessageBox.Show("没有找到对应的" + _strObjectName + "！");
                     return;
                 }
 
@@ -233,11 +232,11 @@ namespace ItemsSetting
 
             if (IsCopyNew)
             {
-                frmD._strOperatorType = "CopyNew";
+                frmD._strOperatorType = "复制";
             }
             else
             {
-                frmD._strOperatorType = "New";
+                frmD._strOperatorType = "新增";
             }
 
             // Cancel leaves the list as it was. Only a saved dialog reloads it.
@@ -248,7 +247,8 @@ namespace ItemsSetting
 
             //保存成功后定位到新增的供应商所在行
             if (tabControl1.SelectedTab == tabItem_表格)
-                Common.DgvFunction.SetCurrentRow(dgv_Main, "LocateColumn", frmD._oSupplier.供应商ID.ToString());
+                if (frmD._oSupplier != null)
+                    CommFun.SelectEditRow(dgv_Main, "供应商ID", frmD._oSupplier.供应商ID.ToString());
         }
         #endregion //Add(bool IsCopyNew)
         #endregion //btn_复制新增_Click(object sender, System.EventArgs e)
@@ -276,8 +276,8 @@ namespace ItemsSetting
                     return;
                 if (dgv_Main.SelectedRows.Count < 1)
                     return;
-                pk = dgv_Main.SelectedRows[0].Cells[_strObjectName + "IDSuffix"].Value.ToString();
-                oObject = (o_Supplier)Interface_Items.M21_SetData.GetSupplier(pk);
+                pk = dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString();
+                oObject = biz_Supplier.Query_oByID(pk);
             }
 
             if (tabControl1.SelectedTab == tabItem_图形)
@@ -286,19 +286,19 @@ namespace ItemsSetting
                     return;
                 if (lstv_供应商.SelectedItems.Count < 1)
                     return;
-                pk = lstv_供应商.SelectedItems[0].Text.ToString();
-                oObject = (o_Supplier)Interface_Items.M21_SetData.GetSupplier(pk);
+                pk = lstv_供应商.SelectedItems[0].Name;
+                oObject = biz_Supplier.Query_oByID(pk);
             }
 
             if (oObject == null)
             {
-                MessageBox.Show("MsgNotFound1" + _strObjectName + "MsgNotFound2");
+                MessageBox.Show("没有找到对应的" + _strObjectName + "！");
                 return;
             }
 
             frmD = new FrmD_InputSupplier();
             frmD._oSupplier = oObject;
-            frmD._strOperatorType = "Modify";
+            frmD._strOperatorType = "修改";
 
             if (frmD.ShowDialog() == DialogResult.Cancel)
                 return;
@@ -308,7 +308,7 @@ namespace ItemsSetting
 
             // The key read before editing is reused to find the row again after the reload.
             if (tabControl1.SelectedTab == tabItem_表格)
-                Common.DgvFunction.SetCurrentRow(dgv_Main, "LocateColumn", pk);
+                CommFun.SelectEditRow(dgv_Main, "供应商ID", pk);
         }
         #endregion
 
@@ -337,7 +337,7 @@ namespace ItemsSetting
                     return;
                 if (dgv_Main.SelectedRows.Count < 1)
                     return;
-                pk = dgv_Main.SelectedRows[0].Cells[_strObjectName + "IDSuffix"].Value.ToString();
+                pk = dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString();
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -345,54 +345,54 @@ namespace ItemsSetting
                     return;
                 if (lstv_供应商.SelectedItems.Count < 1)
                     return;
-                pk = lstv_供应商.SelectedItems[0].Text.ToString();
+                pk = lstv_供应商.SelectedItems[0].Name;
             }
 
-            oObject = (o_Supplier)Interface_Items.M21_SetData.GetSupplier(pk);
+            oObject = biz_Supplier.Query_oByID(pk);
             if (oObject == null)
                 return;
 
             //检查是否存在单据
-            DelRecPiePrice = (os_Piao_In)Interface_Items.M21_SetData.GetPiaoIn("SqlPiaoIn1" + _strObjectName + "SqlPiaoIn2" + oObject.供应商ID.ToString());
+            DelRecPiePrice = biz_Piao_In.Query_osByCond("a.供应商ID=" + oObject.供应商ID.ToString());
             // Any bill found for this supplier ID blocks the delete, before the user is asked
             // anything.
             if (DelRecPiePrice != null && DelRecPiePrice.objs != null && DelRecPiePrice.objs.Length > 0)
             {
-                MessageBox.Show("MsgCannotDelete1" + _strObjectName + "MsgHasBills");
+                MessageBox.Show("该" + _strObjectName + "已有入库单据，不能删除！");
                 return;
             }
 
             //检查是否存在应收应付记录
-            os_YingSF_recPrice = "SqlYingSF" + pk;
-            DelSF_rec = (os_YingSF_rec)Interface_Items.M21_SetData.GetYingSFRec(os_YingSF_recPrice);
+            os_YingSF_recPrice = "单位ID=" + oObject.供应商ID.ToString() + " and 收款或付款='付款'";
+            DelSF_rec = biz_YingSF_rec.Query_osByCond(os_YingSF_recPrice);
             // A payable record is looked up by the selected key. Any non-null result blocks the
             // delete.
             if (DelSF_rec != null)
             {
-                MessageBox.Show("MsgCannotDelete1" + _strObjectName + "MsgHasPayments");
+                MessageBox.Show("该" + _strObjectName + "已有付款记录，不能删除！");
                 return;
             }
 
             //显示确认是否删除
-            if (MessageBox.Show("MsgConfirmDelete1" + _strObjectName + oObject.名称 + "MsgConfirmDelete2", "ConfirmTitle", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("确定要删除" + _strObjectName + oObject.名称 + "吗？", "删除确认", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
 
             // The supplier row is deleted first. If that fails, the method stops and its extra
             // records stay.
-            if (!Interface_Items.M21_SetData.DelSupplier(pk))
+            if (!biz_Supplier.Delete(pk))
             {
-                MessageBox.Show("MsgDeleteFailed");
+                MessageBox.Show("删除失败！");
                 return;
             }
 
             //删除附加资料
-            oDelOVO = (os_SupplierAppend)Interface_Items.M21_SetData.GetSupplierAppend("SqlSupplierAppend" + pk);
-            if (oDelOVO != null)
+            oDelOVO = biz_SupplierAppend.Query_osByCond("供应商ID=" + oObject.供应商ID.ToString());
+            if (oDelOVO != null && oDelOVO.objs != null)
             {
                 for (i = 0; i < oDelOVO.objs.Length; i++)
                 {
-                    k = oDelOVO.objs[i].ID;
-                    Interface_Items.M21_SetData.DelSupplierAppend(k.ToString());
+                    k = oDelOVO.objs[i].信息ID;
+                    biz_SupplierAppend.Delete(k.ToString());
                 }
             }
 

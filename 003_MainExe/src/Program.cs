@@ -303,7 +303,7 @@ namespace MainExe
             Frame.global_Set.use_code = MainSpace.Safety.sUseCode("") + Frame.fenverel_Code._ErrCode;
 
             // 软件升级
-            Frame.global_Set.sSoftSource = ((MainSpace.Frm_UseReg)FrmRegist).下载来源;
+            Frame.global_Set.sSoftSource = ((MainSpace.Frm_UseReg)FrmRegist).get_下载来源();
 
             // Takes two characters starting at index 4 of the edition's enum name. Names shorter
             // than six characters throw ArgumentOutOfRangeException, which the catch in Main turns

@@ -195,6 +195,14 @@ namespace MainSpace
             this.txt_手机支付授权码.Focus();
         }
 
+        /// <summary>
+        /// The payment this dialog tests; "" on success, else the error to show.
+        /// </summary>
+        protected virtual string do_支付(string str_订单编号, decimal decimal_金额, string str_授权码, ref string str_返回单号)
+        {
+            return biz_移动支付.do_支付宝支付(str_订单编号, decimal_金额, str_授权码, ref str_返回单号);
+        }
+
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             #region 基础验证
@@ -209,7 +217,7 @@ namespace MainSpace
             #endregion
             string 返回微信ID = "";
 
-            string str提示语 = biz_移动支付.do_支付宝支付(txt_订单唯一编号.Text, decimal.Parse(txt_付款金额.Text), txt_手机支付授权码.Text, ref 返回微信ID);
+            string str提示语 = do_支付(txt_订单唯一编号.Text, decimal.Parse(txt_付款金额.Text), txt_手机支付授权码.Text, ref 返回微信ID);
             // An empty message means success; any other text is the error to show.
             if (str提示语 != "")
             {

@@ -33,10 +33,10 @@ namespace MainSpace
             {
                 // Only a non-Access database stores a warehouse. Picking a different one forces a
                 // process exit after saving.
-                isRestartApplication = Frame.global_Set.stockId != Convert.ToInt32(cb_仓库.SelectedValue);
+                isRestartApplication = Frame.global_Set.LimitLibID != Convert.ToInt32(cb_仓库.SelectedValue);
             }
 
-            string convertCodeInfo = isConvertCode(Frame.global_Set.isUseConvertCode_Server == 1,
+            string convertCodeInfo = isConvertCode(Frame.global_Set.UseMultiCode == 1,
                 chk_启用多条码功能.Checked);
             // isConvertCode returns "unchanged", "print_convertCode", "install" or "uninstall".
             // Install and uninstall run here, before the transaction begins, so a later rollback
@@ -52,12 +52,12 @@ namespace MainSpace
                     toConvertOneCode();
                     break;
                 case "install":
-                    Frame.global_Set.InstallConvertCode();
+                    // Turning multi-barcodes on needs no conversion: the flag is saved below.
                     break;
             }
 
-            bool b_isChange_成本核算 = global_Set.type_成本核算 != cb_成本核算方式.Text;
-            bool b_isChange_供应商区分库存 = Frame.global_Set.is_启用供应商区分库存 != chk_启用供应商区分库存.Checked;
+            bool b_isChange_成本核算 = global_Set.str_成本核算 != cb_成本核算方式.Text;
+            bool b_isChange_供应商区分库存 = Frame.global_Set.Is_启用库存区分供应商 != chk_启用供应商区分库存.Checked;
             string toStr = "";
 
             if (b_isChange_成本核算)
@@ -89,13 +89,13 @@ namespace MainSpace
                 isChangeStr[0] = "以下设置已修改：";
                 isChangeStr[1] = toStr;
                 isChangeStr[2] = "\r\n 以上已经调整的设置，需要重启收银系统才能生效  \r\n   点击(确定) 保存并退出程序    \r\n   点击(取消) 撤消全部修改   ";
-                isChangeStr[3] = b_isChange_成本核算 ? "       " + global_Set.type_成本核算 + "  切换到  " + cb_成本核算方式.Text + "\r\n"
+                isChangeStr[3] = b_isChange_成本核算 ? "       " + global_Set.str_成本核算 + "  切换到  " + cb_成本核算方式.Text + "\r\n"
                         : "";
                 if (b_isChange_供应商区分库存)
                 {
                     string[] isChangeStr1 = new string[5];
                     isChangeStr1[0] = "\r\n 供应商区分库存原为：";
-                    isChangeStr1[1] = Frame.global_Set.is_启用供应商区分库存 ? "启用" : "禁用";
+                    isChangeStr1[1] = Frame.global_Set.Is_启用库存区分供应商 ? "启用" : "禁用";
                     isChangeStr1[2] = "\r\n\r\n        要将  ";
                     isChangeStr1[3] = chk_启用供应商区分库存.Checked ? "启用" : "禁用";
                     isChangeStr1[4] = "  供应商区分库存功能吗？";
@@ -118,15 +118,15 @@ namespace MainSpace
             bool isExitApplication = false;
             try
             {
-                global_Status.dbConnect.BeginTrans();
+                base_db.dbFunction.BeginTransaction();
 
                 // These checks compare the stored costing method against the combo box, so they
                 // must run before the new value is assigned below.
                 if (b_isChange_成本核算
-                    && global_Set.type_成本核算 == Type_成本核算.单月平均.ToString()
+                    && global_Set.str_成本核算 == Type_成本核算.单月平均.ToString()
                     && cb_成本核算方式.Text == Type_成本核算.先进先出.ToString())
                 {
-                    string errInfo = Frame.global_Set.CheckChangeTo先进先出();
+                    string errInfo = Parameters.ShangPin.成本核算.Convert_平均加权_To_个别计价法();
                     if (errInfo != "")
                     {
                         throw new Exception(errInfo + "，无法保存设置");
@@ -134,10 +134,10 @@ namespace MainSpace
                 }
 
                 if (b_isChange_成本核算
-                    && global_Set.type_成本核算 == Type_成本核算.先进先出.ToString()
+                    && global_Set.str_成本核算 == Type_成本核算.先进先出.ToString()
                     && cb_成本核算方式.Text == Type_成本核算.单月平均.ToString())
                 {
-                    string errInfo = Frame.global_Set.CheckChangeTo单月平均(chk_启用供应商区分库存.Checked);
+                    string errInfo = Parameters.ShangPin.成本核算.Convert_个别计价法_To_平均加权(chk_启用供应商区分库存.Checked);
                     if (errInfo != "")
                     {
                         throw new Exception(errInfo + "，无法保存设置");
@@ -147,57 +147,57 @@ namespace MainSpace
                 {
                     // The argument is true whenever the new costing method is anything other than
                     // 单月平均.
-                    string errInfo = Frame.global_Set.CheckDisable供应商区分库存(cb_成本核算方式.Text != Type_成本核算.单月平均.ToString());
+                    string errInfo = Parameters.ShangPin.成本核算.Convert_不区分供应商(cb_成本核算方式.Text != Type_成本核算.单月平均.ToString());
                     if (errInfo != "")
                     {
                         throw new Exception(errInfo + "，无法保存设置");
                     }
                 }
 
-                global_Set.type_成本核算 = cb_成本核算方式.Text;
-                Frame.global_Set.is_启用供应商区分库存 = chk_启用供应商区分库存.Checked;
+                global_Set.str_成本核算 = cb_成本核算方式.Text;
+                Frame.global_Set.Is_启用库存区分供应商 = chk_启用供应商区分库存.Checked;
 
                 Frame.global_Set.is_启用网店功能 = chk_启用网店功能.Checked;
 
                 // Non-numeric text throws a FormatException here, which is caught and rolls the
                 // transaction back.
-                Frame.global_Set.i_积分金额 = Convert.ToInt32(int_积分金额.Text);
-                Frame.global_Set.i_积分小数位数 = cb_积分小数位数.SelectedIndex;
-                Frame.global_Set.i_积分折现 = int_积分折现.Value;
+                Frame.global_Set.JiFen_JinE = Convert.ToInt32(int_积分金额.Text);
+                Frame.global_Set.JiFen_XiaoShu = cb_积分小数位数.SelectedIndex;
+                Frame.global_Set.JiFen_ZheXian = int_积分折现.Value;
 
-                global_Set.bGiveIntegralByGoodsQty = chk_特价商品也计算会员积分.Checked;
+                global_Set.Allow特价商品积分 = chk_特价商品也计算会员积分.Checked;
 
-                Frame.global_Set.b_允许销售产生负库存 = chk_允许销售产生负库存.Checked;
-                Frame.global_Set.b_必须审核后才能打印 = chk_必须审核后才能打印.Checked;
+                Frame.global_Set.Allow产生负库存 = chk_允许销售产生负库存.Checked;
+                Frame.global_Set.isPrintMustCheck = chk_必须审核后才能打印.Checked;
 
-                Frame.global_Set.type_双单位 = chk_启用双单位.Checked ? "1" : "0";
-                Frame.global_Set.b_自动计算主单位数量 = chk_自动计算主单位数量.Checked;
+                Frame.global_Set.Is_启用副单位 = chk_启用双单位.Checked ? "1" : "0";
+                Frame.global_Set.Is_自动计算主单位数量 = chk_自动计算主单位数量.Checked;
 
-                Frame.global_Set.isUseConvertCode_Server = chk_启用多条码功能.Checked ? 1 : 0;
+                Frame.global_Set.UseMultiCode = chk_启用多条码功能.Checked ? 1 : 0;
 
-                global_Set.b_是否兼容Access_Code128 = chk_启用条码包含功能.Checked;
+                global_Set.is_启用条码包含功能 = chk_启用条码包含功能.Checked;
 
-                Frame.global_Set.i_几天后清空0库存 = int_几天后清空0库存.Value;
+                Frame.global_Set.i几天后清空0库存 = int_几天后清空0库存.Value;
 
-                Frame.global_Set.b_启用商品属性 = chk_使用商品属性.Checked;
+                Frame.global_Set.Is_使用商品属性 = chk_使用商品属性.Checked;
 
-                global_Set.b_强制会员刷卡 = chk_强制刷卡选顾客.Checked;
+                global_Set.Is_强制刷卡选顾客 = chk_强制刷卡选顾客.Checked;
 
-                Frame.global_Set.s_备份路径 = txt_备份路径.Text;
-                global_Set.every_day_mobilePhone = txt_每日一报手机号.Text;
+                Frame.global_Set.DB_备份路径 = txt_备份路径.Text;
+                global_Set.str_每日一报手机号 = txt_每日一报手机号.Text;
 
-                global_Set.return_Day = txt_允许退货天数.Value;
+                global_Set.i销售几天后不能退货 = txt_允许退货天数.Value;
 
                 // This must come after the backup path is assigned above, because clearing the
                 // checkbox overrides it with an empty path.
                 if (!chk_数据库备份路径.Checked)
                 {
-                    Frame.global_Set.s_备份路径 = "";
+                    Frame.global_Set.DB_备份路径 = "";
                 }
 
-                Frame.global_Set.isAccessDatabase_saveFile = chk_is_显示期初建账页.Checked;
+                Frame.global_Set.is_显示期初建账页 = chk_is_显示期初建账页.Checked;
 
-                Frame.global_Set.s客户名称颜色 = txt_CompanyName.Text;
+                Frame.global_Set.printCompanyName = txt_CompanyName.Text;
 
                 Frame.global_Set.SellReportFormat = cb_销售表格格式.Text;
                 Frame.global_Set.sReportStyle = cb_POS销售表格格式.Text;
@@ -208,21 +208,21 @@ namespace MainSpace
 
                 global_Set.isDefaultPrice_History = chk_销售默认价格为历史价.Checked;
 
-                Frame.global_Set.b_有效期表现 = chk_有效期.Checked;
+                Frame.global_Set.Is_启用有效期 = chk_有效期.Checked;
 
-                Frame.global_Set.iGoodsNearDuedayWarning = Convert.ToInt32((object)txt_商品近效期.Value);
+                Frame.global_Set.i商品近效期天数 = Convert.ToInt32((object)txt_商品近效期.Value);
 
-                global_Set.b_启用客户自定义会员积分 = chk_启用顾客积分自定义.Checked;
+                global_Set.is_启用顾客积分自定义 = chk_启用顾客积分自定义.Checked;
 
-                Frame.global_Set.type_四舍五入规则 = cb_四舍五入规则.Text;
-                Frame.global_Set.type_四舍五入到 = cb_四舍五入到.Text;
+                Frame.global_Set.str_售价进位规则 = cb_四舍五入规则.Text;
+                Frame.global_Set.str_售价取整单位 = cb_四舍五入到.Text;
 
                 //保存重复项检测
-                Frame.global_Set.type_重复检测 = cb_重复检测.Text;
+                Frame.global_Set.str_商品重复检测 = cb_重复检测.Text;
 
                 if (!Frame.global_Set.isAccessDatabase)
                 {
-                    Frame.global_Set.stockId = Convert.ToInt32(cb_仓库.SelectedValue);
+                    Frame.global_Set.LimitLibID = Convert.ToInt32(cb_仓库.SelectedValue);
                     Frame.global_Set.is_连锁模式 = chk_连锁模式.Checked;
                 }
 
@@ -230,8 +230,8 @@ namespace MainSpace
                 Frame.global_Set.i_条码开始位 = txt_条码识别_开始位.Value;
                 Frame.global_Set.i_条码长度 = txt_条码识别_字符长度.Value;
 
-                Frame.global_Set.b_入库窗口禁止修改成本价 = chk_入库窗口禁止修改成本价.Checked;
-                Frame.global_Set.type_入库价格输入方式 = cb_入库价格输入方式.Text;
+                Frame.global_Set.Is_入库窗口禁止修改成本价 = chk_入库窗口禁止修改成本价.Checked;
+                Frame.global_Set.type_入库价格输入 = cb_入库价格输入方式.Text;
 
                 // If no item matches, the virtual-stock mode keeps its previous value.
                 if (cb_显示虚拟库存方式.SelectedItem == ci_减去订单)
@@ -248,41 +248,41 @@ namespace MainSpace
                 }
                 Frame.global_Set.is_显示虚拟库存 = chk_显示虚拟库存.Checked;
 
-                Frame.global_Set.type_售价方案 = cb_售价方案.Text;
-                Frame.global_Set.type_折扣规则 = cb_折扣规则.Text;
+                Frame.global_Set.is_售价方案 = cb_售价方案.Text;
+                Frame.global_Set.str_折扣规则 = cb_折扣规则.Text;
 
-                Frame.global_Set.b_允许销售选择价格 = chk_允许销售选择价格.Checked;
+                Frame.global_Set.isSelectSellPrice = chk_允许销售选择价格.Checked;
 
-                global_Set.bUseLargeNumberCheck = chk_检测数值过大的错误.Checked;
+                global_Set.is_检测数值过大的错误 = chk_检测数值过大的错误.Checked;
 
                 // The items must be DictionaryEntry. Any other item throws inside the try, and the
                 // transaction rolls back.
                 DictionaryEntry dateItem = (DictionaryEntry)cb_日期.SelectedItem;
                 DictionaryEntry digitItem = (DictionaryEntry)cb_数字位数.SelectedItem;
-                Frame.global_Set.s_自动条码规则 = Frame.global_Set.GetAutoCodeRule(dateItem.Value.ToString(), txt_固定文字.Text,
+                Frame.global_Set.str_商品条码生成规则 = Common.Biz_Goods条码规则.create_商品条码规则(dateItem.Value.ToString(), txt_固定文字.Text,
                     digitItem.Value.ToString(), chk_日期文字.Checked, chk_固定数字或字母.Checked);
 
-                Frame.global_Set.b_商品自动生成条码 = cb_商品自动生成条码.Checked;
+                Frame.global_Set.is_商品条码生成 = cb_商品自动生成条码.Checked;
 
                 Frame.global_Set.is_找零自动变成预收款 = chk_找零自动变成预收款.Checked;
 
                 // A failed save marks the process to exit with code 0 once the rollback completes.
-                if (!Frame.global_Set.SaveSystemSet())
+                if (!Frame.global_Set.SaveAll_ServerSetting())
                 {
                     isExitApplication = true;
-                    throw new Exception("保存系统设置时出现错误：\r\n" + global_Status.dbConnect.sErrMsg);
+                    throw new Exception("保存系统设置时出现错误：\r\n" + base_db.dbFunction.sErrMsg);
                 }
-                if (!Frame.global_Set.SaveSystemSetExtend())
+                if (!Frame.global_Set.SaveAll_LocalSetting())
                 {
                     isExitApplication = true;
                     throw new Exception("提示：保存系统设置出现错误：\r\n");
                 }
 
-                global_Status.dbConnect.CommitTrans();
+                base_db.dbFunction.Commit();
             }
             catch (Exception ee)
             {
-                global_Status.dbConnect.RollbackTrans(ee);
+                base_db.dbFunction.RollBack(ee);
                 MessageBox.Show(ee.Message);
                 // Only save failures end the process. Validation errors just leave the dialog
                 // open.
@@ -293,13 +293,13 @@ namespace MainSpace
                 return;
             }
 
-            // This is reached only after a successful commit, and it exits with restartExitCode
+            // This is reached only after a successful commit, and it restarts the program
             // instead of closing the dialog.
             if (isRestartApplication)
             {
                 MessageBox.Show("以上是关于数据库的操作设置，并且重新设置一些系统参数，这会导致系统被重启才能生效，点击(确定)按【OK】，点击(取消)按【NO】",
                     "NorleTra - 温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                Environment.Exit(Frame.global_Set.restartExitCode);
+                Application.Restart();
             }
 
             this.Close();

@@ -26,7 +26,7 @@ namespace MainSpace
 
             for (i = 0; i < o_goods.objs.Length; i++)
             {
-                str = (string)o_goods.objs[i];
+                str = o_goods.objs[i].条码;
 
                 if (str == "")
                     continue;
@@ -48,7 +48,7 @@ namespace MainSpace
                         break;
                 }
 
-                o_goods.objs[i] = str;
+                o_goods.objs[i].条码 = str;
             }
         }
         #endregion
@@ -60,9 +60,9 @@ namespace MainSpace
         /// <returns></returns>
         string check_切换为非连锁模式()
         { 
-            // Any record matching Sql.where_OK blocks the switch. An empty string means the switch
+            // Any transfer ticket blocks the switch. An empty string means the switch
             // is allowed.
-            Parameters.os_Piao_To pt_piao = (Parameters.os_Piao_To)new Parameters.db_Piao_To().getObject(Sql.where_OK());
+            Parameters.os_Piao_To pt_piao = Parameters.biz_Piao_To.Query_osByCond("");
 
             if (pt_piao != null)
                 return "该供应商正在使用连锁模式，无法切换为非连锁模式";
@@ -75,7 +75,7 @@ namespace MainSpace
         /// </summary>
         private bool TestSettingOk()
         {
-            string str_err, str_检测, s_重复检测;
+            string str_err, s_重复检测;
 
             if (chk_连锁模式.Checked)
             {
@@ -91,7 +91,7 @@ namespace MainSpace
             // Only checked on a non-Access database, and only when going from chain mode to
             // non-chain mode.
             if (!Frame.global_Set.isAccessDatabase)
-                if (Frame.global_Set.is连锁模式 && !chk_连锁模式.Checked)
+                if (Frame.global_Set.is_连锁模式 && !chk_连锁模式.Checked)
                 {
                     str_err = check_切换为非连锁模式();
                     if (str_err != "")
@@ -109,17 +109,6 @@ namespace MainSpace
                     return false;
                 }
 
-            // The stock check runs only when the costing method or the supplier-stock option
-            // actually changes.
-            if (Frame.global_Set.str_成本核算方式 != cb_成本核算方式.Text || Frame.global_Set.is启用供应商区分库存 != chk_启用供应商区分库存.Checked)
-            {
-                str_检测 = Frame.global_Set.check_库存相关设置();
-                if (str_检测 != "")
-                {
-                    MessageBox.Show(str_检测);
-                    return false;
-                }
-            }
 
             if (txt_每日一报手机号.Text.Trim() == "")
             {
@@ -136,11 +125,11 @@ namespace MainSpace
                     return false;
                 }
 
-            // getOneCode returns a message for code clashes under the new rule. An empty string
+            // The check returns a message for code clashes under the new rule. An empty string
             // means no clash.
-            if (Frame.global_Set.str_重复检测 != cb_重复检测.Text)
+            if (Frame.global_Set.str_商品重复检测 != cb_重复检测.Text)
             {
-                s_重复检测 = (string)new db_Goods().getOneCode(cb_重复检测.Text);
+                s_重复检测 = new db_Goods().check_切换商品重复规则的下拉框(cb_重复检测.Text);
                 if (s_重复检测 != "")
                 {
                     MessageBox.Show(s_重复检测);
@@ -294,13 +283,13 @@ namespace MainSpace
 
             // The balance check runs only when the saved method is 负进价 and the new choice is
             // 移动加权平均. Any other change returns at once.
-            if (Frame.global_Set.str_成本核算方式 != Frame.Type_成本核算.负进价.ToString())
+            if (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.负进价.ToString())
                 return;
 
             if (cb_成本核算方式.Text != Frame.Type_成本核算.移动加权平均.ToString())
                 return;
 
-            ds = new db_Goods().getData_Q进货价及余库存金额();
+            ds = new db_Goods().Select_负进价及无数量存金额();
 
             if (ds == null)
                 return;

@@ -187,18 +187,18 @@ namespace MainSpace
             #endregion
 
             #region 数据绑定
-            int_积分金额.Text = get_积分金额().ToString();
-            int_积分折现.Value = get_积分折现();
+            int_积分金额.Text = global_Set.JiFen_JinE.ToString();
+            int_积分折现.Value = global_Set.JiFen_ZheXian;
             // SelectedIndex must be a valid position in the list. A stored value outside the item
             // range throws ArgumentOutOfRangeException.
-            cb_积分小数位数.SelectedIndex = get_积分小数位数();
-            chk_特价商品也计算会员积分.Checked = is_特价商品也计算会员积分();
+            cb_积分小数位数.SelectedIndex = global_Set.JiFen_XiaoShu;
+            chk_特价商品也计算会员积分.Checked = global_Set.Allow特价商品积分;
 
             //销售相关
-            chk_允许销售产生负库存.Checked = is_允许销售产生负库存(); //销售允许为负
-            cb_成本核算方式.Text = get_成本核算方式();
-            chk_启用供应商区分库存.Checked = is_启用供应商区分库存();
-            chk_is_显示期初建账页.Checked = is_显示期初建账页();
+            chk_允许销售产生负库存.Checked = global_Set.Allow产生负库存; //销售允许为负
+            cb_成本核算方式.Text = global_Set.str_成本核算;
+            chk_启用供应商区分库存.Checked = global_Set.Is_启用库存区分供应商;
+            chk_is_显示期初建账页.Checked = global_Set.is_显示期初建账页;
 
             #region 虚拟库存
             chk_显示虚拟库存.Checked = global_Set.is_显示虚拟库存;
@@ -218,75 +218,75 @@ namespace MainSpace
 
             // The dual-unit box is ticked only when the stored setting is exactly "0". Any other
             // value, including empty, leaves it unticked.
-            chk_启用双单位.Checked = get_双单位设置() == "0";//是否启用双单位
+            chk_启用双单位.Checked = global_Set.Is_启用副单位 == "0";//是否启用双单位
             // This must come after the dual-unit box is set, because it reads that box's state.
             // Auto-calculating the main unit quantity is only editable while dual units are on.
             chk_自动计算主单位数量.Enabled = chk_启用双单位.Checked;
-            chk_自动计算主单位数量.Checked = is_自动计算主单位数量();
+            chk_自动计算主单位数量.Checked = global_Set.Is_自动计算主单位数量;
 
             // Any non-zero stored value counts as enabled, not just 1.
-            chk_启用多条码功能.Checked = get_多条码功能() != 0;
-            chk_启用条码包含功能.Checked = is查询条码包含功能();
+            chk_启用多条码功能.Checked = global_Set.UseMultiCode != 0;
+            chk_启用条码包含功能.Checked = global_Set.is_启用条码包含功能;
 
-            chk_必须审核后才能打印.Checked = is_必须审核后才能打印(); //打印审核限制
-            int_几天后清空0库存.Value = get_几天后清空零库存();
-            chk_有效期.Checked = is_启用有效期();
+            chk_必须审核后才能打印.Checked = global_Set.isPrintMustCheck; //打印审核限制
+            int_几天后清空0库存.Value = global_Set.i几天后清空0库存;
+            chk_有效期.Checked = global_Set.Is_启用有效期;
             // The near-expiry days field can be edited only while expiry tracking is on. Its value
             // is still loaded when it is disabled.
-            txt_商品近效期.Enabled = is_启用有效期();
-            txt_商品近效期.Value = get_商品近效期();
-            chk_使用商品属性.Checked = is_使用商品属性();
-            chk_强制刷卡选顾客.Checked = is_强制刷卡选顾客();  //是否强制刷卡
+            txt_商品近效期.Enabled = global_Set.Is_启用有效期;
+            txt_商品近效期.Value = global_Set.i商品近效期天数;
+            chk_使用商品属性.Checked = global_Set.Is_使用商品属性;
+            chk_强制刷卡选顾客.Checked = global_Set.Is_强制刷卡选顾客;  //是否强制刷卡
 
-            txt_备份路径.Text = get_备份路径文本(get_备份路径());
+            txt_备份路径.Text = global_Set.DB_备份路径;
             // This must run after the path text is filled. The backup-path box is ticked whenever
             // a path is shown, so it is not stored separately.
             chk_数据库备份路径.Checked = !(txt_备份路径.Text == "");
-            txt_CompanyName.Text = get_公司名称();
+            txt_CompanyName.Text = global_Set.printCompanyName;
 
             cb_销售表格格式.Text = global_Set.SellReportFormat;
             cb_POS销售表格格式.Text = global_Set.sReportStyle;
             txt_标题2.Text = global_Set.sReportTitle2;//报表标题
             txt_报表脚注1.Text = global_Set.sReportFootnote1;//报表脚注1
-            txt_每日一报手机号.Text = get_每日一报手机号();
+            txt_每日一报手机号.Text = global_Set.str_每日一报手机号;
 
             chk_动画线.Checked = global_Set.is启用动画线;
             chk_销售默认价格为历史价.Checked = Frame.global_Set.isDefaultPrice_History;
             chk_找零自动变成预收款.Checked = Frame.global_Set.is_找零自动变成预收款;
-            txt_允许退货天数.Value = get_允许退货天数();
+            txt_允许退货天数.Value = global_Set.i销售几天后不能退货;
 
             // With Access these two controls are not loaded and keep their designer defaults.
             if (!Frame.global_Set.isAccessDatabase)
             {
-                cb_仓库.SelectedValue = get_默认仓库();
-                chk_连锁模式.Checked = is_启用连锁模式();
+                cb_仓库.SelectedValue = global_Set.LimitLibID;
+                chk_连锁模式.Checked = global_Set.is_连锁模式;
             }
 
-            chk_允许销售选择价格.Checked = is_允许销售选择价格();
-            chk_检测数值过大的错误.Checked = is_检测数值过大的错误();//是否启用检测数值限制
+            chk_允许销售选择价格.Checked = global_Set.isSelectSellPrice;
+            chk_检测数值过大的错误.Checked = global_Set.is_检测数值过大的错误;//是否启用检测数值限制
 
             chk_启用条码识别部分匹配.Checked = Frame.global_Set.is启用条码部分匹配;
             txt_条码识别_开始位.Value = Frame.global_Set.i_条码开始位;
             txt_条码识别_字符长度.Value = Frame.global_Set.i_条码长度;
 
-            chk_启用顾客积分自定义.Checked = is_启用顾客积分自定义();
-            chk_入库窗口禁止修改成本价.Checked = is_入库窗口禁止修改成本价();
-            cb_入库价格输入方式.Text = get_入库价格输入方式();
-            cb_四舍五入规则.Text = get_四舍五入规则();
-            cb_四舍五入到.Text = get_四舍五入到();
+            chk_启用顾客积分自定义.Checked = global_Set.is_启用顾客积分自定义;
+            chk_入库窗口禁止修改成本价.Checked = global_Set.Is_入库窗口禁止修改成本价;
+            cb_入库价格输入方式.Text = global_Set.type_入库价格输入;
+            cb_四舍五入规则.Text = global_Set.str_售价进位规则;
+            cb_四舍五入到.Text = global_Set.str_售价取整单位;
             chk_启用网店功能.Checked = Frame.global_Set.is_启用网店功能;
 
-            Init_售价相关方案(get_售价方案(), get_售价参数());
+            Init_售价相关方案(global_Set.is_售价方案, global_Set.str_折扣规则);
             init_商品条码();
 
             // Same pattern as the virtual stock box: index 0 is the default, and the last matching
             // check below decides the final index.
             cb_重复检测.SelectedIndex = 0;
-            if (get_重复检测类型() == "")
+            if (global_Set.str_商品重复检测 == "")
             {
                 cb_重复检测.SelectedIndex = 1;
             }
-            if (get_重复检测类型() == "")
+            if (global_Set.str_商品重复检测 == "")
             {
                 cb_重复检测.SelectedIndex = 2;
             }
@@ -300,10 +300,10 @@ namespace MainSpace
         {
             // Indexing this dictionary throws KeyNotFoundException when a key is absent. The
             // stored rule set must therefore hold every key read in this method.
-            Dictionary<string, string> SituationCalculations = Common.Biz_Goods条码规则.商品规则;
+            Dictionary<string, string> SituationCalculations = Common.Biz_Goods条码规则.get_商品规则();
 
             {
-                DateTime 当前日期 = get_当前日期();
+                DateTime 当前日期 = global_Set.CurrentDate;
                 // The start date is parsed from text that begins with the current year.
                 // Convert.ToDateTime throws FormatException if that text does not parse, so the
                 // sample dates shown change from year to year.
@@ -356,9 +356,9 @@ namespace MainSpace
             }
 
             txt_固定文字.Text = SituationCalculations[""].Replace("", "");
-            chk_日期文字.Checked = is_设置开启(SituationCalculations[""]);
-            chk_固定数字或字母.Checked = is_设置开启(SituationCalculations[""]);
-            cb_商品自动生成条码.Checked = is_商品自动生成条码();
+            chk_日期文字.Checked = bool.Parse(SituationCalculations[""]);
+            chk_固定数字或字母.Checked = bool.Parse(SituationCalculations[""]);
+            cb_商品自动生成条码.Checked = global_Set.is_商品条码生成;
 
             // When automatic barcodes are off, every control that shapes the generated code starts
             // disabled. Their loaded values are kept, so they reappear unchanged when enabled.

@@ -58,7 +58,7 @@ namespace MainSpace
             // left untouched and isLoadOK stays false.
             if (str通讯录 != "")
             {
-                Try_Write_Debug_Data("10.445", true);
+                SaveLog.Write_App("10.445", true);
                 return;
             }
 
@@ -129,7 +129,7 @@ namespace MainSpace
                 }
                 catch (Exception ex)
                 {
-                    MsgBox(ex.ToString());
+                    SaveLog.Add_DebugMsg(ex.ToString());
                 }
             }
 
@@ -164,7 +164,7 @@ namespace MainSpace
             }
             catch
             {
-                Try_Write_Debug_Data("1.236", true);
+                SaveLog.Write_App("1.236", true);
             }
         }
 
@@ -178,7 +178,7 @@ namespace MainSpace
             objArray[2] = "1.286";
             objArray[3] = e.UserState.ToString();
 
-            MsgBox(string.Concat(objArray));
+            SaveLog.Add_DebugMsg(string.Concat(objArray));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -188,16 +188,16 @@ namespace MainSpace
             {
                 if (isLoadOK)
                 {
-                    btn_在线客服.Image = ((Image)(AllButtons.ResourceManager.GetObject("在线客服")));
+                    btn_在线客服.Image = Common.CommonBiz.GetImageResource("在线客服");
                 }
                 else
                 {
-                    btn_在线客服.Image = ((Image)(AllButtons.ResourceManager.GetObject("系统升级中")));
+                    btn_在线客服.Image = Common.CommonBiz.GetImageResource("系统升级中");
                 }
             }
             catch
             {
-                Try_Write_Debug_Data("1.323", true);
+                SaveLog.Write_App("1.323", true);
             }
         }
 
@@ -224,7 +224,6 @@ namespace MainSpace
                     {
                         ItemsSetting.Frm_TestAction frmTe;
                         frmTe = new ItemsSetting.Frm_TestAction();
-                        frmTe.FrmMain = FrmMain;
                         frmTe.Close();
                     }
                 }
@@ -241,8 +240,8 @@ namespace MainSpace
         private void btn_Help_Click(object sender, EventArgs e)
         {
             {
-                Frm_透明窗口背景 frm;
-                frm = new Frm_透明窗口背景();
+                Frm_透明窗口控件 frm;
+                frm = new Frm_透明窗口控件();
 
                 frm.ShowDialog();
 

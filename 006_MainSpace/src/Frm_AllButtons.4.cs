@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Item;
-using FrameResource;
 using DevComponents.DotNetBar;
 using Parameters;
 using Frame;

@@ -22,8 +22,6 @@ namespace MainSpace
             {
                 btn_在线客服.Visible = false;
             }
-
-            Ini_初始预警();
         }
 
         /// <summary>
@@ -94,7 +92,7 @@ namespace MainSpace
                 ctrl.Visible = ctrl.Name.Contains(str + "_");
             }
 
-            pic_流程图.BackgroundImage = Images.Images.GetImgByStrategy(lb.Name);
+            pic_流程图.BackgroundImage = Common.CommonBiz.GetImageResource(lb.Name);
             // Each BringToFront call puts its control on top, so panel_期初建账 ends uppermost, then
             // pic_流程图, then pic_Lines.
             pic_Lines.BringToFront();

@@ -42,12 +42,12 @@ namespace MainSpace
             FrmAllButtons.isEditMode = false;
             FrmAllButtons.pic_流程图.Visible = true;
             FrmAllButtons.pic_流程图.BorderStyle = BorderStyle.None;
-            // Clears the selection colour from every PictureBox, including hidden ones, so that no
+            // Clears the selection colour from every function button, including hidden ones, so that no
             // button stays highlighted once edit mode ends.
             foreach (Control ctrl in FrmAllButtons.panel_Main.Controls)
             {
-                // The exact type test skips subclasses of PictureBox as well as other controls.
-                if (ctrl.GetType() != typeof(PictureBox))
+                // The exact type test skips subclasses of MyButton as well as other controls.
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -73,7 +73,7 @@ namespace MainSpace
             }
             foreach (Control ctrl in FrmAllButtons.panel_Main.Controls)
             {
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -112,7 +112,7 @@ namespace MainSpace
 
             foreach (Control ctrl in FrmAllButtons.panel_Main.Controls)
             {
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -132,13 +132,13 @@ namespace MainSpace
         /// </summary>
         private void btn_SameTop_Click(object sender, EventArgs e)
         {
-            // A button counts as selected only when it is a visible PictureBox whose BackColor
+            // A button counts as selected only when it is a visible function button whose BackColor
             // equals ActiveColor. Changing the selection colour elsewhere changes what every tool
             // here acts on.
             int y = 9999;
             foreach (Control ctrl in FrmAllButtons.panel_Main.Controls)
             {
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -159,7 +159,7 @@ namespace MainSpace
 
             foreach (Control ctrl in FrmAllButtons.panel_Main.Controls)
             {
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -186,7 +186,7 @@ namespace MainSpace
             int i = 0;
             foreach (Control ctrl in FrmAllButtons.panel_Main.Controls)
             {
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -249,7 +249,7 @@ namespace MainSpace
             string ctrlName = "";
             foreach (Control ctrl in FrmAllButtons.panel_Main.Controls)
             {
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -294,7 +294,7 @@ namespace MainSpace
                 {
                     continue;
                 }
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -317,7 +317,7 @@ namespace MainSpace
                 {
                     continue;
                 }
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -340,7 +340,7 @@ namespace MainSpace
                 {
                     continue;
                 }
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }
@@ -364,7 +364,7 @@ namespace MainSpace
                 {
                     continue;
                 }
-                if (ctrl.GetType() != typeof(PictureBox))
+                if (ctrl.GetType() != typeof(Frame.MyButton))
                 {
                     continue;
                 }

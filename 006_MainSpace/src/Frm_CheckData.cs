@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Frame;
 using Common;
-using MainSpace.DataErrorService;
+using Frame.com.norvovan.www;
 using System.Net;
 using System.Diagnostics;
 
@@ -483,7 +483,7 @@ namespace MainSpace
         /// </summary>
         private void Send_Error()
         {
-            MainSpace.DataErrorService.DataErrorService Client = null;
+            Frame.com.norvovan.www.DataErrorService Client = null;
             TimeSpan tim;
             #region 判断发送信息是否正确
             // Nothing to report when every area label is still empty.
@@ -494,7 +494,7 @@ namespace MainSpace
                 && lb_序列号.Text == "") return;
             #endregion
             #region 初始化服务
-            Client = new MainSpace.DataErrorService.DataErrorService();
+            Client = new Frame.com.norvovan.www.DataErrorService();
             #endregion
             #region 检测Web服务连接
             // When the service does not answer as expected, the summary is dropped without an

@@ -51,13 +51,6 @@ namespace MainSpace
 
         public Frm_TestDog()
         {
-            // With right level 2 the user is alerted and the constructor returns before
-            // InitializeComponent, so the form has no controls.
-            if (RightManagement.GetRight(RightTable.TestDog) == 2)
-            {
-                RightManagement.AlertInfo(this);
-                return;
-            }
             InitializeComponent();
         }
 

@@ -205,7 +205,7 @@ namespace MainSpace
             // Cleared first so that, when no data set comes back, the grid is left empty instead
             // of keeping the old rows.
             dgv_Main.DataSource = null;
-            DataSet    db_s = (DataSet)new db_BusyState().忙状态票列表;
+            DataSet    db_s = new db_BusyState().SelectAll();
             if (db_s != null)
             {
                 tables = db_s.Tables;

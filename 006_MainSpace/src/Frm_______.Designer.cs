@@ -32,9 +32,9 @@ namespace MainSpace
             this.btn_测试微信支付 = new DevComponents.DotNetBar.ButtonX();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Main.SuspendLayout();
             this.SuspendLayout();
             // 
             // panel_Bottom
@@ -49,59 +49,59 @@ namespace MainSpace
             // 
             // lb_Caption
             // 
-            ((Frame.FrmBaseFrame)this).lb_Caption.Size = new System.Drawing.Size(612, 40);
-            ((Frame.FrmBaseFrame)this).lb_Caption.Text = "移动支付设置";
+            this.lb_Caption.Size = new System.Drawing.Size(612, 40);
+            this.lb_Caption.Text = "移动支付设置";
             // 
             // panel_Close
             // 
-            ((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(515, 0);
+            this.panel_Close.Location = new System.Drawing.Point(515, 0);
             // 
             // panel_Top
             // 
-            ((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(612, 40);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
+            this.panel_Top.Size = new System.Drawing.Size(612, 40);
+            this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            this.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+            this.panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Top.Style.GradientAngle = 90;
             // 
             // panel_Main
             // 
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.btn_测试微信支付);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.btn_测试支付宝支付);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.btn_更新支付设置);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.txt_wx子商户账号);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.label7);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.label3);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.lb_开通提示_支付宝);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.label2);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.txt_ali子商户PID);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.label6);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.txt_密码);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.label5);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.txt_卡号);
-            ((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(612, 324);
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.txt_卡号, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.label5, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.txt_密码, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.label6, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.txt_ali子商户PID, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.label2, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.lb_开通提示_支付宝, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.label3, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.label7, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.txt_wx子商户账号, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.btn_更新支付设置, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.btn_测试支付宝支付, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.btn_测试微信支付, 0);
+            this.panel_Main.Controls.Add(this.btn_测试微信支付);
+            this.panel_Main.Controls.Add(this.btn_测试支付宝支付);
+            this.panel_Main.Controls.Add(this.btn_更新支付设置);
+            this.panel_Main.Controls.Add(this.txt_wx子商户账号);
+            this.panel_Main.Controls.Add(this.label7);
+            this.panel_Main.Controls.Add(this.label3);
+            this.panel_Main.Controls.Add(this.lb_开通提示_支付宝);
+            this.panel_Main.Controls.Add(this.label2);
+            this.panel_Main.Controls.Add(this.txt_ali子商户PID);
+            this.panel_Main.Controls.Add(this.label6);
+            this.panel_Main.Controls.Add(this.txt_密码);
+            this.panel_Main.Controls.Add(this.label5);
+            this.panel_Main.Controls.Add(this.txt_卡号);
+            this.panel_Main.Size = new System.Drawing.Size(612, 324);
+            this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.Controls.SetChildIndex(this.txt_卡号, 0);
+            this.panel_Main.Controls.SetChildIndex(this.label5, 0);
+            this.panel_Main.Controls.SetChildIndex(this.txt_密码, 0);
+            this.panel_Main.Controls.SetChildIndex(this.label6, 0);
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.SetChildIndex(this.txt_ali子商户PID, 0);
+            this.panel_Main.Controls.SetChildIndex(this.label2, 0);
+            this.panel_Main.Controls.SetChildIndex(this.lb_开通提示_支付宝, 0);
+            this.panel_Main.Controls.SetChildIndex(this.label3, 0);
+            this.panel_Main.Controls.SetChildIndex(this.label7, 0);
+            this.panel_Main.Controls.SetChildIndex(this.txt_wx子商户账号, 0);
+            this.panel_Main.Controls.SetChildIndex(this.btn_更新支付设置, 0);
+            this.panel_Main.Controls.SetChildIndex(this.btn_测试支付宝支付, 0);
+            this.panel_Main.Controls.SetChildIndex(this.btn_测试微信支付, 0);
             // 
             // label5
             // 
@@ -250,10 +250,10 @@ namespace MainSpace
             this.Load += new System.EventHandler(this.FrmD_移动支付参数设置_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Main.PerformLayout();
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Main.ResumeLayout(false);
+            this.panel_Main.PerformLayout();
             this.ResumeLayout(false);
 
         }

@@ -4,8 +4,6 @@ using System.Security;
 using System.Windows.Forms;
 using Frame;
 using DevComponents.DotNetBar;
-using MainSpace.com.norvovan.www;
-using MainSpaceHost_Setting;
 
 namespace MainSpace
 {
@@ -97,8 +95,8 @@ namespace MainSpace
         {
 
             string strMsg = "";
-            Service1 ocs = new Service1();
-            o_PaySetAll pa = null;
+            Frame.Service1.Web1.Service1 ocs = new Frame.Service1.Web1.Service1();
+            Frame.Service1.Web1.o_PaySetAll pa = null;
             pa = ocs.Get_PaySet(str_卡号, str_密码, ref strMsg);
             // A non-empty message from the service counts as failure even when a result object
             // came back.

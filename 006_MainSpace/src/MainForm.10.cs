@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Data;
 using DevComponents.DotNetBar;
 using Parameters;
-using Registration;
 using System.ComponentModel;
 using System.Threading;
 
@@ -42,6 +41,14 @@ namespace MainSpace
             get { return DealColor_IInterAction(); }
             // Assigned values are discarded.
             set { }
+        }
+
+        /// <summary>
+        /// The gradient partner of the window's colour: its lightest tint.
+        /// </summary>
+        private Color DealColor_IInterAction()
+        {
+            return ControlPaint.LightLight(this.BackColor);
         }
         #endregion
         #region 传给ICommand命令的接口对象 需要在该窗体实现
@@ -612,7 +619,7 @@ namespace MainSpace
 
         internal static bool ClearAllBusyStates()
         {
-            return My_System.忙状态控制.ClearAll_忙状态();
+            return Parameters.My_System.忙状态控制.ClearAll_忙状态();
         }
 
         internal static object GetLocalSerialNumber()

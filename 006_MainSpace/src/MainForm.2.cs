@@ -35,8 +35,8 @@ namespace MainSpace
             Icon logoIcon = new Icon(global_Set.AppStartPath + "/PIC/LOGO.ico");
             this.Icon = logoIcon;
             //加载软件运行界面
-            Reload_整个界面(global_Set.MainLibName);
-            labelItem_操作员.Text = "操作员：" + LoginInfo.UserName;
+            Reload_整个界面(global_Set.xml_RightFile);
+            labelItem_操作员.Text = "操作员：" + global_Set.sNowOperatorName;
             labelItem_日期.Text = DateTime.Now.ToString("yyyy-MM-dd");
 
             string strVersionName = "";
@@ -56,21 +56,21 @@ namespace MainSpace
             labelItem_数据库.Text = "版本" + strVersionName + Frame.global_Set.sSoftVersion;
             if (Frame.global_Set.isAccessDatabase == false)//Sql数据库
             {
-                labelItem_数据库.Text += " 数据库" + DBConnect.database_now.ToString();
+                labelItem_数据库.Text += " 数据库" + base_db.dbFunction.conMsg.sIniDataBase;
                 // The company library name is looked up only for a positive company ID.
-                if (global_Set.MainCompanyID > 0)
+                if (global_Set.LimitLibID > 0)
                 {
-                    var libObj = (o_Lib)LoadSystemSet(global_Set.MainCompanyID.ToString());
+                    var libObj = biz_Lib.Query_oByID(global_Set.LimitLibID.ToString());
                     if (libObj != null)
                     {
-                        labelItem_数据库.Text += "[" + libObj.LibName + "]";
+                        labelItem_数据库.Text += "[" + libObj.仓库名称 + "]";
                     }
                 }
             }
 
-            string strRemark = ConfigHelper.ReadIni("数据库", "备注", "");
+            string strRemark = IniSetting.LoadGlobalSet("数据库", "备注", "");
             labelItem_数据库.Text += "【";
-            DBConnect conn = (DBConnect)Frame.global_Set.NetDBConn;
+            DBConnect conn = base_db.dbFunction;
             // Server name and instance or port are each appended only when non-empty. Any other
             // mode shows the local label instead.
             if (global_Set.str_IP获取方式 == Type_IP获取方式.服务器名称.ToString())
@@ -91,41 +91,33 @@ namespace MainSpace
             labelItem_数据库.Text += conn.conMsg.sIniDataBase + "(" + strRemark + ")】";
             labelItem_数据库.Tooltip = labelItem_数据库.Text;
 
-            // With no website configured, the log card number falls back to UserCardNumber.
-            if (global_Set.OfficialWebsite == "")
-            {
-                SaveLog._UserCardNumber = UserCardNumber;
-            }
-            else
-            {
-                labelItem_提示信息.Text = "软件官网 " + global_Set.OfficialWebsite;
-                SaveLog._UserCardNumber = global_Set.OfficialWebsite;
-            }
+            // The logs carry the user's card number (the cloud account).
+            SaveLog._UserCardNumber = global_Set.str_新海账号;
             // Registers this form as the global interaction target before the buttons are
             // published below.
             global_Set.IInteraction = this;
 
             if (Frame.global_Set.is_仓库软件)
             {//仓库
-                panel_TabBg.Style.BackgroundImage = (Image)MainHelper.GetImage("仓库背景");
+                panel_TabBg.Style.BackgroundImage = (Image)Common.CommonBiz.GetImageResource("仓库背景");
             }
 
             #region 功能  权限管理
             //界面切换图标 
-            btn_库存.Image = (Image)MainHelper.GetImage("界面切换库存");
-            Image imgStock = (Image)MainHelper.GetImage("界面切换库存选中");
+            btn_库存.Image = (Image)Common.CommonBiz.GetImageResource("界面切换库存");
+            Image imgStock = (Image)Common.CommonBiz.GetImageResource("界面切换库存选中");
             btn_库存.HoverImage = imgStock;
             btn_库存.PressedImage = imgStock;
-            btn_资金.Image = (Image)MainHelper.GetImage("界面切换资金");
-            Image imgCash = (Image)MainHelper.GetImage("界面切换资金选中");
+            btn_资金.Image = (Image)Common.CommonBiz.GetImageResource("界面切换资金");
+            Image imgCash = (Image)Common.CommonBiz.GetImageResource("界面切换资金选中");
             btn_资金.HoverImage = imgCash;
             btn_资金.PressedImage = imgCash;
-            btn_应收.Image = (Image)MainHelper.GetImage("界面切换销售");
-            Image imgSale = (Image)MainHelper.GetImage("界面切换销售选中");
+            btn_应收.Image = (Image)Common.CommonBiz.GetImageResource("界面切换销售");
+            Image imgSale = (Image)Common.CommonBiz.GetImageResource("界面切换销售选中");
             btn_应收.HoverImage = imgSale;
             btn_应收.PressedImage = imgSale;
-            btn_应付.Image = (Image)MainHelper.GetImage("界面切换采购");
-            Image imgPurchase = (Image)MainHelper.GetImage("界面切换采购选中");
+            btn_应付.Image = (Image)Common.CommonBiz.GetImageResource("界面切换采购");
+            Image imgPurchase = (Image)Common.CommonBiz.GetImageResource("界面切换采购选中");
             btn_应付.HoverImage = imgPurchase;
             btn_应付.PressedImage = imgPurchase;
 
@@ -135,12 +127,12 @@ namespace MainSpace
             global_Set.Ctrl_应付 = this.btn_应付;
 
             //打印标签：配置显示按钮
-            FrmButtons.Remove();
+            FrmButtons.firstBtnClick();
 
             // With no current user, the table-tool right is left unchanged rather than reset.
-            if (global_Set.CurrentUser != null)
+            if (biz_Right.os_NowOperatorRights != null)
             {
-                global_Set.IsHave_表格工具使用权 = MDIMain.Check_触发事件项目(global_Set.CurrentUser, "表格工具权限", "使用");
+                global_Set.IsHave_表格工具使用权 = biz_Right.os_NowOperatorRights.HaveRight("表格工具权限", "使用");
             }
             #endregion
 

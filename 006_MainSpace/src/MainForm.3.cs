@@ -17,7 +17,7 @@ namespace MainSpace
         private void Load_menu(MenuStrip mainMenu, string operator_id, string programName)
         {
             // Parent id 0 requests the top-level entries for this program name.
-            Parameters.os_Right pMenu = (Parameters.os_Right)user.Get_Users_Right(operator_id, 0, programName);
+            Parameters.os_Right pMenu = Parameters.biz_Right.QueryMenuByParent(operator_id, 0);
             if (pMenu == null || !pMenu.isValid)
             {
                 return;
@@ -26,52 +26,36 @@ namespace MainSpace
             for (int i = 0; i < pMenu.objs.Length; i++)
             {
                 Parameters.o_Right pdr = pMenu.objs[i];
-                if (pdr.hasRight != 1)
+                if (pdr.是否显示菜单 != 1)
                 {
                     continue;
                 }
                 // Skipping before the item is created also drops its whole subtree, since
                 // recursion runs only for added items.
-                if (pdr.name == "操作密码" && !global_Set.isAccessDatabase)
+                if (pdr.菜单标题 == "操作密码" && !global_Set.isAccessDatabase)
                 {
                     continue;
                 }
 
                 ToolStripMenuItem pMenuItem =
-                    new ToolStripMenuItem(pdr.name, null,
+                    new ToolStripMenuItem(pdr.菜单标题, null,
                     new System.EventHandler(menuItem_Click));
-                pMenuItem.Tag = pdr.id;
+                pMenuItem.Tag = pdr.权限ID;
                 mainMenu.Items.Add(pMenuItem);
-                Load_next_level_menu(pMenuItem, operator_id, pdr.id);
-
-                // These two entries are added after the recursive load, so they follow the
-                // database children. The first has no Tag and the second is marked with -1.
-                if (pdr.name.Equals("造价预算"))
-                {
-                    ToolStripMenuItem subItem = new ToolStripMenuItem
-                    (
-                     ho.cost_CostAsm_PanelText,
-                    null, new System.EventHandler(menuItem_Click));
-                    pMenuItem.DropDownItems.Add(subItem);
-                    subItem = new ToolStripMenuItem
-                    ("成本核算", null,
-                    new System.EventHandler(menuItem_Click));
-                    subItem.Tag = -1;
-                    pMenuItem.DropDownItems.Add(subItem);
-                }
+                Load_next_level_menu(pMenuItem, operator_id, pdr.权限ID);
 
                 // These checks run after the menu item and its submenus are added, so they only
                 // keep the navigation label off the panel. The menu entry itself stays.
                 if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.标准版
-                    && pdr.name == "销售发票")
+                    && pdr.菜单标题 == "销售发票")
                 {
                     continue;
                 }
-                if (!Frame.global_Set.is_启用网店功能 && pdr.name.Contains("网购管理"))
+                if (!Frame.global_Set.is_启用网店功能 && pdr.菜单标题.Contains("网购管理"))
                 {
                     continue;
                 }
-                if (pdr.isShowButton != 1)
+                if (pdr.是否显示按钮 != 1)
                 {
                     continue;
                 }
@@ -79,20 +63,20 @@ namespace MainSpace
                 DevComponents.DotNetBar.LabelX btnGroup = new DevComponents.DotNetBar.LabelX();
                 btnGroup.BackgroundStyle.Class = "";
                 btnGroup.Cursor = Cursors.Hand;
-                btnGroup.Font = new System.Drawing.Font(ho.smallButtonHeight_FontName, 12f);
+                btnGroup.Font = new System.Drawing.Font("微软雅黑", 12f);
                 btnGroup.ForeColor = Color.Black;
                 // The path comes from the code field. A missing file throws and ends the menu load
                 // here.
-                btnGroup.Image = Image.FromFile("Images\\" + pdr.code);
+                btnGroup.Image = Image.FromFile("Images\\" + pdr.按钮分类);
                 // j counts only the labels actually created, so skipped entries leave no gaps. The
                 // first label sits at y 55 and the second at 110, which leaves 7 pixels between
                 // 48-high labels.
                 btnGroup.Location = new System.Drawing.Point(7, 55 * j);
-                btnGroup.Name = pdr.imageName;
+                btnGroup.Name = pdr.按钮图片;
                 btnGroup.Size = new System.Drawing.Size(178, 48);
                 btnGroup.TabIndex = 7;
-                btnGroup.Text = pdr.name.Trim();
-                btnGroup.Tag = pdr.code;
+                btnGroup.Text = pdr.菜单标题.Trim();
+                btnGroup.Tag = pdr.按钮分类;
                 btnGroup.MouseLeave += new System.EventHandler(this.FrmButtons.btn_Nav_MouseLeave);
                 btnGroup.Click += new System.EventHandler(this.FrmButtons.btn_ItemSet_Click);
                 btnGroup.MouseEnter += new System.EventHandler(this.FrmButtons.btn_Nav_MouseEnter);
@@ -105,60 +89,65 @@ namespace MainSpace
         /// </summary>
         private void Load_next_level_menu(ToolStripMenuItem menuParent, string operator_id, int menu_parent_id)
         {
-            Parameters.os_Right pdrs0 = (Parameters.os_Right)user.Get_Users_Right(operator_id, menu_parent_id);
+            Parameters.os_Right pdrs0 = Parameters.biz_Right.QueryMenuByParent(operator_id, menu_parent_id);
             if (pdrs0 == null || !pdrs0.isValid)
             {
                 return;
             }
             for (int o = 0; o < pdrs0.objs.Length; o++)
             {
-                if (pdrs0.objs[o].hasRight != 1)
+                if (pdrs0.objs[o].是否显示菜单 != 1)
                 {
                     continue;
                 }
                 Parameters.o_Right pdr0 = pdrs0.objs[o];
                 if (!global_Set.isAccessDatabase)
                 {
-                    if (pdr0.name == "合同管理")
+                    if (pdr0.菜单标题 == "合同管理")
                     {
                         continue;
                     }
-                    if (pdr0.name == "操作密码")
+                    if (pdr0.菜单标题 == "操作密码")
                     {
                         continue;
                     }
                 }
                 // Continuing before the recursive call hides this entry together with all its
                 // children.
-                if (Frame.global_Set.str_成本核算类型 == Frame.Type_成本核算.成本核算2.ToString()
-                    && pdr0.name == "内部调拨")
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.成本核算2.ToString()
+                    && pdr0.菜单标题 == "内部调拨")
                 {
                     continue;
                 }
 
                 ToolStripMenuItem menuItem
-                    = new ToolStripMenuItem((string)pdr0.name, null,
+                    = new ToolStripMenuItem((string)pdr0.菜单标题, null,
                              new System.EventHandler(this.menuItem_Click));
-                menuItem.Tag = pdr0.id;
+                menuItem.Tag = pdr0.权限ID;
                 menuParent.DropDownItems.Add(menuItem);
 
                 // "-" entries stay in the menu as separators but never get a button. showOrder
                 // must also be positive.
-                if (menuItem.Text != "-" && pdr0.showOrder > 0 && pdr0.isShowButton == 1)
+                if (menuItem.Text != "-" && pdr0.菜单顺序 > 0 && pdr0.是否显示按钮 == 1)
                 {
                     Frame.MyButton btnTmp = new Frame.MyButton();
                     // The name joins code and id. For example, code "x" and id 12 give "x_12".
-                    btnTmp.Name = pdr0.code + "_" + pdr0.id.ToString();
-                    btnTmp.Text = pdr0.name.Trim();
+                    btnTmp.Name = pdr0.按钮分类 + "_" + pdr0.权限ID.ToString();
+                    btnTmp.菜单ID = btnTmp.Name;
+                    // The position Frm_ButtonsTool saves (Modify_Location), from the panel's origin.
+                    btnTmp.Location = new Point(FrmButtons.GetStartX() + pdr0.按钮坐标_X, FrmButtons.GetStartY() + pdr0.按钮坐标_Y);
+                    // Buttons with related functions show the arrow that opens their menu (rightClick).
+                    btnTmp.isRoule = btnTmp.IsRelative = pdr0.关联功能ID != "";
+                    btnTmp.Text = pdr0.菜单标题.Trim();
                     btnTmp.Parent = this.FrmButtons.panel_Main;
-                    if (pdr0.shortcut != null && pdr0.shortcut != "")
+                    if (pdr0.系统功能 != null && pdr0.系统功能 != "")
                     {
                         // Shortcut buttons also respond to double-click through the same handler.
                         btnTmp.DoubleClick += new System.EventHandler(this.btnTmp_Click);
                         btnTmp.IsShortcut = true;
                     }
-                    btnTmp.ProgramName = pdr0.programName;
-                    btnTmp.ModuleType = pdr0.moduleType;
+                    btnTmp.ProgramName = pdr0.程序访问名称;
+                    btnTmp.ModuleType = pdr0.程序分类;
                     btnTmp.Tag = menuItem;
                     btnTmp.TabStop = false;
                     btnTmp.Click += new System.EventHandler(this.btnTmp_Click);
@@ -176,20 +165,20 @@ namespace MainSpace
                         btnTmp.MouseLeave += new System.EventHandler(this.btnTmp_MouseLeave);
                     }
 
-                    string text = pdr0.litPath;
+                    string text = pdr0.功能说明;
                     // Text before the first dot becomes the caption and the rest becomes the body.
                     // For example, "A.B.C" gives caption "提示：A" and text "B.C". A dot at index 0
                     // does not split.
-                    if (pdr0.litPath.IndexOf(".") > 0)
+                    if (pdr0.功能说明.IndexOf(".") > 0)
                     {
                         balloonTip1.SetBalloonCaption(btnTmp, "提示：" +
-                            pdr0.litPath.Substring(0, pdr0.litPath.IndexOf(".")));
-                        text = pdr0.litPath.Substring(pdr0.litPath.IndexOf(".") + 1);
+                            pdr0.功能说明.Substring(0, pdr0.功能说明.IndexOf(".")));
+                        text = pdr0.功能说明.Substring(pdr0.功能说明.IndexOf(".") + 1);
                     }
                     // Literal backslash-n pairs in the stored text become real line breaks.
                     balloonTip1.SetBalloonText(btnTmp, text.Replace("\\n", "\r\n"));
 
-                    string imageName = pdr0.imageName;
+                    string imageName = pdr0.按钮图片;
                     // An empty or "0" image name falls back to default.png, resolved against the
                     // working directory. Image.FromFile throws if the file is missing, which stops
                     // loading the remaining entries.
@@ -199,13 +188,13 @@ namespace MainSpace
                     }
                     btnTmp.Image = Image.FromFile(imageName);
 
-                    if (pdr0.style == "关于产品")
+                    if (pdr0.按钮样式 == "关于产品")
                     {
                         btnTmp.ImageSize = new System.Drawing.Size(100, 100);
                         btnTmp.Width = 120;
                         btnTmp.Height = 128;
                     }
-                    else if (pdr0.style == "行政管理")
+                    else if (pdr0.按钮样式 == "行政管理")
                     {
                         btnTmp.ImageSize = new System.Drawing.Size(24, 24);
                         btnTmp.ImageAlign = ContentAlignment.MiddleLeft;
@@ -214,7 +203,7 @@ namespace MainSpace
                         btnTmp.Height = 40;
                         // A blank name under this style yields a 32x30 icon-only button kept in
                         // front of its siblings.
-                        if (pdr0.name.Trim() == "")
+                        if (pdr0.菜单标题.Trim() == "")
                         {
                             btnTmp.Width = 32;
                             btnTmp.Height = 30;
@@ -225,7 +214,7 @@ namespace MainSpace
                 }
 
                 // Recursion stops only when a level returns no valid rights.
-                Load_next_level_menu(menuItem, operator_id, pdr0.id);
+                Load_next_level_menu(menuItem, operator_id, pdr0.权限ID);
             }
         }
         /// <summary>
@@ -249,7 +238,7 @@ namespace MainSpace
                     return;
                 }
                 // For study buttons, a handled right-click action stops the module from opening.
-                if (Frame.peixun.isStudyButton(btnTmp) && rightClick(btnTmp, e))
+                if (btnTmp.isClickRoule && rightClick(btnTmp, e))
                 {
                     return;
                 }

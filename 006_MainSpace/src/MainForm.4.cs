@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using DevComponents.DotNetBar;
-using ItemSetting;
 using System.Xml.Serialization;
 using RightManage;
 
@@ -32,8 +31,13 @@ namespace MainSpace
 
 			if (SubButton.Text.Equals("修改密码")) //Change Password
 			{
-				Frm_ChangePassword frm2 = new Frm_ChangePassword();
-				frm2.ShowDialog();
+				Frame.Database.FrmD_修改密码 frm2 = new Frame.Database.FrmD_修改密码();
+				// The dialog only reads the new password twice; it is saved for the operator here.
+				if (frm2.ShowDialog() == DialogResult.OK
+					&& !Parameters.biz_Operator.ChangePassword(Frame.global_Set.sNowOperatorID, frm2._strName1))
+				{
+					MessageBox.Show("密码修改失败！");
+				}
 				return;
 			}
 
@@ -81,8 +85,8 @@ namespace MainSpace
 			int iRightindex;
 			Parameters.o_Right oRight;
 
-			iRightindex = Parameters.os_Right.IndexOf((int)SubButton.Tag);
-			oRight = (Parameters.o_Right)Parameters.os_Right.objs[iRightindex];
+			iRightindex = Parameters.biz_Right.os_NowOperatorRights.GetIndex((int)SubButton.Tag);
+			oRight = (Parameters.o_Right)Parameters.biz_Right.os_NowOperatorRights.objs[iRightindex];
 
 			Frame.global_Set.sCurrentWindowName = (string)oRight.CaptionName;
 
@@ -235,7 +239,7 @@ namespace MainSpace
 
 			for (i = 0; i < tabStrip_Nav.Tabs.Count; i++)
 			{
-				xpid = (string)oRight.StringSearch(tabStrip_Nav.Tabs[i].Tag.ToString());
+				xpid = (string)oRight.getFormLimitStr(tabStrip_Nav.Tabs[i].Tag.ToString());
 
 				if (xpid == "Main_开发缺省--1-3")
 				{
@@ -265,7 +269,7 @@ namespace MainSpace
 
 			for (i = 0; i < tabStrip_Nav.Tabs.Count; i++)
 			{
-				xpid = (string)oRight.StringSearch(tabStrip_Nav.Tabs[i].Tag.ToString());
+				xpid = (string)oRight.getFormLimitStr(tabStrip_Nav.Tabs[i].Tag.ToString());
 
 				//特殊菜单有显示
 				if (xpid == "Main_特殊菜单")

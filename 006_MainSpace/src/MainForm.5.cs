@@ -244,7 +244,6 @@ namespace MainSpace
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            string sValue;
             //
             //退出前确认退出系统
             if(true==_is_提示退出)
@@ -258,32 +257,31 @@ namespace MainSpace
 
             if (!global_Set.isAccessDatabase)
             {
-                if (!global_Set.CheckExitState())
+                if (!Parameters.My_System.忙状态控制.ClearAll_忙状态())
                 {
                     Console.WriteLine("Exit: " + Environment.TickCount.ToString());
                 }
 
-                sValue = global_Set.GetExitInfo();
-                if (!string.IsNullOrEmpty(sValue))
+                // This computer's login is given up (Program's Login took it); when that fails,
+                // the handler returns here and the selection mode below is not written.
+                if (!Parameters.biz_ComputerLogin.ComputerLogout(Safety.Get_本机序列号()))
                 {
-                    // When exit information exists, the handler returns here and the selection
-                    // mode below is not written.
-                    global_Set.ShowExitInfo("Exit message", true);
+                    SaveLog.Write_App("Exit message", true);
                     return;
                 }
             }
 
             //保存商品选择模式
-            global_Set.WriteIniValue("Config.ini", "SelectMode", "SelectMode", global_Set.type_商品选择模式);
+            CommonX.SaveReg("Config.ini", "SelectMode", "SelectMode", global_Set.type_商品选择模式);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainForm_Shown(object sender, EventArgs e)
         {
             //标题栏显示单位名称
-            if (global_Set.CompanyName != "")
+            if (global_Set.printCompanyName != "")
             {
-                this.Text = this.Text + "(" + global_Set.CompanyName + ")";
+                this.Text = this.Text + "(" + global_Set.printCompanyName + ")";
             }
 
             WindowState = FormWindowState.Maximized;
@@ -292,7 +290,7 @@ namespace MainSpace
             this.KeyPreview = true;
 
             //检查是否显示帮助界面
-            if (global_Set.ReadIniValue("Config.ini", "Help", "Show", "Yes") != "No")
+            if (CommonX.LoadReg("Config.ini", "Help", "Show", "Yes") != "No")
             {
                 FrmButtons.btn_Help.PerformClick();
             }

@@ -4,17 +4,17 @@ namespace MainSpace {
     public partial class MainForm : DevComponents.DotNetBar.Office2007Form, Frame.IInterAction {
         /// <summary>
         /// Runs each check that matches Frame.global_Set.reg_type. If none passes, or reg_type
-        /// matches none of the listed values, 检查_加密软件狗 decides. A positive result there keeps the
+        /// matches none of the listed values, the trial days left (FrmReg.testInstallDateOk) decide. A positive result there keeps the
         /// program open; anything else shows the notice and closes the form.
         /// </summary>
         private void tim_TestDog_Tick(object sender, EventArgs e) {
             bool bFlag = false;
             if( Frame.global_Set.reg_type == "网络版产品" ) {
                 string sResult = "";
-                // An empty result from Check_NetDog means success. It gets up to 3 tries, with
+                // An empty result from the server login check means success. It gets up to 3 tries, with
                 // about 2 s (100 × 20 ms) between them and no wait after the last try.
                 for( int i = 0; i < 3; i += 1 ) {
-                    sResult = Check_NetDog();
+                    sResult = Frame.ServerRegCheck.IsAllow_Login_服务器登录验证();
                     if( sResult == "" ) { break; }
                     if( i < 2 ) {
                         // Sleeping in short slices and pumping messages keeps the window
@@ -28,20 +28,20 @@ namespace MainSpace {
                 if( sResult == "" ) { bFlag = true; }
             }
             if( Frame.global_Set.reg_type == "单机试用版产品_已到期" ) {
-                bFlag = Check_Dog();
-                // Check_Dog gets 3 tries in all, with 300 ms between them.
+                bFlag = Frame.DogFunction.SeeDog();
+                // The USB key check gets 3 tries in all, with 300 ms between them.
                 for( int i = 0; i < 2; i += 1 ) {
                     if( bFlag ) { break; }
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(300);
-                    bFlag = Check_Dog();
+                    bFlag = Frame.DogFunction.SeeDog();
                 }
             }
             if( Frame.global_Set.reg_type == "注册码已到期,请重新注册" ) {
-                bFlag = Check_RegCode(FrmReg);
+                bFlag = FrmReg.testRegCodeOk();
             }
             if( bFlag ) { return; }
-            int iDog = 检查_加密软件狗(FrmReg);
+            int iDog = FrmReg.testInstallDateOk();
             if( iDog > 0 ) { return; }
             MessageBox.Show("试用已到期,请重新注册(详细信息请查看菜单[帮助]::[关于])");
             _is_提示退出 = false;
@@ -86,7 +86,7 @@ namespace MainSpace {
             if( _frmD_SelectGoodsX == null ) {
                 _frmD_SelectGoodsX = new Common.FrmD_SelectGoodsX();
             }
-            Init_SelectGoods(_frmD_SelectGoodsX);
+            _frmD_SelectGoodsX._Do_恢复窗口参数初始值();
             return _frmD_SelectGoodsX;
         }
 
@@ -94,16 +94,20 @@ namespace MainSpace {
             if( _frmD_SelectGoodsX == null ) {
                 _frmD_SelectGoodsX = new Common.FrmD_SelectGoodsX();
             }
-            轻量刷新父节点树_产品(_frmD_SelectGoodsX);
+            _frmD_SelectGoodsX._Refresh_商品树();
         }
 
+        string Frame.IInterAction.getTitle() { return this.Text; }
+
+        Icon Frame.IInterAction.getIcon() { return this.Icon; }
+
         private void labelItem_公司_Click(object sender, EventArgs e) {
-            // If SelMBill returns true, the page is not opened.
-            if( SelMBill() ) { return; }
+            // When the marketing contact page was opened, this page is not.
+            if( do_跳转到baizhu营销联系方式() ) { return; }
             try {
-                访问网站_指定网页("http://www.company.example/contact.html");
+                System.Diagnostics.Process.Start("http://www.company.example/contact.html");
             } catch {
-                Msg("未安装浏览器", "http://www.company.example/contact.html");
+                MessageBox.Show("未安装浏览器", "http://www.company.example/contact.html");
             }
         }
 
@@ -119,9 +123,9 @@ namespace MainSpace {
                 return false;
             }
             try {
-                访问网站_指定网页(sPath_1);
+                System.Diagnostics.Process.Start(sPath_1);
             } catch {
-                Msg("未安装浏览器", sPath_1);
+                MessageBox.Show("未安装浏览器", sPath_1);
             }
             return true;
         }

@@ -36,50 +36,6 @@ namespace MainSpace
 
             #region ＊ 面板的开启
 
-            else if (e.KeyCode == Keys.F4)
-            {
-                if (e.Control)
-                {
-                    open指定窗口(btnXP监听);
-                }
-
-                else
-                {
-                    open指定窗口(btnDotNet监听);
-                }
-            }
-
-            else if (e.KeyCode == Keys.F5)
-            {
-                if (e.Control)
-                {
-                    open指定窗口(rmTemp.name_收银);
-                }
-
-                else
-                {
-                    open指定窗口(btnAccess监听);
-                }
-            }
-
-            else if (e.KeyCode == Keys.F6)
-            {
-                if (e.Control)
-                {
-                    open指定窗口(rmTemp.name_公告信息);
-                }
-
-                else
-                {
-                    open指定窗口(btnMysql监听);
-                }
-            }
-
-            else if (e.KeyCode == Keys.F8)
-            {
-                open指定窗口(task.name_定时任务);
-            }
-
             else if (e.KeyCode == Keys.F12)
             {
                 // Without Shift, or when the online-service button is hidden, F12 and Shift+F12
@@ -179,16 +135,16 @@ namespace MainSpace
         {
             var b = (ButtonX)sender;
 
-            b.BackColor = changeColor(b.BackColor, 4);
+            b.BackColor = ControlPaint.Light(b.BackColor);
         }
 
         private void btn_四个按钮_MouseLeave(object sender, EventArgs e)
         {
             var b = (ButtonX)sender;
 
-            // Restores the fixed tab colour, not the colour the button had before the mouse
-            // entered.
-            b.BackColor = MArgin.TabColor;
+            // Restores the buttons' own colour (the designer's), not the colour the button had
+            // before the mouse entered.
+            b.BackColor = Color.Transparent;
         }
 
         private void backgroundWorker_宣传_DoWork(object sender, DoWorkEventArgs e)
@@ -196,7 +152,7 @@ namespace MainSpace
             var str1 = string.Empty;
             var str2 = string.Empty;
 
-            WebService_API.getXuanChuan(ref str1, ref str2, ref dt_宣传日期, global_Set.str_帐套);
+            WebService_API.getXuanChuan(ref str1, ref str2, ref dt_宣传日期);
 
             str_标题 = str1;
             str_网址 = str2;
@@ -230,7 +186,7 @@ namespace MainSpace
             // it is null.
             if (global_Set.str_IP获取方式 == Frame.Type_IP获取方式.当前账号.ToString())
             {
-                _RentInfo = global_Set.fun_使用情况(global_Set.str_新海账号);
+                _RentInfo = WebService_API.NewSea_GetServiceInfo(global_Set.str_新海账号);
             }
         }
 
@@ -261,16 +217,6 @@ namespace MainSpace
                     labelItem_提示信息.ForeColor = Color.Red;
                 }
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
         }
 
         #endregion

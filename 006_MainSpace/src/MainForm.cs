@@ -51,66 +51,6 @@ namespace MainSpace
 
         private Frame.ServerRent.Web1.o_Service _RentInfo;
 
-        private System.ComponentModel.IContainer components;
-
-        private System.Windows.Forms.ToolStripMenuItem menu_Windows;
-
-        private System.Windows.Forms.ToolStripMenuItem menu_Windows1;
-
-        private System.Windows.Forms.ToolStripMenuItem menu_Windows2;
-
-        private System.Windows.Forms.ToolStripMenuItem menu_Windows3;
-
-        private System.Windows.Forms.ToolStripMenuItem menu_Help;
-
-        private System.Windows.Forms.ToolStripMenuItem menu_Calculator;
-
-        private System.Windows.Forms.ToolStripMenuItem menu_Register;
-
-        private System.Windows.Forms.ToolStripMenuItem menu_About;
-
-        private System.Windows.Forms.Timer tim_Action;
-
-        private System.Windows.Forms.MenuStrip m_MainMenu;
-
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-
-        private DevComponents.DotNetBar.ButtonX btn_库存;
-        private DevComponents.DotNetBar.ButtonX btn_应付;
-        private DevComponents.DotNetBar.ButtonX btn_应收;
-        private DevComponents.DotNetBar.ButtonX btn_资金;
-        private DevComponents.DotNetBar.LabelX labelX1;
-
-        private DevComponents.DotNetBar.Bar bar_Status;
-        private DevComponents.DotNetBar.LabelItem labelItem_日期;
-        private DevComponents.DotNetBar.LabelItem labelItem_操作员;
-        private DevComponents.DotNetBar.LabelItem labelItem_数据库;
-        private DevComponents.DotNetBar.LabelItem labelItem_提示信息;
-
-        private DevComponents.DotNetBar.StyleManager styleManagerMain;
-
-        private DevComponents.DotNetBar.PanelEx tabPanel_ToolBar;
-        private DevComponents.DotNetBar.PanelEx panelEx2;
-        private System.Windows.Forms.Timer tim_TestDog;
-
-        private DevComponents.DotNetBar.LabelItem labelItem_公司;
-
-        private System.Windows.Forms.ContextMenuStrip menu_导航;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_Close;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private DevComponents.DotNetBar.PanelEx panelEx1;
-        private DevComponents.DotNetBar.PanelEx panel_TabBg;
-        private DevComponents.DotNetBar.TabStrip tabStrip_Nav;
-        private DevComponents.DotNetBar.LabelX lb_About;
-        private DevComponents.DotNetBar.BalloonTip balloonTip1;
-        private System.ComponentModel.BackgroundWorker backgroundWorker_云服务;
-        private System.Windows.Forms.Timer timer_定时执行云备份;
-        private System.ComponentModel.BackgroundWorker backgroundWorker_宣传;
         #region 初始化变量
 
         /// <summary>
@@ -125,11 +65,16 @@ namespace MainSpace
                 MessageBox.Show("[文本1]");
                 return;
             }
-            FntTopMenu_NavTab(rightFileName);
-
             Parameters.db_Right rt = new Parameters.db_Right();
-            rt.mfunc_LoadRightFile();
-            string o = (string)rt.mfunc_GetErrorInfo();
+            string o = "";
+            try
+            {
+                rt.ReadRight_重新读文件();
+            }
+            catch (Exception ex)
+            {
+                o = ex.Message;
+            }
             // A non-empty error text means the rights file could not be loaded, so the application
             // exits rather than run with an incomplete menu.
             if (o != "")
@@ -146,7 +91,7 @@ namespace MainSpace
             // The menu is cleared first so that a repeated reload does not add the permitted items
             // a second time.
             m_MainMenu.Items.Clear();
-            mfunc_强制重载用户权限菜单(global_Set.sNowOperatorID.Trim());//加载SMS用户权限
+            biz_Right.os_NowOperatorRights = biz_Right.QueryAllByOperator_强制读取(global_Set.sNowOperatorID.Trim());//加载SMS用户权限
             Load_menu(m_MainMenu, global_Set.sNowOperatorID, "");
             // Every top-level item is cast to ToolStripMenuItem, so a separator or other item type
             // at this level would throw InvalidCastException.

@@ -98,11 +98,11 @@ namespace MainSpace
 			foreach (var str in ss)
 			{
 				o_Right right = getRightByID(str);
-				ToolStripItem item = new ToolStripMenuItem(right.事件, null,
+				ToolStripItem item = new ToolStripMenuItem(right.菜单标题, null,
 					new EventHandler(menuItem_Click));
-				((ToolStripMenuItem)item).Checked = checkRight(right.ID);
+				((ToolStripMenuItem)item).Checked = checkRight(right.权限ID);
 				item.ForeColor = SystemColors.MenuText;
-				item.Tag = right.ID;
+				item.Tag = right.权限ID;
 				menu.Items.Add(item);
 			}
 			menuDictionary.Add(rightid, menu);
@@ -110,10 +110,10 @@ namespace MainSpace
 		}
 		bool checkRight(int rightid)
 		{
-			os_Right rights=db_Right.getAll();
+			os_Right rights=biz_Right.os_NowOperatorRights;
 			foreach (var right in rights.objs)
 			{
-				if(right.ID==rightid)
+				if(right.权限ID==rightid)
 					return true;
 			}
 			return false;
@@ -131,8 +131,8 @@ namespace MainSpace
 			if (rightid.Length == 0)
 				return "";
 			o_Right right = getRightByID(rightid);
-			if (right != null && right.关联 != null)
-				return right.关联;
+			if (right != null && right.关联功能ID != null)
+				return right.关联功能ID;
 			return "";
 		}
 
@@ -140,9 +140,9 @@ namespace MainSpace
 
 		public o_Right getRightByID(string rightid)
 		{
-			DataSet xmlData = dbright.getByID(rightid);
+			DataSet xmlData = dbright.Select_oByID(rightid);
 				os_Right right = new os_Right();
-			right.DataSetToOs_Right(xmlData);
+			right.Mapping(xmlData);
 			if (right.objs == null || right.objs.Length == 0)
 				return null;
 			o_Right[] rs = right.objs;

@@ -14,7 +14,7 @@ namespace MainSpace
         {
             string cpu = "", pid = "", adress = "";
             string code = sUseCode("");
-            adress = GetDiskSN.GetNetCard_MacAddress();
+            adress = new ComputerInfo().MacAddress;
 
             string file = Application.ExecutablePath;
             string temp = code + cpu + adress + pid + file;

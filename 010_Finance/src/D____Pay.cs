@@ -16,7 +16,7 @@ namespace Finance
         {
             if (!(this.lb_找零.Text == _str_找零文本)) 
             {
-                Frame.BaseClass.MsgBoxHelper.MsgBox_Show("应输入找零金额为0：");
+                MessageBox.Show("应输入找零金额为0：");
                 return; 
             }
 
@@ -29,7 +29,7 @@ namespace Finance
 
             // The dialog is prefilled only with a positive current amount. Zero or unparsable text
             // leaves it blank.
-            if (Frame.BaseClass.DecimalExpand.DecParse(this.txt_进预收款.Text) > 0)
+            if (Frame.DataType.strToDecimal(this.txt_进预收款.Text) > 0)
             {
                 frm.Value_名称 = this.txt_进预收款.Text;
             }
@@ -43,12 +43,12 @@ namespace Finance
                 return;
             }
 
-            decimal decIn = Frame.BaseClass.DecimalExpand.DecParse(this.txt_进预收款.Text);
-            decimal decZhao = Frame.BaseClass.DecimalExpand.DecParse(this.txt_找零.Text);
+            decimal decIn = Frame.DataType.strToDecimal(this.txt_进预收款.Text);
+            decimal decZhao = Frame.DataType.strToDecimal(this.txt_找零.Text);
             // Any prepaid amount entered earlier is returned to the pool, so the cashier can lower
             // it as well as raise it.
             decimal decSum = decIn + decZhao;//原预收款+原有找零
-            decimal decTemp = Frame.BaseClass.DecimalExpand.DecParse(frm.Value_名称);
+            decimal decTemp = Frame.DataType.strToDecimal(frm.Value_名称);
 
             // For example, prepaid 20 and change 30 give a pool of 50. Entering 35 leaves change
             // 15. Entering 60 is rejected and nothing changes.
@@ -59,7 +59,7 @@ namespace Finance
                 return;
             }
 
-            Frame.BaseClass.MsgBoxHelper.MsgBox_Show("转预收款金额不能大于原预收款加找零");
+            MessageBox.Show("转预收款金额不能大于原预收款加找零");
         }
 
         private void btn_增加付款方式_Click(object sender, EventArgs e)
@@ -293,12 +293,12 @@ namespace Finance
                 return false;
             }
 
-            decimal decYou = Frame.BaseClass.DecimalExpand.DecParse(this.txt_优惠.Text);
+            decimal decYou = Frame.DataType.strToDecimal(this.txt_优惠.Text);
             // Once a discount has been applied it is fixed. Any edit to the discount field blocks
             // confirmation.
             if (decYou != _YouHuiJinE_Operator)
             {//面优操作完成后变成此值不可变了
-                Frame.BaseClass.MsgBoxHelper.MsgBox_Show("指定优惠：" + _YouHuiJinE_Operator + "不能变化；优惠：");
+                MessageBox.Show("指定优惠：" + _YouHuiJinE_Operator + "不能变化；优惠：");
                 return false;
             }
 
@@ -306,7 +306,7 @@ namespace Finance
             // For example, a receivable of -50 with a discount of -60 is rejected.
             if (Math.Abs(_YingShouFuJinE) < Math.Abs(decYou))
             {
-                Frame.BaseClass.MsgBoxHelper.MsgBox_Show("应收金额小于指定优惠，这不合理");
+                MessageBox.Show("应收金额小于指定优惠，这不合理");
                 return false;
             }
 
@@ -316,28 +316,28 @@ namespace Finance
             {
                 if (_oCustomer == null)
                 {
-                    Frame.BaseClass.MsgBoxHelper.MsgBox_Show("没有顾客，不能用预收款付款");
+                    MessageBox.Show("没有顾客，不能用预收款付款");
                     return false;
                 }
 
-                decimal decP = _oCustomer.预收款余额;
+                decimal decP = _oCustomer.预收款;
                 if (decP < o)
                 {
-                    Frame.BaseClass.MsgBoxHelper.MsgBox_Show("现在预收款余额不够付款");
+                    MessageBox.Show("现在预收款余额不够付款");
                     return false;
                 }
             }
 
             decimal decQ = return_欠款金额();
-            if (decQ > 0 && _oCustomer.is_可欠款 != 1)
+            if (decQ > 0 && _oCustomer.是否允许欠款 != 1)
             {
-                Frame.BaseClass.MsgBoxHelper.MsgBox_Show(_oCustomer.名称 + "现在不允许欠款");
+                MessageBox.Show(_oCustomer.顾客名称 + "现在不允许欠款");
                 return false;
             }
 
             if (decQ != 0 && (_PiaoType == "" || _PiaoType == ""))
             {
-                Frame.BaseClass.MsgBoxHelper.MsgBox_Show("此票据类型不允许欠款");
+                MessageBox.Show("此票据类型不允许欠款");
                 return false;
             }
 
@@ -345,7 +345,7 @@ namespace Finance
             {
                 if (return_收银金额() != 0)
                 {
-                    Frame.BaseClass.MsgBoxHelper.MsgBox_Show("输入的金额小于0，处理不了");
+                    MessageBox.Show("输入的金额小于0，处理不了");
                     return false;
                 }
             }
@@ -355,10 +355,10 @@ namespace Finance
             decimal decZhao = 0;
             if (this.lb_找零.Text == this._str_找零文本)
             {
-                decZhao = Frame.BaseClass.DecimalExpand.DecParse(this.txt_找零.Text);
+                decZhao = Frame.DataType.strToDecimal(this.txt_找零.Text);
                 if (Frame.global_Set.is_找零自动变成预收款)
                 {
-                    decZhao = decZhao + Frame.BaseClass.DecimalExpand.DecParse(this.txt_进预收款.Text);
+                    decZhao = decZhao + Frame.DataType.strToDecimal(this.txt_进预收款.Text);
                 }
             }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
+using Frame;
 namespace Finance
 {
     public partial class FrmD_CustomerPay : Frame.FrmBaseDialog
@@ -14,20 +15,20 @@ namespace Finance
             try
             {
                 //输入有效性的验证。
-                decimal JinE = Frame.Current.Decimal_Valid(Current.MyText(txt_金额));
+                decimal JinE = DataType.strToDecimal(txt_金额.Text);
                 if (JinE <= 0)
                     throw new Exception("【金额】栏信息不正确。");
                 // Payment plus discount must not exceed the amount. Example: amount 500, paid 450,
                 // discount 50 gives 500 and passes.
-                decimal JinE_Youhui = Frame.Current.Decimal_Valid(Current.MyText(txt_实际付款)) + Frame.Current.Decimal_Valid(Current.MyText(txt_优惠额));
-                decimal JinE_QianKuan = Frame.Current.Decimal_Valid(Current.MyText(txt_欠款额));
+                decimal JinE_Youhui = DataType.strToDecimal(txt_实际付款.Text) + DataType.strToDecimal(txt_优惠额.Text);
+                decimal JinE_QianKuan = DataType.strToDecimal(txt_欠款额.Text);
                 // Payment and discount are checked only when both are filled in; filling just one
                 // is rejected below.
-                if (Current.MyText(txt_优惠额).Trim() != "" && Current.MyText(txt_实际付款).Trim() != "")
+                if (txt_优惠额.Text.Trim() != "" && txt_实际付款.Text.Trim() != "")
                 {
-                    if (Frame.Current.Decimal_Valid(Current.MyText(txt_优惠额)) > _JinE_最大优惠)
+                    if (DataType.strToDecimal(txt_优惠额.Text) > _JinE_最大优惠)
                         throw new Exception("您本次的一次性优惠金额过大，请检查您的录入。");
-                    if (Frame.Current.Decimal_Valid(Current.MyText(txt_优惠额)) < -1)
+                    if (DataType.strToDecimal(txt_优惠额.Text) < -1)
 
                         throw new Exception("【金额】栏信息不正确。");
                     if (JinE_Youhui <= 0)
@@ -36,11 +37,11 @@ namespace Finance
 
                     if (JinE_Youhui > JinE)
                         throw new Exception("实际支付金额大于应收金额，请检查您的录入。");
-                    if (Frame.Current.Decimal_Valid(Current.MyText(txt_实际付款)) <= 0)
+                    if (DataType.strToDecimal(txt_实际付款.Text) <= 0)
                         throw new Exception("【本次实付】信息不正确。");
 
                 }
-                else if ((Current.MyText(txt_优惠额).Trim() != "" || Current.MyText(txt_实际付款).Trim() != ""))
+                else if ((txt_优惠额.Text.Trim() != "" || txt_实际付款.Text.Trim() != ""))
                 {
                     throw new Exception("要么不填，要么同时填写【实付】和【优惠额】信息。");
                 }
@@ -54,7 +55,7 @@ namespace Finance
             {
                 // Every check reports its message here and returns false, so the caller does not
                 // go on.
-                MyDialog.Information(ex);
+                MessageBox.Show(ex.Message);
                 return false;
             }
 
@@ -74,7 +75,7 @@ namespace Finance
  
                 Piao = new Parameters.db_Piao_Out();
 
-                Ds = Piao.RefreshData_Ids(_strPiaoIDs + "");
+                Ds = Piao.SelectPiaoInfoByCond(" where 销售票ID in (" + _strPiaoIDs + ")");
                 if (Ds == null || Ds.Tables[0] == null) return;
                 // The grid is cleared only after a result has come back, and it stays empty when
                 // no bills are returned.
@@ -83,29 +84,27 @@ namespace Finance
 
                 for (int i = 0; i < Ds.Tables[0].Rows.Count; i++)
                 {
-                    dgv_票.Rows.Add(Ds.Tables[0].Rows[i]["编码"]);
+                    dgv_票.Rows.Add(Ds.Tables[0].Rows[i]["销售票ID"]);
                     dgv_票.Rows[i].Cells["日期"].Value = Ds.Tables[0].Rows[i]["日期"];
-                    dgv_票.Rows[i].Cells["供应商名称"].Value = Ds.Tables[0].Rows[i]["供应商名称"];
-                    dgv_票.Rows[i].Cells["票类型"].Value = Ds.Tables[0].Rows[i]["票类型"];
+                    dgv_票.Rows[i].Cells["销售金额"].Value = Ds.Tables[0].Rows[i]["销售金额"];
+                    dgv_票.Rows[i].Cells["销售方式"].Value = Ds.Tables[0].Rows[i]["销售方式"];
                     dgv_票.Rows[i].Cells["票号"].Value = Ds.Tables[0].Rows[i]["票号"];
-                    dgv_票.Rows[i].Cells["应收金额"].Value = Ds.Tables[0].Rows[i]["欠款额"];
-                    dgv_票.Rows[i].Cells["优惠"].Value = 0;
+                    dgv_票.Rows[i].Cells["欠款额"].Value = Ds.Tables[0].Rows[i]["欠款额"];
+                    dgv_票.Rows[i].Cells["优惠额"].Value = 0;
                     // Each bill starts fully paid with no discount, so by default the totals
                     // settle the whole debt.
-                    dgv_票.Rows[i].Cells["实际支付"].Value = Frame.Current.Decimal_Valid(Ds.Tables[0].Rows[i]["欠款额"]).ToString("0.00");
+                    dgv_票.Rows[i].Cells["收款额"].Value = DataType.decimal_from_obj(Ds.Tables[0].Rows[i]["欠款额"]).ToString("0.00");
                     
 
                 }
             }
             catch (Exception ex)
             {
-                MyDialog.Information(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
                 if (Ds != null) Ds.Dispose();
-                // The connection is closed even when loading fails.
-                if (Piao != null) Piao.Db.DisConnection();
             }
             
 
@@ -117,12 +116,12 @@ namespace Finance
         private void set_合计信息()
         {
             // Totals are left unchanged while any of the three total fields has no value.
-            if (txt_金额.KeyValue == null || txt_实际付款.KeyValue == null || txt_优惠额.KeyValue == null) return;
-            txt_实际付款.KeyValue = dgv_票.get_Sum("实际支付", "").ToString("0.0###");
-            txt_优惠额.KeyValue = dgv_票.get_Sum("优惠", "").ToString("0.0###");
+            if (txt_金额.Text == null || txt_实际付款.Text == null || txt_优惠额.Text == null) return;
+            txt_实际付款.Text = CommFun.GetSumFrom_Dgv(dgv_票, "收款额", "").ToString("0.0###");
+            txt_优惠额.Text = CommFun.GetSumFrom_Dgv(dgv_票, "优惠额", "").ToString("0.0###");
             // The two lines above must run first, because the debt is read back from the totals
             // they just wrote. Example: 500 - 450 - 30 = 20.00.
-            txt_欠款额.KeyValue = ((Frame.Current.Decimal_Valid(Current.MyText(txt_金额)) - Frame.Current.Decimal_Valid(Current.MyText(txt_实际付款))) - Frame.Current.Decimal_Valid(Current.MyText(txt_优惠额))).ToString("0.00");
+            txt_欠款额.Text = ((DataType.strToDecimal(txt_金额.Text) - DataType.strToDecimal(txt_实际付款.Text)) - DataType.strToDecimal(txt_优惠额.Text)).ToString("0.00");
         }
         private void dgv_票_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
@@ -139,25 +138,25 @@ namespace Finance
             if (dgv_票.CurrentCell.Value == null)
                 dgv_票.CurrentCell.Value = 0;//空为0。
 
-            JinE_小计 = Frame.Current.Decimal_Valid(dgv_票.CurrentRow.Cells["应收金额"].Value.ToString());
-            JinE_实际 = Frame.Current.Decimal_Valid(dgv_票.CurrentRow.Cells["实际支付"].Value.ToString());
-            JinE_优惠 = Frame.Current.Decimal_Valid(dgv_票.CurrentRow.Cells["优惠"].Value.ToString());
+            JinE_小计 = DataType.strToDecimal(dgv_票.CurrentRow.Cells["欠款额"].Value.ToString());
+            JinE_实际 = DataType.strToDecimal(dgv_票.CurrentRow.Cells["收款额"].Value.ToString());
+            JinE_优惠 = DataType.strToDecimal(dgv_票.CurrentRow.Cells["优惠额"].Value.ToString());
 
             if (JinE_小计 < 0)
             {
                 // Example: amount due -100 accepts a payment of -60 and a discount of 40, which
                 // are checked as 60 + 40 against 100 and written back with the minus sign.
                 isAbs = true;//负值影响计算，故计算前取绝应值，计算后根据标志，再变回去 。
-                if (dgv_票.Columns[iColumnIndex].Name == "实际支付" && JinE_实际 > 0)
+                if (dgv_票.Columns[iColumnIndex].Name == "收款额" && JinE_实际 > 0)
                 {
-                    MyDialog.Information("输入的值不正确，请检查。");
+                    MessageBox.Show("输入的值不正确，请检查。");
                     dgv_票.CurrentCell.Value = 0;
                     return false;
                 }
             }
-            if (JinE_小计 > 0 && dgv_票.Columns[iColumnIndex].Name == "实际支付" && JinE_实际 < 0)
+            if (JinE_小计 > 0 && dgv_票.Columns[iColumnIndex].Name == "收款额" && JinE_实际 < 0)
             {
-                MyDialog.Information("输入的值不正确，请检查。");
+                MessageBox.Show("输入的值不正确，请检查。");
                 dgv_票.CurrentCell.Value = 0;
                 return false;
             }
@@ -165,7 +164,7 @@ namespace Finance
             JinE_实际 = Math.Abs(JinE_实际);
             JinE_小计 = Math.Abs(JinE_小计);
 
-            if (dgv_票.Columns[iColumnIndex].Name == "实际支付")
+            if (dgv_票.Columns[iColumnIndex].Name == "收款额")
             {
                 // A payment that pushes payment plus discount past the amount due, or any payment
                 // on a zero amount due, resets the edited cell to 0 without a message.
@@ -176,13 +175,13 @@ namespace Finance
                 }
                 if (JinE_小计 < JinE_实际 + JinE_优惠)
                 {
-                    MyDialog.Information("输入的值不正确，请检查。");
+                    MessageBox.Show("输入的值不正确，请检查。");
                     JinE_优惠 = JinE_小计 - JinE_实际;
-                    dgv_票.CurrentRow.Cells["优惠"].Value = isAbs ? -JinE_优惠 : JinE_优惠;
+                    dgv_票.CurrentRow.Cells["优惠额"].Value = isAbs ? -JinE_优惠 : JinE_优惠;
                     return false;
                 }
             }
-            else if (dgv_票.Columns[iColumnIndex].Name == "优惠")
+            else if (dgv_票.Columns[iColumnIndex].Name == "优惠额")
             {
                 // A discount larger than the amount due, or any discount on a zero amount due,
                 // resets the edited cell to 0 without a message.
@@ -193,10 +192,10 @@ namespace Finance
                 }
                 if (JinE_小计 < JinE_实际 + JinE_优惠)
                 {
-                    MyDialog.Information("输入的值不正确，请检查。");
+                    MessageBox.Show("输入的值不正确，请检查。");
                     //自动填充实际支付。
                     JinE_实际 = JinE_小计 - JinE_优惠;
-                    dgv_票.CurrentRow.Cells["实际支付"].Value = isAbs ? -JinE_实际 : JinE_实际;
+                    dgv_票.CurrentRow.Cells["收款额"].Value = isAbs ? -JinE_实际 : JinE_实际;
                     return false;
                 }
             }
@@ -219,7 +218,7 @@ namespace Finance
         private void dgv_票_Enter(object sender, EventArgs e)
         {
             if (dgv_票.Rows.Count > 0)
-                Current.SetCurrentCell(dgv_票, dgv_票.Rows[0].Cells["实际支付"]);//要写成这样不能少 。
+                dgv_票.CurrentCell = dgv_票.Rows[0].Cells["收款额"];//要写成这样不能少 。
         }
       
         private void btn_银行设置_Click(object sender, EventArgs e)
@@ -229,15 +228,15 @@ namespace Finance
             {
                 // The selected method is kept by its text, because the list is reloaded after the
                 // bank account window closes.
-                string strNameOld = Current.MyText(cb_付款方式);
-                MyTreeView.OnForm_ZiChan(null, "付款方式", "银行账号");
-                cb_付款方式.RefreshData();//再刷新一下 
+                string strNameOld = cb_付款方式.Text;
+                new ItemsSetting.Frm_ZiChan().ShowDialog();
+                cb_付款方式.refresh_data();//再刷新一下 
 
-                Current.Set_MyComboBox_SelectedText(cb_付款方式, strNameOld);
+                cb_付款方式.Text = strNameOld;
             }
             catch (Exception ex)
             {
-                MyDialog.Information(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
 
         }

@@ -12,7 +12,7 @@ namespace Finance
             {
                 // Clearing the balance keeps a stale value from showing.
                 lb_预付金额.Visible = txt_预付金额.Visible = false;
-                txt_预付金额.Text1 = "";
+                txt_预付金额.Text = "";
                 return;
             }
 
@@ -22,7 +22,7 @@ namespace Finance
             if (_oCustomer == null)
                 return;
 
-            txt_预付金额.Text1 = _oCustomer.预付金额.ToString("0.00");
+            txt_预付金额.Text = _oCustomer.预收款.ToString("0.00");
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace Finance
         private void chk_收付款后打印_CheckedChanged(object sender, EventArgs e)
         {
             // Saved as 1 or 0 on every change.
-            Common.calnovel.WriteUserProfile("收/付款", "收/付款后打印凭证", "UserSetting", chk_收付款后打印.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("收/付款", "收/付款后打印凭证", "UserSetting", chk_收付款后打印.Checked ? 1 : 0);
         }
 
         private void dgv_票_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -191,7 +191,7 @@ namespace Finance
             {
                 return;
             }
-            Common.calnovel.KeyPressDecimal(this.dgv_票, e, 2);
+            Frame.CommFun.KeyPress_只允许数字录入(this.dgv_票, e, 2);
         }
 
         /// <summary>

@@ -88,12 +88,12 @@ namespace Finance
                 return;
             }
 
-           int isPrint = 0;
+           int isPrint = Frame.CommonX.LoadReg("收/付款", "收/付款后打印凭证", "UserSetting", 0);
             this.chk_收付款后打印.Checked = isPrint  == 1 ? true : false;
-            this._JinE_最大优惠 = get_EmployeeMaxYouHui(global_Set.sNowOperatorID);
+            this._JinE_最大优惠 = biz_Operator.GetMaxYouHuiJinE(global_Set.sNowOperatorID);
             //加载付款方式
-            AddBM_Combo_OnlyName(cb_付款方式);
-            _ID_经营分类 = get_ID经营分类(Common.Type_JingYing.零售);
+            cb_付款方式.refresh_data();
+            _ID_经营分类 = Common.CommonBiz.get_经营分类ID(Common.Type_JingYing.零售);
             this.dtp_日期.Text = DateTime.Now.ToString("yyyy-MM-dd");
             this.dtp_日期.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 
@@ -101,12 +101,6 @@ namespace Finance
             // 1234.50.
             this.txt_金额.Text =   this.txt_欠款额.Text = this._JinE_总应收额.ToString("F02");
             txt_名称.Text  = _oCustomer.顾客名称;
-            // The customer's category becomes an extra payment method choice.
-            if (_oCustomer != null)
-            {
-                //把顾客类别加到付款方式中。
-                cb_付款方式.Items.Add(_oCustomer.顾客类别);
-            }
             // Cash is the default when nothing is selected.
             if (cb_付款方式.Text == "") cb_付款方式.Text = "现金";
 
@@ -128,7 +122,7 @@ namespace Finance
             // and debt fields.
             set_合计信息();
 
-            decimal sum_收款额 = Get_合计(dgv_票, "收款额", "");
+            decimal sum_收款额 = CommFun.GetSumFrom_Dgv(dgv_票, "收款额", "");
             // Totals are compared as exact decimals. Text that is not a number makes
             // Convert.ToDecimal throw.
             if (sum_收款额 != Convert.ToDecimal(txt_实际付款.Text))
@@ -136,7 +130,7 @@ namespace Finance
                 MessageBox.Show("收款额合计与实际付款不一致，请确认！");
                 return;
             }
-            decimal sum_优惠额 = Get_合计(dgv_票, "优惠额", "");
+            decimal sum_优惠额 = CommFun.GetSumFrom_Dgv(dgv_票, "优惠额", "");
             if (sum_优惠额 != Convert.ToDecimal(txt_优惠额.Text))
             {
                 MessageBox.Show("优惠额合计与优惠额不一致，请确认！");
@@ -145,7 +139,7 @@ namespace Finance
             // The remaining debt is the owed total minus payments and discounts, and it must equal
             // the shown figure exactly. For example, 500 owed, 300 paid and 20 discount must show
             // 180.
-            decimal sum_欠款额 = Get_合计(dgv_票, "欠款额", "") - sum_收款额 - sum_优惠额;
+            decimal sum_欠款额 = CommFun.GetSumFrom_Dgv(dgv_票, "欠款额", "") - sum_收款额 - sum_优惠额;
             if (sum_欠款额 != Convert.ToDecimal(txt_欠款额.Text))
             {
                 MessageBox.Show("欠款额合计与欠款额不一致，请确认！");
@@ -183,7 +177,7 @@ namespace Finance
                 return;
             }
             stru_收款信息 = new stru_付款参数集();
-            stru_收款信息.资产分类ID = Convert.ToInt32(Get_BM_FromCombox(this.cb_付款方式));
+            stru_收款信息.资产分类ID = Convert.ToInt32(this.cb_付款方式.SelectedValue);
             stru_收款信息.使用预付款 = false;
 
             // When the prepaid balance is used, it must cover the whole actual payment. An equal

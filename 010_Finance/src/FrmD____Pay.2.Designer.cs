@@ -8,7 +8,7 @@ namespace Finance
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.z83U0rYzmrUno();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.wjZuP1XzLdr2k();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -554,7 +554,7 @@ namespace Finance
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeBase(object e, bool i)
         {
-            ((Frame.FrmBaseDialog)e).Dispose(i);
+            ((FrmD_销售_Pay)e).Dispose(i);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -63,7 +63,7 @@ namespace Finance
             {
                 this.lb_积分折现1.Visible = lb_积分余额.Visible = true;
                 // Empty or non-numeric text makes Convert.ToDecimal throw.
-                d1 = Convert.ToDecimal(this.txt_收款1.Text) / (decimal)INI.SystemInfo.Rate_Score;
+                d1 = Convert.ToDecimal(this.txt_收款1.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
 
                 // "0" rounds to whole units, e.g. 1260 points at rate 100 give 12.6, shown as 13.
                 this.lb_积分折现1.Text = "积分折现：" + d1.ToString("0") + "元";
@@ -75,7 +75,7 @@ namespace Finance
                 if (cb_收款方式2.Text == "积分积分")
                 {
                     this.lb_积分折现2.Visible = lb_积分余额.Visible = true;
-                    d2 = Convert.ToDecimal(this.txt_收款2.Text) / (decimal)INI.SystemInfo.Rate_Score;
+                    d2 = Convert.ToDecimal(this.txt_收款2.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
 
                     this.lb_积分折现2.Text = "积分折现：" + d2.ToString("0") + "元";
                 }
@@ -87,7 +87,7 @@ namespace Finance
                 if (cb_收款方式3.Text == "积分积分")
                 {
                     this.lb_积分折现3.Visible = lb_积分余额.Visible = true;
-                    d3 = Convert.ToDecimal(this.txt_收款3.Text) / (decimal)INI.SystemInfo.Rate_Score;
+                    d3 = Convert.ToDecimal(this.txt_收款3.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
 
                     this.lb_积分折现3.Text = "积分折现：" + d3.ToString("0") + "元";
                 }
@@ -97,7 +97,7 @@ namespace Finance
         private void chk_收款后打印_CheckedChanged(object sender, EventArgs e)
         {
             // Saves the choice as 1 or 0 on every change.
-            INI.WriteInt("Other", "Other", "CheckedPrint", this.chk_收款后打印.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("FrmD_销售_Pay", "收款后打印", "Value", this.chk_收款后打印.Checked ? 1 : 0);
         }
 
         protected override void Dispose(bool disposing)

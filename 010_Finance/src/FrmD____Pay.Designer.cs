@@ -199,7 +199,7 @@ namespace Finance
             // 
             // cb_收款方式1
             // 
-            this.cb_收款方式1.ContentKind = Common.EnumContentType.所有;
+            this.cb_收款方式1.ContentType = Common.EnumContentType.none;
             this.cb_收款方式1.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_收款方式1.DropDownHeight = 220;
             this.cb_收款方式1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -297,7 +297,7 @@ namespace Finance
             // 
             // cb_收款方式3
             // 
-            this.cb_收款方式3.ContentKind = Common.EnumContentType.所有;
+            this.cb_收款方式3.ContentType = Common.EnumContentType.none;
             this.cb_收款方式3.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_收款方式3.DropDownHeight = 220;
             this.cb_收款方式3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -360,7 +360,7 @@ namespace Finance
             // 
             // cb_收款方式2
             // 
-            this.cb_收款方式2.ContentKind = Common.EnumContentType.所有;
+            this.cb_收款方式2.ContentType = Common.EnumContentType.none;
             this.cb_收款方式2.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_收款方式2.DropDownHeight = 220;
             this.cb_收款方式2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

@@ -20,17 +20,17 @@ namespace Finance
         decimal return_收银金额()
         {
             decimal deci = new decimal(0);
-            if (cb_收款方式1.SelectedValue.int_from_obj() > 0)
+            if (DataType.int_from_obj(cb_收款方式1.SelectedValue) > 0)
             {
-                deci += txt_收款1.Text.decimal_from_obj();
+                deci += DataType.decimal_from_obj(txt_收款1.Text);
             }
-            if (pl_2种付款.Visible && cb_收款方式2.SelectedValue.int_from_obj() > 0)
+            if (pl_2种付款.Visible && DataType.int_from_obj(cb_收款方式2.SelectedValue) > 0)
             {
-                deci += txt_收款2.Text.decimal_from_obj();
+                deci += DataType.decimal_from_obj(txt_收款2.Text);
             }
-            if (pl_3种付款.Visible && cb_收款方式3.SelectedValue.int_from_obj() > 0)
+            if (pl_3种付款.Visible && DataType.int_from_obj(cb_收款方式3.SelectedValue) > 0)
             {
-                deci += txt_收款3.Text.decimal_from_obj();
+                deci += DataType.decimal_from_obj(txt_收款3.Text);
             }
             return deci;
         }
@@ -44,15 +44,15 @@ namespace Finance
             decimal deci = new decimal(0);
             if (cb_收款方式1.Text.Contains("预收款"))
             {
-                deci += txt_收款1.Text.strToDecimal();
+                deci += DataType.strToDecimal(txt_收款1.Text);
             }
             if (pl_2种付款.Visible && cb_收款方式2.Text.Contains("预收款"))
             {
-                deci += txt_收款2.Text.strToDecimal();
+                deci += DataType.strToDecimal(txt_收款2.Text);
             }
             if (pl_3种付款.Visible && cb_收款方式3.Text.Contains("预收款"))
             {
-                deci += txt_收款3.Text.strToDecimal();
+                deci += DataType.strToDecimal(txt_收款3.Text);
             }
             return deci;
         }
@@ -65,7 +65,7 @@ namespace Finance
         List<stru_销售一种收款信息> return_多种付款明细(ref string err)
         {
             err = "";
-            decimal deci_优惠额 = txt_优惠.Text.strToDecimal();
+            decimal deci_优惠额 = DataType.strToDecimal(txt_优惠.Text);
             decimal deci_找零 = new decimal(0);
             // The label text is the only sign of the change or debt mode that ComputeZhaoLing
             // chose.
@@ -75,14 +75,14 @@ namespace Finance
                 // With automatic prepaid, the part moved to prepaid is added back as well. Due
                 // 97.60 and cash 100 give change 2.40, split into 2.00 change and 0.40 prepaid;
                 // deci_找零 is 2.40 and the cash line becomes 97.60.
-                deci_找零 = this.txt_找零.Text.strToDecimal();
-                if (global_Set.is_找零自动变成预收款) deci_找零 += this.txt_进预收款.Text.strToDecimal();
+                deci_找零 = DataType.strToDecimal(this.txt_找零.Text);
+                if (global_Set.is_找零自动变成预收款) deci_找零 += DataType.strToDecimal(this.txt_进预收款.Text);
             }
             List<stru_销售一种收款信息> lsSale = new List<stru_销售一种收款信息>();
             //1
-            if (this.cb_收款方式1.SelectedValue.int_from_obj() > 0)
+            if (DataType.int_from_obj(this.cb_收款方式1.SelectedValue) > 0)
             {
-                decimal deci = this.txt_收款1.Text.strToDecimal();
+                decimal deci = DataType.strToDecimal(this.txt_收款1.Text);
                 if (this.cb_收款方式1.Text == "现金") deci = deci - deci_找零;
                 // A line that comes to zero, such as cash fully used up by change, is left out of
                 // the list.
@@ -90,7 +90,7 @@ namespace Finance
                 {
                     stru_销售一种收款信息 stru = new stru_销售一种收款信息();
                     stru.使用预付款 = cb_收款方式1.Text.Contains("预收款");
-                    stru.资产分类ID = this.cb_收款方式1.SelectedValue.int_from_obj();
+                    stru.资产分类ID = DataType.int_from_obj(this.cb_收款方式1.SelectedValue);
                     stru.付款方式 = cb_收款方式1.Text;
                     stru.优惠额 = 0;
                     stru.金额 = deci;
@@ -98,15 +98,15 @@ namespace Finance
                 }
             }
             //2
-            if (pl_2种付款.Visible && this.cb_收款方式2.SelectedValue.int_from_obj() > 0)
+            if (pl_2种付款.Visible && DataType.int_from_obj(this.cb_收款方式2.SelectedValue) > 0)
             {
-                decimal deci = this.txt_收款2.Text.strToDecimal();
+                decimal deci = DataType.strToDecimal(this.txt_收款2.Text);
                 if (this.cb_收款方式2.Text == "现金") deci = deci - deci_找零;
                 if (deci != 0)
                 {
                     stru_销售一种收款信息 stru = new stru_销售一种收款信息();
                     stru.付款方式 = cb_收款方式2.Text;
-                    stru.资产分类ID = this.cb_收款方式2.SelectedValue.int_from_obj();
+                    stru.资产分类ID = DataType.int_from_obj(this.cb_收款方式2.SelectedValue);
                     stru.使用预付款 = cb_收款方式2.Text.Contains("预收款");
                     stru.优惠额 = 0;
                     stru.金额 = deci;
@@ -114,16 +114,16 @@ namespace Finance
                 }
             }
             //3
-            if (pl_3种付款.Visible && this.cb_收款方式3.SelectedValue.int_from_obj() > 0)
+            if (pl_3种付款.Visible && DataType.int_from_obj(this.cb_收款方式3.SelectedValue) > 0)
             {
-                decimal deci = this.txt_收款3.Text.strToDecimal();
-                stru_销售收款.deci_收银 += this.txt_收款3.Text.decimal_from_obj();
+                decimal deci = DataType.strToDecimal(this.txt_收款3.Text);
+                stru_销售收款.deci_收银 += DataType.decimal_from_obj(this.txt_收款3.Text);
                 if (this.cb_收款方式3.Text == "现金") deci = deci - deci_找零;
                 if (deci != 0)
                 {
                     stru_销售一种收款信息 stru = new stru_销售一种收款信息();
                     stru.付款方式 = cb_收款方式3.Text;
-                    stru.资产分类ID = this.cb_收款方式3.SelectedValue.int_from_obj();
+                    stru.资产分类ID = DataType.int_from_obj(this.cb_收款方式3.SelectedValue);
                     stru.使用预付款 = cb_收款方式3.Text.Contains("预收款");
                     stru.优惠额 = 0;
                     stru.金额 = deci;
@@ -143,7 +143,7 @@ namespace Finance
                     stru.付款方式 = cb_收款方式1.Text;
                     stru.金额 = 0;
                     stru.使用预付款 = false;
-                    stru.资产分类ID = this.cb_收款方式1.SelectedValue.int_from_obj();
+                    stru.资产分类ID = DataType.int_from_obj(this.cb_收款方式1.SelectedValue);
                     if (stru.资产分类ID < 0)
                     {
                         err = "付款行为空时，用现金抹零将无法操作帐目！请配置任一现金帐户！";
@@ -197,18 +197,18 @@ namespace Finance
         bool checkOk_欠款限额(decimal deci_本次欠款)
         {
             //检查欠款额
-            if (_oCustomer.单位欠款额限额 > 0)
+            if (_oCustomer.欠款限额 > 0)
             {
-                decimal deci_本次欠款后的总欠款 = _oCustomer.单位欠款额 + deci_本次欠款;
-                if (deci_本次欠款后的总欠款 > _oCustomer.单位欠款额限额)
+                decimal deci_本次欠款后的总欠款 = _oCustomer.应收额 + deci_本次欠款;
+                if (deci_本次欠款后的总欠款 > _oCustomer.欠款限额)
                 {
                     string[] str = new string[5];
                     str[0] = "单位欠款额限额：￥";
-                    str[1] = _oCustomer.单位欠款额限额.ToString("0.00");
+                    str[1] = _oCustomer.欠款限额.ToString("0.00");
                     str[2] = "\n已欠款额：￥";
-                    str[3] = _oCustomer.单位欠款额.ToString("0.00");
+                    str[3] = _oCustomer.应收额.ToString("0.00");
                     str[4] = "\n本次交易后，欠款额将高于限额！请选其他付款方式！";
-                    MyMessageBox.ShowBox(str.我的合并());
+                    MessageBox.Show(string.Concat(str));
                     return false;
                 }
             }
@@ -220,9 +220,9 @@ namespace Finance
             for (int i = 0; i < list.Count; i++)
             {
                 stru_销售一种收款信息 stru = list[i];
-                // Only methods named in this setting ask for a code. A cancel returns false, and
+                // Only WeChat and Alipay payments ask for a code. A cancel returns false, and
                 // codes already entered for earlier lines stay in the list.
-                if (!stru.付款方式.IsIn(global_Set.str_免输支付授权码付款方式列表)) continue;
+                if (!PayMentString.Is_微信支付(stru.付款方式) && !PayMentString.Is_支付宝支付(stru.付款方式)) continue;
                 FrmD_移动支付授权码 frm2 = new FrmD_移动支付授权码();
                 if (frm2.ShowDialog() != System.Windows.Forms.DialogResult.OK) return false;
                 stru.str_手机支付码 = frm2._str_支付授权码;
@@ -238,37 +238,40 @@ namespace Finance
             if (global_Set.sCustomerDisplayPort == "") return;
             try
             {
-                DevManage.Dev_OpPoleDisplay.ShowToDev(str_显示内容, PoleDisplayType.右边框线, global_Set.sCustomerDisplayPort, global_Set.sCustomerDisplayPortBit);
+                PoleDisplayer.Display(str_显示内容, PoleDisplayType.右边框线, global_Set.sCustomerDisplayPort, global_Set.sCustomerDisplayPortBit);
             }
             catch (Exception ee)
             {
-                MyMessageBox.ShowBox(ee.ToString(), "顾客显示屏提示：");
+                MessageBox.Show(ee.ToString(), "顾客显示屏提示：");
             }
         }
 
         private void Refresh_cb付款方式_and_欠款额(MyComboBox cb_付款方式,bool allow_微信支付,bool allow_支付宝支付)
         {
-            string ss="";
-            if (global_Set.payment.VerifyUserRights_BoolInfo((int)RightItemEnum.微信付款, !allow_微信支付))
+            string ss=" 1=2";
+            if (allow_微信支付 && global_Set.payment != null && global_Set.payment.wx_启用微信支付)
             {
-                ss = ss + $" or {db_Finance_ZiChan.cStr_资产}='微信'";
+                ss = ss + $" or {db_Finance_ZiChan.cStr_资产}='{PayMentString.to_微信支付}'";
             }
-            if (global_Set.payment.VerifyUserRights_BoolInfo((int)RightItemEnum.支付宝付款, !allow_支付宝支付))
+            if (allow_支付宝支付 && global_Set.payment != null && global_Set.payment.ali_启用支付宝支付)
             {
-                ss = ss + $" or {db_Finance_ZiChan.cStr_资产}='支付宝'";
+                ss = ss + $" or {db_Finance_ZiChan.cStr_资产}='{PayMentString.to_支付宝支付}'";
             }
-            // Each allowed method adds an OR clause to 帐目方式=0. Credit is offered only with a
-            // customer and never on 零售草单.
+            // Each allowed method adds an OR clause. Credit is offered only with a customer that
+            // may owe, and never on 零售草单.
             if (_PiaoType == "销售单" || _PiaoType == "顾客预收款管理")
             {
-                ss += $" or {db_Finance_ZiChan.cStr_资产}='{global_Set.str_首次进场设置_默认付款方式}'";
+                ss += $" or {db_Finance_ZiChan.cStr_资产}='现金'";
             }
-            if (global_Set.payment.VerifyUserRights_BoolInfo((int)RightItemEnum.赊账, _oCustomer == null) && _PiaoType != "零售草单" && _oCustomer != null)
+            bool is允许欠款 = _oCustomer != null && _oCustomer.是否允许欠款 == 1 && _PiaoType != "零售草单";
+            if (is允许欠款)
             {
                 ss += $" or {db_Finance_ZiChan.cStr_资产}='往来挂账'";
             }
-            DataSet ds = new db_Finance_ZiChan().Query($"{_AccessOrSql.Str_ConditionHead} 帐目方式=0 {ss} order by id", true);
-            cb_付款方式._SetData(ds.Tables[0], 0, 1, true);
+            DataSet ds = new db_Finance_ZiChan().SelectByCond_销售收款对话框(ss, is允许欠款);
+            cb_付款方式.DataSource = ds.Tables[0];
+            cb_付款方式.ValueMember = "资产分类ID";
+            cb_付款方式.DisplayMember = "名称";
         }
 
         /// <summary>
@@ -279,10 +282,10 @@ namespace Finance
             // All three boxes are read even when their panels are hidden, so this is only an
             // estimate.
             decimal deci1 = 0, deci2 = 0, deci3 = 0, deci_优惠 = 0;
-            deci1 = txt_收款1.Text.strToDecimal();
-            deci2 = txt_收款2.Text.strToDecimal();
-            deci3 = txt_收款3.Text.strToDecimal();
-            deci_优惠 = this.txt_优惠.Text.strToDecimal();
+            deci1 = DataType.strToDecimal(txt_收款1.Text);
+            deci2 = DataType.strToDecimal(txt_收款2.Text);
+            deci3 = DataType.strToDecimal(txt_收款3.Text);
+            deci_优惠 = DataType.strToDecimal(this.txt_优惠.Text);
             decimal deci找零 = _YingShouFuJinE - deci1 - deci2 - deci3 - deci_优惠;
             // A positive remainder is debt. Draft and detail types always show the debt label,
             // even when the figure is negative.
@@ -308,8 +311,8 @@ namespace Finance
         {
             if (this.lb_找零.Text != _str_找零文本) return;
             if (Frame.global_Set.is_找零自动变成预收款==false) return;
-            decimal deci = this.txt_找零.Text.strToDecimal();
-            decimal deci1 = DataType.intToDeci(deci.poitintCut_int());
+            decimal deci = DataType.strToDecimal(this.txt_找零.Text);
+            decimal deci1 = Math.Truncate(deci);
             if (deci == deci1)
             {
                 this.txt_进预收款.Text = "";

@@ -26,7 +26,7 @@ namespace Finance
 
         private void cb_付款方式_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cb_付款方式.Text == "预收账款" || cb_付款方式.Text == "应付账款")
+            if (cb_付款方式.Text == "预收款" || cb_付款方式.Text == "预付款")
             {
                 this.lb_显示预付款.Visible = true;
                 this.txt_显示预付款.Visible = true;
@@ -35,11 +35,11 @@ namespace Finance
                 {
                     // If both a customer and a supplier are set, the supplier's figure overwrites
                     // this one.
-                    this.txt_显示预付款.Text = CustomerComponents.finance_ReturnCustomerPreFees(_oCustomer).ToString(Help.NumFormat_Money);
+                    this.txt_显示预付款.Text = _oCustomer.预收款.ToString("0.00");
                 }
                 if (_oSupplier != null)
                 {
-                    this.txt_显示预付款.Text = SupplierComponents.finance_ReturnSupplierPreFees(_oSupplier).ToString(Help.NumFormat_Money);
+                    this.txt_显示预付款.Text = _oSupplier.预付款.ToString("0.00");
                 }
             }
             else
@@ -65,7 +65,7 @@ namespace Finance
 
         private void btn_银行设置_Click(object sender, EventArgs e)
         {
-            if (!RightManage.UserRightComponents.鉴权计算型("原始数据", "编辑"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("原始数据", "编辑"))
             {
                 MessageBox.Show("您没有此操作的权限");
                 return;
@@ -107,6 +107,14 @@ namespace Finance
             }
         }
 
+
+        private void txt_收款人_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Down)
+            {
+                this.txt_备注.Focus();
+            }
+        }
 
         private void txt_实际收付金额_KeyDown(object sender, KeyEventArgs e)
         {
@@ -167,11 +175,11 @@ namespace Finance
 
             if (this._oSupplier != null)
             {
-                this.txt_收付款对象.Text = this._oSupplier.Item_名称;
+                this.txt_收付款对象.Text = this._oSupplier.名称;
 
-                if (SupplierComponents.finance_ReturnSupplierNoPayFees(this._oSupplier) > 0)
+                if (this._oSupplier.应付额 > 0)
                 {
-                    this.lb_以往欠款额.Text = @"以往欠款:" + SupplierComponents.finance_ReturnSupplierNoPayFees(this._oSupplier).ToString(Help.NumFormat_Money) + "元";
+                    this.lb_以往欠款额.Text = @"以往欠款:" + this._oSupplier.应付额.ToString("0.00") + "元";
                 }
                 else
                 {
@@ -182,17 +190,17 @@ namespace Finance
                 // 付款; a customer gets receivables except for a 收款.
                 if (this._recType != enumFinanceRec.付款)
                 {
-                    filter += " or " + o_Finance对象.SQL_搜索条件_应付账款;//加载应付账款
+                    filter += " or 名称='应付账款'";//加载应付账款
                 }
             }
 
             if (this._oCustomer != null)
             {
-                this.txt_收付款对象.Text = this._oCustomer.Item_名称;
+                this.txt_收付款对象.Text = this._oCustomer.顾客名称;
 
-                if (CustomerComponents.finance_ReturnCustomerNoPayFees(this._oCustomer) > 0)
+                if (this._oCustomer.应收额 > 0)
                 {
-                    this.lb_以往欠款额.Text = @"以往欠款:" + CustomerComponents.finance_ReturnCustomerNoPayFees(this._oCustomer).ToString(Help.NumFormat_Money) + "元";
+                    this.lb_以往欠款额.Text = @"以往欠款:" + this._oCustomer.应收额.ToString("0.00") + "元";
                 }
                 else
                 {
@@ -201,16 +209,16 @@ namespace Finance
 
                 if (this._recType != enumFinanceRec.收款)
                 {
-                    filter += " or " + o_Finance对象.SQL_搜索条件_应收账款;//加载应收账款
+                    filter += " or 名称='应收账款'";//加载应收账款
                 }
             }
 
-            DataSet ds = new db_Finance_ZiChan().ds搜索(filter, this._rule.is允许欠款);
+            DataSet ds = new db_Finance_ZiChan().SelectByCond_销售收款对话框(filter, this._rule.is允许欠款);
 
             // Text comparisons such as "赊账" match the 名称 column shown here.
             this.cb_付款方式.DataSource = ds.Tables[0];
             this.cb_付款方式.DisplayMember = "名称";
-            this.cb_付款方式.ValueMember = "编号";
+            this.cb_付款方式.ValueMember = "资产分类ID";
         }
 
         #endregion
@@ -219,14 +227,14 @@ namespace Finance
         void dtp_日期_ValueChanged(object sender, EventArgs e)
         {
 
-            this.txt_收付款日期.Text = this.dtp_日期.Value.ToString(Help.NumFormat_Date);
+            this.txt_收付款日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
         }
 
         void chk_收付款后打印_CheckedChanged(object sender, EventArgs e)
         {
             // The print-after setting is saved only for 收款 dialogs.
             if (_recType == enumFinanceRec.收款)
-                Help.SetIniValue("打印相关", "经营活动", "经营活动", this.chk_收付款后打印.Checked ? 1 : 0);
+                Frame.CommonX.SaveReg("打印相关", "经营活动", "经营活动", this.chk_收付款后打印.Checked ? 1 : 0);
         }
 
 

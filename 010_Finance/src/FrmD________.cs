@@ -10,6 +10,17 @@ namespace Finance
 {
     public partial class FrmD_公共付款对话框 :FrmBaseDialog
     {
+        private System.ComponentModel.IContainer components;
+        private enumFinanceRec _recType;
+        public DateTime _日期;
+        private decimal _JinE_应收付;
+        private Parameters.Rule_公共付款 _rule;
+        public stru_付款参数集 _stru_返回参数;
+        public string _str_备注;
+        private o_Supplier _oSupplier;
+        private o_Customer _oCustomer;
+        public bool _IsPrint;
+
         #region 构造函数
         /// <summary>
         /// 构建付款窗口
@@ -23,7 +34,7 @@ namespace Finance
             _recType = _recTypeIni;
             _日期 = DateTime.Now.Date;
             _JinE_应收付 = _JinE_应收付Ini;
-            _rule = new Rule_公共付款(_recTypeIni); 
+            _rule = new Parameters.Rule_公共付款(_recTypeIni); 
             _stru_返回参数 = new stru_付款参数集();
             _str_备注 = "";
             _oSupplier = _oSupplierIni;
@@ -35,22 +46,22 @@ namespace Finance
         #region 打开窗口
         private void FrmD_CommonPay_Load(object sender, EventArgs e)
         {
-            SetStringToTextBox(txt_收付款日期, _日期.ToString(Consts.longBizDateFormat));
+            txt_收付款日期.Text = _日期.ToString("yyyy-MM-dd");
             dtp_日期.Value = _日期;
-            SetStringToTextBox(txt_备注, _str_备注);
+            txt_备注.Text = _str_备注;
             if (_recType == enumFinanceRec.支出单 || _recType == enumFinanceRec.收入单 || _recType == enumFinanceRec.预收款退款单 || _recType == enumFinanceRec.资产收取单)
             {
                 dtp_日期.Visible = true;
             }
             if (_recType == enumFinanceRec.收入单)
             {
-                chk_收付款后打印.Checked = cwh.RuleHandle.Get_Rule_Bool_ByKey("收付款后默认打印小票");
+                chk_收付款后打印.Checked = global_Set.iPrintPiaoWithPay == 1;
             }
-            dtp_日期.Enabled = cwh.RuleHandle.Get_Rule_Bool_ByKey("隐藏收付款日期");
+            dtp_日期.Enabled = biz_Right.os_NowOperatorRights.HaveRight("财务", "修改付款日期");
             Refresh_cb付款方式_and_欠款额();
             set_根据规则初始化控件();
-            SetStringToTextBox(txt_实际收付金额);
-            MyMemberTxtToInput(txt_实际收付金额);
+            txt_实际收付金额.SelectAll();
+            txt_实际收付金额.Focus();
         }
         #endregion
 
@@ -60,52 +71,52 @@ namespace Finance
         /// </summary>
         private void set_根据规则初始化控件()
         {
-            SetStringToTextBoxByNum(txt_应收付金额, _JinE_应收付);
-            SetStringToTextBoxByNum(txt_实际收付金额, _JinE_应收付);
-            SetStringToTextBox(lb_Caption, _rule.付款窗口标题);
-            SetStringToTextBox(lb_应收付金额, _rule.应收付额显示文字);
-            SetStringToTextBox(lb_收付款对象, _rule.顾客或供应商);
-            SetStringToTextBox(lb_实际收付金额, this._rule.顾客或供应商 == enumO_Customer.Current.ToString() ? "实收金额:" : "实付金额:");
+            txt_应收付金额.Text = _JinE_应收付.ToString("0.00");
+            txt_实际收付金额.Text = _JinE_应收付.ToString("0.00");
+            lb_Caption.Text = _rule.付款窗口标题;
+            lb_应收付金额.Text = _rule.应收付额显示文字;
+            lb_收付款对象.Text = _rule.顾客或供应商;
+            lb_实际收付金额.Text = _oCustomer != null ? "实收金额:" : "实付金额:";
             txt_欠款金额.Visible = this._rule.is允许欠款 || this._rule.is允许优惠;
             lb_欠款金额.Visible = txt_欠款金额.Visible;
             btn_优惠.Visible = this._rule.is允许欠款 && this._rule.is允许优惠;
-            SetComboxAbleByBool(txt_实际收付金额, !(this._rule.输入正负限制 == "只输入负数"));
+            txt_实际收付金额.Enabled = !(this._rule.输入正负限制 == "只输入负数");
             if (lb_欠款金额.Visible)
             {
                 if (this._rule.is允许优惠)
                 {
-                    SetStringToTextBox(lb_欠款金额, "欠款金额:");
+                    lb_欠款金额.Text = "欠款金额:";
                 }
                 if (this._rule.is允许欠款)
                 {
                     // When both debt and discount are allowed, this runs second, so the label
                     // reads "找零:". Save and check then treat the box as change, not as a discount.
-                    SetStringToTextBox(lb_欠款金额, "找零:");
+                    lb_欠款金额.Text = "找零:";
                 }
             }
             if (_rule.thisPayType == enumFinanceRec.收入单)
             {
                 // Only the displayed due amount is replaced by the party's outstanding debt. The
                 // check and the debt box still use _JinE_应收付.
-                SetStringToTextBox(txt_应收付金额, _oCustomer.JinE_欠款.ToString(Consts.General.Format_JinE));
+                txt_应收付金额.Text = _oCustomer.应收额.ToString("0.00");
             }
             if (_rule.thisPayType == enumFinanceRec.支出单)
             {
-                SetStringToTextBox(txt_应收付金额, _oSupplier.JinE_欠款.ToString(Consts.General.Format_JinE));
+                txt_应收付金额.Text = _oSupplier.应付额.ToString("0.00");
             }
             lb_输入优惠额.Visible = this._rule.Is优惠手输入;
             txt_输入优惠额.Visible = this._rule.Is优惠手输入;
             if (_oCustomer != null)
             {
-                cb_付款方式.SelectedValue = _oCustomer.付款方式ID;
+                cb_付款方式.SelectedValue = _oCustomer.默认资产分类ID;
                 // An ID missing from the list leaves the text empty, so it falls back to cash.
-                if (cb_付款方式.Text == "") SetStringToTextBox(cb_付款方式, "现金");
+                if (cb_付款方式.Text == "") cb_付款方式.Text = "现金";
             }
             if (_oSupplier != null)
             {
                 // If both parties are given, the supplier's payment method wins.
-                cb_付款方式.SelectedValue = _oSupplier.付款方式ID;
-                if (cb_付款方式.Text == "") SetStringToTextBox(cb_付款方式, "现金");
+                cb_付款方式.SelectedValue = _oSupplier.默认资产分类ID;
+                if (cb_付款方式.Text == "") cb_付款方式.Text = "现金";
             }
         }
 
@@ -122,36 +133,36 @@ namespace Finance
                 MessageBox.Show(_str_Erro);
                 return;
             }
-            if (_oSupplier != null) _stru_返回参数.顾客或供应商ID = _oSupplier.ID;
+            if (_oSupplier != null) _stru_返回参数.顾客或供应商ID = _oSupplier.供应商ID;
             // If both parties are given, the customer ID wins.
-            if (_oCustomer != null) _stru_返回参数.顾客或供应商ID = _oCustomer.ID;
-            // When the rule's party is the customer, the name comes from the customer object;
-            // otherwise it comes from the supplier object.
-            _stru_返回参数.顾客或供应商 = this._rule.顾客或供应商 == enumO_Customer.Current.ToString() ? _oCustomer.UserName : _oSupplier.更新日期_新增日期;
+            if (_oCustomer != null) _stru_返回参数.顾客或供应商ID = _oCustomer.顾客ID;
+            // The name comes from the customer object when there is one, otherwise from the
+            // supplier object.
+            _stru_返回参数.顾客或供应商 = _oCustomer != null ? _oCustomer.顾客名称 : _oSupplier.名称;
             _stru_返回参数.财务记录类型 = _recType;
-            _stru_返回参数.金额 = f字符串显示变成数字(txt_实际收付金额.Text);
+            _stru_返回参数.金额 = DataType.strToDecimal(txt_实际收付金额.Text);
             if (!txt_输入优惠额.Visible)
             {
                 // The debt box counts as a discount only while its label reads "欠款金额:". Under
                 // "找零:" the discount is 0.
-                _stru_返回参数.优惠额 = NCString.EqualsTo(lb_欠款金额.Text, "欠款金额:") ? f字符串显示变成数字(txt_欠款金额.Text) : 0;
+                _stru_返回参数.优惠额 = lb_欠款金额.Text == "欠款金额:" ? DataType.strToDecimal(txt_欠款金额.Text) : 0;
             }
             else
             { 
-                    _stru_返回参数.优惠额 = f字符串显示变成数字(txt_输入优惠额.Text); 
+                    _stru_返回参数.优惠额 = DataType.strToDecimal(txt_输入优惠额.Text); 
             }
 
             _stru_返回参数.付款方式 = cb_付款方式.Text;
             // A null SelectedValue converts to 0.
-            _stru_返回参数.资产分类ID = Convert.ToInt64(cb_付款方式.SelectedValue);
+            _stru_返回参数.资产分类ID = Convert.ToInt32(cb_付款方式.SelectedValue);
 
             _stru_返回参数.付款人 = txt_付款人.Text;
             _stru_返回参数.收款人 = txt_收款人.Text;
 
-            _stru_返回参数.日期 = f返回日期类_By文本框(txt_收付款日期.Text);
+            _stru_返回参数.日期 = DataType.ToDateTime(txt_收付款日期.Text);
 
             // Prepaid use is inferred only from the displayed method text.
-            this._stru_返回参数.使用预付款 = cb_付款方式.Text == enumRecPayType.客户预收.ToString() || cb_付款方式.Text == enumRecPayType.供应商预付.ToString();
+            this._stru_返回参数.使用预付款 = cb_付款方式.Text == "预收款" || cb_付款方式.Text == "预付款";
 
             _stru_返回参数.备注 = txt_备注.Text;
 
@@ -184,13 +195,13 @@ namespace Finance
 
             if (txt_实际收付金额.Text.Trim() == "")
             {
-                MyMemberTxtToInput(txt_实际收付金额);
+                txt_实际收付金额.Focus();
                 return "请输入实际收付金额数字!";
             }
 
-            _input_ShiJiE = f字符串显示变成数字(txt_实际收付金额.Text);
-            _input_YouHui = f字符串显示变成数字(txt_输入优惠额.Text);
-            _input_QianKuan = f字符串显示变成数字(txt_欠款金额.Text);
+            _input_ShiJiE = DataType.strToDecimal(txt_实际收付金额.Text);
+            _input_YouHui = DataType.strToDecimal(txt_输入优惠额.Text);
+            _input_QianKuan = DataType.strToDecimal(txt_欠款金额.Text);
             s_ShiJi_QianKuan = lb_欠款金额.Visible ? lb_欠款金额.Text : "";
 
             // With the box disabled, any nonzero amount or manual discount is rejected.
@@ -227,8 +238,8 @@ namespace Finance
                 }
             }
 
-            if ((cb_付款方式.Text == enumRecPayType.客户预收.ToString() || cb_付款方式.Text == enumRecPayType.供应商预付.ToString())
-                && f字符串显示变成数字(txt_显示预付款.Text) < f字符串显示变成数字(txt_实际收付金额.Text))
+            if ((cb_付款方式.Text == "预收款" || cb_付款方式.Text == "预付款")
+                && DataType.strToDecimal(txt_显示预付款.Text) < DataType.strToDecimal(txt_实际收付金额.Text))
             {
                 return "预付款余额不足!";
             }
@@ -236,14 +247,14 @@ namespace Finance
             {
                 // This compares against the displayed due text, not _JinE_应收付, and the absolute
                 // sum against the signed value.
-                if (Math.Abs(_input_ShiJiE + _input_YouHui) != f字符串显示变成数字(txt_应收付金额.Text))
+                if (Math.Abs(_input_ShiJiE + _input_YouHui) != DataType.strToDecimal(txt_应收付金额.Text))
                 {
                     return "实际收付金额与应收付金额不等!";
                 }
             }
             if (_recType == enumFinanceRec.资产收取单)
             {
-                if (Math.Abs(_input_ShiJiE + _input_YouHui) != f字符串显示变成数字(txt_应收付金额.Text))
+                if (Math.Abs(_input_ShiJiE + _input_YouHui) != DataType.strToDecimal(txt_应收付金额.Text))
                 {
                     return "实际收付金额与应收付金额不等，请重新输入!";
                 }
@@ -255,12 +266,12 @@ namespace Finance
         {
             if (this._rule.输入正负限制 == "只输入负数")
             {
-                decimal jinera = f字符串显示变成数字(txt_实际收付金额.Text);
+                decimal jinera = DataType.strToDecimal(txt_实际收付金额.Text);
                 if (jinera > 0)
                 {
                     // A positive entry is flipped to negative. Setting SelectionStart past the end
                     // keeps the caret after the last digit.
-                    SetStringToTextBox(txt_实际收付金额, (jinera * -1).ToString());
+                    txt_实际收付金额.Text = (jinera * -1).ToString();
                     txt_实际收付金额.SelectionStart = 99;
                 }
             }
@@ -268,8 +279,8 @@ namespace Finance
             {
                 // This recomputes the box shown beside the amount from the constructor amount,
                 // e.g. due 100 and paid 80 gives 20.
-                decimal jine = this._JinE_应收付 - f字符串显示变成数字(txt_实际收付金额.Text);
-                SetStringToTextBox(txt_欠款金额, jine.ToString(Consts.General.Format_JinE));
+                decimal jine = this._JinE_应收付 - DataType.strToDecimal(txt_实际收付金额.Text);
+                txt_欠款金额.Text = jine.ToString("0.00");
             }
         }
         #endregion

@@ -21,7 +21,7 @@ namespace Finance
         public string _PiaoType = "";
 
         //•4、销售日期
-        public DateTime _日期 = Frame.System_Time.Get_DateTime_Now_From_Server().Date;
+        public DateTime _日期 = DateTime.Now.Date;
 
         //•5、初始票据号。
         public int _票ID;
@@ -79,10 +79,10 @@ namespace Finance
         {
             #region 加载收银参数
             //优惠金额。
-            _YouHuiJinE_Operator = Common.System_Common_Fun.Get_最大优惠额度(Frame.global_Set.sNowOperatorID);
+            _YouHuiJinE_Operator = Parameters.biz_Operator.GetMaxYouHuiJinE(Frame.global_Set.sNowOperatorID);
 
             //那些经营分类的才显示
-            _ID_经营分类 = (int)Common.Type_JingYing.门市经营;
+            _ID_经营分类 = Common.CommonBiz.get_经营分类ID(Common.Type_JingYing.门市经营);
             #endregion
 
             #region 收款后打印
@@ -93,7 +93,7 @@ namespace Finance
             }
             // The last choice is kept in the registry. Only a stored 1 ticks the box, and the
             // default is unticked.
-            int _int_打印 = Frame.t_Registry.ReadInt("FrmD_销售_Pay", "收款后打印", "Value", 0);
+            int _int_打印 = Frame.CommonX.LoadReg("FrmD_销售_Pay", "收款后打印", "Value", 0);
             chk_收款后打印.Checked = _int_打印 == 1;
             #endregion
 
@@ -107,11 +107,11 @@ namespace Finance
             lb_预收款.Text = "";
             if (_oCustomer != null)
             {
-                if (_oCustomer.Get_预收款 != 0)
+                if (_oCustomer.预收款 != 0)
                 {
-                    lb_预收款.Text = "预收款：" + _oCustomer.Get_预收款.ToString("N2");
+                    lb_预收款.Text = "预收款：" + _oCustomer.预收款.ToString("N2");
                 }
-                if (_oCustomer.Get_欠款 != 0)
+                if (_oCustomer.应收额 != 0)
                 {
                     // A line break is added only when the prepaid line is already shown, so debt
                     // alone starts on the first line.
@@ -119,21 +119,21 @@ namespace Finance
                     {
                         lb_预收款.Text = lb_预收款.Text + "\r\n";
                     }
-                    lb_预收款.Text = lb_预收款.Text + _str_欠款文本 + "：" + _oCustomer.Get_欠款.ToString("N2");
+                    lb_预收款.Text = lb_预收款.Text + _str_欠款文本 + "：" + _oCustomer.应收额.ToString("N2");
                 }
 
                 //积分最高可抵金额
                 decimal _最高可抵 = 0;
-                if (Common.System_商店设置.FenZhiXian() != 0)
+                if (Frame.global_Set.JiFen_ZheXian != 0)
                 {
-                    decimal _积分余额 = _oCustomer.Get_积分余额;
+                    decimal _积分余额 = _oCustomer.积分;
                     // Rounds the points balance to two decimals before dividing by the store's
                     // rate. For example, 1500 points at a rate of 100 can cover at most 15.00. A
                     // rate of zero is skipped so there is no division by zero.
-                    _最高可抵 = Convert.ToDecimal(_积分余额.ToString("N2")) / Convert.ToDecimal(Common.System_商店设置.FenZhiXian());
+                    _最高可抵 = Convert.ToDecimal(_积分余额.ToString("N2")) / Convert.ToDecimal(Frame.global_Set.JiFen_ZheXian);
                 }
 
-                lb_积分余额.Text = "\r\n积分余额：" + _oCustomer.Get_积分余额.ToString("N2") +
+                lb_积分余额.Text = "\r\n积分余额：" + _oCustomer.积分.ToString("N2") +
                     " 分\r\n最高可抵：" + _最高可抵.ToString("N2") + " 元";
             }
             #endregion
@@ -148,7 +148,7 @@ namespace Finance
             {
                 // The methods list must already be filled by the calls above, or this selection
                 // finds nothing.
-                cb_收款方式1.SelectedValue = _oCustomer.Get_付款方式ID;
+                cb_收款方式1.SelectedValue = _oCustomer.默认资产分类ID;
                 // If the customer's default method is not in the list, nothing is selected, so
                 // cash is used instead.
                 if (cb_收款方式1.Text == "")
@@ -283,7 +283,7 @@ namespace Finance
 
             // A discount already entered is offered again for editing instead of the fractional
             // part.
-            if (MyTools.ConvertToDecimal(txt_优惠.Text) != 0)
+            if (DataType.strToDecimal(txt_优惠.Text) != 0)
             {
                 _form.Value_名称 = txt_优惠.Text;
             }
@@ -319,8 +319,8 @@ namespace Finance
                 // example, 100.50 due with 0.50 off gives 100.00.
                 if (!pl_2种付款.Visible && !pl_3种付款.Visible)
                 {
-                    decimal _YingShou = MyTools.ConvertToDecimal(txt_应收金额.Text);
-                    decimal _YouHui = MyTools.ConvertToDecimal(txt_优惠.Text);
+                    decimal _YingShou = DataType.strToDecimal(txt_应收金额.Text);
+                    decimal _YouHui = DataType.strToDecimal(txt_优惠.Text);
                     txt_收款1.Text = (_YingShou - _YouHui).ToString("N2");
                 }
 
@@ -337,7 +337,7 @@ namespace Finance
         /// </summary>
         private void btn_说明_Click(object sender, EventArgs e)
         {
-            Show_Text("【收款】单模块说明(F1)<BR>F1：查看模块单的说明<BR>F2：选择批发客户<BR>F3：增加付款方式<BR>F6：计算赠送的积分折现金额<BR>F4：减少付款方式");
+            MessageBox.Show("【收款】单模块说明(F1)<BR>F1：查看模块单的说明<BR>F2：选择批发客户<BR>F3：增加付款方式<BR>F6：计算赠送的积分折现金额<BR>F4：减少付款方式");
         }
         #endregion
 
@@ -359,7 +359,7 @@ namespace Finance
 
             // The factor multiplies the full amount due, not the amount shown. For example, 200
             // due with a factor of 0.85 gives 170.00 to pay and 30.00 discount.
-            decimal _打折后 = Common.System_Common_Fun.GetRoundDecimal(_YingShouFuJinE * _dec_共打出);
+            decimal _打折后 = Frame.CommFun.Deal_售价按规则四舍五入(_YingShouFuJinE * _dec_共打出);
             txt_收款1.Text = _打折后.ToString("N2");
 
             // Clears payments 2 and 3 so that the whole discounted amount is paid by payment 1.

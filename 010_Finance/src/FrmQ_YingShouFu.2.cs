@@ -22,10 +22,10 @@ namespace Finance
             switch (_yingSF)
             {
                 case YingSF.应付:
-                    ds = YingSFtable.PickFields(getSelectCond_All(), "DateTime DESC");
+                    ds = YingSFtable.SelectByCond(" and " + getSelectCond_All() + " order by 时间 DESC");
                     break;
                 case YingSF.应收:
-                    ds = YingSFtable.PickFields(getSelectCond_All(), "DateTime DESC");
+                    ds = YingSFtable.SelectByCond(" and " + getSelectCond_All() + " order by 时间 DESC");
                     break;
                 default:
                     // With no side chosen there is no query, and the grids and totals are cleared
@@ -40,8 +40,8 @@ namespace Finance
 
                 // Shows the customer total and the supplier total side by side, each to two
                 // decimals, e.g. 总金额：120.50 / 80.00 （元）.
-                txt_付款_All.Text = "总金额：" + PubFunc.GetColumnSum(dgv_Main_All, "客户本次金额", "无效", "").ToString("0.00")
-                    + " / " + PubFunc.GetColumnSum(dgv_Main_All, "供应商本次金额", "无效", "").ToString("0.00") + " （元）";
+                txt_付款_All.Text = "总金额：" + CommFun.GetSumFrom_Dgv(dgv_Main_All, "客户本次金额", "").ToString("0.00")
+                    + " / " + CommFun.GetSumFrom_Dgv(dgv_Main_All, "供应商本次金额", "").ToString("0.00") + " （元）";
             }
             else
             {
@@ -52,16 +52,16 @@ namespace Finance
             }
             // Runs after the new data source is bound, so it colors the rows just loaded; with no
             // data there are no rows to color.
-            SetInvalidateRecordColor(this.dgv_Main_All, "无效");
+            SetInvalidateRecordColor(this.dgv_Main_All, "是否已作废_ALL");
         }
 
         private void SetInvalidateRecordColor(DataGridView dgv, string strColumnName)
         {
             foreach (DataGridViewRow row in dgv.Rows)
             {
-                // Rows whose 无效 cell reads 无效 get red text, and the selected text stays red as
+                // Rows whose flag cell reads 无效 get red text, and the selected text stays red as
                 // well, so voided rows stay marked while selected.
-                if (row.Cells[strColumnName].Value.ToString() == "无效")
+                if (Convert.ToString(row.Cells[strColumnName].Value) == "无效")
                 {
                     row.DefaultCellStyle.ForeColor = Color.Red;
                     row.DefaultCellStyle.SelectionForeColor = Color.Red;
@@ -74,8 +74,8 @@ namespace Finance
             DataSet ds;
             if (dgv_Main_All.CurrentRow != null)
             {
-                // Loads the detail lines of the current main row by its YingSFID and 序号.
-                ds = yingSFdetail_Table.PickFields(Convert.ToInt32(dgv_Main_All["YingSFID", dgv_Main_All.CurrentRow.Index].Value.ToString()), dgv_Main_All["序号", dgv_Main_All.CurrentRow.Index].Value.ToString());
+                // Loads the detail lines of the current main row by its payment record ID.
+                ds = yingSFdetail_Table.SelectByCond("付款记录ID=" + DataType.int_from_obj(dgv_Main_All["付款记录ID_全部", dgv_Main_All.CurrentRow.Index].Value));
 
                 if (ds != null)
                 {
@@ -122,7 +122,7 @@ namespace Finance
                     if (frmDoc2.oCustomer != null)
                     {
                         _oCustomer = frmDoc2.oCustomer;
-                        txt_单位.Text = _oCustomer.Company;
+                        txt_单位.Text = _oCustomer.顾客名称;
                     }
                     break;
             }
@@ -147,7 +147,7 @@ namespace Finance
         {
             if (dgv_detail_All.RowCount < 1) return;
             if (dgv_detail_All.SelectedRows.Count < 1) return;
-            string str_票 = dgv_detail_All.SelectedRows[0].Cells["票号"].Value.ToString();
+            string str_票 = dgv_detail_All.SelectedRows[0].Cells["票号_全部"].Value.ToString();
             ShowPiaoDetail(str_票);
         }
 
@@ -161,11 +161,11 @@ namespace Finance
 
             // Only a click inside the 票号 column opens a ticket; clicks in other columns just
             // select the row.
-            if (this.dgv_detail_All.Columns[e.ColumnIndex].Name == "票号")
+            if (this.dgv_detail_All.Columns[e.ColumnIndex].Name == "票号_全部")
             {
                 // The ticket number is read from the first selected row, not from the clicked
                 // cell.
-                string str_票 = dgv_detail_All.SelectedRows[0].Cells["票号"].Value.ToString();
+                string str_票 = dgv_detail_All.SelectedRows[0].Cells["票号_全部"].Value.ToString();
                 ShowPiaoDetail(str_票);
             }
         }
@@ -176,7 +176,7 @@ namespace Finance
             if (_yingSF == YingSF.未选择) return;
             if (str_票号 == "")
             {
-                PubFunc.FmShowMsg("无该票据类型。");
+                MessageBox.Show("无该票据类型。");
                 return;
             }
             FrmD_PiaoDetail frmDoc = new FrmD_PiaoDetail();
@@ -186,14 +186,24 @@ namespace Finance
                     frmDoc._票类型 = FrmD_PiaoDetail.PiaoType.采购票;
                     // Finds the ticket's ID in the Piao table by its number; the side picks the
                     // purchase or sales ticket type.
-                    frmDoc._票ID = Query.GetValueInt32(Query.GetSpecificRecord("Piao", str_票号, DBConst.FLD_PIAO_NO)).ToString();
+                    frmDoc._票ID = Find_票ID("SELECT 入库票ID FROM 入库票 WHERE 票号=?", str_票号);
                     break;
                 case YingSF.应收:
                     frmDoc._票类型 = FrmD_PiaoDetail.PiaoType.销售票;
-                    frmDoc._票ID = Query.GetValueInt32(Query.GetSpecificRecord("Piao", str_票号, DBConst.FLD_PIAO_NO)).ToString();
+                    frmDoc._票ID = Find_票ID("SELECT 销售票ID FROM View_销售票 WHERE 票号=?", str_票号);
                     break;
             }
             frmDoc.ShowDialog();
+        }
+
+        /// <summary>
+        /// The ID of the ticket with this number, "" when there is none.
+        /// </summary>
+        private static string Find_票ID(string sql, string str_票号)
+        {
+            DataSet ds = db_Command.Select(sql, str_票号);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0) return "";
+            return ds.Tables[0].Rows[0][0].ToString();
         }
         #endregion
 

@@ -122,7 +122,7 @@ namespace Finance
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.panel_Cond = new DevComponents.DotNetBar.PanelEx();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
-            this.txt_单位 = new Frame.MyControls.LableLine(this.components);
+            this.txt_单位 = new Frame.TextBoxLine();
             this.cb_条件 = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.btn_作废 = new DevComponents.DotNetBar.ButtonX();
             this.textBoxLine1 = new Frame.TextBoxLine(this.components);
@@ -972,17 +972,10 @@ namespace Finance
             // 
             // date_日期1
             // 
-            this.date_日期1.Children = null;
-            this.date_日期1.DataType = null;
-            this.date_日期1.GuidPara1 = null;
-            this.date_日期1.GuidPara2 = null;
             this.date_日期1.Location = new System.Drawing.Point(44, 8);
             this.date_日期1.Name = "date_日期1";
             this.date_日期1.Size = new System.Drawing.Size(320, 23);
             this.date_日期1.TabIndex = 21;
-            this.date_日期1.Tag1 = null;
-            this.date_日期1.TimePara1 = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
-            this.date_日期1.TimePara2 = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
             // 
             // label1
             // 
@@ -1187,7 +1180,6 @@ namespace Finance
             this.dgvToolButton2.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton2.AntiAlias = true;
             this.dgvToolButton2.BackColor = System.Drawing.Color.Transparent;
-            this.dgvToolButton2.BindingSource = null;
             this.dgvToolButton2.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueWithBackground;
             this.dgvToolButton2.Location = new System.Drawing.Point(750, 5);
             this.dgvToolButton2.Name = "dgvToolButton2";
@@ -1201,7 +1193,6 @@ namespace Finance
             this.dgvToolButton1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton1.AntiAlias = true;
             this.dgvToolButton1.BackColor = System.Drawing.Color.Transparent;
-            this.dgvToolButton1.BindingSource = null;
             this.dgvToolButton1.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueWithBackground;
             this.dgvToolButton1.Location = new System.Drawing.Point(0, 5);
             this.dgvToolButton1.Name = "dgvToolButton1";
@@ -1215,16 +1206,11 @@ namespace Finance
             // 
             // 
             // 
-            this.Query_万能查询.Border.Class = "TextBoxBorder";
-            this.Query_万能查询.DataFilter = null;
-            this.Query_万能查询.IsCommonlyFilter = true;
             this.Query_万能查询.Location = new System.Drawing.Point(484, 7);
             this.Query_万能查询.Name = "Query_万能查询";
-            this.Query_万能查询.Query = "";
             this.Query_万能查询.Size = new System.Drawing.Size(180, 24);
-            this.Query_万能查询.SplitString = "";
             this.Query_万能查询.TabIndex = 0;
-            this.Query_万能查询.NewCondQuery += new Common.MagicQuery.NewCondQueryHanlder(this.Query_万能查询_MagicQuery查询事件);
+            this.Query_万能查询.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_万能查询_MagicQuery查询事件);
             // 
             // FrmQ_YingShouFu
             // 
@@ -1344,7 +1330,7 @@ namespace Finance
         private System.Windows.Forms.CheckBox ck_顾客或供应商;
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.DotNetBar.LabelX labelX2;
-        private Frame.MyControls.LableLine txt_单位;
+        private Frame.TextBoxLine txt_单位;
         private System.Windows.Forms.Panel panel3;
         private Frame.MyControls.dgvToolButton dgvToolButton2;
         private Frame.MyControls.dgvToolButton dgvToolButton1;

@@ -53,7 +53,7 @@ namespace Finance
             myInit();
 
             // Runs after myInit so that the query control starts from the configured grids.
-            Query_万能查询.InitQueryData();
+            Query_万能查询.refresh_Dgv所有列();
         }
 
         private void FrmQ_YingShouFu_Shown(Object sender, EventArgs e)
@@ -75,9 +75,9 @@ namespace Finance
             // dates are the same day, that gives 24 hours of that one day. Any time part of Date2
             // is ignored.
             nameString[0] = "单位记账_日期>='";
-            nameString[1] = date_日期1.Date1.ToString("yyyy-MM-dd");
+            nameString[1] = date_日期1._BeginDate.ToString("yyyy-MM-dd");
             nameString[2] = " 00:00:00' and 单位记账_日期<='";
-            nameString[3] = date_日期1.Date2.ToString("yyyy-MM-dd");
+            nameString[3] = date_日期1._EndDate.ToString("yyyy-MM-dd");
             nameString[4] = " 23:59:59'";
             where = string.Concat(nameString);
             YingSF yingsf = _yingSF;
@@ -138,13 +138,13 @@ namespace Finance
                     case YingSF.应收:
                         if (_oCustomer != null)
                         {
-                            where = string.Concat(where, " and 蛋_顾客='", (_oCustomer.Name ?? "").Replace("'", "''"), "'");
+                            where = string.Concat(where, " and 蛋_顾客='", (_oCustomer.顾客名称 ?? "").Replace("'", "''"), "'");
                         }
                         break;
                     case YingSF.应付:
                         if (_oSupplier != null)
                         {
-                            where = string.Concat(where, " and 蛋_供应商='", (_oSupplier.Name ?? "").Replace("'", "''"), "'");
+                            where = string.Concat(where, " and 蛋_供应商='", (_oSupplier.名称 ?? "").Replace("'", "''"), "'");
                         }
                         break;
                 }
@@ -156,9 +156,9 @@ namespace Finance
             }
             // The free-form query text is joined with " and ", so it must be a bare condition that
             // can follow the earlier clauses.
-            if (Query_万能查询.GetConditionOrderBy() != "")
+            if (Query_万能查询.getWhere() != "")
             {
-                where = string.Concat(where, " and ", Query_万能查询.GetConditionOrderBy());
+                where = string.Concat(where, " and ", Query_万能查询.getWhere());
             }
             return where;
         }
@@ -170,8 +170,8 @@ namespace Finance
             dgv_detail_All.AutoGenerateColumns = false;
             // Formatting to a date string and parsing it back drops the time, so the default range
             // starts at midnight one month before today.
-            date_日期1.Date1 = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            date_日期1.Date2 = DateTime.Now;
+            date_日期1._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            date_日期1._EndDate = DateTime.Now;
 
             switch (_yingSF)
             {
@@ -182,10 +182,10 @@ namespace Finance
                     // Looks up the party by _UnitID, which the caller sets before Load. With the
                     // default -1 or an unknown ID the result is null, the box stays empty and the
                     // party filter is skipped.
-                    _oSupplier = Parameters.TongYong.getsSupplierByRecordID(_UnitID.ToString());
+                    _oSupplier = Parameters.biz_Supplier.Query_oByID(_UnitID.ToString());
                     if (_oSupplier != null)
                     {
-                        txt_单位.Text = _oSupplier.Name;
+                        txt_单位.Text = _oSupplier.名称;
                     }
                     dgv_Main_All.Columns.Remove("顾客_全部");
                     dgv_detail_All.Columns.Remove("销售金额_全部");
@@ -197,10 +197,10 @@ namespace Finance
                     lb_单位.Text = "顾客";
                     tab_单位.Text = "顾客";
                     tab_全部单位.Text = "全部顾客";
-                    _oCustomer = Parameters.TongYong.getsCustomerByRecordID(_UnitID.ToString());
+                    _oCustomer = Parameters.biz_Customer.Query_oByID(_UnitID.ToString());
                     if (_oCustomer != null)
                     {
-                        txt_单位.Text = _oCustomer.Name;
+                        txt_单位.Text = _oCustomer.顾客名称;
                     }
                     dgv_Main_All.Columns.Remove("供应商_全部");
                     // The receivable mode keeps the shared payment-method column and only renames

@@ -24,27 +24,27 @@ namespace Finance
             // Without a customer the form stops loading, leaving balances and grid empty.
             if (this._oCustomer == null)//如果从仓库盘点中应收处理打开时，一定要赋值
             {
-                MessageDialog.ShowPromptMessage("请先指定客户");
+                MessageBox.Show("请先指定客户");
                 return;
             }
-            // When this call returns false, the cost and profit columns are hidden in the grid and
-            // added to the tool button's hidden columns.
-            _IsHave_进价利润查看权 = StaticMethod.Is_NoHadRight(BasePublic.LoginCard, "1012", "2012_02");
+            // Without the right to see purchase prices and profit, the cost and profit columns are
+            // hidden in the grid and added to the tool button's hidden columns.
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "浏览权");
 
             if (!_IsHave_进价利润查看权)
             {
-                this.dgv_Main.Columns["colDec进价"].Visible = false;
-                this.dgv_Main.Columns["colDec利润"].Visible = false;
-                this.dgvToolButton2.P_HideColumns = this.dgvToolButton2.P_HideColumns + "|colDec进价|colDec利润";
+                this.dgv_Main.Columns["成本金额"].Visible = false;
+                this.dgv_Main.Columns["利润"].Visible = false;
+                this.dgvToolButton2.NoShowColumns = this.dgvToolButton2.NoShowColumns + "[成本金额][利润]";
             }
             this.dgv_Main.AutoGenerateColumns = false;
 
-            this.dtp_日期.起始日期 = DateTime.Now.AddMonths(-1);
-            this.dtp_日期.终止日期 = DateTime.Now;
+            this.dtp_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            this.dtp_日期._EndDate = DateTime.Now;
 
             this.cb_销售方式.SelectedIndex = 0;
 
-            this.lb_Caption.Text = "客户往来票 [" + _oCustomer.Str_单位名称 + "]";
+            this.lb_Caption.Text = "客户往来票 [" + _oCustomer.顾客名称 + "]";
 
             Refresh_期初应收();
 
@@ -56,16 +56,16 @@ namespace Finance
         /// </summary>
         private void Refresh_期初应收()
         {
-            this._oCustomer = (o_Customer)default_一般往来单位Info.Select_SingleModel(this._oCustomer.Int_ID.ToString());
+            this._oCustomer = biz_Customer.Query_oByID(this._oCustomer.顾客ID.ToString());
             if (this._oCustomer == null)
             {
                 return;
             }
 
-            this.txt_期初应收额.Text = this._oCustomer.Dec_应收期初额.ToString("#0.00");
-            this.txt_期初已收额.Text = this._oCustomer.Dec_已收.ToString("#0.00");
-            this.txt_期初欠款额.Text = this._oCustomer.Dec_欠款.ToString("#0.00");
-            this.txt_期初优惠额.Text = this._oCustomer.Dec_优惠.ToString("#0.00");
+            this.txt_期初应收额.Text = this._oCustomer.期初应收额.ToString("#0.00");
+            this.txt_期初已收额.Text = this._oCustomer.期初已收额.ToString("#0.00");
+            this.txt_期初欠款额.Text = this._oCustomer.期初欠款额.ToString("#0.00");
+            this.txt_期初优惠额.Text = this._oCustomer.期初优惠额.ToString("#0.00");
         }
 
 
@@ -73,11 +73,11 @@ namespace Finance
         {
             // Only a positive opening debt can be paid here; zero or a credit balance is refused
             // before the payment dialog opens.
-            decimal totalMoneyStart = this._oCustomer.Dec_欠款;
+            decimal totalMoneyStart = this._oCustomer.期初欠款额;
 
             if (totalMoneyStart <= 0)
             {
-                MessageDialog.ShowPromptMessage("对期初收款，只操作正的期初欠款");
+                MessageBox.Show("对期初收款，只操作正的期初欠款");
                 return;
             }
 
@@ -95,16 +95,16 @@ namespace Finance
             }
 
             // An empty strMsg means the save succeeded; any other text is treated as a failure.
-            Parameters.stru_付款返回 stru_返回 = (Parameters.stru_付款返回)r._stru_返回参数;
+            Parameters.stru_付款返回 stru_返回 = Parameters.CaiWu.期初收付款.Save_Transact_顾客_收期初欠款(r._stru_返回参数);
 
             if (stru_返回.strMsg != "")
             {
-                MessageDialog.ShowPromptMessage("保存失败");
+                MessageBox.Show("保存失败");
                 return;
             }
 
-            StaticMethod.WriteLog("对期初收款", "收款额：" + Convert.ToDecimal(r._stru_返回参数.金额).ToString("#0.00"));
-            StaticMethod.WriteLog("往来票收款", "收款额：" + Convert.ToDecimal(r._stru_返回参数.金额).ToString("#0.00"));
+            SaveLog.Write_App("对期初收款：收款额：" + r._stru_返回参数.金额.ToString("#0.00"));
+            SaveLog.Write_App("往来票收款：收款额：" + r._stru_返回参数.金额.ToString("#0.00"));
 
             // Reload so the opening balance boxes show the amounts stored after the payment.
             Refresh_期初应收();
@@ -114,14 +114,14 @@ namespace Finance
             // When a receipt is printed, the success prompt is skipped.
             if (r._IsPrint)
             {
-                PrintClass.PrintBill_往来票据打印(db_CustomerPiaoPay_rec.Select_SingleModel(stru_返回.Int_付款记录ID.ToString()), Common.printType.直接打印);
+                Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(stru_返回.Int_付款记录ID.ToString()), Common.printType.直接打印);
                 return;
             }
 
-            MessageDialog.ShowPromptMessage("保存成功");
+            MessageBox.Show("保存成功");
         }
 
-        //返回勾选的票ID，以|分隔
+        //返回勾选的票ID，以,分隔
         private string GetSelectPiaoID()
         {
             string strSelectID = "";
@@ -134,18 +134,18 @@ namespace Finance
             for (int i = 0; i < this.dgv_Main.Rows.Count; i++)
             {
                 // An unset checkbox counts as unchecked, and 0 is written back to the cell.
-                if (this.dgv_Main.Rows[i].Cells["colChk"].Value == null)
-                    this.dgv_Main.Rows[i].Cells["colChk"].Value = 0;
-                if (Convert.ToInt32(this.dgv_Main.Rows[i].Cells["colChk"].Value.ToString()) != 1)
+                if (this.dgv_Main.Rows[i].Cells["选中"].Value == null)
+                    this.dgv_Main.Rows[i].Cells["选中"].Value = 0;
+                if (Convert.ToInt32(this.dgv_Main.Rows[i].Cells["选中"].Value.ToString()) != 1)
                     continue;
 
-                strSelectID += this.dgv_Main.Rows[i].Cells["colID"].Value.ToString() + "|";
+                strSelectID += this.dgv_Main.Rows[i].Cells["销售票ID"].Value.ToString() + ",";
             }
 
             if (strSelectID.Trim() == "")
                 return "";
 
-            // Drop the trailing separator, e.g. IDs 5 and 9 give "5|9".
+            // Drop the trailing separator, e.g. IDs 5 and 9 give "5,9".
             return strSelectID.Substring(0, strSelectID.Length - 1);
         }
 
@@ -160,12 +160,12 @@ namespace Finance
             string strSql;
             DataSet ds;
 
-            strSql = "客户ID=" + this._oCustomer.Int_ID;
+            strSql = "客户ID=" + this._oCustomer.顾客ID;
             if (this.chk_日期.Checked)
             {
                 // Dates are compared as yyyy-MM-dd text, so both ends are inclusive and the time
                 // of day is ignored.
-                strSql += " and 下单日期>='" + this.dtp_日期.起始日期.ToString("yyyy-MM-dd") + "' and 下单日期<='" + this.dtp_日期.终止日期.ToString("yyyy-MM-dd") + "'";
+                strSql += " and 下单日期>='" + this.dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "' and 下单日期<='" + this.dtp_日期._EndDate.ToString("yyyy-MM-dd") + "'";
             }
             if (this.cb_销售方式.SelectedItem.ToString() != "全部")
             {
@@ -178,13 +178,13 @@ namespace Finance
                 strSql += " and 票号='" + this.txt_票号.Text.Trim().Replace("'", "''") + "'";
             }
 
-            ds = new db_YingSF_rec().drv_select_往来票据Frm(_oCustomer.Int_ID.ToString(), this.chk_显示完全付款的票.Checked, strSql);
+            ds = new db_YingSF_rec().SelectYingShouByCond(_oCustomer.顾客ID.ToString(), this.chk_显示完全付款的票.Checked, " and " + strSql);
 
             if (ds != null && ds.Tables != null && ds.Tables[0].Rows.Count > 0)
             {
                 this.dgv_Main.DataSource = ds.Tables[0];
 
-                this.txt_合计PayFor.Text = "total:---Qty " + this.dgv_Main.Rows.Count + "   合计票额:" + StaticMethod.UItils_GetTotal(this.dgv_Main, "colDecTotalSorce", "") + "   应收:" + StaticMethod.UItils_GetTotal(this.dgv_Main, "colDec应收金额", "") + "   已收:" + StaticMethod.UItils_GetTotal(this.dgv_Main, "colDec已收金额", "") + "   优惠:" + StaticMethod.UItils_GetTotal(this.dgv_Main, "colDec折扣让利", "");
+                this.txt_合计PayFor.Text = "total:---Qty " + this.dgv_Main.Rows.Count + "   合计票额:" + CommFun.GetSumFrom_Dgv(this.dgv_Main, "_销售金额", "") + "   应收:" + CommFun.GetSumFrom_Dgv(this.dgv_Main, "_欠款额", "") + "   已收:" + CommFun.GetSumFrom_Dgv(this.dgv_Main, "_收款额", "") + "   优惠:" + CommFun.GetSumFrom_Dgv(this.dgv_Main, "_优惠额", "");
             }
             else
             {
@@ -193,10 +193,10 @@ namespace Finance
                 this.txt_合计PayFor.Text = "";
             }
 
-            this.dgvToolButton2.P_PrintDateRange = "日期:" + this.dtp_日期.起始日期.ToString("yyyy-MM-dd") + " 至 " + this.dtp_日期.终止日期.ToString("yyyy-MM-dd");
+            this.dgvToolButton2.TheHeaderText = "日期:" + this.dtp_日期._BeginDate.ToString("yyyy-MM-dd") + " 至 " + this.dtp_日期._EndDate.ToString("yyyy-MM-dd");
             // The print footer copies the totals line, so it has to be set after the totals are
             // built.
-            this.dgvToolButton2.P_PrintFooter = this.txt_合计PayFor.Text;
+            this.dgvToolButton2.TheEndText = this.txt_合计PayFor.Text;
         }
     }
 }

@@ -25,21 +25,20 @@ namespace Finance
             // Trim makes a whitespace-only selection count as none.
             if ("" == strPiaoIDs.Trim())
             {
-                MsgBox.ShowInformation("没有选择任何票据，不可以间行付款操作!");
+                MessageBox.Show("没有选择任何票据，不可以间行付款操作!");
                 return;
             }
             decimal num = 0M;
-            // The selected ticket IDs are spliced straight into the condition text and closed with
-            // "')", so the GetSelectPiaoID format must fit that condition. A null result leaves
-            // the total at zero, and the dialog still opens.
-            os_Piao_Out co_ = (os_Piao_Out) db_Piao_Out.CreateConditionObject(db_Piao_Out.m_sql_对应 + strPiaoIDs + "')");
-            if (co_ != null)
+            // The selected ticket IDs go into the condition as they come from GetSelectPiaoID. A null
+            // result leaves the total at zero, and the dialog still opens.
+            os_Piao_Out co_ = biz_Piao_Out.Query_osByCond("销售票ID in (" + strPiaoIDs + ")");
+            if (co_ != null && co_.objs != null)
             {
                 o_Piao_Out[] objs = co_.objs;
                 for (int i = 0; i < objs.Length; i++)
                 {
                     o_Piao_Out out2 = objs[i];
-                    num += out2.JinE_应收额;
+                    num += out2.欠款额;
                 }
             }
             FrmD_CustomerPay pay2 = new FrmD_CustomerPay {
@@ -51,17 +50,17 @@ namespace Finance
             {
                 return;
             }
-            stru_付款返回 stru_返回 = pay2.stru_收款信息;
+            stru_付款返回 stru_返回 = Parameters.CaiWu.销售收款.Save_Transact_顾客_对销售票付款(pay2.stru_收款信息);
             // An empty strMsg means the payment succeeded. Any other text is shown as a failure,
             // and the list is not refreshed.
             if ("" != stru_返回.strMsg)
             {
-                MsgBox.ShowInformation(stru_返回.strMsg + "操作失败：");
+                MessageBox.Show(stru_返回.strMsg + "操作失败：");
             }
             else
             {
-                OperateLog.Write("客户收款", "操作成功,恭喜您获得" + pay2.stru_收款信息.金额.ToString("#0.00"));
-                OperateLog.Write("票据收款", "操作成功,恭喜您获得" + pay2.stru_收款信息.金额.ToString("#0.00"));
+                SaveLog.Write_App("客户收款：操作成功,恭喜您获得" + pay2.stru_收款信息.金额.ToString("#0.00"));
+                SaveLog.Write_App("票据收款：操作成功,恭喜您获得" + pay2.stru_收款信息.金额.ToString("#0.00"));
                 this.RefreshDgv();
                 // Set only on the success path, after the list has been reloaded.
                 this._Is_已经收款 = true;
@@ -69,11 +68,11 @@ namespace Finance
                 {
                     // The receipt is looked up by the new payment record's ID. When printing, the
                     // success message box is skipped.
-                    PrintHelper.GetPrinter(stru_返回.Int_付款记录ID.ToString()).Print(printType.收款凭证);
+                    ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(stru_返回.Int_付款记录ID.ToString()), printType.直接打印);
                 }
                 else
                 {
-                    MsgBox.ShowInformation("操作成功！");
+                    MessageBox.Show("操作成功！");
                 }
             }
         }
@@ -105,7 +104,7 @@ namespace Finance
                     return;
                 }
                 // Only the first selected row is opened.
-                string str = this.dgv_Main.SelectedRows[0].Cells["Cell_票ID"].Value.ToString();
+                string str = this.dgv_Main.SelectedRows[0].Cells["销售票ID"].Value.ToString();
                 FrmD_PiaoDetail detail = new FrmD_PiaoDetail {
                     _票类型 = FrmD_PiaoDetail.PiaoType.销售票,
                     _票ID = str
@@ -135,11 +134,11 @@ namespace Finance
                 string strPiaoIDs = this.GetSelectPiaoID();
                 if ("" != strPiaoIDs.Trim())
                 {
-                    PrintHelper.PrintPiao(strPiaoIDs);
+                    ToPrint.print_销售清单打印(strPiaoIDs);
                 }
                 else
                 {
-                    MsgBox.ShowInformation("请选择至少一张票据打印！");
+                    MessageBox.Show("请选择至少一张票据打印！");
                 }
             }
         }
@@ -152,7 +151,7 @@ namespace Finance
                 string strPiaoIDs = this.GetSelectPiaoID();
                 if ("" != strPiaoIDs.Trim())
                 {
-                    System.Data.DataSet dset = new Parameters.db_YingSF_rec().GetDetailByPiaoIDs(strPiaoIDs);
+                    System.Data.DataSet dset = new Parameters.db_YingSF_rec().SelectPiaoDetailBy多销售票(strPiaoIDs);
                     // With no detail rows, the hidden grid is cleared and nothing is said. No save
                     // dialog appears.
                     if ((dset == null) || (dset.Tables[0].Rows.Count <= 0))
@@ -165,19 +164,19 @@ namespace Finance
                         // is done from the grid.
                         this.dgv_明细Excel.DataSource = dset.Tables[0];
                         string fileName = this.saveFileDialog.FileName;
-                        if (true == this.dgv_明细Excel.ExportToExcel(fileName, "Sheet1", ""))
+                        if (true == dgvToExcel.writeExcelFile(this.dgv_明细Excel, fileName, "Sheet1", ""))
                         {
-                            MsgBox.ShowInformation("导出成功！");
+                            MessageBox.Show("导出成功！");
                         }
                         else
                         {
-                            MsgBox.ShowInformation("导出失败！");
+                            MessageBox.Show("导出失败！");
                         }
                     }
                 }
                 else
                 {
-                    MsgBox.ShowInformation("请选择至少一张票据导出！");
+                    MessageBox.Show("请选择至少一张票据导出！");
                 }
             }
         }

@@ -508,13 +508,13 @@ namespace Finance
             ((System.Windows.Forms.Control)target).ResumeLayout(value);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal static void InitializeRuntime() {
-            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.z83U0rYzmrUno();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.wjZuP1XzLdr2k();
         }
         /// <summary>
         /// The target must derive from Frame.FrmBaseFrame, or the cast throws.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal static void EnableDoubleBuffering(object target) {
-            ((Frame.FrmBaseFrame)target).SetAll_双缓存();
+            ((Frm_CustomerPiaoPay)target).SetAll_双缓存();
         }
     }
 }

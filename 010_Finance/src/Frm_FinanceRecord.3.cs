@@ -14,72 +14,46 @@ namespace Finance {
 		#region 上查询条件
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetCond() {
-			// Every clause below starts with "and", so this string must be appended after an
-			// existing condition.
+			// Every clause below starts with "and", so this string is appended after "where 1=1".
 			string Cond = " ";
 
 			if (this.tabControl_查账.SelectedTab == this.tabItem_资产) {
 				TreeNode node = this.tree_资产.SelectedNode;
-				// No selection or the root node adds no department filter.
-				if (node == null || node.Tag.ToString() == "企业资产") {
-					Cond += " ";
-				} else if (node.Tag.ToString() == "SF2_TreeTag_Depart") {
-					Cond += " and f.HRDepart <> '' ";
-				} else if (node.Tag.ToString() == "SF_TreeTag_一级") {
-					Cond += " and f.HRDepart IN ( select distinct DepartName From df_Department where D1Name <> '' ) ";
-				} else if (node.Tag.ToString() == "SF_TreeTag_二级") {
-					Cond += " and f.HRDepart IN ( select distinct DepartName From df_Department where D2Name <> '' ) ";
-				} else if (node.Tag != null) {
-					// Any other tag is read as a numeric department id, and Convert.ToInt32 throws
-					// if it is not numeric.
-					Cond = string.Concat(Cond, " and f.HRDepartID = ", Convert.ToInt32(node.Tag));
+				// No selection or the root node adds no account filter. An account node carries its
+				// 资产分类ID, a kind node the asset kind.
+				if (node != null && node.Tag != null && node.Tag.ToString() != "资产") {
+					int id;
+					if (int.TryParse(node.Tag.ToString(), out id)) {
+						Cond += " and 资产分类ID = " + id;
+					} else {
+						Cond += " and 资产分类ID in (select 资产分类ID from Finance_ZiChan where 资产类别 = '" + node.Tag.ToString().Replace("'", "''") + "')";
+					}
 				}
-
-				// Both date bounds are inclusive, down to the second.
-				string[] Cond_资产账户 = {
-					Cond,
-					" and f.HRWorkTime >= '",
-					this.date_日期资产.IntervalDateA.ToString("yyyy-MM-dd HH:mm:ss"),
-					"' and f.HRWorkTime <= '",
-					this.date_日期资产.IntervalDateB.ToString("yyyy-MM-dd HH:mm:ss"),
-					"' "
-				};
-				Cond = string.Concat(Cond_资产账户);
-				// Rows with HRState 3 stay hidden unless the show-voided box is checked.
-				Cond += (this.chk_显示作废项资产.Checked ? "" : " and f.HRState <> 3 ");
-				if (this.Query_资产查询.Cond != "") {
-					Cond = string.Concat(Cond, " ", this.Query_资产查询.Cond);
+				// Both date bounds are inclusive.
+				Cond += " and 日期 >= '" + this.date_日期资产._BeginDate.ToString("yyyy-MM-dd") + "' and 日期 <= '" + this.date_日期资产._EndDate.ToString("yyyy-MM-dd") + " 23:59:59' ";
+				// Voided rows stay hidden unless the show-voided box is checked.
+				Cond += (this.chk_显示作废项资产.Checked ? "" : " and 已作废 = 0 ");
+				string query = this.Query_资产查询.getWhere();
+				if (query != "") {
+					Cond = string.Concat(Cond, " ", query);
 				}
 			} else {
 				TreeNode node = this.tree_经营.SelectedNode;
-				if (node != null && node.Tag.ToString() != "经营账户") {
-					if (node.Tag.ToString() == "SF_TreeTag_一级") {
-						Cond += " and AccountFullUnit <> '' ";
-					} else if (node.Tag.ToString() == "SF_TreeTag_二级") {
-						Cond += " and AccountSmallUnit <> '' ";
-					} else if (node.Tag.ToString() == "HXUnit_TreeTag_单位") {
-						Cond += " and HXUnit <> '' ";
-					} else if (node.Tag != null) {
-						Cond = string.Concat(Cond, " and HXUnitID = ", Convert.ToInt32(node.Tag));
+				if (node != null && node.Tag != null && node.Tag.ToString() != "经营") {
+					int id;
+					if (int.TryParse(node.Tag.ToString(), out id)) {
+						Cond += " and 经营分类ID = " + id;
+					} else if (node.Tag.ToString() == "收入" || node.Tag.ToString() == "支出") {
+						Cond += " and 收入或支出 = '" + node.Tag.ToString() + "'";
 					}
 				}
-
-				string[] 经营账户_Cond = {
-					Cond,
-					" and f.HRWorkTime >= '",
-					this.date_日期经营.IntervalDateA.ToString("yyyy-MM-dd HH:mm:ss"),
-					"' and f.HRWorkTime <= '",
-					this.date_日期经营.IntervalDateB.ToString("yyyy-MM-dd HH:mm:ss"),
-					"' "
-				};
-				Cond = string.Concat(经营账户_Cond);
-				Cond += (this.chk_显示作废项经营.Checked ? "" : " and f.HRState <> 3 ");
-				if (this.Query_经营查询.Cond != "") {
-					Cond = string.Concat(Cond, " ", this.Query_经营查询.Cond);
+				Cond += " and 日期 >= '" + this.date_日期经营._BeginDate.ToString("yyyy-MM-dd") + "' and 日期 <= '" + this.date_日期经营._EndDate.ToString("yyyy-MM-dd") + " 23:59:59' ";
+				Cond += (this.chk_显示作废项经营.Checked ? "" : " and 已作废 = 0 ");
+				string query = this.Query_经营查询.getWhere();
+				if (query != "") {
+					Cond = string.Concat(Cond, " ", query);
 				}
 			}
-
-			Cond += " and 年份 <= '${fcode[${v:Query_归档}]}' ";
 			return Cond;
 		}
 		#endregion
@@ -90,22 +64,20 @@ namespace Finance {
 
 			string Cond = GetCond();
 
-			System.Data.DataSet ds = Frame.SQLHelper.GetDataSet(new Parameters.db_FinanceRecord(), Cond, 0);
+			System.Data.DataSet ds = new Parameters.db_FinanceRecord().SelectFinanceRecordByCond(" where 1=1" + Cond, 0);
 
 			if (ds != null && ds.Tables[0].Rows.Count > this._BigDgvCount) {
 				new Frame.FrmD_CommonDialog().ShowDialog("数据条数过多,加载可能缓慢,是否继续");
 			}
 
 			if (this.tabControl_查账.SelectedTab == this.tabItem_资产) {
-				this.dgv_资产.SetDataView(ds == null ? null : ds.Tables[0]);
-				this.txt_资产合计.Title = (ds != null) ? string.Concat(new object[] { "科目总计 [", this.dgv_资产.RowCount, "]   [", this.SumColumn(ds.Tables[0], "金额", "N2", "") }) : "";
-				this.RowPrintColor("LightGreen", this.dgv_资产);
-				this.do_Dgv填充流转字段_资产(ds);
+				this.dgv_资产.DataSource = ds == null ? null : ds.Tables[0];
+				this.txt_资产合计.Text = (ds != null) ? string.Concat(new object[] { "科目总计 [", this.dgv_资产.RowCount, "]   [", CommFun.GetSumFromDataTable(ds.Tables[0], "金额").ToString("N2"), "]" }) : "";
+				this.RowPrintColor("资产", this.dgv_资产);
 			} else {
-				this.dgv_经营.SetDataView(ds == null ? null : ds.Tables[0]);
-				this.txt_经营合计.Title = (ds != null) ? string.Concat(new object[] { "科目总计 [", this.dgv_经营.RowCount, "]   [", this.SumColumn(ds.Tables[0], "金额", "N2", "") }) : "";
-				this.RowPrintColor("LightGreen", this.dgv_经营);
-				this.do_Dgv填充流转字段_经营(ds);
+				this.dgv_经营.DataSource = ds == null ? null : ds.Tables[0];
+				this.txt_经营合计.Text = (ds != null) ? string.Concat(new object[] { "科目总计 [", this.dgv_经营.RowCount, "]   [", CommFun.GetSumFromDataTable(ds.Tables[0], "金额").ToString("N2"), "]" }) : "";
+				this.RowPrintColor("经营", this.dgv_经营);
 			}
 
 		}

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using Frame.Database;
 using System.Drawing;
 using System.Windows.Forms;
 using Frame;
@@ -25,49 +27,40 @@ namespace Finance
             decimal hj_预收款 = 0;
             decimal hj_预付款 = 0;
 
-            o_Finance_ZiChan o_资产 = (o_Finance_ZiChan)Frm资产选择.GetZiChan("现金");
-            // If no asset of this type is found, the total counts it as 0.
-            if (o_资产 != null)
+            os_Finance_ZiChan os_资产 = biz_Finance_ZiChan.QueryAll();
+            // Each total adds up the accounts of one asset kind; a kind with no account counts 0.
+            if (os_资产 != null && os_资产.objs != null)
             {
-                hj_现金 = o_资产.GetMoney();
+                foreach (o_Finance_ZiChan o_资产 in os_资产.objs)
+                {
+                    if (o_资产.资产类别 == "现金") hj_现金 += o_资产.金额;
+                    if (o_资产.资产类别 == "银行") hj_银行 += o_资产.金额;
+                    if (o_资产.资产类别 == "固定资产") hj_资产 += o_资产.金额;
+                }
             }
             lb_现金.Text = "现金 = " + hj_现金.ToString() + "";
-
-            hj_银行 = new db_Finance_ZiChan().GetSumMoney("");
             lb_银行.Text = "银行账户 = " + hj_银行.ToString() + "";
-
-            o_资产 = (o_Finance_ZiChan)Frm资产选择.GetZiChan("固定资产");
-            if (o_资产 != null)
-            {
-                hj_资产 = o_资产.GetMoney();
-            }
             lb_固定资产.Text = "固定资产 = " + hj_资产.ToString() + "";
 
-            DataSet ds_客户 = new db_Customer().GetDebtsTotal("");
-            DataSet ds_供应商 = new db_Supplier().GetPayDebtsTotal("");
-            // With no data set, receivables stay 0.
-            if (ds_客户 != null)
+            os_Customer os_客户 = biz_Customer.QueryAll();
+            os_Supplier os_供应商 = biz_Supplier.QueryAll();
+            // With no customers or suppliers, their totals stay 0.
+            if (os_客户 != null && os_客户.objs != null)
             {
-                hj_应收款 = Convert.ToDecimal(ds_客户.Tables[0].Rows[0]["fld_TotalDebts"]);
+                hj_应收款 = os_客户.objs.Sum(o => o.应收额);
+                hj_预收款 = os_客户.objs.Sum(o => o.预收款);
             }
-            if (ds_供应商 != null)
+            if (os_供应商 != null && os_供应商.objs != null)
             {
-                hj_应付款 = Convert.ToDecimal(ds_供应商.Tables[0].Rows[0]["fld_TotalPayDebts"]);
-            }
-            if (ds_客户 != null)
-            {
-                hj_预收款 = Convert.ToDecimal(ds_客户.Tables[0].Rows[0][""]);
-            }
-            if (ds_供应商 != null)
-            {
-                hj_预付款 = Convert.ToDecimal(ds_供应商.Tables[0].Rows[0][""]);
+                hj_应付款 = os_供应商.objs.Sum(o => o.应付额);
+                hj_预付款 = os_供应商.objs.Sum(o => o.预付款);
             }
 
             lb_预收款.Text = hj_预收款.ToString("N2");
 
             lb_预付款.Text = hj_预付款.ToString("N2");
 
-            hj_库存 = new db_NowLib().GetStockMoney();
+            hj_库存 = DataType.decimal_from_obj(base_db.dbFunction.GetDecimalValue("select sum(库存金额) from goodsstock"));
 
             // Receivables and prepayments count as assets; payables and advance receipts are
             // subtracted. Example: cash 100, bank 200, fixed 300, receivable 50, payable 30, stock
@@ -96,16 +89,16 @@ namespace Finance
             }
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
-                // Column names carry the grid kind as a prefix. A null code is written back as 0
+                // Column names carry the grid kind as a prefix. A null flag is written back as 0
                 // so the string comparison below cannot throw.
-                if (dgv.Rows[i].Cells[sKind + "fld_CapitalCode"].Value == null)
+                if (dgv.Rows[i].Cells[sKind + "已作废"].Value == null)
                 {
-                    dgv.Rows[i].Cells[sKind + "fld_CapitalCode"].Value = 0;
+                    dgv.Rows[i].Cells[sKind + "已作废"].Value = 0;
                 }
-                if (dgv.Rows[i].Cells[sKind + "fld_CapitalCode"].Value.ToString() == "3")
+                if (dgv.Rows[i].Cells[sKind + "已作废"].Value.ToString() == "1")
                 {
                     dgv.Rows[i].DefaultCellStyle.BackColor = Color.Red;
-                    // The selection colour is also set so a bad-debt row stays red while selected.
+                    // The selection colour is also set so a voided row stays red while selected.
                     dgv.Rows[i].DefaultCellStyle.SelectionBackColor = Color.Red;
                 }
             }
@@ -209,9 +202,9 @@ namespace Finance
         }
         private void btn_编辑银行_Click(object sender, EventArgs e)
         {
-            if (!Users.GetLoginUser().HasRight("", ""))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("原始数据", "编辑"))
             {
-                RightManage.frm权限报错.ShowError("添加删除资产库");
+                MessageBox.Show("您没有此操作的权限：添加删除资产库");
                 return;
             }
             Frm_ZiChan frm = new Frm_ZiChan();
@@ -238,18 +231,18 @@ namespace Finance
                 MessageBox.Show("未定义记录！", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            // Rows with capital code 3 are bad debts and are refused for printing.
-            if (dgv.CurrentRow.Cells[s经营或资产 + "fld_CapitalCode"].Value.ToString() == "3")
+            // Voided rows are refused for printing.
+            if (DataType.string_from_obj(dgv.CurrentRow.Cells[s经营或资产 + "已作废"].Value) == "1")
             {
-                frm权限报错.ShowError("坏账");
+                MessageBox.Show("已作废的记录不能打印！");
                 return false;
             }
-            if (dgv.CurrentRow.Cells[s经营或资产 + "fld_ID"].Value != null)
+            if (dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value != null)
             {
-                otAccountShanMethod.print_账本(dgv.CurrentRow.Cells[s经营或资产 + "fld_ID"].Value.ToString());
+                Common.ToPrint.print_收入支出打印(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value.ToString());
                 return true;
             }
-            frm权限报错.ShowError("");
+            MessageBox.Show("未定义记录！");
             return false;
         }
     }

@@ -34,23 +34,7 @@ namespace Finance
                 return false;
             }
 
-            // Summary rows show 合计 in the serial or flow-number column and have no record behind
-            // them.
-            if (dgv.CurrentRow.Cells[s经营或资产 + "序号"].Value.ToString() == "合计")
-            {
-                MessageBox.Show("合计行不能作废！");
-                return false;
-            }
-
-            object ob;
-            ob = dgv.CurrentRow.Cells[s经营或资产 + "流水号"].Value;
-            if (ob.ToString() == "合计")
-            {
-                MessageBox.Show("该行不能作废！");
-                return false;
-            }
-
-            if (dgv.CurrentRow.Cells[s经营或资产 + "RID"].Value == null)
+            if (dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value == null)
             {
                 MessageBox.Show("错误：记录为null！");
                 return false;
@@ -58,14 +42,14 @@ namespace Finance
 
             // Looked up before the confirmation, so the user is never asked to confirm a missing
             // or already voided record.
-            P.o_FinanceRecord i = (P.o_FinanceRecord)S.GetFinanceRecord(dgv.CurrentRow.Cells[s经营或资产 + "RID"].Value.ToString());
+            P.o_FinanceRecord i = P.biz_FinanceRecord.Query_oByCond("费用记录ID = " + DataType.int_from_obj(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value));
             if (i == null)
             {
                 MessageBox.Show("未找到该记录！");
                 return false;
             }
-            // GF == 1 marks a record that has already been voided.
-            if (i.GF == 1)
+            // 已作废 == 1 marks a record that has already been voided.
+            if (i.已作废 == 1)
             {
                 MessageBox.Show("该记录已经作废！");
                 return false;
@@ -84,7 +68,7 @@ namespace Finance
 
             // Read again after the dialog, so the record passed to KillFinanceRecord is its stored
             // state after confirmation.
-            P.o_FinanceRecord o = (P.o_FinanceRecord)S.GetFinanceRecord(dgv.CurrentRow.Cells[s经营或资产 + "RID"].Value.ToString());
+            P.o_FinanceRecord o = P.biz_FinanceRecord.Query_oByCond("费用记录ID = " + DataType.int_from_obj(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value));
             if (o == null)
             {
                 MessageBox.Show("错误：记录不存在！");
@@ -93,7 +77,7 @@ namespace Finance
 
             // An empty string means success. Any other text is the error message shown to the
             // user.
-            string 错误信息 = (string)S.KillFinanceRecord(o);
+            string 错误信息 = P.Biz_Finance.Kill_FinanceRecord(o);
             if (错误信息 != "")
             {
                 MessageBox.Show("操作失败，" + 错误信息);
@@ -115,7 +99,7 @@ namespace Finance
         private void btn_作废选项资产_Click(object sender, EventArgs e)
         {
             // Voiding needs the WriteAuto level. Editing item lists needs WriteFinance.
-            Boolean b = S.CheckLevel((String)SystemItems.UserLevel, SystemItems.WriteAuto);
+            Boolean b = P.biz_Right.os_NowOperatorRights.HaveRight("财务", "作废记录");
             if (b == false)
             {
                 MessageBox.Show("您没有作废记录的权限！");
@@ -140,7 +124,7 @@ namespace Finance
         }
         private void btn_作废选项经营_Click(object sender, EventArgs e)
         {
-            Boolean b = S.CheckLevel((String)SystemItems.UserLevel, SystemItems.WriteAuto);
+            Boolean b = P.biz_Right.os_NowOperatorRights.HaveRight("财务", "作废记录");
             if (b == false)
             {
                 MessageBox.Show("您没有作废记录的权限！");
@@ -161,7 +145,7 @@ namespace Finance
         private void InitMenu_收入()
         {
             Menu_收入.Items.Clear();
-            P.os_Finance_JingYing os = (P.os_Finance_JingYing)SystemItems.GetSystemPara(C.s_object_Finance_JingYing_收入);
+            P.os_Finance_JingYing os = P.biz_Finance_JingYing.Query_osByCond("收入或支出='收入' and 已停用=0");
             // With no configured items, the menu holds only the separator and the edit entry.
             if (os != null)
             {
@@ -169,9 +153,9 @@ namespace Finance
                 {
                     P.o_Finance_JingYing o = (P.o_Finance_JingYing)os.objs[j];
                     ToolStripMenuItem tsmi = new ToolStripMenuItem();
-                    tsmi.Name = "MenuItem_" + o.ToString();
+                    tsmi.Name = "MenuItem_" + o.名称;
                     tsmi.Size = new Size(148, 22);
-                    tsmi.Text = o.ToString();
+                    tsmi.Text = o.名称;
 
                     // The item object rides in Tag and is read back in MenuItem_收入_Click.
                     tsmi.Tag = o;
@@ -209,7 +193,7 @@ namespace Finance
         {
 
 
-            Boolean b = S.CheckLevel((String)SystemItems.UserLevel, SystemItems.WriteFinance);
+            Boolean b = P.biz_Right.os_NowOperatorRights.HaveRight("原始数据", "编辑");
             if (b == false)
             {
                 MessageBox.Show("您没有编辑收支条目的权限！");
@@ -217,7 +201,7 @@ namespace Finance
             }
 
             ItemsSetting.Frm_JingYing f = new ItemsSetting.Frm_JingYing();
-            f.Text = C.s_Finance_JingYing_收入;
+            f.Text = "收入";
             f.ShowDialog();
         }
 
@@ -232,16 +216,16 @@ namespace Finance
         private void InitMenu_支出()
         {
             Menu_支出.Items.Clear();
-            P.os_Finance_JingYing os = (P.os_Finance_JingYing)SystemItems.GetSystemPara(C.s_object_Finance_JingYing_支出);
+            P.os_Finance_JingYing os = P.biz_Finance_JingYing.Query_osByCond("收入或支出='支出' and 已停用=0");
             if (os != null)
             {
                 for (int j = 0; j < os.objs.Length; j++)
                 {
                     P.o_Finance_JingYing o = (P.o_Finance_JingYing)os.objs[j];
                     ToolStripMenuItem tsmi = new ToolStripMenuItem();
-                    tsmi.Name = "MenuItem_" + o.ToString();
+                    tsmi.Name = "MenuItem_" + o.名称;
                     tsmi.Size = new Size(148, 22);
-                    tsmi.Text = o.ToString();
+                    tsmi.Text = o.名称;
                     tsmi.Tag = o;
                     tsmi.Click += new EventHandler(this.MenuItem_支出_Click);
                     this.Menu_支出.Items.Add(tsmi);
@@ -270,7 +254,7 @@ namespace Finance
         }
         private void MenuItem_编辑支出_Click(object sender, EventArgs e)
         {
-            Boolean b = S.CheckLevel((String)SystemItems.UserLevel, SystemItems.WriteFinance);
+            Boolean b = P.biz_Right.os_NowOperatorRights.HaveRight("原始数据", "编辑");
             if (b == false)
             {
                 MessageBox.Show("您没有编辑收支条目的权限！");
@@ -279,7 +263,7 @@ namespace Finance
 
             ItemsSetting.Frm_JingYing f = new ItemsSetting.Frm_JingYing();
 
-            f.Text = C.s_Finance_JingYing_支出;
+            f.Text = "支出";
             f.ShowDialog();
         }
 

@@ -165,19 +165,16 @@ namespace Finance
             img_固定资产.Image = (Image)Properties.Resources.ResourceManager.GetObject("财务管理_记账_固定资产");
 
             //查询条件
-            this.date_日期资产.StartDate = DateTime.Now.AddMonths(-1);
+            this.date_日期资产._BeginDate = DateTime.Now.AddMonths(-1);
             // Both views open on the same range, one month back to now. AddMonths clamps to the
             // last valid day, so opening on 31 March starts the range on 28 or 29 February, not in
             // early March.
-            this.date_日期经营.StartDate = DateTime.Now.AddMonths(-1);
+            this.date_日期经营._BeginDate = DateTime.Now.AddMonths(-1);
             // DateTime.Now is read anew for each of these calls, so the start and end values can
             // differ by a few ticks between the two views. Both carry the current time of day, not
             // midnight.
-            this.date_日期资产.EndDate = DateTime.Now;
-            this.date_日期经营.EndDate = DateTime.Now;
-
-            //显示作废项图标
-            dgvToolButtonImageHelper.ShowActionItem(this.dgvToolButton2);
+            this.date_日期资产._EndDate = DateTime.Now;
+            this.date_日期经营._EndDate = DateTime.Now;
         }
         /// <summary>
         /// 窗体显示后运行

@@ -17,16 +17,16 @@ namespace Finance
         /// <param name="e"></param>
         private void 打印ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.dgv_PayFor.SelectRowCount() < 1) return;
+            if (this.dgv_PayFor.RowCount < 1) return;
             string sell_id = this.GetSelectPiaoID();
             // An empty bill ID means the bill is unsaved, so there is nothing to print.
             if (!string.IsNullOrEmpty(sell_id))
             {
-                this.Printf(sell_id);
+                Common.ToPrint.print_采购清单打印(sell_id);
             }
             else
             {
-                MessageUtil.ShowTips("要打印销售单据，请先保存");
+                MessageBox.Show("要打印销售单据，请先保存");
             }
             
         }
@@ -56,14 +56,14 @@ namespace Finance
         {
             // With no row selected the export stops silently; an empty bill ID means the bill has
             // not been saved yet, so the user is asked to save first.
-            if (this.dgv_PayFor.SelectRowCount() < 1) return;
+            if (this.dgv_PayFor.RowCount < 1) return;
             string sell_id = this.GetSelectPiaoID();
             if (string.IsNullOrEmpty(sell_id))
             {
-                MessageUtil.ShowTips("请先保存!");
+                MessageBox.Show("请先保存!");
                 return;
             }
-            DataSet ds = (DataSet)this.BLLCom.Search(new Parameters.db_YingSF_rec(), sell_id);
+            DataSet ds = new Parameters.db_YingSF_rec().SelectPiaoDetailBy多采购票(sell_id);
             // When the query finds no detail rows, the grid is cleared and the method returns
             // before the save dialog, so no file is created.
             if (ds == null || ds.Tables[0].Rows.Count <= 0)
@@ -81,14 +81,14 @@ namespace Finance
 
             string strFileName = saveFileDialog.FileName;
             string strSheetName = "Sheet1";
-            bool isSaved = DataGridViewToExcel(this.dgv_明细Excel, strFileName, strSheetName, "");
+            bool isSaved = Frame.dgvToExcel.writeExcelFile(this.dgv_明细Excel, strFileName, strSheetName, "");
             if (isSaved == true)
             {
-                MessageUtil.ShowTips("保存成功!");
+                MessageBox.Show("保存成功!");
             }
             else
             {
-                MessageUtil.ShowTips("保存失败!");
+                MessageBox.Show("保存失败!");
             }
 
         }

@@ -15,7 +15,6 @@ namespace Finance
         public  Frm_SuppliePiaoPay()
         {
             InitializeComponent();
-            Format(this);
         }
 
         private void Frm_SuppliePiaoPay_Load(object sender, EventArgs e)
@@ -27,11 +26,11 @@ namespace Finance
                 MessageBox.Show("请先选择供应商");
                 return;
             }
-            dgvToolButton2.strTitle = "供应商采购票";
-            lb_Caption.Text = "供应商：" + _oSupplier._strName + " 的采购票";
+            dgvToolButton2.ExcelCaption = "供应商采购票";
+            lb_Caption.Text = "供应商：" + _oSupplier.名称 + " 的采购票";
             this.dgv_PayFor.AutoGenerateColumns = false;
-            dtp_日期.BtnStart = jc_Static._DataTime_System.AddMonths(-1);
-            dtp_日期.BtnEnd = jc_Static._DataTime_System;
+            dtp_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            dtp_日期._EndDate = DateTime.Now;
             cb_出库方式.SelectedIndex = 0;
             RefreshPiaoData();
             Refresh_期初应收();
@@ -43,16 +42,16 @@ namespace Finance
         {
             // Reloads the supplier so the balance fields show the payment just saved. The
             // opening-balance payment also reads _decBalance from this refreshed object.
-            _oSupplier = ts_Supplier.ts_SupplierInfo.Instance.获取_o_Supplier(_oSupplier.int_ID.ToString());
-            this.txt_期初欠款额.Text = _oSupplier._decBalance.ToString("0.####");
-            this.txt_期初已付额.Text = _oSupplier._decTotalArrivals.ToString("0.####");
-            this.txt_期初应付额.Text = _oSupplier._decTotalAmount.ToString("0.####");
-            this.txt_期初优惠额.Text = _oSupplier._decTotalDiscountArrivals.ToString("0.####");
+            _oSupplier = biz_Supplier.Query_oByID(_oSupplier.供应商ID.ToString());
+            this.txt_期初欠款额.Text = _oSupplier.期初欠款额.ToString("0.####");
+            this.txt_期初已付额.Text = _oSupplier.期初已付额.ToString("0.####");
+            this.txt_期初应付额.Text = _oSupplier.期初应付额.ToString("0.####");
+            this.txt_期初优惠额.Text = _oSupplier.期初优惠额.ToString("0.####");
         }
 
         private void btn_对期初付款_Click(object sender, EventArgs e)
         {
-            decimal dec = _oSupplier._decBalance;
+            decimal dec = _oSupplier.期初欠款额;
             // A zero or negative balance means there is nothing to pay, so the payment dialog
             // never opens.
             if (dec <= 0)
@@ -62,8 +61,8 @@ namespace Finance
             }
  
             FrmD_公共付款对话框 FrmOBJ =
-                new FrmD_公共付款对话框(enumFinanceRec.付款_供应商,_oSupplier,null,dec);
-            FrmOBJ._日期 = jc_Static._DataTime_System.Date;
+                new FrmD_公共付款对话框(enumFinanceRec.供应商_期初,_oSupplier,null,dec);
+            FrmOBJ._日期 = DateTime.Now.Date;
             if (FrmOBJ.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -74,7 +73,7 @@ namespace Finance
             {
                 return;
             }
-            stru_付款返回 stru = (stru_付款返回)FrmOBJ._stru_返回参数;
+            stru_付款返回 stru = Parameters.CaiWu.期初收付款.Save_Transact_供应商_付期初欠款(FrmOBJ._stru_返回参数);
             // Any non-blank message counts as failure. The record ID is used only when the message
             // is blank.
             if (stru.strMsg.Trim() != "")
@@ -82,12 +81,12 @@ namespace Finance
                 MessageBox.Show("付款失败");
                 return;
             }
-            jc_Static.WriteLog("付款", "付款成功:付款金额:" + stru.金额.ToString("0.####"));
-            jc_Static.WriteLog("供应商期初付款", "付款成功:付款金额:" + stru.金额.ToString("0.####"));
+            SaveLog.Write_App("付款：付款成功:付款金额:" + FrmOBJ._stru_返回参数.金额.ToString("0.####"));
+            SaveLog.Write_App("供应商期初付款：付款成功:付款金额:" + FrmOBJ._stru_返回参数.金额.ToString("0.####"));
             this.Refresh_期初应收();
             this._Is_已经收款 = true;
             if (FrmOBJ._IsPrint)
-                new FrmD_打印格式设置(stru.Int_付款记录ID.ToString()).Print(Common.printType.付款记录);
+                Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(stru.Int_付款记录ID.ToString()), Common.printType.直接打印);
             else
                 MessageBox.Show("付款记录已经保存，但没有进行打印");
         }
@@ -106,10 +105,10 @@ namespace Finance
             {
                 // A cell that was never ticked can hold null. It is set to 0 so the conversion
                 // below succeeds. Only the value 1 counts as selected.
-                if (dgv_PayFor.Rows[i].Cells["选择"].Value == null) dgv_PayFor.Rows[i].Cells["选择"].Value = 0;
-                if (Convert.ToInt32(dgv_PayFor.Rows[i].Cells["选择"].Value.ToString()) == 1)
+                if (dgv_PayFor.Rows[i].Cells["选中"].Value == null) dgv_PayFor.Rows[i].Cells["选中"].Value = 0;
+                if (Convert.ToInt32(dgv_PayFor.Rows[i].Cells["选中"].Value.ToString()) == 1)
                 {
-                    strKuCunIDs = strKuCunIDs + dgv_PayFor.Rows[i].Cells["债ID"].Value + ",";
+                    strKuCunIDs = strKuCunIDs + dgv_PayFor.Rows[i].Cells["入库票ID"].Value + ",";
                 }
             }
             if (strKuCunIDs.Trim() == "")
@@ -125,11 +124,11 @@ namespace Finance
         {
             // Every query is limited to the current supplier, and each further condition is
             // appended with "and".
-            string strWhere = "htAble.供应商ID =" + _oSupplier.int_ID.ToString();
+            string strWhere = "htAble.供应商ID =" + _oSupplier.供应商ID.ToString();
             if (this.chk_日期.Checked)
             {
-                strWhere = strWhere + " and htAble.日期>='" + this.dtp_日期.BtnStart.ToString("yyyy-MM-dd") + "' and htAble.日期<='"
-                    + this.dtp_日期.BtnEnd.ToString("yyyy-MM-dd") + "'";
+                strWhere = strWhere + " and htAble.日期>='" + this.dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "' and htAble.日期<='"
+                    + this.dtp_日期._EndDate.ToString("yyyy-MM-dd") + "'";
             }
             // The item "无" means no filter on issue type.
             if (cb_出库方式.SelectedItem.ToString() != "无")
@@ -139,7 +138,7 @@ namespace Finance
             // Doubling single quotes keeps the typed number inside the LIKE literal. The number is
             // matched anywhere in 单号.
             if (this.txt_票号.Text != "") strWhere = strWhere + " and htAble.单号 LIKE '%" + txt_票号.Text.Trim().Replace("'", "''") + "%'";
-            DataSet ds = new db_YingSF_rec().GetPiaoData(_oSupplier.int_ID.ToString(), chk_显示完全付款的票.Checked, strWhere);
+            DataSet ds = new db_YingSF_rec().SelectYingFuByCond(_oSupplier.供应商ID.ToString(), chk_显示完全付款的票.Checked, " and " + strWhere);
             // An empty result clears both the grid and the totals line, so the footer below is
             // cleared too.
             if (ds == null || ds.Tables == null || ds.Tables[0].Rows.Count <= 0)
@@ -151,12 +150,12 @@ namespace Finance
             {
                 dgv_PayFor.DataSource = ds.Tables[0];
                 this.txt_合计PayFor.Text = "共" + dgv_PayFor.RowCount.ToString()
-                    + "张票  应付款:" + setDatagirdview_SortablePro.GetColumnSum(dgv_PayFor, "应付款", "").ToString()
-                    + "  实付款:" + setDatagirdview_SortablePro.GetColumnSum(dgv_PayFor, "实付款", "").ToString()
-                    + "  优惠额:" + setDatagirdview_SortablePro.GetColumnSum(dgv_PayFor, "优惠额", "").ToString()
-                    + "  欠款额:" + setDatagirdview_SortablePro.GetColumnSum(dgv_PayFor, "欠款额", "").ToString();
+                    + "张票  应付款:" + CommFun.GetSumFrom_Dgv(dgv_PayFor, "应付款", "").ToString()
+                    + "  实付款:" + CommFun.GetSumFrom_Dgv(dgv_PayFor, "实付款", "").ToString()
+                    + "  优惠额:" + CommFun.GetSumFrom_Dgv(dgv_PayFor, "优惠额", "").ToString()
+                    + "  欠款额:" + CommFun.GetSumFrom_Dgv(dgv_PayFor, "欠款额", "").ToString();
             }
-            dgvToolButton2.strFooter = txt_合计PayFor.Text;
+            dgvToolButton2.TheEndText = txt_合计PayFor.Text;
         }
         
 
@@ -172,14 +171,14 @@ namespace Finance
             }
             decimal dec = 0;
             
-            os_Piao_In l = JsonHelper.JSONStringToDT<os_Piao_In>("{\"objs\":" + ss + ",\"haveAmt\":false}");
-            if (l != null)
+            os_Piao_In l = biz_Piao_In.Query_osByCond("入库票ID in (" + ss + ")");
+            if (l != null && l.objs != null)
             {
                 o_Piao_In[] objs = l.objs;
                 for (int i = 0; i < objs.Length; i++)
                 {
                     o_Piao_In oj = objs[i];
-                    dec += oj._decAmount;
+                    dec += oj.欠款额;
                 }
             }
             FrmD_SupplierPay frm = new FrmD_SupplierPay();
@@ -192,21 +191,21 @@ namespace Finance
             {
                 return;
             }
-            stru_付款返回 stru = (stru_付款返回)frm.stru_付款信息;
+            stru_付款返回 stru = Parameters.CaiWu.采购付款.Save_Transact_供应商_对采购票收款(frm.stru_付款信息);
             if (stru.strMsg != "")
             {
                 MessageBox.Show(stru.strMsg + "，付款失败");
                 return;
             }
-            jc_Static.WriteLog("付款", "付款成功:付款金额:" + stru.金额.ToString("0.####"));
-            jc_Static.WriteLog("供应商期初付款", "付款成功:付款金额:" + stru.金额.ToString("0.####"));
+            SaveLog.Write_App("付款：付款成功:付款金额:" + frm.stru_付款信息.金额.ToString("0.####"));
+            SaveLog.Write_App("供应商期初付款：付款成功:付款金额:" + frm.stru_付款信息.金额.ToString("0.####"));
             // Reloads the list so paid invoices show their new paid and owed amounts.
             RefreshPiaoData();
 
             _Is_已经收款 = true;
 
             if (frm._IsPrint)
-                new FrmD_打印格式设置(stru.Int_付款记录ID.ToString()).Print(Common.printType.付款记录);
+                Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(stru.Int_付款记录ID.ToString()), Common.printType.直接打印);
             else
                 MessageBox.Show("付款记录已经保存，但没有进行打印");
         }
@@ -215,7 +214,7 @@ namespace Finance
         {
             // The picker is enabled only while the date filter is on, matching the check in
             // RefreshPiaoData.
-            dtp_日期.IsEffe = chk_日期.Checked;
+            dtp_日期.Enabled = chk_日期.Checked;
         }
 
         private void Frm_SuppliePiaoPay_FormClosed(object sender, FormClosedEventArgs e)
@@ -233,7 +232,7 @@ namespace Finance
 
             string strxml;
           
-            strxml = dgv_PayFor.SelectedRows[0].Cells["债ID"].Value.ToString();
+            strxml = dgv_PayFor.SelectedRows[0].Cells["入库票ID"].Value.ToString();
 
             FrmD_PiaoDetail frm = new FrmD_PiaoDetail();
             frm._票类型 = FrmD_PiaoDetail.PiaoType.采购票;

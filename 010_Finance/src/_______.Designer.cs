@@ -143,7 +143,6 @@ namespace Finance
             // 
             // cb_付款方式
             // 
-            this.cb_付款方式.AcceptsReturn = false;
             this.cb_付款方式.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_付款方式.DropDownHeight = 220;
             this.cb_付款方式.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -191,7 +190,7 @@ namespace Finance
             // txt_备注
             // 
             this.txt_备注.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.输入全部;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(100, 242);
             this.txt_备注.MaxLength = 199;
             this.txt_备注.Name = "txt_备注";
@@ -229,7 +228,7 @@ namespace Finance
             // txt_收款人
             // 
             this.txt_收款人.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txt_收款人.InputType = Frame.TextNumBox.enumInputType.输入全部;
+            this.txt_收款人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_收款人.Location = new System.Drawing.Point(100, 210);
             this.txt_收款人.MaxLength = 8;
             this.txt_收款人.Name = "txt_收款人";
@@ -292,7 +291,7 @@ namespace Finance
             // 
             this.txt_实际收付金额.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_实际收付金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_实际收付金额.InputType = Frame.TextNumBox.enumInputType.只允许输入数字;
+            this.txt_实际收付金额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_实际收付金额.Location = new System.Drawing.Point(100, 111);
             this.txt_实际收付金额.MaxLength = 12;
             this.txt_实际收付金额.Name = "txt_实际收付金额";
@@ -454,7 +453,7 @@ namespace Finance
             // 
             this.txt_输入优惠额.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_输入优惠额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_输入优惠额.InputType = Frame.TextNumBox.enumInputType.只允许输入数字;
+            this.txt_输入优惠额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_输入优惠额.Location = new System.Drawing.Point(100, 146);
             this.txt_输入优惠额.MaxLength = 12;
             this.txt_输入优惠额.Name = "txt_输入优惠额";
@@ -475,7 +474,7 @@ namespace Finance
             // txt_付款人
             // 
             this.txt_付款人.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txt_付款人.InputType = Frame.TextNumBox.enumInputType.输入全部;
+            this.txt_付款人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_付款人.Location = new System.Drawing.Point(100, 178);
             this.txt_付款人.MaxLength = 8;
             this.txt_付款人.Name = "txt_付款人";

@@ -733,6 +733,25 @@ namespace Common
         }
 
         /// <summary>
+        /// 定位行：选中并显示列 str_列名 的值等于 str_值 的第一行；没有这样的行时不变。
+        /// </summary>
+        public static void Set_定位行(DataGridView dgv, string str_列名, string str_值)
+        {
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if (row.IsNewRow || row.Cells[str_列名].Value == null || row.Cells[str_列名].Value.ToString() != str_值)
+                {
+                    continue;
+                }
+                dgv.ClearSelection();
+                row.Selected = true;
+                dgv.CurrentCell = row.Cells[str_列名].Visible ? row.Cells[str_列名] : dgv.CurrentCell;
+                dgv.FirstDisplayedScrollingRowIndex = row.Index;
+                return;
+            }
+        }
+
+        /// <summary>
         /// 查询关键字及变色 --取消
         /// </summary>
         /// <param name="dgv"></param>

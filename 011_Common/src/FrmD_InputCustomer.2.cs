@@ -22,13 +22,13 @@ namespace Common
         public FrmD_InputCustomer()
         {
             InitializeComponent();
-            _strObjectName = ProductInfo.客户;
+            _strObjectName = "客户";
             _CustomerTreeNumber = "";
             _CustomerTreeText = "";
             _strOperatorType = "";
             _str顾客ID = "";
 
-            _IsHave_顾客类型编辑权 = global_Set.get_bool_用户权限(LoginStaff.工号, Permission.客户操作, Permission4Customer.编辑顾客类别);
+            _IsHave_顾客类型编辑权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("客户操作", "编辑顾客类别");
             
             // setControl runs in the constructor, so the visibility it sets applies before Load
             // fills any field.
@@ -43,9 +43,9 @@ namespace Common
         {
             // The customer-title setting swaps two layouts: price selection alone, or customer
             // type with its button and discount.
-            if (global_Set.客户称呼 == ProductInfo.顾客)
+            if (global_Set.客户称呼 == "顾客")
             {
-                lb_顾客类型.Text = ProductInfo.顾客;
+                lb_顾客类型.Text = "顾客";
                 btn_顾客类型.Visible = false;
                 lb_折扣.Visible = false;
                 txt_折扣.Visible = false;
@@ -54,7 +54,7 @@ namespace Common
             }
             else
             {
-                lb_顾客类型.Text = Permission4Customer.编辑顾客类别;
+                lb_顾客类型.Text = "顾客类别";
                 btn_顾客类型.Visible = true;
                 lb_折扣.Visible = true;
                 txt_折扣.Visible = true;
@@ -71,24 +71,24 @@ namespace Common
             if (global_Set.is_有送货功能)
             {
                 // The points checkbox is shown only with delivery on, for a new record or one
-                // whose int_顾客去向 is 0; otherwise it keeps its designer visibility.
+                // that is not the default customer; otherwise it keeps its designer visibility.
                 if (_oCustomer == null)
                 {
                     chk_是否积分.Visible = true;
                 }
-                else if (int_顾客去向(_oCustomer) == 0)
+                else if (_oCustomer.是否默认顾客 == 0)
                 {
                     chk_是否积分.Visible = true;
                 }
             }
-            txt_所属区域.SelectedItem = ProductInfo.市内;
+            txt_所属区域.SelectedItem = "市内";
 
             txt_分类.Text = _CustomerTreeText;
 
             Refresh_cb付款方式_and_欠款额(cb_默认付款方式);
             // The default is set by display text after binding, so the account list must be loaded
             // first.
-            cb_默认付款方式.Text = ProductInfo.现金;
+            cb_默认付款方式.Text = "现金";
 
             ShowTexts();
             set_附加信息();
@@ -104,14 +104,14 @@ namespace Common
         private void set_只读状态()
         {
             // Every mode except view leaves all inputs editable.
-            if (_strOperatorType != ProductInfo.查看)
+            if (_strOperatorType != "查看")
             {
                 return;
             }
 
             btn_Close.Visible = true;
             btn_小资料.Enabled = false;
-            lb_Caption.Text = _strObjectName + ProductInfo.信息;
+            lb_Caption.Text = _strObjectName + "信息";
             panel_Bottom.Visible = false;
 
             // 批量控制 基本信息面板中的 控件
@@ -167,24 +167,12 @@ namespace Common
         /// </summary>
         private void Refresh_cb付款方式_and_欠款额(MyComboBox cb_付款方式)
         {
-            string strSql = ProductInfo.Sql_资金账户;
-
-            if (global_Set.is_含现金付款(global_Set.payment))
-            {
-                // Cash and bank conditions are appended independently, so both may apply. With
-                // neither, the base account query runs unfiltered.
-                strSql = string.Concat(strSql, ProductInfo.Sql_账户条件, global_Set.现金账户ID, ProductInfo.Sql_条件结尾);
-            }
-            if (global_Set.is_含银行付款(global_Set.payment))
-            {
-                strSql = string.Concat(strSql, ProductInfo.Sql_账户条件, global_Set.银行账户ID, ProductInfo.Sql_条件结尾);
-            }
-
-            DataSet dst_Finance_ZiChan = new Parameters.db_Finance_ZiChan().GetDataSet(strSql, true);
+            // The same accounts as the supplier dialog offers (FrmD_InputSupplier).
+            DataSet dst_Finance_ZiChan = new Parameters.db_Finance_ZiChan().SelectByCond("资产分类ID=1 or 资产分类ID=3 or 资产分类ID=4");
             // Only the first table of the returned set is bound.
             cb_付款方式.DataSource = dst_Finance_ZiChan.Tables[0];
-            cb_付款方式.DisplayMember = ProductInfo.请选择;
-            cb_付款方式.ValueMember = ProductInfo.现金交易;
+            cb_付款方式.DisplayMember = "名称";
+            cb_付款方式.ValueMember = "资产分类ID";
         }
 
         #endregion

@@ -39,14 +39,14 @@ namespace Common
 
             #region 检查其顾客名称是否重复
             // Doubling single quotes keeps a quote in the name from ending the SQL string literal.
-            sql_isExist = "select * from [dbo].[os_Customer] where [CustomerName]='" + this.txt_顾客名称.Text.Trim().Replace("'", "''") + "'";
-            if (_strOperatorType == Parameters.S_OperatorType.Update || _strOperatorType == Parameters.S_OperatorType.Edit)
+            sql_isExist = "顾客名称='" + this.txt_顾客名称.Text.Trim().Replace("'", "''") + "'";
+            if (_strOperatorType == "修改")
             {
                 // Leaves the record being edited out of the duplicate check so it does not match
                 // itself. With an empty ID the clause is "<> -2147483648", which excludes no row.
-                sql_isExist = sql_isExist + " and [CustomerID]<>" + (_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
+                sql_isExist = sql_isExist + " and 顾客ID<>" + (_str顾客ID != "" ? Frame.DataType.strToInt(_str顾客ID) : int.MinValue).ToString();
             }
-            os_O = (Parameters.os_Customer)Common.CS.SqlDataBase.SqlReader_GetValueByTable(sql_isExist);
+            os_O = Parameters.biz_Customer.Query_osByCond(sql_isExist);
             if (os_O != null && os_O.objs != null && os_O.objs.Length > 0)
             {
                 // A duplicate name is only a warning: OK carries on with the save, Cancel stops
@@ -63,12 +63,12 @@ namespace Common
             // duplicate non-empty barcode always blocks the save.
             if (this.txt_条码.Text.Trim() != "")
             {
-                sql_isExist = "select * from [dbo].[os_Customer] where [BarCode]='" + this.txt_条码.Text.Trim().Replace("'", "''") + "'";
-                if (_strOperatorType == Parameters.S_OperatorType.Update || _strOperatorType == Parameters.S_OperatorType.Edit)
+                sql_isExist = "条码='" + this.txt_条码.Text.Trim().Replace("'", "''") + "'";
+                if (_strOperatorType == "修改")
                 {
-                    sql_isExist = sql_isExist + " and [CustomerID]<>" + (_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
+                    sql_isExist = sql_isExist + " and 顾客ID<>" + (_str顾客ID != "" ? Frame.DataType.strToInt(_str顾客ID) : int.MinValue).ToString();
                 }
-                os_O = (Parameters.os_Customer)Common.CS.SqlDataBase.SqlReader_GetValueByTable(sql_isExist);
+                os_O = Parameters.biz_Customer.Query_osByCond(sql_isExist);
                 if (os_O != null && os_O.objs != null && os_O.objs.Length > 0)
                 {
                     MessageBox.Show("此条码已存在，请更换条码！", "保存数据", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -96,95 +96,95 @@ namespace Common
             try
             {
                 //保存时,将是否积分状态链接到o_oCustomer类中
-                _oCustomer.IsIntegration = this.chk_是否积分.Checked ? 1 : 0;
+                _oCustomer.是否正式会员 = this.chk_是否积分.Checked ? 1 : 0;
 
-                if (_strOperatorType == Parameters.S_OperatorType.Update || _strOperatorType == Parameters.S_OperatorType.Edit)
+                if (_strOperatorType == "修改")
                 {
                     warn = "顾客编号";
-                    _oCustomer.CustomerID = Convert.ToInt32(_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
+                    _oCustomer.顾客ID = Convert.ToInt32(_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
                 }
                 warn = "顾客名称";
-                _oCustomer.CustomerName = this.txt_顾客名称.Text;
+                _oCustomer.顾客名称 = this.txt_顾客名称.Text;
                 // A blank pinyin code is filled from the name and upper-cased, and written back to
                 // the form.
                 if (this.txt_拼音码.Text == "")
                 {
-                    string pym = Common.CS.PinYinCodeHelper.GetFirstPinYin(this.txt_顾客名称.Text);
+                    string pym = My_数据转换.ShuRuMa(this.txt_顾客名称.Text);
                     this.txt_拼音码.Text = pym.ToUpper();
                 }
                 warn = "拼音码";
-                _oCustomer.PYM = this.txt_拼音码.Text;
+                _oCustomer.拼音码 = this.txt_拼音码.Text;
                 warn = "条码";
-                _oCustomer.BarCode = this.txt_条码.Text;
+                _oCustomer.条码 = this.txt_条码.Text;
                 warn = "证件号码";
-                _oCustomer.IDCard = this.txt_证件号码.Text;
+                _oCustomer.证件号码 = this.txt_证件号码.Text;
                 warn = "顾客类型";
                 // With nothing selected, CustomerType keeps its earlier value.
                 if (this.cb_顾客类型.SelectedValue != null)
                 {
-                    _oCustomer.CustomerType = Convert.ToInt32(this.cb_顾客类型.SelectedValue.ToString());
+                    _oCustomer.顾客类型ID = Convert.ToInt32(this.cb_顾客类型.SelectedValue.ToString());
                 }
                 warn = "所属区域";
-                _oCustomer.Area = this.txt_所属区域.Text;
+                _oCustomer.所属区域 = this.txt_所属区域.Text;
                 warn = "生日";
                 // Empty text falls back to DateTime.MinValue. A result of 1900-01-01 from
                 // non-empty text counts as a failed conversion, and the throw sends it to the
                 // catch under this field's name.
-                _oCustomer.Birthday = MyConvert.toDateTime(this.dtp_生日.Text != "" ? this.dtp_生日.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
-                if (_oCustomer.Birthday == DateTime.Parse("1900-01-01") && this.dtp_生日.Text != "")
+                _oCustomer.生日 = Convert.ToDateTime(this.dtp_生日.Text != "" ? this.dtp_生日.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
+                if (_oCustomer.生日 == DateTime.Parse("1900-01-01") && this.dtp_生日.Text != "")
                 {
                     throw new Exception();
                 }
                 warn = "开户日期";
-                _oCustomer.OpeningDate = MyConvert.toDateTime(this.dtp_开户日期.Text != "" ? this.dtp_开户日期.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
-                if (_oCustomer.OpeningDate == DateTime.Parse("1900-01-01") && this.dtp_开户日期.Text != "")
+                _oCustomer.开户日期 = Convert.ToDateTime(this.dtp_开户日期.Text != "" ? this.dtp_开户日期.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
+                if (_oCustomer.开户日期 == DateTime.Parse("1900-01-01") && this.dtp_开户日期.Text != "")
                 {
                     throw new Exception();
                 }
                 warn = "联系电话";
-                _oCustomer.Telephone = this.txt_联系电话.Text;
+                _oCustomer.联系电话 = this.txt_联系电话.Text;
                 warn = "顾客地址";
-                _oCustomer.Address = this.txt_顾客地址.Text;
+                _oCustomer.顾客地址 = this.txt_顾客地址.Text;
                 warn = "期初应收额";
-                _oCustomer.OpeningBalance = MyConvert.toNumeric(this.txt_期初应收额.Text);
+                _oCustomer.期初应收额 = Frame.DataType.strToDecimal(this.txt_期初应收额.Text);
                 warn = "期初预收额";
-                _oCustomer.ForegiftBalance = MyConvert.toNumeric(this.txt_期初预收额.Text);
+                _oCustomer.期初预收额 = Frame.DataType.strToDecimal(this.txt_期初预收额.Text);
                 warn = "预收款";
-                _oCustomer.Prepayment = MyConvert.toNumeric(this.txt_预收款.Text);
+                _oCustomer.预收款 = Frame.DataType.strToDecimal(this.txt_预收款.Text);
                 warn = "欠款限额";
-                _oCustomer.ArrearLimit = MyConvert.toNumeric(this.txt_欠款限额.Text);
+                _oCustomer.欠款限额 = Frame.DataType.strToDecimal(this.txt_欠款限额.Text);
                 warn = "是否允许欠款";
-                _oCustomer.IsArrear = this.chk_是否允许欠款.Checked == true ? 1 : 0;
+                _oCustomer.是否允许欠款 = this.chk_是否允许欠款.Checked == true ? 1 : 0;
                 warn = "默认顾客";
                 // This only ever sets the flag; it never clears a flag the record already has.
                 if (this.lb_默认顾客.Text != "")
                 {
-                    _oCustomer.IsDefault = 1;
+                    _oCustomer.是否默认顾客 = 1;
                 }
                 warn = "顾客备注";
-                _oCustomer.Remark = this.txt_顾客备注.Text;
+                _oCustomer.顾客备注 = this.txt_顾客备注.Text;
                 warn = "已停用";
-                _oCustomer.IsDisabled = this.chk_已停用.Checked == true ? 1 : 0;
+                _oCustomer.已停用 = this.chk_已停用.Checked == true ? 1 : 0;
                 warn = "顾客类别";
-                _oCustomer.TreeNumber = this._CustomerTreeNumber;
+                _oCustomer.分类编号 = this._CustomerTreeNumber;
                 warn = "选定价格";
                 // If no price is selected, SelectedItem is null and ToString throws, which is
                 // reported under "选定价格".
-                _oCustomer.FixedPrice = this.cb_选定价格.SelectedItem.ToString();
+                _oCustomer.选定价格 = this.cb_选定价格.SelectedItem.ToString();
                 warn = "传真";
-                _oCustomer.Fax = this.txt_传真.Text;
+                _oCustomer.传真号 = this.txt_传真.Text;
                 warn = "Email";
                 _oCustomer.Email = this.txt_Email.Text;
                 warn = "QQ";
                 _oCustomer.QQ = this.txt_QQ.Text;
                 warn = "联系电话2";
-                _oCustomer.Telephone2 = this.txt_联系电话2.Text;
+                _oCustomer.联系方式2 = this.txt_联系电话2.Text;
                 warn = "默认业务员";
-                _oCustomer.SalesmanName = MyConvert.toString(this.cb_默认业务员.SelectedValue);
+                _oCustomer.默认业务员ID = Frame.DataType.int_from_obj(this.cb_默认业务员.SelectedValue);
                 warn = "默认付款方式";
-                _oCustomer.PaymentType = MyConvert.toString(this.cb_默认付款方式.SelectedValue);
+                _oCustomer.默认资产分类ID = Frame.DataType.int_from_obj(this.cb_默认付款方式.SelectedValue);
                 warn = "联系人";
-                _oCustomer.Contact = this.txt_联系人.Text.Trim();
+                _oCustomer.联系人 = this.txt_联系人.Text.Trim();
             }
             catch
             {
@@ -193,10 +193,8 @@ namespace Common
             }
 
             is_OK = false;
-            if (_strOperatorType == Parameters.S_OperatorType.Insert || _strOperatorType == Parameters.S_OperatorType.Copy)
+            if (_strOperatorType == "新增" || _strOperatorType == "复制")
             {
-                _oCustomer.CreateDate = _oCustomer.OperateDate;
-                _oCustomer.ModifyDate = _oCustomer.OperateDate;
                 o = 0;
                 // Add passes the new customer's ID back through o. It is stored before the extra
                 // details are saved so each one is linked to the new customer.
@@ -206,14 +204,14 @@ namespace Common
                     MessageBox.Show("保存顾客信息失败！");
                     return false;
                 }
-                _oCustomer.CustomerID = o;
+                _oCustomer.顾客ID = o;
 
                 #region 添加附加信息
                 if (this.ListCustomerAppend.Count > 0)
                 {
                     foreach (Parameters.o_CustomerAppend mCA in this.ListCustomerAppend)
                     {
-                        mCA.CustomerID = _oCustomer.CustomerID;
+                        mCA.顾客ID = _oCustomer.顾客ID;
                         // A failure here returns false after the customer and any earlier extras
                         // have already been added.
                         if (!Parameters.biz_CustomerAppend.Add(mCA))
@@ -225,10 +223,9 @@ namespace Common
                 }
                 #endregion
             }
-            if (_strOperatorType == Parameters.S_OperatorType.Update || _strOperatorType == Parameters.S_OperatorType.Edit)
+            if (_strOperatorType == "修改")
             {
-                string strWhere = "CustomerID";
-                is_OK = Parameters.biz_Customer.Update(_oCustomer, strWhere);
+                is_OK = Parameters.biz_Customer.Modify(_oCustomer);
                 if (is_OK == false)
                 {
                     MessageBox.Show("更新顾客信息失败！");
@@ -247,9 +244,9 @@ namespace Common
             {
                 // The pinyin code is filled before the name is rewritten, so it comes from the
                 // name as typed.
-                this.txt_拼音码.Text = Common.CS.PinYinCodeHelper.GetFirstPinYin(this.txt_顾客名称.Text);
+                this.txt_拼音码.Text = My_数据转换.ShuRuMa(this.txt_顾客名称.Text);
             }
-            this.txt_顾客名称.Text = Common.CS.PinYinCodeHelper.GetFirstPinYinUp(this.txt_顾客名称.Text);
+            this.txt_顾客名称.Text = My_数据转换.str_转换全角为半角(this.txt_顾客名称.Text);
         }
 
     }

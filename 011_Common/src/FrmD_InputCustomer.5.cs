@@ -17,7 +17,7 @@ namespace Common
                 // Values below 1 leave the discount box as it was.
                 if (i >= 1)
                 {
-                    o_CustomerType ocustomerType =(o_CustomerType) Frm_CustomerType.get_oCustomerType (i.ToString ());
+                    o_CustomerType ocustomerType =Frm_CustomerType.get_oCustomerType (i.ToString ());
                     // Discount is held as a fraction, so 0.85 shows as "85.00%".
                     decimal dec=ocustomerType.折扣*100;
                     txt_折扣.Text = ocustomerType != null ? dec.ToString("0.00")+"%" : "";
@@ -37,7 +37,7 @@ namespace Common
         {
             // A default customer (是否默认 == 1) cannot be marked as stopped; the box is forced back
             // off.
-            if(_oCustomer!=null && _oCustomer.是否默认==1)
+            if(_oCustomer!=null && _oCustomer.是否默认顾客==1)
             {
                 this.chk_已停用.Checked = false;
             }
@@ -54,10 +54,9 @@ namespace Common
 
         private void btn_新增_Click(object sender, EventArgs e)
         {
-            // For operator types "2762" and "2700", extra fields live only in ListCustomerAppend
-            // until the dialog saves; other types write each change through MainForm and reload
-            // the grid.
-            if (_strOperatorType.Equals("2762") || _strOperatorType.Equals("2700"))
+            // For a new or copied customer, extra fields live only in ListCustomerAppend
+            // until the dialog saves; other types save each change at once and reload the grid.
+            if (_strOperatorType.Equals("新增") || _strOperatorType.Equals("复制"))
             {
                 FrmD_添加名称信息 obrand = new FrmD_添加名称信息();
                 obrand._OperatType = OperatType.Type_顾客新增详细信息;
@@ -87,7 +86,7 @@ namespace Common
         {
             if (dgv_Main.CurrentRow==null)
                 return;
-            if(_strOperatorType.Equals( "2762") || _strOperatorType.Equals("2700"))
+            if(_strOperatorType.Equals("新增") || _strOperatorType.Equals("复制"))
             {
                 // The row index is taken before the dialog opens so the edit goes back to the same
                 // list entry; this relies on grid rows matching ListCustomerAppend order.
@@ -98,14 +97,14 @@ namespace Common
                 // The dialog gets a copy built from the row cells, so cancelling leaves the list
                 // entry untouched.
                 o_CustomerAppend oCustomerAppend = new o_CustomerAppend();
-                oCustomerAppend.ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["62778"].Value);
-                oCustomerAppend.名称 = dgv_Main.CurrentRow.Cells["ccrz0x_au"].Value.ToString();
-                oCustomerAppend.内容 = dgv_Main.CurrentRow.Cells["1998"].Value.ToString();
+                oCustomerAppend.信息ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["信息ID"].Value);
+                oCustomerAppend.名称 = dgv_Main.CurrentRow.Cells["名称"].Value.ToString();
+                oCustomerAppend.信息 = dgv_Main.CurrentRow.Cells["信息"].Value.ToString();
                 ospec._oCustomerAppend = oCustomerAppend;
                 if(ospec.ShowDialog()==DialogResult.OK)
                 {
                     ListCustomerAppend[index].名称 = ospec._oCustomerAppend.名称;
-                    ListCustomerAppend[index].内容 = ospec._oCustomerAppend.内容;
+                    ListCustomerAppend[index].信息 = ospec._oCustomerAppend.信息;
                     dgv_Main.DataSource = null;
                     dgv_Main.DataSource = ListCustomerAppend;
                 }
@@ -117,7 +116,7 @@ namespace Common
 
                 obrand._ID_顾客=_str顾客ID;
 
-                o_CustomerAppend oCustomerAppend = (o_CustomerAppend)MainForm.get_oCustomerAppend(dgv_Main.CurrentRow.Cells["p3_x1"].Value.ToString());
+                o_CustomerAppend oCustomerAppend = biz_CustomerAppend.Query_oByID(dgv_Main.CurrentRow.Cells["信息ID"].Value.ToString());
                 obrand._oCustomerAppend = oCustomerAppend;
 
                 if(obrand.ShowDialog()==DialogResult.OK)
@@ -131,7 +130,7 @@ namespace Common
         {
             if (dgv_Main.CurrentRow == null)
                 return;
-            if(_strOperatorType.Equals( "2762") || _strOperatorType.Equals("2700"))
+            if(_strOperatorType.Equals("新增") || _strOperatorType.Equals("复制"))
             {
                if( MessageBox.Show("是否删除该附加信息?","提示",MessageBoxButtons.OKCancel)!=DialogResult.OK)
                    return;
@@ -145,7 +144,7 @@ namespace Common
             {
                 if( MessageBox.Show("是否删除该附加信息?","提示",MessageBoxButtons.OKCancel)!=DialogResult.OK)
                     return;
-                MainForm.delete_oCustomerAppend(dgv_Main.CurrentRow.Cells["p3_x1"].Value.ToString());
+                biz_CustomerAppend.Delete(dgv_Main.CurrentRow.Cells["信息ID"].Value.ToString());
                 refresh_Dgv详细信息();
             }
 
@@ -153,9 +152,8 @@ namespace Common
 
         private void refresh_Dgv详细信息()
         {
-            // A null customer ID becomes empty, and single quotes are doubled so the ID can sit
-            // inside the quoted call text.
-            os_CustomerAppend osCustomerAppend =(os_CustomerAppend) MainForm.get_object("get_自定义附加信息('C', '" + (_str顾客ID ?? "").Replace("'", "''"));
+            // A null or non-numeric customer ID reads as 0, which matches no customer.
+            os_CustomerAppend osCustomerAppend =biz_CustomerAppend.Query_osByCond("顾客ID=" + Frame.DataType.strToInt(_str顾客ID ?? ""));
             // A null result, a null array or an empty array all clear the grid.
             if (osCustomerAppend == null || osCustomerAppend.objs == null || osCustomerAppend.objs.Length <= 0)
             {
@@ -188,7 +186,7 @@ namespace Common
         {
             if (!_IsHave_顾客类型编辑权)
             {
-                MainForm.ShowMessage("你无顾客类型编辑 权限");
+                MessageBox.Show("你无顾客类型编辑 权限");
                 return;
             }
             Frm_CustomerType ocustomerType = new Frm_CustomerType();
@@ -196,7 +194,7 @@ namespace Common
             // The typed text is kept across the reload so the selection survives changes made in
             // the type dialog.
             string f = cb_顾客类型.Text;
-            this.cb_顾客类型.load_Items("");
+            this.cb_顾客类型.refresh_data();
             cb_顾客类型.Text = f;
         }
 
@@ -208,13 +206,13 @@ namespace Common
                 return;
             Parameters.o_CustomerTree o1 = ocustomerTree._oCustomerTree;
             txt_分类.Text = _CustomerTreeText = (string)o1.名称;
-            _CustomerTreeNumber = (string)o1.编号;
+            _CustomerTreeNumber = (string)o1.分类编号;
         }
 
         private void btn_生成拼音码_Click(object sender, EventArgs e)
         {
             string PY = null;
-            PY = (string)Helpers.GetPinYin(txt_顾客名称.Text);
+            PY = My_数据转换.ShuRuMa(txt_顾客名称.Text);
             this.txt_拼音码.Text = PY.ToUpper();
             // Trimming comes after the pinyin code is built, so the code is made from the
             // untrimmed name.

@@ -1153,7 +1153,6 @@ namespace Common
             // 
             // cb_默认付款方式
             // 
-            this.cb_默认付款方式.Editable = false;
             this.cb_默认付款方式.ContentType = EnumContentType.none;
             this.cb_默认付款方式.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_默认付款方式.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1168,7 +1167,6 @@ namespace Common
             // 
             // cb_默认业务员
             // 
-            this.cb_默认业务员.Editable = true;
             this.cb_默认业务员.ContentType = EnumContentType.EmployeeName;
             this.cb_默认业务员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_默认业务员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1181,7 +1179,6 @@ namespace Common
             // 
             // txt_所属区域
             // 
-            this.txt_所属区域.Editable = false;
             this.txt_所属区域.ContentType = EnumContentType.SmallDoc;
             this.txt_所属区域.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.txt_所属区域.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1195,7 +1192,6 @@ namespace Common
             // 
             // cb_顾客类型
             // 
-            this.cb_顾客类型.Editable = false;
             this.cb_顾客类型.ContentType = EnumContentType.CustomerType;
             this.cb_顾客类型.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_顾客类型.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1210,7 +1206,6 @@ namespace Common
             // 
             // cb_选定价格
             // 
-            this.cb_选定价格.Editable = false;
             this.cb_选定价格.ContentType = EnumContentType.none;
             this.cb_选定价格.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_选定价格.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

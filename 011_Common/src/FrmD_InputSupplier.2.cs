@@ -42,13 +42,13 @@ namespace Common
 
         private void Refresh_cb付款方式_and_欠款()
         {
-            string strW = "ID_财务帐户 =1 or ID_财务帐户 =3 or ID_财务帐户 =4";
+            string strW = "资产分类ID=1 or 资产分类ID=3 or 资产分类ID=4";
 
-            DataSet ds = new db_Finance_ZiChan().select(strW, true);
+            DataSet ds = new db_Finance_ZiChan().SelectByCond(strW);
 
             cb_默认付款方式.DataSource = ds.Tables[0];
             cb_默认付款方式.DisplayMember = "名称";
-            cb_默认付款方式.ValueMember = "ID_财务帐户";
+            cb_默认付款方式.ValueMember = "资产分类ID";
         }
 
         private void set_附加信息()

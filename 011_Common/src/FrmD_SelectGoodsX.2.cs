@@ -30,7 +30,7 @@ namespace Common
 			}
 
 			//检查付款规则
-			string sErr = _rule.Check_仓库(_rule.get_公共付款类型, _rule.get_仓库ID);
+			string sErr = _rule.InitRule(_rule.int_顾客ID, _rule.int_仓库ID);
 			if (sErr != "")
 			{
 				MessageBox.Show("付款规则错误:" + sErr);
@@ -38,12 +38,12 @@ namespace Common
 			}
 
 			//加载仓库
-			if (_rule.get_仓库ID > 0)
+			if (_rule.int_仓库ID > 0)
 			{
-				_oLib = Parameters.o_Lib.Get_Lib(_rule.get_仓库ID.ToString());
+				_oLib = Parameters.biz_Lib.Query_oByID(_rule.int_仓库ID.ToString());
 				if (_oLib == null)
 				{
-					MessageBox.Show("未找到对应的仓库,仓库ID:" + _rule.get_仓库ID.ToString());
+					MessageBox.Show("未找到对应的仓库,仓库ID:" + _rule.int_仓库ID.ToString());
 					return;
 				}
 			}
@@ -69,7 +69,7 @@ namespace Common
 			MenuItem_显示商品图片.Visible = Frame.global_Set.en_版本名称 != Frame.en_软件版本.标准版;
 
 			//拆分与合并商品
-			if (get_选车类型() == "1" || Frame.global_Set.en_版本名称 == Frame.en_软件版本.标准版)
+			if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.标准版)
 			{
 				MenuItem_合并商品.Visible = false;
 				MenuItem_拆分商品.Visible = false;
@@ -89,7 +89,7 @@ namespace Common
 			else
 				dgv_NowLib.Columns["虚拟库存"].Visible = false;
 
-			if (!_rule.Is_显示虚拟库存 || !Frame.global_Set.is_显示虚拟库存)
+			if (!_rule.isShow_虚拟库存 || !Frame.global_Set.is_显示虚拟库存)
 			{
 				dgv_NowLib.Columns["虚拟库存"].Visible = false;
 				dgv_Goods.Columns["虚拟库存数"].Visible = false;
@@ -101,7 +101,7 @@ namespace Common
 			dgv_NowLib.Columns["库位"].Visible = Frame.global_Set.is_显示商品库位;
 
 			//批量添加商品
-			if (_strType.Trim() != "" && _dgv_Main != null && _rule.Is_允许批量添加)
+			if (_strType.Trim() != "" && _dgv_Main != null && _rule.isShow_批量添加按钮)
 				chk_批量添加商品.Visible = true;
 			else
 				chk_批量添加商品.Visible = false;
@@ -111,7 +111,7 @@ namespace Common
 			else
 				dgv_NowLib.Columns["库存明细"].Visible = false;
 
-			this.lb_仓库.Text = (_oLib != null) ? "可销售库存(" + _oLib.Name + ")" : "最新库存";
+			this.lb_仓库.Text = (_oLib != null) ? "可销售库存(" + _oLib.仓库名称 + ")" : "最新库存";
 
 			//初始编码
 			if (_IniCode.Length > txt_编码.MaxLength)
@@ -237,13 +237,26 @@ namespace Common
 				&& Tree_Goods.SelectedNode.Level != 0 && Tree_Goods.SelectedNode.Tag != null)
 			{
 				Parameters.o_GoodsType oGoods = (Parameters.o_GoodsType)Tree_Goods.SelectedNode.Tag;
-				rtv += " and (r.o_goodstypeid in ( " + o_goodstype.get_childrenID(" and id = " + oGoods.ID.ToString()) + ") ) ";
+				rtv += " and (r.o_goodstypeid in ( " + get_分类及下级ID(oGoods) + ") ) ";
 			}
 
 			rtv += " order by r.num ";
 
 			return rtv;
 
+		}
+
+		/// <summary>
+		/// 分类及其全部下级分类的ID，用逗号分隔（下级分类的编号以上级的编号开头）
+		/// </summary>
+		private static string get_分类及下级ID(Parameters.o_GoodsType oGoodsType)
+		{
+			Parameters.os_GoodsType os = Parameters.biz_GoodsType.Query_osByCond("分类编号 like '" + oGoodsType.分类编号.Replace("'", "''") + "%'");
+			if (os == null || os.objs == null)
+			{
+				return oGoodsType.分类ID.ToString();
+			}
+			return string.Join(",", os.objs.Select(o => o.分类ID.ToString()).ToArray());
 		}
 
 		#endregion

@@ -38,7 +38,7 @@ namespace Common
             bool is_选中仓库 = panel_Goods.Style.Border == eBorderType.Sunken;
             if (is_商品选择窗口启用红色匹配渲染)
             {
-                CommonFunction.Search_KeyWords_设置(txt_编码.Text, is_选中仓库);
+                CommonFunction.Search_KeyWords(txt_编码.Text, is_选中仓库);
             }
             else
             {
@@ -50,39 +50,39 @@ namespace Common
                 return;
             }
 
-            string strType = _rule.Str_单据类型;
+            string strType = _strType;
             string strWhere = get_商品属性条件();
             string txt_价格 = "";
             if (_oLib != null)
             {
                 // Purchase inbound documents get no price column. Otherwise the column name
                 // carries the warehouse ID, e.g. ID 3 gives "销售类型价3".
-                if (_rule.Str_单据类型 != "采购入库")
+                if (_strType != "采购入库")
                 {
-                    txt_价格 = "销售类型价" + _oLib.ID.ToString();
+                    txt_价格 = "销售类型价" + _oLib.仓库ID.ToString();
                 }
             }
 
             string txt_参数 = "";
-            if (cb_数量显示类型.cb_myComboBox.Text != null)
+            if (cb_数量显示类型.Text != null)
             {
                 // "量库筛选" sends no filter. Other entries drop the "只显示" prefix, so "只显示X" sends
                 // "X".
-                if (cb_数量显示类型.cb_myComboBox.Text != "量库筛选")
+                if (cb_数量显示类型.Text != "量库筛选")
                 {
-                    txt_参数 = cb_数量显示类型.cb_myComboBox.Text.Replace("只显示", "");
+                    txt_参数 = cb_数量显示类型.Text.Replace("只显示", "");
                 }
             }
 
             db_NowLib obj = new db_NowLib();
-            DataSet dr = obj.SelectGoods(strWhere, strType, txt_价格, _rule.Type_显示库存方式, Frame.global_Set.type_显示虚拟库存方式, _rule.Type_商品筛选, txt_参数);
+            DataSet dr = obj.SelectGoods(strWhere, strType, txt_价格, _rule.isShow_虚拟库存, Frame.global_Set.type_显示虚拟库存方式, _rule.ShowGoods, txt_参数);
             if (dr != null)
             {
                 // An empty table still passes this test and is bound.
                 if (dr.Tables[0] != null && dr.Tables[0].Rows.Count >= 0)
                 {
                     dgv_Goods.DataSource = dr.Tables[0];
-                    CommonFunction.Set_定位行(dgv_Goods, "商品主码", _商品ID.ToString());
+                    CommonFunction.Set_定位行(dgv_Goods, "商品ID", _商品ID.ToString());
                     // Reset after one use so later refreshes do not jump back to that goods row.
                     _商品ID = 0;
                 }
@@ -109,15 +109,15 @@ namespace Common
                 dgv_NowLib.DataSource = null;
                 return;
             }
-            int 商品ID = StringHelper.IntConvert(dgv_Goods.CurrentRow.Cells["商品主码"].Value.ToString());
+            int 商品ID = Frame.DataType.strToInt(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             string strWhere = "t_NowLib.Main_ID = " + 商品ID.ToString();
             if (_oLib != null)
             {
-                strWhere = strWhere + " and t_NowLib.LibID = " + _oLib.ID.ToString();
+                strWhere = strWhere + " and t_NowLib.LibID = " + _oLib.仓库ID.ToString();
             }
-            string strType = _rule.Str_单据类型;
+            string strType = _strType;
 
-            DataSet dt = new db_NowLib().SelectNowLib(strWhere, strType, _rule.Type_显示库存方式, Frame.global_Set.type_显示虚拟库存方式);
+            DataSet dt = new db_NowLib().SelectNowLib(strWhere, strType, _rule.isShow_虚拟库存, Frame.global_Set.type_显示虚拟库存方式);
             if (dt == null)
             {
                 dgv_NowLib.DataSource = null;
@@ -128,7 +128,7 @@ namespace Common
             string 主码 = "";
             if (dgv_NowLib.CurrentRow != null)
             {
-                主码 = dgv_NowLib.CurrentRow.Cells["主码"].Value.ToString();
+                主码 = dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString();
             }
             dgv_NowLib.DataSource = dt.Tables[0];
             dgv_NowLib.Visible = false;
@@ -139,13 +139,13 @@ namespace Common
             {
                 // For outbound sales, the first row with positive stock replaces the remembered
                 // row.
-                if (_rule.Type_选择商品类型 == enum_选择商品类型.销售出库)
+                if (_rule.thisType == enum_选择商品类型.销售出库)
                 {
                     foreach (DataGridViewRow row in dgv_NowLib.Rows)
                     {
-                        if (StringHelper.DecimalConvert(row.Cells["库存"].Value.ToString()) > 0)
+                        if (Frame.DataType.strToDecimal(row.Cells["数量"].Value.ToString()) > 0)
                         {
-                            主码 = row.Cells["主码"].Value.ToString();
+                            主码 = row.Cells["库存ID"].Value.ToString();
                             break;
                         }
                     }
@@ -157,7 +157,7 @@ namespace Common
                 // There is no break, so if the key repeats, the last matching row becomes current.
                 for (int i = 0; i < dgv_NowLib.Rows.Count; i++)
                 {
-                    if (dgv_NowLib.Rows[i].Cells["主码"].Value.ToString() == 主码)
+                    if (dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString() == 主码)
                     {
                         dgv_NowLib.CurrentCell = dgv_NowLib.Rows[i].Cells["库存"];
                     }
@@ -185,7 +185,7 @@ namespace Common
             int i;
             for (i = 0; i < dgv_NowLib.Rows.Count; i++)
             {
-                if (dgv_NowLib.Rows[i].Cells["库存"].Value.ToString().DecimalConvert() > 0)
+                if (Frame.DataType.strToDecimal(dgv_NowLib.Rows[i].Cells["数量"].Value.ToString()) > 0)
                 {
                     dgv_NowLib.Rows[i].Selected = true;
                     is_默认 = true;
@@ -218,20 +218,20 @@ namespace Common
             {
                 return false;
             }
-            if (dgv_Goods.CurrentRow.Cells["商品主码"].Value == null)
+            if (dgv_Goods.CurrentRow.Cells["商品ID"].Value == null)
                 return false;
-            _oGoods = (Parameters.o_Goods)new db_Goods().SelectBy_Main_ID(dgv_Goods.CurrentRow.Cells["商品主码"].Value.ToString());
+            _oGoods = Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             if (_oGoods == null)
             {
                 MessageBox.Show("没有页面光标行", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
 
-            // The threshold is the average cost unless the lowest-sale-price flag equals 1.
-            decimal price_ = _oGoods.AVGPrice_平均成本价;
-            if (_oGoods.Check_可用最低价销售 == 1)
+            // The threshold is the default purchase price unless the goods has a lowest price.
+            decimal price_ = _oGoods.默认进价;
+            if (_oGoods.最低限价 > 0)
             {
-                price_ = _oGoods.LowestSalePrice_最低销售价;
+                price_ = _oGoods.最低限价;
             }
             decimal LowestPrice_销售价 = Convert.ToDecimal(setCurrentValue_Lib("销售价"));
             // The threshold is passed second, and check_修改销售价权 reads only its second argument.
@@ -302,17 +302,17 @@ namespace Common
                 return;
             }
 
-            this._oGoods = (Parameters.o_Goods)new db_Goods().SelectBy_Main_ID(dgv_Goods.CurrentRow.Cells["商品主码"].Value.ToString());
+            this._oGoods = Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
 
             if (dgv_NowLib.CurrentRow != null)
             {
-                this._oNowLib = (o_NowLib)new db_NowLib().SelectBy_Id(dgv_NowLib.CurrentRow.Cells["主码"].Value.ToString());
+                this._oNowLib = Parameters.biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
             }
             else
             {
                 // Without a stock row, selection is blocked only when stockless choice is
                 // disallowed and the goods ID is 0; otherwise a null stock row is returned.
-                if (_rule.Is_允许无库存选择 == false && this._oGoods.Main_ID == 0)
+                if (_rule.is_允许无库存选择 == false && this._oGoods.商品ID == 0)
                 {
                     MessageBox.Show("没有数据，不能继续");
                     return;

@@ -23,7 +23,7 @@ namespace Common
             // checkbox never overwrites the saved choice.
             if (chk_批量添加商品.Visible)
             {
-                IniHelper.WriteValue("SelectGoods", "批量添加商品", "Config.ini", chk_批量添加商品.Checked.ToString());
+                o_widows_init.SetWindows(Frame.global_var.con_user_id, this.Name, this.Name + chk_批量添加商品.Name, chk_批量添加商品.Checked.ToString());
             }
             // With no document type or no target grid there is nowhere to add goods, so focus is
             // left alone.
@@ -67,16 +67,16 @@ namespace Common
             {
                 return;
             }
-            if (dgv_Goods.CurrentRow.Cells[e_Goods.nId.ToString()].Value == null)
+            if (dgv_Goods.CurrentRow.Cells["商品ID"].Value == null)
             {
                 return;
             }
-            int itNum = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[e_Goods.nId.ToString()].Value);
+            int itNum = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             if (itNum < 1)
             {
                 return;
             }
-            o_Goods oGoods = (o_Goods)Basic.Get_Goods(itNum.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(itNum.ToString());
             if (oGoods == null)
             {
                 return;
@@ -84,17 +84,17 @@ namespace Common
             o_NowLib oNowLib = null;
             // A stock row is optional. A missing row or an id of 0 or less leaves oNowLib null,
             // and the batch dialog then gets goods without a stock batch.
-            if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells[e_NowLib.nId.ToString()].Value != null)
+            if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells["库存ID"].Value != null)
             {
-                var nLib = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells[e_NowLib.nId.ToString()].Value);
+                var nLib = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells["库存ID"].Value);
                 if (nLib > 0)
                 {
-                    oNowLib = (o_NowLib)Basic.Get_NowLib(nLib.ToString());
+                    oNowLib = biz_NowLib.Query_oByID(nLib.ToString());
                 }
             }
             // This block applies only when negative stock is not allowed and no stock row is
             // chosen. Because the test is below 1, a quantity of 0.5 is also refused.
-            if (!_rule.Is允许负库存 && oNowLib == null && oGoods.库存数量 < 1)
+            if (!Frame.global_Set.Allow产生负库存 && oNowLib == null && biz_NowLib.QueryShuLiang_ByCond("商品ID=" + oGoods.商品ID) < 1)
             {
                 MessageBox.Show("商品库存不足！");
                 return;
@@ -111,7 +111,7 @@ namespace Common
             frm._oGoods = oGoods;
             frm._oNowLib = oNowLib;
             frm.dec_折扣 = dec_折扣;
-            frm._sCustomerID = _rule.客户ID.ToString();
+            frm._sCustomerID = _rule.int_顾客ID.ToString();
             frm._IsHave_低于进价销售权 = _IsHave_低于进价销售权;
             frm._IsHave_进价利润查看权 = _IsHave_进价利润查看权;
             frm._IsHave_修改销售价权 = this._IsHave_修改销售价权;

@@ -85,9 +85,9 @@ namespace Common
             }
             if (dgv_Goods.RowCount < 1) return;
             if (dgv_Goods.SelectedRows.Count < 1) return;
-            string s = dgv_Goods.SelectedRows[0].Cells["Id"].Value.ToString();
+            string s = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             this._商品ID = Convert.ToInt32(s);
-            o_Goods _o_Goods = (o_Goods)o_Goods.Factory(s);
+            o_Goods _o_Goods = biz_Goods.Query_oByID(s);
             if (_o_Goods == null)
             {
                 Tools.系统提示("该商品不存在，或已删除！");
@@ -95,20 +95,20 @@ namespace Common
             }
             // The copy opens in add mode without the source product's number and bar code; every
             // other field carries over from the loaded record.
-            _o_Goods.Number = "";
-            _o_Goods.BarCode = "";
+            _o_Goods.拼音码 = "";
+            _o_Goods.条码 = "";
 
             FrmD_InputGoods _FrmD_InputParameters = new FrmD_InputGoods();
             _FrmD_InputParameters._oGoods = _o_Goods;
             _FrmD_InputParameters._strOperatorType = "add";
-            _FrmD_InputParameters._GoodsTypeNumber = _o_Goods.GoodsTypeNumber;
+            _FrmD_InputParameters._GoodsTypeNumber = _o_Goods.分类编号;
 
             // The type name comes from the record found through the ParentType lookup on the
             // product's type number. If nothing is found, the name is left unset.
-            o_GoodsType _o_GoodsType = (o_GoodsType)o_GoodsType.Factory(Tools.Get_Sql_Value("GoodsType", "ParentType", _o_Goods.GoodsTypeNumber));
+            o_GoodsType _o_GoodsType = biz_GoodsType.Query_oByCond("分类编号='" + (_o_Goods.分类编号 ?? "").Replace("'", "''") + "'");
             if (_o_GoodsType != null)
             {
-                _FrmD_InputParameters._GoodsTypeName = _o_GoodsType.Name;
+                _FrmD_InputParameters._GoodsTypeName = _o_GoodsType.名称;
             }
             // Any result other than Cancel refreshes the list.
             if (_FrmD_InputParameters.ShowDialog() == DialogResult.Cancel) return;
@@ -127,9 +127,9 @@ namespace Common
             if (dgv_Goods.RowCount < 1) return;
             if (dgv_Goods.SelectedRows.Count < 1) return;
             
-            string s = dgv_Goods.SelectedRows[0].Cells["Id"].Value.ToString();
+            string s = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             this._商品ID = Convert.ToInt32(s);
-            o_Goods _o_Goods = (o_Goods)o_Goods.Factory(s);
+            o_Goods _o_Goods = biz_Goods.Query_oByID(s);
 
             if (_o_Goods == null)
             {
@@ -140,11 +140,11 @@ namespace Common
             FrmD_InputGoods _FrmD_InputParameters = new FrmD_InputGoods();
             _FrmD_InputParameters._oGoods = _o_Goods;
             _FrmD_InputParameters._strOperatorType = "edit";
-            _FrmD_InputParameters._GoodsTypeNumber = _o_Goods.GoodsTypeNumber;
+            _FrmD_InputParameters._GoodsTypeNumber = _o_Goods.分类编号;
 
-            o_GoodsType _o_GoodsType = (o_GoodsType)o_GoodsType.Factory(Tools.Get_Sql_Value("GoodsType", "ParentType", _o_Goods.GoodsTypeNumber));
+            o_GoodsType _o_GoodsType = biz_GoodsType.Query_oByCond("分类编号='" + (_o_Goods.分类编号 ?? "").Replace("'", "''") + "'");
             if (_o_GoodsType != null)
-                _FrmD_InputParameters._GoodsTypeName = _o_GoodsType.Name;
+                _FrmD_InputParameters._GoodsTypeName = _o_GoodsType.名称;
             if (_FrmD_InputParameters.ShowDialog() == DialogResult.Cancel) return;
             this.Refresh_商品资料列表();
         }
@@ -174,7 +174,7 @@ namespace Common
             _FrmD_商品图片._groupName = this.GetType().FullName;
             _FrmD_商品图片.Owner = this;
             // Passes the current row's ID, or an empty string when no row is current.
-            _FrmD_商品图片.Show(this.dgv_Goods.CurrentRow == null ? "" : this.dgv_Goods.CurrentRow.Cells["ID"].Value.ToString());
+            _FrmD_商品图片.Show_图片(this.dgv_Goods.CurrentRow == null ? "" : this.dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             _FrmD_商品图片.TopMost = true;
             _FrmD_商品图片.Show();
             // Focus goes back to this dialog, so the topmost picture window does not take keyboard
@@ -189,7 +189,7 @@ namespace Common
             int _id;
             if (dgv_Goods.RowCount < 1) return;
             if (dgv_Goods.SelectedRows.Count < 1) return;
-            _id = Convert.ToInt32(this.dgv_Goods.SelectedRows[0].Cells["ID"].Value);
+            _id = Convert.ToInt32(this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value);
             if (_id < 1) return;
             this._商品ID = _id;
 
@@ -202,7 +202,7 @@ namespace Common
                 return;
             }
 
-            o_Goods _oGoods = (o_Goods)o_Goods.Factory(_id.ToString());
+            o_Goods _oGoods = biz_Goods.Query_oByID(_id.ToString());
             if (_oGoods == null)
             {
                 Tools.系统提示("该商品不存在，或已删除！" + _id.ToString());
@@ -217,7 +217,7 @@ namespace Common
             // row whose record no longer exists stops the split.
             if (this.dgv_NowLib.CurrentRow != null)
             {
-                o_NowLib _oNowLib = (o_NowLib)o_NowLib.Factory(this.dgv_NowLib.CurrentRow.Cells["ID"].Value.ToString());
+                o_NowLib _oNowLib = biz_NowLib.Query_oByID(this.dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                 if (_oNowLib == null)
                 {
                     Tools.系统提示("现有库存表中对应的规格不存在！");
@@ -242,7 +242,7 @@ namespace Common
             int _id;
             if (dgv_Goods.RowCount < 1) return;
             if (dgv_Goods.SelectedRows.Count < 1) return;
-            _id = Convert.ToInt32(this.dgv_Goods.SelectedRows[0].Cells["ID"].Value);
+            _id = Convert.ToInt32(this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value);
             if (_id < 1) return;
             this._商品ID = _id;
 
@@ -253,7 +253,7 @@ namespace Common
                 return;
             }
 
-            o_Goods _oGoods = (o_Goods)o_Goods.Factory(_id.ToString());
+            o_Goods _oGoods = biz_Goods.Query_oByID(_id.ToString());
             if (_oGoods == null)
             {
                 Tools.系统提示("该商品不存在，或已删除！" + _id.ToString());
@@ -266,7 +266,7 @@ namespace Common
 
             if (this.dgv_NowLib.CurrentRow != null)
             {
-                o_NowLib _oNowLib = (o_NowLib)o_NowLib.Factory(this.dgv_NowLib.CurrentRow.Cells["ID"].Value.ToString());
+                o_NowLib _oNowLib = biz_NowLib.Query_oByID(this.dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                 if (_oNowLib == null)
                 {
                     Tools.系统提示("现有库存表中对应的规格不存在！");

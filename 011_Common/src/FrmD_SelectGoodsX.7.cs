@@ -20,18 +20,18 @@ namespace Common
             //判断商品是否为空
             if (dgv_Goods.Rows.Count < 1) return;
             if (dgv_Goods.SelectedRows.Count < 1) return;
-            string strtxm = dgv_Goods.SelectedRows[0].Cells["ftxm"].Value.ToString();
-            decimal ld_合计 = Convert.ToDecimal(dgv_Goods.SelectedRows[0].Cells["fsl"].Value);
+            string strtxm = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
+            decimal ld_合计 = Convert.ToDecimal(dgv_Goods.SelectedRows[0].Cells["总数量"].Value);
             string kfbh = "", strWhere = "";
             //库
-            if (this._oLib != null && this._rule.X(4) != 0)
+            if (this._oLib != null && this._rule.int_仓库ID != 0)
             {
-                kfbh = "AND flib = " + this._oLib.X(0).ToString();
-                strWhere = "AND G.flib = " + this._oLib.X(0).ToString();
+                kfbh = "AND flib = " + this._oLib.仓库ID.ToString();
+                strWhere = "AND G.flib = " + this._oLib.仓库ID.ToString();
             }
-            // When _oLib is set and _rule.X(4) is non-zero, both filter fragments limit the count
-            // to _oLib.X(0). Otherwise they stay empty and every store is counted.
-            decimal ld_数量 = Parameters.admin.q_商品数量(new Parameters.db_Piao_In(), strtxm, kfbh, strWhere);
+            // When _oLib is set and a warehouse is given, both filter fragments limit the count
+            // to that warehouse. Otherwise they stay empty and every store is counted.
+            decimal ld_数量 = new Parameters.db_Piao_In().Get_草稿数量(strtxm, kfbh, strWhere);
             // The total is this row's fsl plus the count returned above, e.g. 5 + 12 = 17.
             ld_合计 = ld_合计 + ld_数量;
             // "0.##" drops trailing zeros, so 17.50 shows as 17.5 and 3.00 as 3.
@@ -65,8 +65,7 @@ namespace Common
             //查询方式
             this._queryStyle = frm._queryStyle;
             //设置是否启用选择商品窗口的红色匹配渲染
-            this.is_商品选择窗口启用红色匹配渲染 = admin.GetAppSetting(
-    ConfigAppSettingsKey.d_System, ConfigAppSettingsValue.custom, "IsEnabledRedMatchRendering", "True") == "True";
+            this.is_商品选择窗口启用红色匹配渲染 = Frame.CommonX.LoadReg(this.Text, "Set", "红色匹配渲染", "True") == "True";
             // When the setting is unset, it defaults to "True" and red matching is on.
             if (this.is_商品选择窗口启用红色匹配渲染)
                 CommonFunction.Search_KeyWords(ref this.dgv_Goods, this.Font);//搜索关键字进行匹配，红色渲染
@@ -99,11 +98,11 @@ namespace Common
 
         private void dgv_NowLib_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-                if (!MyComboBox.isShowDays) return;
+                if (Frame.global_Set.i商品近效期天数 <= 0) return;
                 if (e.RowIndex < 0) return;
                 if (this.dgv_NowLib.Rows[e.RowIndex] == null) return;
-                if (this.dgv_NowLib.Rows[e.RowIndex].Cells["_dtime"].Value == null) return;
-                DateTime m = DateTime.Parse(this.dgv_NowLib.Rows[e.RowIndex].Cells["_dtime"].Value.ToString());
+                if (this.dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value == null) return;
+                DateTime m = DateTime.Parse(this.dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value.ToString());
                 // MinValue means no expiry date, so the row keeps its default colour.
                 if (m == DateTime.MinValue)
                 {
@@ -117,9 +116,9 @@ namespace Common
                     this.dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Red;
                     return;
                 }
-                // The range is inclusive. With showDays = 7, a row 7 days ahead turns orange and
+                // The range is inclusive. With 7 near-expiry days, a row 7 days ahead turns orange and
                 // one 8 days ahead does not.
-                if (m >= DateTime.Now.Date && m <= DateTime.Now.Date.AddDays(MyComboBox.showDays))
+                if (m >= DateTime.Now.Date && m <= DateTime.Now.Date.AddDays(Frame.global_Set.i商品近效期天数))
                 {
                     this.dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
                     this.dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.SelectionForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
@@ -142,7 +141,7 @@ namespace Common
              // every change.
              if (this.cb_数量显示类型.Focused)
              {
-                 if (!admin.SetAppSetting(ConfigAppSettingsKey.d_System, ConfigAppSettingsValue.custom, "QuantityDisplayType", this.cb_数量显示类型.Text))
+                 if (!o_widows_init.SetWindows(Frame.global_var.con_user_id, this.Name, this.Name + this.cb_数量显示类型.Name, this.cb_数量显示类型.SelectedIndex))
                  {
                      MessageBox.Show("没有实现的功能。");
                  }
@@ -158,8 +157,8 @@ namespace Common
         private void MenuItem_新增商品_Click(object sender, EventArgs e)
         {
             FrmD_InputGoods frm = default(FrmD_InputGoods);
-            // Only users whose 企业创始人 value is "是" may add goods.
-            if (admin.Get_User(admin.strUserYhid,"权限","企业创始人") != "是")
+            // Only users with the goods-editing right may add goods.
+            if (!Tools.可编辑权限("商品管理", "商品资料"))
             {
                 MessageBox.Show("无权限,只有管理员才能够添加用户");
                 return;

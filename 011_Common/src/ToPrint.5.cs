@@ -150,6 +150,22 @@ namespace Common
             frm1.ShowDialog();
         }
 
+        /// <summary>
+        /// 打印价签：每行一张价签，数据表的列对应价签模板 PriceTag 的字段。
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void print_打印价签(DataTable dt)
+        {
+            Frm_PrintBase frm = new Frm_PrintBase("PriceTag", "价签打印", printType.prType_预览_打印);
+            // A null table still opens the dialog, with no rows loaded.
+            if (dt != null)
+            {
+                frm.fill_From_DataTable(dt);
+            }
+
+            frm.ShowDialog();
+        }
+
         #region 收付款记录的取值
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetText(int id)

@@ -42,5 +42,21 @@ namespace Frame
                 return disk.GetPropertyValue("VolumeSerialNumber").ToString();
             }
         }
+
+        /// <summary>
+        /// The free space, in whole GB, of the drive that holds the path ("C", "C:" or a folder);
+        /// -1 when the drive can't be read.
+        /// </summary>
+        public static long GetHardDiskFreeSpace(string path)
+        {
+            try
+            {
+                return new System.IO.DriveInfo(path).AvailableFreeSpace / (1024L * 1024 * 1024);
+            }
+            catch (System.Exception)
+            {
+                return -1;
+            }
+        }
     }
 }

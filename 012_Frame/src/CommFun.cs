@@ -977,5 +977,20 @@ namespace Frame
             }
             return NumStr;
         }
+
+        /// <summary>
+        /// 校验码: a check code of the text (the use code and registration code checks compare it
+        /// with the part after the last "-"): the characters weighted by their position, summed, as
+        /// four hex digits.
+        /// </summary>
+        public static string ChkHexCode(string code)
+        {
+            int sum = 0;
+            for (int i = 0; i < code.Length; i++)
+            {
+                sum = (sum + code[i] * (i + 1)) & 0xFFFF;
+            }
+            return sum.ToString("X4");
+        }
     }
 }

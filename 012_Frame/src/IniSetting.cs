@@ -124,7 +124,7 @@ namespace Frame
                 else
                 {
                     string[] strTmp = new string[7] {
-						"insert into F1201(F1201001,F1201002,F1201005,F1201006) values ('",
+						"insert into F1201(F1201001,F1201002,F1201005) values ('",
 						EscapeSql(sGroup), "','",
 						EscapeSql(sName), "','",
 						EscapeSql(sVal), "')"
@@ -167,7 +167,7 @@ namespace Frame
                 }
                 else
                 {
-                    string[] strTmp = new string[7] { "insert into [F1201](F1201001,F1201002,F1201005,F1201006) values ('", EscapeSql(sGroup), "','", EscapeSql(sName), "','", dVal.ToString(), "')" };
+                    string[] strTmp = new string[7] { "insert into [F1201](F1201001,F1201002,F1201005) values ('", EscapeSql(sGroup), "','", EscapeSql(sName), "','", dVal.ToString(), "')" };
                     sSql = string.Concat(strTmp);
                 }
 

@@ -34,5 +34,28 @@ namespace Frame
         {
             return Application.StartupPath;
         }
+
+        /// <summary>
+        /// Makes the menu command sClassName of the part sNamespace: each part is the assembly
+        /// named by its namespace, in the program's folder. Null when it can't be made (the
+        /// reason is logged by CommandGenerator).
+        /// </summary>
+        public static object CreateObject(string sNamespace, string sClassName)
+        {
+            return CommandGenerator.GetCommand(sNamespace + "." + sClassName, sNamespace + ".dll");
+        }
+
+        /// <summary>
+        /// Whether this computer is the database server: the connection names this machine.
+        /// </summary>
+        public static bool isServer
+        {
+            get
+            {
+                string s = (sServerName ?? "").Split('\\', ',')[0].Trim().ToLower();
+                return s == "" || s == "." || s == "(local)" || s == "localhost" || s == "127.0.0.1"
+                    || s == System.Environment.MachineName.ToLower();
+            }
+        }
     }
 }

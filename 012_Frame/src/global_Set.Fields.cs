@@ -23,5 +23,12 @@ namespace Frame
         /// The program's name in the server's licence tables (ServerRegCheck); none is set here.
         /// </summary>
         public static string str_program_name_设备内存阿里 = "";
+
+        /// <summary>
+        /// The main window's special tabs (the online orders, the help page) and its exit question.
+        /// </summary>
+        public static string str_网上订单 = "网上订单";
+        public static string str_帮助界面 = "帮助界面";
+        public static string str_确定退出 = "确定要退出系统吗？";
     }
 }

@@ -10,23 +10,23 @@ namespace Query
     {
         void refreshData_积压商品()
         {
-            decimal num = txt_库存数.Text.GetDecimal();
-            int int_date = txt_天数积压.Text.GetInt();
+            decimal num = StrToDecimal(txt_库存数.Text);
+            int int_date = StrToInt(txt_天数积压.Text);
             // Idle days count back from today, so 30 gives a start date 30 days before now; the
             // stock level is passed unchanged.
             string strSql = "exec pro_getPageLowStock @i_startdate='" + System.DateTime.Now.AddDays(-int_date).ToString("yyyy-MM-dd") + "',@i_numberofsales=" + num.ToString();
             // The placeholder entry means all warehouses the user may see, so a warehouse id is
             // sent only when a specific one is picked.
-            if (cb_仓库.Text != "--权限内仓库--") strSql += ",@i_storageId=" + cb_仓库.SelectedValue.ToSafeInt();
-            System.Data.DataSet ds = new Parameters.db_NowLib().SafeRead(strSql);
+            if (cb_仓库.Text != "--权限内仓库--") strSql += ",@i_storageId=" + IntFromObject(GetSelectedValue(cb_仓库));
+            System.Data.DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(strSql);
             if (ds != null)
             {
                 dgv_积压商品.DataSource = ds.Tables[0];
-                txt_合计积压.Text = "合计:" + dgv_积压商品.Rows.Count + "商品,金额:" + dgv_积压商品.GetColumnSum("Column16", "").ToString("#,##0.##");
+                txt_合计积压.Text = "合计:" + dgv_积压商品.Rows.Count + "商品,金额:" + GetSumFromGrid(dgv_积压商品, "Column16", "").ToString("#,##0.##");
                 // The cost total is appended only when this right reads "允许"; others see the count
                 // and amount only.
-                if (RightManage.DBRightManage.GetRightNO(RightManage.DBRightManage.RightModule.Base, "函数执行", "fun_getPageLowStock") == "允许")
-                    txt_合计积压.Text = txt_合计积压.Text + ",成本:" + dgv_积压商品.GetColumnSum("Column17", "").ToString("#,##0.##") + "元";
+                if (HasRight(GetNowOperatorRights(), "函数执行", "fun_getPageLowStock"))
+                    txt_合计积压.Text = txt_合计积压.Text + ",成本:" + GetSumFromGrid(dgv_积压商品, "Column17", "").ToString("#,##0.##") + "元";
             }
             else
             {
@@ -43,30 +43,32 @@ namespace Query
             string strSqlTable = "exec pro_getLowStockByGather @groupName='仓库'";
             // Results are narrowed to the employee only when the user lacks the all-warehouse
             // right and has a non-zero employee id.
-            if (!_ISHave_全仓库查询权 && GlobalStaticObj.IsEstoreEmployee && GlobalStaticObj.EmployeeId != 0)
+            if (!_ISHave_全仓库查询权 && Frame.global_Set.int_本机默认业务员ID != 0)
             {
-                strSql += ",@estoreemployeecode=" + GlobalStaticObj.EmployeeId.ToString();
-                strSqlTable += ",@estoreemployeecode=" + GlobalStaticObj.EmployeeId.ToString();
+                strSql += ",@estoreemployeecode=" + Frame.global_Set.int_本机默认业务员ID.ToString();
+                strSqlTable += ",@estoreemployeecode=" + Frame.global_Set.int_本机默认业务员ID.ToString();
             }
             System.Data.DataTable dt = null;
             // A grouping other than these two leaves dt null, which clears the grid.
             if (cb_分组.SelectedItem.ToString() == "仓库")
             {
-                dt = Common.SqlHelper.GetDataTable(strSqlTable);
+                System.Data.DataSet dsTable = Frame.Database.base_db.dbFunction.GetDataSet(strSqlTable);
+                if (dsTable != null)
+                    dt = dsTable.Tables[0];
             }
             else if (cb_分组.SelectedItem.ToString() == "供应商")
             {
-                System.Data.DataSet ds = new Parameters.db_NowLib().SafeRead(strSql);
+                System.Data.DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(strSql);
                 if (ds != null)
                     dt = ds.Tables[0];
             }
             if (dt != null)
             {
                 dgv_分组统计.DataSource = dt;
-                txt_合计分组.Text = dgv_分组统计.RowCount + "项,共：" + dgv_分组统计.GetColumnSum("Column2", "").ToString("#,##0.##");
-                if (RightManage.DBRightManage.GetRightNO(RightManage.DBRightManage.RightModule.Base, "函数执行", "fun_getPageLowStock") == "允许")
-                    txt_合计分组.Text = txt_合计分组.Text + ",成本:" + dgv_分组统计.GetColumnSum("Column3", "").ToString("#,##0.##") + "元";
-                dgv_分组统计.SortColumn("Column2");
+                txt_合计分组.Text = dgv_分组统计.RowCount + "项,共：" + GetSumFromGrid(dgv_分组统计, "Column2", "").ToString("#,##0.##");
+                if (HasRight(GetNowOperatorRights(), "函数执行", "fun_getPageLowStock"))
+                    txt_合计分组.Text = txt_合计分组.Text + ",成本:" + GetSumFromGrid(dgv_分组统计, "Column3", "").ToString("#,##0.##") + "元";
+                dgv_分组统计.Sort(dgv_分组统计.Columns["Column2"], System.ComponentModel.ListSortDirection.Descending);
             }
             else
             {
@@ -113,24 +115,24 @@ namespace Query
                 dgv_明细.EndEdit();
                 if (dgv_明细.RowCount < 1) return;
                 if (dgv_明细.CurrentRow == null) return;
-                int_id = dgv_明细.CurrentRow.Cells["订单号"].Value.ToSafeInt();
-                int_sub = dgv_明细.CurrentRow.Cells["商品编号"].Value.ToSafeInt();
+                int_id = IntFromObject(dgv_明细.CurrentRow.Cells["订单号"].Value);
+                int_sub = IntFromObject(dgv_明细.CurrentRow.Cells["商品编号"].Value);
                 // With both ids at zero, str stays empty and the dialog opens with no serials.
                 if (int_sub > 0 || int_id > 0)
-                    str = "query os_NowLib_serial where orderID=" + int_id.ToString() + " and goodsID=" + int_sub.ToString();
+                    str = "商品ID=" + int_sub.ToString();
             }
             else
             {
                 dgv_汇总.EndEdit();
                 if (dgv_汇总.RowCount < 1) return;
                 if (dgv_汇总.CurrentRow == null) return;
-                int_id = dgv_汇总.CurrentRow.Cells["单号"].Value.ToSafeInt();
+                int_id = IntFromObject(dgv_汇总.CurrentRow.Cells["单号"].Value);
                 if (int_id > 0)
-                    str = "query os_NowLib_serial where orderID=" + int_id.ToString();
+                    str = "商品ID=" + int_id.ToString();
             }
             if (str != "")
             {
-                Parameters.os_NowLib_serial bon = (Parameters.os_NowLib_serial)NowOrder.Class.BonTable.ReadTable(str);
+                Parameters.os_NowLib_serial bon = (Parameters.os_NowLib_serial)QuerySerialsByCond(str);
                 if (bon != null)
                 {
                     Parameters.o_NowLib_serial[] objs = bon.objs;
@@ -138,7 +140,7 @@ namespace Query
                     {
                         Parameters.o_NowLib_serial bon明细 = objs[i];
                         // Every serial, the first included, is prefixed with a newline.
-                        result += "\n" + bon明细.serialNumber;
+                        result += "\n" + GetSerialNumber(bon明细);
                     }
                 }
             }
@@ -157,9 +159,9 @@ namespace Query
                 this.AddOwnedForm(_FrmD_商品图片);
             }
             if (radio_汇总查询.Checked)
-                _FrmD_商品图片.ShowData(dgv_汇总.CurrentRow == null ? "" : dgv_汇总.CurrentRow.Cells["单号"].Value.ToString());
+                ShowGoodsPicture(_FrmD_商品图片, dgv_汇总.CurrentRow == null ? "" : dgv_汇总.CurrentRow.Cells["单号"].Value.ToString());
             else
-                _FrmD_商品图片.ShowData(dgv_明细.CurrentRow == null ? "" : dgv_明细.CurrentRow.Cells["订单号"].Value.ToString());
+                ShowGoodsPicture(_FrmD_商品图片, dgv_明细.CurrentRow == null ? "" : dgv_明细.CurrentRow.Cells["订单号"].Value.ToString());
             _FrmD_商品图片.Visible = true;
             // Focus returns here so grid navigation keeps updating the picture.
             this.Activate();

@@ -497,7 +497,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetAllDoubleBuffered(object e)
 		{
-			((Frame.FrmBaseFrame)e).SetAll_双缓存();
+			((FrmQ_NowLib)e).SetAll_双缓存();
 		}
 
 		/// <summary>

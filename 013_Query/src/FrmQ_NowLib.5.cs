@@ -274,7 +274,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetTabControlSelectedTab(object tabControl)
         {
-            return ((TabControl)tabControl).SelectedTab;
+            return ((DevComponents.DotNetBar.TabControl)tabControl).SelectedTab;
         }
 
         /// <summary>

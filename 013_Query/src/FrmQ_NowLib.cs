@@ -24,18 +24,16 @@ namespace Query
             this.cb_库存数量过滤.SelectedIndex = 0;
             this.cb_数量显示类型.SelectedIndex = 0;
             this.cb_商品停用.SelectedIndex = 0;
-            this.tree_Goods.Init();
-            this._IsHave_进价利润查看权 = Function.Function.IsHaveRight(Frame.global_Set.n_用户编号, Common.Parameters.ps_RightInfo.s_少模块编号, Common.Parameters.ps_RightRepo.进价_利润_权表编号);
-            this._ISHave_全仓库查询权 = Function.Function.IsHaveRight(Frame.global_Set.n_用户编号, Common.Parameters.ps_RightInfo.s_少模块编号, Common.Parameters.ps_RightRepo.查看_全仓库_);
-            if (Frame.global_Set.s_启用多价格 != "是")
+            RefreshGoodsTree(this.tree_Goods);
+            this._IsHave_进价利润查看权 = HasRight(GetNowOperatorRights(), "进价利润查看权", "进价利润查看权");
+            this._ISHave_全仓库查询权 = HasRight(GetNowOperatorRights(), "全仓库查询权", "全仓库查询权");
+            if (Frame.global_Set.is_售价方案 != "是")
             {
                 this.dgv_明细.Columns.Remove("批发价");
                 this.dgv_明细.Columns.Remove("会员价");
                 this.dgv_汇总.Columns.Remove("批发价");
                 this.dgv_汇总.Columns.Remove("会员价");
             }
-            if (!Common.Parameters.ps_RightInfo.s_是不是查看_商品成本库存信息)
-                this.dgv_明细.Columns.Remove("进价OWE们LP");
             if (!this._IsHave_进价利润查看权)
             {
                 this.dgv_明细.Columns.Remove("平均进价");
@@ -50,7 +48,7 @@ namespace Query
                 this.dgv_汇总.Columns.Remove("虚拟库存");
             // The average cost column may already be gone from the rights check above, and
             // removing a missing column by name throws, so check first.
-            if (Frame.global_Set.s_成本核算方式 == Frame.Type_成本核算.平均成本只尾差.ToString() && this.dgv_汇总.Columns.Contains("平均进价"))
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本只尾差.ToString() && this.dgv_汇总.Columns.Contains("平均进价"))
                 this.dgv_汇总.Columns.Remove("平均进价");
             if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.超市版)
                 this.btn_显示图片.Visible = false;
@@ -58,10 +56,10 @@ namespace Query
             #region 仓库
             this.InitLibItems();
             #endregion
-            this.dgvToolButton_汇总.Init();
+            ReadToolButtonSettings(this.dgvToolButton_汇总);
             this.RefreshData();
-            this.Query_汇总.Init();
-            this.Query_明细.Init();
+            RefreshMagicQueryColumns(this.Query_汇总);
+            RefreshMagicQueryColumns(this.Query_明细);
             this.btn_序列号.Enabled = true;
         }
         /// <summary>
@@ -69,13 +67,13 @@ namespace Query
         /// </summary>
         private void InitLibItems()
         {
-            string s_Sql = "select * from 仓库 where 1=1";
+            string s_Sql = " where 1=1";
             string p_Permission = s_Sql;
             DevComponents.DotNetBar.TabItem item;
             // A warehouse number of 0 means no fixed warehouse, so the user still sees every
             // warehouse.
-            if (!this._ISHave_全仓库查询权 && Frame.global_Set.is_限定仓库 && Frame.global_Set.n_仓库编号 != 0)
-                p_Permission = p_Permission + " and 仓库编号=" + Frame.global_Set.n_仓库编号.ToString();
+            if (!this._ISHave_全仓库查询权 && GetLimitLibId() != 0)
+                p_Permission = p_Permission + " and 仓库ID=" + GetLimitLibId().ToString();
             Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(this.ThumbnailCallback);
             // True only when no warehouse filter was appended. The "全部" tab is then added first,
             // and its null Tag stands for all warehouses.
@@ -86,13 +84,13 @@ namespace Query
                 item.Text = "全部";
                 item.Tag = null;
                 this.tabS_Libs.Tabs.Add(item);
-                Image _Image = (Image)Function.Function.GetImage("TabPic");
+                Image _Image = (Image)GetImageResource("TabPic");
                 if (_Image != null)
                     item.Image = _Image.GetThumbnailImage(30, 30, myCallback, IntPtr.Zero);
             }
             // Added only after the comparison above, which needs the unchanged query text.
-            p_Permission = p_Permission + " order by 仓库编号";
-            Parameters.os_Lib d_Permission = (Parameters.os_Lib)Function.Function.GetComboBoxParameter(p_Permission);
+            p_Permission = p_Permission + " order by 仓库ID";
+            Parameters.os_Lib d_Permission = (Parameters.os_Lib)QueryLibsByCond(p_Permission);
             if (d_Permission == null || d_Permission.objs == null || d_Permission.objs.Length < 1)
                 return;
             Parameters.o_Lib[] libs = d_Permission.objs;
@@ -100,10 +98,10 @@ namespace Query
             {
                 Parameters.o_Lib o_Right = libs[i];
                 item = new DevComponents.DotNetBar.TabItem();
-                Image _LibImage = (Image)Function.Function.GetImage(o_Right.ImagePath);
+                Image _LibImage = (Image)GetImageResource(o_Right.图片编号);
                 if (_LibImage != null)
                     item.Image = _LibImage.GetThumbnailImage(30, 30, myCallback, IntPtr.Zero);
-                item.Text = o_Right.Text;
+                item.Text = o_Right.仓库名称;
                 item.Tag = o_Right;
                 this.tabS_Libs.Tabs.Add(item);
             }
@@ -111,7 +109,7 @@ namespace Query
             // other can be chosen.
             if (!b_全部仓库)
             {
-                this.cb_仓库.SelectedValue = Frame.global_Set.n_仓库编号;
+                this.cb_仓库.SelectedValue = GetLimitLibId();
                 this.cb_仓库.Visible = false;
             }
             else
@@ -134,12 +132,12 @@ namespace Query
             // Detail rows are not grouped, so no HAVING clause is built.
             if (this.radio_明细查询.Checked)
                 return having;
-            having = " having 1=1" + this.Query_汇总.Text;
-            if (!this.txt_数量.numTxt_数字.Text.Equals(""))
+            having = " having 1=1 and " + GetMagicQueryHaving(this.Query_汇总);
+            if (!this.txt_数量.Text.Equals(""))
             {
                 // For example, ">" with 10 appends " and sum(库存数量)>10". An empty box adds no
                 // quantity filter.
-                having = System.String.Concat(new object[] { having, " and sum(库存数量)", this.cb_库存数量过滤.SelectedItem.ToString(), Convert.ToDecimal(this.txt_数量.numTxt_数字.Text) });
+                having = System.String.Concat(new object[] { having, " and sum(库存数量)", this.cb_库存数量过滤.SelectedItem.ToString(), Convert.ToDecimal(this.txt_数量.Text) });
             }
             return having;
         }

@@ -31,9 +31,12 @@ namespace Query
             // empty string and applies its own panel through GetCond instead.
             string 汇总Cond = "";
             if (this.radio_汇总查询.Checked)
-                汇总Cond = Query_汇总.GetCond();
+                汇总Cond = " and " + (string)GetMagicQueryWhere(Query_汇总);
 
-            DataSet ds = new db_NowLib().GetDataSet_四表3(Tablename, Cond, HavingCond, this.radio_明细查询.Checked, global_Set.is_显示虚拟库存, global_Set.type_显示虚拟库存方式, 汇总Cond);
+            // The positive/negative stock choice narrows the rows by their quantity.
+            if (Tablename == "lib_全部库存_正库存") Cond = JoinCondition(Cond, "数量>0");
+            if (Tablename == "lib_全部库存_负库存") Cond = JoinCondition(Cond, "数量<0");
+            DataSet ds = (DataSet)CallGetNowLibByCond(new db_NowLib(), "", " and " + Cond, HavingCond, this.radio_明细查询.Checked, global_Set.is_显示虚拟库存, global_Set.type_显示虚拟库存方式, 汇总Cond);
 
             #region 合计
             if (this.radio_明细查询.Checked)
@@ -52,23 +55,23 @@ namespace Query
 
                     // Totals are added only for visible columns.
                     if (this.dgv_明细.Columns["数量"].Visible)
-                        txt_合计.Text += " 入库数量：" + TableOperate.计算某列合計(this.dgv_明细, "数量", "").ToString("n");
+                        txt_合计.Text += " 入库数量：" + GetSumFromGrid(this.dgv_明细, "数量", "").ToString("n");
 
                     // Piece count and cost amount are shown only to users with the cost and profit
                     // permission. Retail amount is shown to everyone.
                     if (_IsHave_进价利润查看权)
                     {
                         if (this.dgv_明细.Columns["通用数量"].Visible)
-                            txt_合计.Text += "  入库件数：" + TableOperate.计算某列合計(this.dgv_明细, "通用数量", "").ToString("n");
+                            txt_合计.Text += "  入库件数：" + GetSumFromGrid(this.dgv_明细, "通用数量", "").ToString("n");
                         if (this.dgv_明细.Columns["金额"].Visible)
-                            txt_合计.Text += "  入库金额：" + TableOperate.计算某列合計(this.dgv_明细, "金额", "n").ToString("n");
+                            txt_合计.Text += "  入库金额：" + GetSumFromGrid(this.dgv_明细, "金额", "n").ToString("n");
                     }
 
                     if (this.dgv_明细.Columns["零售金额"].Visible)
-                        txt_合计.Text += "  零售金额：" + TableOperate.计算某列合計(this.dgv_明细, "零售金额", "").ToString("n");
+                        txt_合计.Text += "  零售金额：" + GetSumFromGrid(this.dgv_明细, "零售金额", "").ToString("n");
                 }
 
-                TableOperate.SetToolButton_Tag2(this.dgvToolButton_明细, this.txt_合计.Text);
+                this.dgvToolButton_明细.TheEndText = this.txt_合计.Text;
             }
 
             if (this.radio_汇总查询.Checked)
@@ -92,21 +95,21 @@ namespace Query
                     txt_合计.Text = "数量：" + dgv_汇总.Rows.Count + "  ";
 
                     if (this.dgv_汇总.Columns["数量"].Visible)
-                        txt_合计.Text += " 入库数量：" + TableOperate.计算某列合計(this.dgv_汇总, "数量", "").ToString("n");
+                        txt_合计.Text += " 入库数量：" + GetSumFromGrid(this.dgv_汇总, "数量", "").ToString("n");
 
                     if (_IsHave_进价利润查看权)
                     {
                         if (this.dgv_汇总.Columns["通用数量"].Visible)
-                            txt_合计.Text += "  入库件数：" + TableOperate.计算某列合計(this.dgv_汇总, "通用数量", "").ToString("n");
+                            txt_合计.Text += "  入库件数：" + GetSumFromGrid(this.dgv_汇总, "通用数量", "").ToString("n");
                         if (this.dgv_汇总.Columns["金额"].Visible)
-                            txt_合计.Text += "  入库金额：" + TableOperate.计算某列合計(this.dgv_汇总, "金额", "n").ToString("n");
+                            txt_合计.Text += "  入库金额：" + GetSumFromGrid(this.dgv_汇总, "金额", "n").ToString("n");
                     }
 
                     if (this.dgv_汇总.Columns["零售金额"].Visible)
-                        txt_合计.Text += "  零售金额：" + TableOperate.计算某列合計(this.dgv_汇总, "零售金额", "").ToString("n");
+                        txt_合计.Text += "  零售金额：" + GetSumFromGrid(this.dgv_汇总, "零售金额", "").ToString("n");
                 }
 
-                TableOperate.SetToolButton_Tag2(this.dgvToolButton_汇总, this.txt_合计.Text);
+                this.dgvToolButton_汇总.TheEndText = this.txt_合计.Text;
             }
 
             #endregion
@@ -126,25 +129,25 @@ namespace Query
             {
                 // Doubling single quotes keeps the text inside the SQL literal. The trailing %
                 // makes this a prefix match.
-                cond1 = TableOperate.JoinCondition(cond1, "商品拼音码 like '" + 常用.取特殊拼音码(this.txt_拼音码.Text.Trim()).Replace("'", "''") + "%'");
+                cond1 = JoinCondition(cond1, "商品拼音码 like '" + ((string)FilterSpecialChars(this.txt_拼音码.Text.Trim())).Replace("'", "''") + "%'");
             }
 
 
             if (txt_数量.Text.Trim() != "")
             {
-                decimal 数量值;
+                decimal 数量值 = 0;
                 // The quantity filter applies only in detail mode, and only when the text parses.
                 // Unparsable input is silently ignored. The invariant culture keeps the decimal
                 // point as '.', so 1.5 is sent as "1.5" under any UI culture.
                 if (this.radio_明细查询.Checked && decimal.TryParse(txt_数量.Text.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out 数量值))
-                    cond1 = TableOperate.JoinCondition(cond1, "数量" + cb_库存数量过滤.SelectedItem.ToString() + 数量值.ToString(CultureInfo.InvariantCulture));
+                    cond1 = JoinCondition(cond1, "数量" + cb_库存数量过滤.SelectedItem.ToString() + 数量值.ToString(CultureInfo.InvariantCulture));
             }
 
 
             if (tabS_Libs.SelectedTab != null && tabS_Libs.SelectedTab.Tag != null && tabS_Libs.SelectedTab.Tag.ToString() != "")
             {
-                Name = ((o_Lib)this.tabS_Libs.SelectedTab.Tag).Code;
-                cond1 = TableOperate.JoinCondition(cond1, "库房Code='" + Name + "'");
+                Name = GetLibWarehouseId(this.tabS_Libs.SelectedTab.Tag).ToString();
+                cond1 = JoinCondition(cond1, "库房Code='" + Name + "'");
             }
 
             // Level 0 is the root node, so selecting it applies no category filter.
@@ -152,21 +155,29 @@ namespace Query
             {
                 Parameters.o_GoodsType goodsType = (o_GoodsType)tree_Goods.SelectedNode.Tag;
                 // GoodsCodes follows "in" directly, so it must already be a parenthesised list.
-                cond1 = TableOperate.JoinCondition(cond1, "商品Code    in " + goodsType.GoodsCodes);
+                cond1 = JoinCondition(cond1, "商品Code    in ('" + GetGoodsTypeCode(goodsType) + "')");
             }
 
             // Only "否" hides disabled goods. Any other choice keeps them.
             if (this.cb_商品停用.SelectedItem.ToString() == "否")
             {
-                cond1 = TableOperate.JoinCondition(cond1, "停用 = 0");
+                cond1 = JoinCondition(cond1, "停用 = 0");
             }
 
             if (this.radio_明细查询.Checked)
             {
-                cond1 = TableOperate.JoinCondition(cond1, Query_明细.GetCond());
+                cond1 = JoinCondition(cond1, (string)GetMagicQueryWhere(Query_明细));
             }
 
             return cond1;
+        }
+
+        /// <summary>
+        /// Joins one more condition with "and"; an empty one adds nothing.
+        /// </summary>
+        private static string JoinCondition(string cond, string add)
+        {
+            return string.IsNullOrEmpty(add) ? cond : cond + " and " + add;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -187,7 +198,7 @@ namespace Query
             // Resize fires before Shown restores the saved distance. Without this guard, the
             // designer default would overwrite the saved value.
             if (!_IsInitOk) return;
-            global_Set.SetSetting_Int("FrmNowLib", "splitContainer", "SplitterDistance", this.splitC_Main.SplitterDistance);
+            SaveRegValue("FrmNowLib", "splitContainer", "SplitterDistance", GetSplitterDistance(this.splitC_Main));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -195,7 +206,7 @@ namespace Query
         {
             // Restore before setting _IsInitOk, so the resize this assignment causes is not saved
             // back. 165 is used when nothing is stored.
-            this.splitC_Main.SplitterDistance = global_Set.GetSetting_int("FrmNowLib", "splitContainer", "SplitterDistance", 165);
+            this.splitC_Main.SplitterDistance = LoadRegValue("FrmNowLib", "splitContainer", "SplitterDistance", 165);
             _IsInitOk = true;
         }
     
@@ -228,7 +239,7 @@ namespace Query
         {
             // Assigning Text raises TextChanged again. This stops once the converted text equals
             // the current text.
-            this.txt_拼音码.Text = 常用.大写拼音码(this.txt_拼音码.Text);
+            this.txt_拼音码.Text = this.txt_拼音码.Text.ToUpper();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -29,33 +29,33 @@ namespace Query
             {
                 if (this.rb_按日收付款.Checked)
                 {
-                    ds = db.Fill_Customer_CheckOut_Day(getSQLcond_收付款统计(), strFilter);
+                    ds = db.Query_后台收付款统计_日(getSQLcond_收付款统计(), strFilter);
                 }
                 else
                 {
-                    ds = db.Fill_Customer_CheckOut_Month(getSQLcond_收付款统计(), strFilter);
+                    ds = db.Query_后台收付款统计_月(getSQLcond_收付款统计(), strFilter);
                 }
             }
             else if (cb_前后台.Text == "商城数据")
             {
                 if (this.rb_按日收付款.Checked)
                 {
-                    ds = db.Fill_Vendor_CheckOut_Day(getSQLcond_收付款统计(), strFilter);
+                    ds = db.Query_前台收款统计_日(getSQLcond_收付款统计(), strFilter);
                 }
                 else
                 {
-                    ds = db.Fill_Vendor_CheckOut_Month(getSQLcond_收付款统计(), strFilter);
+                    ds = db.Query_前台收款统计_月(getSQLcond_收付款统计(), strFilter);
                 }
             }
             else
             {
                 if (this.rb_按日收付款.Checked)
                 {
-                    ds = db.Fill_CheckOut_Day(getSQLcond_收付款统计(), false, strFilter);
+                    ds = db.Query_前后台收款统计_日(getSQLcond_收付款统计(), false, strFilter);
                 }
                 else
                 {
-                    ds = db.Fill_CheckOut_Month(getSQLcond_收付款统计(), false, strFilter);
+                    ds = db.Query_前后台收款统计_月(getSQLcond_收付款统计(), false, strFilter);
                 }
             }
             // When no DataSet comes back, the grid and the totals text are cleared and the method
@@ -78,20 +78,20 @@ namespace Query
             {
                 // "N" formats with group separators and two decimals in the current culture, e.g.
                 // 12345.6 becomes "12,345.60".
-                txt_收付款统计.Text += "" + dgv_收付款统计.SummaryData("", "").ToString("N") + "";
+                txt_收付款统计.Text += "" + CommFun.GetSumFrom_Dgv(dgv_收付款统计, "", "").ToString("N") + "";
             }
             if (cb_前后台.Text == "商城数据")
             {
                 txt_收付款统计.Text += ""
-                    + dgv_收付款统计.SummaryData("", "").ToString("N") + ""
-                    + dgv_收付款统计.SummaryData("", "").ToString("N") + ""
-                    + dgv_收付款统计.SummaryData("", "").ToString("N") + ""
-                    + dgv_收付款统计.SummaryData("", "").ToString("N") + ""
-                    + dgv_收付款统计.SummaryData("", "").ToString("N") + "";
+                    + CommFun.GetSumFrom_Dgv(dgv_收付款统计, "", "").ToString("N") + ""
+                    + CommFun.GetSumFrom_Dgv(dgv_收付款统计, "", "").ToString("N") + ""
+                    + CommFun.GetSumFrom_Dgv(dgv_收付款统计, "", "").ToString("N") + ""
+                    + CommFun.GetSumFrom_Dgv(dgv_收付款统计, "", "").ToString("N") + ""
+                    + CommFun.GetSumFrom_Dgv(dgv_收付款统计, "", "").ToString("N") + "";
             }
             if (cb_前后台.Text == "")
             {
-                txt_收付款统计.Text += "" + dgv_收付款统计.SummaryData("", "").ToString("N") + "";
+                txt_收付款统计.Text += "" + CommFun.GetSumFrom_Dgv(dgv_收付款统计, "", "").ToString("N") + "";
             }
 
             if (chk_显示优惠付款方式.Checked == false)
@@ -118,7 +118,7 @@ namespace Query
             {
                 // The condition starts with " and " so it can be appended to an existing WHERE
                 // clause. The "s" format is culture-independent, e.g. 2015-03-01T00:00:00.
-                cond = " and (Date>='" + this.dtp_收付款统计.StartDate.ToString("s") + "' and Date<='" + this.dtp_收付款统计.EndDate.ToString("s") + "')";
+                cond = " and (Date>='" + this.dtp_收付款统计._BeginDate.ToString("s") + "' and Date<='" + this.dtp_收付款统计._EndDate.ToString("s") + "')";
             }
             else
             {
@@ -134,7 +134,7 @@ namespace Query
                 DateTime EndTime = new DateTime(nEndyear, nEndMonth, 1);
 
                 // Month mode compares the end bound with "<", while day mode uses "<=".
-                cond = " and (Date>='" + DateFunc.GetMonthBegin(StartTime).ToString("s") + "' and Date<'" + DateFunc.GetMonthEnd(EndTime).ToString("s") + "')";
+                cond = " and (Date>='" + StartTime.ToString("s") + "' and Date<'" + EndTime.AddMonths(1).ToString("s") + "')";
             }
             return cond;
         }
@@ -209,7 +209,7 @@ namespace Query
                 int nMonth = Convert.ToInt32(this.cb_报表月.Text.Substring(0, this.cb_报表月.Text.Length - 1));
                 DateTime ReportTime = new DateTime(nYear, nMonth, 1);
 
-                cond = " and (Date>='" + DateFunc.GetMonthBegin(ReportTime).ToString("s") + "' and Date<'" + DateFunc.GetMonthEnd(ReportTime).ToString("s") + "')";
+                cond = " and (Date>='" + ReportTime.ToString("s") + "' and Date<'" + ReportTime.AddMonths(1).ToString("s") + "')";
             }
             else
             {

@@ -30,10 +30,10 @@ namespace Query {
 
             // A report type other than these two leaves Ds null, so the method returns null.
             if (CurrentReportType == "其他报表_汇总统计") {
-                Ds = Finance.F5_Query.GetNowDateReportData_FenKu(new db_NowLib(), getSQLCond_报表_日期());
+                Ds = new db_NowLib().Select_分库详细统计_日(getSQLCond_报表_日期());
             }
             else if (CurrentReportType == "其他报表_分库统计") {
-                Ds = Finance.F5_Query.GetNowDateReportData_另一分库统计(new db_NowLib(), getSQLCond_报表_日期());
+                Ds = new db_NowLib().Select_分库详细统计_月(getSQLCond_报表_日期());
             }
             #endregion ===查询===
 
@@ -57,10 +57,10 @@ namespace Query {
 
             #region === 查询 ===
             if (CurrentReportType == "其他报表_汇总统计") {      //日报表 ： 汇总
-                Ds = F5_Query.GetNowDateReportData_All(new db_NowLib(), getSQLCond_报表_日期());
+                Ds = new db_NowLib().Select_汇总统计_日(getSQLCond_报表_日期());
             }
             else if (CurrentReportType == "其他报表_分库统计") {
-                Ds = F5_Query.GetNowDateReportData_分库统计(new db_NowLib(), getSQLCond_报表_日期());
+                Ds = new db_NowLib().Select_汇总统计_月(getSQLCond_报表_日期());
             }
 
             #endregion ===查询===
@@ -85,10 +85,10 @@ namespace Query {
             #region === 查询 ===
 
             if (CurrentReportType == "其他报表_汇总统计") {
-                Ds = F5_Query.GetNowDateReportData_前后台收付款统计(new db_NowLib(), getSQLCond_报表_日期(), true, "");
+                Ds = new db_NowLib().Query_前后台收款统计_日(getSQLCond_报表_日期(), true, "");
             }
             else if (CurrentReportType == "其他报表_分库统计") {
-                Ds = F5_Query.GetNowDateReportData_前后合并收付款统计(new db_NowLib(), getSQLCond_报表_日期(), true, "");
+                Ds = new db_NowLib().Query_前后台收款统计_月(getSQLCond_报表_日期(), true, "");
             }
             #endregion ===查询===
 
@@ -141,31 +141,31 @@ namespace Query {
                 // The year and month combo texts are joined as they stand, then "月份" is added.
                 ReportTitle = cb_报表年.Text + cb_报表月.Text + "月份";
             }
-            Frm.SetParameter("变量_报表月", ReportTitle);
+            Frm.set_控件赋值("变量_报表月", ReportTitle);
 
             // The header fields are filled from the first summary row only when one exists. With
             // no rows, the header parameters are left unset.
             if (FirstData != null && FirstData.Rows.Count > 0) {
-                Frm.SetParameter("变量_报表日期", FirstData.Rows[0]["日期"].ToString());
-                Frm.SetParameter("变量_报表时间", FirstData.Rows[0]["时间"].ToString());
-                Frm.SetParameter("变量_报表操作员", FirstData.Rows[0]["操作員"].ToString());
-                Frm.SetParameter("变量_报表审核员", FirstData.Rows[0]["审核员"].ToString());
-                Frm.SetParameter("变量_报表单位", FirstData.Rows[0]["单位"].ToString());
-                Frm.SetParameter("变量_报表备注", "");
+                Frm.set_控件赋值("变量_报表日期", FirstData.Rows[0]["日期"].ToString());
+                Frm.set_控件赋值("变量_报表时间", FirstData.Rows[0]["时间"].ToString());
+                Frm.set_控件赋值("变量_报表操作员", FirstData.Rows[0]["操作員"].ToString());
+                Frm.set_控件赋值("变量_报表审核员", FirstData.Rows[0]["审核员"].ToString());
+                Frm.set_控件赋值("变量_报表单位", FirstData.Rows[0]["单位"].ToString());
+                Frm.set_控件赋值("变量_报表备注", "");
             }
 
-            Frm.LoadData(getDataTable_分库详细统计());
+            Frm.fill_From_DataTable(getDataTable_分库详细统计());
             #endregion
 
             #region  === 收付款统计子报表 ===
             Frm_PrintBase FrmPay = new Frm_PrintBase(@".\Report\Report\日报表 - 收付款统计.FAS", "", printType.File);
-            FrmPay.SetParameter("变量_报表月", "收付款统计");
+            FrmPay.set_控件赋值("变量_报表月", "收付款统计");
             DataTable PayData = getDataTable_前后台收付款统计();
-            FrmPay.LoadData(PayData);
+            FrmPay.fill_From_DataTable(PayData);
 
             // On failure this returns before Show, so ReportObject keeps the report from the last
             // successful preview and the print buttons print that one.
-            if (!Frm.AddSubReport(FrmPay, "子报表_收付款")) {
+            if (!Frm.set_子报表(FrmPay, "子报表_收付款")) {
                 MessageBox.Show("报表加载失败！");
                 return;
             }
@@ -173,16 +173,16 @@ namespace Query {
 
             #region  === 净利润子报表 ===
             Frm_PrintBase FrmProfit = new Frm_PrintBase(@".\Report\Report\日报表 - 净利润统计.FAS", "", printType.File);
-            FrmProfit.SetParameter("变量_报表月", "净利润");
+            FrmProfit.set_控件赋值("变量_报表月", "净利润");
 
             // Any report type other than 分库统计 is sent as 汇总统计.
-            DataSet DsProfit = Finance.Query_G.GetNetProfit(new db_NowLib(), getSQLCond_报表_日期(), CurrentReportType == "其他报表_分库统计" ? "其他报表_分库统计" : "其他报表_汇总统计");
+            DataSet DsProfit = new db_NowLib().Query_净利润(getSQLCond_报表_日期(), CurrentReportType == "其他报表_分库统计" ? "按月" : "按日");
             // With no profit data, the sub-report is still attached but has nothing loaded.
             if (DsProfit != null) {
-                FrmProfit.LoadData(DsProfit.Tables[0]);
+                FrmProfit.fill_From_DataTable(DsProfit.Tables[0]);
             }
 
-            if (!Frm.AddSubReport(FrmProfit, "子报表_净利润")) {
+            if (!Frm.set_子报表(FrmProfit, "子报表_净利润")) {
                 MessageBox.Show("报表加载失败！");
                 return;
             }
@@ -190,7 +190,7 @@ namespace Query {
 
             #region === 将报表装载到panel中进行预览 ===
             Frm.Show();
-            ReportObject = Frm.Report;
+            ReportObject = Frm.GridppReport;
 
             // Only a tab whose text is exactly "-汇总统计" gets the daily panel. Every other tab gets
             // the monthly panel.
@@ -268,11 +268,11 @@ namespace Query {
             // Each total is the sum of that grid column, shown with two decimals. The record count
             // is the grid's row count.
             txt_净利润合计.Text = "合计：" + dgv_净利润.Rows.Count.ToString() + "条记录；"
-                + "债权收入" + dgv_净利润.SumColumn("债权收入", "").ToString("0.00") + "；"
-                + "红期收入" + dgv_净利润.SumColumn("红期收入", "").ToString("0.00") + "；"
-                + "零售收入" + dgv_净利润.SumColumn("零售收入", "").ToString("0.00") + "；"
-                + "科所培训" + dgv_净利润.SumColumn("科所培训", "").ToString("0.00") + "；"
-                + "净利润" + dgv_净利润.SumColumn("净利润", "").ToString("0.00") + "。";
+                + "债权收入" + CommFun.GetSumFrom_Dgv(dgv_净利润, "债权收入").ToString("0.00") + "；"
+                + "红期收入" + CommFun.GetSumFrom_Dgv(dgv_净利润, "红期收入").ToString("0.00") + "；"
+                + "零售收入" + CommFun.GetSumFrom_Dgv(dgv_净利润, "零售收入").ToString("0.00") + "；"
+                + "科所培训" + CommFun.GetSumFrom_Dgv(dgv_净利润, "科所培训").ToString("0.00") + "；"
+                + "净利润" + CommFun.GetSumFrom_Dgv(dgv_净利润, "净利润").ToString("0.00") + "。";
 
             #endregion
 
@@ -291,29 +291,29 @@ namespace Query {
             cond[0] = " and 日期>='";
             // The last character of the combo text is dropped before parsing, so "3月" becomes 3.
             // The number must be a month from 1 to 12, or the DateTime constructor below throws.
-            int i = cb_净利润起始月.Text.Substring(0, cb_净利润起始月.Text.Length - 1).TryToInt().Value;
-            int Year_Start = cb_净利润起始年.Text.Substring(0, cb_净利润起始年.Text.Length - 1).TryToInt().Value;
+            int i = Convert.ToInt32(cb_净利润起始月.Text.Substring(0, cb_净利润起始月.Text.Length - 1));
+            int Year_Start = Convert.ToInt32(cb_净利润起始年.Text.Substring(0, cb_净利润起始年.Text.Length - 1));
 
             DateTime d1 = new DateTime(Year_Start, i, 1);
-            cond[1] = d1.FirstDayOfMonth().ToString("yyyy-MM-dd");
+            cond[1] = d1.ToString("yyyy-MM-dd");
 
             cond[2] = "' and 日期<'";
-            int k = cb_净利润结束月.Text.Substring(0, cb_净利润结束月.Text.Length - 1).TryToInt().Value;
-            int Year_End = cb_净利润截止年.Text.Substring(0, cb_净利润截止年.Text.Length - 1).TryToInt().Value;
+            int k = Convert.ToInt32(cb_净利润结束月.Text.Substring(0, cb_净利润结束月.Text.Length - 1));
+            int Year_End = Convert.ToInt32(cb_净利润截止年.Text.Substring(0, cb_净利润截止年.Text.Length - 1));
 
             DateTime d2 = new DateTime(Year_End, k, 1);
             // The upper bound is the first day of the month after the end month and is compared
             // with "<", so the whole end month is included with no time-of-day issues. With start
             // month 3 and end month 5 of one year, the range is 日期 from the first of month 3 up
             // to, but not including, the first of month 6.
-            cond[3] = d2.FirstDayOfNextMonth().ToString("yyyy-MM-dd");
+            cond[3] = d2.AddMonths(1).ToString("yyyy-MM-dd");
             cond[4] = "' ";
             string condString = string.Concat(cond);
             #endregion
 
             #region === 执行查询动作 ===
             // The range query always uses the per-branch mode, whichever report type is current.
-            return Finance.Query_G.GetNetProfit(new db_NowLib(), condString, "其他报表_分库统计");
+            return new db_NowLib().Query_净利润(condString, "按月");
             #endregion
         }
         #endregion

@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Parameters ;
-using Objects ;
 using DevComponents.DotNetBar ;
 using DevComponents.DotNetBar.Controls;
 using Finance;
 using RightManage;
 using Frame;
 using System.Runtime.CompilerServices;
-using Hook;
 
 namespace Query
 {

@@ -1,6 +1,5 @@
 using Common;
 using DevComponents.DotNetBar;
-using Finance.InfoShow;
 using Frame;
 using System;
 using System.ComponentModel;

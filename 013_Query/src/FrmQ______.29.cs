@@ -15,16 +15,14 @@ namespace Query
         {
             InitializeComponent();
 
-            dgv_商品.Set_Colonce("o_GoodsLog");
-
             ShowReport();
         }
 
         private void FrmQ_进销存统计_Shown(object sender, EventArgs e)
         {
-            Tree_Goods_明细.加载分组();
+            Tree_Goods_明细.Refresh_Tree();
 
-            Tree_Goods.加载分组();
+            Tree_Goods.Refresh_Tree();
 
             _是否刷新数据 = true;
         }
@@ -54,12 +52,12 @@ namespace Query
                 where_ = string.Concat(array);
             }
 
-            DataSet dataSet = new Parameters.db_Goods().Get_StockLogGroup(where_);
+            DataSet dataSet = new Parameters.db_Goods().SelectByCond(" where 1=1" + where_);
 
             if (rb_商品统计.Checked && dgv_商品列表.CurrentRow != null)
             {
                 where_ += " and c.tb_goods.id_nbr = " +
-                          dgv_商品列表.CurrentRow.Cells["col_id"].Value.ToString() + "";
+                          dgv_商品列表.CurrentRow.Cells["商品ID"].Value.ToString() + "";
             }
 
             string wh;
@@ -72,8 +70,8 @@ namespace Query
                 wh = cb_仓库.SelectedValue.ToString();
             }
 
-            DataSet dataSet_ = new Parameters.db_Goods().Get_StockLogSum(where_, dtp_日期1.DateStart,
-                dtp_日期1.DateEnd, wh);
+            DataSet dataSet_ = new Parameters.db_Goods().Select_进销存(where_, dtp_日期1._BeginDate,
+                dtp_日期1._EndDate, wh == "0" ? "{仓库=ALL}" : wh);
             if (dataSet_ != null && dataSet_.Tables[0].Rows.Count > 0)
             {
                 dgv_商品.DataSource = dataSet_.Tables[0];
@@ -99,22 +97,22 @@ namespace Query
         {
             if (dgv_商品.Rows.Count < 1)
             {
-                this.txt_合计.Set_TextValue("");
+                this.txt_合计.Text = "";
             }
             else
             {
-                this.txt_合计.Set_TextValue(" 入库数量:" + 
-                    this.dgv_商品.GetSumToInt("col_入库数量", "").ToString("0") + " \t入库总价:" +
-                    this.dgv_商品.GetSumToInt("col_入库总价", "").ToString("0") + " \t出库数量:" +
-                    this.dgv_商品.GetSumToInt("col_出库数量", "").ToString("0") + " \t出库总价:" +
-                    this.dgv_商品.GetSumToInt("col_出库总价", "").ToString("0") + " \t借出数量:" +
-                    this.dgv_商品.GetSumToInt("col_借出数量", "").ToString("0") + " \t借出总价:" +
-                    this.dgv_商品.GetSumToInt("col_借出总价", "").ToString("0") + " \t其它数量:" +
-                    this.dgv_商品.GetSumToInt("col_其它数量", "").ToString("0") + " \t其它总价:" +
-                    this.dgv_商品.GetSumToInt("col_其它总价", "").ToString("0") + " \t退货数量:" +
-                    this.dgv_商品.GetSumToInt("col_退货数量", "").ToString("0") + " \t退货总价:" +
-                    this.dgv_商品.GetSumToInt("col_退货总价", "").ToString("0") + " \t库存数量:" +
-                    this.dgv_商品.GetSumToInt("col_库存数量", "").ToString("0")
+                this.txt_合计.Text = (" 入库数量:" + 
+                    this.dgv_商品.SumColumn("入库", "").ToString("0") + " \t入库总价:" +
+                    this.dgv_商品.SumColumn("入库金额", "").ToString("0") + " \t出库数量:" +
+                    this.dgv_商品.SumColumn("出库", "").ToString("0") + " \t出库总价:" +
+                    this.dgv_商品.SumColumn("出库金额", "").ToString("0") + " \t借出数量:" +
+                    this.dgv_商品.SumColumn("col_借出数量", "").ToString("0") + " \t借出总价:" +
+                    this.dgv_商品.SumColumn("col_借出总价", "").ToString("0") + " \t其它数量:" +
+                    this.dgv_商品.SumColumn("col_其它数量", "").ToString("0") + " \t其它总价:" +
+                    this.dgv_商品.SumColumn("col_其它总价", "").ToString("0") + " \t退货数量:" +
+                    this.dgv_商品.SumColumn("col_退货数量", "").ToString("0") + " \t退货总价:" +
+                    this.dgv_商品.SumColumn("col_退货总价", "").ToString("0") + " \t库存数量:" +
+                    this.dgv_商品.SumColumn("结存", "").ToString("0")
                     );
             }
         }
@@ -138,7 +136,46 @@ namespace Query
 
         private void ShowReport()
         {
+            // The chart report is made once and regenerated on every query.
+            if (gReport == null)
+            {
+                gReport = new grproLib.GridppReportClass();
+                gReport.Initialize += gReport_Initialize;
+                grid_view.Report = gReport;
+            }
             grid_view.BringToFront();
+            grid_view.Refresh();
+        }
+
+        /// <summary>
+        /// The chart's data: one row a month of this year, the series columns (入库 and 出库
+        /// amounts) and last the month label.
+        /// </summary>
+        private DataTable Get_Data()
+        {
+            string cond = "";
+            if (Tree_Goods.SelectedNode != null && Tree_Goods.SelectedNode.Level != 0 && Tree_Goods.SelectedNode.Tag != null)
+            {
+                cond = " and goods.分类1ID=" + ((Parameters.o_GoodsType)Tree_Goods.SelectedNode.Tag).分类ID;
+            }
+            DataSet ds = new Parameters.db_Goods().Select_分月进销(cond);
+            if (ds == null || ds.Tables.Count == 0)
+            {
+                return null;
+            }
+            DataTable table = new DataTable();
+            table.Columns.Add("入库", typeof(decimal));
+            table.Columns.Add("出库", typeof(decimal));
+            table.Columns.Add("月份", typeof(string));
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                DataRow newRow = table.NewRow();
+                SetRowValue(newRow, "入库", ToDecimal(GetRowValue(row, "入库")));
+                SetRowValue(newRow, "出库", ToDecimal(GetRowValue(row, "出库")));
+                SetRowValue(newRow, "月份", GetRowValue(row, "年份") + "-" + GetRowValue(row, "月份"));
+                AddRow(table.Rows, newRow);
+            }
+            return table;
         }
      
         /// <summary>

@@ -65,8 +65,8 @@ namespace Query
             if (cb_仓库.Text != "批发仓库")
                 where = cb_仓库.SelectedValue.ToString();
 
-            DataSet ds = new Parameters.db_Goods().Get_ReportData_商品(where, dtp_日期1.Date1, dtp_日期1.Date2,
-                dgv_商品列表.CurrentRow.Cells["GS_ID"].Value.ToString());
+            DataSet ds = new Parameters.db_Goods().Select_进销存(" and goods.商品ID=" + dgv_商品列表.CurrentRow.Cells["商品ID"].Value.ToString(),
+                dtp_日期1._BeginDate, dtp_日期1._EndDate, where == "" ? "{仓库=ALL}" : where);
             // A null or empty result clears the grid so the previous row's breakdown isn't left
             // showing, and skips the totals.
             if (ds == null) { dgv_商品.DataSource = null; return; }

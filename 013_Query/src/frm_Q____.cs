@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using Parameters;
 using Common;
 using Frame;
-using Frame.Log;
-using Parameters.Entity;
 using DevComponents.Editors;
-using Frame.MyExtension;
 
 namespace Query
 {
@@ -22,7 +19,7 @@ namespace Query
         public FrmQ_日报表()
         {
             InitializeComponent();
-            CurrentReportType = Parameters.getConfigValue.GetConfigValue("CreateGridPPReportType");
+            CurrentReportType = Frame.global_Set.GetString_变量("CreateGridPPReportType");
         }
 
         private string CurrentReportType;
@@ -146,6 +143,34 @@ namespace Query
         }
 
         /// <summary>
+        /// Fills the year ("2024年") and month ("3月") boxes, whose texts the queries parse without
+        /// their last character, sets today's dates and makes the chart report of the net profit tab.
+        /// </summary>
+        private void InitWindows()
+        {
+            DateTime now = DateTime.Now;
+            foreach (Common.MyComboBox cb in new Common.MyComboBox[] { cb_报表年, cb_进销存起始年, cb_进销存结束年, cb_收付款起始年, cb_收付款结束年, cb_净利润起始年, cb_净利润截止年 })
+            {
+                for (int year = now.Year - 5; year <= now.Year; year++)
+                    cb.Items.Add(year + "年");
+                cb.Text = now.Year + "年";
+            }
+            foreach (Common.MyComboBox cb in new Common.MyComboBox[] { cb_报表月, cb_进销存起始月, cb_进销存结束月, cb_收付款起始月, cb_收付款结束月, cb_净利润起始月, cb_净利润结束月 })
+            {
+                for (int month = 1; month <= 12; month++)
+                    cb.Items.Add(month + "月");
+                cb.Text = now.Month + "月";
+            }
+            dtp_报表日期.Value = now;
+            dtp_进销存统计._CurrentDate = now;
+            dtp_收付款统计._CurrentDate = now;
+
+            gReport = new grproLib.GridppReportClass();
+            gReport.Initialize += gReport_Initialize;
+            grid_view.Report = gReport;
+        }
+
+        /// <summary>
         /// Loads each tab's data only after the window is visible. The net profit tab is filled by
         /// clicking its query button in code, so it uses the same path as a manual query.
         /// </summary>
@@ -173,9 +198,9 @@ namespace Query
             Parameters.db_NowLib db = new db_NowLib();
             DataSet ds;
             if (rb_按日进销存.Checked)
-                ds = (DataSet)db.Action_getData(getSQLcond_汇总统计());
+                ds = rb_进销存分库.Checked ? db.Select_分库详细统计_日(getSQLcond_汇总统计()) : db.Select_汇总统计_日(getSQLcond_汇总统计());
             else
-                ds = (DataSet)db.Action_SP(getSQLcond_汇总统计());
+                ds = rb_进销存分库.Checked ? db.Select_分库详细统计_月(getSQLcond_汇总统计()) : db.Select_汇总统计_月(getSQLcond_汇总统计());
             // When no data set comes back, the grid and the total box are both cleared so no old
             // figures stay on screen.
             if (ds == null)
@@ -222,9 +247,9 @@ namespace Query
             {
                 strArr = new string[5];
                 strArr[0] = " where FDate >= '";
-                strArr[1] = dtp_进销存统计.getFirstDate().ToString("yyyy-MM-dd");
+                strArr[1] = dtp_进销存统计._BeginDate.ToString("yyyy-MM-dd");
                 strArr[2] = "' and FDate <= '";
-                strArr[3] = dtp_进销存统计.getLastDate().ToString("yyyy-MM-dd");
+                strArr[3] = dtp_进销存统计._EndDate.ToString("yyyy-MM-dd");
                 strArr[4] = "' ";
             }
             else
@@ -292,7 +317,7 @@ namespace Query
                 // In combined mode, gross margin is shown only when the user's cost access level
                 // equals 销售只看自己. The two levels are compared as strings. For any other level, the
                 // column keeps its current visibility.
-                if (frmLogin.Get().GetUserBasicAccess(Type_成本核算.销售都可见).ToString() == Type_成本核算.销售只看自己.ToString())
+                if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权"))
                     dgv_汇总统计.Columns["销售毛利"].Visible = true;
             }
 

@@ -96,4 +96,10 @@ namespace DevComponents.DotNetBar
             BalloonControl = null;
         }
     }
+
+    /// <summary>A balloon of its own (not tied to a BalloonTip), shown inside the control it is put on.</summary>
+    public class Balloon : Control
+    {
+        public bool AutoClose { get; set; } = true;
+    }
 }

@@ -42,8 +42,16 @@ namespace DevComponents.Editors
         public bool FocusHighlightEnabled { get; set; }
     }
 
+    /// <summary>The base of IntegerInput and DoubleInput: the spin buttons, the empty state and overwriting.</summary>
+    public class NumericInputBase : VisualControlBase
+    {
+        public bool ShowUpDown { get; set; } = true;
+        public bool AllowEmptyState { get; set; }
+        public bool AutoOverwrite { get; set; }
+    }
+
     /// <summary>A whole-number input.</summary>
-    public class IntegerInput : VisualControlBase
+    public class IntegerInput : NumericInputBase
     {
         public new int Value { get { return (int)base.Value; } set { base.Value = value; } }
         public int MinValue { get { return (int)Minimum; } set { Minimum = value; } }
@@ -51,7 +59,7 @@ namespace DevComponents.Editors
     }
 
     /// <summary>A decimal-number input.</summary>
-    public class DoubleInput : VisualControlBase
+    public class DoubleInput : NumericInputBase
     {
         public DoubleInput() { DecimalPlaces = 2; }
         public new double Value { get { return (double)base.Value; } set { base.Value = (decimal)value; } }

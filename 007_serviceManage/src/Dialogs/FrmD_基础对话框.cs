@@ -57,6 +57,16 @@ namespace service_Manage
             this.btn_取消.Location = new Point(270, _top + 10);
         }
 
+        /// <summary>
+        /// The callers do not dispose their dialogs; a closed dialog lets go of the form that owns
+        /// it, so that Mono's finalizer does not lay that form out again while the program ends.
+        /// </summary>
+        protected override void OnClosed(EventArgs e)
+        {
+            base.OnClosed(e);
+            this.Owner = null;
+        }
+
         protected virtual void On确定()
         {
             this.DialogResult = DialogResult.OK;

@@ -64,25 +64,27 @@ namespace service_Manage
                 MessageBox.Show("只能设置一个账号！");
                 return;
             }
-            FrmD_编辑账号 frm = new FrmD_编辑账号();
-            if (cmd == "修改")
+            using (FrmD_编辑账号 frm = new FrmD_编辑账号())
             {
-                frm.txt_新海账号.Text = _账号[i];
-                frm.txt_新海密码.Text = _密码[i];
-            }
-            if (frm.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
-            if (cmd == "修改")
-            {
-                _账号[i] = frm.txt_新海账号.Text.Trim();
-                _密码[i] = frm.txt_新海密码.Text.Trim();
-            }
-            else
-            {
-                _账号.Add(frm.txt_新海账号.Text.Trim());
-                _密码.Add(frm.txt_新海密码.Text.Trim());
+                if (cmd == "修改")
+                {
+                    frm.txt_新海账号.Text = _账号[i];
+                    frm.txt_新海密码.Text = _密码[i];
+                }
+                if (frm.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                if (cmd == "修改")
+                {
+                    _账号[i] = frm.txt_新海账号.Text.Trim();
+                    _密码[i] = frm.txt_新海密码.Text.Trim();
+                }
+                else
+                {
+                    _账号.Add(frm.txt_新海账号.Text.Trim());
+                    _密码.Add(frm.txt_新海密码.Text.Trim());
+                }
             }
             lst_账号.DataSource = _账号.ToArray();
         }

@@ -1,5 +1,5 @@
 // Client proxy for the maker's general web service (the server is not part of this tree): only the
-// methods that Frame, and the parts through Frame, call. The address is the setting
+// methods that Frame, and the parts through Frame or MainSpace, call. The address is the setting
 // Frame_MibeRix_Service_Service1_Web1_Service1.
 using System;
 using System.ComponentModel;
@@ -55,6 +55,49 @@ namespace Frame.Service1.Web1
             msg = (string)results[1];
             return (os_Reports)results[0];
         }
+
+        /// <summary>
+        /// The mobile-payment parameters registered for the account (MainSpace's 移动支付设置).
+        /// </summary>
+        [SoapDocumentMethod("http://tempuri.org/Get_PaySet", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public o_PaySetAll Get_PaySet(string 卡号, string 密码, ref string Err)
+        {
+            object[] results = this.Invoke("Get_PaySet", new object[] { 卡号, 密码, Err });
+            Err = (string)results[1];
+            return (o_PaySetAll)results[0];
+        }
+    }
+
+    /// <summary>
+    /// An account's mobile-payment parameters: the developer's (oPublic) and the shop's (oPaySet).
+    /// </summary>
+    public class o_PaySetAll
+    {
+        public o_PayPublic oPublic;
+        public o_PaySet oPaySet;
+    }
+
+    public class o_PayPublic
+    {
+        public string ali开发者AppID;
+        public string ali系统商PID;
+        public string ali开发者私钥;
+        public string ali支付宝公钥;
+        public string wx应用AppID;
+        public string wx商户号;
+        public string wx商户支付秘钥;
+    }
+
+    /// <summary>
+    /// The shop's own payment accounts; a 已停用 of 0 means the way of paying is on.
+    /// </summary>
+    public class o_PaySet
+    {
+        public int ali已停用;
+        public string aliAppAuthToken;
+        public string ali子商户PID;
+        public int wx已停用;
+        public string wx子商户账号;
     }
 
     /// <summary>

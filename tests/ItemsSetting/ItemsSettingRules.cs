@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using Frame;
+using ItemsSetting;
+using Parameters;
+using Parameters.ShangPin;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Rules of ItemsSetting that run without a database: how an imported sheet row becomes a
+    /// supplier or a customer, and which fields the goods import may compare against stored goods.
+    /// </summary>
+    public class ItemsSettingRules
+    {
+        private static DataRow Row(params string[] namesAndValues)
+        {
+            DataTable dt = new DataTable();
+            for (int i = 0; i < namesAndValues.Length; i += 2)
+            {
+                dt.Columns.Add(namesAndValues[i]);
+            }
+            DataRow dr = dt.NewRow();
+            for (int i = 0; i < namesAndValues.Length; i += 2)
+            {
+                dr[namesAndValues[i]] = namesAndValues[i + 1];
+            }
+            dt.Rows.Add(dr);
+            return dr;
+        }
+
+        [Fact]
+        public void An_imported_supplier_starts_owing_its_opening_amounts()
+        {
+            o_Supplier o = Frm_LoadExcel_供应商资料.Get_供应商(Row(
+                "名称", " 华东食品 ", "期初应付额", "500", "期初预付额", "80", "已停用", "是", "拼音码", ""));
+
+            Assert.Equal("华东食品", o.名称);
+            Assert.Equal(500m, o.期初应付额);
+            Assert.Equal(500m, o.期初欠款额);
+            Assert.Equal(500m, o.应付额);
+            Assert.Equal(80m, o.期初预付额);
+            Assert.Equal(80m, o.预付款);
+            Assert.Equal(1, o.已停用);
+            // 保存供应商 refuses a discount of 0, so an import must bring one.
+            Assert.True(o.采购折扣 > 0);
+            Assert.Equal(My_数据转换.ShuRuMa("华东食品"), o.拼音码);
+        }
+
+        [Fact]
+        public void A_supplier_sheet_without_the_optional_columns_imports_an_active_supplier_owing_nothing()
+        {
+            o_Supplier o = Frm_LoadExcel_供应商资料.Get_供应商(Row("名称", "A", "拼音码", "abc", "已停用", "否"));
+
+            Assert.Equal("abc", o.拼音码);
+            Assert.Equal(0, o.已停用);
+            Assert.Equal(0m, o.应付额);
+            Assert.Equal(0m, o.预付款);
+        }
+
+        [Fact]
+        public void An_imported_customer_starts_owing_its_opening_receivable_and_opens_today()
+        {
+            o_Customer o = Frm_LoadExcel_顾客资料.Get_顾客(Row(
+                "顾客名称", "李四", "期初应收额", "300", "期初预收额", "20", "是否允许欠款", "True", "是否正式会员", "1",
+                "开户日期", "", "生日", "1990-05-06", "传真", "0571-1", "联系电话2", "139"));
+
+            Assert.Equal(300m, o.期初应收额);
+            Assert.Equal(300m, o.期初欠款额);
+            Assert.Equal(300m, o.应收额);
+            Assert.Equal(20m, o.期初预收额);
+            Assert.Equal(20m, o.预收款);
+            Assert.Equal(1, o.是否允许欠款);
+            Assert.Equal(1, o.是否正式会员);
+            Assert.Equal(0, o.已停用);
+            Assert.Equal(DateTime.Today, o.开户日期);
+            Assert.Equal(new DateTime(1990, 5, 6), o.生日);
+            // The sheet's column names differ from the record's for these two.
+            Assert.Equal("0571-1", o.传真号);
+            Assert.Equal("139", o.联系方式2);
+            Assert.Equal(My_数据转换.ShuRuMa("李四"), o.拼音码);
+        }
+
+        [Fact]
+        public void Only_goods_columns_reach_the_duplicate_check_and_every_offered_field_is_one()
+        {
+            Assert.Equal(new[] { "品名", "商家编码" }, 资料.Get_字段("品名, ,1=1 or 1,商家编码,"));
+            Assert.Empty(资料.Get_字段(""));
+
+            // FrmD_LoadExcel_防重复字段 offers the names of Type_导入字段.
+            string[] offered = Enum.GetNames(typeof(Type_导入字段));
+            Assert.Equal(offered, 资料.Get_字段(string.Join(",", offered)));
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using Xunit;
+using SM = service_Manage;
+
+namespace Tests
+{
+    /// <summary>
+    /// Rules of service_Manage that run without a database or a server: its settings cipher and the
+    /// once-a-day cloud backup bookkeeping.
+    /// </summary>
+    public class ServiceManageRules : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "svc_rules_" + Guid.NewGuid().ToString("N"));
+        private readonly bool _租用;
+        private readonly bool _启用;
+        private readonly string _日期, _卡号, _密码, _数据库, _日志, _xml;
+
+        public ServiceManageRules()
+        {
+            // The rules read and write global_Set; the settings file and the log go to a scratch folder.
+            Directory.CreateDirectory(_dir);
+            _租用 = SM.global_Set.is_租用服务器模式;
+            _启用 = SM.global_Set.Is_启用服务_云备份;
+            _日期 = SM.global_Set.Cloud_最新成功云备份日期;
+            _卡号 = SM.global_Set.Cloud_卡号;
+            _密码 = SM.global_Set.Cloud_密码;
+            _数据库 = SM.global_Set.sIniDataBase;
+            _日志 = SM.global_Set.save_log_Path;
+            _xml = SM.global_Set.xmlFileName;
+            SM.global_Set.save_log_Path = _dir;
+            SM.global_Set.xmlFileName = Path.Combine(_dir, "manage_Set.xml");
+        }
+
+        public void Dispose()
+        {
+            SM.global_Set.is_租用服务器模式 = _租用;
+            SM.global_Set.Is_启用服务_云备份 = _启用;
+            SM.global_Set.Cloud_最新成功云备份日期 = _日期;
+            SM.global_Set.Cloud_卡号 = _卡号;
+            SM.global_Set.Cloud_密码 = _密码;
+            SM.global_Set.sIniDataBase = _数据库;
+            SM.global_Set.save_log_Path = _日志;
+            SM.global_Set.xmlFileName = _xml;
+            Directory.Delete(_dir, true);
+        }
+
+        [Fact]
+        public void SymmetryCrypt_gives_back_what_it_hid_only_under_the_same_key()
+        {
+            string hidden = new SM.SymmetryCrypt("k1").EncryptString("服务器密码 sa/123");
+
+            Assert.NotEqual("服务器密码 sa/123", hidden);
+            Assert.Equal("服务器密码 sa/123", new SM.SymmetryCrypt("k1").DecryptString(hidden));
+            Assert.NotEqual("服务器密码 sa/123", new SM.SymmetryCrypt("k2").DecryptString(hidden));
+            // Text that is not base64 decrypts to nothing instead of throwing.
+            Assert.Equal("", new SM.SymmetryCrypt("k1").DecryptString("not base64!"));
+        }
+
+        [Fact]
+        public void A_database_counts_as_backed_up_only_on_the_day_its_success_was_saved()
+        {
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+
+            // Rented-server mode keeps one date per database: ",name|date,...".
+            SM.global_Set.is_租用服务器模式 = true;
+            SM.global_Set.Cloud_最新成功云备份日期 = ",db1|2001-01-01,db2|2001-01-01";
+            Assert.False(SM.Class_云备份参数管理.Is_当前成功完成了云备份("db1"));
+            SM.Class_云备份参数管理.save_本地配置文件_云备份成功日期("db1");
+            SM.Class_云备份参数管理.save_本地配置文件_云备份成功日期("db3");
+            Assert.Equal(",db1|" + today + ",db2|2001-01-01,db3|" + today, SM.global_Set.Cloud_最新成功云备份日期);
+            Assert.True(SM.Class_云备份参数管理.Is_当前成功完成了云备份("db1"));
+            Assert.False(SM.Class_云备份参数管理.Is_当前成功完成了云备份("db2"));
+            Assert.False(SM.Class_云备份参数管理.Is_当前成功完成了云备份("db9"));
+
+            // A single account keeps one bare date, whatever the database.
+            SM.global_Set.is_租用服务器模式 = false;
+            SM.global_Set.Cloud_最新成功云备份日期 = "2001-01-01";
+            Assert.False(SM.Class_云备份参数管理.Is_当前成功完成了云备份("any"));
+            SM.Class_云备份参数管理.save_本地配置文件_云备份成功日期("any");
+            Assert.Equal(today, SM.global_Set.Cloud_最新成功云备份日期);
+            Assert.True(SM.Class_云备份参数管理.Is_当前成功完成了云备份("other"));
+        }
+
+        [Fact]
+        public void The_cloud_backup_settings_check_needs_a_card_and_a_remote_database()
+        {
+            SM.global_Set.is_租用服务器模式 = false;
+            SM.global_Set.Cloud_卡号 = "";
+            SM.global_Set.Cloud_密码 = "";
+            SM.global_Set.sIniDataBase = "";
+
+            // Switched off, nothing is checked.
+            SM.global_Set.Is_启用服务_云备份 = false;
+            Assert.Equal("", SM.Class_云备份参数管理.Check_检查必备参数_云备份());
+
+            SM.global_Set.Is_启用服务_云备份 = true;
+            Assert.Contains("云备份密码必须填写", SM.Class_云备份参数管理.Check_检查必备参数_云备份());
+
+            SM.global_Set.Cloud_卡号 = "1001";
+            SM.global_Set.Cloud_密码 = "pw";
+            Assert.Contains("不能找到云备份的远程服务器", SM.Class_云备份参数管理.Check_检查必备参数_云备份());
+            SM.global_Set.sIniDataBase = "127.0.0.1_shop";
+            Assert.Contains("不能找到云备份的远程服务器", SM.Class_云备份参数管理.Check_检查必备参数_云备份());
+            SM.global_Set.sIniDataBase = "shop";
+            Assert.Equal("", SM.Class_云备份参数管理.Check_检查必备参数_云备份());
+
+            // A rented server checks no card here.
+            SM.global_Set.is_租用服务器模式 = true;
+            SM.global_Set.Cloud_卡号 = ",,";
+            SM.global_Set.Cloud_密码 = ",,";
+            Assert.Equal("", SM.Class_云备份参数管理.Check_检查必备参数_云备份());
+        }
+    }
+}
