@@ -157,9 +157,9 @@ namespace ItemsSetting
                 // Both columns are typed as decimal so their values are read as numbers.
                 columnType.Add("期初应付额", typeof (decimal));
                 columnType.Add("期初预付额", typeof (decimal));
-                // The sheet name is wrapped in brackets with a trailing "$", for example
+                // The sheet names listed from the workbook already end in "$", for example
                 // "[Sheet1$]".
-                _ds = CommFun.GetExcelSheetContent("SELECT * FROM [" + cb_ExcelWorkSheet.Text + "$]",
+                _ds = CommFun.GetExcelSheetContent("SELECT * FROM [" + cb_ExcelWorkSheet.Text + "]",
                    txt_Excel文件路径.Text, columnType);
             }
             catch (Exception ex)

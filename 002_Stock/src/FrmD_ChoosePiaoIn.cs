@@ -107,7 +107,7 @@ namespace Stock
 
             // Only the text built so far is searched for the placeholder; the supplier and branch
             // clauses come after it.
-            _sCond = _sCond.Replace("@采购入库过滤条件", Parameters.Biz_Common.采购入库过滤条件);
+            _sCond = _sCond.Replace("@采购入库过滤条件", Parameters.Biz_Common.get_采购入库过滤条件());
 
             if (this._oSupplier != null)
             {

@@ -2,14 +2,13 @@ using System;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using Frame.msg;
+
 using Parameters;
-using DataQuery;
+
 using RightManage;
 using Frame;
 using Common;
-using Frame.ExOffice;
-using Frame.Tools;
+
 
 namespace Stock
 {
@@ -275,16 +274,16 @@ namespace Stock
                 MessageBox.Show("请选择分类");
                 return;
             }
-            // The caller receives either these literal strings or the DimConstant fill types;
-            // str_可填充商品 stays "" unless OK succeeds.
+            // The caller receives one of these literal strings; str_可填充商品 stays "" unless OK
+            // succeeds.
             if (rb_所有商品.Checked) str_可填充商品 = "所有商品";
             else if (rb_没有分类商品.Checked) str_可填充商品 = "没有分类商品";
             else if (rb_以上.Checked)
             {
-                str_可填充商品 = DimConstant.INLIB_FILL_TYPE_ABOVE;
+                str_可填充商品 = "以上";
             }
             else if (rb_以下.Checked)
-                str_可填充商品 = DimConstant.INLIB_FILL_TYPE_BELOW;
+                str_可填充商品 = "以下";
             DialogResult = DialogResult.OK;
             this.Close();
         }

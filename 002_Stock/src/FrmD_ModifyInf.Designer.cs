@@ -123,8 +123,8 @@ namespace Stock
             this.txt_Input.DecimalPlaces = 4;
             this.txt_Input.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_Input.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_Input.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字;
-            this.txt_Input.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_Input.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_Input.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_Input.Location = new System.Drawing.Point(146, 111);
             this.txt_Input.Name = "txt_Input";
             this.txt_Input.Size = new System.Drawing.Size(138, 26);
@@ -150,8 +150,8 @@ namespace Stock
             this.txt_折扣.allowUp = true;
             this.txt_折扣.Border.Class = "TextBoxBorder";
             this.txt_折扣.DecimalPlaces = 0;
-            this.txt_折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字;
-            this.txt_折扣.InputType = Frame.TextNumBox.enumInputType.Integer;
+            this.txt_折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_折扣.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_折扣.Location = new System.Drawing.Point(146, 144);
             this.txt_折扣.MaxLength = 2;
             this.txt_折扣.Name = "txt_折扣";

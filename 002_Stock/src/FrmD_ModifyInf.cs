@@ -77,7 +77,7 @@ namespace Stock
             lb_InfName.Text = _strInfName;
 
             //是否只允许输入小数
-            txt_Input.InputType = _IsInputDecimal ? TextNumBox.enumInputType.Decimal : TextNumBox.enumInputType.Numerical;
+            txt_Input.InputType = _IsInputDecimal ? TextNumBox.enumInputType.小数 : TextNumBox.enumInputType.整数;
 
             //状态可用时允许输入负数
             if (_状态 == "True")

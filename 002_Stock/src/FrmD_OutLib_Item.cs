@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using Parameters;
 using Frame;
-using DataQuery;
+
 using RightManage;
 
 namespace Stock
@@ -19,7 +19,7 @@ namespace Stock
         public Parameters.o_Goods _oGoods;
         public string _sCustomerID;
         public Parameters.o_Lib _oLib;
-        public string _sPiaoType = biz_Piao.PiaoType.零售;
+        public string _sPiaoType = "零售";
         public Parameters.o_Soldalix_Out _oSoldalixOut;
 
         public string _sLib;
@@ -32,7 +32,7 @@ namespace Stock
 
         private void FrmD_OutLib_Item_Load(object sender, EventArgs e)
         {
-            _IsHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight(eTreeNode.MenuOrButton, "修改销售价权");
+            _IsHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("进销存", "修改销售价权");
             dgv_Libs.AutoGenerateColumns = false;
             InitContent();
             RefreshLibData();
@@ -83,7 +83,7 @@ namespace Stock
 
             // Retail mode hides zero-cost batches, and hides empty batches unless negative stock
             // is allowed.
-            if (_sPiaoType == biz_Piao.PiaoType.零售)
+            if (_sPiaoType == "零售")
             {
                 if (global_Set.Allow产生负库存 == false)
                 {
@@ -169,7 +169,7 @@ namespace Stock
 
             if (DataType.decimal_from_obj(txt_卖价.Text) < d进价)
             {
-                if (!biz_Right.os_NowOperatorRights.HaveRight(eTreeNode.MenuOrButton, "低于进价销售权"))
+                if (!biz_Right.os_NowOperatorRights.HaveRight("进销存", "低于进价销售权"))
                 {
                     MessageBox.Show("您没有低于进价销售的权限。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txt_卖价.SelectAll();
@@ -216,7 +216,7 @@ namespace Stock
 
             // _oSoldalixOut is already filled when this check fails, so callers should read it only
             // when DialogResult is OK.
-            if (_oNowLIb.数量 < _oSoldalixOut.数量 && _sPiaoType == biz_Piao.PiaoType.零售 && !global_Set.Allow产生负库存)
+            if (_oNowLIb.数量 < _oSoldalixOut.数量 && _sPiaoType == "零售" && !global_Set.Allow产生负库存)
             {
                 MessageBox.Show("数量超过库存，不允许产生负库存。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txt_数量.Select();
@@ -258,7 +258,7 @@ namespace Stock
 
         private void txt_数量_TextChanged(object sender, EventArgs e)
         {
-            if (_sPiaoType == biz_Piao.PiaoType.退货)
+            if (_sPiaoType == "退货")
             {
                 if (DataType.decimal_from_obj(txt_数量.Text) > 0)
                 {

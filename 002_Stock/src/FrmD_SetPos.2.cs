@@ -13,7 +13,7 @@ namespace Stock
         {
             if (is快捷键重复())
             {
-                MessageHelper.ShowMessage("不能重复设置");
+                MessageBox.Show("不能重复设置");
                 // Resetting DialogResult to None keeps the modal dialog open, so the user can
                 // correct the input. Every validation failure below does the same.
                 this.DialogResult = DialogResult.None;
@@ -25,14 +25,14 @@ namespace Stock
                 // end.
                 if (Convert.ToInt32(txt_条码_开始.Text) >= Convert.ToInt32(txt_条码_结束.Text))
                 {
-                    MessageHelper.ShowMessage("条码开始位必须小于结束位");
+                    MessageBox.Show("条码开始位必须小于结束位");
                     txt_条码_开始.Focus();
                     this.DialogResult = DialogResult.None;
                     return;
                 }
                 if (Convert.ToInt32(txt_金额_开始.Text) >= Convert.ToInt32(txt_金额_结束.Text))
                 {
-                    MessageHelper.ShowMessage("金额开始位必须小于结束位");
+                    MessageBox.Show("金额开始位必须小于结束位");
                     txt_金额_开始.Focus();
                     this.DialogResult = DialogResult.None;
                     return;
@@ -41,7 +41,7 @@ namespace Stock
                 // gives a width of 5, so at most 5 decimals.
                 if (Convert.ToInt32(txt_金额_小数位.Text) > Convert.ToInt32(txt_金额_结束.Text) - Convert.ToInt32(txt_金额_开始.Text) + 1)
                 {
-                    MessageHelper.ShowMessage("金额小数位设置不正确");
+                    MessageBox.Show("金额小数位设置不正确");
                     txt_金额_小数位.Focus();
                     this.DialogResult = DialogResult.None;
                     return;
@@ -51,14 +51,14 @@ namespace Stock
                 {
                     if (Convert.ToInt32(txt_单价_开始.Text) >= Convert.ToInt32(txt_单价_结束.Text))
                     {
-                        MessageHelper.ShowMessage("单价开始位必须小于结束位");
+                        MessageBox.Show("单价开始位必须小于结束位");
                         txt_单价_开始.Focus();
                         this.DialogResult = DialogResult.None;
                         return;
                     }
                     if (Convert.ToInt32(txt_单价_小数位.Text) > Convert.ToInt32(txt_单价_结束.Text) - Convert.ToInt32(txt_单价_开始.Text) + 1)
                     {
-                        MessageHelper.ShowMessage("单价小数位设置不正确");
+                        MessageBox.Show("单价小数位设置不正确");
                         txt_单价_小数位.Focus();
                         this.DialogResult = DialogResult.None;
                         return;
@@ -91,36 +91,36 @@ namespace Stock
             global_Set.str_界面放大倍数 = cb_界面放大.Text;
 
             POSGlobalKey pOSGlobalKey = new POSGlobalKey();
-            pOSGlobalKey.Add("收款", txt_收款.Text);
-            pOSGlobalKey.Add("顾客", txt_顾客.Text);
-            pOSGlobalKey.Add("挂单", txt_挂单.Text);
-            pOSGlobalKey.Add("钱箱", txt_钱箱.Text);
-            pOSGlobalKey.Add("全清", txt_全清.Text);
-            pOSGlobalKey.Add("改数量", txt_改数量.Text);
-            pOSGlobalKey.Add("改单价", txt_改单价.Text);
-            pOSGlobalKey.Add("删除", txt_删除.Text);
-            pOSGlobalKey.Add("重打", txt_重打.Text);
-            pOSGlobalKey.Add("调单", txt_调单.Text);
-            pOSGlobalKey.Add("赠品", txt_赠品.Text);
-            pOSGlobalKey.Add("反审核", txt_反审核.Text);
-            pOSGlobalKey.Add("POS设置", txt_POS设置.Text);
-            pOSGlobalKey.Add("切换退货状态", txt_切换退货状态.Text);
-            global_Set.PosKey = pOSGlobalKey.GetKeyString();
+            pOSGlobalKey.addkey("收款", txt_收款.Text);
+            pOSGlobalKey.addkey("顾客", txt_顾客.Text);
+            pOSGlobalKey.addkey("挂单", txt_挂单.Text);
+            pOSGlobalKey.addkey("钱箱", txt_钱箱.Text);
+            pOSGlobalKey.addkey("全清", txt_全清.Text);
+            pOSGlobalKey.addkey("改数量", txt_改数量.Text);
+            pOSGlobalKey.addkey("改单价", txt_改单价.Text);
+            pOSGlobalKey.addkey("删除", txt_删除.Text);
+            pOSGlobalKey.addkey("重打", txt_重打.Text);
+            pOSGlobalKey.addkey("调单", txt_调单.Text);
+            pOSGlobalKey.addkey("赠品", txt_赠品.Text);
+            pOSGlobalKey.addkey("反审核", txt_反审核.Text);
+            pOSGlobalKey.addkey("POS设置", txt_POS设置.Text);
+            pOSGlobalKey.addkey("切换退货状态", txt_切换退货状态.Text);
+            global_Set.PosKey = pOSGlobalKey.getSaveStr();
             // The general settings are saved before the colour and column settings. If a later
             // SaveSetting fails, these are already stored.
-            global_Set.Save();
+            global_Set.SaveAll_LocalSetting();
 
             // Color.Empty is stored as an empty string, meaning no colour was chosen.
             string backColor = color_背景色.SelectedColor != Color.Empty ? color_背景色.SelectedColor.ToString() : "";
-            if (!global_Set.SaveSetting("POS", "界面", "背景色", backColor))
+            if (!CommonX.SaveReg("POS", "界面", "背景色", backColor))
             {
-                MessageHelper.ShowMessage("保存背景色失败");
+                MessageBox.Show("保存背景色失败");
                 return;
             }
             string foreColor = color_字体颜色.SelectedColor != Color.Empty ? color_字体颜色.SelectedColor.ToString() : "";
-            if (!global_Set.SaveSetting("POS", "界面", "字体颜色", foreColor))
+            if (!CommonX.SaveReg("POS", "界面", "字体颜色", foreColor))
             {
-                MessageHelper.ShowMessage("保存字体颜色失败");
+                MessageBox.Show("保存字体颜色失败");
                 return;
             }
 
@@ -136,9 +136,9 @@ namespace Stock
             }
             // This drops the trailing comma. If no column is ticked, the result is "".
             hiddenColumns = hiddenColumns.TrimEnd(',');
-            if (!global_Set.SaveSetting("POS", "界面", "隐藏列", hiddenColumns))
+            if (!CommonX.SaveReg("POS", "界面", "隐藏列", hiddenColumns))
             {
-                MessageHelper.ShowMessage("保存隐藏列失败");
+                MessageBox.Show("保存隐藏列失败");
                 return;
             }
             this.DialogResult = DialogResult.OK;
@@ -162,17 +162,17 @@ namespace Stock
             TextBox textBox = null;
             if (keyData.ToString() == "F1")
             {
-                MessageHelper.ShowMessage("F1不能设置，用于帮助");
+                MessageBox.Show("F1不能设置，用于帮助");
                 return true;
             }
             else if (keyData.ToString().Length == 1)
             {
-                MessageHelper.ShowMessage("不能设置单个字符键");
+                MessageBox.Show("不能设置单个字符键");
                 return true;
             }
             else if (keyData.ToString().Split(',').Length >= 2)
             {
-                MessageHelper.ShowMessage("不支持组合键");
+                MessageBox.Show("不支持组合键");
                 return true;
             }
             else
@@ -180,11 +180,11 @@ namespace Stock
                 try
                 {
                     POSGlobalKey pOSGlobalKey = new POSGlobalKey();
-                    key = pOSGlobalKey.ChangeKey(key);
+                    key = pOSGlobalKey.keyConver(key);
                 }
                 catch (Exception E)
                 {
-                    MessageHelper.ShowMessage(E.Message);
+                    MessageBox.Show(E.Message);
                 }
                 textBox = getTextBox();
                 textBox.Text = key.Replace("Key", "");

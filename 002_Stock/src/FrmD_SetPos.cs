@@ -13,6 +13,11 @@ namespace Stock
     /// </summary>
     public partial class FrmD_SetPos : FrmBaseDialog
     {
+        /// <summary>
+        /// 商品表格的列名（逗号分隔），由打开者给出，供选择要隐藏的列。
+        /// </summary>
+        public string str_商品DGV列名;
+
         public FrmD_SetPos()
         {
             this. str_商品DGV列名 = "";
@@ -91,28 +96,28 @@ namespace Stock
             cb_客显兼容品牌.Text = Frame.global_Set.sCustomerDisplayBrand;
 
             POSGlobalKey POSkeys = new POSGlobalKey();
-            POSkeys.setStringValues(global_Set.PosKey);
-            txt_收款.Text = POSkeys.getStringValues("收款");
-            txt_顾客.Text = POSkeys.getStringValues("顾客");
-            txt_挂单.Text = POSkeys.getStringValues("挂单");
-            txt_钱箱.Text = POSkeys.getStringValues("钱箱");
-            txt_全清.Text = POSkeys.getStringValues("全清");
-            txt_改数量.Text = POSkeys.getStringValues("改数量");
-            txt_改单价.Text = POSkeys.getStringValues("改单价");
-            txt_删除.Text = POSkeys.getStringValues("删除");
-            txt_重打.Text = POSkeys.getStringValues("重打");
-            txt_调单.Text = POSkeys.getStringValues("调单");
-            txt_赠品.Text = POSkeys.getStringValues("赠品");
-            txt_反审核.Text = POSkeys.getStringValues("反审核");
-            txt_POS设置.Text = POSkeys.getStringValues("POS设置");
-            txt_切换退货状态.Text = POSkeys.getStringValues("切换退货状态");
+            POSkeys.initDic(global_Set.PosKey);
+            txt_收款.Text = POSkeys.getKey("收款");
+            txt_顾客.Text = POSkeys.getKey("顾客");
+            txt_挂单.Text = POSkeys.getKey("挂单");
+            txt_钱箱.Text = POSkeys.getKey("钱箱");
+            txt_全清.Text = POSkeys.getKey("全清");
+            txt_改数量.Text = POSkeys.getKey("改数量");
+            txt_改单价.Text = POSkeys.getKey("改单价");
+            txt_删除.Text = POSkeys.getKey("删除");
+            txt_重打.Text = POSkeys.getKey("重打");
+            txt_调单.Text = POSkeys.getKey("调单");
+            txt_赠品.Text = POSkeys.getKey("赠品");
+            txt_反审核.Text = POSkeys.getKey("反审核");
+            txt_POS设置.Text = POSkeys.getKey("POS设置");
+            txt_切换退货状态.Text = POSkeys.getKey("切换退货状态");
             #endregion
 
             #region color
             // Both pickers start empty so that a missing INI entry leaves no colour shown; the INI
             // values below replace this.
-            color_背景色.Color = Color.Empty;
-            color_字体颜色.Color = Color.Empty;
+            color_背景色.SelectedColor = Color.Empty;
+            color_字体颜色.SelectedColor = Color.Empty;
             #endregion
 
             #region  dgv隐藏列
@@ -128,22 +133,22 @@ namespace Stock
             #endregion
 
             #region color
-            string str_color = Common.ClsIni.ReadIni("POS", "Set", "背景色", "");
+            string str_color = CommonX.LoadReg("POS", "界面", "背景色", "");
             if (str_color != "")
             {
-                color_背景色.Color = Color.FromArgb(getColorInt(str_color, "A"), getColorInt(str_color, "R"), getColorInt(str_color, "G"), getColorInt(str_color, "B"));
+                color_背景色.SelectedColor = Color.FromArgb(getColorInt(str_color, "A"), getColorInt(str_color, "R"), getColorInt(str_color, "G"), getColorInt(str_color, "B"));
             }
-            str_color = Common.ClsIni.ReadIni("POS", "Set", "字体颜色", "");
+            str_color = CommonX.LoadReg("POS", "界面", "字体颜色", "");
             if (str_color != "")
             {
-                color_字体颜色.Color = Color.FromArgb(getColorInt(str_color, "A"), getColorInt(str_color, "R"), getColorInt(str_color, "G"), getColorInt(str_color, "B"));
+                color_字体颜色.SelectedColor = Color.FromArgb(getColorInt(str_color, "A"), getColorInt(str_color, "R"), getColorInt(str_color, "G"), getColorInt(str_color, "B"));
             }
             #endregion
 
             #region  dgv隐藏列
             // This runs after the grid rows exist. An empty INI value splits into one empty name,
             // which only matches a blank row.
-            string[] str_hide = Common.ClsIni.ReadIni("POS", "Set", "隐藏列", "").Split(',');
+            string[] str_hide = CommonX.LoadReg("POS", "界面", "隐藏列", "").Split(',');
             for (int i = 0; i < str_hide.Length; i++)
             {
                 string str_hideName = str_hide[i];
@@ -152,7 +157,7 @@ namespace Stock
                     if (dgv_隐藏列.Rows[j].Cells[0].Value.ToString() == str_hideName)
                     {
                         // Column 1 is the hide flag; matching compares exact, case-sensitive text.
-                        dgv_隐藏列.Rows[j].Cells[1].Value = 1;
+                        dgv_隐藏列.Rows[j].Cells[1].Value = true;
                     }
                 }
             }

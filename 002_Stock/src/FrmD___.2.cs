@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using Finance;
 using Frame;
-using DataQuery;
+
 using Common;
 using Parameters;
 
@@ -19,19 +19,19 @@ namespace Stock
         {
             if (this.dgv_原料.Rows.Count < 1)
             {
-                MyMessageBox.ShowWarningMsg("请输入至少一条原料信息!");
+                MessageBox.Show("请输入至少一条原料信息!");
                 return false;
             }
             if (this.dgv_产品.Rows.Count < 1)
             {
-                MyMessageBox.ShowWarningMsg("请输入至少一条产品信息!");
+                MessageBox.Show("请输入至少一条产品信息!");
                 return false;
             }
 
             //检测产品数量
             for (int i = 0; i < this.dgv_产品.Rows.Count; i++)
             {
-                decimal dec_数量 = Lib.Lib.decConvertToDecimal(this.dgv_产品.Rows[i].Cells["fd_数量"].Value);
+                decimal dec_数量 = DataType.decimal_from_obj(this.dgv_产品.Rows[i].Cells["数量_产品"].Value);
                 if (dec_数量 == 0)
                 {
                     if (MessageBox.Show("产品数量为0,是否继续?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
@@ -42,15 +42,15 @@ namespace Stock
                     }
                     //修改后继续
                     this.dgv_产品.Focus();
-                    this.dgv_产品.CurrentCell = this.dgv_产品.Rows[i].Cells["fd_数量"];
+                    this.dgv_产品.CurrentCell = this.dgv_产品.Rows[i].Cells["数量_产品"];
                     return false;
                 }
             }
 
             //成本金额要保持一致 
-            decimal decDgvCostzero = Lib.Lib.decConvertToDecimal(this.txt_原料金额.Text);
+            decimal decDgvCostzero = DataType.decimal_from_obj(this.txt_原料金额.Text);
 
-            decimal decDgvCostone = Lib.Lib.decConvertToDecimal(this.txt_产品金额.Text);
+            decimal decDgvCostone = DataType.decimal_from_obj(this.txt_产品金额.Text);
 
             // Only the raw-material total is rounded, to a whole number with banker's rounding:
             // 100.5 becomes 100 and matches a product total of 100, while 100.50 does not.
@@ -77,21 +77,21 @@ namespace Stock
             if (check_加工条件() == false)
                 return;
 
-            int int_加工后仓库ID = Lib.Lib.intConvertToInt(this.cb_加工后仓库.SelectedValue);
+            int int_加工后仓库ID = DataType.strToInt(Convert.ToString(this.cb_加工后仓库.SelectedValue));
             if (int_加工后仓库ID < 1)
             {
-                MyMessageBox.ShowWarningMsg("请选择加工后仓库!");
+                MessageBox.Show("请选择加工后仓库!");
                 return;
             }
             if (this.dtp_日期.Value == DateTime.MinValue)
             {
-                MyMessageBox.ShowWarningMsg("请输入单据日期!");
+                MessageBox.Show("请输入单据日期!");
                 return;
             }
             string str_错误代码 = do_开始加工(int_加工后仓库ID);
             if (str_错误代码 != "")
             {
-                MyMessageBox.ShowWarningMsg(str_错误代码);
+                MessageBox.Show(str_错误代码);
                 return;
             }
             MessageBox.Show("加工成功!");
@@ -106,11 +106,11 @@ namespace Stock
         private string do_开始加工(int int_加工后仓库ID)
         {
             Parameters.o_Piao_Change oPiao = new Parameters.o_Piao_Change();     //单据参数
-            oPiao.str_备注 = this._oGongyi.str_模板名称 + @" [" + this.txt_备注.Text;
-            oPiao.dtm_录入时间 = DateTime.Now;
-            oPiao.str_单据类型 = "加工";
-            // Only the date part is kept, while 录入时间 keeps the full current time.
-            oPiao.dtm_开单时间 = this.dtp_日期.Value.Date;
+            oPiao.备注 = this._oGongyi.工艺名称 + @" [" + this.txt_备注.Text;
+            oPiao.时间 = DateTime.Now;
+            oPiao.拆分或合并 = "加工";
+            // Only the date part is kept, while 时间 keeps the full current time.
+            oPiao.日期 = this.dtp_日期.Value.Date;
 
             string str_错误代码 = "";
             List<o_NowLib>[] oNowLibs = new List<o_NowLib>[this._int_工艺模板的原料个数];
@@ -119,8 +119,8 @@ namespace Stock
             o_NowLib oNowLib = null;
             foreach (DataGridViewRow dgvr in this.dgv_原料.Rows)
             {
-                int int_详细明细ID = Lib.Lib.intConvertToInt(dgvr.Cells["fd_详细明细ID"].Value);
-                int int_明细ID = Lib.Lib.intConvertToInt(dgvr.Cells["fd_明细ID"].Value);
+                int int_详细明细ID = DataType.strToInt(Convert.ToString(dgvr.Cells["库存ID_原料"].Value));
+                int int_明细ID = DataType.strToInt(Convert.ToString(dgvr.Cells["商品ID_原料"].Value));
                 // A new group starts whenever 明细ID differs from the previous row's, so rows
                 // sharing an ID must be adjacent. The number of groups must not exceed
                 // _int_工艺模板的原料个数, the array length.
@@ -131,11 +131,11 @@ namespace Stock
                 }
                 // The Tag object is changed in place. Rows with 详细明细ID below 1 take cost and
                 // quantity from the grid, and the others keep the values already in the Tag.
-                oNowLib = (o_NowLib)dgvr.Cells["fd_详细明细ID"].Tag;
+                oNowLib = (o_NowLib)dgvr.Cells["库存ID_原料"].Tag;
                 if (int_详细明细ID < 1)
                 {          //修改成本价和数量为相应的值
-                    oNowLib.dcl_成本价 = Lib.Lib.decConvertToDecimal(dgvr.Cells["fd_成本价"].Value);
-                    oNowLib.dcl_数量 = Lib.Lib.decConvertToDecimal(dgvr.Cells["fd_数量"].Value);
+                    oNowLib.进价 = DataType.decimal_from_obj(dgvr.Cells["进价_原料"].Value);
+                    oNowLib.数量 = DataType.decimal_from_obj(dgvr.Cells["数量_原料"].Value);
                 }
                 if (oNowLibs[int_组号] == null)
                 {
@@ -154,7 +154,7 @@ namespace Stock
             }
 
             //更新数据库
-            str_错误代码 = (string)A_加工.New加工(oPiao, oNowLibs, (DataTable)this.dgv_产品.DataSource, int_加工后仓库ID);
+            str_错误代码 = Parameters.KuCun.拆分合并加工.Do_加工(oPiao, oNowLibs, (DataTable)this.dgv_产品.DataSource, int_加工后仓库ID);
             if (str_错误代码 != "")
             {
                 return str_错误代码;
@@ -190,9 +190,9 @@ namespace Stock
             foreach (DataGridViewRow dgvr in this.dgv_产品.Rows)
             {
                 // The total is the sum of quantity × cost price, e.g. 3 × 2.50 + 1 × 4 = 11.50.
-                decA += Lib.Lib.decConvertToDecimal(dgvr.Cells["fd_数量"].Value) * Lib.Lib.decConvertToDecimal(dgvr.Cells["fd_成本价"].Value);
+                decA += DataType.decimal_from_obj(dgvr.Cells["数量_产品"].Value) * DataType.decimal_from_obj(dgvr.Cells["进价"].Value);
             }
-            this.txt_产品金额.Text = decA.ToString(y_Gongju.dec_DataGridView_Currency);
+            this.txt_产品金额.Text = decA.ToString("0.00");
         }
 
         //#endregion
@@ -223,9 +223,9 @@ namespace Stock
             decimal decA = 0;
             foreach (DataGridViewRow dgvr in this.dgv_原料.Rows)
             {
-                decA += Lib.Lib.decConvertToDecimal(dgvr.Cells["fd_数量"].Value) * Lib.Lib.decConvertToDecimal(dgvr.Cells["fd_成本价"].Value);
+                decA += DataType.decimal_from_obj(dgvr.Cells["数量_原料"].Value) * DataType.decimal_from_obj(dgvr.Cells["进价_原料"].Value);
             }
-            this.txt_原料金额.Text = decA.ToString(y_Gongju.dec_DataGridView_Currency);
+            this.txt_原料金额.Text = decA.ToString("0.00");
         }
 
         //#endregion
@@ -301,11 +301,11 @@ namespace Stock
                 if (this.dgv_原料.CurrentCell != null)
                 {
                     d = Convert.ToDecimal(this.dgv_原料.CurrentCell.Value);
-                    if (str_列名 == "fd_数量")
+                    if (str_列名 == "数量_原料")
                     {
                         // Quantities are stored as whole numbers, and Math.Round uses banker's
                         // rounding: 2.5 becomes 2, 3.5 becomes 4.
-                        this.dgv_原料.CurrentCell.Value = Lib.Lib.ConvertToInt(Math.Round(d)).ToString();          //转换为整数
+                        this.dgv_原料.CurrentCell.Value = Convert.ToInt32(Math.Round(d)).ToString();          //转换为整数
                     }
                 }
             }
@@ -317,7 +317,7 @@ namespace Stock
                 {
                     this.dgv_原料.CurrentCell.Value = "0";
                 }
-                MyMessageBox.ShowWarningMsg("输入不符合格式，默认为0。");
+                MessageBox.Show("输入不符合格式，默认为0。");
             }
         }
         //#endregion

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Common;
 using DevComponents.DotNetBar;
 using Parameters;
-using DataQuery;
+
 using Frame;
 
 namespace Stock
@@ -56,7 +56,7 @@ namespace Stock
 
                 catch (Exception ex)
                 {
-                    Msg.ShowInformation(ex.Message + "[必须填写数字]");
+                    MessageBox.Show(ex.Message + "[必须填写数字]");
                     // Cancelling keeps the cell in edit mode until a number or empty text is
                     // entered.
                     e.Cancel = true;
@@ -86,7 +86,7 @@ namespace Stock
                 {
                     dgv_产品.EditingControl.Text = "";
                 }
-                Msg.ShowInformation("这类商品 无法【计算成本相关价格】必须手工输入!");
+                MessageBox.Show("这类商品 无法【计算成本相关价格】必须手工输入!");
 
             }
             #endregion
@@ -147,24 +147,24 @@ namespace Stock
             {
                 // Each raw-material list is identified by its first entry, so every list must hold
                 // at least one entry.
-                int k = list_原料[i][0].商品编号;
-                o_Goods goods = Singleton.o_fmOptimize.os_GoodsLib.GetListby商品编号(k.ToString());
+                int k = list_原料[i][0].商品ID;
+                o_Goods goods = biz_Goods.Query_oByID(k.ToString());
                 if (goods == null)
                 {
                     msg = msg + "找不到商品:" + k.ToString();
                     continue;
                 }
                 //未启用序列号管理的商品 跳过
-                if (goods.启用序列号管理 != 1)
+                if (goods.启用序列号 != 1)
                 {
                     continue;
                 }
-                string str = goods.商品编号;
+                string str = goods.商品ID.ToString();
                 // Name and spec are added when either is non-empty. Otherwise only the goods
                 // number is shown.
-                if (goods.商品名称 != "" || goods.商品规格 != "")
+                if (goods.品名 != "" || goods.规格 != "")
                 {
-                    string[] strs = { str, "商品[", goods.商品名称, " ", goods.商品规格, "]" };
+                    string[] strs = { str, "商品[", goods.品名, " ", goods.规格, "]" };
                     str = String.Concat(strs);
                 }
                 str = str + "启用了序列号管理,则不可用【加工】用【DIY加工】";
@@ -174,21 +174,21 @@ namespace Stock
             //再判断产品 
             foreach (DataRow r in dt_产品.Rows)
             {
-                int k = Convert.ToInt32(r[this.fldata.清单_商品编号]);
-                o_Goods goods = Singleton.o_fmOptimize.os_GoodsLib.GetListby商品编号(k.ToString());
+                int k = Convert.ToInt32(r["商品ID"]);
+                o_Goods goods = biz_Goods.Query_oByID(k.ToString());
                 if (goods == null)
                 {
                     msg = msg + "找不到商品:" + k.ToString();
                     continue;
                 }
-                if (goods.启用序列号管理 != 1)
+                if (goods.启用序列号 != 1)
                 {
                     continue;
                 }
-                string str = goods.商品编号;
-                if (goods.商品名称 != "" || goods.商品规格 != "")
+                string str = goods.商品ID.ToString();
+                if (goods.品名 != "" || goods.规格 != "")
                 {
-                    string[] strs = { str, "商品[", goods.商品名称, " ", goods.商品规格, "]" };
+                    string[] strs = { str, "商品[", goods.品名, " ", goods.规格, "]" };
                     str = String.Concat(strs);
                 }
                 str = str + "启用了序列号管理,则不可用【加工】用【DIY加工】";
@@ -213,7 +213,7 @@ namespace Stock
 
 
             #region 处理(1)
-            if (dgv_产品.Columns[e.ColumnIndex].Name != this.fldata.清单_数量)
+            if (dgv_产品.Columns[e.ColumnIndex].Name != 数量_产品.Name)
             {
                 return;
             }
@@ -225,8 +225,8 @@ namespace Stock
             {
                 decimal price;
                 decimal number;
-                price = dgv_产品.Rows[i].Cells[this.fldata.清单_当前成本].Value.ToDecimal();
-                number = dgv_产品.Rows[i].Cells[this.fldata.清单_数量].Value.ToDecimal();
+                price = Frame.DataType.decimal_from_obj(dgv_产品.Rows[i].Cells[进价.Name].Value);
+                number = Frame.DataType.decimal_from_obj(dgv_产品.Rows[i].Cells[数量_产品.Name].Value);
                 sum = sum + price * number;
             }
             this.txt_产品金额.Text = sum.ToString("F2");
@@ -264,10 +264,10 @@ namespace Stock
 
             // Only the price, amount and quantity columns are filtered. Other columns accept any
             // key.
-            if (str == this.fldata.清单_单价 || str == this.fldata.清单_金额 || str == this.fldata.清单_数量)
+            if (str == 进价.Name || str == 数量_产品.Name)
             {
                 index = 4;
-                DataGridViewTool.isInputLegalInGrid(dgv_产品, e, index);
+                Frame.CommFun.KeyPress_只允许数字录入(dgv_产品, e, index);
             }
             #endregion
         }
@@ -290,14 +290,14 @@ namespace Stock
             // Raw-material amount is negated, so the product quantity comes out positive only when
             // that amount is negative. Example: raw -100, cost 8 gives quantity 12.5 and product
             // amount 100.00. A zero current cost makes the decimal division throw.
-            sum = this.txt_原料金额.Text.ToDecimal() * new decimal(-1);
-            price = dgv_产品.Rows[0].Cells[this.fldata.清单_当前成本].Value.ToDecimal();
-            num = (sum / price).Round(4);
-            dgv_产品.Rows[0].Cells[this.fldata.清单_数量].Value = num;
+            sum = Frame.DataType.strToDecimal(this.txt_原料金额.Text) * new decimal(-1);
+            price = Frame.DataType.decimal_from_obj(dgv_产品.Rows[0].Cells[进价.Name].Value);
+            num = Math.Round(sum / price, 4);
+            dgv_产品.Rows[0].Cells[数量_产品.Name].Value = num;
 
             // The amount is rebuilt from the rounded quantity, so it can drift from the raw
             // amount: raw -100, cost 3 gives 33.3333 and 99.9999, shown as 100.00.
-            this.txt_产品金额.Text = (num * price).Round(2).ToString("F2");
+            this.txt_产品金额.Text = Math.Round(num * price, 2).ToString("F2");
             #endregion
         }
     }

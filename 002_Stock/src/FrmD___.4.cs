@@ -26,15 +26,6 @@ namespace Stock
             ((System.ComponentModel.ISupportInitialize)target).BeginInit();
         }
 
-        /// <summary>
-        /// Each SuspendLayout must be matched by a ResumeLayout. Nested suspends are counted, so
-        /// layout runs again only after the last one is resumed.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendControlLayout(object target)
-        {
-            ((Control)target).SuspendLayout();
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetButtonDialogResult(object target, DialogResult value)

@@ -99,24 +99,24 @@ namespace Stock
 
             // The template is looked up by its ID as a string; on null the load stops here, so the
             // rights checks and Contol_控件(false) below never run.
-            _oGongyi = (Parameters.o_Gongyi)GetParameterObject(_int_工艺ID.ToString());
+            _oGongyi = Parameters.biz_Gongyi.Query_oByID(_int_工艺ID.ToString());
             if (_oGongyi == null)
             {
                 MessageBox.Show("未找到该加工工艺！");
                 return;
             }
-            lb_Caption.Text = "加工：" + _oGongyi.编号;
+            lb_Caption.Text = "加工：" + _oGongyi.工艺名称;
 
             // 是否显示成本与单价
-            bool _bool_成本与单价 = RightManage.RightWork.HaveRight(Parameters.Up_login.cs登录信息.String权限字符串, "库存", "成本与单价");
-            _IsHave_日期修改权 = RightManage.RightWork.HaveRight(Parameters.Up_login.cs登录信息.String权限字符串, "库存", "日期修改");
+            bool _bool_成本与单价 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("库存", "成本与单价");
+            _IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("库存", "日期修改");
 
             // The date can be changed only with the 日期修改 right; otherwise it stays at today.
             dtp_日期.Enabled = _IsHave_日期修改权;
             dtp_日期.Value = DateTime.Now;
 
             // The expiry column is shown only when expiry dates are in use.
-            if (!Is启用有效期())
+            if (!global_Set.Is_启用有效期)
             {
                 dgv_产品.Columns[有效期_产品.Name].Visible = false;
             }
@@ -170,14 +170,14 @@ namespace Stock
             // Materials are required; with none, nothing is loaded and the grids keep their
             // cleared state.
             DataSet ds_加工工艺明细 =
-                (DataSet)DataQuery.Query.GetDataSet(new Parameters.db_GongYi_Detail(), "fk父ID=" + _int_工艺ID.ToString() + " and b_Types='原料'");
+                new Parameters.db_GongYi_Detail().Get_ListData(" 工艺明细.工艺ID=" + _int_工艺ID.ToString() + " and 原料或产品='原料'");
             if (ds_加工工艺明细 == null || ds_加工工艺明细.Tables[0].Rows.Count < 1)
             {
                 MessageBox.Show("加工工艺中没有原料！");
                 return;
             }
             DataSet ds_加工工艺明细_产品 =
-                (DataSet)DataQuery.Query.GetDataSet(new Parameters.db_GongYi_Detail(), "fk父ID=" + _int_工艺ID.ToString() + " and b_Types='产品'");
+                new Parameters.db_GongYi_Detail().Get_ListData(" 工艺明细.工艺ID=" + _int_工艺ID.ToString() + " and 原料或产品='产品'");
             // A template with materials but no products also stops, unbinding the product grid.
             if (ds_加工工艺明细_产品 == null || ds_加工工艺明细_产品.Tables[0].Rows.Count < 1)
             {
@@ -190,15 +190,15 @@ namespace Stock
             {
                 // Counts one per material row of the template.
                 _int_工艺模板的原料个数++;
-                decimal _decimal_产品Num = DataType.strToDecimal(dr["数量"]);
+                decimal _decimal_产品Num = DataType.decimal_from_obj(dr["数量"]);
                 decimal _decimal_原料加工数量 = Convert.ToDecimal(txt_加工数量.Text);
                 // Template quantity is per unit processed: 2.5 per unit with 4 entered gives
                 // 10.0000, rounded to 4 places.
                 decimal _decimal_总原料数量 = Frame.CommFun.To_四舍五入(_decimal_产品Num * _decimal_原料加工数量, 4);
-                int _int_仓库ID = DataType.strToInt(dr["仓库ID"]);
-                int _int_商品ID = DataType.strToInt(dr["f物品ID"]);
+                int _int_仓库ID = DataType.strToInt(dr["仓库ID"].ToString());
+                int _int_商品ID = DataType.strToInt(dr["商品ID"].ToString());
 
-                Parameters.o_Goods _o_商品详细 = (Parameters.o_Goods)GetGoodsObject(_int_商品ID.ToString());
+                Parameters.o_Goods _o_商品详细 = Parameters.biz_Goods.Query_oByID(_int_商品ID.ToString());
                 if (_o_商品详细 == null)
                 {
                     MessageBox.Show("找不到商品，ID：" + _int_商品ID.ToString());
@@ -211,12 +211,12 @@ namespace Stock
                 string _str_SelectMessage = "";
                 // Service goods take no stock: one batch is made with the default stock ID and the
                 // goods' own purchase price, and its quantity is not rounded as _decimal_总原料数量 is.
-                if (_o_商品详细.商品类型 == Parameters.Sys_Enum.enum_GoodsType.服务)
+                if (_o_商品详细.不计算库存 == 1)
                 {
                     list_批次库存 = new List<Parameters.o_NowLib>();
                     Parameters.o_NowLib _oNowLib = new Parameters.o_NowLib();
                     _oNowLib.商品ID = _int_商品ID;
-                    _oNowLib.进价 = _o_商品详细.进价;
+                    _oNowLib.进价 = _o_商品详细.默认进价;
                     _oNowLib.数量 = _decimal_产品Num * _decimal_原料加工数量;
                     list_批次库存.Add(_oNowLib);
                 }
@@ -238,21 +238,21 @@ namespace Stock
                     }
                 }
                 // The service flag leaves the quantity cell editable for goods that take no stock.
-                AddRow_Dgv_原料(list_批次库存, dr, _o_商品详细.商品类型 == Parameters.Sys_Enum.enum_GoodsType.服务);
+                AddRow_Dgv_原料(list_批次库存, dr, _o_商品详细.不计算库存 == 1);
             }
 
             DataTable dt_产品 = ds_加工工艺明细_产品.Tables[0];
             // Empty 进价 and 有效期 columns are added for the product grid; b_Types is dropped because
             // every row here is '产品'.
             dt_产品.Columns.Add("进价", Type.GetType("System.Decimal"));
-            dt_产品.Columns.Remove("b_Types");
+            dt_产品.Columns.Remove("原料或产品");
             dt_产品.Columns.Add("有效期", Type.GetType("System.DateTime"));
 
             decimal _decimal_产品加工数量 = Convert.ToDecimal(txt_加工数量.Text);
             foreach (DataRow dr in dt_产品.Rows)
             {
                 // Products scale the same way: 0.5 per unit with 3 entered gives 1.5000.
-                dr["数量"] = Frame.CommFun.To_四舍五入(DataType.strToDecimal(dr["数量"]) * _decimal_产品加工数量, 4);
+                dr["数量"] = Frame.CommFun.To_四舍五入(DataType.decimal_from_obj(dr["数量"]) * _decimal_产品加工数量, 4);
             }
             dgv_产品.DataSource = dt_产品;
 
@@ -294,9 +294,9 @@ namespace Stock
                 cur_r.Cells[库存ID_原料.Name].Value = _oNowLib.库存ID;
                 cur_r.Cells[库存ID_原料.Name].Tag = _oNowLib;
                 cur_r.Cells[商品ID_原料.Name].Value = _oNowLib.商品ID;
-                cur_r.Cells[品名_原料.Name].Value = dr["物品名称"].ToString();
+                cur_r.Cells[品名_原料.Name].Value = dr["品名"].ToString();
                 cur_r.Cells[规格_原料.Name].Value = dr["规格"].ToString();
-                cur_r.Cells[单位_原料.Name].Value = dr["单位名称"].ToString();
+                cur_r.Cells[单位_原料.Name].Value = dr["单位"].ToString();
                 cur_r.Cells[品牌_原料.Name].Value = dr["品牌"].ToString();
                 cur_r.Cells[进价_原料.Name].Value = _oNowLib.进价;
                 cur_r.Cells[批号_原料.Name].Value = _oNowLib.批号;

@@ -169,8 +169,8 @@ namespace Stock
             this.txt_兑现数量.Border.Class = "TextBoxBorder";
             this.txt_兑现数量.DecimalPlaces = 0;
             this.txt_兑现数量.FocusHighlightEnabled = true;
-            this.txt_兑现数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.汉字数字字母;
-            this.txt_兑现数量.InputType = Frame.TextNumBox.enumInputType.number;
+            this.txt_兑现数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_兑现数量.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_兑现数量.Location = new System.Drawing.Point(112, 74);
             this.txt_兑现数量.Name = "txt_兑现数量";
             this.txt_兑现数量.Size = new System.Drawing.Size(173, 23);
@@ -236,8 +236,8 @@ namespace Stock
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.汉字数字字母;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.text;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(112, 138);
             this.txt_备注.MaxLength = 100;
             this.txt_备注.Name = "txt_备注";
@@ -394,7 +394,7 @@ namespace Stock
             // The record text is the item name, "*" and the quantity (e.g. "Cup*3"), with the
             // total points used. A non-empty result is an error message, and the dialog stays
             // open.
-            string rusult = XiaoShou.积分.SaveJiFenDuiHuan(_oCustomer.顾客ID.ToString(), cb_兑现商品.Text + "*" + shuliang.ToString(),
+            string rusult = Parameters.XiaoShou.积分.SaveJiFenDuiHuan(_oCustomer.顾客ID.ToString(), cb_兑现商品.Text + "*" + shuliang.ToString(),
                  jifen, txt_备注.Text, "积分兑现");
             if (rusult .Trim()  != "")
             {

@@ -7,7 +7,7 @@ using System.Data;
 using System.IO;
 using Parameters;
 using Common;
-using DataQuery;
+
 
 namespace Stock
 {

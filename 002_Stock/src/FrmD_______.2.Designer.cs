@@ -9,18 +9,6 @@ namespace Stock
 {
     public partial class FrmD_工艺模板编辑 : Frame.FrmBaseDialog
     {
-        /// <summary> 
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #region Windows 窗体设计器生成的代码
 
@@ -34,13 +22,18 @@ namespace Stock
             {
                 return;
             }
-            FrmD_选择仓库 fm = new FrmD_选择仓库();
-            fm.ShowDialog();
-            Parameters.o_Lib lib = fm._o_Lib;
+            Common.FrmD_ChooseMyCombox fm = new Common.FrmD_ChooseMyCombox();
+            fm.myTitle = "选择仓库";
+            fm.mycombox.ContentType = Common.EnumContentType.仓库;
+            Parameters.o_Lib lib = null;
+            if (fm.ShowDialog() == DialogResult.OK && fm.mycombox.SelectedValue != null)
+            {
+                lib = Parameters.biz_Lib.Query_oByID(fm.mycombox.SelectedValue.ToString());
+            }
             if (lib != null)
             {
-                dgv_原料.CurrentRow.Cells["原料"].Value = lib.LibID;
-                dgv_原料.CurrentRow.Cells["仓库"].Value = lib.LibName;
+                dgv_原料.CurrentRow.Cells["仓库ID"].Value = lib.仓库ID;
+                dgv_原料.CurrentRow.Cells["仓库"].Value = lib.仓库名称;
             }
         }
 

@@ -5,7 +5,7 @@ using DevComponents.DotNetBar.Controls;
 
 using Parameters;
 using Frame;
-using DataQuery;
+
 
 namespace Stock
 {
@@ -25,7 +25,7 @@ namespace Stock
              * DataError多数情况下是操作员自己手动输入操作出错，所以提示操作员，
              * 然后清理下错误格里面的文字。
              * */
-            FrmMessageBox.Show("请填写正确的数据！");
+            MessageBox.Show("请填写正确的数据！");
             if (dgv_原料.CurrentCell != null)
             {
                 // Clearing the error text stops the red error mark from staying on the cell after
@@ -40,7 +40,7 @@ namespace Stock
         /// </summary>
         private void dgv_产品_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            FrmMessageBox.Show("请填写正确的数据！");
+            MessageBox.Show("请填写正确的数据！");
             if (dgv_产品.CurrentCell != null)
             {
                 dgv_产品.CurrentCell.ErrorText = "";
@@ -53,7 +53,7 @@ namespace Stock
         {                   
             if (txt_工艺名称.Text.Trim() == "")
             {
-                FrmMessageBox.Show("请输入工艺名称！", FrmMessageBox.enum_IconType.险情); 
+                MessageBox.Show("请输入工艺名称！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); 
                 txt_工艺名称.Focus();
                 return;
             }
@@ -61,13 +61,13 @@ namespace Stock
             // entered yet.
             if (dgv_原料.Rows.Count <= 1)
             {
-                FrmMessageBox.Show("请录入加工前原料！", FrmMessageBox.enum_IconType.险情); 
+                MessageBox.Show("请录入加工前原料！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); 
                 btn_增加原料.Focus();
                 return; 
             }
             if (dgv_产品.Rows.Count <= 1)
             {
-                FrmMessageBox.Show("请录入加工后产品！", FrmMessageBox.enum_IconType.险情); 
+                MessageBox.Show("请录入加工后产品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); 
                 bnt_增加产品.Focus();
                 return; 
             }
@@ -83,7 +83,7 @@ namespace Stock
 
             if (str_Save != "")
             {
-                FrmMessageBox.Show(str_Save, "保存失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(str_Save, "保存失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
@@ -113,15 +113,15 @@ namespace Stock
                 {
                     // Moving the current cell to each row in turn leaves the offending cell
                     // selected when the zero message is shown.
-                    dgv.CurrentCell = row.Cells[str_原料或产品 + "_数量"];
+                    dgv.CurrentCell = row.Cells["数量_" + str_原料或产品];
                   
                 }
                 // Convert.ToDecimal turns a null cell into 0, so an empty quantity is rejected
                 // like a typed zero. Negative quantities are not checked here.
-                dec_数量 = Convert.ToDecimal(row.Cells[str_原料或产品 + "_数量"].Value);
+                dec_数量 = Convert.ToDecimal(row.Cells["数量_" + str_原料或产品].Value);
                 if (dec_数量 == 0)
                 {
-                    FrmMessageBox.Show(str_原料或产品 + "的数量不能为0！", FrmMessageBox.enum_IconType.险情); 
+                    MessageBox.Show(str_原料或产品 + "的数量不能为0！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); 
                     return false;
                 }
 
@@ -134,20 +134,20 @@ namespace Stock
         { 
             try
             {
-                if (BLL.Function.judgement.isStringEqual(_str_新增或修改, "修改"))
+                if (_str_新增或修改 == "修改")
                 {
                     // The template's own ID is excluded so that saving an unchanged name still
                     // passes.
-                    if (Parameters.biz_Gongyi.GetCount(" 工艺名称 = @工艺名称 and 工艺ID != @工艺ID", this.txt_工艺名称.Text.Trim(), _oGongyi.工艺ID) != 0)
+                    if (Parameters.biz_Gongyi.GetCount(" 工艺名称 = ? and 工艺ID <> ?", this.txt_工艺名称.Text.Trim(), _oGongyi.工艺ID) != 0)
                     { throw new Exception("该工艺名称已经存在！"); }
 
                     _oGongyi.工艺名称 = this.txt_工艺名称.Text;
 
                     _oGongyi.备注 = this.txt_备注.Text;
 
-                    _oGongyi.启用状态 = this.chk_停用.Checked ? enum_基本档案启用状态.停用.ToString() : enum_基本档案启用状态.启用.ToString();
+                    _oGongyi.是否停用 = this.chk_停用.Checked ? 1 : 0;
 
-                    bool v = Parameters.biz_Gongyi.Update(_oGongyi);
+                    bool v = Parameters.biz_Gongyi.Modify(_oGongyi);
                     if (!v)
                     {
                         throw new Exception("修改工艺失败！");
@@ -160,7 +160,7 @@ namespace Stock
                     int int_工艺ID = 0;
                     // This is a count of templates with the same name, not an ID; it is then
                     // passed by ref to Add, which returns the new ID in it.
-                    int_工艺ID = Parameters.biz_Gongyi.GetCount(" 工艺名称=@工艺名称", this.txt_工艺名称.Text.Trim());
+                    int_工艺ID = Parameters.biz_Gongyi.GetCount(" 工艺名称=?", this.txt_工艺名称.Text.Trim());
 
                     if (int_工艺ID > 0)
                     { throw new Exception("该工艺名称已经存在！"); }
@@ -169,7 +169,7 @@ namespace Stock
 
                     _oGongyi.备注 = this.txt_备注.Text;
 
-                    _oGongyi.启用状态 = this.chk_停用.Checked ? enum_基本档案启用状态.停用.ToString() : enum_基本档案启用状态.启用.ToString();
+                    _oGongyi.是否停用 = this.chk_停用.Checked ? 1 : 0;
 
                     bool v = Parameters.biz_Gongyi.Add(_oGongyi, ref int_工艺ID);
 
@@ -201,15 +201,12 @@ namespace Stock
                     }
                 }
 
-                GlobalVariable.Occurrence_DML();
-
 
                 return "";
 
             }
             catch (Exception ex)
             {
-                FrmMessageBox.Logger_ShowException(ex);
 
                 // An empty string means success; any message keeps the dialog open.
                 return ex.Message;
@@ -239,18 +236,18 @@ namespace Stock
 
                 oGongYi_Detail = new o_GongYi_Detail();
 
-                oGongYi_Detail.商品ID = Convert.ToInt32(row.Cells[str_原料或产品 + "_商品ID"].Value);
+                oGongYi_Detail.商品ID = Convert.ToInt32(row.Cells["商品ID_" + str_原料或产品].Value);
 
-                oGongYi_Detail.数量 = Convert.ToDecimal(row.Cells[str_原料或产品 + "_数量"].Value);
+                oGongYi_Detail.数量 = Convert.ToDecimal(row.Cells["数量_" + str_原料或产品].Value);
 
-                // The detail's 工艺名称 holds the kind ("原料" or "产品"), the same key that Delete uses
-                // to find these lines again.
-                oGongYi_Detail.工艺名称 = str_原料或产品;
+                // The detail's 原料或产品 holds the kind ("原料" or "产品"), the same key that Delete
+                // uses to find these lines again.
+                oGongYi_Detail.原料或产品 = str_原料或产品;
 
-                if (BLL.Function.judgement.isStringEqual(str_原料或产品, "原料"))
+                if (str_原料或产品 == "原料")
                 {
-                    // Only material lines carry 可操作; product lines keep the object's default.
-                    oGongYi_Detail.可操作 = Convert.ToInt32(row.Cells["可操作"].Value); 
+                    // Only material lines carry a warehouse; product lines keep the object's default.
+                    oGongYi_Detail.仓库ID = Frame.DataType.strToInt(Convert.ToString(row.Cells["仓库ID"].Value)); 
                 }
 
                 oGongYi_Detail.工艺ID = int_工艺ID;

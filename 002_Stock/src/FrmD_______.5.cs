@@ -5,7 +5,7 @@ using Frame;
 using DevComponents.DotNetBar;
 using System.Drawing;
 using Parameters;
-using DataQuery;
+
 using Common;
 
 namespace Stock

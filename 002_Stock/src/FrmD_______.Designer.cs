@@ -276,30 +276,12 @@ namespace Stock
             // 
             this.txt_备注.AccessibleRole = System.Windows.Forms.AccessibleRole.Text;
             this.txt_备注.BackColor = System.Drawing.SystemColors.Control;
-            this.txt_备注.BackGroundText = null;
-            this.txt_备注.BackgroundColor = System.Drawing.SystemColors.Control;
-            this.txt_备注.BackgroundStyle.Class = "TextBoxBorder";
-            this.txt_备注.BackgroundStyle.Color = System.Drawing.SystemColors.Control;
-            this.txt_备注.BackgroundStyle.PaddingBottom = 2;
-            this.txt_备注.BackgroundStyle.PaddingLeft = 2;
-            this.txt_备注.BackgroundStyle.PaddingRight = 2;
-            this.txt_备注.BackgroundStyle.PaddingTop = 2;
             this.txt_备注.Border.Class = "TextBoxBorder";
-            this.txt_备注.BorderBottomWidth = 1;
-            this.txt_备注.BorderColor = System.Drawing.SystemColors.Control;
-            this.txt_备注.BorderLeftWidth = 1;
-            this.txt_备注.BorderRightWidth = 1;
-            this.txt_备注.BorderTopWidth = 1;
             // 
             // 
             // 
             this.txt_备注.ButtonCustom.Visible = true;
-            this.txt_备注.DataFormat = ((Frame.TextNumBox.eDataFormat)((((Frame.TextNumBox.eDataFormat.禁用中文输入法 | Frame.TextNumBox.eDataFormat.电话输入) 
-            | Frame.TextNumBox.eDataFormat.价格) 
-            | Frame.TextNumBox.eDataFormat.数量小数4位)));
-            this.txt_备注.DecimalDataType = Frame.TextNumBox.typeDecimalData.对数量;
             this.txt_备注.Location = new System.Drawing.Point(55, 5);
-            this.txt_备注.MaximumLength = Frame.TextNumBox.eMaximumLength.产品简称字段长度50;
             this.txt_备注.Multiline = true;
             this.txt_备注.Name = "txt_备注";
             this.txt_备注.Size = new System.Drawing.Size(238, 70);
@@ -423,29 +405,12 @@ namespace Stock
             // 
             this.txt_工艺名称.AccessibleRole = System.Windows.Forms.AccessibleRole.Text;
             this.txt_工艺名称.BackColor = System.Drawing.Color.White;
-            this.txt_工艺名称.BackGroundText = null;
-            this.txt_工艺名称.BackgroundStyle.Class = "TextBoxBorder";
-            this.txt_工艺名称.BackgroundStyle.Color = System.Drawing.Color.White;
-            this.txt_工艺名称.BackgroundStyle.PaddingBottom = 2;
-            this.txt_工艺名称.BackgroundStyle.PaddingLeft = 2;
-            this.txt_工艺名称.BackgroundStyle.PaddingRight = 2;
-            this.txt_工艺名称.BackgroundStyle.PaddingTop = 2;
             this.txt_工艺名称.Border.Class = "TextBoxBorder";
-            this.txt_工艺名称.BorderBottomWidth = 1;
-            this.txt_工艺名称.BorderColor = System.Drawing.Color.White;
-            this.txt_工艺名称.BorderLeftWidth = 1;
-            this.txt_工艺名称.BorderRightWidth = 1;
-            this.txt_工艺名称.BorderTopWidth = 1;
             // 
             // 
             // 
             this.txt_工艺名称.ButtonCustom.Visible = true;
-            this.txt_工艺名称.DataFormat = ((Frame.TextNumBox.eDataFormat)((((Frame.TextNumBox.eDataFormat.禁用中文输入法 | Frame.TextNumBox.eDataFormat.电话输入) 
-            | Frame.TextNumBox.eDataFormat.价格) 
-            | Frame.TextNumBox.eDataFormat.数量小数4位)));
-            this.txt_工艺名称.DecimalDataType = Frame.TextNumBox.typeDecimalData.对数量;
             this.txt_工艺名称.Location = new System.Drawing.Point(387, 25);
-            this.txt_工艺名称.MaximumLength = Frame.TextNumBox.eMaximumLength.产品简称字段长度50;
             this.txt_工艺名称.Name = "txt_工艺名称";
             this.txt_工艺名称.Size = new System.Drawing.Size(320, 22);
             this.txt_工艺名称.TabIndex = 42;

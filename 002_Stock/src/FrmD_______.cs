@@ -27,7 +27,7 @@ namespace Stock
                 return;
 
             //1.加载：模板档案
-            _oGongyi = (Parameters.o_Gongyi)new Parameters.Gongyi().GetModelInfo(_Int_工艺ID.ToString());
+            _oGongyi = Parameters.biz_Gongyi.Query_oByID(_Int_工艺ID.ToString());
 
             if (_oGongyi == null)
             {
@@ -36,11 +36,11 @@ namespace Stock
             }
 
             //2.加载：模板明细
-            DataSet ds = new Parameters.db_GongYi_Detail().Get_ListData(" 工艺ID=" + _Int_工艺ID.ToString());
+            DataSet ds = new Parameters.db_GongYi_Detail().Get_ListData(" 工艺明细.工艺ID=" + _Int_工艺ID.ToString());
 
             this.txt_工艺名称.Text = _oGongyi.工艺名称;
             this.txt_备注.Text = _oGongyi.备注;
-            this.chk_停用.Checked = _oGongyi.停用 == "1";
+            this.chk_停用.Checked = _oGongyi.是否停用 == 1;
 
             //3.刷新：明细数据。以便修改
             if (ds != null)
@@ -109,12 +109,12 @@ namespace Stock
             Parameters.o_NowLib oNowLib = null;
             if (str_原料或产品 == "产品")
             {
-                frm.Set_选择商品类型(Common.enum_选择商品类型.全部);
+                frm.set_窗口功能类型(Common.enum_选择商品类型.全部);
             }
             else
             {
                 //只显示原材料
-                frm.Set_选择商品类型(Common.enum_选择商品类型.生产加工);
+                frm.set_窗口功能类型(Common.enum_选择商品类型.生产加工);
                 DataGridView dgv = dgv_原料;
                 frm.set_批量添加(ref dgv, "商品ID_原料");
             }
@@ -158,21 +158,21 @@ namespace Stock
                 if (oNowLib == null)
                 {
                     //未指定库存时取默认仓库
-                    Parameters.os_Lib os_lib = (Parameters.os_Lib)Common.LibHelper.GetDefaultLib();
+                    Parameters.os_Lib os_lib = Parameters.biz_Lib.Query_osByCond("已停用=0");
                     if (os_lib != null)
                     {
                         Parameters.o_Lib o_默认仓库 = os_lib.objs[0];
                         int_仓库ID = o_默认仓库.仓库ID;
-                        str_仓库 = o_默认仓库.仓库;
+                        str_仓库 = o_默认仓库.仓库名称;
                     }
                 }
                 else
                 {
                     int_仓库ID = oNowLib.仓库ID;
-                    Parameters.o_Lib o_lib = (Parameters.o_Lib)Common.LibHelper.GetLibByID(int_仓库ID.ToString());
+                    Parameters.o_Lib o_lib = Parameters.biz_Lib.Query_oByID(int_仓库ID.ToString());
                     if (o_lib != null)
                     {
-                        str_仓库 = o_lib.仓库;
+                        str_仓库 = o_lib.仓库名称;
                     }
                 }
                 row.Cells["仓库ID"].Value = int_仓库ID;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Parameters;
 using RightManage;
-using DataQuery;
+using My_System = Parameters.My_System;
 namespace Stock
 {
     /// <summary>
@@ -65,7 +65,7 @@ namespace Stock
             os_Piao_In_Order oPiao;
             o_Piao_In_Order oTemp;
             str_objs = "";
-            str_objs += " State =" + ((int)me_PIAO_State.转入).ToString();
+            str_objs += " State ='已完成'";
             if (txt_供应商.Tag != null)
             {
                 str_objs += " and Supplier_ID=" + ((o_Supplier)txt_供应商.Tag).供应商ID;
@@ -187,9 +187,8 @@ namespace Stock
                     MessageBox.Show("未找到该订单！");
                     return;
                 }
-                // Status is held as the enum's integer in string form, so compare against that
-                // string.
-                if (oPiao_InTemp.状态 == ((int)me_PIAO_State.保存).ToString())
+                // A reversed order is back in the 已审核 state.
+                if (oPiao_InTemp.状态 == "已审核")
                 {
                     MessageBox.Show("该订单已【反核销】，当前状态：" + oPiao_InTemp.状态);
                     return;
@@ -202,7 +201,7 @@ namespace Stock
                     MessageBox.Show("该订单正被 " + busyWorkID + " 号工作站操作，请稍后再试！");
                     return;
                 }
-                oPiao_InTemp.状态 = ((int)me_PIAO_State.保存).ToString();
+                oPiao_InTemp.状态 = "已审核";
                 if (biz_Piao_In_Order.Modify(oPiao_InTemp, "反核销") == false)
                 {
                     MessageBox.Show("反核销失败！");

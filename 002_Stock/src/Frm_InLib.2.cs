@@ -9,7 +9,6 @@ using DevComponents.Editors.DateTimeAdv;
 using Parameters;
 using Parameters.My_System;
 using Common;
-using DataQuery;
 using Finance;
 using RightManage;
 using Frame;
@@ -26,7 +25,7 @@ namespace Stock
         {
             InitializeComponent();
 
-            PowerOffResistance(50);
+            this.SetAll_双缓存();
         }
 
         /// <summary>
@@ -42,10 +41,10 @@ namespace Stock
 
             InitImageList();//初始化图片
 
-            _IsHave单据反审核权 = commonMethods_DB_Her.DataRight_Management(Sys_DB.CurrentUser, "Stock", "单据反审核");
+            _IsHave单据反审核权 = biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "反审核");
 
             // The date defaults to two days before the system date.
-            dtp_日期.Value = commonMethods_DB_Jiekou.GetSystemDateTime().AddDays(-2);
+            dtp_日期.Value = DateTime.Now.AddDays(-2);
 
             refresh_List草稿();
             refresh_List已入库();
@@ -57,7 +56,7 @@ namespace Stock
             if (!fenverel_Code._曾经测试)
             {
                 fenverel_Code._曾经测试 = true;
-                if (!fenverel_Code.IsRegistered())
+                if (!fenverel_Code.fenverelCode())
                 {
                     db_Piao_In o = new db_Piao_In();
                     if (o.GetCount() > 120)
@@ -70,43 +69,43 @@ namespace Stock
             if (!testSomething._tested)
             {
                 testSomething._tested = true;
-                if (!testSomething.IsDebugMode())
+                if (!testSomething.dai_ma_right())
                 {
                     db_Soldalix_In p = new db_Soldalix_In();
-                    DateTime dt = commonMethods_DB_Jiekou.GetSystemDateTime();
-                    if (p.IsExpired(dt))
+                    DateTime dt = DateTime.Now;
+                    if (p.isOverMonthSix(dt))
                         testSomething._testHenHao = false;
                 }
             }
 
             //窗体主要状态设置
-            if (FunctionName == Title.商品出库归户)
-                _myBusyState = BusyState_功能.商品出库;
+            if (FunctionName == "采购退货")
+                _myBusyState = BusyState_功能.采购退货;
             // A function name outside these four leaves _myBusyState unchanged.
-            if (FunctionName == Title.商品入库归户)
-                _myBusyState = BusyState_功能.商品入库;
-            if (FunctionName == Title.贵重物品入库)
-                _myBusyState = BusyState_功能.贵重物品入库;
-            if (FunctionName == Title.寄库商品入库归户)
-                _myBusyState = BusyState_功能.寄库商品入库;
+            if (FunctionName == "采购入库")
+                _myBusyState = BusyState_功能.采购入库;
+            if (FunctionName == "报溢单")
+                _myBusyState = BusyState_功能.入库单;
+            if (FunctionName == "报损单")
+                _myBusyState = BusyState_功能.入库;
 
             btn_复制采购票.Size = btn_从采购订单生成入库单.Size;
 
-            btn_整单退货.Visible = FunctionName == Title.商品出库归户;
-            btn_新商品入库.Visible = FunctionName == Title.商品入库归户;
-            btn_复制采购票.Visible = FunctionName == Title.商品入库归户;
-            btn_从采购订单生成入库单.Visible = FunctionName == Title.商品入库归户;
+            btn_整单退货.Visible = FunctionName == "采购退货";
+            btn_新商品入库.Visible = FunctionName == "采购入库";
+            btn_复制采购票.Visible = FunctionName == "采购入库";
+            btn_从采购订单生成入库单.Visible = FunctionName == "采购入库";
 
             dgv_草稿.VirtualMode = false;
             dgv_已入库.VirtualMode = false;
 
             // Any stored value other than 大图标 falls back to 详细信息.
-            string style = (string)commonMethods_DB_Her.GetUserSetting("Stock", "Frm_InLib", "窗体样式", "详细信息");
+            string style = CommonX.LoadReg("Frm_InLib", "窗体样式", "样式", "详细信息");
             _Global_窗体样式 = style == enum_窗体样式_大图标或列表.大图标.ToString()
                 ? enum_窗体样式_大图标或列表.大图标
                 : enum_窗体样式_大图标或列表.详细信息;
 
-            _isHave_表格工具使用权 = commonMethods_DB_Her.DataRight_Management(Sys_DB.CurrentUser, "Stock", "表格小工具");
+            _isHave_表格工具使用权 = global_Set.IsHave_表格工具使用权;
             dgvToolButton_草稿.Enabled = _isHave_表格工具使用权;
             dgvToolButton_已入库.Enabled = _isHave_表格工具使用权;
 
@@ -115,8 +114,6 @@ namespace Stock
             else
                 do_切换大图标与详细信息列表(MenuItem_详细信息);
 
-            if (commonMethods_DB_Her.DataRight_Management(Sys_DB.CurrentUser, "Stock", "单据反审核"))
-                btn_反审核.Enabled = true;
             // Reversal and clearing both follow the reversal right read at load.
             btn_反审核.Enabled = _IsHave单据反审核权;
             btn_清空.Enabled = _IsHave单据反审核权;
@@ -136,15 +133,15 @@ namespace Stock
             lstv_草稿.Groups["草稿"].Header = FunctionName + "草稿";
 
             //【已入库】列表
-            if (FunctionName == Title.商品入库归户)
+            if (FunctionName == "采购入库")
                 lstv_已入库.Groups["已入库"].Header = FunctionName + "已入库";
 
-            if (FunctionName == Title.商品出库归户)
+            if (FunctionName == "采购退货")
                 lstv_已入库.Groups["已入库"].Header = FunctionName + "已出库";
 
-            if (FunctionName == Title.贵重物品入库)
+            if (FunctionName == "报溢单")
                 lstv_已入库.Groups["已入库"].Header = FunctionName + "已入库";
-            else if (FunctionName == Title.寄库商品入库归户)
+            else if (FunctionName == "报损单")
                 lstv_已入库.Groups["已入库"].Header = FunctionName + "已入库";
         }
         /// <summary>
@@ -180,13 +177,13 @@ namespace Stock
             // Single quotes are doubled so the function name cannot end the SQL literal early; a
             // null name matches an empty 功能.
             string s = string.Concat(" where 功能='", (FunctionName ?? "").Replace("'", "''"), "'");
-            if (Sys_DB.CurrentOrgId != 0 && Sys_DB.IsOrgFilter())
-                s = string.Concat(s, " and 机构号=", Sys_DB.CurrentOrgId.ToString());
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+                s = string.Concat(s, " and 仓库ID=", global_Set.LimitLibID.ToString());
             // 状态 0 with 草稿 1 selects unposted drafts only, and they are listed newest first.
             s = string.Concat(new object[] { s, " and 状态=", 0, " and 草稿=", 1, " " });
             s = s + " order by 日期 desc";
 
-            DataSet ds = new db_Piao_In().GetData(s);
+            DataSet ds = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).GetDataSet("select * from 入库票" + s);
             if (ds == null) return;
             if (ds.Tables.Count < 1) return;
             if (ds.Tables[0].Rows.Count < 1) return;
@@ -201,7 +198,7 @@ namespace Stock
             {
                 dr_票子 = ds.Tables[0].Rows[i];
                 o = new o_Piao_In();
-                o.FillFromRow(dr_票子);
+                o.Mapping(dr_票子);
 
                 // A blank 单据号 or 备注 is shown as "无".
                 label = String.IsNullOrEmpty(dr_票子["单据号"].ToString().Trim()) ? "无" : dr_票子["单据号"].ToString().Trim();

@@ -26,8 +26,8 @@ namespace Stock
             // example, 3 lines totalling 1234.5 show "共 3 项  金额 1234.50".
             string[] liststr ={"" ,"",
                 "DC_"+oPiaoIn.票号,
-                "类别 "+oPiaoIn.类别,
-                "共 " + oPiaoIn.明细数.ToString() + " 项  金额 " + oPiaoIn.金额.ToString("0.00")
+                "类别 "+oPiaoIn.入库方式,
+                "共 " + oPiaoIn.品种数.ToString() + " 项  金额 " + oPiaoIn.入库金额.ToString("0.00")
                 };
 
             liststr[0] = 票类型;
@@ -60,30 +60,30 @@ namespace Stock
 
                 if (oPiaoIn == null)
                     continue;
-                if (oPiaoIn.ID != int_入库票ID)
+                if (oPiaoIn.入库票ID != int_入库票ID)
                     continue;
 
                 // If the record can no longer be loaded, the item keeps its old text and the loop
                 // stops.
-                oPiaoIn = (Parameters.o_Piao_In)Parameters.db_Piao_In.Get_入库票ByID(int_入库票ID.ToString());
+                oPiaoIn = Parameters.biz_Piao_In.Query_oByID(int_入库票ID.ToString());
                 if (oPiaoIn == null)
                     break;
 
                 if (FunctionName == "采购入库" || FunctionName == "采购退货")
                 {
                     oSupplier =
-                        (Parameters.o_Supplier)Parameters.db_Supplier.Get_供应商ByGUID(oPiaoIn.供应商ID.ToString());
+                        Parameters.biz_Supplier.Query_oByID(oPiaoIn.供应商ID.ToString());
                     if (oSupplier != null)
-                        票类型 = oSupplier.供应商名称;
+                        票类型 = oSupplier.名称;
                     else
                         票类型 = "(无)";
                 }
                 else if (FunctionName == "库存调出" || FunctionName == "库存调入")
                 {
                     lib =
-                        (Parameters.o_Lib)Parameters.db_Lib.Get_Lib(oPiaoIn.库ID.ToString());
+                        Parameters.biz_Lib.Query_oByID(oPiaoIn.仓库ID.ToString());
                     if (lib != null)
-                        票类型 = lib.Lib_Name;
+                        票类型 = lib.仓库名称;
                     else
                         票类型 = "(无)";
                 }
@@ -92,7 +92,7 @@ namespace Stock
                 // the category in column 3 are not refreshed.
                 item.SubItems[0].Text = 票类型;
                 item.SubItems[2].Text = "DC_" + oPiaoIn.票号;
-                item.SubItems[4].Text = "共 " + oPiaoIn.明细数.ToString() + " 项  金额 " + oPiaoIn.金额.ToString("0.00");
+                item.SubItems[4].Text = "共 " + oPiaoIn.品种数.ToString() + " 项  金额 " + oPiaoIn.入库金额.ToString("0.00");
                 return;
             }
         }
@@ -115,17 +115,14 @@ namespace Stock
             // Only finished (状态 not 0) and undeleted tickets are listed.
             sql1 += "     and 状态<>" + 0 + "     and 是否删除<>" + 1 + " ";
             if (rb_今天.Checked)
-                sql1 += " and CONVERT(varchar(10),日期,120)='" + Grabage.DateTimeNow().ToString("yyyy-MM-dd") + "'";
+                sql1 += " and CONVERT(varchar(10),日期,120)='" + DateTime.Now.ToString("yyyy-MM-dd") + "'";
             if (rb_昨天.Checked)
-                sql1 += " and CONVERT(varchar(10),日期,120)='" + Grabage.DateTimeNow().AddDays(-1).ToString("yyyy-MM-dd") + "'";
+                sql1 += " and CONVERT(varchar(10),日期,120)='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "'";
             if (rb_指定日期.Checked)
                 sql1 += " and CONVERT(varchar(10),日期,120)='" + dtp_日期.Value.ToString("yyyy-MM-dd") + "'";
-            // Operator ID 0 means no operator filter, even when 只看本人单据 is set.
-            if (Vary.操作员ID != 0 && Vary.只看本人单据)
-                sql1 += " and 操作员ID=" + Vary.操作员ID.ToString();
             sql1 += " ORDER BY 日期 DESC ";
 
-            ds = new Parameters.db_Piao_In().SelectCommand(sql1);
+            ds = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).GetDataSet(sql1);
             // On an empty result the grid stays unbound and the list stays empty.
             if (ds == null)
                 return;
@@ -142,7 +139,7 @@ namespace Stock
                 string 票类型 = "";
 
                 o_piao = new Parameters.o_Piao_In();
-                o_piao.LoadFromRow(row);
+                o_piao.Mapping(row);
 
                 if (FunctionName == "采购入库" || FunctionName == "采购退货")
                 {
@@ -161,8 +158,8 @@ namespace Stock
 
                 string[] liststr ={"" ,"",
                 "DC_"+o_piao.票号,
-                "类别 "+o_piao.类别,
-                "共 " + o_piao.明细数.ToString() + " 项  金额 " + o_piao.金额.ToString("0.00")
+                "类别 "+o_piao.入库方式,
+                "共 " + o_piao.品种数.ToString() + " 项  金额 " + o_piao.入库金额.ToString("0.00")
                 };
                 liststr[0] = 票类型;
 
@@ -186,7 +183,7 @@ namespace Stock
         private void setPiaoDate(Parameters.o_Piao_In oPiaoIn)
         {
             // 当前日期
-            DateTime currentdt = Grabage.DateTimeNow();
+            DateTime currentdt = DateTime.Now;
             // 取当前单据日期
             DateTime dt_票日期 = oPiaoIn.日期;
 
@@ -200,7 +197,7 @@ namespace Stock
             dtp_日期.ValueChanged -= new EventHandler(dtp_日期_ValueChanged);
 
             // 草稿单据按日期选择对应选项
-            if (oPiaoIn.状态 == "草稿")
+            if (oPiaoIn.票状态 == "票待审核")
             {
 
                 if (dt_票日期.Date == currentdt.Date)

@@ -5,7 +5,6 @@ using Frame;
 using RightManage;
 using DevComponents.Editors;
 using Common;
-using DataQuery;
 using Parameters;
 using DevComponents.DotNetBar;
 
@@ -64,11 +63,11 @@ namespace Stock
                         continue;
                     }
 
-                    // Tag holds a cached ticket, so the ticket is reloaded by HashCode and only
+                    // Tag holds a cached ticket, so the ticket is reloaded by 入库票ID and only
                     // deleted if the stored copy is still a draft.
-                    iHashCode = ((Parameters.o_Piao_In)item.Tag).HashCode;
-                    inPiao = Parameters.o_Piao_In.Load(iHashCode.ToString());
-                    if (inPiao == null || inPiao.State != "草稿")
+                    iHashCode = ((Parameters.o_Piao_In)item.Tag).入库票ID;
+                    inPiao = Parameters.biz_Piao_In.Query_oByID(iHashCode.ToString());
+                    if (inPiao == null || inPiao.票状态 != "票待审核")
                     {
                         MessageBox.Show("该单据不存在或已不是草稿，不能删除");
                         continue;
@@ -79,12 +78,12 @@ namespace Stock
                     // shows.
                     if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, iHashCode, ref iInUse))
                     {
-                        strMsg = "此票" + inPiao.票号 + " HashCode=" + iInUse + " 已被修改或已被制票";
+                        strMsg = "此票" + inPiao.票号 + " 本机号=" + iInUse + " 已被修改或已被制票";
                         MessageBox.Show(strMsg);
                         continue;
                     }
 
-                    strMsg = Parameters.o_Piao_In.Delete(iHashCode.ToString());
+                    strMsg = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(iHashCode.ToString());
                     if (strMsg != "")
                     {
                         MessageBox.Show(strMsg, "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -118,9 +117,9 @@ namespace Stock
 
                 // Only the first selected row is handled here, and any failure ends the whole
                 // operation rather than moving on.
-                iHashCode = Convert.ToInt32(dgv_草稿.SelectedRows[0].Cells["HashCode"].Value.ToString());
-                inPiao = Parameters.o_Piao_In.Load(iHashCode.ToString());
-                if (inPiao == null || inPiao.State != "草稿")
+                iHashCode = Convert.ToInt32(dgv_草稿.SelectedRows[0].Cells["草稿_入库票ID"].Value.ToString());
+                inPiao = Parameters.biz_Piao_In.Query_oByID(iHashCode.ToString());
+                if (inPiao == null || inPiao.票状态 != "票待审核")
                 {
                     MessageBox.Show("该单据不存在或已不是草稿，不能删除");
                     return;
@@ -129,12 +128,12 @@ namespace Stock
                 iInUse = 0;
                 if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, iHashCode, ref iInUse))
                 {
-                    strMsg = "此票" + inPiao.票号 + " HashCode=" + iInUse + " 已被修改或已被制票";
+                    strMsg = "此票" + inPiao.票号 + " 本机号=" + iInUse + " 已被修改或已被制票";
                     MessageBox.Show(strMsg);
                     return;
                 }
 
-                strMsg = Parameters.o_Piao_In.Delete(iHashCode.ToString());
+                strMsg = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(iHashCode.ToString());
                 if (strMsg != "")
                 {
                     MessageBox.Show(strMsg, "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -171,9 +170,9 @@ namespace Stock
                     continue;
                 }
 
-                iHashCode = ((Parameters.o_Piao_In)item.Tag).HashCode;
-                inPiao = Parameters.o_Piao_In.Load(iHashCode.ToString());
-                if (inPiao == null || inPiao.State != "草稿")
+                iHashCode = ((Parameters.o_Piao_In)item.Tag).入库票ID;
+                inPiao = Parameters.biz_Piao_In.Query_oByID(iHashCode.ToString());
+                if (inPiao == null || inPiao.票状态 != "票待审核")
                 {
                     refresh_List已入库();
                     refresh_List草稿();
@@ -182,12 +181,12 @@ namespace Stock
 
                 // Busy tickets are skipped without a message, unlike single delete, which reports
                 // the ticket in use.
-                if (Parameters.My_System.忙状态控制.IsBusy_票(this._myBusyState, iHashCode))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, iHashCode))
                 {
                     continue;
                 }
 
-                strMsg = Parameters.o_Piao_In.Delete(iHashCode.ToString());
+                strMsg = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(iHashCode.ToString());
                 if (strMsg != "")
                 {
                     MessageBox.Show(strMsg, "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -274,11 +273,11 @@ namespace Stock
         {
             // Centre of the draft list plus a fixed offset. A 400x300 list gives (214, 184).
             _ClosePoint = new Point(14 + this.lstv_草稿.Width / 2, 34 + this.lstv_草稿.Height / 2);
-            _ClosePoint= this.lstv_草稿.ListViewItemAdd(_ClosePoint);
+            _ClosePoint = this.lstv_草稿.PointToScreen(_ClosePoint);
 
-            // The duplicate-rule dialog is shown when an empty goods record fails the check. The
-            // ticket opens whatever the dialog returns.
-            if (!Parameters.My_System.BaseInfo.CheckNewGood(new Parameters.db_Goods()))
+            // The duplicate-rule dialog is shown while no duplicate rule is set. The ticket opens
+            // whatever the dialog returns.
+            if (global_Set.str_商品重复检测 == "")
             {
                 FrmD_商品重复规则 frm = new FrmD_商品重复规则();
 
@@ -295,11 +294,9 @@ namespace Stock
         private void btn_新票_Click(object sender, EventArgs e)
         {
             _ClosePoint = new Point(14 + this.lstv_草稿.Width / 2, 34 + this.lstv_草稿.Height / 2);
-            _ClosePoint = this.lstv_草稿.ListViewItemAdd(_ClosePoint);
+            _ClosePoint = this.lstv_草稿.PointToScreen(_ClosePoint);
             this._state_窗口票状态 = State_窗口票状态.新增票;
             Open_采购票(this._state_窗口票状态);
-            // Runs after Open_采购票 returns, undoing the ListViewItemAdd above.
-            this.lstv_草稿.ListViewItemRemove();
         }
         #endregion
 

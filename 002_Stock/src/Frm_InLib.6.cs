@@ -8,8 +8,7 @@ using DevComponents.DotNetBar.Controls;
 
 using Parameters.My_System;
 using Parameters;
-using Piaoju_DLL;
-using DataQuery;
+using My_System = Parameters.My_System;
 
 namespace Stock
 {
@@ -23,10 +22,11 @@ namespace Stock
         private void Close_采购票()
         {
             #region 是否继续执行
-            // When busy, nothing is cleared, so the open editor and its state are kept.
-            if (!_myBusyState.IsFree)
+            // When the ticket lock cannot be released, nothing is cleared, so the open editor and
+            // its state are kept.
+            if (!My_System.忙状态控制.CancelBusy_票(_myBusyState))
             {
-                MessageBoxEx.Show("<busy message>");
+                MessageBoxEx.Show("  对不起！单据处理异常，请重新登录！");
                 return;
             }
             #endregion
@@ -41,19 +41,19 @@ namespace Stock
             // An edited receipt updates only its own draft entry instead of reloading the whole
             // draft list.
             if (_state_窗口票状态 == State_窗口票状态.修改票 && _oPiaoIn != null)
-                Update_List草稿(_oPiaoIn.Piao_no_temp);
+                Update_List草稿(_oPiaoIn.入库票ID);
 
             #region 取回编辑窗口保存后的票据
-            // New-goods receipts, and any receipt flagged is_New == 1, are read back from the
+            // New-goods receipts, and any receipt flagged 新商品标志 == 1, are read back from the
             // new-goods editor. All others are read back from the regular editor.
-            if (_state_窗口票状态 == State_窗口票状态.新增新商品入库票 || (_oPiaoIn != null && _oPiaoIn.is_New == 1))
+            if (_state_窗口票状态 == State_窗口票状态.新增新商品入库票 || (_oPiaoIn != null && _oPiaoIn.新商品标志 == 1))
             {
                 if (_FrmInLibEditNew != null)
-                    _oPiaoIn = (Parameters.o_Piao_In)_FrmInLibEditNew.UpdatedNewFromDB;
+                    _oPiaoIn = _FrmInLibEditNew._oPiaoInA;
             }
             else if (_FrmInLibEdit != null)
             {
-                _oPiaoIn = (Parameters.o_Piao_In)_FrmInLibEdit.UpdatedFromDB;
+                _oPiaoIn = _FrmInLibEdit._oPiaoInA;
             }
             #endregion
 
@@ -62,7 +62,7 @@ namespace Stock
 
             #region 刷新变动的草稿列表
             if (_oPiaoIn != null && _state_窗口票状态 != State_窗口票状态.修改票
-                && _oPiaoIn.vstate != "<state value>" && _oPiaoIn.vwstate != "")
+                && _oPiaoIn.票状态 != "票审核" && _oPiaoIn.票状态 != "")
                 refresh_List草稿();
             #endregion
 
@@ -71,7 +71,7 @@ namespace Stock
 
             // With no receipt, or an empty state, the variables are cleared and only the draft
             // list is refreshed. The cursor is not moved.
-            if (_oPiaoIn == null || _oPiaoIn.vstate == "" || _oPiaoIn.vwstate == "")
+            if (_oPiaoIn == null || _oPiaoIn.票状态 == "")
             {
                 //清理搜藏的票据
                 ClearAll_入库票窗口打开操作所使用的变量();
@@ -80,7 +80,7 @@ namespace Stock
             }
 
             #region 刷新列表，并把鼠标定位到已入库列表上。
-            if (_oPiaoIn.vstate == "<state value>" && _state_窗口票状态 != State_窗口票状态.只读票)
+            if (_oPiaoIn.票状态 == "票审核" && _state_窗口票状态 != State_窗口票状态.只读票)
             {
                 // The return point is the list centre, offset by 14,34 in client coordinates. For
                 // example, a 400x300 list gives (214,184) before conversion to screen coordinates.
@@ -103,7 +103,7 @@ namespace Stock
         #region 增加窗体关闭时由面板包用面板包含的子面板未关闭询问“确定关闭吗？用户可选择未保存数据的退出”的动作。
         private void Frm_InLib_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            if (SubControlAll(panel_编辑窗口容器))
+            if ((panel_编辑窗口容器.Controls.Count > 0))
             {
                 if (_FrmInLibEdit != null)
                 {
@@ -111,7 +111,7 @@ namespace Stock
                     // Close() can leave the editor in the container, for example when the user
                     // chooses to keep unsaved data. In that case form closing is cancelled and the
                     // second editor is not closed.
-                    if (SubControlAll(panel_编辑窗口容器))
+                    if ((panel_编辑窗口容器.Controls.Count > 0))
                     {
                         e.Cancel = true;
                         return;
@@ -120,7 +120,7 @@ namespace Stock
                 if (_FrmInLibEditNew != null)
                 {
                     _FrmInLibEditNew.Close();
-                    if (SubControlAll(panel_编辑窗口容器))
+                    if ((panel_编辑窗口容器.Controls.Count > 0))
                         e.Cancel = true;
                 }
             }
@@ -135,7 +135,7 @@ namespace Stock
         /// <param name="e"></param>
         private void panel_入库票编辑窗口的父容器_VisibleChanged(object sender, EventArgs e)
         {
-            if (!SubControlAll(panel_编辑窗口容器))
+            if (!(panel_编辑窗口容器.Controls.Count > 0))
                 Close_采购票();
         }
         #endregion
@@ -158,8 +158,8 @@ namespace Stock
         private void btn_复制采购票_Click(object sender, EventArgs e)
         {
             FrmD_ChoosePiaoIn f复制类型 = new FrmD_ChoosePiaoIn();
-            f复制类型._sPiaoType = "<piao type>";
-            f复制类型._sPiaoState = "<state value>";
+            f复制类型._sPiaoType = "采购";
+            f复制类型._sPiaoState = "票审核";
             if (f复制类型.ShowDialog() == DialogResult.Cancel)
                 return;
             o_Piao_In wBlankObj = f复制类型._oPiaoIn;
@@ -171,32 +171,31 @@ namespace Stock
 
             //按选中的票生成一张新票
             o_Piao_In wNewObj = new o_Piao_In();
-            wNewObj.Supplier_ID = wBlankObj.Supplier_ID;
-            wNewObj.Store_ID = wBlankObj.Store_ID;
-            wNewObj.Maker = Login_Info.UserName;
-            wNewObj.Dept_ID = wBlankObj.Dept_ID;
-            wNewObj.Piao_No = string.Format("<piao number format>", System.DateTime.Now);
-            wNewObj.vstate = "<new piao state>";
-            wNewObj.Remark = wBlankObj.Remark;
-            wNewObj.Piao_Date = System.DateTime.Now.Date;
-            wNewObj.PiaoType = "<piao type>";
-            wNewObj.Buyer_ID = wBlankObj.Buyer_ID;
-            wNewObj.Make_Time = System.DateTime.Now;
-            wNewObj.Settle_Type = wBlankObj.Settle_Type;
+            wNewObj.供应商ID = wBlankObj.供应商ID;
+            wNewObj.仓库ID = wBlankObj.仓库ID;
+            wNewObj.操作员 = Frame.global_Set.sNowOperatorName;
+            wNewObj.票号 = Biz_Common.SelectMaxNum("Piao_In", System.DateTime.Now);
+            wNewObj.票状态 = "票待审核";
+            wNewObj.备注 = wBlankObj.备注;
+            wNewObj.日期 = System.DateTime.Now.Date;
+            wNewObj.入库方式 = wBlankObj.入库方式;
+            wNewObj.采购员 = wBlankObj.采购员;
+            wNewObj.时间 = System.DateTime.Now;
+            wNewObj.付款方式 = wBlankObj.付款方式;
 
             // An empty string means the copy succeeded. Any other text is the error to show.
-            string sRet = (string)PiaoIn_DB.CopyPiao(wBlankObj, wNewObj);
+            string sRet = Parameters.CaiGou.采购入库.New_复制采购入库单(wBlankObj, wNewObj);
             if (sRet != "")
             {
                 MessageBoxEx.Show(sRet, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Piao_no_temp is not set above, so this lookup relies on CopyPiao having filled it
-            // in. The reload makes the editor open the receipt as stored.
-            wNewObj = (Parameters.o_Piao_In)PiaoIn_DB.GetPiao(wNewObj.Piao_no_temp.ToString());
+            // 入库票ID is not set above, so this lookup relies on the copy having filled it in.
+            // The reload makes the editor open the receipt as stored.
+            wNewObj = biz_Piao_In.Query_oByID(wNewObj.入库票ID.ToString());
             if (wNewObj == null)
             {
-                MessageBoxEx.Show("<copied piao not found message>", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBoxEx.Show("复制的采购票读取出错", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // The cursor is moved back to the centre of the draft list when the copied receipt's
@@ -251,7 +250,7 @@ namespace Stock
                 if (lstv_已入库.SelectedItems.Count < 1)
                     return;
                 _oPiaoIn = (Parameters.o_Piao_In)lstv_已入库.SelectedItems[0].Tag;
-                sPiaoID = _oPiaoIn.Piao_no_temp.ToString();
+                sPiaoID = _oPiaoIn.入库票ID.ToString();
             }
             else
             {
@@ -259,20 +258,20 @@ namespace Stock
                     return;
                 if (dgv_已入库.SelectedRows.Count < 1)
                     return;
-                sPiaoID = dgv_已入库.SelectedRows[0].Cells["<id column>"].Value.ToString();
+                sPiaoID = dgv_已入库.SelectedRows[0].Cells["已审核_入库票ID"].Value.ToString();
             }
 
-            Parameters.o_Piao_In wPiao = (Parameters.o_Piao_In)PiaoIn_DB.GetPiao(sPiaoID);
+            Parameters.o_Piao_In wPiao = biz_Piao_In.Query_oByID(sPiaoID);
             if (wPiao == null)
             {
-                MessageBoxEx.Show("<piao not found message>");
+                MessageBoxEx.Show("该单据不存在");
                 return;
             }
             _oPiaoIn = wPiao;
 
-            Frm_InLib.result_反审核检查 results = (Frm_InLib.result_反审核检查)Check_反审核(_oPiaoIn);
-            // 未设置 returns without a message. 检查失败 shows text only when err is non-empty.
-            if (results.result == Frm_InLib.result_结果类型.未设置)
+            Frm_InLib.result_反审核检查 results = do_检查是否允许执行反审核(_oPiaoIn);
+            // 取消检查 returns without a message. 检查失败 shows text only when err is non-empty.
+            if (results.result == Frm_InLib.result_结果类型.取消检查)
             {
                 return;
             }
@@ -284,14 +283,14 @@ namespace Stock
             }
 
             string ss = "";
-            if (_oPiaoIn.PiaoType == "<piao type>" || _oPiaoIn.PiaoType == "<second piao type>")
-                ss = (string)PiaoIn_DB.UnAudit_采购票(_oPiaoIn.Piao_no_temp.ToString());
+            if (_oPiaoIn.入库方式 != "报损单" && _oPiaoIn.入库方式 != "报溢单")
+                ss = Parameters.CaiGou.采购入库.UnAuditing_采购入库_采购退货(_oPiaoIn.入库票ID.ToString());
             else
-                ss = (string)PiaoIn_DB.UnAudit_其他票(_oPiaoIn.Piao_no_temp.ToString());
+                ss = Parameters.CaiGou.采购入库.UnAuditing_报损_报溢(_oPiaoIn.入库票ID.ToString());
             // A non-empty result means the reversal failed.
             if (ss != "")
             {
-                MessageBoxEx.Show(ss + "<unaudit failure suffix>");
+                MessageBoxEx.Show(ss + "，反审核失败");
                 return;
             }
             refresh_List已入库();

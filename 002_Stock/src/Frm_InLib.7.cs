@@ -19,9 +19,9 @@ namespace Stock
             // The query window depends on FunctionName. Any other name does nothing.
             switch (FunctionName)
             {
-                case "采购退货入库票":
+                case "采购退货":
                     {
-                        if (Su.FormsManager_Get().CheckRight("库存管理", "采购退货入库票查询"))
+                        if (biz_Right.os_NowOperatorRights.HaveRight("库存管理", "采购退货入库票查询"))
                         {
                             // Flow type 2 means purchase return. Purchase receipts use 1.
                             flowType = 2;
@@ -30,12 +30,12 @@ namespace Stock
                             f.ShowDialog();
                         }
                         else
-                            AlertBox.Show("没有采购退货入库票查询权限");
+                            MessageBox.Show("没有采购退货入库票查询权限");
                     }
                     break;
-                case "采购入库票维护":
+                case "采购入库":
                     {
-                        if (Su.FormsManager_Get().CheckRight("库存管理", "采购入库票查询"))
+                        if (biz_Right.os_NowOperatorRights.HaveRight("库存管理", "采购入库票查询"))
                         {
                             flowType = 1;
                             Query.FrmQ_采购查询 f = new Query.FrmQ_采购查询();
@@ -43,33 +43,33 @@ namespace Stock
                             f.ShowDialog();
                         }
                         else
-                            AlertBox.Show("没有采购入库票查询权限");
+                            MessageBox.Show("没有采购入库票查询权限");
                     }
                     break;
                 case "报溢单":
                     {
                         // Loss and surplus bills share one query right. The bill type is passed to
                         // the window as text.
-                        if (Su.FormsManager_Get().CheckRight("库存管理", "报损报溢查询"))
+                        if (biz_Right.os_NowOperatorRights.HaveRight("库存管理", "报损报溢查询"))
                         {
                             Query.FrmQ_报损报溢查询 f = new Query.FrmQ_报损报溢查询();
-                            f._cb_类型 = "报溢单";
+                            f._cb_类型 = "报溢";
                             f.ShowDialog();
                         }
                         else
-                            AlertBox.Show("没有报损报溢查询权限");
+                            MessageBox.Show("没有报损报溢查询权限");
                     }
                     break;
                 case "报损单":
                     {
-                        if (Su.FormsManager_Get().CheckRight("库存管理", "报损报溢查询"))
+                        if (biz_Right.os_NowOperatorRights.HaveRight("库存管理", "报损报溢查询"))
                         {
                             Query.FrmQ_报损报溢查询 f = new Query.FrmQ_报损报溢查询();
-                            f._cb_类型 = "报损单";
+                            f._cb_类型 = "报损";
                             f.ShowDialog();
                         }
                         else
-                            AlertBox.Show("没有报损报溢查询权限");
+                            MessageBox.Show("没有报损报溢查询权限");
                     }
                     break;
                 default:
@@ -106,10 +106,10 @@ namespace Stock
         {
             // The menu item's text is saved as the view choice before the view is switched, so the
             // next opening restores it.
-            UserConfig.Save("Frm_InLib", "窗体样式", "样式", item.Text);
+            CommonX.SaveReg("Frm_InLib", "窗体样式", "样式", item.Text);
 
             // Any text other than the 大图标 enum name falls back to the grid view.
-            _Global_窗体样式 = item.Text == enum_窗体样式_大图标或列表.大图标.ToString() ? enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.详细信息列表;
+            _Global_窗体样式 = item.Text == enum_窗体样式_大图标或列表.大图标.ToString() ? enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.详细信息;
 
             显示隐藏控件_样式();
 
@@ -160,7 +160,7 @@ namespace Stock
             // 取消检查 with no err; only a full pass sets 通过检查.
             result_反审核检查 result;
 
-            if (!Su.FormsManager_Get().CheckRight("入库管理", "反审核"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "反审核"))
             {
                 result = new result_反审核检查();
                 result.err = "没有反审核权限";
@@ -177,15 +177,15 @@ namespace Stock
             }
 
             //检查状态
-            if (oPiaoIn.p_Bill_InLib.cb_票状态 != "审核通过")
+            if (oPiaoIn.票状态 != "票审核")
             {
                 result = new result_反审核检查();
-                result.err = "单据状态为：" + oPiaoIn.p_Bill_InLib.cb_票状态;
+                result.err = "单据状态为：" + oPiaoIn.票状态;
                 return result;
             }
 
-            // Flow types 11 and 12 are refused even when the receipt is audited.
-            if (oPiaoIn.p_FlowType == 11 || oPiaoIn.p_FlowType == 12)
+            // Ticket kinds 11 and 12 (新商品标志) are refused even when the receipt is audited.
+            if (oPiaoIn.新商品标志 == 11 || oPiaoIn.新商品标志 == 12)
             {
                 result = new result_反审核检查();
                 result.err = "此种类型的票不能被反审核";
@@ -194,9 +194,9 @@ namespace Stock
 
             // Only purchase receipts and loss bills get this extra confirmation step, which also
             // receives the source bill ID.
-            if (oPiaoIn.p_Bill_InLib.cb_类型 == "采购入库票维护" || oPiaoIn.p_Bill_InLib.cb_类型 == "报损单")
+            if (oPiaoIn.入库方式 == "普通采购入库" || oPiaoIn.入库方式 == "报损单")
             {
-                if (!EM_Piao_In.s_确认反审核(oPiaoIn.p_ID.ToString(), oPiaoIn.p_源单ID.ToString(), "入库单"))
+                if (MessageBox.Show("入库单(" + oPiaoIn.票号 + ")反审核后将恢复为待审核，确定吗？", "", MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     result = new result_反审核检查();
                     result.result = result_结果类型.取消检查;
@@ -204,7 +204,7 @@ namespace Stock
                 }
             }
 
-            string err = EM_Piao_In.s_反审核检查(oPiaoIn.p_ID, oPiaoIn.p_Bill_InLib.cb_类型, true);
+            string err = Parameters.ShangPin.序列号.Check_InLib_序列号(oPiaoIn.入库票ID, oPiaoIn.入库方式, true);
             // Any non-empty message from the check blocks the un-audit, and the message is shown
             // with a suffix.
             if (err != "")
@@ -214,11 +214,10 @@ namespace Stock
                 return result;
             }
 
-            // Purchase and purchase-return receipts that are already referenced cannot be
-            // un-audited.
-            if (oPiaoIn.p_Bill_InLib.cb_类型 == "采购入库票维护" || oPiaoIn.p_Bill_InLib.cb_类型 == "采购退货入库票")
+            // Purchase and purchase-return receipts that are already paid cannot be un-audited.
+            if (oPiaoIn.入库方式 == "普通采购入库" || oPiaoIn.入库方式 == "采购退货")
             {
-                if (EM_Piao_In.s_是否已被引用(oPiaoIn.p_ID.ToString()))
+                if (oPiaoIn.付款额 != 0)
                 {
                     result = new result_反审核检查();
                     result.err = "已入库的单据不允许反审核";
@@ -326,7 +325,7 @@ namespace Stock
 
             if (_oPiaoIn == null)
             {
-                AlertBox.Show("未生成入库单");
+                MessageBox.Show("未生成入库单");
 
                 refresh_List已入库();
                 refresh_List草稿();
@@ -335,7 +334,7 @@ namespace Stock
 
             // Only a draft can be opened for editing. Any other status is reported to the user
             // instead.
-            if (_oPiaoIn.p_Bill_InLib.cb_票状态 == "草稿")
+            if (_oPiaoIn.票状态 == "票待审核")
             {
                 _state_窗口票状态 = State_窗口票状态.修改票;
 
@@ -346,7 +345,7 @@ namespace Stock
             }
             else
             {
-                AlertBox.Show("单据状态为：" + _oPiaoIn.p_Bill_InLib.cb_票状态);
+                MessageBox.Show("单据状态为：" + _oPiaoIn.票状态);
 
                 refresh_List已入库();
                 refresh_List草稿();

@@ -7,7 +7,6 @@ using Parameters;
 using RightManage;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Frame.Classes;
 using System.Windows.Forms;
 using System.Drawing;
 namespace Stock
@@ -139,9 +138,9 @@ namespace Stock
         /// </summary>
         Point _ClosePoint;        
         /// <summary>
-        /// A new form begins in the 新票状态 window state.
+        /// A new form begins with no window state (未设置).
         /// </summary>
-        State_窗口票状态 _state_窗口票状态 = State_窗口票状态.新票状态;
+        State_窗口票状态 _state_窗口票状态 = State_窗口票状态.未设置;
         Point _UserMousePostion;
         
         /// <summary>

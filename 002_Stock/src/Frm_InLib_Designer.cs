@@ -553,7 +553,7 @@ namespace Stock
             // 
             this.dgvToolButton_草稿.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_草稿.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_草稿.dataGridView = this.dgv_草稿;
+            this.dgvToolButton_草稿.dgv_Using = this.dgv_草稿;
             this.dgvToolButton_草稿.Location = new System.Drawing.Point(493, 6);
             this.dgvToolButton_草稿.Name = "dgvToolButton_草稿";
             this.dgvToolButton_草稿.Size = new System.Drawing.Size(21, 28);
@@ -963,7 +963,7 @@ namespace Stock
             // 
             this.dgvToolButton_已入库.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_已入库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_已入库.dataGridView = this.dgv_已入库;
+            this.dgvToolButton_已入库.dgv_Using = this.dgv_已入库;
             this.dgvToolButton_已入库.Location = new System.Drawing.Point(503, 6);
             this.dgvToolButton_已入库.Name = "dgvToolButton_已入库";
             this.dgvToolButton_已入库.Size = new System.Drawing.Size(21, 28);

@@ -5,7 +5,7 @@ using System.Drawing;
 using Common;
 using Frame;
 using Parameters;
-using DataQuery;
+
 using Finance;
 
 namespace Stock
@@ -305,7 +305,7 @@ namespace Stock
         private void txt_采购员_MouseEnter(object sender, EventArgs e)
         {
             // In 编辑 state, hovering does not enable the buyer combo.
-            if (_WindowState == "编辑")
+            if (_WindowState == "窗口修改")
             {
                 return;
             }

@@ -8,32 +8,10 @@ namespace Stock
 {
 	public partial class Frm_InLib_Edit : Frame.FrmBaseSizeFrame
 	{
-		#region 声明
-		private DevComponents.DotNetBar.BalloonTip balloonTip_供应商;
-		private Frame.MyControls.dgvToolButton dgvToolButton_表格设置;
-		private DataGridView dgv_Main;
-		private Frame.TextNumBox txt_单据号;
-		private Frame.MyControls.LableLine lb_单据号;
-		private Frame.MyControls.LableLine txt_供应商;
-		private DevComponents.DotNetBar.ButtonX btn_供应商;
-		private Common.MyComboBox cb_仓库;
-		private Frame.MyControls.LableLine txt_仓库;
-		private Common.MyComboBox cb_备注;
-		private Frame.MyControls.LableLine txt_备注;
-		private ArrayList deleted_帐;
-
-		public string _PiaoType;
-		public string _WindowState;//编辑
-		private Parameters.o_Piao_In _oPiaoIn = null;
-		private bool _isDel;
-		private bool _Is_InitOk;
-		private bool _Is加载票时发生异常;
-		#endregion
-
 
 		private void txt_仓库_MouseEnter(object sender, EventArgs e)
 		{
-			if (_WindowState != Common.TableInfor.Window_Check)
+			if (_WindowState != "窗口只读")
 			{
 				cb_仓库.Visible = true;
 			}
@@ -50,7 +28,7 @@ namespace Stock
 				MessageBox.Show("已经填写了商品，不能修改仓库.");
 			}
 			oIndex = Convert.ToInt32(this.cb_仓库.SelectedValue);
-			closeCom("input", "直接进库", "", oIndex);
+
 			txt_仓库.Text = cb_仓库.Text;
 		}
 		private void cb_仓库_MouseLeave(object sender, EventArgs e)
@@ -66,14 +44,14 @@ namespace Stock
 		#region 供应商
 		private void txt_供应商IME_MouseEnter(object sender, EventArgs e)
 		{
-			if (_WindowState != Common.TableInfor.Window_Check)
+			if (_WindowState != "窗口只读")
 			{
 				btn_供应商.Visible = true;
 			}
 		}
 		private void txt_供应商_MouseEnter(object sender, EventArgs e)
 		{
-			if (_WindowState != Common.TableInfor.Window_Check)
+			if (_WindowState != "窗口只读")
 			{
 				btn_供应商.Visible = true;
 			}
@@ -96,7 +74,7 @@ namespace Stock
 		}
 		private void lb_备注_MouseEnter(object sender, EventArgs e)
 		{
-			if (_WindowState != Common.TableInfor.Window_Check)
+			if (_WindowState != "窗口只读")
 			{
 				cb_备注.Visible = true;
 			}
@@ -126,7 +104,7 @@ namespace Stock
 		/// </summary>
 		private void lb_单据号_MouseEnter(object sender, EventArgs e)
 		{
-			if (_WindowState != Common.TableInfor.Window_Check)
+			if (_WindowState != "窗口只读")
 			{
 				this.txt_单据号.Visible = true;
 			}
@@ -165,7 +143,7 @@ namespace Stock
 		{
 			Common.FrmD_提示选择 frm_选择 = null;
 			string errorInfo;
-			string retureInfo; int currRowIndex;
+			string retureInfo;
 
 			// Closing is allowed without checks when there is no document, it is not suspended,
 			// the form is read-only, or it was deleted.
@@ -173,11 +151,11 @@ namespace Stock
 			{
 				return (true);
 			}
-			if (_oPiaoIn.状态 != "挂单")
+			if (_oPiaoIn.票状态 != "票待审核")
 			{
 				return (true);
 			}
-			if (_WindowState == Common.TableInfor.Window_Check)
+			if (_WindowState == "窗口只读")
 			{
 				return (true);
 			}
@@ -226,7 +204,7 @@ namespace Stock
 			else if (retureInfo == "操作票 未填.")
 			{
 				// In edit mode an empty document is closed as is, without asking to delete it.
-				if (_WindowState == Common.TableInfor.Window_Edit)
+				if (_WindowState == "窗口修改")
 				{
 					return (true);
 				}
@@ -237,8 +215,7 @@ namespace Stock
 				{
 					return (false);
 				}
-				currRowIndex = _oPiaoIn.dgv_row;
-				errorInfo = (string)Delete_Piao(currRowIndex.ToString());
+				errorInfo = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(_oPiaoIn.入库票ID.ToString());
 				if (errorInfo != "")
 				{
 					MessageBox.Show(errorInfo);
@@ -249,7 +226,7 @@ namespace Stock
 		}
 		private void Frm_InLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			this.dgvToolButton_表格设置.InitPro_DelButton();
+			this.dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
 			if (this.ActiveControl != null)
 			{
 				this.ActiveControl.Visible = false;

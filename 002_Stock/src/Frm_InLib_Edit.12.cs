@@ -7,7 +7,7 @@ using System.Drawing;
 using Common;
 using Parameters;
 
-using Frame.Class;
+
 
 namespace Stock
 {
@@ -25,19 +25,19 @@ namespace Stock
             {
                 // The supplier must be a picked object with an ID of at least 1, not just typed
                 // text.
-                if (this._oSupplier == null || txt_供应商.TextX == "" || this._oSupplier.int_ID < 1)
+                if (this._oSupplier == null || txt_供应商.Text == "" || this._oSupplier.供应商ID < 1)
                     str += "供应商错误\r\n";
 
-                if (txt_采购员.TextX == "")
+                if (txt_采购员.Text == "")
                     str += "采购员错误\r\n";
 
-                if (txt_仓库.TextX == "")
+                if (txt_仓库.Text == "")
                     str += "仓库错误\r\n";
             }
 
             if (_PiaoType == "销售出库" || _PiaoType == "销售退货")
             {
-                if (txt_仓库.TextX == "")
+                if (txt_仓库.Text == "")
                     str += "仓库错误\r\n";
             }
 
@@ -87,11 +87,10 @@ namespace Stock
 
             System.Windows.Forms.DataGridViewRow drv = (System.Windows.Forms.DataGridViewRow)mnu.Tag;
 
-            c_Animation.MoveTip("还原", btn_回收站, dgv_Main, 0d, 0d, 0d, 0d);
 
             dgv_Main.Rows.Add(drv);
             // The restored row no longer carries its earlier 明细ID.
-            drv.Cells["明细ID"].Value = "";
+            drv.Cells["入库帐ID"].Value = "";
             set_刷新合计();
             lst_回收项.Remove(drv);
 
@@ -138,13 +137,12 @@ namespace Stock
                 //以下逻辑是继续往回收站里添加数据
                 lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
 
-                c_Animation.MoveTip("删除", null, btn_回收站, Control.MousePosition.X - 120, Control.MousePosition.Y, 0d, 0d);
             }
 
             // Rows with an ID are recorded in deleted_帐 before removal, because the row and its ID
             // leave the grid next.
-            if (this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells[this.dgv_Main.Columns["ID"].Index]) != "")
-                deleted_帐.Add(this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells[this.dgv_Main.Columns["ID"].Index]));
+            if (this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells[this.dgv_Main.Columns["入库帐ID"].Index]) != "")
+                deleted_帐.Add(this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells[this.dgv_Main.Columns["入库帐ID"].Index]));
 
             dgv_Main.Rows.RemoveAt(e.RowIndex);
             set_刷新合计();
@@ -166,21 +164,21 @@ namespace Stock
             if (int_商品ID < 1)
                 return;
 
-            Parameters.o_Goods oGoods = Common.c_Goods.get_oGoods(int_商品ID.ToString());
+            Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {
                 MessageBox.Show("商品(ID:" + int_商品ID + ")不存在");
                 return;
             }
 
-            if (oGoods.int_序列号管理 == 0)
+            if (oGoods.启用序列号 == 0)
             {
                 MessageBox.Show("该商品未启用序列号管理");
                 return;
             }
 
             // View mode only shows the serials and never writes them back.
-            if (_WindowState == "查看")
+            if (_WindowState == "窗口只读")
             {
                 Common.FrmD_QuerySerial form = new FrmD_QuerySerial();
                 form._str_序列号 = str_序列号;

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
+using Frame;
+using Parameters;
 
 namespace Stock
 {
@@ -16,7 +18,7 @@ namespace Stock
             {
                 return;
             }
-            shuliang = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[ch_商品数量.Name].Value);
+            shuliang = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[数量.Name].Value);
             // Returning here on zero quantity keeps the later division from dividing by zero.
             if (shuliang == 0)
             {
@@ -51,8 +53,8 @@ namespace Stock
                 jinE = Math.Abs(jinE) * -1;
             }
             danjia = jinE / shuliang;
-            dgv_Main.CurrentRow.Cells[ch_商品单价.Name].Value = danjia;
-            dgv_Main.CurrentRow.Cells[ch_商品总价.Name].Value = jinE;
+            dgv_Main.CurrentRow.Cells[进价.Name].Value = danjia;
+            dgv_Main.CurrentRow.Cells[金额.Name].Value = jinE;
             set_刷新合计();
         }
 
@@ -70,7 +72,7 @@ namespace Stock
                 this.AddOwnedForm(_FrmD_商品图片);
             }
             // With no current row the picture form gets an empty name.
-            _FrmD_商品图片.show(dgv_Main.CurrentRow == null ? "" : getCellText(dgv_Main.CurrentRow.Cells[ch_商品名称.Name]));
+            _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : getCellText(dgv_Main.CurrentRow.Cells[商品ID.Name]));
             _FrmD_商品图片.Visible = true;
             // This gives focus back to the edit form after the picture form is shown.
             this.Activate();
@@ -94,7 +96,7 @@ namespace Stock
             {
                 return;
             }
-            if (_oSupplier.Supplier_ID < 1)
+            if (_oSupplier.供应商ID < 1)
             {
                 return;
             }
@@ -102,26 +104,26 @@ namespace Stock
             decimal percent;
             // A zero balance shows as 100%. Otherwise the balance itself is scaled by 100, so 0.5
             // shows 50.00% and 1200 shows 120000.00%.
-            if (_oSupplier.Supplier_ResidualAmount == 0)
+            if (_oSupplier.应付额 == 0)
             {
                 percent = 1;
             }
             else
             {
-                percent = _oSupplier.Supplier_ResidualAmount;
+                percent = _oSupplier.应付额;
             }
             headercount = percent * 100;
 
 
-            unitPropertyInformation += "\r\n名称：" + _oSupplier.Supplier_Name + " ";
-            unitPropertyInformation += "\r\n编号：" + _oSupplier.Supplier_Code + " ";
-            unitPropertyInformation += "\r\n联系人：" + _oSupplier.Supplier_LinkMan + " ";
-            unitPropertyInformation += "\r\n电话：" + _oSupplier.Supplier_Phone + " ";
-            unitPropertyInformation += "\r\n手机：" + _oSupplier.Supplier_Handset + " ";
-            unitPropertyInformation += "\r\n地址：" + _oSupplier.Supplier_Address + " ";
-            unitPropertyInformation += "\r\n账款金额：" + _oSupplier.Supplier_ResidualAmount.ToString("F2") + " ";
+            unitPropertyInformation += "\r\n名称：" + _oSupplier.名称 + " ";
+            unitPropertyInformation += "\r\n编号：" + _oSupplier.供应商ID + " ";
+            unitPropertyInformation += "\r\n联系人：" + _oSupplier.联系人 + " ";
+            unitPropertyInformation += "\r\n电话：" + _oSupplier.联系电话 + " ";
+            unitPropertyInformation += "\r\n手机：" + _oSupplier.联系电话2 + " ";
+            unitPropertyInformation += "\r\n地址：" + _oSupplier.地址 + " ";
+            unitPropertyInformation += "\r\n账款金额：" + _oSupplier.应付额.ToString("F2") + " ";
             unitPropertyInformation += "\r\n账款百分比：" + headercount.ToString("F2") + "%";
-            unitPropertyInformation += "\r\n说明：" + _oSupplier.Supplier_Explain + " ";
+            unitPropertyInformation += "\r\n说明：" + _oSupplier.供应商备注 + " ";
 
             balloonTip_供应商.SetBalloonText(txt_供应商, unitPropertyInformation);
         }
@@ -130,30 +132,30 @@ namespace Stock
         {
             if (PiaoType == "采购退货")
             {
-                PlaySound.play(Properties.Resources.请结清款项);
-                PlaySound.play(Properties.Resources.金额统计, Common.Public.ChangeNumUpper(jinE.ToString("F2")));
+                CommonFunction.PlayAction("请结清款项");
+                CommonFunction.PlayAction("金额统计", jinE.ToString("F2"));
                 if (qianKuan != 0)
                 {
-                    PlaySound.play(Properties.Resources.欠款余额, Common.Public.ChangeNumUpper(qianKuan.ToString("F2")));
+                    CommonFunction.PlayAction("欠款余额", qianKuan.ToString("F2"));
                 }
             }
             if (PiaoType == "采购入库")
             {
-                PlaySound.play(Properties.Resources.回头再来_虾米你还在这);
-                PlaySound.play(Properties.Resources.付款统计, Common.Public.ChangeNumUpper(jinE.ToString("F2")));
+                CommonFunction.PlayAction("回头再来_虾米你还在这");
+                CommonFunction.PlayAction("付款统计", jinE.ToString("F2"));
                 if (qianKuan != 0)
                 {
                     // For this type the balance is spoken negated, so -30 is read out as 30.
-                    PlaySound.play(Properties.Resources.当单剩余款项, Common.Public.ChangeNumUpper((-qianKuan).ToString("F2")));
+                    CommonFunction.PlayAction("当单剩余款项", (-qianKuan).ToString("F2"));
                 }
             }
             if (PiaoType == "期初库存")
             {
-                PlaySound.play(Properties.Resources.回头再来_虾米你还在这);
+                CommonFunction.PlayAction("回头再来_虾米你还在这");
             }
             if (PiaoType == "其他入库")
             {
-                PlaySound.play(Properties.Resources.请结清款项);
+                CommonFunction.PlayAction("请结清款项");
             }
         }
 
@@ -161,41 +163,47 @@ namespace Stock
         {
             string Result;
             string errorInfo;
-            if (_WindowState == "查看")
+            if (_WindowState == "窗口只读")
             {
                 return "err_保存失败";
             }
-            if (_WindowState == "修改")
+            if (_oPiaoIn == null)
             {
-                // The check uses the ID loaded with the receipt, before the number box overwrites
-                // it below.
-                errorInfo = Check_单据修改(_oPiaoIn.Piao_In_ID);
+                _oPiaoIn = new Parameters.o_Piao_In();
+                _oPiaoIn.票号 = Biz_Common.SelectMaxNum("Piao_In", DateTime.Now);
+                _oPiaoIn.票状态 = "票待审核";
+                _oPiaoIn.时间 = DateTime.Now;
+            }
+            if (_WindowState == "窗口修改")
+            {
+                // An audited receipt can no longer be changed.
+                errorInfo = _oPiaoIn.票状态 == "票审核" ? "单据已审核，不能修改" : "";
                 if (errorInfo != "")
                 {
                     return errorInfo;
                 }
             }
-            _oPiaoIn.Piao_In_Date = dtp_日期.Value.Date;
-            _oPiaoIn.Piao_In_Note = cb_备注.Text;
+            _oPiaoIn.日期 = dtp_日期.Value.Date;
+            _oPiaoIn.备注 = cb_备注.Text;
             if (_PiaoType == "采购退货" || _PiaoType == "采购入库")
             {
-                _oPiaoIn.Piao_In_SendBy = txt_采购员.Text;
+                _oPiaoIn.采购员 = txt_采购员.Text;
             }
             // Store 0 means no store was chosen or the store text is empty.
-            _oPiaoIn.Store_ID = cb_仓库.SelectedItem == null || txt_仓库.Text == "" ? 0 : int.Parse(cb_仓库.SelectedItem.ToString());
-            _oPiaoIn.Piao_In_User = "";
-            _oPiaoIn.Supplier_ID = (_oSupplier == null || txt_供应商.Text == "") ? 0 : _oSupplier.Supplier_ID;
-            _oPiaoIn.Piao_In_StockTaking = 0;
+            _oPiaoIn.仓库ID = cb_仓库.SelectedValue == null || txt_仓库.Text == "" ? 0 : Convert.ToInt32(cb_仓库.SelectedValue);
+            _oPiaoIn.操作员 = global_Set.sNowOperatorName;
+            _oPiaoIn.供应商ID = (_oSupplier == null || txt_供应商.Text == "") ? 0 : _oSupplier.供应商ID;
+            _oPiaoIn.新商品标志 = 0;
             // One grid row is left out of the count, as in set_刷新合计, where a single row counts as
             // an empty grid.
-            _oPiaoIn.Piao_In_Count = dgv_Main.Rows.Count - 1;
-            _oPiaoIn.Piao_In_Money = dgv_Main.Sum(ch_商品总价.Name, "");
-            _oPiaoIn.Piao_In_Type = _PiaoType;
-            _oPiaoIn.Piao_In_ID = txt_单据号.Text;
+            _oPiaoIn.品种数 = dgv_Main.Rows.Count - 1;
+            _oPiaoIn.入库金额 = CommFun.GetSumFrom_Dgv(dgv_Main, 金额.Name);
+            _oPiaoIn.入库方式 = _PiaoType;
+            _oPiaoIn.单据号 = txt_单据号.Text;
             // These two types never keep a supplier, even when one was entered.
-            if (_oPiaoIn.Supplier_ID != 0 && (_PiaoType == "其他入库" || _PiaoType == "期初库存"))
+            if (_oPiaoIn.供应商ID != 0 && (_PiaoType == "报溢单" || _PiaoType == "报损单"))
             {
-                _oPiaoIn.Supplier_ID = 0;
+                _oPiaoIn.供应商ID = 0;
             }
 
             Result = Save_PiaoSoldalix_采购入库(_oPiaoIn, _WindowState);
@@ -204,7 +212,7 @@ namespace Stock
                 return Result;
             }
             // The stored ID changes only after a save that returned no error.
-            _PiaoInID = _oPiaoIn.Piao_In_ID.ToString();
+            _PiaoInID = _oPiaoIn.入库票ID.ToString();
             refresh_票显示();
             return "";
         }
@@ -214,8 +222,8 @@ namespace Stock
             if (dgv_Main.Rows.Count > 1)
             {
                 txt_品种.Text = dgv_Main.Rows.Count - 1 + "";
-                txt_数量.Text = dgv_Main.Sum(ch_商品数量.Name, "").ToString("F2");
-                txt_金额.Text = dgv_Main.Sum(ch_商品总价.Name, "").ToString("F2");
+                txt_数量.Text = CommFun.GetSumFrom_Dgv(dgv_Main, 数量.Name).ToString("F2");
+                txt_金额.Text = CommFun.GetSumFrom_Dgv(dgv_Main, 金额.Name).ToString("F2");
             }
             else
             {

@@ -10,19 +10,6 @@ namespace Stock
 {
     public partial class Frm_InLib_Edit : Frame.FrmBaseSizeFrame
     {
-        #region 字段属性
-        private System.Windows.Forms.DataGridView dgv_Main;
-        private MyComboBox cb_仓库;
-        System.Collections.ArrayList deleted_帐;
-        public string _PiaoType;
-        public string _WindowState;
-        public string _PiaoInID;
-        public bool _is_进行了直接开新单操作=false;
-        Parameters.o_Piao_In _oPiaoIn;
-        Parameters.o_Supplier _oSupplier;
-
-        Parameters.My_System.BusyState_功能 _myBusyState;
-        #endregion
 
         #region 事件方法
         private void btn_新单_Click(object sender, EventArgs e)
@@ -57,9 +44,9 @@ namespace Stock
                         return;
                     }
                 }
-                else if (_oPiaoIn.get编号() != 0)
+                else if (_oPiaoIn != null && _oPiaoIn.入库票ID != 0)
                 {
-                    i_票编号 = _oPiaoIn.get编号();
+                    i_票编号 = _oPiaoIn.入库票ID;
                     str_检查结果 = CheckPiaoState(i_票编号.ToString());
                     if (str_检查结果 != "")
                     {
@@ -70,11 +57,11 @@ namespace Stock
                 s = s + GetString(34100);
             }
 
-            ShowStatus(s + GetString(34112));
+            lb_PiaoTitle.Text = s + GetString(34112);
 
-            // The new-slip busy mark is taken before any field is reset, so a refusal leaves the
-            // current slip untouched on screen.
-            if (SetBusy_新单(_myBusyState) == false)
+            // The current slip's busy mark is released before any field is reset, so a refusal
+            // leaves the current slip untouched on screen.
+            if (Parameters.My_System.忙状态控制.CancelBusy_票(_myBusyState) == false)
             {
                 ShowMessage(GetString(4822));
                 return;
@@ -144,12 +131,12 @@ namespace Stock
                         // If the current user holds it, the lock is taken again below.
                         if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, Convert.ToInt32(_PiaoInID), ref i_占用者编号))
                         {
-                            if (i_占用者编号 != GetCurrentUserId())
+                            if (i_占用者编号 != global_Set.ComputerNum)
                             {
                                 return;
                             }
                         }
-                        if (SetBusy_票(_myBusyState, Convert.ToInt32(_PiaoInID)) == false)
+                        if (Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, Convert.ToInt32(_PiaoInID)) == false)
                         {
                             ShowMessage(GetString(4798));
                             return;
@@ -159,7 +146,7 @@ namespace Stock
                 }
                 else
                 {
-                    i_原本正在使用的票的编号 = _oPiaoIn.get编号();
+                    i_原本正在使用的票的编号 = _oPiaoIn == null ? 0 : _oPiaoIn.入库票ID;
                     str_检查结果 = CheckPiaoState(i_原本正在使用的票的编号.ToString());
                     if (str_检查结果 != "")
                     {
@@ -170,7 +157,7 @@ namespace Stock
                 s = s + GetString(34100);
             }
 
-            ShowStatus(s + GetString(34134));
+            lb_PiaoTitle.Text = s + GetString(34134);
 
             // The chosen slip is only read after the current one has been parked or checked.
             o = f._oPiaoIn;
@@ -182,14 +169,14 @@ namespace Stock
             }
 
             i_占用者编号 = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, o.get编号(), ref i_占用者编号))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, o.入库票ID, ref i_占用者编号))
             {
-                if (i_占用者编号 != GetCurrentUserId())
+                if (i_占用者编号 != global_Set.ComputerNum)
                 {
                     return;
                 }
             }
-            if (SetBusy_票(_myBusyState, o.get编号()) == false)
+            if (Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, o.入库票ID) == false)
             {
                 ShowMessage(GetString(4798));
                 return;
@@ -198,9 +185,9 @@ namespace Stock
             setControlsEdit();
             _is_进行了直接开新单操作 = true;
             _WindowState = GetString(2692);
-            _PiaoInID = o.get编号().ToString();
+            _PiaoInID = o.入库票ID.ToString();
             _oPiaoIn = o;
-            _oSupplier = GetSupplier(GetSupplierId(_oPiaoIn).ToString());
+            _oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
             ReLoad();
             ReSet_btn_选择商品_position();
             SetFirstFocus();
@@ -211,6 +198,16 @@ namespace Stock
 
         
         #endregion
+
+        /// <summary>
+        /// 当前票能否离开：票已从数据库中删除时返回原因，否则返回 ""。
+        /// </summary>
+        private string CheckPiaoState(string str_入库票ID)
+        {
+            if (biz_Piao_In.Query_oByID(str_入库票ID) == null)
+                return "单据(" + str_入库票ID + ")已不存在";
+            return "";
+        }
 
         #region 直接方法
         private void btn_保存_Click(object sender, EventArgs e)
@@ -236,7 +233,7 @@ namespace Stock
 
 
             // The slip is read back after saving, so _oPiaoIn holds the stored values.
-            piaoIn = GetPiaoIn(GetString(33180) + _oPiaoIn.get编号().ToString());
+            piaoIn = biz_Piao_In.Query_oByCond(GetString(33180) + _oPiaoIn.入库票ID.ToString());
             
             if (piaoIn==null)
             {
@@ -316,7 +313,7 @@ namespace Stock
 
                 if (frm进度条 != null)
                 {
-                    frm进度条.SetCount(f._oSoldalixIns.Length, i);
+                    frm进度条.AddValue(f._oSoldalixIns.Length, i);
                 }
             }
 

@@ -3,8 +3,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Parameters;
 using Common;
-using DataQuery;
-using Finance;
+
 
 namespace Stock
 {
@@ -15,37 +14,34 @@ namespace Stock
         /// </summary>
         private void Add_一行商品(o_Soldalix_In oSoldalix)
         {
-            int int_库ID = oSoldalix.after_商品ID;
-            o_Goods oGoods = (o_Goods)DataQuery.Common.GetNameByID("o_Goods", int_库ID.ToString());
-            object[] arr_条件 = new object[4];
-            arr_条件[0] = "库ID";
-            arr_条件[1] = cb_仓库.SelectedValue.ToString();
-            arr_条件[2] = "商品ID";
-            arr_条件[3] = oSoldalix.after_商品ID;
-            o_NowLib oNowLib = new o_NowLib("", arr_条件);
+            int int_库ID = oSoldalix.商品ID;
+            o_Goods oGoods = biz_Goods.Query_oByID(int_库ID.ToString());
+            o_NowLib oNowLib = biz_NowLib.Query_oByCond("仓库ID=" + Convert.ToInt32(cb_仓库.SelectedValue) + " and 商品ID=" + oSoldalix.商品ID);
             Add_一行商品(oGoods, oNowLib);
+            if (oGoods == null) return;
             // Rounded to 4 decimals, for example 12.345678 becomes 12.3457.
-            this.dgv_Main.CurrentRow.Cells[LSTAf1exx4LTakbPVQpi(5260)].Value = Math.Round(oSoldalix.after_入库价格, 4);
-            this.dgv_Main.CurrentRow.Cells[LSTAf1exx4LTakbPVQpi(2968)].Value = oSoldalix.after_入库数量;
-            this.dgv_Main.CurrentRow.Cells[LSTAf1exx4LTakbPVQpi(8634)].Value = oSoldalix.after_Verison;
-            this.dgv_Main.CurrentRow.Cells[LSTAf1exx4LTakbPVQpi(5846)].Value = oSoldalix.after_单号;
+            this.dgv_Main.CurrentRow.Cells[GetString(5260)].Value = Math.Round(oSoldalix.进价, 4);
+            this.dgv_Main.CurrentRow.Cells[GetString(2968)].Value = oSoldalix.数量;
+            this.dgv_Main.CurrentRow.Cells[GetString(8634)].Value = oSoldalix.副数量;
+            this.dgv_Main.CurrentRow.Cells[GetString(5846)].Value = oSoldalix.批号;
             // MinValue means no date, so the cell keeps what the line was filled with.
-            if (oSoldalix.after_入库日期 != DateTime.MinValue)
+            if (oSoldalix.有效期 != DateTime.MinValue)
             {
-                this.dgv_Main.CurrentRow.Cells[LSTAf1exx4LTakbPVQpi(8680)].Value = oSoldalix.after_入库日期;
+                this.dgv_Main.CurrentRow.Cells[GetString(8680)].Value = oSoldalix.有效期;
             }
-            if (oSoldalix.after_联系人名称 != "")
+            if (oSoldalix.帐备注 != "")
             {
-                this.dgv_Main.CurrentRow.Cells[LSTAf1exx4LTakbPVQpi(2176)].Value = oSoldalix.after_联系人名称;
+                this.dgv_Main.CurrentRow.Cells[GetString(2176)].Value = oSoldalix.帐备注;
             }
-            // The number is carried over only when DeleteState is 1; otherwise it is cleared.
-            if (oGoods.DeleteState == 1)
+            // The serial number is carried over only for goods under serial management; otherwise
+            // it is cleared.
+            if (oGoods.启用序列号 == 1)
             {
-                this.dgv_Main.CurrentRow.Cells[LSTAf1exx4LTakbPVQpi(8670)].Value = oSoldalix.after_编号;
+                this.dgv_Main.CurrentRow.Cells[GetString(8670)].Value = oSoldalix.序列号;
             }
             else
             {
-                this.dgv_Main.CurrentRow.Cells[LSTAf1exx4LTakbPVQpi(8670)].Value = "";
+                this.dgv_Main.CurrentRow.Cells[GetString(8670)].Value = "";
             }
         }
 
@@ -55,7 +51,7 @@ namespace Stock
             if (this.dgv_Main.CurrentRow.Frozen == true) return;
             int index_上 = this.dgv_Main.CurrentRow.Index - 1;
             int index_下 = this.dgv_Main.CurrentRow.Index;
-            do_上下行整行交换_只有序号不换(index_上, index_下, LSTAf1exx4LTakbPVQpi(9574));
+            do_上下行整行交换_只有序号不换(index_上, index_下, GetString(9574));
         }
 
         private void 下移ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -64,7 +60,7 @@ namespace Stock
             if (this.dgv_Main.CurrentRow.Frozen == true) return;
             int index_上 = this.dgv_Main.CurrentRow.Index;
             int index_下 = this.dgv_Main.CurrentRow.Index + 1;
-            do_上下行整行交换_只有序号不换(index_上, index_下, LSTAf1exx4LTakbPVQpi(9608));
+            do_上下行整行交换_只有序号不换(index_上, index_下, GetString(9608));
         }
         /// <summary>
         /// Swaps two adjacent rows but keeps the value of the column read at 76 at its position, so
@@ -81,8 +77,8 @@ namespace Stock
             if (this.dgv_Main.CurrentCell != null)
             {
                 int cell_index = this.dgv_Main.CurrentCell.ColumnIndex;
-                int int_上行平衡 = Convert.ToInt32(this.dgv_Main.Rows[index_上].Cells[LSTAf1exx4LTakbPVQpi(8768)].Value);
-                int int_下行平衡 = Convert.ToInt32(this.dgv_Main.Rows[index_下].Cells[LSTAf1exx4LTakbPVQpi(8768)].Value);
+                int int_上行平衡 = Convert.ToInt32(this.dgv_Main.Rows[index_上].Cells[GetString(8768)].Value);
+                int int_下行平衡 = Convert.ToInt32(this.dgv_Main.Rows[index_下].Cells[GetString(8768)].Value);
 
                 // This works only because index_下 is index_上 + 1. For rows 2 and 3, row 3 is
                 // removed and inserted at 2, and the old row 2 shifts down to 3.
@@ -91,13 +87,13 @@ namespace Stock
                 this.dgv_Main.Rows.Insert(index_上, two_row);
                 // The saved values are written back by position, so each position keeps its
                 // original value. Convert.ToInt32 turns an empty cell into 0.
-                this.dgv_Main.Rows[index_上].Cells[LSTAf1exx4LTakbPVQpi(8768)].Value = int_上行平衡;
-                this.dgv_Main.Rows[index_下].Cells[LSTAf1exx4LTakbPVQpi(8768)].Value = int_下行平衡;
-                if (str_上移or下移 == LSTAf1exx4LTakbPVQpi(9574))
+                this.dgv_Main.Rows[index_上].Cells[GetString(8768)].Value = int_上行平衡;
+                this.dgv_Main.Rows[index_下].Cells[GetString(8768)].Value = int_下行平衡;
+                if (str_上移or下移 == GetString(9574))
                 {
                     this.dgv_Main.CurrentCell = this.dgv_Main.Rows[index_上].Cells[cell_index];
                 }
-                if (str_上移or下移 == LSTAf1exx4LTakbPVQpi(9608))
+                if (str_上移or下移 == GetString(9608))
                 {
                     this.dgv_Main.CurrentCell = this.dgv_Main.Rows[index_下].Cells[cell_index];
                 }
@@ -120,61 +116,62 @@ namespace Stock
             int int_BusyState_temp = 0;
             // Reads the stored receipt by ID, so the checks below use its current state rather
             // than the copy held by the form.
-            o_Piao_In oPiaoIn = (o_Piao_In)DataQuery.Common.GetNameByID("o_Piao_In", _oPiaoIn.ID.ToString());
+            o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (oPiaoIn == null)
             {
-                Frame.MyMessageBox.ShowErr(LSTAf1exx4LTakbPVQpi(6790));
+                MessageBox.Show(GetString(6790));
                 return;
             }
 
-            Frm_InLib.result_反审核检查 oResult = Frm_InLib.External_rk.CheckBeforeReject(oPiaoIn);
-            if (oResult.result == Frm_InLib.result_结果类型.系统错误_需要退出重新登录)
+            Frm_InLib.result_反审核检查 oResult = Frm_InLib.do_检查是否允许执行反审核(oPiaoIn);
+            if (oResult.result == Frm_InLib.result_结果类型.取消检查)
             {
                 return;
             }
             if (oResult.result == Frm_InLib.result_结果类型.检查失败)
             {
-                if (oResult.err != "") Frame.MyMessageBox.ShowErr(oResult.err);
+                if (oResult.err != "") MessageBox.Show(oResult.err);
                 return;
             }
 
-            // Any non-empty pending or reject message blocks the reversal.
-            if (_oPiaoIn.审核状态.ToString() == LSTAf1exx4LTakbPVQpi(32860) || _oPiaoIn.审核状态.ToString() == LSTAf1exx4LTakbPVQpi(32956))
+            // Any non-empty message from the reversal stops here.
+            if (oPiaoIn.入库方式 != "报损单" && oPiaoIn.入库方式 != "报溢单")
             {
-                str = Finance.QueryFun.GetWaitMessage(_oPiaoIn.ID.ToString());
+                str = Parameters.CaiGou.采购入库.UnAuditing_采购入库_采购退货(oPiaoIn.入库票ID.ToString());
             }
             else
             {
-                str = Finance.QueryFun.GetRejectMessage(_oPiaoIn.ID.ToString());
+                str = Parameters.CaiGou.采购入库.UnAuditing_报损_报溢(oPiaoIn.入库票ID.ToString());
             }
             if (str != "")
             {
-                Frame.MyMessageBox.ShowErr(str + LSTAf1exx4LTakbPVQpi(34218));
+                MessageBox.Show(str + GetString(34218));
                 return;
             }
+            oPiaoIn = biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
 
             int_BusyState_temp = 0;
             // If the receipt is busy and held by another client, stop without a message. If this
             // client holds it, go on.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoIn.ID, ref int_BusyState_temp))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoIn.入库票ID, ref int_BusyState_temp))
             {
-                if (int_BusyState_temp != Parameters.My_System.客户端序号())
+                if (int_BusyState_temp != Frame.global_Set.ComputerNum)
                     return;
             }
-            // The forced busy lock must be granted before the form switches to edit mode.
-            if (!Parameters.My_System.忙状态控制.TestBusy_强忙状态_申请强制忙(_myBusyState, oPiaoIn.ID))
+            // The busy lock must be granted before the form switches to edit mode.
+            if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoIn.入库票ID))
             {
-                Frame.MyMessageBox.ShowErr(LSTAf1exx4LTakbPVQpi(4798));
+                MessageBox.Show(GetString(4798));
                 return;
             }
             // Runs only after the lock is held. The form state is replaced with the fresh receipt
             // before ReLoad.
             setControlsEdit();
             _is_进行了直接开新单操作 = true;
-            _WindowState = LSTAf1exx4LTakbPVQpi(2692);
-            _PiaoInID = oPiaoIn.ID.ToString();
+            _WindowState = GetString(2692);
+            _PiaoInID = oPiaoIn.入库票ID.ToString();
             _oPiaoIn = oPiaoIn;
-            _oSupplier = (o_Supplier)DataQuery.Common.GetNameByID(LSTAf1exx4LTakbPVQpi(24653), _oPiaoIn.客户ID.ToString());
+            _oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
             this.ReLoad();
             ReSet_btn_选择商品_position();
             SetFirstFocus();

@@ -8,11 +8,11 @@ using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
 using Common;
-using Stock.Library;
+
 using DevComponents.DotNetBar;
 using Frame.MyControls;
 using DevComponents.Editors.DateTimeAdv;
-using Calculation;
+
 
 namespace Stock
 {

@@ -7,7 +7,7 @@ using Parameters;
 using Frame;
 using Common;
 using System.Threading;
-using Frame.Class;
+
 using DevComponents.DotNetBar.Controls;
 
 namespace Stock
@@ -104,7 +104,7 @@ namespace Stock
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object DeletePurchaseInTicket(object e) {
-            return CaiGou.采购入库.Delete_PiaoSoldalix_采购入库((string)e);
+            return Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库((string)e);
         }
         /// <summary>
         /// A form shown with ShowDialog is hidden, not disposed, when it closes. Its DialogResult
@@ -156,7 +156,7 @@ namespace Stock
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object CheckInLibSerialNumber(int e, object o, bool p) {
-            return ShangPin.序列号.Check_InLib_序列号(e, (string)o, p);
+            return Parameters.ShangPin.序列号.Check_InLib_序列号(e, (string)o, p);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object QueryLibByID(object e) {
@@ -172,11 +172,11 @@ namespace Stock
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object AuditPurchaseInOrReturn(object e, object o, Enum_库存初始化方式 p) {
-            return CaiGou.采购入库.Auditing_采购入库_采购退货((string)e, (stru_付款参数集)o, p);
+            return Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货((string)e, (stru_付款参数集)o, p);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object AuditLossOrOverflow(object e) {
-            return CaiGou.采购入库.Auditing_报损_报溢((string)e);
+            return Parameters.CaiGou.采购入库.Auditing_报损_报溢((string)e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal GetPaidAmount(object e) {
@@ -232,7 +232,7 @@ namespace Stock
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetSelectGoodsType(object e, enum_选择商品类型 o) {
-            ((FrmD_SelectGoodsX)e).窗口功能类型 = o;
+            ((FrmD_SelectGoodsX)e).set_窗口功能类型(o);
         }
         /// <summary>
         /// Null when nothing is selected. When ValueMember is empty, the selected item itself is
@@ -244,7 +244,7 @@ namespace Stock
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetSelectGoodsLibID(object e, int o) {
-            ((FrmD_SelectGoodsX)e).仓库ID = o;
+            ((FrmD_SelectGoodsX)e).set_仓库ID(o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetGoodsNoStockFlag(object e) {

@@ -8,7 +8,7 @@ using Frame;
 using Common;
 using RightManage;
 using Parameters;
-using DataQuery;
+
 
 namespace Stock
 {
@@ -207,7 +207,8 @@ namespace Stock
 
         internal static object IsDraftBill(int billId)
         {
-            return biz_Piao_In.is草稿单(billId);
+            o_Piao_In o = biz_Piao_In.Query_oByID(billId.ToString());
+            return o != null && o.票状态 == "票待审核";
         }
 
         internal static void SetBillRemark(object bill, object remark)

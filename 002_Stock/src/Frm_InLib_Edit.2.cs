@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Parameters;
 using Common;
+using My_System = Parameters.My_System;
 
 namespace Stock
 {
@@ -19,7 +20,7 @@ namespace Stock
             if (inPiaoID <= 0)
                 return true;
             else
-                _ds = new db_Soldalix_In().query(inPiaoID.ToString());
+                _ds = new db_Soldalix_In().SelectBy_InPiaoID(inPiaoID.ToString());
             // A missing result or table is reported as a failed load.
             if (_ds == null ||
                 _ds.Tables.Count < 1)
@@ -40,37 +41,18 @@ namespace Stock
             dr = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
             #endregion
             #region 基本数据
-            dr.Cells["SoldalixID"].Value = DataRow["SoldalixID"];//ID
-            dr.Cells["Piao_ID"].Value = DataRow["Piao_ID"];//外键——Piao_ID;
-            dr.Cells["Supplier"].Value = DataRow["Supplier"];//供应商
-            dr.Cells["RightMan"].Value = DataRow["RightMan"];//右件号
-            dr.Cells["pmAbbr"].Value = DataRow["pmAbbr"];//品名缩写
-            dr.Cells["state"].Value = DataRow["state"];//状态
-            dr.Cells["inPiao_ID"].Value = DataRow["inPiao_ID"];//入库票
-            dr.Cells["BusyState"].Value = DataRow["BusyState"];//BusyState关闭状态
-            #endregion
-            #region 统计数据
-            dr.Cells["InLib_Summ"].Value = DataRow["InLib_Summ"];//总计
-            dr.Cells["Untax"].Value = DataRow["Untax"];//未税价
-            dr.Cells["ZK_Rate"].Value = DataRow["ZK_Rate"];//扣点率
-            dr.Cells["n_quantity"].Value = DataRow["n_quantity"];//数量
-            dr.Cells["p_quantity"].Value = DataRow["p_quantity"];//重量
-            dr.Cells["RefundType"].Value = DataRow["RefundType"];//退货方式
-            dr.Cells["xuHao"].Value = DataRow["xuHao"];//序号
-            dr.Cells["Excessive"].Value = DataRow["Excessive"];//超出数量
-            #endregion
-            #region 其他数据
-            dr.Cells["Comment"].Value = DataRow["Comment"];//备注
-            dr.Cells["Unit"].Value = DataRow["Unit"];
-            dr.Cells["Goods"].Value = DataRow["pmName"];
-            dr.Cells["Supplier_ID"].Value = DataRow["Supplier_ID"];//供应商ID
-            dr.Cells["Price"].Value = DataRow["Price"];
-            dr.Cells["Tax"].Value = DataRow["Tax"];
+            // Each grid column takes the field of the same name (帐备注 fills 备注).
+            foreach (DataGridViewColumn col in dgv_Main.Columns)
+            {
+                string field = col.Name == "备注" ? "帐备注" : col.Name;
+                if (DataRow.Table.Columns.Contains(field))
+                    dr.Cells[col.Index].Value = DataRow[field];
+            }
             #endregion
             #region 标志改变
             // Loaded rows start as "不变", so save_all_soldalix skips them unless renumbering or
             // editing changes the flag.
-            dr.Cells["stateFlag"].Value = "不变";
+            dr.Cells["要保存吗"].Value = "不变";
             #endregion
         }
         #endregion
@@ -78,30 +60,30 @@ namespace Stock
         public string Save_PiaoSoldalix_采购入库(o_Piao_In oPiaoIn, string SaveState)
         {
             bool _changed = false;
-            TransHelper.Current.BeginTrans();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 #region 数据-保存供应商
-                o_Supplier _oSupplier = (o_Supplier)biz_Supplier.GetModel(oPiaoIn.Supplier_ID.ToString());//供应商表
+                o_Supplier _oSupplier = biz_Supplier.Query_oByID(oPiaoIn.供应商ID.ToString());//供应商表
                 if (_oSupplier == null)
-                    oPiaoIn.OrderCode = 0;
+                    oPiaoIn.供应商ID = 0;
                 #endregion
                 #region 数据-保存票表
-                // For any SaveState other than "添加" or "编辑", the receipt itself is not written,
-                // but the lines still are.
-                if (SaveState == "添加")
+                // For any SaveState other than "窗口新增" or "窗口修改", the receipt itself is not
+                // written, but the lines still are.
+                if (SaveState == "窗口新增")
                 {
-                    oPiaoIn.Operator = biz_Frm_Main.Get_O_User().User_Name;
+                    oPiaoIn.操作员 = Frame.global_Set.sNowOperatorName;
                     //添加
                     int _Piao_ID = 0;
                     if (biz_Piao_In.Add(oPiaoIn, ref _Piao_ID) == false) { throw new Exception("入库票保存失败！"); }
-                    oPiaoIn.Piao_ID = _Piao_ID;
-                    //将供应商的状态标志位修改为占用
-                    if (_myBusyState.OccupyingSupplierPic(_oPiaoIn.Piao_ID) == false) { throw new Exception("供应商占用状态失败！"); }
+                    oPiaoIn.入库票ID = _Piao_ID;
+                    //将票的状态标志位修改为占用
+                    if (My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoIn.入库票ID) == false) { throw new Exception("票占用状态失败！"); }
                 }
                 #endregion
                 #region 数据-编辑票表修改信息
-                if (SaveState == "编辑")
+                if (SaveState == "窗口修改")
                 {
                     if (!biz_Piao_In.Modify(oPiaoIn))
                         throw new Exception("修改票失败！");
@@ -116,25 +98,25 @@ namespace Stock
                     #region 保存帐
                     // Every line gets the receipt's ID before saving, so the lines of a newly
                     // added receipt point to the ID that Add just returned.
-                    dr.Cells["Piao_ID"].Value = oPiaoIn.Piao_ID;
-                    _changed = Convert.ToInt32(dr.Cells["xuHao"].Value) != xuHao;
-                    dr.Cells["xuHao"].Value = xuHao++;
-                    // Lines take the receipt's supplier only while it is "未关闭". Otherwise they
-                    // keep their own Supplier_ID.
-                    if (oPiaoIn.State == "未关闭")
-                        dr.Cells["Supplier_ID"].Value = oPiaoIn.Supplier_ID;
+                    dr.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
+                    _changed = Convert.ToInt32(dr.Cells["序号"].Value) != xuHao;
+                    dr.Cells["序号"].Value = xuHao++;
+                    // Lines take the receipt's supplier only while it is "票待审核". Otherwise they
+                    // keep their own 帐供应商ID.
+                    if (oPiaoIn.票状态 == "票待审核")
+                        dr.Cells["帐供应商ID"].Value = oPiaoIn.供应商ID;
                     #endregion
                     #region 标志位过滤——序号改变的原有帐标记为编辑
                     // Only loaded rows marked "不变" are re-flagged as "编辑" when their number moved.
                     // Rows flagged "" are already saved as new, and rows flagged "编辑" are already
                     // updated.
-                    if (dr.Cells["stateFlag"].Value == null)
+                    if (dr.Cells["要保存吗"].Value == null)
                         continue;
-                    if (dr.Cells["stateFlag"].Value.ToString() != "不变")
+                    if (dr.Cells["要保存吗"].Value.ToString() != "不变")
                         continue;
                     if (!_changed)
                         continue;
-                    dr.Cells["stateFlag"].Value = "编辑";
+                    dr.Cells["要保存吗"].Value = "编辑";
                     #endregion
                 }
                 string _errorString = save_all_soldalix();
@@ -142,18 +124,18 @@ namespace Stock
                     throw new Exception("保存帐失败！\r\n" + _errorString);
                 // Totals are recomputed after the lines are written, inside the same transaction,
                 // so they include this save's changes.
-                string _summError = new db_Piao_In().Update_Summ(oPiaoIn.Piao_ID);
+                string _summError = new db_Piao_In().do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
                 if (_summError != "")
                     throw new Exception(_summError);
                 #endregion
-                TransHelper.Current.CommitTrans();
+                Frame.Database.base_db.dbFunction.Commit();
                 return "";
             }
             catch (Exception ex)
             {
                 // Any failure above rolls back the receipt, the lines and the supplier change
                 // together. The message is returned, and "" means success.
-                TransHelper.Current.RollbackTrans(ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
                 return ex.Message;
             }
         }
@@ -168,7 +150,7 @@ namespace Stock
                 {
                     if (dr.IsNewRow)
                         continue;
-                    string _state = getCellText(dr.Cells["stateFlag"]);
+                    string _state = getCellText(dr.Cells["要保存吗"]);
                     if (_state == "不变")
                         continue;
                     string _errorString;
@@ -193,7 +175,7 @@ namespace Stock
                         // list is cleared either way.
                         if (!biz_Soldalix_In.Delete(_id))
                         {
-                            SysMsg.ErrorBox("删除帐失败，请重新试试吧！");
+                            MessageBox.Show("删除帐失败，请重新试试吧！");
                         }
                     }
                     deleted_帐.Clear();
@@ -201,9 +183,10 @@ namespace Stock
                 #region 回收项重置为新帐
                 // Recycled rows get an empty flag and zero IDs, so the next save inserts them as
                 // new lines.
-                int _flagIndex = dgv_Main.Columns["stateFlag"].Index;
-                int _idIndex = dgv_Main.Columns["SoldalixID"].Index;
-                int _piaoIndex = dgv_Main.Columns["Piao_ID"].Index;
+                int _flagIndex = dgv_Main.Columns["要保存吗"].Index;
+                int _idIndex = dgv_Main.Columns["入库帐ID"].Index;
+                int _piaoIndex = dgv_Main.Columns["入库票ID"].Index;
+                if (lst_回收项 != null)
                 foreach (DataGridViewRow dr in lst_回收项)
                 {
                     dr.Cells[_flagIndex].Value = "";

@@ -6,11 +6,6 @@ namespace Stock
 {
     public partial class Frm_InLib_Edit : Frame.FrmBaseSizeFrame
     {  
-        public Frm_InLib_Edit()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// 保存 货物行
         /// </summary>
@@ -19,51 +14,53 @@ namespace Stock
         string saveRow(DataGridViewRow row, string editType)
         {
             Parameters.o_Soldalix_In _oz_in = new Parameters.o_Soldalix_In();
-            _oz_in.n账ID = Convert.ToInt32(getCellText(row.Cells["账ID"]));
-            _oz_in.n经营方式 = Convert.ToInt32(getCellText(row.Cells["类型"]));
-            _oz_in.n商品ID = Convert.ToInt32(getCellText(row.Cells["商品ID"]));
-            _oz_in.n库存数量 = Convert.ToDecimal(row.Cells["进货件数"].Value);
-            _oz_in.m进货价格 = Convert.ToDecimal(row.Cells["进货价格"].Value);
+            _oz_in.入库帐ID = Frame.DataType.strToInt(getCellText(row.Cells["入库帐ID"]));
+            _oz_in.入库票ID = Frame.DataType.strToInt(getCellText(row.Cells["入库票ID"]));
+            _oz_in.商品ID = Frame.DataType.strToInt(getCellText(row.Cells["商品ID"]));
+            _oz_in.序号 = Frame.DataType.strToInt(getCellText(row.Cells["序号"]));
+            _oz_in.数量 = Frame.DataType.strToDecimal(getCellText(row.Cells["数量"]));
+            _oz_in.进价 = Frame.DataType.strToDecimal(getCellText(row.Cells["进价"]));
             // Rounded to 2 places using Math.Round's default midpoint-to-even rule. For example, 3
             // × 12.345 = 37.035 is stored as 37.04.
-            _oz_in.m金额 = Math.Round(_oz_in.n库存数量 * _oz_in.m进货价格, 2);
-            _oz_in.m零售价 = Convert.ToDecimal(row.Cells["零售价"].Value);
-            _oz_in.s码料 = getCellText(row.Cells["次料码"]);
-            _oz_in.s促销活动 = getCellText(row.Cells["促销活动"]);
-            _oz_in.n是否印花 = Convert.ToInt32(getCellText(row.Cells["是否印花"]));
-            _oz_in.d入库时间 = DateTime.Now;
-            _oz_in.s货号 = getCellText(row.Cells["货号"]);
-            _oz_in.n赠送积分 = Convert.ToInt32(row.Cells["赠送积分"].Value);
+            _oz_in.金额 = Math.Round(_oz_in.数量 * _oz_in.进价, 2);
+            _oz_in.副数量 = Frame.DataType.strToDecimal(getCellText(row.Cells["副数量"]));
+            _oz_in.批号 = getCellText(row.Cells["批号"]);
+            _oz_in.序列号 = getCellText(row.Cells["序列号"]);
+            _oz_in.帐备注 = getCellText(row.Cells["备注"]);
+            _oz_in.帐供应商ID = Frame.DataType.strToInt(getCellText(row.Cells["帐供应商ID"]));
+            _oz_in.时间 = DateTime.Now;
 
-            string s入库日期 = Convert.ToString(row.Cells["入库日期"].Value);
-            // An empty date cell leaves d入库日期 unset. A date that cannot be parsed returns the
+            string s有效期 = getCellText(row.Cells["有效期"]);
+            // An empty date cell leaves 有效期 unset. A date that cannot be parsed returns the
             // message before anything is stored.
-            if (s入库日期 != "")
+            if (s有效期 != "")
             {
                 try
                 {
-                    _oz_in.d入库日期 = Convert.ToDateTime(s入库日期);
+                    _oz_in.有效期 = Convert.ToDateTime(s有效期);
                 }
                 catch
                 {
-                    return "入库日期 格式错误：" + s入库日期;
+                    return "有效期 格式错误：" + s有效期;
                 }
             }
 
             bool b成功 = false;
-            if (editType == "新增")
+            if (editType == "添加")
             {
                 int i账ID = 0;
                 b成功 = Parameters.biz_Soldalix_In.Add(_oz_in, ref i账ID);
-                row.Cells["账ID"].Value = i账ID;
+                row.Cells["入库帐ID"].Value = i账ID;
                 if (!b成功)
                     return "保存 账 失败";
             }
-            if (editType == "修改")
+            if (editType == "编辑")
             {
-                b成功 = Parameters.biz_Soldalix_In.Update(_oz_in);
+                b成功 = Parameters.biz_Soldalix_In.Modify(_oz_in, "");
+                if (!b成功)
+                    return "保存 账 失败";
             }
-            row.Cells["状态"].Value = "已保存";
+            row.Cells["要保存吗"].Value = "不变";
             return "";
         }
 
@@ -83,27 +80,40 @@ namespace Stock
             return cell.Value.ToString();
         }
 
+        /// <summary>
+        /// The cell's value as a number; an empty or non-numeric value gives 0.
+        /// </summary>
+        decimal getCellValue(DataGridViewCell cell)
+        {
+            return Frame.DataType.strToDecimal(getCellText(cell));
+        }
+
+        decimal getCellValue(string text)
+        {
+            return Frame.DataType.strToDecimal(text);
+        }
+
         void set_采购折扣核算进价及金额(int rowIndex, decimal dec_入库价格)
         {
             //按供方折扣计算进价
-            decimal dec_采购折扣 = _oSupplier.n折扣率 == 0 ? 1 : _oSupplier.n折扣率;
+            decimal dec_采购折扣 = _oSupplier.采购折扣 == 0 ? 1 : _oSupplier.采购折扣;
 
             dec_入库价格 = dec_入库价格 * dec_采购折扣;
 
             decimal dec_进货件数;
-            if (dgv_Main.Rows[rowIndex].Cells["进货件数"].Value != null)
+            if (dgv_Main.Rows[rowIndex].Cells["数量"].Value != null)
             {
-                dec_进货件数 = f1.fDecimal(dgv_Main.Rows[rowIndex].Cells["进货件数"].Value.ToString());
+                dec_进货件数 = Frame.DataType.strToDecimal(dgv_Main.Rows[rowIndex].Cells["数量"].Value.ToString());
             }
             else 
             {
-                dec_进货件数 = f1.fDecimal("");
+                dec_进货件数 = Frame.DataType.strToDecimal("");
             }
 
             // Unlike saveRow, this amount is not rounded.
             decimal dec_金额 = dec_入库价格 * dec_进货件数;
 
-            dgv_Main.Rows[rowIndex].Cells["进货价格"].Value = dec_入库价格;
+            dgv_Main.Rows[rowIndex].Cells["进价"].Value = dec_入库价格;
             dgv_Main.Rows[rowIndex].Cells["金额"].Value = dec_金额;
         }
 
@@ -117,7 +127,10 @@ namespace Stock
 
         private void Frm_InLib_Edit_Load(object sender, EventArgs e)
         {
-            new Frame.CommFun().ForceFormartDecimalForDGV(dgv_Main);
+            // The rights are read once when the ticket opens.
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权");
+            _IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("财务", "日期修改");
+            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "审核");
             ReLoad();
         }
 
@@ -137,57 +150,54 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
             {
                 dgv_Main.Rows.Add();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
             }
 
-            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.s货品ID;
-            dgv_Main.CurrentRow.Cells["商品名称"].Value = oGoods.s品名;
-            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.SuttleUnitCode;
-            dgv_Main.CurrentRow.Cells["版花"].Value = oGoods.s版花;
-            dgv_Main.CurrentRow.Cells["支数"].Value = oGoods.n支数;            
-            dgv_Main.CurrentRow.Cells["重量"].Value = oGoods.f重量;
-            dgv_Main.CurrentRow.Cells["证书编号"].Value = oGoods.s证书编号;
-            dgv_Main.CurrentRow.Cells["辅料费"].Value = oGoods.n辅料;
-            dgv_Main.CurrentRow.Cells["交货日期"].Value = oGoods.DateOfDelivery;
-            dgv_Main.CurrentRow.Cells["客户名称"].Value = oGoods.KehuName;
-            dgv_Main.CurrentRow.Cells["促销活动"].Value = "";
+            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["拼音码"].Value = oGoods.拼音码;
+            dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells["副单位"].Value = oGoods.副单位;
+            dgv_Main.CurrentRow.Cells["商品备注"].Value = oGoods.商品备注;
 
-            Parameters.o_GoodsType _oGoodsType = (Parameters.o_GoodsType)
-                Parameters.biz_DefSet.biz_Return(Sql.emSql_DefSet.emDefSet_GetOne_ByMKNameAndCode, "商品类型", oGoods.GoodsTypeCode);
+            Parameters.o_GoodsType _oGoodsType = Parameters.biz_Goods.GetGoodsType("分类编号='" + (oGoods.分类编号 ?? "").Replace("'", "''") + "'");
             if (_oGoodsType != null)
             {
-                dgv_Main.CurrentRow.Cells["货品类型"].Value =
-                _oGoodsType._sName;
+                dgv_Main.CurrentRow.Cells["分类"].Value =
+                _oGoodsType.名称;
             }
 
-            // Return, borrow and transfer receipts take price, code, promotion, date and points
-            // from the stock record. If oNowLib is null, those cells are left as they were.
-            if (_PiaoType == "退货入库" || _PiaoType == "借货入库" || _PiaoType == "调拨入库")
+            // Returns and loss/overflow tickets take price, batch, expiry and supplier from the
+            // stock record. If oNowLib is null, those cells are left as they were.
+            if (_PiaoType == "采购退货" || _PiaoType == "报损单" || _PiaoType == "报溢单")
             {
                 if (oNowLib != null)
                 {
-                    dgv_Main.CurrentRow.Cells["进货价格"].Value = oNowLib.m进价;
-                    dgv_Main.CurrentRow.Cells["次料码"].Value = oNowLib.s码料;
-                    dgv_Main.CurrentRow.Cells["促销活动"].Value = oNowLib.s促销活动;
-                    // MinValue marks a stock record with no receipt date, so the cell is left
+                    dgv_Main.CurrentRow.Cells["进价"].Value = oNowLib.进价;
+                    dgv_Main.CurrentRow.Cells["批号"].Value = oNowLib.批号;
+                    dgv_Main.CurrentRow.Cells["帐供应商ID"].Value = oNowLib.供应商ID;
+                    // MinValue marks a stock record with no expiry date, so the cell is left
                     // empty.
-                    if (oNowLib.d入库日期 != DateTime.MinValue)
+                    if (oNowLib.有效期 != DateTime.MinValue)
                     {
-                        dgv_Main.CurrentRow.Cells["入库日期"].Value = oNowLib.d入库日期;
+                        dgv_Main.CurrentRow.Cells["有效期"].Value = oNowLib.有效期;
                     }
-                    dgv_Main.CurrentRow.Cells["赠送积分"].Value = oNowLib.n赠送积分;
                 }
             }
             else if (_PiaoType == "采购入库")
             {
-                dgv_Main.CurrentRow.Cells["进货价格"].Value = oGoods.i13_进价;
-                // Only in this mode, with a supplier loaded, is the price overwritten by the
-                // discounted i13_入库价格. Otherwise the goods' i13_进价 stays as set.
-                if (GlobalUnit.fStr操作模式() == "生成 借货出库单 界面" && _oSupplier != null)
+                dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价;
+                // With a supplier loaded, the price is the goods' purchase price under the
+                // supplier's discount. Otherwise the goods' 默认进价 stays as set.
+                if (_oSupplier != null)
                 {
                     set_采购折扣核算进价及金额(
                         dgv_Main.CurrentRow.Index,
-                        oGoods.i13_入库价格);
+                        Parameters.ShangPin.售价.Compute_入库价格(oGoods));
                 }
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using DataQuery;
 
 using Common;
 
@@ -28,15 +27,15 @@ namespace Stock
                 _Is加载票时发生异常 = true;
             }
 
-            if (_WindowState == CalmeNex.MyFrame._View票.MDIChild_AddNew)
+            if (_WindowState == "窗口新增")
             {
                 setControlsEdit();
             }
-            else if (_WindowState == CalmeNex.MyFrame._View票.MDIChild_Edit)
+            else if (_WindowState == "窗口修改")
             {
                 setControlsEdit();
             }
-            else if (_WindowState == CalmeNex.MyFrame._View票.MDI_BrowseShow)
+            else if (_WindowState == "窗口只读")
             {
                 // Only browse mode is read-only; every other state gets editable controls.
                 setControlsReadOnly();

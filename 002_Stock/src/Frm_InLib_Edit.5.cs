@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Common;
-using DataQuery;
+
 using Finance;
 using RightManage;
 
@@ -21,9 +21,9 @@ namespace Stock
         {
             #region  通用外观
             this.dtp_日期.Enabled = this._IsHave_日期修改权;
-            this.txt_供应商.Text = this._oSupplier.Name;
+            this.txt_供应商.Text = this._oSupplier == null ? "" : this._oSupplier.名称;
             lb_PiaoTitle.Text = _PiaoType + GetString(33010);
-            btn_回收站.Image = GetImage(GetString(11844));
+            btn_回收站.Image = CommonBiz.GetImageResource(GetString(11844));
             btn_回收站.Tooltip = GetString(11858);
 
             if (_PiaoType == GetString(32956))
@@ -32,12 +32,12 @@ namespace Stock
             this.dgv_Main.AutoGenerateColumns = false;
 
             // On failure, totals, column locks and new-document defaults are never applied.
-            if (!Read_Soldalix_To_Dgv(this._oPiaoIn.id_Piao))
+            if (!Read_Soldalix_To_Dgv(this._oPiaoIn == null ? 0 : this._oPiaoIn.入库票ID))
                 return GetString(31454);
             set_刷新合计();
 
             if (_PiaoType == GetString(32860) || _PiaoType == GetString(32956))
-                cb_备注.LoadItems(GetString(33028));
+                cb_备注.option = GetString(33028);
 
             if (_PiaoType == GetString(17104) || _PiaoType == GetString(17084))
             {
@@ -45,7 +45,7 @@ namespace Stock
                 lb_单据号.Visible = false;
                 txt_单据号.Visible = false;
                 lb_PiaoTitle.Text = GetString(14144) + _PiaoType + GetString(33010);
-                cb_备注.LoadItems(GetString(33042));
+                cb_备注.option = GetString(33042);
             }
 
             if (_PiaoType == GetString(17104) || _PiaoType == GetString(17084))
@@ -60,12 +60,9 @@ namespace Stock
                     dgv_Main.Columns[GetString(5260)].Visible = false;
                     dgv_Main.Columns[GetString(8634)].Visible = false;
                     lb_金额.Visible = txt_金额.Visible = false;
-                    // The grid-settings scheme name is extended with a suffix, so each rights or
-                    // type combination keeps its own layout.
-                    this.dgvToolButton_表格设置.txt_FenAn = this.dgvToolButton_表格设置.txt_FenAn + GetString(33056);
                 }
 
-                btn_小资料.SetClass(Small_Class.进货);
+                btn_小资料.Set_资料分类 = Small_Class.进货;
             }
 
             if (_PiaoType == GetString(17104) || _PiaoType == GetString(32956))
@@ -78,7 +75,7 @@ namespace Stock
             // Type GetString(17104) always locks this column; GetString(32956) locks it only under
             // moving weighted average costing.
             if (_PiaoType == GetString(17104)
-                || (_PiaoType == GetString(32956) && GetCostMethod() == Type_成本核算.移动加权平均.ToString()))
+                || (_PiaoType == GetString(32956) && global_Set.str_成本核算 == Type_成本核算.移动加权平均.ToString()))
             {
                 dgv_Main.Columns[GetString(5260)].ReadOnly = true;
                 dgv_Main.Columns[GetString(5260)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
@@ -92,15 +89,15 @@ namespace Stock
             if (_WindowState == GetString(2762))
             {
                 dtp_日期.Value = DateTime.Now;
-                txt_票号.Text = GetString(17074) + NewPiaoId();
+                txt_票号.Text = GetString(17074) + Biz_Common.SelectMaxNum("Piao_In", DateTime.Now);
 
-                // The saved warehouse setting goes first, then a fixed user warehouse overrides
-                // it; 0 means no preselection.
-                int iStoreId = ReadIntSetting(GetString(14392), GetString(32860), GetString(14406), 0);
+                // The saved warehouse setting goes first, then the chain's fixed warehouse
+                // overrides it; 0 means no preselection.
+                int iStoreId = CommonX.LoadReg(GetString(14392), GetString(32860), GetString(14406), 0);
                 if (iStoreId != 0)
-                    cb_仓库.SetValue(iStoreId);
-                if (CurrentUserStoreId() != 0 && IsUserStoreFixed())
-                    cb_仓库.SetValue(CurrentUserStoreId());
+                    cb_仓库.SelectedValue = iStoreId;
+                if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+                    cb_仓库.SelectedValue = global_Set.LimitLibID;
 
                 // Copied only after the warehouse is chosen, so the text box shows the final
                 // selection.
@@ -110,22 +107,16 @@ namespace Stock
                 txt_备注.Text = "";
             }
 
-            if (_PiaoType == GetString(32860) && IsCostReadOnly())
+            if (_PiaoType == GetString(32860) && global_Set.Is_入库窗口禁止修改成本价)
             {
                 dgv_Main.Columns[GetString(5260)].ReadOnly = true;
                 dgv_Main.Columns[GetString(5260)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
-            this.dgvToolButton_表格设置.txt_FenAn = this.dgvToolButton_表格设置.txt_FenAn + GetString(33072);
-
-            if (!IsShowExtraColumn())
+            if (!global_Set.Is_启用有效期)
             {
                 dgv_Main.Columns[GetString(8680)].Visible = false;
-                this.dgvToolButton_表格设置.txt_FenAn = this.dgvToolButton_表格设置.txt_FenAn + GetString(11476);
             }
-
-            if (GetVersionType() == GetString(3164))
-                this.dgvToolButton_表格设置.txt_FenAn = this.dgvToolButton_表格设置.txt_FenAn + GetString(11488);
             #endregion 
             return "";
         }
@@ -161,10 +152,10 @@ namespace Stock
             this.dgvToolButton_表格设置.Visible = false;
             this.dgv_Main.AllowUserToAddRows = false;
             // Clearing the recycle list leaves no removed lines to restore.
-            this.lst_回收项.Clear();
+            if (this.lst_回收项 != null) this.lst_回收项.Clear();
 
             btn_回收站.Enabled = false;
-            btn_回收站.Image = GetImage(GetString(11844));
+            btn_回收站.Image = CommonBiz.GetImageResource(GetString(11844));
 
             this.btnI_反审核当前单据.Visible = true;
             this.btn_更多功能.Visible = true;
@@ -175,8 +166,8 @@ namespace Stock
             if (_oPiaoIn == null)
                 return;
 
-            int iid_Piao = _oPiaoIn.id_Piao;
-            Parameters.o_Piao_In oPiaoIn = Read_InPiaoForPiaoNo_OfLocal(iid_Piao.ToString());
+            int iid_Piao = _oPiaoIn.入库票ID;
+            Parameters.o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(iid_Piao.ToString());
             // If the local read finds nothing, the form keeps its current values and document.
             if (oPiaoIn == null)
                 return;
@@ -191,7 +182,7 @@ namespace Stock
             // A warehouse id of 0 or less means none is set, so the selection is cleared.
             if (_oPiaoIn.仓库ID > 0)
             {
-                cb_仓库.SetValue(_oPiaoIn.仓库ID);
+                cb_仓库.SelectedValue = _oPiaoIn.仓库ID;
                 txt_仓库.Text = cb_仓库.Text;
             }
             else

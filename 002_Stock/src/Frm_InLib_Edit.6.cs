@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DataQuery;
+
 using Parameters;
 using Common;
 using RightManage;
@@ -39,7 +39,7 @@ namespace Stock
             txt_日期.Text = dtp_日期.Value.ToString("yyyy/MM/dd");
             txt_供应商IME.ReadOnly = true;
             dgv_Main.ReadOnly = false;
-            dgv_Main.Columns["列_应付价"].Visible = true;
+            dgv_Main.Columns["进价"].Visible = true;
             dgvToolButton_表格设置.Enabled = true;
             dgv_Main.AllowUserToAddRows = true;
 
@@ -66,30 +66,30 @@ namespace Stock
             // The grid is the default focus. Later branches override it, and the edit-state branch
             // at the end wins over the others.
             dgv_Main.Select();
-            if (_PiaoType == "新增采购入库单" || _PiaoType == "修改采购入库单相关查询")
+            if (_PiaoType == "采购入库" || _PiaoType == "采购退货")
             {
                 txt_供应商IME.Select();
                 txt_供应商IME.Focus();
             }
-            if (_PiaoType == "采购订单转为采购入库单" || _PiaoType == "采购入库单相关查询")
+            if (_PiaoType == "报溢单" || _PiaoType == "报损单")
             {
-                if (_WindowState == "回收单据")
+                if (_WindowState == "窗口只读")
                 {
                     cb_仓库.Enabled = false;
                 }
-                else if (!Program.IsOneWarehouse())//2仓权限 启用仓库
+                else if (!(global_Set.LimitLibID != 0 && global_Set.is_连锁模式))//仓库未被连锁模式限定时 启用仓库
                 {
                     cb_仓库.Enabled = true;
                     cb_仓库.Select();
                     cb_仓库.Focus();
                 }
             }
-            if (_WindowState == "编辑单据")
+            if (_WindowState == "窗口修改")
             {
                 dgv_Main.Focus();
                 // Puts the cursor on the last row. With AllowUserToAddRows on, that is the blank
                 // entry row.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["列_序"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["品名"];
             }
         }
         #endregion
@@ -113,15 +113,15 @@ namespace Stock
                 return;
             }
             _oSupplier = f_ChoSup.oSupplier;
-            txt_供应商.Text = _oSupplier.ToString();
-            txt_供应商IME.Text = _oSupplier.PIM;
+            txt_供应商.Text = _oSupplier.名称;
+            txt_供应商IME.Text = _oSupplier.拼音码;
             SetSupplierInfo();
-            if (_PiaoType == "新增采购入库单")
+            if (_PiaoType == "采购入库" && _WindowState == "窗口新增")
             {
                 // Only new receipts reprice their lines for the chosen supplier.
                 set_重新计算进价();
             }
-            if (_PiaoType == "新增采购入库单" || _PiaoType == "修改采购入库单相关查询")
+            if (_PiaoType == "采购入库" || _PiaoType == "采购退货")
             {
                 cb_采购员.Enabled = true;
                 cb_采购员.Focus();
@@ -138,27 +138,27 @@ namespace Stock
 
             string str;
             o_Piao_In _o;
-            // Recycled documents are printed as they are, without saving.
-            if (_WindowState != "回收单据")
+            // Read-only documents are printed as they are, without saving.
+            if (_WindowState != "窗口只读")
             {
                 str = SavePiaoSoldalixData();
                 if (str != "") { MessageBox.Show(str); return; }
                 // Reloads the saved document by ID so the form holds the stored copy.
-                _o = (o_Piao_In)BaseBusiness.GetObjectByCode("i_ID=" + _oPiaoIn.ID.ToString());
+                _o = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (_o == null)//保存后找不到本单据
                 {
-                    MessageBox.Show(Variable.Main_Msg_不知道错误, "运行提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("保存后找不到本单据", "运行提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (_WindowState == "新增单据")
+                if (_WindowState == "窗口新增")
                 {
                     // After the first save, later saves update this document instead of adding
                     // another.
-                    _WindowState = "编辑单据";
+                    _WindowState = "窗口修改";
                 }
                 _oPiaoIn = _o;
             }
-            Frm_InLib_Print.PrintInLib(_PiaoInID.ToString(), _PiaoType);
+            PrintInLibTicket(_oPiaoIn.入库票ID, _PiaoType);
         }
 
 
@@ -169,8 +169,8 @@ namespace Stock
         /// <param name="e"></param>
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
-            // IsDel "1" marks a deleted document.
-            if (_oPiaoIn.IsDel == "1")//已经删除
+            // A document that can no longer be read has been deleted.
+            if (_oPiaoIn != null && _oPiaoIn.入库票ID != 0 && biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString()) == null)//已经删除
             {
                 MessageBox.Show("该单据已经删除，换一个试试", "运行提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -183,10 +183,10 @@ namespace Stock
             int iID;
 
             // ID 0 means the document was never saved, so it only closes with _isDel set.
-            if (_oPiaoIn.ID != 0)
+            if (_oPiaoIn != null && _oPiaoIn.入库票ID != 0)
             {
-                iID = _oPiaoIn.ID;
-                sOutputInfo = ExIn.ExIn_DelInLib(iID.ToString());
+                iID = _oPiaoIn.入库票ID;
+                sOutputInfo = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(iID.ToString());
                 if (sOutputInfo != "") { MessageBox.Show(sOutputInfo, "运行提示", MessageBoxButtons.OK, MessageBoxIcon.Hand); return; }
                 _oPiaoIn = null;
             }

@@ -8,6 +8,7 @@ using Common;
 using RightManage;
 using Stock;
 using Finance;
+using My_System = Parameters.My_System;
 
 namespace Stock
 {
@@ -28,15 +29,15 @@ namespace Stock
 
             // Only an unsaved record can be confirmed. A successful run sets the form to 只读, so
             // clicking again does nothing.
-            if (_oPiaoIn._单据状态 != Db.单据状态_未保存) return;
-            if (_WindowState == "只读") return;
+            if (_oPiaoIn != null && _oPiaoIn.票状态 == "票审核") return;
+            if (_WindowState == "窗口只读") return;
 
             #region 检查
             // The grid keeps its new-entry row (see the IsNewRow skip below), so a count of one
             // means no goods were entered.
             if (dgv_Main.Rows.Count <= 1) { MessageBox.Show("没有录入商品资料。", _oPiaoIn.ToString()); dgv_Main.Focus(); return; }
 
-            if (Prg_Display.CheckStockCheck(dtp_日期.Value) == false) { return; }
+            if (DateFun.continue_DateError(dtp_日期.Value) == false) { return; }
 
             s = check_PiaoInfo();
             if (s != "")
@@ -54,11 +55,6 @@ namespace Stock
             if (ss != "辛苦，使用不同供应商的单据因帮助排查问题的方式被禁止，请放手保存！")
             { MessageBox.Show("不同供应商的商品不能在同一单中。", _oPiaoIn.ToString()); dgv_Main.Focus(); return; }
 
-            if (_PiaoType == Db.票类型_委托配货)
-            {
-                s = Prg_Display.CheckRepeatCode(dgv_Main);
-                if (s != "") { MessageBox.Show(s + "条码重复，请检查。", _oPiaoIn.ToString()); dgv_Main.Focus(); return; }
-            }
             #endregion 检查
 
             #region 保存审核
@@ -69,34 +65,29 @@ namespace Stock
 
             // After the save, a form opened as 编辑 is marked 修改, even if a later step stops the
             // run.
-            if (_WindowState == "编辑") { _WindowState = "修改"; }
+            if (_WindowState == "窗口新增") { _WindowState = "窗口修改"; }
 
-            if (_PiaoType == Db.票类型_委托配货 || _PiaoType == Db.票类型_采购退出)
+            if (_PiaoType == "采购退货")
             {
-                if (!Prg_Display.UpdatePiaoLib(_oPiaoIn._Id.ToString(), _oPiaoIn.f_Lib().ToString(), "已审核")) { return; }
-            }
-
-            if (_PiaoType == Db.票类型_采购退出)
-            {
-                if (!Check_供应商(_oPiaoIn._Id.ToString(), _oPiaoIn.f_Supplier().ToString())) { return; }
+                if (!Check_供应商(_oPiaoIn.入库票ID.ToString(), _oPiaoIn.供应商ID.ToString())) { return; }
             }
 
             // The record is read back from the database so later steps use the stored values. Its
             // date is cut to the day.
-            oPiao = (o_Piao_In)GRec.Str_DB_Select("id=" + _oPiaoIn._Id.ToString());
-            if (oPiao != null) { oPiao._日期 = oPiao._日期.Date; }
+            oPiao = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
+            if (oPiao != null) { oPiao.日期 = oPiao.日期.Date; }
             if (oPiao == null) { MessageBox.Show("单据读取失败。", _oPiaoIn.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand); return; }
             _oPiaoIn = oPiao;
 
-            // Stock is checked against the reloaded record, before any payment is booked.
-            s = Prg_Display.CheckPiaoStock(_oPiaoIn._Id, _oPiaoIn.ToString(), false);
+            // Serial numbers are checked against the reloaded record, before any payment is booked.
+            s = Parameters.ShangPin.序列号.Check_InLib_序列号(_oPiaoIn.入库票ID, _oPiaoIn.入库方式, false);
             if (s != "") { MessageBox.Show(s, _oPiaoIn.ToString()); dgv_Main.Focus(); return; }
 
-            o_Lib oLib = (o_Lib)GRec.GetLib(_oPiaoIn.f_Lib().ToString());
+            o_Lib oLib = biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if (oLib == null)
             {
                 // The warehouse list is refreshed and the text box copies the reloaded selection.
-                cb_仓库.ReLoad();
+                cb_仓库.refresh_data();
                 txt_仓库.Text = cb_仓库.Text;
                 MessageBox.Show("仓库不存在，请重新选择仓库。");
                 return;
@@ -106,20 +97,20 @@ namespace Stock
             #region 显示公共付款对话框
             _IsPrint = false;
             结构体_付款参数集 = new stru_付款参数集();
-            // The 委托配货 types get only a confirmation and no payment dialog, so the parameter set
-            // stays at its default.
-            if (_PiaoType == Db.票类型_委托配货 || _PiaoType == Db.票类型_委托配货退出)
+            // Loss and overflow tickets get only a confirmation and no payment dialog, so the
+            // parameter set stays at its default.
+            if (_PiaoType == "报溢单" || _PiaoType == "报损单")
             {
-                if (checkGoods(_oPiaoIn._Id)) { MessageBox.Show("单据中有重复的商品。"); return; }
+                if (checkGoods(_oPiaoIn.入库票ID)) { MessageBox.Show("单据中有重复的商品。"); return; }
                 if (MessageBox.Show("确定审核" + _PiaoType + "?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) { return; }
             }
             else
             {
-                enumFinanceRec 付款类型 = enumFinanceRec.采购;
-                if (_PiaoType == Db.票类型_采购退出)
-                    付款类型 = enumFinanceRec.采购退;
+                enumFinanceRec 付款类型 = enumFinanceRec.供应商_采购;
+                if (_PiaoType == "采购退货")
+                    付款类型 = enumFinanceRec.供应商_退货;
 
-                _frm = new FrmD_公共付款对话框(付款类型, _oSupplier, null, oPiao._Id);
+                _frm = new FrmD_公共付款对话框(付款类型, _oSupplier, null, oPiao.入库金额);
                 _frm._日期 = dtp_日期.Value.Date;
                 _frm._str_备注 = "";
                 if (_frm.ShowDialog() == DialogResult.Cancel) { return; }
@@ -132,37 +123,38 @@ namespace Stock
             #region 付款
             strMsg = "";
             结构体_付款返回 = new stru_付款返回();
-            // Only 采购 and 采购退出 book a payment. Every other type is recorded with no payment.
-            if (_PiaoType == Db.票类型_采购 || _PiaoType == Db.票类型_采购退出)
+            // Only purchases and purchase returns book a payment. Every other type is audited with
+            // no payment.
+            if (_PiaoType == "采购入库" || _PiaoType == "采购退货")
             {
-                结构体_付款返回 = (stru_付款返回)FinanceRec.Save付款(oPiao._Id.ToString(), 结构体_付款参数集, Parameters.Enum_库存初始化方式._不处理金额不处理数量);
+                结构体_付款返回 = Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(oPiao.入库票ID.ToString(), 结构体_付款参数集, Parameters.Enum_库存初始化方式._不处理金额不处理数量);
                 strMsg = 结构体_付款返回.strMsg;
             }
             else
             {
-                strMsg = (string)FinanceRec.Save无付款(oPiao._Id.ToString());
+                strMsg = Parameters.CaiGou.采购入库.Auditing_报损_报溢(oPiao.入库票ID.ToString());
             }
 
             if (strMsg != "") { MessageBox.Show(strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand); return; }
             #endregion 付款
 
-            _oPiaoIn = (o_Piao_In)GRec.Get_o_Piao_In(oPiao._Id.ToString());
+            _oPiaoIn = biz_Piao_In.Query_oByID(oPiao.入库票ID.ToString());
 
-            // Under moving weighted average, the grid is rebuilt from the stored rows so it shows
-            // the booked values.
-            if (_PiaoType == Db.票类型_委托配货 && Prg_Display.Get成本核算方式() == Frame.Type_成本核算.移动加权平均.ToString())
+            // Under moving weighted average, a 报损单 is repriced at audit, so the grid is rebuilt
+            // from the stored rows to show the booked values.
+            if (_PiaoType == "报损单" && global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均.ToString())
             {
                 dgv_Main.Rows.Clear();
-                Read_Soldalix_To_Dgv(_oPiaoIn._Id);
+                Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);
                 set_刷新合计();
             }
 
-            _WindowState = "只读";
+            _WindowState = "窗口只读";
             setControlsReadOnly();
-            PlayDongHua(_PiaoType, _oPiaoIn.f_单据码洋金额, _oPiaoIn.f_单据实付金额);
+            PlayDongHua(_PiaoType, _oPiaoIn.入库金额, _oPiaoIn.欠款额);
 
             // _IsPrint is set only from the payment dialog.
-            if (_IsPrint) { PrintLabelOrForm.printCodeLabel(new o_Finance_Pay(结构体_付款返回.Int_付款记录ID.ToString()), Common.printType.公共付款对话框); }
+            if (_IsPrint) { PrintPaymentRecord(QueryPaymentRecordByID(结构体_付款返回.Int_付款记录ID.ToString()), Common.printType.付款记录); }
 
             this.Close();
         }
@@ -170,10 +162,16 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool checkGoods(int piaoId)
         {
-            Parameters.o_Soldalix_In oSoldalixIn = new Parameters.o_Soldalix_In();
-            oSoldalixIn.Set_Soldalix_Format(piaoId);
-
-            return oSoldalixIn.检查商品重复();
+            // A ticket that holds the same goods on two lines counts as having repeats.
+            os_Soldalix_In os = biz_Soldalix_In.Query_osByCond("入库票ID=" + piaoId);
+            if (os == null || os.objs == null) return false;
+            System.Collections.Generic.List<int> ids = new System.Collections.Generic.List<int>();
+            foreach (o_Soldalix_In o in os.objs)
+            {
+                if (ids.Contains(o.商品ID)) return true;
+                ids.Add(o.商品ID);
+            }
+            return false;
         }
 
 
@@ -186,7 +184,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool Check_供应商(string str_票id, string str_票供应商id)
         {
-            DataSet ds = (DataSet)Prg_Display.DB_GetRecord(new db_Soldalix_In(), str_票id, str_票供应商id);
+            DataSet ds = new db_Soldalix_In().Select_票张供应商不符(str_票id, str_票供应商id);
 
             // A null result from the lookup lets the run continue.
             if (ds == null) { return true; }
@@ -233,7 +231,7 @@ namespace Stock
         {
             // Recalculation runs only under discount pricing, with a supplier set and at least one
             // entered row.
-            if (Prg_Display.Get进价核算方式() != "按折扣") return;
+            if (global_Set.type_入库价格输入 == "不折扣") return;
 
             if (_oSupplier == null) return;
 
@@ -248,9 +246,10 @@ namespace Stock
                 // The new-entry row holds no goods and is skipped.
                 if (dgv_Main.Rows[i].IsNewRow) continue;
 
-                Parameters.o_Goods oGoods = (o_Goods)GRec.GetGoods(dgv_Main.Rows[i].Cells["goodsId"].Value.ToString());
+                Parameters.o_Goods oGoods = biz_Goods.Query_oByID(Convert.ToString(dgv_Main.Rows[i].Cells["商品ID"].Value));
+                if (oGoods == null) continue;
 
-                set_采购折扣核算进价及金额(i, oGoods.i_折合码洋());
+                set_采购折扣核算进价及金额(i, Parameters.ShangPin.售价.Compute_入库价格(oGoods));
             }
 
 

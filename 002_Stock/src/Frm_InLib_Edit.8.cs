@@ -6,7 +6,7 @@ using Finance;
 using Frame;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
-using DataQuery;
+
 using global::DevComponents.DotNetBar;
 using global::Frame;
 
@@ -32,29 +32,29 @@ namespace Stock
             frm.dec_折扣 = 0m;
             if (this._oSupplier != null)
             {
-                frm.dec_折扣 = this._oSupplier.dec_折扣;
+                frm.dec_折扣 = this._oSupplier.采购折扣;
             }
 
-            if (this._PiaoType == "采购入库单" || this._PiaoType == "采购入库单（含税）")
+            if (this._PiaoType == "采购入库" || this._PiaoType == "采购退货")
             {
-                frm._SelectType = Common.enum_选择商品类型.供应商;
+                frm.set_窗口功能类型(Common.enum_选择商品类型.商品入库);
             }
 
             // Loss and overflow documents pick goods by cost within the currently selected
             // warehouse.
-            if (this._PiaoType == "库存报溢单" || this._PiaoType == "库存报损单")
+            if (this._PiaoType == "报溢单" || this._PiaoType == "报损单")
             {
                 int intNow_仓库码 = Convert.ToInt32(this.cb_仓库.SelectedValue);
-                frm._SelectType = Common.enum_选择商品类型.成本;
-                frm._仓库码 = intNow_仓库码;
+                frm.set_窗口功能类型(Common.enum_选择商品类型.商品出库);
+                frm.set_仓库ID(intNow_仓库码);
             }
 
             // On cancel, focus returns to the code cell and totals are still refreshed.
             if (frm.ShowDialog() != DialogResult.OK)
             {
-                if (dgv_Main.CurrentRow.Cells["Column_Code"].Visible)
+                if (dgv_Main.CurrentRow.Cells["条码"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["Column_Code"];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["条码"];
                 }
                 dgv_Main.BeginEdit(true);
                 set_刷新合计();
@@ -62,27 +62,27 @@ namespace Stock
             }
             o = frm._oGoods;
 
-            // Goods with int_商品类型 1 are refused here, before any row is added and without
-            // refreshing totals.
-            if ((this._PiaoType == "库存报损单" || this._PiaoType == "采购入库单（含税）") && o.int_商品类型 == 1)
+            // Goods kept out of stock (不计算库存 1) are refused here, before any row is added and
+            // without refreshing totals.
+            if ((this._PiaoType == "报损单" || this._PiaoType == "报溢单") && o.不计算库存 == 1)
             {
                 MessageBox.Show("该类商品不能用于：" + this._PiaoType);
                 return;
             }
             p = frm._oNowLib; 
 
-            // With no 进价利润查看权, a 采购入库单（含税） may only take goods that come back with an o_NowLib
+            // With no 进价利润查看权, a 采购退货 may only take goods that come back with an o_NowLib
             // record.
-            if (p == null && this._PiaoType == "采购入库单（含税）" && _IsHave_进价利润查看权 == false)
+            if (p == null && this._PiaoType == "采购退货" && _IsHave_进价利润查看权 == false)
             {
                 MessageBox.Show("没有进价查看权限，不能选择该商品！");
                 return;
             }
 
             Add_一行商品(o, p);
-            if (dgv_Main.CurrentRow.Cells["Column_数量"].Visible)
+            if (dgv_Main.CurrentRow.Cells["数量"].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["Column_数量"];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["数量"];
             }
             dgv_Main.BeginEdit(true);
             set_刷新合计();
@@ -119,7 +119,7 @@ namespace Stock
             {
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
-                    dgv_Main.MoveCell(-1, false);
+                    Common.DgvTool.MoveCell(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -127,7 +127,7 @@ namespace Stock
             {
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
-                    dgv_Main.MoveCell(1, false);
+                    Common.DgvTool.MoveCell(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -154,15 +154,15 @@ namespace Stock
                 {
                     return false;
                 }
-                // Enter in the 调拨入库 column opens the picker with the typed text as its starting
+                // Enter in the 条码 column opens the picker with the typed text as its starting
                 // code, and switches the shared 商品选择模式 setting to 固定窗口 first.
-                if (dgv_Main.CurrentCell.OwningColumn.Name == "调拨入库")
+                if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
                 {
                     Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.固定窗口.ToString();
                     SelectGoods(dgv_Main.CurrentCell.EditedFormattedValue.ToString().Trim());
                     return true;
                 }
-                dgv_Main.MoveCell(1, true);
+                Common.DgvTool.MoveCell(dgv_Main, 1, true);
                 return true;
             }
             #endregion

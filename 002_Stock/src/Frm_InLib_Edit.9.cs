@@ -25,38 +25,28 @@ namespace Stock
             // the cells it needs.
             decimal dQandian = 0, dPrice = 0, dYLT = 0;
             o_Goods model = new o_Goods();
-            // The 借出归还入库单 document type picks the goods id from the ObjectColName.CommPriceColName
+            // The 借出归还入库单 document type picks the goods id from the "商品ID"
             // cell. The other types take it from colCurrency.
             if (_PiaoType == "借出归还入库单")
             {
-                if (((DataGridView)sender).Name == "colPrice" && dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value != null
-                    && dgv_Main.CurrentRow.Cells["colHSPrice"].Value.ToString() != "")
-                {
-                    Get_Currency(Convert.ToInt32(dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value), dgv_Main.CurrentRow.Cells["colHSPrice"].Value.ToString());
-                }
-                // Any exception thrown while Analy_Cell analyses the row is swallowed, so
-                // validation of the edited cell still goes on.
+                // Any exception thrown while the totals are refreshed is swallowed, so validation
+                // of the edited cell still goes on.
                 try
                 {
                     if (dgv_Main != null)
                     {
-                        Analy_Cell(dgv_Main.CurrentRow);
+                        set_刷新合计();
                     }
                 }
                 catch { }
             }
             else
             {
-                if (((DataGridView)sender).Name == "colPrice" && dgv_Main.CurrentRow.Cells["colPrice"].Value != null
-                    && dgv_Main.CurrentRow.Cells["colHSPrice"].Value.ToString() != "" && dgv_Main.CurrentRow.Cells["colCurrency"].Value != null)
-                {
-                    Get_Currency(Convert.ToInt32(dgv_Main.CurrentRow.Cells["colCurrency"].Value), dgv_Main.CurrentRow.Cells["colHSPrice"].Value.ToString());
-                }
                 try
                 {
                     if (dgv_Main != null)
                     {
-                        Analy_Cell(dgv_Main.CurrentRow);
+                        set_刷新合计();
                     }
                 }
                 catch { }
@@ -67,9 +57,9 @@ namespace Stock
             {
                 // When the goods id cell is empty, model stays a freshly created o_Goods, and its
                 // KSF is still used below.
-                if (dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value.ToString() != "")
+                if (dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString() != "")
                 {
-                    model = (o_Goods)sCommDALBase.GetModel(new o_Goods(), Convert.ToInt32(dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value));
+                    model = biz_Goods.Query_oByID(Convert.ToString(dgv_Main.CurrentRow.Cells["商品ID"].Value));
                 }
 
                 if (_PiaoType != "借出归还入库单")
@@ -94,7 +84,7 @@ namespace Stock
                         dgv_Main.CurrentRow.Cells["colJRJE"].Value = Math.Round(dQandian * dPrice, 2);
                         // When colSend is "否", colSHDJ drives the row. colBCSL copies it, and
                         // colYLT = colSHDJ / KSF to 2 places, so 12 with KSF 4 gives 3.00.
-                        dgv_Main.CurrentRow.Cells["colYLT"].Value = Math.Round((dQandian / model.KSF), 2);
+                        dgv_Main.CurrentRow.Cells["colYLT"].Value = Math.Round((dQandian / model.副单位比率), 2);
                     }
                     else if (getCellText(dgv_Main.CurrentRow.Cells["colSend"]) == "是")
                     {
@@ -103,7 +93,7 @@ namespace Stock
                         // When colSend is "是", colYLT is the entered figure and colBCSL is derived
                         // from it. For example, colYLT 2.5 with KSF 4 gives colBCSL 10.0000, and
                         // colJRJE is then colBCSL times colPrice.
-                        dYLT = Math.Round(dQandian * Convert.ToDecimal(model.KSF), 4);
+                        dYLT = Math.Round(dQandian * Convert.ToDecimal(model.副单位比率), 4);
 
                         if (dYLT > 999999999)
                         {
@@ -138,7 +128,7 @@ namespace Stock
 
                             dgv_Main.CurrentRow.Cells["colBCSL"].Value = dQandian;
                             dgv_Main.CurrentRow.Cells["colJRJE"].Value = Math.Round(dQandian * dPrice, 2);
-                            dgv_Main.CurrentRow.Cells["colYLT"].Value = Math.Round(dQandian / model.KSF, 2);
+                            dgv_Main.CurrentRow.Cells["colYLT"].Value = Math.Round(dQandian / model.副单位比率, 2);
                         }
                         else if (getCellText(dgv_Main.CurrentRow.Cells["colSend"]) == "是")
                         {
@@ -156,7 +146,7 @@ namespace Stock
                                 dgv_Main.CurrentRow.Cells["colJRJE"].Value = Math.Round(dQandian * dPrice, 2);
 
                             dQandian = getCellValue(dgv_Main.CurrentRow.Cells["colYLT"]);
-                            dYLT = Math.Round(dQandian * Convert.ToDecimal(model.KSF), 4);
+                            dYLT = Math.Round(dQandian * Convert.ToDecimal(model.副单位比率), 4);
                             if (dYLT > 999999999)
                             {
                                 dYLT = 999999999;
@@ -185,7 +175,7 @@ namespace Stock
                             }
 
                             dgv_Main.CurrentRow.Cells["colBCSL"].Value = dQandian;
-                            dgv_Main.CurrentRow.Cells["colYLT"].Value = Math.Round(dQandian / model.KSF, 2);
+                            dgv_Main.CurrentRow.Cells["colYLT"].Value = Math.Round(dQandian / model.副单位比率, 2);
                         }
                         else if (getCellText(dgv_Main.CurrentRow.Cells["colSend"]) == "是")
                         {
@@ -200,7 +190,7 @@ namespace Stock
                             }
 
                             dQandian = getCellValue(dgv_Main.CurrentRow.Cells["colYLT"]);
-                            dYLT = Math.Round(dQandian * Convert.ToDecimal(model.KSF), 4);
+                            dYLT = Math.Round(dQandian * Convert.ToDecimal(model.副单位比率), 4);
                             if (dYLT > 999999999)
                             {
                                 dYLT = 999999999;
@@ -222,14 +212,14 @@ namespace Stock
             if (_PiaoType == "借出归还入库单")
             {
                 if (dgv_Main.Columns[e.ColumnIndex].Name.ToString().Equals("colHSPrice")
-                    && dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value.ToString() != "")
+                    && dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString() != "")
                 {
                     dPrice = getCellValue(dgv_Main.CurrentRow.Cells["colHSPrice"]);
                     dQandian = getCellValue(dgv_Main.CurrentRow.Cells["colBCSL"]);
                     dgv_Main.CurrentRow.Cells["colPrice"].Value = Math.Round(dQandian * dPrice, 2);
                 }
                 else if (dgv_Main.Columns[e.ColumnIndex].Name.ToString().Equals("colPrice")
-                    && dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value.ToString() != "")
+                    && dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString() != "")
                 {
                     dPrice = getCellValue(dgv_Main.CurrentRow.Cells["colPrice"]);
                     dQandian = getCellValue(dgv_Main.CurrentRow.Cells["colBCSL"]);
@@ -237,14 +227,14 @@ namespace Stock
                         dgv_Main.CurrentRow.Cells["colHSPrice"].Value = Math.Round(dPrice / dQandian, 4);
                 }
                 else if (dgv_Main.Columns[e.ColumnIndex].Name.ToString().Equals("colBCSL")
-                    && dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value.ToString() != "")
+                    && dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString() != "")
                 {
                     dQandian = getCellValue(dgv_Main.CurrentRow.Cells["colBCSL"]);
                     dPrice = getCellValue(dgv_Main.CurrentRow.Cells["colHSPrice"]);
                     dgv_Main.CurrentRow.Cells["colPrice"].Value = Math.Round(dQandian * dPrice, 2);
                 }
                 else if (dgv_Main.Columns[e.ColumnIndex].Name.ToString().Equals("colComment")
-                    && dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value.ToString() != "")
+                    && dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString() != "")
                 {
                     dQandian = getCellValue(dgv_Main.CurrentRow.Cells["colComment"]);
                     dPrice = getCellValue(dgv_Main.CurrentRow.Cells["colPrice"]);
@@ -258,7 +248,7 @@ namespace Stock
             // pairs with the price depends on colSend: colSHDJ when it is "否", colYLT when it is
             // "是".
             if (dgv_Main.Columns[e.ColumnIndex].Name.ToString().Equals("colHSPrice")
-                    && dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value.ToString() != "" )
+                    && dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString() != "" )
             {
                 dPrice = getCellValue(dgv_Main.CurrentRow.Cells["colHSPrice"]);
                 if (_PiaoType != "借出归还入库单")
@@ -277,7 +267,7 @@ namespace Stock
                 }
             }
             else if (dgv_Main.Columns[e.ColumnIndex].Name.ToString().Equals("colPrice")
-                && dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value.ToString() != "")
+                && dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString() != "")
             {
                 dPrice = getCellValue(dgv_Main.CurrentRow.Cells["colPrice"]);
                 if (_PiaoType != "借出归还入库单")
@@ -325,7 +315,7 @@ namespace Stock
                         }
 
                         dgv_Main.CurrentRow.Cells["colBCSL"].Value = dQandian;
-                        dgv_Main.CurrentRow.Cells["colYLT"].Value = Math.Round(dQandian / model.KSF, 2);
+                        dgv_Main.CurrentRow.Cells["colYLT"].Value = Math.Round(dQandian / model.副单位比率, 2);
                     }
                     else if (getCellText(dgv_Main.CurrentRow.Cells["colSend"]) == "是")
                     {
@@ -340,7 +330,7 @@ namespace Stock
                         }
 
                         dQandian = getCellValue(dgv_Main.CurrentRow.Cells["colYLT"]);
-                        dYLT = Math.Round(dQandian * Convert.ToDecimal(model.KSF), 4);
+                        dYLT = Math.Round(dQandian * Convert.ToDecimal(model.副单位比率), 4);
                         if (dYLT > 999999999)
                         {
                             dYLT = 999999999;
@@ -355,11 +345,11 @@ namespace Stock
                 }
             }
             else if (dgv_Main.Columns[e.ColumnIndex].Name.ToString().Equals("colComment")
-              && dgv_Main.CurrentRow.Cells[ObjectColName.CommPriceColName].Value.ToString() != "")
+              && dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString() != "")
             {
-                // In this branch the divisor comes from the ObjectColName.CommColName cell. For
+                // In this branch the divisor comes from the "数量" cell. For
                 // the 借出归还入库单 type it is then replaced by colComment.
-                dQandian = getCellValue(dgv_Main.CurrentRow.Cells[ObjectColName.CommColName]);
+                dQandian = getCellValue(dgv_Main.CurrentRow.Cells["数量"]);
                 if (_PiaoType != "借出归还入库单")
                 {
                     if (getCellText(dgv_Main.CurrentRow.Cells["colSend"]) == "否")
@@ -404,7 +394,7 @@ namespace Stock
                 decimal dValue = Convert.ToDecimal(e.FormattedValue);
                 if (dValue < 0)
                 {
-                    ShowWarningMessage("不能为负数");
+                    MessageBox.Show("不能为负数");
                     e.Cancel = true;
                 }
             }
@@ -431,7 +421,7 @@ namespace Stock
                     }
                     catch (Exception ex)
                     {
-                        ShowWarningMessage(ex.Message + "日期格式不正确");
+                        MessageBox.Show(ex.Message + "日期格式不正确");
                         e.Cancel = true;
                     }
                 }
@@ -454,7 +444,7 @@ namespace Stock
                     {
                         dgv_Main.EditingControl.Text = "0";
                     }
-                    ShowWarningMessage("请输入正确的数字");
+                    MessageBox.Show("请输入正确的数字");
                 }
             }
         }

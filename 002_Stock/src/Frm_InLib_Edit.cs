@@ -8,7 +8,7 @@ using DevComponents.DotNetBar;
 using Frame;
 using Common;
 using Parameters;
-using DataQuery;
+using My_System = Parameters.My_System;
 using RightManage;
 #endregion
 
@@ -239,10 +239,9 @@ namespace Stock
         /// </summary>
         private int _iCurrentEditRowIndex;
         /// <summary>
-        /// This list has no initializer and is null until assigned, so check it for null before
-        /// adding to it or reading it.
+        /// Rows removed from the grid, kept so the recycle button can restore them.
         /// </summary>
-        List<DataGridViewRow> lst_回收项;
+        List<DataGridViewRow> lst_回收项 = new List<DataGridViewRow>();
 
         /// <summary>
         /// Null until a 商品图片 window is assigned to it.

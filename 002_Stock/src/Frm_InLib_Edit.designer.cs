@@ -14,7 +14,7 @@ namespace Stock
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetDock(System.Object e,System.Windows.Forms.DockStyle o) { ((System.Windows.Forms.Control)e).Dock=o; }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static System.Object GetString(System.Int32 e) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(e); }
+      internal static string GetString(System.Int32 e) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(e); }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetName(System.Object e,System.Object o) { ((System.Windows.Forms.Control)e).Name=((System.String)o); }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Parameters;
-using Frame.ImageServiceRef;
+
 
 namespace Stock
 {
@@ -14,9 +14,11 @@ namespace Stock
             o_Soldalix_InNew oSoldalix_InNew = new o_Soldalix_InNew();    //数据表 库存帐
             // These integer cells must hold digits. An empty cell gives "" here, and Int32.Parse
             // throws on it.
-            oSoldalix_InNew.ID = Int32.Parse(getCellText(row.Cells["ID"]));
-            oSoldalix_InNew.单据ID = Int32.Parse(getCellText(row.Cells["单据ID"]));
-            oSoldalix_InNew.商品ID = Int32.Parse(getCellText(row.Cells[商品ID.Name]));
+            oSoldalix_InNew.入库帐ID = Frame.DataType.strToInt(getCellText(row.Cells[入库帐ID.Name]));
+            oSoldalix_InNew.入库票ID = Frame.DataType.strToInt(getCellText(row.Cells[入库票ID.Name]));
+            oSoldalix_InNew.商品ID = Frame.DataType.strToInt(getCellText(row.Cells[商品ID.Name]));
+            oSoldalix_InNew.序号 = Frame.DataType.strToInt(getCellText(row.Cells[序号.Name]));
+            oSoldalix_InNew.时间 = DateTime.Now;
             // Convert.ToDecimal turns a null cell into 0, so blank numeric cells are saved as
             // zero.
             oSoldalix_InNew.数量 = Convert.ToDecimal(row.Cells[数量.Name].Value);
@@ -24,10 +26,10 @@ namespace Stock
             oSoldalix_InNew.金额 = Convert.ToDecimal(row.Cells[金额.Name].Value);
             oSoldalix_InNew.副数量 = Convert.ToDecimal(row.Cells[副数量.Name].Value);
             oSoldalix_InNew.批号 = getCellText(row.Cells[批号.Name]).Trim();
-            oSoldalix_InNew.产地 = getCellText(row.Cells["产地"]).Trim();
-            oSoldalix_InNew.供应商ID = Int32.Parse(getCellText(row.Cells["供应商ID"]));
+
+
             // The cashier comes from the logged-in user, not from the row.
-            oSoldalix_InNew.收银员 = Get_当前用户();
+
             oSoldalix_InNew.单位 = getCellText(row.Cells[单位.Name]).Trim();
             oSoldalix_InNew.分类编号 = getCellText(row.Cells[分类编号.Name]);
             oSoldalix_InNew.副单位 = getCellText(row.Cells[副单位.Name]);
@@ -36,7 +38,7 @@ namespace Stock
             oSoldalix_InNew.品名 = getCellText(row.Cells[品名.Name]).Trim();
             oSoldalix_InNew.品牌 = getCellText(row.Cells[品牌.Name]).Trim();
             oSoldalix_InNew.条码 = getCellText(row.Cells[条码.Name]).Trim();
-            oSoldalix_InNew.帐备注 = getCellText(row.Cells["帐备注"]).Trim();
+            oSoldalix_InNew.帐备注 = getCellText(row.Cells[备注.Name]).Trim();
             oSoldalix_InNew.商家编码 = getCellText(row.Cells[商家编码.Name]).Trim();
             oSoldalix_InNew.预警下限 = Convert.ToDecimal(row.Cells[预警下限.Name].Value);
             oSoldalix_InNew.默认进价 = Convert.ToDecimal(row.Cells[默认进价.Name].Value);
@@ -44,7 +46,7 @@ namespace Stock
             oSoldalix_InNew.参考售价2 = Convert.ToDecimal(row.Cells[参考售价2.Name].Value);
             oSoldalix_InNew.参考售价3 = Convert.ToDecimal(row.Cells[参考售价3.Name].Value);
             oSoldalix_InNew.最低限价 = Convert.ToDecimal(row.Cells[最低限价.Name].Value);
-            oSoldalix_InNew.备注 = Convert.ToString(row.Cells[备注.Name].Value);
+            oSoldalix_InNew.备注 = Convert.ToString(row.Cells[商品备注.Name].Value);
             // Convert.ToString returns "" for a null cell, so an empty expiry leaves 有效期 unset
             // instead of failing.
             string temp =Convert.ToString(row.Cells[有效期.Name].Value);
@@ -58,7 +60,7 @@ namespace Stock
                 {
                     // An unparsable expiry stops the save before anything is written, and the row
                     // is not marked 有效.
-                    XMessageBox.Show("时间格式错误");
+                    MessageBox.Show("时间格式错误");
                     return false;
                 }
             }
@@ -69,13 +71,17 @@ namespace Stock
                 int iResult = 0;
                 b = Parameters.biz_Soldalix_InNew.Add(oSoldalix_InNew, ref iResult);
                 // A new insert writes the ID it receives back into the row.
-                row.Cells["ID"].Value = iResult;
+                row.Cells[入库帐ID.Name].Value = iResult;
                 if (!b)
                     return false;
             }
             if (editType == "修改")
-                b = Parameters.biz_Soldalix_InNew.Update(oSoldalix_InNew);
-            row.Cells["状态"].Value = "有效";
+            {
+                b = Parameters.biz_Soldalix_InNew.Modify(oSoldalix_InNew);
+                if (!b)
+                    return false;
+            }
+            row.Cells[要保存吗.Name].Value = "不变";
             return true;
         }
 
@@ -122,8 +128,8 @@ namespace Stock
             // MinValue means no expiry. The cell is left empty, and saveRow then skips the date.
             if (oSoldalix.有效期 != DateTime.MinValue)
                 this.dgv_Main.CurrentRow.Cells[有效期.Name].Value = oSoldalix.有效期;
-            this.dgv_Main.CurrentRow.Cells["帐备注"].Value = oSoldalix.帐备注;
-            this.dgv_Main.CurrentRow.Cells[备注.Name].Value = oSoldalix.备注;
+            this.dgv_Main.CurrentRow.Cells[备注.Name].Value = oSoldalix.帐备注;
+            this.dgv_Main.CurrentRow.Cells[商品备注.Name].Value = oSoldalix.备注;
             // The category name is filled only when the code is non-empty and known. Otherwise the
             // 分类 cell stays blank.
             if (oSoldalix.分类编号 != "" && dict_分类.ContainsKey(oSoldalix.分类编号))

@@ -143,7 +143,7 @@ namespace Stock
         /// <param name="inPiaoID"></param>
         private void Read_Soldalix_To_Dgv(int inPiaoID)
         {
-            DataSet soldalix = new db_Soldalix_InNew().GetSoldalix(inPiaoID.ToString());
+            DataSet soldalix = new db_Soldalix_InNew().SelectBy_InPiaoID(inPiaoID.ToString());
 
             // With no DataSet or no tables the grid is left unchanged and no error is reported.
             if (soldalix == null || soldalix.Tables.Count < 1)
@@ -158,7 +158,7 @@ namespace Stock
             // instead.
             if (soldalix.Tables[0].Rows.Count > 100)
             {
-                DataSet ds_商品资料 = new db_Goods().GetTable();
+                DataSet ds_商品资料 = new db_Goods().SelectAll();
                 if (ds_商品资料 != null)
                 {
                     dt_商品资料 = ds_商品资料.Tables[0];
@@ -227,27 +227,26 @@ namespace Stock
         /// <returns></returns>
         public string Save_PiaoSoldalix_采购新商品入库(o_Piao_In oPiaoIn, string SaveState)
         {
-            bool isAlreadyUsing = Get_CanEdit((Enum_Busy_Work)_oSupplier._Busy_Work);
             // Returns an empty string on success, otherwise the message of the first step that
             // failed. Steps that succeeded before that failure are not undone here.
             try
             {
                 if (SaveState == "保存")
                 {//新保存
-                    // The new document number is the current maximum plus one: with a maximum of
-                    // 57 the receipt gets 58.
-                    oPiaoIn._单据号 = (db_Piao_In.GetPiaoMaxID(oPiaoIn) + 1);
-                    int iID;
-                    if (!biz_Piao_In.Add(oPiaoIn, out iID))
+                    // The new ticket takes the next number of the day.
+                    oPiaoIn.票号 = Biz_Common.SelectMaxNum("Piao_In", DateTime.Now);
+                    int iID = 0;
+                    if (!biz_Piao_In.Add(oPiaoIn, ref iID))
                     {
                         throw new Exception("票信息表添加数据失败。");
                     }
 
                     oPiaoIn.入库票ID = iID;
 
-                    if (!DelBillCode(My_System.BusyState_功能.采购入库, _oPiaoIn.入库票ID))
+                    // The new ticket is marked busy, as every ticket open in an editor is.
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购入库, oPiaoIn.入库票ID))
                     {
-                        throw new Exception("票信息--释放单据号失败!");
+                        throw new Exception("票信息--标记单据占用失败!");
                     }
                 }
                 // This is a separate if, not an else. A SaveState other than "保存" or "修改" skips
@@ -256,17 +255,17 @@ namespace Stock
                 {
                     // The receipt is re-read from the database so that the audit check uses the
                     // stored state rather than the copy on screen.
-                    o_Piao_In old = db_Piao_In.GetPiao(oPiaoIn.入库票ID.ToString()) as o_Piao_In;
+                    o_Piao_In old = biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
                     if (old == null)
                     {
                         throw new Exception("单据曾存在，但现在已经找不到了。");
                     }
-                    if (old._单据状态 == "已审核")
+                    if (old.票状态 == "票审核")
                     {
                         throw new Exception("单据已经被审核，不可修改。");
                     }
 
-                    if (!biz_Piao_In.Update(oPiaoIn))
+                    if (!biz_Piao_In.Modify(oPiaoIn))
                     {
                         throw new Exception("员工 票表格数据修改失败!");
                     }
@@ -295,14 +294,9 @@ namespace Stock
                 {
                     throw new Exception("保存帐信息失败错误信息是：" + result);
                 }
-
-                // Set_CanEdit runs on both paths. On failure the exception is passed to it as
-                // well, before its message is returned.
-                Set_CanEdit((Enum_Busy_Work)_oSupplier._Busy_Work);
             }
             catch (Exception ex)
             {
-                Set_CanEdit((Enum_Busy_Work)_oSupplier._Busy_Work, ex);
                 return ex.Message;
             }
 

@@ -6,6 +6,7 @@ using Common;
 using Parameters;
 
 using Frame;
+using My_System = Parameters.My_System;
 
 namespace Stock
 {

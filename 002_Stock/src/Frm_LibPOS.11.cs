@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Frame; 
 using Frame.Database;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

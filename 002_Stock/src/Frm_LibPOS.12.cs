@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using Frame;
 
 using DevComponents.DotNetBar;
-using DataQuery;
-using DataQuery.BaseForm;
 namespace Stock
 {
     public partial class Frm_LibPOS : Frame.FrmBaseFrame

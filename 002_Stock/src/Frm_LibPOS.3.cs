@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using Common;
-using DataQuery;
 using RightManage;
 using DevComponents.DotNetBar;
 using Frame;
-using Stock.Model;
 
 namespace Stock
 {

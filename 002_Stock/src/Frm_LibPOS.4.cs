@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
 using Finance;
 using Frame;
@@ -259,6 +258,14 @@ namespace Stock
             getButtonList.Add(this.btn_切换退货状态);
 
             return getButtonList;
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Parameters;
 using System.Windows;
-using DataQuery;
 using Common;
 namespace Stock
 {

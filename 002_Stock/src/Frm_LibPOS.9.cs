@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using System.Data.SqlClient;
-using DataQuery;
 using Common;
 
 namespace Stock

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Parameters; using DataQuery;
+using Parameters;
 using RightManage;
 
 namespace Stock

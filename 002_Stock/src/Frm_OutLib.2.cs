@@ -1,5 +1,4 @@
 using Common;
-using DataQuery;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,14 +19,14 @@ namespace Stock
             List<int> intID_list = new List<int>();
             // The current view is chosen by comparing str_样式 with the menu item's text. The grid
             // is used in detail view, otherwise the list view.
-            if (str_样式 == 详细信息ToolStripMenuItem.ToString())
+            if (str_样式 == 详细信息ToolStripMenuItem.Name)
             {
                 if (this.dgv_草稿.Rows.Count == 0)
                     return;
                 for (int i = 0; i < this.dgv_草稿.Rows.Count; i++)
                 {
                     // The first cell holds the ticket number.
-                    intID_list.Add(NumericHelper.StringToInt(dgv_草稿.Rows[i].Cells[0].Value.ToString()));
+                    intID_list.Add(DataType.strToInt(dgv_草稿.Rows[i].Cells[0].Value.ToString()));
                 }
             }
             else
@@ -36,13 +35,13 @@ namespace Stock
                     return;
                 foreach (ListViewItem item in lstv_草稿.Items)
                 {
-                    intID_list.Add(NumericHelper.StringToInt(item.Text.ToString()));
+                    intID_list.Add(DataType.strToInt(item.Tag.ToString()));
                 }
             }
             if (intID_list.Count == 0)
                 return;
 
-            DialogResult dr = RightManage.MsgBox.Show(Str.str_删除选择的草稿票s_, Str.str_提示, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show("确定删除所有草稿票吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 
             if (dr == DialogResult.Cancel)
                 return;
@@ -53,32 +52,32 @@ namespace Stock
             {
                 all++;
                 String strPiaoID = n.ToString();
-                Parameters.o_Piao_Out oPiaoOut = (Parameters.o_Piao_Out)RightManage.My_SetDataBaseHelper.GetObjectByChineseName("票号", strPiaoID);
+                Parameters.o_Piao_Out oPiaoOut = Parameters.biz_Piao_Out.Query_oByID(strPiaoID);
                 // A ticket that is gone or no longer a draft is skipped, and the lists are
                 // refreshed. It still counts in all, so it is reported as a failure.
-                if (oPiaoOut == null || oPiaoOut._strPiaoState != "草稿")
+                if (oPiaoOut == null || oPiaoOut.票状态 != Parameters.FrmState.新增)
                 {
                     refresh_List草稿();
                     refresh_List已入库();
                     continue;
                 }
                 // A ticket that is busy is skipped silently but still counts as a failure.
-                if (Parameters.My_System.忙状态控制.TestBusy(_myBusyState, n))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, n))
                 {
                     continue;
                 }
-                string info = ClearPiao(strPiaoID);
+                string info = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(strPiaoID);
                 if (info == "")
                 {
                     success++;
                     continue;
                 }
-                RightManage.MsgBox.Show(info, "提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(info, "提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // When nothing was cleared, this returns before the draft list is refreshed.
             if (success < 1)
             {
-                HandleData.OpenMsgBox(Str.str_无勾选票s_删除票无效);
+                MessageBox.Show("没有草稿票被删除！");
                 return;
             }
             // Failures include missing, non-draft, busy and error tickets. For example, 5 drafts
@@ -88,7 +87,7 @@ namespace Stock
             str_output = str_output + "\r\n";
             // The summary is shown only when at least one ticket failed.
             if (fail > 0)
-                HandleData.OpenMsgBox(str_output);
+                MessageBox.Show(str_output);
             refresh_List草稿();
         }
 
@@ -146,36 +145,35 @@ namespace Stock
             // The dialog can return without Cancel even when no ticket was chosen.
             if (frmChoosePiaoOut._strPiaoID == null)
             {
-                RightManage.MsgBox.Show("没有选择销售票单！", "提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("没有选择销售票单！", "提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             // 退货之前，先读数据库储存的原始票
-            _oPiaoOut = (Parameters.o_Piao_Out)RightManage.My_SetDataBaseHelper.GetObjectByChineseName("票号", frmChoosePiaoOut._strPiaoID);
+            _oPiaoOut = Parameters.biz_Piao_Out.Query_oByID(frmChoosePiaoOut._strPiaoID);
             if (_oPiaoOut == null)
             {
-                RightManage.MsgBox.Show("没有选择要退货的票！", "提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("没有选择要退货的票！", "提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
             // The return ticket copies the customer, totals, weight and seller from the approved
             // sale. It links back through _strRelatedPiao.
             Parameters.o_Piao_Out oPiao = new Parameters.o_Piao_Out();
-            oPiao._strCustomID = _oPiaoOut._strCustomID;
-            oPiao._strCustomName = _oPiaoOut._strCustomName;
-            oPiao._strPiaoState = "退货";
-            oPiao._strPiaoType = "销售票";
-            oPiao._strRelatedPiao = frmChoosePiaoOut._strPiaoID;
-            oPiao._dtLastTime = Helper.GetNowDateTime();
-            // The ticket date is today with the time part dropped, while _dtLastTime keeps the
+            oPiao.顾客ID = _oPiaoOut.顾客ID;
+            oPiao.仓库ID = _oPiaoOut.仓库ID;
+            oPiao.票状态 = Parameters.FrmState.新增;
+            oPiao.销售方式 = _oPiaoOut.销售方式;
+            oPiao.备注 = "退货:" + _oPiaoOut.票号;
+            oPiao.时间 = DateTime.Now;
+            // The ticket date is today with the time part dropped, while 时间 keeps the
             // full time.
-            oPiao._dtPiaoDate = Helper.GetNowDateTime().Date;
-            oPiao._intAllCount = _oPiaoOut._intAllCount;
-            oPiao._dblAllMoney等价本币 = _oPiaoOut._dblAllMoney等价本币;
-            oPiao._dblWeight = _oPiaoOut._dblWeight;
-            oPiao._strSalerName = _oPiaoOut._strSalerName;
+            oPiao.日期 = DateTime.Now.Date;
+            oPiao.品种数 = _oPiaoOut.品种数;
+            oPiao.销售金额 = -_oPiaoOut.销售金额;
+            oPiao.业务员 = _oPiaoOut.业务员;
             // The close point is the centre of the draft list, offset by 14 and 34.
             _ClosePoint = new Point(14 + lstv_草稿.Size.Width / 2, 34 + lstv_草稿.Size.Height / 2);
-            _ClosePoint = HandleData.ReturnCirclePoint(lstv_草稿, _ClosePoint);
+            _ClosePoint = lstv_草稿.PointToScreen(_ClosePoint);
             // _oPiaoOut now holds the new return ticket, not the original one.
             _oPiaoOut = oPiao;
             _state_窗口票状态 = State_窗口票状态.新增整单退货票;
@@ -185,7 +183,7 @@ namespace Stock
         private void btn_新票_Click(object sender, EventArgs e)
         {
             _ClosePoint = new Point(14 + lstv_草稿.Size.Width / 2, 34 + lstv_草稿.Size.Height / 2);
-            _ClosePoint = HandleData.ReturnCirclePoint(lstv_草稿, _ClosePoint);
+            _ClosePoint = lstv_草稿.PointToScreen(_ClosePoint);
             _state_窗口票状态 = State_窗口票状态.新增票;
             Open_销售票(_state_窗口票状态);
         }
@@ -208,15 +206,15 @@ namespace Stock
         private void Open_草稿票()
         {
             int intPiaoID = 0;
-            if (str_样式 == 详细信息ToolStripMenuItem.ToString())
+            if (str_样式 == 详细信息ToolStripMenuItem.Name)
             {
                 if (this.dgv_草稿.CurrentRow == null)
                 {
                     return;
                 }
-                intPiaoID = NumericHelper.StringToInt(dgv_草稿.CurrentRow.Cells[0].Value.ToString());
+                intPiaoID = DataType.strToInt(dgv_草稿.CurrentRow.Cells[0].Value.ToString());
                 // The close point comes from the last recorded mouse position.
-                _ClosePoint = HandleData.ReturnCirclePoint(dgv_草稿, _UserMousePostion);
+                _ClosePoint = dgv_草稿.PointToScreen(_UserMousePostion);
             }
             else
             {
@@ -224,31 +222,31 @@ namespace Stock
                     return;
                 if (lstv_草稿.SelectedItems.Count < 1)
                     return;
-                intPiaoID = NumericHelper.StringToInt(lstv_草稿.SelectedItems[0].Text.ToString());
-                _ClosePoint = HandleData.ReturnCirclePoint(lstv_草稿, _UserMousePostion);
+                intPiaoID = DataType.strToInt(lstv_草稿.SelectedItems[0].Tag.ToString());
+                _ClosePoint = lstv_草稿.PointToScreen(_UserMousePostion);
             }
-            _oPiaoOut = (Parameters.o_Piao_Out)My_SetDataBaseHelper.GetObjectByChineseName("票号", intPiaoID.ToString());
+            _oPiaoOut = Parameters.biz_Piao_Out.Query_oByID(intPiaoID.ToString());
 
             if (_oPiaoOut == null)
             {
-                HandleData.OpenMsgBox("没有草稿票！");
+                MessageBox.Show("没有草稿票！");
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
             }
             // Only drafts can be opened for editing.
-            if (_oPiaoOut._strPiaoState != "草稿")
+            if (_oPiaoOut.票状态 != Parameters.FrmState.新增)
             {
-                HandleData.OpenMsgBox("读取票报错，请重新选择客户，刷新即可" + _oPiaoOut._strPiaoState);
+                MessageBox.Show("读取票报错，请重新选择客户，刷新即可" + _oPiaoOut.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
             }
             int busyUser = 0;
             // The busy check uses _P_id and reports which user holds the ticket.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _oPiaoOut._P_id, ref busyUser))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _oPiaoOut.销售票ID, ref busyUser))
             {
-                HandleData.OpenMsgBox("该票正忙：" + busyUser + "，请稍后再试！");
+                MessageBox.Show("该票正忙：" + busyUser + "，请稍后再试！");
                 return;
             }
             _state_窗口票状态 = State_窗口票状态.修改票;

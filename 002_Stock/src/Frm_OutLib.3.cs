@@ -27,15 +27,15 @@ namespace Stock
             if (str_样式 == 详细信息ToolStripMenuItem.Name)
             {
                 if (dgv_审核.CurrentRow == null) { return; }
-                int_销售票ID = Convert.ToInt32(dgv_审核.CurrentRow.Cells["[列名]"].Value.ToString());
-                _ClosePoint = dgv_审核.Location_Center(_UserMousePostion);
+                int_销售票ID = Convert.ToInt32(dgv_审核.CurrentRow.Cells["销售票ID_审核"].Value.ToString());
+                _ClosePoint = dgv_审核.PointToScreen(_UserMousePostion);
             }
             else
             {
                 if (lstv_已收款.Items.Count < 1) { return; }
                 if (lstv_已收款.SelectedItems.Count < 1) { return; }
                 int_销售票ID = Convert.ToInt32((lstv_已收款.SelectedItems[0].Tag).ToString());
-                _ClosePoint = lstv_已收款.Location_Center(_UserMousePostion);
+                _ClosePoint = lstv_已收款.PointToScreen(_UserMousePostion);
             }
             #endregion
 
@@ -44,7 +44,7 @@ namespace Stock
             #region 如果没有找到票,则刷新列表
             if (_oPiaoOut == null)
             {
-                OwnerMessageShow("未找到相应的的销售票数据综合信息(操作记录)");
+                MessageBox.Show("未找到相应的的销售票数据综合信息(操作记录)");
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -54,9 +54,9 @@ namespace Stock
             #region 如果票的状态已改变,则提示并刷新列表
             // Only tickets whose status still equals the expected value are opened. Otherwise the
             // current status is shown and both lists are refreshed.
-            if (_oPiaoOut._str_状态 != "[状态值]")
+            if (_oPiaoOut.票状态 != FrmState.审)
             {
-                OwnerMessageShow("[提示A]" + _oPiaoOut._str_状态);
+                MessageBox.Show("[提示A]" + _oPiaoOut.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -65,9 +65,9 @@ namespace Stock
 
             #region 如果票正被其他用户使用,则提示
             int int_占用用户 = 0;
-            if (忙状态控制.TestBusy_票(_myBusyState, _oPiaoOut._int_t_销售记录ID, ref int_占用用户))
+            if (忙状态控制.TestBusy_票(_myBusyState, _oPiaoOut.销售票ID, ref int_占用用户))
             {
-                OwnerMessageShow("[提示B]" + int_占用用户 + "[提示C]");
+                MessageBox.Show("[提示B]" + int_占用用户 + "[提示C]");
                 return;
             }
             #endregion
@@ -89,14 +89,14 @@ namespace Stock
             int int_t_销售记录ID;
 
             #region 检查打开条件
-            if (state_窗口票状态 == State_窗口票状态.未设置) { OwnerMessageShow("[提示D]"); return; }
+            if (state_窗口票状态 == State_窗口票状态.未设置) { MessageBox.Show("[提示D]"); return; }
             // Every mode except a new ticket needs a loaded ticket. A new ticket opens with ID 0.
             if (state_窗口票状态 != State_窗口票状态.新增票 && _oPiaoOut == null) { return; }
 
             if (state_窗口票状态 == State_窗口票状态.修改票)
             {
                 // Editing is allowed only when the ticket's busy state can be taken for this user.
-                if (_myBusyState.Test_Release(_oPiaoOut._int_t_销售记录ID) == false) { OwnerMessageShow("[提示E]"); return; }
+                if (忙状态控制.SetBusy_票(_myBusyState, _oPiaoOut.销售票ID) == false) { MessageBox.Show("[提示E]"); return; }
             }
             #endregion
 
@@ -114,7 +114,7 @@ namespace Stock
             // A parameterless editor is created first, so a new ticket (and any other state that
             // reaches default) still gets an editor. The editor is never null after the switch.
             _FrmOutLibEdit = new Frm_OutLib_Edit();
-            int_t_销售记录ID = _oPiaoOut == null ? 0 : _oPiaoOut._int_t_销售记录ID;
+            int_t_销售记录ID = _oPiaoOut == null ? 0 : _oPiaoOut.销售票ID;
             switch (state_窗口票状态)
             {
                 case State_窗口票状态.修改票:
@@ -170,7 +170,7 @@ namespace Stock
             #region 释放忙状态
             // The busy state is released first. If that fails, the method returns with the buttons
             // still disabled and the ticket variables still set.
-            if (忙状态控制.Test_Release(_myBusyState) == false) { OwnerMessageShow("[提示F]"); return; }
+            if (忙状态控制.CancelBusy_票(_myBusyState) == false) { MessageBox.Show("[提示F]"); return; }
             #endregion
 
             setButtonsEnabled(true);
@@ -193,14 +193,14 @@ namespace Stock
                 }
                 else
                 {
-                    _oPiaoOut = (o_Piao_Out)return_销售票(_FrmOutLibEdit._state_PiaoOut.ID.ToString());
+                    _oPiaoOut = (o_Piao_Out)return_销售票(_FrmOutLibEdit._state_PiaoOut.PiaoID.ToString());
                 }
             }
             #endregion
 
             #region 如果没有有效的票,则清空变量
             // A ticket with an empty status or number counts as no ticket.
-            if (_oPiaoOut == null || _oPiaoOut._str_状态 == "" || _oPiaoOut._str_票号 == "")
+            if (_oPiaoOut == null || _oPiaoOut.票状态 == "" || _oPiaoOut.票号 == "")
             {
                 ClearAll_出库票窗口打开操作所使用的变量();
                 if (isShow) { refresh_List草稿(); }
@@ -213,17 +213,17 @@ namespace Stock
             #region 按窗口票状态刷新列表
             if (_state_窗口票状态 == State_窗口票状态.修改票)
             {
-                Update_List草稿(_oPiaoOut._int_t_销售记录ID);
+                Update_List草稿(_oPiaoOut.销售票ID);
             }
 
             if (_state_窗口票状态 == State_窗口票状态.新增票
                 || _state_窗口票状态 == State_窗口票状态.新增整单退货票
                 || _state_窗口票状态 == State_窗口票状态.复制销售票)
             {
-                if (_oPiaoOut._str_状态 != "[状态值]" && _oPiaoOut._str_票号 != "") { refresh_List草稿(); }
+                if (_oPiaoOut.票状态 != FrmState.审 && _oPiaoOut.票号 != "") { refresh_List草稿(); }
             }
 
-            if (_state_窗口票状态 != State_窗口票状态.只读票 && _oPiaoOut._str_状态 == "[状态值]")
+            if (_state_窗口票状态 != State_窗口票状态.只读票 && _oPiaoOut.票状态 == FrmState.审)
             {
                 refresh_List草稿();
                 refresh_List已入库();
@@ -231,9 +231,9 @@ namespace Stock
             #endregion
 
             #region 在草稿列表中选中当前票并记录关闭位置
-            if (isShow && _oPiaoOut._str_状态 != "[状态值]")
+            if (isShow && _oPiaoOut.票状态 != FrmState.审)
             {
-                ListViewItem item = return_草稿项(_oPiaoOut._int_t_销售记录ID);
+                ListViewItem item = return_草稿项(_oPiaoOut.销售票ID);
                 if (item != null)
                 {
                     item.Selected = true;
@@ -242,18 +242,18 @@ namespace Stock
                     // Example: an item at (0,40) in a 200x100 list gives (100,90) before
                     // conversion by Location_Center.
                     _ClosePoint = new System.Drawing.Point(item.Position.X + lstv_草稿.Size.Width / 2, item.Position.Y + lstv_草稿.Size.Height / 2);
-                    _ClosePoint = lstv_草稿.Location_Center(_ClosePoint);
+                    _ClosePoint = lstv_草稿.PointToScreen(_ClosePoint);
                 }
             }
             #endregion
 
             #region 记录已收款列表中的关闭位置
-            if (_oPiaoOut._str_状态 == "[状态值]" && _state_窗口票状态 != State_窗口票状态.只读票)
+            if (_oPiaoOut.票状态 == FrmState.审 && _state_窗口票状态 != State_窗口票状态.只读票)
             {
                 // A fixed point inside the list is used here, because no item is selected for this
                 // case.
                 _ClosePoint = new System.Drawing.Point(14 + lstv_已收款.Size.Width / 2, 34 + lstv_已收款.Size.Height / 2);
-                _ClosePoint = lstv_已收款.Location_Center(_ClosePoint);
+                _ClosePoint = lstv_已收款.PointToScreen(_ClosePoint);
             }
             #endregion
 

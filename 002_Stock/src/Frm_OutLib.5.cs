@@ -20,9 +20,9 @@ namespace Stock
                 return;
             }
             // An empty PO counts as a failed generation, so the slip is not opened for editing.
-            if (_oPiaoOut.Head.PO == string.Empty)
+            if (_oPiaoOut.票号 == string.Empty)
             {
-                MessageBox.Show("销售单生成失败：" + _oPiaoOut.Head.PO);
+                MessageBox.Show("销售单生成失败：" + _oPiaoOut.票号);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;

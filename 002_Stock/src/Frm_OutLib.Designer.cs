@@ -480,13 +480,13 @@ namespace Stock
             // 
             this.dgvToolButton_草稿单.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_草稿单.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_草稿单.BuddyControl = this.dgv_草稿;
+            this.dgvToolButton_草稿单.dgv_Using = this.dgv_草稿;
             this.dgvToolButton_草稿单.Location = new System.Drawing.Point(357, 19);
             this.dgvToolButton_草稿单.Name = "dgvToolButton_草稿单";
             this.dgvToolButton_草稿单.Size = new System.Drawing.Size(10, 10);
             this.dgvToolButton_草稿单.TabIndex = 49;
             this.dgvToolButton_草稿单.Text = resources.GetString("dgvToolButton_草稿单.Text");
-            this.dgvToolButton_草稿单.TooltipText = "";
+            this.dgvToolButton_草稿单.Tooltip = "";
             // 
             // panel1
             // 
@@ -503,7 +503,7 @@ namespace Stock
             // btn_复制销售单
             // 
             this.btn_复制销售单.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.balloonTipBase.setToolTip(this.btn_复制销售单, resources.GetString("btn_复制销售单.setToolTip"));
+            this.balloonTipBase.SetBalloonText(this.btn_复制销售单, resources.GetString("btn_复制销售单.setToolTip"));
             this.btn_复制销售单.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_复制销售单.Location = new System.Drawing.Point(165, 12);
             this.btn_复制销售单.Name = "btn_复制销售单";
@@ -517,7 +517,7 @@ namespace Stock
             // btn_整单退货
             // 
             this.btn_整单退货.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.balloonTipBase.setToolTip(this.btn_整单退货, resources.GetString("btn_整单退货.setToolTip"));
+            this.balloonTipBase.SetBalloonText(this.btn_整单退货, resources.GetString("btn_整单退货.setToolTip"));
             this.btn_整单退货.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_整单退货.Location = new System.Drawing.Point(165, 40);
             this.btn_整单退货.Name = "btn_整单退货";
@@ -805,13 +805,13 @@ namespace Stock
             // 
             this.dgvToolButton_审核.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_审核.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_审核.BuddyControl = this.dgv_审核;
+            this.dgvToolButton_审核.dgv_Using = this.dgv_审核;
             this.dgvToolButton_审核.Location = new System.Drawing.Point(352, 17);
             this.dgvToolButton_审核.Name = "dgvToolButton_审核";
             this.dgvToolButton_审核.Size = new System.Drawing.Size(10, 10);
             this.dgvToolButton_审核.TabIndex = 50;
             this.dgvToolButton_审核.Text = resources.GetString("dgvToolButton_审核.Text");
-            this.dgvToolButton_审核.TooltipText = "";
+            this.dgvToolButton_审核.Tooltip = "";
             // 
             // panel3
             // 
@@ -1091,5 +1091,86 @@ namespace Stock
         }
 
         #endregion
+
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.TableLayoutPanel tabPanel_框架;
+        private System.Windows.Forms.Panel panel_left;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_草稿;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售票ID_草稿;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 日期_销售单;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 票号_销售单;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 品种数_销售单;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售金额_草稿单;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客名称_销售单;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 业务员_销售单;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 单据号;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 备注_销售单;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 时间_销售单;
+        private System.Windows.Forms.ListView lstv_草稿;
+        private System.Windows.Forms.ColumnHeader columnHeader1;
+        private System.Windows.Forms.ColumnHeader columnHeader2;
+        private System.Windows.Forms.ColumnHeader columnHeader3;
+        private System.Windows.Forms.ColumnHeader columnHeader4;
+        private System.Windows.Forms.ColumnHeader columnHeader5;
+        private System.Windows.Forms.ColumnHeader columnHeader6;
+        private System.Windows.Forms.ColumnHeader columnHeader7;
+        private System.Windows.Forms.ImageList imageListMain;
+        private System.Windows.Forms.Panel panel2;
+        private DevComponents.DotNetBar.ButtonX btn_刷新;
+        private DevComponents.DotNetBar.ButtonX btn_清空;
+        private DevComponents.DotNetBar.ButtonX btn_显示模式;
+        private DevComponents.DotNetBar.ButtonX btn_删除;
+        private DevComponents.DotNetBar.ButtonX btn_打开;
+        private Frame.MyControls.dgvToolButton dgvToolButton_草稿单;
+        private System.Windows.Forms.Panel panel1;
+        private DevComponents.DotNetBar.ButtonX btn_复制销售单;
+        private DevComponents.DotNetBar.ButtonX btn_整单退货;
+        private DevComponents.DotNetBar.ButtonX btn_新票;
+        private System.Windows.Forms.Panel panel_right;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售票ID_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客ID_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 日期_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 票号_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 品种数_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售金额_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客名称_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 业务员_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 单据号_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 备注_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 时间_审核;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 首次付款说明;
+        private System.Windows.Forms.ListView lstv_已收款;
+        private System.Windows.Forms.ColumnHeader columnHeader8;
+        private System.Windows.Forms.ColumnHeader columnHeader9;
+        private System.Windows.Forms.ColumnHeader columnHeader10;
+        private System.Windows.Forms.ColumnHeader columnHeader11;
+        private System.Windows.Forms.ColumnHeader columnHeader12;
+        private System.Windows.Forms.ColumnHeader columnHeader13;
+        private System.Windows.Forms.ColumnHeader columnHeader14;
+        private System.Windows.Forms.Panel panel4;
+        private DevComponents.DotNetBar.ButtonX btn_反审核;
+        private DevComponents.DotNetBar.ButtonX btn_查看;
+        private Frame.MyControls.dgvToolButton dgvToolButton_审核;
+        private System.Windows.Forms.Panel panel3;
+        private DevComponents.DotNetBar.ButtonX btn_销售查询;
+        private DevComponents.DotNetBar.ButtonX btn_指定日期加;
+        private DevComponents.DotNetBar.ButtonX btn_指定日期减;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
+        private System.Windows.Forms.RadioButton rb_指定日期;
+        private System.Windows.Forms.RadioButton rb_昨天;
+        private System.Windows.Forms.RadioButton rb_今天;
+        private System.Windows.Forms.Panel panel_编辑窗口容器;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip_样式;
+        private System.Windows.Forms.ToolStripMenuItem 样式ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 大图标ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 详细信息ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 草稿ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 草稿隐藏列ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 草稿保存布局ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 审核ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 审核隐藏列ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 审核保存布局ToolStripMenuItem1;
+        private DevComponents.DotNetBar.ButtonX btn_从销售订单生成销售单;
     }
 }

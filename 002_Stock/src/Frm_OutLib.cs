@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Parameters;
-using DataQuery;
 using RightManage;
 
 namespace Stock
@@ -18,16 +17,16 @@ namespace Stock
         private void Add_草稿票(DataRow dr)
         {
             string[] strs = { "", "", "", "", "" };
-            strs[0] = dr[Parameter_Client.FromWhere_当客户_客户.客户状态.客户编码].ToString() == "" ? "" : dr[Parameter_Client.FromWhere_当客户_客户.客户状态.客户编码].ToString();
+            strs[0] = dr["顾客名称"].ToString();
             strs[1] = "";
-            strs[2] = string.Format("草稿票编号：{0}", dr[DataQuery.Parameter_Piao.FromWhere_当票.票状态.编码].ToString());
+            strs[2] = string.Format("草稿票编号：{0}", dr["票号"].ToString());
             strs[3] = "";
             strs[4] = string.Format("票含税日期：{0}-{1}",
-                dr["票含税开销票日期"].ToString(),
-                Convert.ToDecimal(dr["价格_不含税"].ToString()).ToString(Parameter_Piao.Income.Income_票的金额));
+                dr["日期"].ToString(),
+                Convert.ToDecimal(dr["销售金额"].ToString()).ToString("0.00"));
             ListViewItem listViewItem = new ListViewItem(strs);
-            listViewItem.Tag = dr["ID"];
-            listViewItem.ImageKey = StatusString_程序当前状态[0];
+            listViewItem.Tag = dr["销售票ID"];
+            listViewItem.ImageKey = FrmState.新增;
             listViewItem.Group = lstv_草稿.Groups[0];
             lstv_草稿.Items.Add(listViewItem);
         }
@@ -53,7 +52,7 @@ namespace Stock
                 {
                     continue;
                 }
-                o_销售票 = (o_Piao_Out)DataQuery.Fun_Piao.Piao_查询(int_销售票ID.ToString());
+                o_销售票 = biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
                 if (o_销售票 == null)
                 {
                     break;
@@ -61,13 +60,13 @@ namespace Stock
 
                 // The customer is looked up from the ticket's customer ID. If no customer is
                 // found, the code column is cleared.
-                o_远程进度 = o_销售票.客户ID;
-                o_客户 = ((o_Customer)DataQuery.Fun_Customer.Customer_查询(o_远程进度.ToString()));
-                listViewItem.SubItems[0].Text = o_客户 == null ? "" : o_客户.编码;
-                listViewItem.SubItems[2].Text = string.Format("草稿票编号：{0}", o_销售票.编号);
+                o_远程进度 = o_销售票.顾客ID;
+                o_客户 = biz_Customer.Query_oByID(o_远程进度.ToString());
+                listViewItem.SubItems[0].Text = o_客户 == null ? "" : o_客户.顾客名称;
+                listViewItem.SubItems[2].Text = string.Format("草稿票编号：{0}", o_销售票.票号);
                 listViewItem.SubItems[4].Text = string.Format("票含税日期：{0}-{1}",
-                                                            o_销售票.开销票日期.ToString(),
-                                                            o_销售票.价格_不含税.ToString(Parameter_Piao.Income.Income_票的金额));
+                                                            o_销售票.日期.ToString(),
+                                                            o_销售票.销售金额.ToString("0.00"));
                 return;
             }
         }
@@ -85,39 +84,35 @@ namespace Stock
         {
             string strWhere = "";
             DataSet ds = null;
-            strWhere += string.Format(" and {0}={1}", Parameter_Piao.FromWhere_当票.供采需求, (int)Parameter_Piao.SalesOrdering_供销需求.需求方);
-            strWhere += string.Format(" and {0}={1}", Parameter_Piao.FromWhere_当票.正负票, (int)Parameter_Piao.NegativePositive_正负票.正票);
-            strWhere += string.Format(" and {0}={1}", Parameter_Piao.FromWhere_当票.票状态.账状态, (int)Parameter_Piao.StatusFinance_账状态.开销票);
+            strWhere += " and 票状态='" + FrmState.审 + "'";
 
             // Both views are cleared before the query, so an empty or failed result leaves them
             // empty.
             lstv_已收款.Items.Clear();
             dgv_审核.DataSource = null;
 
-            strWhere += string.Format(" and ({0})", RightManage.Fun_Right.Right_数据权限(FunctionName));
-            // The own-tickets-only filter is added only when a current user ID is set.
-            if (Parameters.My_System.int_当前用户ID != 0 && RightManage.Fun_Right.bln_只看本人)
+            if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
             {
-                strWhere += " and 用户ID=" + Parameters.My_System.int_当前用户ID.ToString();
+                strWhere += " and 仓库ID=" + Frame.global_Set.LimitLibID.ToString();
             }
 
             // If none of the three day options is checked, no date filter is added.
             if (rb_今天.Checked)
             {
-                strWhere += string.Format(" And See({0})={1:d4}", Parameter_Piao.FromWhere_当票.票状态.时间, DateTime.Now);
+                strWhere += " and 日期='" + DateTime.Now.Date.ToString("yyyy-MM-dd") + "'";
             }
             else if (rb_昨天.Checked)
             {
-                strWhere += string.Format(" And See({0})={1:d4}", Parameter_Piao.FromWhere_当票.票状态.时间, DateTime.Now.AddDays(-1));
+                strWhere += " and 日期='" + DateTime.Now.AddDays(-1).Date.ToString("yyyy-MM-dd") + "'";
             }
             else if (rb_指定日期.Checked)
             {
-                strWhere += string.Format(" And See({0})={1:d4}", Parameter_Piao.FromWhere_当票.票状态.时间, dtp_日期.Value);
+                strWhere += " and 日期='" + dtp_日期.Value.Date.ToString("yyyy-MM-dd") + "'";
             }
             // The ordering must come after every condition, because it ends the clause.
-            strWhere += " order by ID";
+            strWhere += " order by 销售票ID";
 
-            ds = new Parameters.db_Piao_Out().GetDataSet(strWhere);
+            ds = new Parameters.db_Piao_Out().SelectPiao_销售单管理(strWhere);
             // The grid and list are filled only when at least one row comes back.
             if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
@@ -125,16 +120,16 @@ namespace Stock
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
                     string[] strs = { "", "", "", "", "" };
-                    strs[0] = dr[Parameter_Client.FromWhere_当客户_客户.客户状态.客户编码].ToString() == "" ? "" : dr[Parameter_Client.FromWhere_当客户_客户.客户状态.客户编码].ToString();
+                    strs[0] = dr["顾客名称"].ToString();
                     strs[1] = "";
-                    strs[2] = string.Format("草稿票编号：{0}", dr[DataQuery.Parameter_Piao.FromWhere_当票.票状态.编码].ToString());
+                    strs[2] = string.Format("草稿票编号：{0}", dr["票号"].ToString());
                     strs[3] = "";
                     strs[4] = string.Format("票含税日期：{0}-{1}",
-                        dr["票含税开销票日期"].ToString(),
-                        Convert.ToDecimal(dr["价格_不含税"].ToString()).ToString(Parameter_Piao.Income.Income_票的金额));
+                        dr["日期"].ToString(),
+                        Convert.ToDecimal(dr["销售金额"].ToString()).ToString("0.00"));
                     ListViewItem listViewItem = new ListViewItem(strs);
-                    listViewItem.Tag = dr["ID"];
-                    listViewItem.ImageKey = StatusString_程序当前状态[0];
+                    listViewItem.Tag = dr["销售票ID"];
+                    listViewItem.ImageKey = FrmState.新增;
                     listViewItem.Group = lstv_已收款.Groups[0];
                     lstv_已收款.Items.Add(listViewItem);
                 }
@@ -158,13 +153,13 @@ namespace Stock
 
             // In detail view only the grid's current row is deleted. Otherwise every selected list
             // item is deleted.
-            if (str_样式 == 详细信息ToolStripMenuItem.Text)
+            if (str_样式 == 详细信息ToolStripMenuItem.Name)
             {
                 if (dgv_草稿.CurrentRow == null)
                 {
                     return;
                 }
-                Integer.Add(Convert.ToInt32(dgv_草稿.CurrentRow.Cells[Frame.Option.Structure_Function.ID].Value.ToString()));
+                Integer.Add(Convert.ToInt32(dgv_草稿.CurrentRow.Cells["销售票ID_草稿"].Value.ToString()));
             }
             else
             {
@@ -195,12 +190,12 @@ namespace Stock
                 int o_远程进度 = 0;
                 foreach (int item in Integer)
                 {
-                    o_销售票 = (o_Piao_Out)DataQuery.Fun_Piao.Piao_查询(item.ToString());
+                    o_销售票 = biz_Piao_Out.Query_oByID(item.ToString());
                     // Tickets that are gone or no longer in the first status, the one used for
                     // draft rows, are skipped with a message.
-                    if (o_销售票 == null || o_销售票.程序当前状态 != StatusString_程序当前状态[0])
+                    if (o_销售票 == null || o_销售票.票状态 != FrmState.新增)
                     {
-                        MessageBox.Show(Parameters.My_System.reminder_提示信息.tipMessage_状态禁止操作);
+                        MessageBox.Show("该票已不是草稿，不能删除！");
                         continue;
                     }
 
@@ -209,11 +204,11 @@ namespace Stock
                     o_远程进度 = 0;
                     if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, item, ref o_远程进度))
                     {
-                        MessageBox.Show(string.Concat(new object[] { "单据编号：", o_销售票.编号, "\n当前人：", o_远程进度, "\n正在使用此票！" }));
+                        MessageBox.Show(string.Concat(new object[] { "单据编号：", o_销售票.票号, "\n当前人：", o_远程进度, "\n正在使用此票！" }));
                         continue;
                     }
 
-                    temp = DataQuery.Fun_Piao.Piao_Delete(item.ToString());
+                    temp = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(item.ToString());
                     // An empty string means the delete succeeded. Any other text is the error to
                     // show.
                     if (temp == "")

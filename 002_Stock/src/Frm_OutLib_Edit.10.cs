@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BLL;
 using DevComponents.Editors;
 using Frame;
-using Frame.Classes;
 using Parameters;
 using Common;
 

@@ -6,8 +6,6 @@ using Parameters;
 using Frame;
 using Frame.MyControls;
 using Common;
-using Frame.Class;
-using DataQuery;
 
 namespace Stock
 {

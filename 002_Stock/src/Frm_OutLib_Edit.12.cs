@@ -8,7 +8,6 @@ using Frame;
 using Frame.MyControls;
 using RightManage;
 using Parameters;
-using DataQuery;
 using Finance;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DataQuery;
 using Common;
 using DevComponents.DotNetBar;
 

@@ -1,10 +1,6 @@
 using Common;
-using DataQuery;
 using Frame;
-using Frame.PubFunc;
 using Parameters;
-using Stock.Calculate;
-using Stock.c_class.公共资料;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -17,17 +13,17 @@ namespace Stock
 		private void do_加载_上_窗口恢复默认状态()
 		{
 			this._oPiaoOut = new o_Piao_Out();
-			this._oPiaoOut.V_票类型 = "销售票";
+			this._oPiaoOut.票状态 = FrmState.新增;
 			this.refresh_仓库显示();
-			this.dtp_日期.Value = TheSys.GetDateTime_OK_Second();
+			this.dtp_日期.Value = DateTime.Now;
 			this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd HH:mm:ss");
-			this.txt_票号.Text = "销售票" + TheSys.Get_New_Guid();
+			this.txt_票号.Text = "销售票" + Guid.NewGuid().ToString("N");
 			this.cb_备注.Text = "";
 			this.txt_备注.Text = "";
 			this.txt_单据号.Text = "";
 			this.txt_顾客.Text = "";
 			this.txt_顾客IME.Text = "";
-			this._oCustomer = (o_Customer)StockBLL.Get_默认顾客();
+			this._oCustomer = biz_Customer.GetDefaultCustomer();
 			// Without a default customer an empty o_Customer is used, so later code can read
 			// _oCustomer without a null check.
 			if (this._oCustomer == null)
@@ -38,18 +34,18 @@ namespace Stock
 			}
 			else
 			{
-				if (this._oCustomer.V_顾客种类_ID > 0)
+				if (this._oCustomer.顾客类型ID > 0)
 				{
-					this._oCustomerType = (o_CustomerType)TheSys.Get_Object_By_ID(this._oCustomer.V_顾客种类_ID.ToString());
+					this._oCustomerType = biz_CustomerType.Query_oByID(this._oCustomer.顾客类型ID.ToString());
 				}
-				this.txt_顾客.Text = this._oCustomer.V_名称 + Get_顾客_折扣(this._oCustomer, this._oCustomerType);
+				this.txt_顾客.Text = this._oCustomer.顾客名称 + Get_顾客_折扣(this._oCustomer, this._oCustomerType);
 				if (this.cb_业务员.Items.Count > 0)
 				{
-					this.cb_业务员.SelectedValue = this._oCustomer.V_业务员_ID;
+					this.cb_业务员.SelectedValue = this._oCustomer.默认业务员ID;
 				}
 			}
 			// If the customer's salesman is not in the list, the first salesman is selected.
-			if (this.cb_业务员.Get_SelectedItem_Index() < 0)
+			if (this.cb_业务员.SelectedIndex < 0)
 			{
 				if (this.cb_业务员.Items.Count > 0)
 				{
@@ -60,7 +56,7 @@ namespace Stock
 			this.dgv_Main.Rows.Clear();
 			this.txt_品种.Text = (this.txt_数量.Text = (this.txt_销售金额.Text = ""));
 			this._lst_回收项.Clear();
-			this.btn_回收站.Text = WFC_S("回收站：");
+			this.btn_回收站.Text = "回收站：";
 			this.btn_回收站.Tooltip = "回收站";
 			this.set_销售单可编辑();
 			this.btn_销售收款.Visible = this._IsHave_单据审核权;
@@ -72,29 +68,29 @@ namespace Stock
 		private string do_加载销售票和顾客(int int_销售票ID, ref o_Piao_Out oPiaoOut, ref o_Customer oCustomer, ref o_CustomerType oCustomerType)
 		{
 			string result;
-			oPiaoOut = (o_Piao_Out)TheSys.Get_Object_By_ID(int_销售票ID.ToString());
+			oPiaoOut = biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
 			if (oPiaoOut == null)
 			{
 				result = "数据库里没有ID为" + int_销售票ID.ToString();
 			}
 			else
 			{
-				if (oPiaoOut.V_顾客_ID > 0)
+				if (oPiaoOut.顾客ID > 0)
 				{
-					oCustomer = (o_Customer)TheSys.Get_Object_By_ID(oPiaoOut.V_顾客_ID.ToString());
+					oCustomer = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
 				}
 				// When the ticket has no customer ID, oCustomer keeps whatever the caller passed
 				// in.
 				if (oCustomer == null)
 				{
-					result = "数据库里没有销售票" + oPiaoOut.V_顾客_ID.ToString();
+					result = "数据库里没有销售票" + oPiaoOut.顾客ID.ToString();
 				}
 				else
 				{
 					oCustomerType = null;
-					if (oCustomer.V_顾客种类_ID > 0)
+					if (oCustomer.顾客类型ID > 0)
 					{
-						oCustomerType = (o_CustomerType)TheSys.Get_Object_By_ID(oCustomer.V_顾客种类_ID.ToString());
+						oCustomerType = biz_CustomerType.Query_oByID(oCustomer.顾客类型ID.ToString());
 					}
 					this.refresh_销售票和顾客(oPiaoOut, oCustomer, oCustomerType);
 					// An empty result means success. Totals and gift colouring are refreshed only
@@ -121,7 +117,7 @@ namespace Stock
 			bool is加载票时发生异常 = this._Is加载票时发生异常;
 			if (is加载票时发生异常)
 			{
-				Tips_No_FormClsing(this);
+				this.Close();
 			}
 		}
 
@@ -145,15 +141,15 @@ namespace Stock
 			}
 			this._oCustomer = frmD_ChooseCustomer.oCustomer;
 			this._oCustomerType = null;
-			if (this._oCustomer.V_顾客种类_ID > 0)
+			if (this._oCustomer.顾客类型ID > 0)
 			{
-				this._oCustomerType = (o_CustomerType)TheSys.Get_Object_By_ID(this._oCustomer.V_顾客种类_ID.ToString());
+				this._oCustomerType = biz_CustomerType.Query_oByID(this._oCustomer.顾客类型ID.ToString());
 			}
-			this.txt_顾客.Text = this._oCustomer.V_名称 + Get_顾客_折扣(this._oCustomer, this._oCustomerType);
-			this.txt_顾客IME.Text = this._oCustomer.V_助记码;
-			if (this._oCustomer.V_业务员_ID != 0)
+			this.txt_顾客.Text = this._oCustomer.顾客名称 + Get_顾客_折扣(this._oCustomer, this._oCustomerType);
+			this.txt_顾客IME.Text = this._oCustomer.拼音码;
+			if (this._oCustomer.默认业务员ID != 0)
 			{
-				this.cb_业务员.SelectedValue = this._oCustomer.V_业务员_ID;
+				this.cb_业务员.SelectedValue = this._oCustomer.默认业务员ID;
 			}
 			// The prompt appears only when an existing customer is replaced on a ticket with rows.
 			// On Cancel the new customer and salesman stay set, but prices are not recomputed.
@@ -197,18 +193,18 @@ namespace Stock
 				{
 					continue;
 				}
-				o_Goods o_Goods = (o_Goods)TheSys.Get_Object_By_ID(this.dgv_Main.Rows[i].Cells["V_商品_ID"].Value.ToString());
+				o_Goods o_Goods = biz_Goods.Query_oByID(this.dgv_Main.Rows[i].Cells["V_商品_ID"].Value.ToString());
 				string str顾客ID = "";
 				if (this._oCustomer != null)
 				{
-					str顾客ID = this._oCustomer.V_ID.ToString();
+					str顾客ID = this._oCustomer.顾客类型ID.ToString();
 				}
 				// Math.Abs keeps the looked-up customer price non-negative.
-				decimal num = Math.Abs(StockBLL.Get_顾客商品售价(str顾客ID, o_Goods.V_ID.ToString()));
+				decimal num = Math.Abs(biz_Goods.f_获得会员价(str顾客ID, o_Goods.商品ID.ToString()));
 				decimal num3 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["N_数量"].Value);
 				decimal num4 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["N_优惠金额"].Value);
 				decimal num5 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["N_每扎支数"].Value);
-				this.dgv_Main.Rows[i].Cells["N_销售单价"].Value = TheSys.RoundDecimal(num, 4);
+				this.dgv_Main.Rows[i].Cells["N_销售单价"].Value = Math.Round(num, 4);
 				// Per-stem value is unit price over N_每扎支数, e.g. 30 / 10 = 3. It is 0 when N_每扎支数
 				// is 0, and anything above 9999 becomes 1.
 				decimal num8 = (num5 == 0m) ? 0m : (num / num5);
@@ -217,10 +213,10 @@ namespace Stock
 					num8 = 1m;
 				}
 				this.dgv_Main.Rows[i].Cells["N_支数"].Value = num8;
-				this.dgv_Main.Rows[i].Cells["N_销售金额"].Value = TheSys.RoundDecimal(num3 * num, 2);
+				this.dgv_Main.Rows[i].Cells["N_销售金额"].Value = Math.Round(num3 * num, 2);
 				// Amount due subtracts the row's N_优惠金额 from the line total, e.g. 2 × 30 − 5 = 55,
 				// rounded to 2 places.
-				this.dgv_Main.Rows[i].Cells["N_实收金额"].Value = TheSys.RoundDecimal(num3 * num - num4, 2);
+				this.dgv_Main.Rows[i].Cells["N_实收金额"].Value = Math.Round(num3 * num - num4, 2);
 			}
 			return true;
 		}

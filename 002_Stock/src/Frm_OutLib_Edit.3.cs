@@ -21,9 +21,9 @@ namespace Stock
         {
             // A customer is required first because the picker's stock display is set from the
             // customer's ID.
-            if (_oCustomer == null || _oCustomer.get_ID() < 1)
+            if (_oCustomer == null || _oCustomer.顾客ID < 1)
             {
-                MyMessageBox.ShowBox("请先选择客户！");
+                MessageBox.Show("请先选择客户！");
                 txt_顾客IME.Focus();
                 return;
             }
@@ -38,12 +38,12 @@ namespace Stock
             FrmD_SelectGoodsX fm = new FrmD_SelectGoodsX();
             fm.set_批量添加(ref dgv_Main, _strOutLibType);
             fm._IniCode = strCode;
-            fm.BoiledEvent += new FrmD_SelectGoodsX.BoiledEventHandler(setRedColorRow_赠品);
+            fm.do_销售出库_对赠品标记为红色字体 += new FrmD_SelectGoodsX.BoiledEventHandler(setRedColorRow_赠品);
 
-            if (_strOutLibType == Parameters.o_Piao_Type._批发销售)
+            if (_strOutLibType == "销售出库")
             {
-                fm.set_类型(Common.enum_选择商品类型.批发销售);
-                fm.fun_显示库存_根据顾客等级判断(_oCustomer.get_ID());
+                fm.set_窗口功能类型(Common.enum_选择商品类型.批发销售);
+                fm.set_顾客ID(_oCustomer.顾客ID);
 
                 // A null SelectedValue converts to 0, so the warehouse filter is set only for a
                 // real selection above zero.
@@ -54,10 +54,10 @@ namespace Stock
                 }
             }
 
-            if (_strOutLibType == Parameters.o_Piao_Type._退货单)
+            if (_strOutLibType == "销售退货")
             {
-                fm.set_类型(Common.enum_选择商品类型.退货单);
-                fm.fun_显示库存_根据顾客等级判断(_oCustomer.get_ID());
+                fm.set_窗口功能类型(Common.enum_选择商品类型.退货单);
+                fm.set_顾客ID(_oCustomer.顾客ID);
             }
 
             DataGridViewCell cell;
@@ -72,7 +72,7 @@ namespace Stock
                 Add_一行商品_用商品选择窗口(oGoods, oNowLib);
 
                 // This makes the whole price column read-only and grey, not just the new row.
-                if (oGoods.get_ID() == 0)
+                if (oGoods.商品ID == 0)
                 {
                     DataGridViewColumn col = dgv_Main.Columns["单价"];
                     col.ReadOnly = true;
@@ -81,7 +81,7 @@ namespace Stock
 
                 // Validates the new row as if its quantity had just been entered, before the
                 // totals are refreshed.
-                dgv_Main_CellValidated(dgv_Main.CurrentRow.Index, 数量.Index);
+                dgv_Main_CellValidated(dgv_Main.CurrentRow.Index, col_数量.Index);
 
                 cell = dgv_Main.CurrentRow.Cells["数量"];
                 if (cell.Visible)
@@ -101,7 +101,6 @@ namespace Stock
             dgv_Main.BeginEdit(true);
             set_刷新合计();
 
-            Common.MyTips.ShowTips("商品已加入货单", true);
         }
 
       
@@ -115,14 +114,14 @@ namespace Stock
             #region 检查单据状态
 
             // An audited slip is refused silently, before the null check on _oPiaoOut.
-            if (_state_PiaoOut.get_状态() == Enum_State.已审核)
+            if (_state_PiaoOut.State == Enum_State.已审核)
             {
                 return false;
             }
 
             if (_oPiaoOut == null)
             {
-                MyMessageBox.ShowBox("请先保存单据！");
+                MessageBox.Show("请先保存单据！");
                 return false;
             }
 
@@ -134,7 +133,7 @@ namespace Stock
             // is rejected here.
             if (dgv_Main.Rows.Count <= 1)
             {
-                MyMessageBox.ShowBox("商品信息为空,请输入商品！", _oPiaoOut.get_票类型());
+                MessageBox.Show("商品信息为空,请输入商品！", _strOutLibType);
                 dgv_Main.Focus();
                 return false;
             }
@@ -143,7 +142,7 @@ namespace Stock
 
             #region 指定日期
 
-            if (!Common.Fun_日期.isOk_日期(dtp_日期.Value))
+            if (!DateFun.continue_DateError(dtp_日期.Value))
             {
                 return false;
             }
@@ -155,7 +154,7 @@ namespace Stock
             string configed = check_PiaoInfo();
             if (configed != "")
             {
-                MyMessageBox.ShowBox(configed + "\r\n请检查！", _oPiaoOut.get_票类型());
+                MessageBox.Show(configed + "\r\n请检查！", _strOutLibType);
 
                 // The message text decides which control gets focus. If both words appear, the
                 // customer box is focused last and keeps it.
@@ -179,7 +178,7 @@ namespace Stock
             string strWarnRge = check_SoldalixInfo();
             if (strWarnRge != "")
             {
-                MyMessageBox.ShowBox("折扣信息不正确，请检查！", _oPiaoOut.get_票类型());
+                MessageBox.Show("折扣信息不正确，请检查！", _strOutLibType);
                 dgv_Main.Focus();
                 return false;
             }
@@ -191,7 +190,7 @@ namespace Stock
             string ee = check_PriceOut();
             if (ee != "")
             {
-                MyMessageBox.ShowBox(ee, _oPiaoOut.get_票类型());
+                MessageBox.Show(ee, _strOutLibType);
                 dgv_Main.Focus();
                 return false;
             }
@@ -208,7 +207,7 @@ namespace Stock
             {
                 FrmD_整单提示 frm = new FrmD_整单提示();
                 frm._dt = dtConfig;
-                frm._str_提示 = "【负数量退货】单号【" + _oPiaoOut.get_票类型() + "】\r\n价格不正确，请检查数量！";
+                frm._str_提示 = "【负数量退货】单号【" + _strOutLibType + "】\r\n价格不正确，请检查数量！";
                 frm._is_询问 = false;
                 frm.ShowDialog();
                 dgv_Main.Focus();
@@ -223,7 +222,7 @@ namespace Stock
             {
                 FrmD_整单提示 frm = new FrmD_整单提示();
                 frm._dt = dtConfig;
-                frm._str_提示 = "【限制价格销售】单号【" + _oPiaoOut.get_票类型() + "】\r\n当前进价成本高于【有低价销售权】限价！";
+                frm._str_提示 = "【限制价格销售】单号【" + _strOutLibType + "】\r\n当前进价成本高于【有低价销售权】限价！";
                 frm._is_询问 = true;
                 if (frm.ShowDialog() == DialogResult.Cancel)
                 {
@@ -258,45 +257,24 @@ namespace Stock
             string strSave = SavePiaoSoldalixData();
             if (strSave != "")
             {
-                MyMessageBox.ShowBox(strSave, _oPiaoOut.get_票类型());
+                MessageBox.Show(strSave, _strOutLibType);
                 dgv_Main.Focus();
                 return;
             }
 
             // The slip is reloaded after saving so that the checks and amounts below use the
             // stored record.
-            _oPiaoOut = (o_Piao_Out)LibPiao.Register.Get_o_PiaoSoldalix_ID(_state_PiaoOut.get_票ID().ToString());
+            _oPiaoOut = biz_Piao_Out.Query_oByID(_state_PiaoOut.PiaoID.ToString());
 
             if (_oPiaoOut == null)
             {
-                MyMessageBox.ShowBox("未找到单据：" + _state_PiaoOut.get_票ID().ToString());
+                MessageBox.Show("未找到单据：" + _state_PiaoOut.PiaoID.ToString());
                 return;
             }
 
-            // Wholesale slips are checked as a receipt and return slips as a payment.
-            strSave = Finance.Fun_收款.check_收付款(_oPiaoOut.get_单号(), _oPiaoOut.get_票类型() == Parameters.o_Piao_Type._批发销售 ? "收款" : "付款");
-            if (strSave != "")
+            if (_strOutLibType == "销售退货")
             {
-                MyMessageBox.ShowBox(strSave, _oPiaoOut.get_票类型());
-                dgv_Main.Focus();
-                return;
-            }
-
-            // The credit limit applies only to wholesale sales.
-            if (_strOutLibType == Parameters.o_Piao_Type._批发销售)
-            {
-                int id = _state_PiaoOut.get_票ID();
-
-                if (!Finance.Fun_收款.isOk_信用额度(id.ToString()))
-                {
-                    dgv_Main.Focus();
-                    return;
-                }
-            }
-
-            if (_strOutLibType == Parameters.o_Piao_Type._退货单)
-            {
-                DataTable dtConfig = _oPiaoOut.get_退货超出明细();
+                DataTable dtConfig = Parameters.XiaoShou.销售出库.Check_超期销售退货(_oPiaoOut);
 
                 if (dtConfig != null && dtConfig.Rows.Count != 0)
                 {
@@ -317,10 +295,10 @@ namespace Stock
 
             _frm._PiaoType = _strOutLibType;
             // The amount due includes the customer's earlier outstanding debt.
-            _frm._YingShouFuJinE = _oPiaoOut.get_Dec_应收含往欠款();
+            _frm._YingShouFuJinE = _oPiaoOut.销售金额;
             _frm._oCustomer = _oCustomer;
-            _frm._日期 = _oPiaoOut.get_Date日期().Date;
-            _frm._票ID = _state_PiaoOut.get_票ID();
+            _frm._日期 = _oPiaoOut.日期.Date;
+            _frm._票ID = _state_PiaoOut.PiaoID;
             _frm._IS_POS销售 = false;
 
             if (_frm.ShowDialog() == DialogResult.Cancel)
@@ -332,15 +310,15 @@ namespace Stock
 
             // The slip state is refreshed after the pay dialog and before the paid flag is
             // written.
-            if (!_state_PiaoOut.isOk_刷新())
+            if (!_state_PiaoOut.set_准备审核())
             {
-                MyMessageBox.ShowBox("单据状态刷新失败！");
+                MessageBox.Show("单据状态刷新失败！");
                 return;
             }
 
             // An empty result means the payment succeeded. Any text is the failure message, and
             // the slip is then marked unpaid.
-            strSave = _frm.stru_销售收款.ToString();
+            strSave = _frm.stru_销售收款.Save();
 
             if (strSave != "")
             {
@@ -348,9 +326,9 @@ namespace Stock
 
                 Write_用户操作("销售收款失败");
 
-                if (!_state_PiaoOut.set_收款(false))
+                if (!_state_PiaoOut.set_结束审核(false))
                 {
-                    MyMessageBox.ShowBox("单据状态更新失败！");
+                    MessageBox.Show("单据状态更新失败！");
                 }
 
                 dgv_Main.Focus();
@@ -358,47 +336,30 @@ namespace Stock
             }
 
             // The salesperson is remembered for the next sale only after a successful payment.
-            Common.IniFile.WriteValue("Config", "Sale", "业务员", cb_业务员.Text);
+            CommonX.SaveReg("Config", "Sale", "业务员", cb_业务员.Text);
 
-            if (!_state_PiaoOut.set_收款(true))
+            if (!_state_PiaoOut.set_结束审核(true))
             {
-                MyMessageBox.ShowBox("单据状态更新失败！");
+                MessageBox.Show("单据状态更新失败！");
             }
 
             set_销售单不可编辑();
 
             // The slip is reloaded again so the customer display shows totals and debt after
             // payment.
-            _oPiaoOut = (o_Piao_Out)LibPiao.Register.Get_o_PiaoSoldalix_ID(_state_PiaoOut.get_票ID().ToString());
+            _oPiaoOut = biz_Piao_Out.Query_oByID(_state_PiaoOut.PiaoID.ToString());
 
             if (_oPiaoOut != null)
             {
-                if (_strOutLibType == Parameters.o_Piao_Type._批发销售)
+                // The customer display shows the ticket total; an empty port turns it off.
+                if (global_Set.sCustomerDisplayPort != "")
                 {
-                    Common.CustomerDisplay.Show_标题("销售收款");
-                    Common.CustomerDisplay.Show_内容("合计", _oPiaoOut.get_Dec_共售金额().ToString());
-
-                    // Debt is shown only when it is non-zero, with two decimals; the total uses
-                    // the default format.
-                    if (_oPiaoOut.get_Dec_欠款() != 0)
-                    {
-                        Common.CustomerDisplay.Show_内容("欠款", _oPiaoOut.get_Dec_欠款().ToString("0.00"));
-                    }
-                }
-                else
-                {
-                    Common.CustomerDisplay.Show_标题("付款");
-                    Common.CustomerDisplay.Show_内容("合计", _oPiaoOut.get_Dec_共售金额().ToString());
-
-                    if (_oPiaoOut.get_Dec_欠款() != 0)
-                    {
-                        Common.CustomerDisplay.Show_内容("未付", _oPiaoOut.get_Dec_欠款().ToString("0.00"));
-                    }
+                    PoleDisplayer.Display(_oPiaoOut.销售金额.ToString("0.00"), PoleDisplayType.右边框线, global_Set.sCustomerDisplayPort, global_Set.sCustomerDisplayPortBit);
                 }
 
                 if (isPrint)
                 {
-                    _oPiaoOut.printOut(Common.printType.审核小票);
+                    Common.ToPrint.print_收付款(_oPiaoOut, Common.printType.审核小票);
                 }
             }
 

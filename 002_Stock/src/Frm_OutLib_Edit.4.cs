@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
-using Frame.DataQuery;
 using Parameters;
 using Common;
 using Parameters.My_System;
@@ -40,13 +39,13 @@ namespace Stock
                 {
                     continue;
                 }
-                decimal d_进价 = d18_Null.To_dec(row.Cells[col_进价.Name].Value);
-                decimal d_横单成本价 = d18_Null.To_dec(row.Cells[col_横单成本价.Name].Value);
-                decimal Qty_cur = d18_Null.To_dec(row.Cells[col_数量.Name].Value);
-                decimal d_限价销售 = d18_Null.To_dec(row.Cells[col_限价销售.Name].Value);
-                decimal d_利润比例 = d18_Null.To_dec(row.Cells[col_利润比例.Name].Value);
-                bool is_原始本单商品_修改数量 = d18_Null.To_int(row.Cells[col_本单商品.Name].Value) == 1;
-                bool is_退货 = d18_Null.To_int(row.Cells[col_退货.Name].Value) == 1;
+                decimal d_进价 = DataType.decimal_from_obj(row.Cells[col_进价.Name].Value);
+                decimal d_横单成本价 = DataType.decimal_from_obj(row.Cells[col_横单成本价.Name].Value);
+                decimal Qty_cur = DataType.decimal_from_obj(row.Cells[col_数量.Name].Value);
+                decimal d_限价销售 = DataType.decimal_from_obj(row.Cells[col_限价销售.Name].Value);
+                decimal d_利润比例 = DataType.decimal_from_obj(row.Cells[col_利润比例.Name].Value);
+                bool is_原始本单商品_修改数量 = DataType.int_from_obj(row.Cells[col_本单商品.Name].Value) == 1;
+                bool is_退货 = DataType.int_from_obj(row.Cells[col_退货.Name].Value) == 1;
                 string str_商品 = row.Cells[col_品名.Name].Value.ToString();
                 str_商品 += row.Cells[col_规格.Name].Value.ToString().Trim() != ""
                     ? "(" + row.Cells[col_规格.Name].Value.ToString() + ")"
@@ -54,7 +53,7 @@ namespace Stock
 
                 // Only 销售出库 and 销售退货 are checked. For any other _strOutLibType this returns an
                 // empty table.
-                if (_strOutLibType == Enum_Stock.销售出库)
+                if (_strOutLibType == "销售出库")
                 {
                     // A quantity of zero passes both the sales check here and the return check
                     // below. Only the sign is enforced.
@@ -67,7 +66,7 @@ namespace Stock
 
                     // Whether a low price is reported depends on the two permission flags passed
                     // in. An empty string means nothing to report for this row.
-                    str_低价销售权 = Get_低价销售提示(d_横单成本价, d_进价, d_限价销售, d_利润比例, is_原始本单商品_修改数量, str_商品, is_退货, _IsHave_低于普通限价销售权, _IsHave_低于进价销售权);
+                    str_低价销售权 = GetSalePriceLimitMessage(d_进价, d_横单成本价, d_限价销售, 0, is_退货, str_商品, false, _IsHave_低于普通限价销售权, _IsHave_低于进价销售权);
 
                     if (str_低价销售权 != "")
                     {
@@ -77,7 +76,7 @@ namespace Stock
                     }
                 }
                 // For a return only the quantity sign is checked. No price check applies.
-                if (_strOutLibType == Enum_Stock.销售退货)
+                if (_strOutLibType == "销售退货")
                 {
                     if (Qty_cur > 0)//退回的，不能为正数量 
                     {
@@ -116,27 +115,27 @@ namespace Stock
                 {
                     continue;
                 }
-                decimal d_进价 = d18_Null.To_dec(row.Cells[col_进价.Name].Value);
-                decimal d_横单成本价 = d18_Null.To_dec(row.Cells[col_横单成本价.Name].Value);
-                decimal Qty = d18_Null.To_dec(row.Cells[col_数量.Name].Value);
-                decimal d_限价销售 = d18_Null.To_dec(row.Cells[col_限价销售.Name].Value);
-                decimal d_利润比例 = d18_Null.To_dec(row.Cells[col_利润比例.Name].Value);
+                decimal d_进价 = DataType.decimal_from_obj(row.Cells[col_进价.Name].Value);
+                decimal d_横单成本价 = DataType.decimal_from_obj(row.Cells[col_横单成本价.Name].Value);
+                decimal Qty = DataType.decimal_from_obj(row.Cells[col_数量.Name].Value);
+                decimal d_限价销售 = DataType.decimal_from_obj(row.Cells[col_限价销售.Name].Value);
+                decimal d_利润比例 = DataType.decimal_from_obj(row.Cells[col_利润比例.Name].Value);
 
-                bool is_原始本单商品_修改数量 = d18_Null.To_int(row.Cells[col_本单商品.Name].Value) == 1;
-                bool is_退货 = d18_Null.To_int(row.Cells[col_退货.Name].Value) == 1;
+                bool is_原始本单商品_修改数量 = DataType.int_from_obj(row.Cells[col_本单商品.Name].Value) == 1;
+                bool is_退货 = DataType.int_from_obj(row.Cells[col_退货.Name].Value) == 1;
                 string str_商品 = row.Cells[col_品名.Name].Value.ToString();
                 str_商品 += row.Cells[col_规格.Name].Value.ToString().Trim() != ""
                     ? "(" + row.Cells[col_规格.Name].Value.ToString() + ")"
                     : "";
 
                 //销售出库才有批发价和零售价
-                bool is_销售出库 = _strOutLibType == Enum_Stock.销售出库;
+                bool is_销售出库 = _strOutLibType == "销售出库";
                 // Every non-sales slip yields no rows, so this check only ever reports on 销售出库.
                 if (is_销售出库 == false)
                 {
                     continue;
                 }
-                str = Get_低于进价提示(d_横单成本价, d_进价, d_限价销售, d_利润比例, is_原始本单商品_修改数量, str_商品, is_退货);
+                str = GetSalePriceWarning(d_进价, d_横单成本价, d_限价销售, 0, is_退货, str_商品, false);
 
                 if (str != "")
                 {
@@ -168,7 +167,7 @@ namespace Stock
             }
 
             // An ID of zero or less is taken to mean no 调动对象 has been chosen.
-            if (_oCustomer.ID <= 0)
+            if (_oCustomer.顾客ID <= 0)
             {
                 str_旧 += "创建 调出库时，必须填写【调动对象】！";
             }
@@ -186,7 +185,7 @@ namespace Stock
         void btn_新单_Click(object sender, EventArgs e)
         {
             // While the slip is busy, the click is ignored.
-            if (_state_PiaoOut.Busy == Enum_Busy.忙)
+            if (_state_PiaoOut.isBusy == Enum_Busy.忙)
             {
                 return;
             }
@@ -201,11 +200,10 @@ namespace Stock
             }
 
             do_加载_上_窗口恢复默认状态();
-            if (_state_PiaoOut.Is_已保存 == false)
+            if (_state_PiaoOut.State == Enum_State.未保存)
             {
-                Show_提示("当前出库单未保存。", true);
+                MessageBox.Show("当前出库单未保存。");
             }
-            Write_状态("状态：新单");
             // The two animation flags are set as a pair, so exactly one of them is true after a
             // new slip or a load.
             _is_直接新单_关闭动画 = true;
@@ -224,7 +222,7 @@ namespace Stock
             //选择销售票
             FrmD_ChoosePiaoOut frm = null;
             int n_PiaoID = 0;
-            if (_state_PiaoOut.Busy == Enum_Busy.忙)
+            if (_state_PiaoOut.isBusy == Enum_Busy.忙)
             {
                 return;
             }
@@ -239,10 +237,10 @@ namespace Stock
 
             // A missing or unparsable ID converts to a value of zero or less and is treated as no
             // selection.
-            n_PiaoID = d18_Null.To_int(frm._strPiaoID);
+            n_PiaoID = DataType.int_from_obj(frm._strPiaoID);
             if (n_PiaoID <= 0)
             {
-                Show_提示("请选择一张出库单！", true);
+                MessageBox.Show("请选择一张出库单！");
                 return;
             }
 
@@ -258,28 +256,28 @@ namespace Stock
             // reported.
             if (忙状态控制.TestBusy_票(_myBusyState, n_PiaoID, ref n_忙用户))
             {
-                Write_提示("当前出库单正忙，占用者：" + n_忙用户 + "。");
+                Write_用户操作("当前出库单正忙，占用者：" + n_忙用户 + "。");
                 return;
             }
-            if (_myBusyState.Set_忙(n_PiaoID) == false)
+            if (忙状态控制.SetBusy_票(_myBusyState, n_PiaoID) == false)
             {
-                Show_提示("出库单设置忙状态失败：" + n_PiaoID.ToString(), true);
-                Write_提示("状态：打开调单窗口");
+                MessageBox.Show("出库单设置忙状态失败：" + n_PiaoID.ToString());
+                Write_用户操作("状态：打开调单窗口");
             }
             #endregion
 
             do_加载_上_窗口恢复默认状态();  //非忙票加载
-            if (_state_PiaoOut.Set_PiaoID(n_PiaoID) == false)
+            if (_state_PiaoOut.Set_初始化为_已保存(n_PiaoID) == false)
             {
-                Show_提示("出库单加载失败！", true);
+                MessageBox.Show("出库单加载失败！");
             }
 
             // A non-empty return is a payment alert for the loaded slip and is shown to the user.
-            string str_Alert_出库票交款信息 = do_加载_下_加载销售票和顾客_回写全局变量(_state_PiaoOut.State, false);
+            string str_Alert_出库票交款信息 = do_加载_下_加载销售票和顾客_回写全局变量(_state_PiaoOut.PiaoID, false);
 
             if (str_Alert_出库票交款信息 != "")
             {
-                Show_提示(str_Alert_出库票交款信息, true);
+                MessageBox.Show(str_Alert_出库票交款信息);
             }
 
             _is_直接调单_关闭动画 = true;

@@ -16,18 +16,18 @@ namespace Stock
         {
             // An unapproved ticket is saved before printing so the sales list is printed from
             // stored data, not from unsaved edits in the form.
-            if (GetPiaoState(_state_PiaoOut) != Enum_State.已审核) //如果单据没有审核，先强制保存
+            if (_state_PiaoOut.State != Enum_State.已审核) //如果单据没有审核，先强制保存
             {
-                if (IsBusy())
+                if (_state_PiaoOut.isBusy == Enum_Busy.忙)
                 {
-                    MessageBox.CShow(GetString(12792));
+                    MessageBox.Show(GetString(12792));
                     return;
                 }
                 // The grid's count includes its blank new-entry row, so one row or fewer means the
                 // ticket has no detail lines.
                 if (dgv_Main.Rows.Count <= 1)
                 {
-                    System.Windows.Forms.MessageBox.Show("该票据无明细不能打印销售单", GetPiaoTitle(_oPiaoOut));
+                    System.Windows.Forms.MessageBox.Show("该票据无明细不能打印销售单", _strOutLibType);
                     dgv_Main.Focus();
                     return;
                 }
@@ -35,12 +35,12 @@ namespace Stock
                 string str = SavePiaoSoldalixData();
                 if (str != "")
                 {
-                    MessageBox.CShow(str);
+                    MessageBox.Show(str);
                     return;
                 }
                 // The ticket is reloaded after saving so the form holds the stored state,
                 // including any ID assigned by the save.
-                _oPiaoOut = (o_Piao_Out)LoadPiao(GetString(12846) + GetPiaoID(_state_PiaoOut).ToString());
+                _oPiaoOut = biz_Piao_Out.Query_oByID(_state_PiaoOut.PiaoID.ToString());
                 if (_oPiaoOut == null)
                 {
                     System.Windows.Forms.MessageBox.Show(GetString(12864), GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -48,13 +48,13 @@ namespace Stock
                 }
             }
             // An ID below 1 means the ticket was never stored, so there is nothing to print.
-            if (GetPiaoID(_state_PiaoOut) < 1) return;
-            PrintSalesList(GetPiaoID(_state_PiaoOut), _strOutLibType);
+            if (_state_PiaoOut.PiaoID < 1) return;
+            Common.ToPrint.print_销售单(_state_PiaoOut.PiaoID, _strOutLibType);
         }
 
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
-            if (GetPiaoState(_state_PiaoOut) == Enum_State.已审核)
+            if (_state_PiaoOut.State == Enum_State.已审核)
             {
                 System.Windows.Forms.MessageBox.Show(GetString(12902), GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -64,10 +64,10 @@ namespace Stock
 
             // An ID of 0 means the ticket was never saved, so only the form is reset and no
             // database delete is attempted.
-            if (GetPiaoID(_state_PiaoOut) != 0)
+            if (_state_PiaoOut.PiaoID != 0)
             {
-                int id = GetPiaoID(_state_PiaoOut);
-                string str = (string)DeletePiao(id.ToString());
+                int id = _state_PiaoOut.PiaoID;
+                string str = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(id.ToString());
                 if (str != "")
                 {
                     System.Windows.Forms.MessageBox.Show(str, GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -75,7 +75,7 @@ namespace Stock
                 }
             }
             do_加载_上_窗口恢复默认状态();
-            ResetPiaoState(_state_PiaoOut);
+            _state_PiaoOut.Set_初始化为_未保存();
             _is_直接新单_关闭动画 = true;
             this.Close();
         }
@@ -84,7 +84,7 @@ namespace Stock
         {
             if (dgv_Main.Rows.Count < 1) return;
             if (dgv_Main.CurrentRow == null) return;
-            if (_oPiaoOut != null && _oPiaoOut.out_state == GetString(12986)) return;
+            if (_oPiaoOut != null && _oPiaoOut.票状态 == FrmState.审) return;
             string colName = dgv_Main.Columns[e.ColumnIndex].Name;
             DataGridViewRow row = dgv_Main.Rows[e.RowIndex];
             if (colName == GetString(8600) && !dgv_Main.CurrentRow.IsNewRow && row.Cells[GetString(2874)].Value != null)
@@ -140,12 +140,12 @@ namespace Stock
             // mode rather than moving the caret.
             if (keyData == Keys.Left && (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode))//左箭头
             {
-                MoveCell(dgv_Main, -1, false);
+                DgvTool.MoveCell(dgv_Main, -1, false);
                 return true;
             }
             if (keyData == Keys.Right && (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode))//右箭头
             {
-                MoveCell(dgv_Main, 1, false);
+                DgvTool.MoveCell(dgv_Main, 1, false);
                 return true;
             }
             if (dgv_Main.Focused && keyData == Keys.Escape)//ESC键区
@@ -162,7 +162,7 @@ namespace Stock
                     SelectGoods(dgv_Main.CurrentCell.Value.ToString().Trim());
                     return true;
                 }
-                MoveCell(dgv_Main, 1, true);
+                DgvTool.MoveCell(dgv_Main, 1, true);
                 return true;
             }
             // Any other key gets the default handling.
@@ -173,9 +173,17 @@ namespace Stock
         private void btn_查看订单未采购商品_Click(object sender, EventArgs e)
         {
             FrmD_销售订单无批次的单品 df = new FrmD_销售订单无批次的单品();
-            df._str_订单票ID = _oPiaoOut.id.ToString();
+            df._str_订单票ID = _oPiaoOut.订单票ID.ToString();
             df.ShowDialog();
         }
         #endregion
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
     }
 }

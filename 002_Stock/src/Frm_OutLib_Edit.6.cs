@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Frame;
 using Finance;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {
@@ -44,29 +43,29 @@ namespace Stock
 				cells["auxnum"].Value = decAuxNum;
 			}
 
-			if (GetAuxUnitSetting() == "1" && strColumnName == "num"
+			if (global_Set.Is_启用副单位 == "1" && strColumnName == "num"
 				&& cells["goodsid"].Value != null && Convert.ToString(cells["goodsid"].Value) != "")
 			{
-				o_Goods objTempGoods = (o_Goods)GetGoods(cells["goodsid"].Value.ToString());
-				if (objTempGoods != null && objTempGoods.auxrate != 0)
+				o_Goods objTempGoods = biz_Goods.Query_oByID(cells["goodsid"].Value.ToString());
+				if (objTempGoods != null && objTempGoods.副单位比率 != 0)
 				{
 					// Main to auxiliary unit, rounded to 4 decimals: num -12 with auxrate 5 gives
 					// auxnum -2.4, and num 10 with auxrate 3 gives 3.3333. The auxrate check
 					// prevents division by zero.
-					decAuxNum = decNum / objTempGoods.auxrate;
+					decAuxNum = decNum / objTempGoods.副单位比率;
 					decAuxNum = Convert.ToDecimal(decAuxNum.ToString("F4"));
 					cells["auxnum"].Value = decAuxNum;
 				}
 			}
 
-			if (GetAuxUnitSetting() == "1" && strColumnName == "auxnum"
+			if (global_Set.Is_启用副单位 == "1" && strColumnName == "auxnum"
 				&& cells["goodsid"].Value != null && Convert.ToString(cells["goodsid"].Value) != "")
 			{
-				o_Goods objTempGoods = (o_Goods)GetGoods(cells["goodsid"].Value.ToString());
-				if (objTempGoods != null && objTempGoods.auxrate != 0)
+				o_Goods objTempGoods = biz_Goods.Query_oByID(cells["goodsid"].Value.ToString());
+				if (objTempGoods != null && objTempGoods.副单位比率 != 0)
 				{
 					// Auxiliary to main unit: auxnum -2.4 with auxrate 5 gives num -12.
-					decNum = decAuxNum * objTempGoods.auxrate;
+					decNum = decAuxNum * objTempGoods.副单位比率;
 					decNum = Convert.ToDecimal(decNum.ToString("F4"));
 					cells["num"].Value = decNum;
 				}
@@ -106,7 +105,7 @@ namespace Stock
 		{
 			#region 验证
 
-			if (_state_PiaoOut == Enum_State.已审核)
+			if (_state_PiaoOut.State == Enum_State.已审核)
 				return;
 
 			if (dgv_Main.Rows.Count < 1 || dgv_Main.CurrentCell == null || dgv_Main.CurrentCell.ReadOnly)
@@ -200,5 +199,31 @@ namespace Stock
 			ReSet_btn_选择商品_position();
 		}
 		#endregion
+
+		/// <summary>
+		/// The refusal for a line priced below what the operator may sell at; "" when it may be
+		/// sold. A special-offer (or returned) line is not checked. 最低限价 is a floor for everyone;
+		/// 进价 and 普通限价 are floors only without the matching right. A limit of 0 is unset.
+		/// </summary>
+		internal static string GetSalePriceLimitMessage(decimal dec进价, decimal dec售价, decimal dec普通限价, decimal dec最低限价, bool is免检, string str商品, bool is含税, bool is有低于普通限价权, bool is有低于进价权)
+		{
+			if (is免检) return "";
+			if (dec最低限价 > 0 && dec售价 < dec最低限价) return str商品 + "销售价不能低于最低限价" + dec最低限价.ToString("0.00") + "！";
+			if (!is有低于进价权 && dec售价 < dec进价) return str商品 + "销售价不能低于进价！";
+			if (!is有低于普通限价权 && dec普通限价 > 0 && dec售价 < dec普通限价) return str商品 + "销售价不能低于普通限价" + dec普通限价.ToString("0.00") + "！";
+			return "";
+		}
+
+		/// <summary>
+		/// The warning for a line that an operator with the rights sells below 进价 or 普通限价; ""
+		/// when the price is at or above both. A special-offer (or returned) line is not checked.
+		/// </summary>
+		internal static string GetSalePriceWarning(decimal dec进价, decimal dec售价, decimal dec普通限价, decimal dec最低限价, bool is免检, string str商品, bool is含税)
+		{
+			if (is免检) return "";
+			if (dec售价 < dec进价) return str商品 + "销售价低于进价，继续吗？";
+			if (dec普通限价 > 0 && dec售价 < dec普通限价) return str商品 + "销售价低于普通限价，继续吗？";
+			return "";
+		}
 	}
 }

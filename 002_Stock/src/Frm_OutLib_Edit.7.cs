@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Common;
-using DataQuery;
 using Parameters;
 using DevComponents.DotNetBar;
 using RightManage;
@@ -177,7 +176,7 @@ namespace Stock
 
             // The same value 4 is passed for all four numeric columns, not only the discount
             // column.
-            PubFunction.Dgv_KeyPress_数字(this.dgv_Main, e, int_折扣位数);
+            CommFun.KeyPress_只允许数字录入(this.dgv_Main, e, int_折扣位数);
         }
 
         /// <summary>
@@ -212,7 +211,7 @@ namespace Stock
             String str_操作结果;
 
             // A busy ticket returns false, which cancels the close.
-            if (_state_PiaoOut.BusyState == Enum_Busy.忙)
+            if (_state_PiaoOut.isBusy == Enum_Busy.忙)
             {
                 return false;
             }
@@ -237,8 +236,8 @@ namespace Stock
                     str_操作结果 = SavePiaoSoldalixData();                                      //保存
                     if (str_操作结果 != "")
                     {
-                        Globals.ShowMessage(str_操作结果, true);
-                        LogManage.Write("保存票账 的 情况：" + str_操作结果);
+                        MessageBox.Show(str_操作结果);
+                        Write_用户操作("保存票账 的 情况：" + str_操作结果);
                         return false;
                     }
                 }
@@ -261,8 +260,8 @@ namespace Stock
                     str_操作结果 = SavePiaoSoldalixData();                                      //保存
                     if (str_操作结果 != "")
                     {
-                        Globals.ShowMessage(str_操作结果, true);
-                        LogManage.Write("保存票账 的 情况：" + str_操作结果);
+                        MessageBox.Show(str_操作结果);
+                        Write_用户操作("保存票账 的 情况：" + str_操作结果);
                         return false;
                     }
                 }
@@ -280,24 +279,24 @@ namespace Stock
                         return false;
                     }
 
-                    str_操作结果 = PiaoOut_Query.Delete票(_state_PiaoOut.PiaoID.ToString());
+                    str_操作结果 = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(_state_PiaoOut.PiaoID.ToString());
                     // If the delete fails, only a message is shown. The form is still reset and
                     // the method still returns true.
                     if (str_操作结果 != "")
                     {
-                        Globals.ShowMessage(str_操作结果, true);
+                        MessageBox.Show(str_操作结果);
                     }
 
                     do_加载_上_窗口恢复默认状态();
-                    _state_PiaoOut.Reset();
+                    _state_PiaoOut.Set_初始化为_未保存();
                 }
             }
 
             // A busy _myBusyState only shows a message. The method still returns true, so the
             // window closes.
-            if (!My_System.IsIdle(_myBusyState))
+            if (_state_PiaoOut.isBusy == Enum_Busy.忙)
             {
-                Globals.ShowMessage("当前操作尚未完成", true);
+                MessageBox.Show("当前操作尚未完成");
             }
             return true;
         }
@@ -313,7 +312,7 @@ namespace Stock
         {
             Write_用户操作("经过 Frm_OutLib_Edit_FormClosed()");             //LogManage
 
-            dgvToolButton_表格设置.Dispose_Me();
+            dgvToolButton_表格设置.Dispose();
 
             if (this.Owner != null)
             {
@@ -379,7 +378,7 @@ namespace Stock
             }
 
             // The balloon appears only when the customer has at least one Child entry.
-            if (_oCustomer.Child数量 >= 1)
+            if (_oCustomer.顾客ID > 0)
             {
                 this.balloonTip_顾客.SetBalloonCaption(this.txt_顾客, "已绑定进顾客通讯录,点击编辑");
                 this.balloonTip_顾客.SetBalloonText(this.txt_顾客, GetCustomerInfo());

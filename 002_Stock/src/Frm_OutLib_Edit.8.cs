@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using Frame;
 using Parameters;
-using DataQuery;
 using RightManage;
 using Finance;
 
@@ -30,8 +29,8 @@ namespace Stock
             }
             int 商品ID, 仓库ID;
             decimal 数量, 进价;
-            商品ID = CIntNull_0(dgv_Main.CurrentRow.Cells["商品ID"].Value);
-            仓库ID = DataConvert .CIntNull_0 (dgv_Main.CurrentRow.Cells["分公司ID"].Value);
+            商品ID = DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value);
+            仓库ID = DataType.int_from_obj(dgv_Main.CurrentRow.Cells["分公司ID"].Value);
             // These cells must hold boxed decimals, because unboxing needs that exact type.
             数量 = (decimal)dgv_Main.CurrentRow.Cells["商品数量"].Value;
             string str_序列号s = (string)dgv_Main.CurrentRow.Cells["商品序列号"].Value;
@@ -44,21 +43,21 @@ namespace Stock
 
             // Goods details come from the sales outbound goods cache, keyed by the goods ID as a
             // string.
-            Parameters.o_Goods _o_Goods = (Parameters.o_Goods)DataCache.GetValue((int)ParSys_Key.T, (int)enumParameterKey.Kc_销售出库商品信息buffer, 商品ID.ToString());
+            Parameters.o_Goods _o_Goods = biz_Goods.Query_oByID(商品ID.ToString());
             if (_o_Goods == null)
             {
-                MessageBoxCtl.ShowDialog("商品(ID:" + 商品ID + ")信息不存在!");
+                MessageBox.Show("商品(ID:" + 商品ID + ")信息不存在!");
                 return;
 
             }
-            if (_o_Goods.Is_序列号商品 == 0)
+            if (_o_Goods.启用序列号 == 0)
             {
-                MessageBoxCtl.ShowDialog("商品不是序列号商品,不能够执行该操作!");
+                MessageBox.Show("商品不是序列号商品,不能够执行该操作!");
                 return;
             }
 
             //已审核的单据,只查看序列号
-            if (_state_PiaoOut.Get_enType_State() == Enum_State.已审核)
+            if (_state_PiaoOut.State == Enum_State.已审核)
             {
                 Common.FrmD_QuerySerial _FrmD = new Common.FrmD_QuerySerial();
                 _FrmD._str_序列号 = dgv_Main.CurrentRow.Cells["商品序列号"].Value.ToString();
@@ -66,7 +65,7 @@ namespace Stock
                 return;
             }
 
-            if (this._strOutLibType == Frame.Type_分公司出库.销售)
+            if (this._strOutLibType == "销售出库")
             {
                 //录入序列号
                 Common.FrmD_InputSerial _FrmD_InputSerial = new Common.FrmD_InputSerial();
@@ -79,11 +78,11 @@ namespace Stock
                 dgv_Main.CurrentRow.Cells["商品序列号"].Value = _FrmD_InputSerial._str_序列号s;
             }
 
-            Debug.WriteLine(_state_PiaoOut.Get_enType_State());
+            Debug.WriteLine(_state_PiaoOut.State);
 
             // Every type except purchase outbound stops here, so a sales line never reaches the
             // stock selection.
-            if (this._strOutLibType != Frame.Type_分公司出库.采购)
+            if (this._strOutLibType != "采购退货")
             {
                 return;
             }
@@ -101,7 +100,7 @@ namespace Stock
 
             // The setting is compared with the enum member's name, so the stored value must match
             // it exactly. Only then is the line's cost price passed to the dialog.
-            if (DataCache.GetValueBykey((int)ParSys_Key.Kc, (int)enumParameterKey.Kc_采购出库成本核算) == Frame.Type_成本核算.按出库单据明细中的价格.ToString())
+            if (global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
             {
                 _FrmD_SelectSerial._deci_进价 = 进价;
             }
@@ -121,7 +120,7 @@ namespace Stock
             {
                 return;
             }
-            if (CIntNull_0(dgv_Main.CurrentRow.Cells["商品ID"].Value) == 0)
+            if (DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value) == 0)
             {
                
                 return;
@@ -132,12 +131,11 @@ namespace Stock
             if (_FrmD_商品图片 == null)
             {
                 _FrmD_商品图片 = new Common.FrmD_商品图片();
-                _FrmD_商品图片._groupName = _inp_父窗体.GetType().FullName;
-                this.AddFloat(_FrmD_商品图片);
+                _FrmD_商品图片._groupName = this.GetType().FullName;
+                this.AddOwnedForm(_FrmD_商品图片);
             }
 
-            _FrmD_商品图片.Set_服务器图片(dgv_Main.CurrentRow == null ? "-1" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
-            _FrmD_商品图片.Set_显示图片模式(true);
+            _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "-1" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
             // This gives focus back to the editor after the picture updates.
             this.Activate();
         }
@@ -223,13 +221,13 @@ namespace Stock
             {
                 return;
             }
-            int i = CIntNull_0(dgv_Main.CurrentRow.Cells["商品ID"].Value);
+            int i = DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value);
             // ID 0 still reaches the lookup. A missing cache entry ends the refresh below.
             if (i < 0)
             {
                 return;
             }
-            Parameters.o_Goods _o_Goods =(Parameters.o_Goods) DataCache.GetValue((int)ParSys_Key.T, (int)enumParameterKey.Kc_销售出库商品信息buffer, i.ToString());
+            Parameters.o_Goods _o_Goods =biz_Goods.Query_oByID(i.ToString());
             if (_o_Goods == null)
             {
                 return;
@@ -237,36 +235,36 @@ namespace Stock
 
             // This runs after the state block, so goods without a special price keep it disabled
             // even in the usable state.
-            if (_o_Goods.Get_int_Is_特价() == 0)
+            if (_o_Goods.是否特价商品 == 0)
             {
                 MenuItem_特价.Enabled = false;
             }
 
             MenuItem_参考售价.ToolTipText = "选择参考售价作为销售价格";
             // Captions round to two decimals, for example 12.5 shows as "售价:12.50".
-            MenuItem_参考售价.Text = "参考售价:" + _o_Goods.Get_deci_参考售价().ToString("0.00");
+            MenuItem_参考售价.Text = "参考售价:" + _o_Goods.参考售价.ToString("0.00");
             MenuItem_参考价2.ToolTipText = "选择参考价2作为销售价格";
-            MenuItem_参考价2.Text = "参考价2:" + _o_Goods.Get_deci_参考价2().ToString("0.00");
+            MenuItem_参考价2.Text = "参考价2:" + _o_Goods.参考价2.ToString("0.00");
             MenuItem_参考价3.ToolTipText = "选择参考价3作为销售价格";
-            MenuItem_参考价3.Text = "参考价3:" + _o_Goods.Get_deci_参考价3().ToString("0.00");
+            MenuItem_参考价3.Text = "参考价3:" + _o_Goods.参考价3.ToString("0.00");
             MenuItem_普通限价.ToolTipText = "选择普通限价作为销售价格";
-            MenuItem_普通限价.Text = "普通限价:" + _o_Goods.Get_deci_普通限价().ToString("0.00");
+            MenuItem_普通限价.Text = "普通限价:" + _o_Goods.普通限价.ToString("0.00");
             MenuItem_最低限价.ToolTipText = "选择最低限价作为销售价格";
-            MenuItem_最低限价.Text = "最低限价:" + _o_Goods.Get_deci_最低限价().ToString("0.00");
+            MenuItem_最低限价.Text = "最低限价:" + _o_Goods.最低限价.ToString("0.00");
             MenuItem_售价.ToolTipText = "选择售价作为销售价格";
-            MenuItem_售价.Text = "售价:" + _o_Goods.Get_deci_售价().ToString("0.00");
+            MenuItem_售价.Text = "售价:" + _o_Goods.零售价.ToString("0.00");
             MenuItem_特价.ToolTipText = "选择特价作为销售价格";
-            MenuItem_特价.Text = "特价:" + _o_Goods.Get_deci_特价().ToString("0.00");
+            MenuItem_特价.Text = "特价:" + _o_Goods.特价.ToString("0.00");
 
             // Tag keeps the full decimal value, while the caption text is only rounded for
             // display.
-            MenuItem_参考售价.Tag = _o_Goods.Get_deci_参考售价();
-            MenuItem_参考价2.Tag = _o_Goods.Get_deci_参考价2();
-            MenuItem_参考价3.Tag = _o_Goods.Get_deci_参考价3();
-            MenuItem_普通限价.Tag = _o_Goods.Get_deci_普通限价();
-            MenuItem_最低限价.Tag = _o_Goods.Get_deci_最低限价();
-            MenuItem_售价.Tag = _o_Goods.Get_deci_售价();
-            MenuItem_特价.Tag = _o_Goods.Get_deci_特价();
+            MenuItem_参考售价.Tag = _o_Goods.参考售价;
+            MenuItem_参考价2.Tag = _o_Goods.参考价2;
+            MenuItem_参考价3.Tag = _o_Goods.参考价3;
+            MenuItem_普通限价.Tag = _o_Goods.普通限价;
+            MenuItem_最低限价.Tag = _o_Goods.最低限价;
+            MenuItem_售价.Tag = _o_Goods.零售价;
+            MenuItem_特价.Tag = _o_Goods.特价;
         }
 
        

@@ -3,7 +3,6 @@ using DevComponents.DotNetBar;
 using Frame;
 using System;
 using Parameters;
-using DataQuery;
 using RightManage;
 
 namespace Stock

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Frame;
-using DataQuery;
 using System.Drawing;
 using Common;
 using System.Data.OleDb;
@@ -18,6 +17,45 @@ namespace Stock
 {
     public partial class Frm_OutLib_Edit : FrmBaseSizeFrame
     {
+        /// <summary>
+        /// Save and audit state of the open ticket; the list form reads it when the editor closes.
+        /// </summary>
+        internal State_PiaoOut _state_PiaoOut;
+        private Parameters.o_Piao_Out _oPiaoOut;
+        private Parameters.o_Customer _oCustomer;
+        private Parameters.o_CustomerType _oCustomerType;
+        /// <summary>
+        /// The list form's function name: a sale or a sales return.
+        /// </summary>
+        internal string _strOutLibType;
+        private List<DataGridViewRow> _lst_回收项;
+        /// <summary>
+        /// Ledger IDs, as strings, to delete on the next save.
+        /// </summary>
+        private ArrayList deleted_帐;
+        private ArrayList list_用户操作;
+        private bool _IsHave_修改销售价权;
+        private bool _IsHave_低于进价销售权;
+        private bool _IsHave_赠品销售权;
+        private bool _IsHave_进价利润查看权;
+        private bool _IsHave_日期修改权;
+        private bool _IsHave_低于普通限价销售权;
+        private bool _IsHave_单据审核权;
+        private bool _Is加载票时发生异常;
+        internal bool _is_直接新单_关闭动画;
+        internal bool _is_直接调单_关闭动画;
+        private BusyState_功能 _myBusyState;
+        private Common.FrmD_商品图片 _FrmD_商品图片;
+        /// <summary>
+        /// Row of the grid being edited.
+        /// </summary>
+        private int _iCurrentEditRowIndex;
+        /// <summary>
+        /// Set when a discount is typed into the grid, so the first value above 2 is read as a
+        /// percentage once.
+        /// </summary>
+        private bool isDGV折扣输入;
+
         public Frm_OutLib_Edit()
         {
             this._state_PiaoOut = new State_PiaoOut();
@@ -26,13 +64,12 @@ namespace Stock
             this._strOutLibType = GetResText(11102);
 
             InitializeComponent();
-            this.Set_窗体样式();
 
             this.list_用户操作 = new ArrayList(101);
 
             this._lst_回收项 = new List<DataGridViewRow>();
             deleted_帐 = new ArrayList();
-            this._state_PiaoOut.Set_新建票();
+            this._state_PiaoOut.Set_初始化为_未保存();
         }
         /// <summary>
         /// 修改票
@@ -44,7 +81,6 @@ namespace Stock
             this._strOutLibType = GetResText(11102);
 
             InitializeComponent();
-            this.Set_窗体样式();
 
 
             this.list_用户操作 = new ArrayList(101);
@@ -52,11 +88,11 @@ namespace Stock
 
             if (is_已审核)
             {
-                this._state_PiaoOut.Set_已审核票(PiaoID);
+                this._state_PiaoOut.Set_初始化为_已审核(PiaoID);
             }
             else
             {
-                this._state_PiaoOut.Set_修改票(PiaoID);
+                this._state_PiaoOut.Set_初始化为_已保存(PiaoID);
             }
             // Only the edit constructor sets full-row selection and its highlight colour.
             this.dgv_Main.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -66,53 +102,53 @@ namespace Stock
 
         private void Frm_OutLib_Edit_Load(object sender, EventArgs e)
         {
-            new CommFun().Init_DataGridView(this.dgv_Main);
+            new CommFun().dgv_添加行号(this.dgv_Main);
             if (this._strOutLibType == GetResText(11114))
             {
                 this._myBusyState = BusyState_功能.修改_销售票;
             }
             if (this._strOutLibType == GetResText(11102))
             {
-                this._myBusyState = BusyState_功能.正常;
+                this._myBusyState = BusyState_功能.销售出库;
             }
             Write_用户操作(GetResText(11126) + this._strOutLibType);
 
             // The rights read here replace the default of true set in the constructors. Every
             // column, button and date rule below depends on them, so they must be read first.
-            this._IsHave_修改销售价权 = HasRights(Current_User.All_Rights, "Form", "修改商品的销售价");
-            this._IsHave_低于进价销售权 = HasRights(Current_User.All_Rights, "Form", "低于进价销售");
-            this._IsHave_赠品销售权 = HasRights(Current_User.All_Rights, "Form", "选择赠品销售权");
-            this._IsHave_进价利润查看权 = HasRights(Current_User.All_Rights, "Form", "显示进价");
-            this._IsHave_日期修改权 = HasRights(Current_User.All_Rights, "Form", "修改单据日期");
-            this._IsHave_低于普通限价销售权 = HasRights(Current_User.All_Rights, "Form", "低于限价销售权");
-            this._IsHave_单据审核权 = HasRights(Current_User.All_Rights, "Form", "单据审核权");
+            this._IsHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("进销存", "修改销售价");
+            this._IsHave_低于进价销售权 = biz_Right.os_NowOperatorRights.HaveRight("进销存", "可以销售金额<=进价销售权");
+            this._IsHave_赠品销售权 = biz_Right.os_NowOperatorRights.HaveRight("进销存", "选择赠品销售权");
+            this._IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权");
+            this._IsHave_日期修改权 = biz_Right.os_NowOperatorRights.HaveRight("财务", "日期修改");
+            this._IsHave_低于普通限价销售权 = biz_Right.os_NowOperatorRights.HaveRight("进销存", "可以销售金额<=普通限价销售权");
+            this._IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "审核");
             this.dgv_Main.AutoGenerateColumns = false;
-            this.cb_业务员.Text = (string)Get_默认值(GetResText(11236), GetResText(11248), GetResText(11262), "");
+            this.cb_业务员.Text = CommonX.LoadReg(GetResText(11236), GetResText(11248), GetResText(11262), "");
 
             this.btn_按统一单价类型销售.Visible = false;
-            if (this._strOutLibType == GetResText(11102) && Is_启用统一单价类型销售() && Get_统一单价类型() == GetResText(11276))
+            if (this._strOutLibType == GetResText(11102) && CommonX.LoadReg("Frm_OutLib_Edit", "统一单价类型", "启用", 0) == 1 && CommonX.LoadReg("Frm_OutLib_Edit", "统一单价类型", "类型", "") == GetResText(11276))
             {
                 this.btn_按统一单价类型销售.Visible = true;
             }
-            this.dgvToolButton_表格设置.ToolTipText = GetResText(11288);
+            this.dgvToolButton_表格设置.Tooltip = GetResText(11288);
             // Each hidden column adds its own note to the tooltip, so the text builds up in order.
             if (!this._IsHave_进价利润查看权)
             {
-                this.dgvToolButton_表格设置.ToolTipText = this.dgvToolButton_表格设置.ToolTipText + GetResText(11460);
+                this.dgvToolButton_表格设置.Tooltip = this.dgvToolButton_表格设置.Tooltip + GetResText(11460);
                 this.dgv_Main.Columns[GetResText(8736)].Visible = false;
             }
             this.dgv_Main.Columns[GetResText(8670)].ReadOnly = true;
             this.dgv_Main.Columns[GetResText(8670)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
-            if (!Is_显示扩展列())
+            if (CommonX.LoadReg("Frm_OutLib_Edit", "扩展列", "显示", 0) != 1)
             {
                 this.dgv_Main.Columns[GetResText(8680)].Visible = false;
-                this.dgvToolButton_表格设置.ToolTipText = this.dgvToolButton_表格设置.ToolTipText + GetResText(11476);
+                this.dgvToolButton_表格设置.Tooltip = this.dgvToolButton_表格设置.Tooltip + GetResText(11476);
             }
-            if (Current_User.UserType() != GetResText(2756))
+            if (global_Set.sNowOperatorName != GetResText(2756))
             {
                 this.dgv_Main.Columns[GetResText(8642)].Visible = false;
                 this.dgv_Main.Columns[GetResText(8652)].Visible = false;
-                this.dgvToolButton_表格设置.ToolTipText = this.dgvToolButton_表格设置.ToolTipText + GetResText(11488);
+                this.dgvToolButton_表格设置.Tooltip = this.dgvToolButton_表格设置.Tooltip + GetResText(11488);
             }
             if (global_Set.en_版本名称 == en_软件版本.双核版本)
             {
@@ -148,18 +184,18 @@ namespace Stock
             do_加载_上_窗口恢复默认状态();
 
             // A ticket is loaded only when the state holds an id above zero and is not 未保存.
-            if (this._state_PiaoOut.get_PiaoID > 0 && this._state_PiaoOut.enState != Enum_State.未保存)
+            if (this._state_PiaoOut.PiaoID > 0 && this._state_PiaoOut.State != Enum_State.未保存)
             {
                 string Err;
                 // The 已审核 flag is passed on so the loader can lock the form after loading.
-                Err = this.do_加载_下_加载销售票和顾客_回写全局变量((int)this._state_PiaoOut.get_PiaoID, this._state_PiaoOut.enState == Enum_State.已审核);
+                Err = this.do_加载_下_加载销售票和顾客_回写全局变量((int)this._state_PiaoOut.PiaoID, this._state_PiaoOut.State == Enum_State.已审核);
                 if (Err != "")
                 {
                     // On a load error the form stays open. The flag is set, the error is logged
                     // and the user is warned.
                     this._Is加载票时发生异常 = true;
-                    InsertUserActionLog(GetResText(11580) + Err, true);
-                    mySg_Warning(Err + GetResText(11598));
+                    Write_用户操作(GetResText(11580) + Err);
+                    MessageBox.Show(Err + GetResText(11598));
                 }
             }
             // This runs after loading, so 销售收款 stays disabled without 单据审核权 for every ticket.
@@ -191,19 +227,27 @@ namespace Stock
             this._oCustomer = oCustomer;
             this._oCustomerType = oCustomerType;
             // Zero hides the button, and any other value shows it.
-            if (this._oPiaoOut.标识订单完成 == 0) this.btn_标识订单未完成.Visible = false; else btn_标识订单未完成.Visible = true;
+            if (this._oPiaoOut.订单票ID == 0) this.btn_标识订单未完成.Visible = false; else btn_标识订单未完成.Visible = true;
             // A ticket that cannot be edited is only logged and warned about here. The form is
             // locked only for 已审核 tickets.
-            if (!Is_票可编辑(this._myBusyState, PiaoID))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, PiaoID))
             {
-                InsertUserActionLog(GetResText(11652) + PiaoID, true);
-                mySg_Warning(GetResText(11686));
+                Write_用户操作(GetResText(11652) + PiaoID);
+                MessageBox.Show(GetResText(11686));
             }
             if (is_已审核)
             {
                 this.set_销售单不可编辑();
             }
             return "";
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string GetResText(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

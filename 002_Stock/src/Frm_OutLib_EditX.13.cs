@@ -11,13 +11,7 @@ using System.Runtime.CompilerServices;
 using DevComponents.DotNetBar;
 
 using Frame;
-using Frame.Class;
 using Frame.Database;
-using Frame.Specifications;
-using Frame.StartupPath;
-using Frame.CheckForm;
-using Frame.CommClass;
-using Frame.CommForm;
 
 using Parameters;
 

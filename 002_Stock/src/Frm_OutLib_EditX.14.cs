@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using Frame;
-using DataQuery;
 using RightManage;
 
 namespace Stock

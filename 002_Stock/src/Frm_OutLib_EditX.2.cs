@@ -4,7 +4,6 @@ using Stock.OutLib;
 using Frame;
 using Parameters;
 using Common;
-using Frame.Class;
 
 namespace Stock
 {

@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.Data;
 using Common;
 using Parameters;
-using Const;
 using Print = System.Drawing.Printing;
 using Stock.OutLib;
-using DataQuery;
 using RightManage;
 using Frame;
 

@@ -10,8 +10,6 @@ using DevComponents.Editors.DateTimeAdv;
 
 using Frame;
 using Frame.MyControls;
-using DataQuery;
-using TMS.NetCenter;
 using Common;
 
 using Stock.OutLib;

@@ -197,5 +197,13 @@ namespace Stock
         }
 
 
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string f2i1Ux0Dm2XaooGymFwE(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Common;
 using Parameters;
 using DevComponents.DotNetBar;
-using DataQuery;
 using Frame;
 using Stock.OutLib;
 

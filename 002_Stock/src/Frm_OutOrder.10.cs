@@ -9,7 +9,6 @@ using Frame;
 using Frame.MyControls;
 using Common;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

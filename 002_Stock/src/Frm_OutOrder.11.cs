@@ -2,12 +2,10 @@ using Frame;
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Frame.Tools;
 using Finance;
 using System.Data.SqlClient;
 using Parameters;
 using System.Drawing;
-using DataQuery.Data;
 using RightManage;
 using DevComponents.DotNetBar.Controls;
 

@@ -7,9 +7,7 @@ namespace Stock
 	using DevComponents.DotNetBar;
 	using DevComponents.DotNetBar.Controls;
 	using Frame;
-	using Parameters.My_Data;
 	using Parameters;
-	using DataQuery;
 	using Common;
 
 	public partial class Frm_OutOrder : FrmBaseFrame

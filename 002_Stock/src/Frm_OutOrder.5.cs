@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using RightManage;
-using DataQuery;
 using  Parameters.My_System;
 using Common;
 using Query;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Parameters;
 using Common;
-using DataQuery;
 using Frame;
 
 namespace Stock
@@ -337,6 +336,14 @@ namespace Stock
             }
 
             return;
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string GEGu58ADoji6RZunvDD(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using Common;
 using Frame;
 using Parameters;
-using DataQuery;
 using Finance;
 using RightManage;
 

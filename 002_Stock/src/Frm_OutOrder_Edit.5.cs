@@ -6,7 +6,6 @@ using DevComponents.DotNetBar.Controls;
 
 using Frame;
 using Common;
-using DataQuery;
 
 namespace Stock
 {

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DataQuery;
 using Common;
 using Finance;
 using Frame.MyControls;

@@ -1,4 +1,3 @@
-using Stock.Stock.Print;
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;

@@ -10,13 +10,6 @@ using Parameters;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using Stock;
-using Miracle.Log;
-using Miracle.Pack;
-using DataQuery.StockQuery;
-using DataQuery.Finance;
-using Miracle.MoneyDecimal;
-using Miracle.String;
-using Stock.Analyse;
 
 namespace Stock
 {

@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DataQuery;
-using BLL = Parameters.my_BLL.BLL_HelpCls;
 using DevComponents.DotNetBar;
 using RightManage;
 using Common;
-using Parameters.Control;
 
 namespace Stock
 {

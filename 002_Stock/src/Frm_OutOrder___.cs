@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Frame.MyControls;
-using MarginRegular;
 using Common;
 using Parameters;
-using DataQuery;
 namespace Stock
 {
     /// <summary>

@@ -6,9 +6,7 @@ using Parameters;
 using Common;
 using Frame;
 using DevComponents.DotNetBar;
-using Interface;
 using Finance;
-using Manage;
 namespace Stock
 {
 /// <summary>

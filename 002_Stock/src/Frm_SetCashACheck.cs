@@ -10,10 +10,8 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
 
 using Frame;
-using Frame.Report;
 using Parameters;
 using Common;
-using DataQuery;
 using RightManage;
 using System.Collections.Generic;
 

@@ -1,7 +1,5 @@
 namespace Stock
 {
-    using AD;
-    using DataQuery;
     using Frame;
     using Parameters;
     using RightManage;

@@ -3,11 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using Frame;
-using Frame. 打印模版;
-using Common.State;
-using DataQuery;
 using Parameters;
-using Stock.Inventory.产品类型设置;
 
 namespace Stock
 {

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
 using Frame;
 using Parameters;
-using DataQuery;
 using Finance;
 
 namespace Stock

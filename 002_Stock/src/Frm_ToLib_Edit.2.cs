@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using Parameters;
 using Frame;
-using DataQuery;
 using Common;
 using Finance;
 using RightManage;

@@ -6,7 +6,6 @@ using DevComponents.Editors;
 using Common;
 using Frame;
 using Parameters;
-using DataQuery;
 using RightManage;
 using Frame.MyControls;
 using DevComponents.Editors.DateTimeAdv;

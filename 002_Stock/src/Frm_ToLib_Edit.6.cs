@@ -11,12 +11,8 @@ namespace Stock
 	using DevComponents.DotNetBar.Controls;
 	using DevComponents.Editors;
 	using Parameters;
-	using Finance.Ope;
-	using DataQuery;
 	using Common;
 	using Frame;
-	using Frame.Public;
-	using Frame.Public.MainFrmParameter;
 
 	public partial class Frm_ToLib_Edit : FrmBaseSizeFrame
 	{

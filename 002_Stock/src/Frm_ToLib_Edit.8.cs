@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Frame;
-using Frame.UserMenu;
-using Frame.Util;
 using Frame.Database;
 
 namespace Stock

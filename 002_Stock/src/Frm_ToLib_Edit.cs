@@ -4,17 +4,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Parameters;
 using Frame;
-using Frame.MyUsers;
-using Common.MyWindowsFormsApplication;
-using AppInfoData;
 using Frame.MyControls;
-using DataQuery;
 using Common;
-using Common.MyProjects;
 using RightManage;
-using Common.StaticStr;
 using System.Drawing;
-using Frame.MyAppInfo;
 
 namespace Stock {
     public partial class Frm_ToLib_Edit : FrmBaseSizeFrame {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Parameters;
-using DataQuery;
 using Frame;
 using Common;
 using Stock;

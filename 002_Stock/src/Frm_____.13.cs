@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using RightManage;
-using DataQuery;
 using Common;
 using DevComponents.DotNetBar;
 using System.Drawing;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Frame;
 using Common;
-using DataQuery;
 using Parameters;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

@@ -8,7 +8,6 @@ using Common;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.Tree;
-using DataQuery;
 using Finance;
 
 namespace Stock

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Frame;
 using RightManage;
-using DataQuery;
 using Parameters;
 using System.Data;
 using Common;

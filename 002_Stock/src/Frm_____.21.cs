@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Drawing.Printing;
 using Parameters;
-using DataQuery;
 using Common;
 using Stock;
 using RightManage;
-using Finance.MehnSwapBillManageSpace;
 namespace Stock
 {
     public partial class Frm_工艺管理 : Frame.FrmBaseFrame

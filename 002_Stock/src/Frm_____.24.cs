@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
 using Parameters;
 using RightManage;

@@ -10,11 +10,8 @@ using DevComponents.AdvTree;
 using Frame;
 using Parameters;
 using Common;
-using ConstSortSpace;
-using DataQuery;
 using RightManage;
 using Finance;
-using Common_StockTake;
 
 namespace Stock
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Common;
 using Parameters;
-using DataQuery;
 using Finance;
 
 namespace Stock

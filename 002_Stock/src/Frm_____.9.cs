@@ -7,7 +7,6 @@ using DevComponents.DotNetBar.Controls;
 using Frame;
 using Common;
 using Parameters;
-using DataQuery;
 using RightManage;
 using Finance;
 

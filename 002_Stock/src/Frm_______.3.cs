@@ -1,6 +1,5 @@
 namespace Stock
 {
-    using DataQuery;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using Frame;

@@ -3,7 +3,6 @@ using Parameters;
 using Common;
 using Frame;
 using Parameters.KuCun;
-using DataQuery;
 
 namespace Stock
 {

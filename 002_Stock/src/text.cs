@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
 using Common;
-using DataQuery;
 using RightManage;
 using DevComponents.DotNetBar.Controls;
 using Parameters;

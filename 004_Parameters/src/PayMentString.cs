@@ -8,6 +8,10 @@ namespace Parameters
         /// </summary>
         private static string str_支付宝支付 = "alipay";
         private static string str_微信支付 = "wxpay";
+        /// <summary>
+        /// 销售方式 of a sale that takes goods out of stock; its returns are "销售返回(库存账)".
+        /// </summary>
+        public const string 库存出库 = "销售出库(库存账)";
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool Is_微信支付(this string str)
         {

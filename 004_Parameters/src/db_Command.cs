@@ -31,6 +31,20 @@ namespace Parameters
         /// </summary>
         public static DataSet Select(string sql, params object[] values)
         {
+            return Fill(sql, values, true);
+        }
+
+        /// <summary>
+        /// As DBConnect.GetDataSet(sql, table, false): a result without rows comes back as an
+        /// empty table; only a failure gives null.
+        /// </summary>
+        public static DataSet Select_KeepEmpty(string sql, params object[] values)
+        {
+            return Fill(sql, values, false);
+        }
+
+        private static DataSet Fill(string sql, object[] values, bool spaceIsNull)
+        {
             DBConnect db = base_db.dbFunction;
             IDbCommand cmd = MakeCommand(db, sql, values);
             if (cmd == null)
@@ -52,7 +66,7 @@ namespace Parameters
                 if (!db._isDoing_事务)
                     db.CloseConnect();
             }
-            if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count < 1)
+            if (spaceIsNull && (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count < 1))
                 return null;
             return ds;
         }
@@ -190,16 +204,38 @@ namespace Parameters
             // The shared command carries the open transaction, if any.
             if (db._isDoing_事务 && db.dbCommand1 != null)
                 cmd.Transaction = db.dbCommand1.Transaction;
-            cmd.CommandText = SqlConvert.AutoConvertSql(sql);
+            // OleDb binds "?" markers by position; SqlClient knows only named ones (@p0, @p1...).
+            cmd.CommandText = SqlConvert.AutoConvertSql(cmd is System.Data.OleDb.OleDbCommand ? sql : NameMarkers(sql));
             cmd.CommandType = CommandType.Text;
             cmd.CommandTimeout = 300;
-            foreach (object value in values)
+            for (int i = 0; i < values.Length; i++)
             {
                 IDbDataParameter p = cmd.CreateParameter();
-                p.Value = ToDbValue(value);
+                p.ParameterName = "@p" + i;
+                p.Value = ToDbValue(values[i]);
                 cmd.Parameters.Add(p);
             }
             return cmd;
+        }
+
+        /// <summary>
+        /// Turns each "?" marker outside a quoted literal into @p0, @p1... in order.
+        /// </summary>
+        private static string NameMarkers(string sql)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            bool inText = false;
+            int n = 0;
+            foreach (char c in sql)
+            {
+                if (c == '\'')
+                    inText = !inText;
+                if (c == '?' && !inText)
+                    sb.Append("@p").Append(n++);
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         /// <summary>

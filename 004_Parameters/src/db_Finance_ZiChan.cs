@@ -62,6 +62,30 @@ namespace Parameters
         }
 
         /// <summary>
+        /// The payment methods a sales receipt dialog offers: the cash and bank-card accounts in
+        /// use, the accounts that cond adds (callers write it as " 1=2 or 名称='…'" for WeChat,
+        /// Alipay, 往来挂账, 应收账款...), and with is允许欠款 the credit account 赊账. Null when
+        /// there is none.
+        /// </summary>
+        public DataSet SelectByCond_销售收款对话框(string cond, bool is允许欠款)
+        {
+            string sql = "SELECT * FROM Finance_ZiChan WHERE (停用 IS NULL OR 停用=0) AND (资产类别 IN (?,?)";
+            if (is允许欠款)
+                sql += " OR 名称='赊账'";
+            if ((cond ?? "").Trim() != "")
+                sql += " OR (" + cond + ")";
+            return db_Command.Select(sql + ") ORDER BY 资产分类ID", dbConst.const_现金, dbConst.const_银行卡);
+        }
+
+        /// <summary>
+        /// The common payment dialog offers the same accounts as the sales receipt dialog.
+        /// </summary>
+        public DataSet SelectByCond_公共付款对话框(string cond, bool is允许欠款 = false)
+        {
+            return SelectByCond_销售收款对话框(cond, is允许欠款);
+        }
+
+        /// <summary>
         /// Adds str_金额 (negative to take off) to the total of the asset.
         /// </summary>
         public bool Update_资产金额(string str_金额, string str_资产分类ID)

@@ -11,7 +11,6 @@ namespace Parameters
         /// </summary>
         public db_PanJallabexDetail() : base()
         {
-            this.Init();
         }
 
         /// <summary>

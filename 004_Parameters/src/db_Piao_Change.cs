@@ -9,6 +9,14 @@ namespace Parameters
 	/// </summary>
 	public class db_Piao_Change : base_db
 	{
+		// The statements the methods below build on; split and merge tickets are rows of 票
+		// (拆分或合并 0 = split, 1 = merge), the goods' names are in 商品信息.
+		private const string sql_ShouKuan_sall = "select * from " + Names_Table.Table_票拆分合并;
+		private const string sql_Piao_ChaiFen = sql_ShouKuan_sall + " where 拆分或合并=0 ";
+		private const string sql_Piao_HeBing = sql_ShouKuan_sall + " where 拆分或合并=1 ";
+		private const string sql_Piao_in = sql_ShouKuan_sall + " where 1=1 ";
+		private const string sql_Piao_top = "select 票.*,商品信息.商品名称,商品信息.商品编号 from 票 left join 商品信息 on 票.商品id=商品信息.商品id";
+		private const string sql_Piao_salf = " order by 票.日期 desc,票.时间 desc";
 		/// <summary>
 		/// 票的拆分数据集
 		/// </summary> 

@@ -103,9 +103,7 @@ namespace Parameters
 		/// <returns>bool</returns>
 		public bool Delete(string str_入库帐ID)
 		{
-            string sql = SqlOfficialText.term_10.sql_001 + SqlOfficialText.term_10.sql_002;
-            sql += SqlOfficialText.term_27.sql_003 + str_入库帐ID;
-            return dbFunction.ExecuteSQL(sql);
+            return db_Command.Execute("delete from Soldalix_In where 入库帐ID=?", SqlCond.Id(str_入库帐ID));
 		}
 		/// <summary>
 		/// 获取数据集
@@ -113,10 +111,7 @@ namespace Parameters
 		/// <returns>dataSet</returns>
 		public DataSet SelectAll()
 		{
-            string sql = SqlOfficialText.term_27.sql_009;
-			sql += SqlOfficialText.term_27.sql_010;
-			sql += SqlOfficialText.term_27.sql_011;
-            return dbFunction.GetDataSet(sql);
+            return dbFunction.GetDataSet("select * from Soldalix_In order by 入库帐ID");
 		}
 		/// <summary>
 		/// 按主键查询数据
@@ -125,9 +120,7 @@ namespace Parameters
 		/// <returns>dataSet</returns>
 		public DataSet SelectByID(string str_入库帐ID)
 		{
-			string sql = SqlOfficialText.term_27.sql_012;
-            sql += SqlOfficialText.term_27.sql_003 + str_入库帐ID;
-            return dbFunction.GetDataSet(sql);
+            return db_Command.Select("select * from Soldalix_In where 入库帐ID=?", SqlCond.Id(str_入库帐ID));
  		}
 		/// <summary>
 		/// 按条件查询数据
@@ -136,8 +129,7 @@ namespace Parameters
 		/// <returns>dataSet</returns>
 		public DataSet SelectByCond(string cond)
 		{
-			string sql = SqlOfficialText.term_27.sql_017 + cond;
- 			return dbFunction.GetDataSet(sql);
+            return dbFunction.GetDataSet("select * from Soldalix_In" + SqlCond.Where(cond));
 		}
     }
 }

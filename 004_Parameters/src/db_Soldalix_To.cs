@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Frame.Database;
+using Frame.Map;
 
 namespace Parameters
 {
@@ -151,7 +152,7 @@ namespace Parameters
         public DataSet SelectByCond(string cond)
         {
             string strSQL = "select a.*,b.商品代号,b.商品名称,b.规格,c.名称 as 单位,d.名称 as 供应商名称 from " + DBTABLE_Soldalix_To + " a";
-            
+            strSQL = strSQL + " left join 商品 b on a.商品ID = b.商品ID left join 单位 c on b.单位ID = c.单位ID left join 供应商 d on a.帐供应商ID = d.供应商ID";
             strSQL = strSQL + cond;
             
             return dbFunction.GetDataSet(strSQL);

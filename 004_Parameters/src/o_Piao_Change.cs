@@ -182,7 +182,6 @@ namespace Parameters
 public o_Piao_Change()
 		{
             cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.bmV7cbWzUL71I();
-            Soh7t9NL6466M9GLgV(this);
             // Mapping keeps these defaults for any DBNull column. After construction no string
             // field is null, and an unset date reads as DateTime.MinValue.
             _转换票ID = 0;

@@ -14,7 +14,6 @@ namespace Parameters
 public os_Piao_Change()
 		{
             cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.bmV7cbWzUL71I();
-            uYF4lvioZCDGv4uy3p(this);
             isValid = false;
         }
 		

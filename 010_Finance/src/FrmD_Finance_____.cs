@@ -213,8 +213,8 @@ namespace Finance
          this.txt_金额.DecimalPlaces = 2;
          this.txt_金额.FocusHighlightEnabled = true;
          this.txt_金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-         this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.可用于输入输出的常规字符;
-         this.txt_金额.InputType = Frame.TextNumBox.enumInputType.浮点数;
+         this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+         this.txt_金额.InputType = Frame.TextNumBox.enumInputType.小数;
          this.txt_金额.Location = new System.Drawing.Point( 223, 127 );
          this.txt_金额.MaxLength = 14;
          this.txt_金额.Name = "txt_金额";
@@ -261,8 +261,8 @@ namespace Finance
          this.txt_经办人.Border.Class = "TextBoxBorder";
          this.txt_经办人.DecimalPlaces = 0;
          this.txt_经办人.FocusHighlightEnabled = true;
-         this.txt_经办人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.可用于输入输出的常规字符;
-         this.txt_经办人.InputType = Frame.TextNumBox.enumInputType.字符串;
+         this.txt_经办人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+         this.txt_经办人.InputType = Frame.TextNumBox.enumInputType.不限制;
          this.txt_经办人.Location = new System.Drawing.Point( 223, 156 );
          this.txt_经办人.MaxLength = 20;
          this.txt_经办人.Name = "txt_经办人";

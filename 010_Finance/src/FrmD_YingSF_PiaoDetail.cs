@@ -59,7 +59,7 @@ namespace Finance
 
             // _付款记录ID must parse as an int here. A non-numeric value throws, because the check
             // above only rejects blanks.
-            System.Data.DataSet data = obj_YingSFall.SelectYingSF_detailByCond(int.Parse(_付款记录ID), _收款或付款);
+            System.Data.DataSet data = obj_YingSFall.SelectByCond("付款记录ID=" + int.Parse(_付款记录ID));
             if (data != null) { dgv_detail_One.DataSource = data.Tables[0]; }
             else { dgv_detail_One.DataSource = null; }
 		}

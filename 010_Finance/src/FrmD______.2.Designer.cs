@@ -116,8 +116,8 @@ namespace Finance
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.可输入;
-            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.无输入限制;
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_名称.Location = new System.Drawing.Point(59, 15);
             this.txt_名称.MaxLength = 50;
             this.txt_名称.Name = "txt_名称";
@@ -161,8 +161,8 @@ namespace Finance
             this.txt_信息.Border.Class = "TextBoxBorder";
             this.txt_信息.DecimalPlaces = 0;
             this.txt_信息.FocusHighlightEnabled = true;
-            this.txt_信息.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.可输入;
-            this.txt_信息.InputType = Frame.TextNumBox.enumInputType.无输入限制;
+            this.txt_信息.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_信息.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_信息.Location = new System.Drawing.Point(59, 44);
             this.txt_信息.MaxLength = 50;
             this.txt_信息.Name = "txt_信息";

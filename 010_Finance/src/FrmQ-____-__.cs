@@ -97,10 +97,10 @@ namespace Finance
                 }
                 // The result is the number of bills this payment covers. For example, 1 shows that
                 // bill's number and 3 shows "3张票据". Zero leaves the cell unchanged.
-                int temp = yst.rec(Value);
+                int temp = yst.Select_Detail数目(Value);
                 if (temp == 1)
                 {
-                    dgv_往来.Rows[i].Cells["关联票据"].Value = "票据号:" + yst.rec_票据号(Value);
+                    dgv_往来.Rows[i].Cells["关联票据"].Value = "票据号:" + yst.Select_In票号By付款记录ID(Value);
                 }
                 else if (temp > 1)
                 {
@@ -118,11 +118,10 @@ namespace Finance
                 return;
             string bz = dgv_往来.CurrentRow.Cells["采购票号"].Value.ToString();
             string sId = dgv_往来.CurrentRow.Cells["采购票ID"].Value.ToString();
-            // Single quotes are doubled so the ID stays inside the SQL string literal.
-            string sql = "select * from tb_付款记录 where 关联票ID = '" + sId.Replace("'", "''") +
-              "' and 类型 = " + (int)G_Parameter.可用记录类型.采购记录;
+            // The payment records that settled this purchase ticket.
+            string sql = " and 付款记录ID in (select 付款记录ID from v_Detail_In where 采购票ID=" + Frame.DataType.int_from_obj(sId) + ")";
 
-            os_YingSF_rec yingSFArray = db_YingSF_dealer.getInstance().查询(sql);
+            os_YingSF_rec yingSFArray = biz_YingSF_rec.Query_osByCond(sql);
             if (yingSFArray == null || yingSFArray.objs == null || yingSFArray.objs.Length == 0)
             {
                 MessageBox.Show("无法查询到相关付款记录！");
@@ -130,7 +129,7 @@ namespace Finance
             }
             else if (yingSFArray.objs.Length == 1)
             {
-                set_定位(db_YingSF_rec.IntP(yingSFArray.objs[0]));
+                set_定位(yingSFArray.objs[0].付款记录ID);
                 return;
             }
             FrmD_往来记录_定位 frm = new FrmD_往来记录_定位();

@@ -31,23 +31,23 @@ namespace Finance
                 }
 
                 // Skipping only applies while the saved index is below 1, that is, on a fresh
-                // start. With 5 entered and stype values 3, 4, 5, the first two rows are skipped
+                // start. With 5 entered and 顾客ID values 3, 4, 5, the first two rows are skipped
                 // and the bar jumps to 2.
                 if (int_应付数量 > 0 && _当前数组下标2 < 1)//判断是否需要继续检索
                 {
-                    if (Convert.ToInt32(_dt_顾客应收2.Rows[inx]["stype"]) < int_应付数量)
+                    if (Convert.ToInt32(_dt_顾客应收2.Rows[inx]["顾客ID"]) < int_应付数量)
                     {
                         continue;
                     }
                     progressBar2.Value = inx;
                 }
 
-                lb_检索位置2.Text = TextMsg(6716) + Convert.ToString(_dt_顾客应收2.Rows[inx]["stype"]);
+                lb_检索位置2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6716) + Convert.ToString(_dt_顾客应收2.Rows[inx]["顾客ID"]);
 
                 // Whatever the check writes into deci_统计应付额 becomes the mismatch row's diff.
-                if (!Common.CheckData.Check_应收_By票(Convert.ToString(_dt_顾客应收2.Rows[inx]["stype"]),
-                    Convert.ToString(_dt_顾客应收2.Rows[inx]["fnumber"]),
-                    Convert.ToString(_dt_顾客应收2.Rows[inx]["fseorderno"]),
+                if (!Common.CheckData.Check_应收_By票(Convert.ToString(_dt_顾客应收2.Rows[inx]["顾客ID"]),
+                    Frame.DataType.decimal_from_obj(_dt_顾客应收2.Rows[inx]["应收额"]),
+                    Frame.DataType.decimal_from_obj(_dt_顾客应收2.Rows[inx]["期初欠款额"]),
                     ref deci_统计应付额))
                 {
                     Add_异常应付2(inx, deci_统计应付额);
@@ -63,8 +63,8 @@ namespace Finance
             // when Maximum equals that count.
             if (progressBar2.Value == progressBar2.Maximum)
             {
-                btn_控制进度条2.Text = TextMsg(6736);
-                lb_检索位置2.Text = TextMsg(6748);
+                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6736);
+                lb_检索位置2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6748);
             }
         }
  
@@ -72,11 +72,11 @@ namespace Finance
         private void Add_异常应付2(int i,decimal deci_统计应付额)
         {
             DataRow dr_差异 = _dt_应收差异2.NewRow();
-            dr_差异["fnumber"] = _dt_顾客应收2.Rows[i]["fnumber"];
-            dr_差异["diff"] = deci_统计应付额;
-            dr_差异["stype"] = _dt_顾客应收2.Rows[i]["stype"];
-            dr_差异["fname"] = _dt_顾客应收2.Rows[i]["fname"];
-            dr_差异["ftotalamount"] = _dt_顾客应收2.Rows[i]["ftotalamount"];
+            dr_差异["顾客ID"] = _dt_顾客应收2.Rows[i]["顾客ID"];
+            dr_差异["统计应收额"] = deci_统计应付额;
+            dr_差异["顾客名称"] = _dt_顾客应收2.Rows[i]["顾客名称"];
+            dr_差异["条码"] = _dt_顾客应收2.Rows[i]["条码"];
+            dr_差异["应收额"] = _dt_顾客应收2.Rows[i]["应收额"];
             _dt_应收差异2.Rows.Add(dr_差异);
         }
         //控制进度条
@@ -84,7 +84,7 @@ namespace Finance
         {
             // The button text is the state: start, then running, paused or finished. Each branch
             // sets the next text and returns.
-            if (btn_控制进度条2.Text == TextMsg(5666))
+            if (btn_控制进度条2.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5666))
             {
                 Star_搜素异常应付2();
                 // If the bar is already full after the search starts, nothing is checked.
@@ -93,30 +93,30 @@ namespace Finance
                     return;
                 }
                 _bl_执行2 = true;
-                btn_控制进度条2.Text = TextMsg(6760);
+                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6760);
                 Check_应付与统计应付2();
                 return;
             }
 
-            if (btn_控制进度条2.Text == TextMsg(6760))
+            if (btn_控制进度条2.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6760))
             {
                 _bl_执行2 = false;
-                btn_控制进度条2.Text = TextMsg(6768);
+                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6768);
                 return;
             }
 
-            if (btn_控制进度条2.Text == TextMsg(6768))
+            if (btn_控制进度条2.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6768))
             {
                 _bl_执行2 = true;
-                btn_控制进度条2.Text = TextMsg(6760);
+                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6760);
                 Check_应付与统计应付2();
                 return;
             }
 
-            if (btn_控制进度条2.Text == TextMsg(6736))
+            if (btn_控制进度条2.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6736))
             {
                 Clear_变量2();
-                btn_控制进度条2.Text = TextMsg(5666);
+                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5666);
                 return;
             }
         }
@@ -140,13 +140,13 @@ namespace Finance
         {
             if (str_顾客ID == "")
             {
-                dgv_往来.DataSource = null;
+                dgv_往来2.DataSource = null;
                 return;
             }
 
             db_YingSF_rec rec = new db_YingSF_rec();
 
-            DataSet dst = rec.GetList(str_顾客ID);
+            DataSet dst = rec.Select_顾客应收明细2(str_顾客ID);
 
             DataTable dt = null;
             if (dst != null)
@@ -168,7 +168,7 @@ namespace Finance
             {
                 return;
             }
-            string str_顾客ID = Convert.ToString(dgv_应收差异2.CurrentRow.Cells["onecode"].Value);
+            string str_顾客ID = Convert.ToString(dgv_应收差异2.CurrentRow.Cells["顾客ID2"].Value);
 
             ReFresh_顾客应收明细2(str_顾客ID);
         }
@@ -206,11 +206,11 @@ namespace Finance
                          "GROUP BY VAA1.ID, VAA1.OneCode, VAA1.Name, VAA1.op01, VAA1.[type]"+
                          "HAVING (SUM(VAA1.NUM) > 1)";
 
-            DataSet dst = GP_Sql_To_DataSet(sql);
+            DataSet dst = Frame.Database.base_db.dbFunction.GetDataSet(sql);
             // A null result only shows a message and opens no dialog.
             if (dst == null)
             {
-                MessageBox.Show(TextMsg(7068));
+                MessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(7068));
                 return;
             }
 

@@ -137,7 +137,7 @@ namespace Finance
         private void Star_搜素异常应付()
         {
             //检查输入的供应商ID
-            if (this.txt_供应商ID.Text.Trim() != "" && Tools.get_供应商ID_Bool(this.txt_供应商ID.Text.Trim()) <= 0)
+            if (this.txt_供应商ID.Text.Trim() != "" && DataType.strToInt(this.txt_供应商ID.Text.Trim()) <= 0)
             {
                 // An empty ID means all suppliers. A non-empty ID must exist.
                 MessageBox.Show("供应商ID不存在!");
@@ -149,7 +149,7 @@ namespace Finance
             this.txt_供应商ID.Enabled = false;
 
             //取得应付记录
-            _dt_供应商应付 = DatabaseOpe.Get_供应商应付();
+            _dt_供应商应付 = Common.CheckData.Get_所有供应商();
 
             //检查供应商应付是否为空
             if (_dt_供应商应付 == null)
@@ -178,7 +178,7 @@ namespace Finance
         private void Check_应付与统计应付()
         {
             //供应商ID
-            int id = Tools.get_供应商ID_Bool(this.txt_供应商ID.Text.Trim());
+            int id = DataType.strToInt(this.txt_供应商ID.Text.Trim());
 
             // Filled through ref by CheckData for each row. It is only read when the check fails,
             // so a stale value from an earlier row is never written out.
@@ -386,9 +386,7 @@ namespace Finance
                 return;
             }
 
-            // The result is cast with as, so anything that is not a DataSet leaves ds null and
-            // clears the grid.
-            DataSet ds = DatabaseOpe.MothedNameHelper(new db_YingSF_rec(), str_供应商ID) as DataSet;
+            DataSet ds = new db_YingSF_rec().Select_供应商应付明细(str_供应商ID);
 
             if (ds == null)
             {

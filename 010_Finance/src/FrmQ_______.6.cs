@@ -23,7 +23,7 @@ namespace Finance
                 // empty box scans from the first row.
                 if (!int.TryParse(txt_供应商ID2.Text.Trim(), out i_起始ID) || i_起始ID <= 0)
                 {
-                    MessageBoxEx.Show("执行数据检查时出错,检查停止执行");
+                    MessageBox.Show("执行数据检查时出错,检查停止执行");
                     return;
                 }
             }
@@ -32,7 +32,7 @@ namespace Finance
             // Clear_变量2 unlocks it.
             txt_供应商ID2.Enabled = false;
 
-            _dt_供应商应付2 = GetData();
+            _dt_供应商应付2 = Common.CheckData.Get_所有供应商();
 
             if (_dt_供应商应付2 == null)
             {
@@ -198,7 +198,7 @@ namespace Finance
                 return;
             }
 
-            DataSet ds = new db_YingSF_rec().GetList_By供应商ID(str_供应商ID);
+            DataSet ds = new db_YingSF_rec().Select_供应商应付明细2(str_供应商ID);
 
             if (ds == null)
             {
@@ -218,7 +218,7 @@ namespace Finance
                 return;
             }
 
-            string str_供应商ID = Convert.ToString(dgv_应付差异2.CurrentRow.Cells["供应商编号"].Value);
+            string str_供应商ID = Convert.ToString(dgv_应付差异2.CurrentRow.Cells["供应商ID2"].Value);
 
             ReFresh_供应商应付明细2(str_供应商ID);
         }
@@ -227,24 +227,19 @@ namespace Finance
 
         private void btn_票检查_Click(object sender, EventArgs e)
         {
-            string str_ID = "";
-
-            DataSet ds = ComPlug.db_ItemsSetting_BLL.Final.Get_开关状态(str_ID);
-
-            if (ds == null)
+            // Checks 1 to 3 count the empty and wrongly totalled purchase tickets into slot 0.
+            int[] errors = new int[6];
+            for (int i = 1; i <= 3; i++)
             {
-                MessageBoxEx.Show("程序异常,请重新检查");
-                return;
+                Common.CheckData.Check_票据(i, ref errors);
             }
 
-            Common.FrmD_整单提示 frm = new Common.FrmD_整单提示();
-
-            frm._dt = (DataTable)ds.Tables[0];
-
-            frm._is_询问 = false;
-            frm._str_提示 = "";
-
-            frm.ShowDialog();
+            if (errors[0] == 0)
+            {
+                MessageBox.Show("采购票检查完毕，没有发现异常。");
+                return;
+            }
+            MessageBox.Show("发现 " + errors[0] + " 张异常的采购票，请检查！");
         }
         
         protected override void Dispose(bool disposing)

@@ -16,19 +16,12 @@ namespace Finance
 
         private void FrmQ_查询异常应收_Load(object sender, EventArgs e)
         {
-            DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1 = this.dgv_往来;
-            DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX2 = this.dgv_应收差异;
-            DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX3 = this.dgv_应收差异2;
-            DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX4 = this.dgv_往来2;
-            bool flag1 = false;
-            Dgv_BgcolorAlternate(dataGridViewX4, flag1);
-            int num = flag1 ? 1 : 0;
-            Dgv_BgcolorAlternate(dataGridViewX3, num != 0);
-            int num1 = num;
-            Dgv_BgcolorAlternate(dataGridViewX2, num1 != 0);
-            int num2 = num1;
-            Dgv_BgcolorAlternate(dataGridViewX1, num2 != 0);
-            RJTextbox_AllowEmpty(this.tabControl1, this.tabItem1);
+            // The grids show only their designer columns, bound by DataPropertyName.
+            this.dgv_往来.AutoGenerateColumns = false;
+            this.dgv_应收差异.AutoGenerateColumns = false;
+            this.dgv_应收差异2.AutoGenerateColumns = false;
+            this.dgv_往来2.AutoGenerateColumns = false;
+            this.tabControl1.SelectedTab = this.tabItem1;
         }
 
         private void Star_搜素异常应付()
@@ -40,14 +33,14 @@ namespace Finance
                 // here.
                 if (Convert.ToInt32(txt_顾客ID.Text.Trim()) <= 0)
                 {
-                    Gg.Msg_RightCR("权限不足，请联系管理员!!！");
+                    MessageBox.Show("权限不足，请联系管理员!!！");
                     return;
                 }
             }
 
             // The start ID stays locked until 重置 re-enables it.
             txt_顾客ID.Enabled = false;
-            this._dt_顾客应收 = Data.BaseData.bllClass.Get_应收顾客DataTable();
+            this._dt_顾客应收 = Common.CheckData.Get_全部顾客();
 
             if (this._dt_顾客应收 == null)
             {
@@ -59,11 +52,11 @@ namespace Finance
             progressBar.Step = 1;
 
             this._dt_应收差异 = new DataTable();
-            _dt_应收差异.Columns.Add("类型");
             _dt_应收差异.Columns.Add("顾客ID");
-            _dt_应收差异.Columns.Add("流水额");
-            _dt_应收差异.Columns.Add("应收密码", System.Type.GetType("System.String"));
-            _dt_应收差异.Columns.Add("统计额", System.Type.GetType("System.String"));
+            _dt_应收差异.Columns.Add("顾客名称");
+            _dt_应收差异.Columns.Add("条码");
+            _dt_应收差异.Columns.Add("应收额", System.Type.GetType("System.Decimal"));
+            _dt_应收差异.Columns.Add("统计应收额", System.Type.GetType("System.Decimal"));
             dgv_应收差异.DataSource = this._dt_应收差异;
         }
 
@@ -101,7 +94,7 @@ namespace Finance
                 }
                 lb_检索位置.Text = "检索位置：" + this._dt_顾客应收.Rows[i]["顾客ID"].ToString();
                 // deci_统计应付额 receives the recomputed total and is only kept when the check fails.
-                if (!Common.CheckData.Check_应收_By收款记录(this._dt_顾客应收.Rows[i]["顾客ID"].ToString(), Convert.ToDecimal(this._dt_顾客应收.Rows[i]["应收密码"]), Convert.ToDecimal(this._dt_顾客应收.Rows[i]["统计密码"]), ref deci_统计应付额))
+                if (!Common.CheckData.Check_应收_By收款记录(this._dt_顾客应收.Rows[i]["顾客ID"].ToString(), Frame.DataType.decimal_from_obj(this._dt_顾客应收.Rows[i]["应收额"]), Frame.DataType.decimal_from_obj(this._dt_顾客应收.Rows[i]["期初应收额"]), ref deci_统计应付额))
                 {
                     this.Add_异常应付(i, deci_统计应付额);
                 }
@@ -122,11 +115,11 @@ namespace Finance
         private void Add_异常应付(int i, decimal deci_统计应付额)
         {
             DataRow dr_new = this._dt_应收差异.NewRow();
-            dr_new["统计额"] = deci_统计应付额;
+            dr_new["统计应收额"] = deci_统计应付额;
             dr_new["顾客ID"] = this._dt_顾客应收.Rows[i]["顾客ID"];
-            dr_new["流水额"] = this._dt_顾客应收.Rows[i]["流水额"];
-            dr_new["类型"] = this._dt_顾客应收.Rows[i]["类型"];
-            dr_new["应收密码"] = this._dt_顾客应收.Rows[i]["应收密码"];
+            dr_new["顾客名称"] = this._dt_顾客应收.Rows[i]["顾客名称"];
+            dr_new["条码"] = this._dt_顾客应收.Rows[i]["条码"];
+            dr_new["应收额"] = this._dt_顾客应收.Rows[i]["应收额"];
 
             this._dt_应收差异.Rows.Add(dr_new);
         }
@@ -196,7 +189,7 @@ namespace Finance
         {
             if (!str_顾客ID.Equals(""))
             {
-                DataSet ds = new Parameters.db_YingSF_rec().Get_YingsfDataSet_By顾客ID(str_顾客ID);
+                DataSet ds = new Parameters.db_YingSF_rec().Select_顾客应收明细(str_顾客ID);
 
                 if (ds != null)
                 {
@@ -239,13 +232,13 @@ namespace Finance
             {
                 if (Convert.ToInt32(txt_顾客ID2.Text.Trim()) <= 0)
                 {
-                    Gg.Msg_RightCR("权限不足，请联系管理员!!！");
+                    MessageBox.Show("权限不足，请联系管理员!!！");
                     return;
                 }
             }
 
             txt_顾客ID2.Enabled = false;
-            this._dt_顾客应收2 = Data.BaseData.bllClass.Get_应收顾客DataTable();
+            this._dt_顾客应收2 = Common.CheckData.Get_全部顾客();
 
             if (this._dt_顾客应收2 == null)
             {
@@ -257,11 +250,11 @@ namespace Finance
             progressBar2.Step = 1;
 
             this._dt_应收差异2 = new DataTable();
-            _dt_应收差异2.Columns.Add("类型");
             _dt_应收差异2.Columns.Add("顾客ID");
-            _dt_应收差异2.Columns.Add("流水额");
-            _dt_应收差异2.Columns.Add("应收密码", System.Type.GetType("System.String"));
-            _dt_应收差异2.Columns.Add("统计额", System.Type.GetType("System.String"));
+            _dt_应收差异2.Columns.Add("顾客名称");
+            _dt_应收差异2.Columns.Add("条码");
+            _dt_应收差异2.Columns.Add("应收额", System.Type.GetType("System.Decimal"));
+            _dt_应收差异2.Columns.Add("统计应收额", System.Type.GetType("System.Decimal"));
             dgv_应收差异2.DataSource = this._dt_应收差异2;
         }
     }

@@ -30,10 +30,10 @@ namespace Finance
             //默认单选
             dgv_往来.MultiSelect = false;
             // The default range is the last month up to today.
-            date_日期.Date1 = DateTime.Now.AddMonths(-1);
-            date_日期.Date2 = DateTime.Now;
-            this.dgv_往来.设置固定列(3, 4, "日期");
-            this.dgv_往来.设置固定列(9, 9, "余额");
+            date_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            date_日期._EndDate = DateTime.Now;
+            this.dgv_往来.AddSpanHeader(3, 4, "日期");
+            this.dgv_往来.AddSpanHeader(9, 9, "余额");
         }
 
         public void RefreshAll(int i_供应商ID)
@@ -53,7 +53,7 @@ namespace Finance
                 return;
             }
 
-            o_Supplier supObj = (o_Supplier)g_Supplier.GetGModelObject1(this._供应商ID.ToString());
+            o_Supplier supObj = biz_Supplier.Query_oByID(this._供应商ID.ToString());
             if (supObj == null)
             {
                 // An unknown supplier returns early and leaves the previous rows and totals in
@@ -64,9 +64,9 @@ namespace Finance
             string sql;
             string[] condition = new string[5];
             condition[0] = "select * from YingSF_rec where 日期>='";
-            condition[1] = date_日期.Date1.ToString("yyyy-MM-dd");
+            condition[1] = date_日期._BeginDate.ToString("yyyy-MM-dd");
             condition[2] = "' and 日期<='";
-            condition[3] = date_日期.Date2.ToString("yyyy-MM-dd");
+            condition[3] = date_日期._EndDate.ToString("yyyy-MM-dd");
             condition[4] = "'";
             sql = string.Concat(condition);
 
@@ -81,7 +81,7 @@ namespace Finance
             }
 
             DataSet ds;
-            ds = new db_YingSF_rec().PassSQlGetDataSet(sql);
+            ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
             txt_往来.Text = "";
             db_YingSF_rec _YingSF = new db_YingSF_rec();
 
@@ -126,12 +126,12 @@ namespace Finance
                     continue;
                 }
 
-                int count = _YingSF.GetClearCount(_序号);
+                int count = _YingSF.Select_Detail数目(_序号);
                 // A count of 0 leaves 清偿情况 as loaded. One clearing record shows its bill number;
                 // more show only the count, e.g. 3 gives "3条清偿记录".
                 if (count == 1)
                 {
-                    dgv_往来.Rows[i].Cells["清偿情况"].Value = "已清偿：" + _YingSF.GetClearBillNo(_序号);
+                    dgv_往来.Rows[i].Cells["清偿情况"].Value = "已清偿：" + _YingSF.Select_In票号By付款记录ID(_序号);
                 }
                 else if (count > 1)
                 {
@@ -146,10 +146,10 @@ namespace Finance
 
             // Totals are summed from the grid after it is bound. 84 has already emptied the text,
             // so the line is rebuilt from scratch.
-            应付金额_Sum = dgv_往来.获取单元格元素counts_count("应付金额", "");
-            付款金额_Sum = dgv_往来.获取单元格元素counts_count("付款金额", "");
-            退货金额_Sum = dgv_往来.获取单元格元素counts_count("退货金额", "");
-            结余金额_Sum = dgv_往来.获取单元格元素counts_count("结余金额", "");
+            应付金额_Sum = dgv_往来.SumColumn("应付金额", "");
+            付款金额_Sum = dgv_往来.SumColumn("付款金额", "");
+            退货金额_Sum = dgv_往来.SumColumn("退货金额", "");
+            结余金额_Sum = dgv_往来.SumColumn("结余金额", "");
 
             txt_往来.Text = txt_往来.Text + "金额合计：" + 应付金额_Sum.ToString("n") + " 付款金额：" + 付款金额_Sum.ToString("n") + " 退货金额：" + 退货金额_Sum.ToString("n") + " 结余累计：" + 结余金额_Sum.ToString("n") + " 元";
         }
@@ -204,7 +204,7 @@ namespace Finance
                 return false;
             }
 
-            o_YingSF_rec _Details = (o_YingSF_rec)db_YingSF_rec.GetModelObject1(_待作废单据ID);
+            o_YingSF_rec _Details = biz_YingSF_rec.Query_oByID(_待作废单据ID);
             if (_Details == null)
             {
                 return false;
@@ -212,13 +212,13 @@ namespace Finance
 
             // The right is checked only after the record is found, and before the record's own
             // checks and the confirmation.
-            if (!RightHelper.HasRight(RightHelper.CurrentUser, "财务", "作废往来记录"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("财务", "作废往来记录"))
             {
                 MessageBox.Show("你没有作废往来记录的权限");
                 return false;
             }
 
-            string checkInfo = _Details.CheckInvalidate();
+            string checkInfo = Parameters.CaiWu.付款记录.isKillRecord(_Details);
             if (checkInfo != "")
             {
                 MessageBox.Show(checkInfo);
@@ -233,15 +233,14 @@ namespace Finance
             string errInfo;
             errInfo = "";
 
-            // Any other 性质 calls neither method; errInfo stays empty and the flow continues as a
-            // success.
-            if (_Details.性质 == "原单据")
+            // An opening-balance payment is voided as such; any other payment as one on tickets.
+            if (_Details.来源 == "期初")
             {
-                errInfo = _Details.Invalidate_原单据();
+                errInfo = Parameters.CaiWu.付款记录.KillRecord_付款_期初(_Details);
             }
-            else if (_Details.性质 == "本单据")
+            else
             {
-                errInfo = _Details.Invalidate_本单据();
+                errInfo = Parameters.CaiWu.付款记录.KillRecord_付款_应收应付(_Details);
             }
 
             if (errInfo.Trim() != "")

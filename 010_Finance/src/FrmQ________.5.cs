@@ -67,11 +67,9 @@ namespace Finance
 
         private void FrmQ_往来记录_应收_Load(object sender, EventArgs e)
         {
-            Frame.clsDataGridView_Color.DataGridViewC(this.dgv_往来, false);
-
             // The default range runs from one month ago to now.
-            this.date_往来日期.Value1 = System.DateTime.Now.AddMonths(-1);
-            this.date_往来日期.Value2 = System.DateTime.Now;
+            this.date_往来日期._BeginDate = System.DateTime.Now.AddMonths(-1);
+            this.date_往来日期._EndDate = System.DateTime.Now;
 
             // The groups start at columns 3 and 10, the same positions the grey-out loops use.
             this.dgv_往来.AddHeaderGroup(3, 5, "");
@@ -95,15 +93,15 @@ namespace Finance
                 return;
             }
 
-            Parameters.o_Customer o_cu = (Parameters.o_Customer)this.GetParameter("o_Customer_" + _i_顾客ID.ToString());
+            Parameters.o_Customer o_cu = Parameters.biz_Customer.Query_oByID(_i_顾客ID.ToString());
             // An unknown customer returns early and leaves the previous grid and summary on
             // screen.
             if (o_cu == null) { return; }
 
             string[] strs = new string[5];
             // Both ends of the range are inclusive and compared to the second.
-            strs[0] = "日期>='"; strs[1] = this.date_往来日期.Value1.ToString("yyyy-MM-dd HH:mm:ss");
-            strs[2] = "' and 日期<='"; strs[3] = this.date_往来日期.Value2.ToString("yyyy-MM-dd HH:mm:ss");
+            strs[0] = "日期>='"; strs[1] = this.date_往来日期._BeginDate.ToString("yyyy-MM-dd HH:mm:ss");
+            strs[2] = "' and 日期<='"; strs[3] = this.date_往来日期._EndDate.ToString("yyyy-MM-dd HH:mm:ss");
             strs[4] = "' ";
             string str_time = string.Concat(strs);
 
@@ -112,7 +110,7 @@ namespace Finance
             if (this.chk_仅显示应收收款记录.Checked) { str_ysf += " and 欠款额>0"; }
 
             db_YingSF_rec db_rec = new db_YingSF_rec();
-            System.Data.DataSet ds = (System.Data.DataSet)db_rec.Query(str_ysf);
+            System.Data.DataSet ds = db_rec.SelectLaiWangRecord_Out(" and " + str_ysf);
             this.txt_往来.SetTextNoChange("");
             // A failed query clears the grid.
             if (ds == null) { dgv_往来.DataSource = null; return; }
@@ -126,12 +124,12 @@ namespace Finance
             int i, j, k, i_id, j_id;
             for (i = 0; i <= dgv_往来.Rows.Count - 1; i++)
             {
-                i_id = FormatObject.ObjToInt(FormatObject.ObjToStr(dgv_往来.Rows[i].Cells["销售票ID_票"].Value));
+                i_id = Frame.DataType.int_from_obj((dgv_往来.Rows[i].Cells["销售票ID_票"].Value));
                 if (i_id == 0) { continue; }
 
                 for (j = i; j <= dgv_往来.Rows.Count - 1; j++)
                 {
-                    j_id = FormatObject.ObjToInt(FormatObject.ObjToStr(dgv_往来.Rows[j].Cells["销售票ID_票"].Value));
+                    j_id = Frame.DataType.int_from_obj((dgv_往来.Rows[j].Cells["销售票ID_票"].Value));
                     if (j_id == 0 || j == i || j_id != i_id) { continue; }
 
                     dgv_往来.Rows[j].Cells["票号_票"].Value = "";
@@ -175,10 +173,10 @@ namespace Finance
 
                 // This makes one query per payment row. A count of 1 shows the payment number,
                 // more than 1 shows the count alone, and 0 leaves the type empty.
-                int tpid = db_rec.GetPayCount(str_ID);
+                int tpid = db_rec.Select_Detail数目(str_ID);
                 if (tpid == 1)
                 {
-                    dgv_往来.Rows[i].Cells["记录类型"].Value = "付款单" + db_rec.GetPayNo(str_ID);
+                    dgv_往来.Rows[i].Cells["记录类型"].Value = "付款单" + db_rec.Select_Out票号By付款记录ID(str_ID);
                 }
                 else if (tpid > 1)
                 {

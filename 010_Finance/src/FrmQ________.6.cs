@@ -32,12 +32,12 @@ string id="",i="";Parameters.o_YingSF_rec rec;string _单号="";
             	i=dgv_往来.SelectedRows[0].Cells["付款记录ID"].Value.ToString();
             	if(i==""){return false;}
 
-                	rec = (Parameters.o_YingSF_rec)TableName.GetObj(i);
+                	rec = Parameters.biz_YingSF_rec.Query_oByID(i);
                 	if(rec==null) return false;
 
             	// The permission check comes after the record is found. A missing record returns
             	// false silently, with no permission message.
-            	if(!RightManage.cRight.HasRight(gVarSys.UserID,"应收往来","作废"))
+            	if(!Parameters.biz_Right.os_NowOperatorRights.HaveRight("应收往来","作废"))
             	{
             		MessageBox.Show("没有作废权限");
             		return false;
@@ -51,7 +51,7 @@ string id="",i="";Parameters.o_YingSF_rec rec;string _单号="";
             		return false;
             	}
 
-            	if(rec.审核状态==1)
+            	if(rec.已红冲==1)
             	{
             		MessageBox.Show("该记录已审核，不能作废");
             		return false;
@@ -69,11 +69,11 @@ string id="",i="";Parameters.o_YingSF_rec rec;string _单号="";
             	_单号="";
             	if(rec.收款或付款=="收款")
             	{
-            		_单号=Convert.ToString(rec.发票ID);
+            		_单号=Convert.ToString(rec.单据号);
             	}
             	else if(rec.收款或付款=="核销")
             	{
-            		_单号=Convert.ToString(rec.财务流水号);
+            		_单号=Convert.ToString(rec.单据号);
             	}
 
             	if(_单号.Trim()!="")
@@ -85,7 +85,7 @@ string id="",i="";Parameters.o_YingSF_rec rec;string _单号="";
             	MessageBox.Show("记录已作废");
             	// Subscribers are notified only after every check above has passed and the user
             	// has confirmed.
-            	if(n!=null){n(this);}
+            	if(Boiled!=null){Boiled(this);}
             return true;
         }
         
@@ -192,12 +192,12 @@ string id="",i="";Parameters.o_YingSF_rec rec;string _单号="";
             			continue;
             		}
 
-					count=TableName.GetDtLongInt(rec,id);
+					count=rec.Select_Detail数目(id);
             		// A count of 0 leaves the voucher cell unchanged. A count of 1 shows the
             		// voucher itself, and 2 or more shows the count, e.g. "3张凭证".
             		if(count==1)
             		{
-            			dgv_往来.Rows[i].Cells["gridD凭证"].Value="凭证:"+TableName.GetDtString(rec,id);
+            			dgv_往来.Rows[i].Cells["gridD凭证"].Value="凭证:"+rec.Select_Out票号By付款记录ID(id);
             		}
             		else if(count>1)
             		{
@@ -218,10 +218,10 @@ string id="",i="";Parameters.o_YingSF_rec rec;string _单号="";
             if(dgv_往来.CurrentRow.Cells["PayID"].Value.ToString()=="") return;
              id=dgv_往来.CurrentRow.Cells["PayID"].Value.ToString();
 					msg=dgv_往来.CurrentRow.Cells["OnlyOneSchma"].Value.ToString();
-             // Single quotes are doubled so the ID stays inside the SQL string literal.
-             cmdText="select * from YingSF_rec where YingSF_rec.PayID='"+id.Replace("'","''")+"'";
+             // The payment records that settled this sales ticket.
+             cmdText=" and 付款记录ID in (select 付款记录ID from v_Detail_Out where 销售票ID="+Frame.DataType.int_from_obj(id)+")";
             
-            Parameters.os_YingSF_rec yingSFArray= (Parameters.os_YingSF_rec)TableName.GetObjs(cmdText);
+            Parameters.os_YingSF_rec yingSFArray= Parameters.biz_YingSF_rec.Query_osByCond(cmdText);
             
             if(yingSFArray==null)
             {
@@ -240,7 +240,7 @@ string id="",i="";Parameters.o_YingSF_rec rec;string _单号="";
             // cancelling selects nothing.
             if(yingSFArray.objs.Length==1)
             {
-                this.set_定位((Convert.ToInt32(yingSFArray.objs[0].ID)));
+                this.set_定位(yingSFArray.objs[0].付款记录ID);
             }
             else
             {

@@ -93,7 +93,7 @@ namespace Finance
                 return;
             }
 
-            string strResult = CaiWu.付款记录.KillRecord_付款_预收预付(o_YingSF);
+            string strResult = Parameters.CaiWu.付款记录.KillRecord_付款_预收预付(o_YingSF);
 
             // An empty result after trimming means success; any other text is shown as the failure
             // reason.

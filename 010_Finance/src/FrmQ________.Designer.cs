@@ -515,10 +515,9 @@ namespace Finance
             // 
             // date_日期
             // 
-            this.date_日期.DateBegin = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
-            this.date_日期.DateEnd = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
-            this.date_日期.Date = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
-            this.date_日期.ShowQuickSelect = true;
+            this.date_日期._BeginDate = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
+            this.date_日期._EndDate = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
+            this.date_日期._CurrentDate = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
             this.date_日期.BackColor = System.Drawing.Color.Transparent;
             this.date_日期.Font = new System.Drawing.Font("Verdana", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.date_日期.Location = new System.Drawing.Point(46, 4);
@@ -552,11 +551,10 @@ namespace Finance
             // 
             this.dgvToolButton3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton3.DataGridViewEx = this.dgv_往来;
-            this.dgvToolButton3.ColumnName = null;
+            this.dgvToolButton3.dgv_Using = this.dgv_往来;
             this.dgvToolButton3.AutoSize = true;
             this.dgvToolButton3.Location = new System.Drawing.Point(808, 3);
-            this.dgvToolButton3.DefaultDropDownDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton3.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton3.Name = "dgvToolButton3";
             this.dgvToolButton3.Size = new System.Drawing.Size(70, 23);
             this.dgvToolButton3.TabIndex = 80;
@@ -577,7 +575,6 @@ namespace Finance
             this.txt_往来.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_往来.Location = new System.Drawing.Point(37, 10);
             this.txt_往来.Name = "txt_往来";
-            this.txt_往来.PreventEnterBeep = true;
             this.txt_往来.Size = new System.Drawing.Size(765, 17);
             this.txt_往来.TabIndex = 77;
             // 

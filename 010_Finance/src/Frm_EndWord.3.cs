@@ -259,7 +259,7 @@ namespace Finance
         /// </summary>
         internal static void DisposeDialog(object dialog, bool disposing)
         {
-            ((FrmBaseDialog)dialog).Dispose(disposing);
+            ((Frm_EndWord)dialog).Dispose(disposing);
         }
         /// <summary>
         /// Each SuspendLayout needs a matching ResumeLayout; calls nest, and layout stays off until

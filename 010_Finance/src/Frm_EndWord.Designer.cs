@@ -225,12 +225,10 @@ namespace Finance
             this.dtp_日期.ForeColor = System.Drawing.Color.Black;
             this.dtp_日期.Location = new System.Drawing.Point(3, 9);
             this.dtp_日期.Margin = new System.Windows.Forms.Padding(0);
-            this.dtp_日期.MaxSelectedDate = new System.DateTime(9999, 12, 31, 0, 0, 0, 0);
-            this.dtp_日期.MinSelectedDate = new System.DateTime(2014, 8, 11, 0, 0, 0, 0);
             this.dtp_日期.Name = "dtp_日期";
             this.dtp_日期.Size = new System.Drawing.Size(314, 26);
             this.dtp_日期.TabIndex = 4;
-            this.dtp_日期.endSelecte += new System.EventHandler(this.btn_历史交接班记录_Click);
+            this.dtp_日期.ValueChanged += () => this.btn_历史交接班记录_Click(this.dtp_日期, System.EventArgs.Empty);
             // 
             // dgv_Stat
             // 
@@ -324,7 +322,6 @@ namespace Finance
             this.txt_交班时间.Location = new System.Drawing.Point(72, 11);
             this.txt_交班时间.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.txt_交班时间.Name = "txt_交班时间";
-            this.txt_交班时间.OneEmptyLine = false;
             this.txt_交班时间.Size = new System.Drawing.Size(100, 21);
             this.txt_交班时间.TabIndex = 26;
             // 
@@ -344,7 +341,6 @@ namespace Finance
             this.txt_收款金额.Location = new System.Drawing.Point(72, 95);
             this.txt_收款金额.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.txt_收款金额.Name = "txt_收款金额";
-            this.txt_收款金额.OneEmptyLine = false;
             this.txt_收款金额.Size = new System.Drawing.Size(100, 21);
             this.txt_收款金额.TabIndex = 26;
             // 
@@ -354,7 +350,6 @@ namespace Finance
             this.txt_交班操作员.Location = new System.Drawing.Point(72, 41);
             this.txt_交班操作员.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.txt_交班操作员.Name = "txt_交班操作员";
-            this.txt_交班操作员.OneEmptyLine = false;
             this.txt_交班操作员.Size = new System.Drawing.Size(100, 21);
             this.txt_交班操作员.TabIndex = 26;
             // 
@@ -653,7 +648,7 @@ namespace Finance
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "Frm_EndWord";
             this.Padding = new System.Windows.Forms.Padding(3);
-            this.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             this.Load += new System.EventHandler(this.Frm_EndWord_Load);
             this.Controls.SetChildIndex(this.tabControl1, 0);
             this.Controls.SetChildIndex(this.dgvToolButton2, 0);

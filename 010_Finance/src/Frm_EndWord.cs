@@ -16,8 +16,8 @@ namespace Finance
         {
             this.dgv_Stat.AutoGenerateColumns = false;
             this.dgv_票.AutoGenerateColumns = false;
-            this.dtp_日期.SelectedStaTime = DateTime.Now.AddMonths(-1);
-            this.dtp_日期.SelectedEndTime = DateTime.Now;
+            this.dtp_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            this.dtp_日期._EndDate = DateTime.Now;
             // Stat must load before ShowText, which sums the 金额 column of dgv_Stat into the
             // takings shown.
             RefreshStat();
@@ -32,22 +32,22 @@ namespace Finance
 
         private void ShowText()
         {
-            this.txt_交班操作员.Text = FrmBaseInfo.CurrentOperatorName;
+            this.txt_交班操作员.Text = Frame.global_Set.sNowOperatorName;
             this.txt_交班时间.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             db_ChangeGroup b = new db_ChangeGroup();
-            this.txt_收款金额.Text = Frame.CommonOpration.MOTH(this.dgv_Stat, "金额", "").ToString("f2");
-            decimal d = b.db_YHJE();
+            this.txt_收款金额.Text = Frame.CommFun.GetSumFrom_Dgv(this.dgv_Stat, "金额", "").ToString("f2");
+            decimal d = b.Select_优惠额_交接班();
             this.txt_优惠额.Text = "优惠额:" + d.ToString("0.00")+"元";
 
-            os_Operator sys = (os_Operator)FrmBaseInfo.GetBaseInfo("s_Operator");
+            os_Operator sys = biz_Operator.Query_osByCond("1=1");
             if (sys == null || sys.objs == null || sys.objs.Length <= 0)
             {
                 this.cb_接班操作员.DataSource = null;
                 return;
             }
             this.cb_接班操作员.DataSource = sys.objs;
-            this.cb_接班操作员.DisplayMember = "operatorName";
-            this.cb_接班操作员.ValueMember = "operatorID";
+            this.cb_接班操作员.DisplayMember = "姓名";
+            this.cb_接班操作员.ValueMember = "操作员ID";
             // Clear the text after binding so no incoming operator starts selected and the empty
             // check in btn_Ok_Click forces a choice.
             this.cb_接班操作员.Text = "";
@@ -61,7 +61,7 @@ namespace Finance
             System.Data.DataSet ds;
             {
                 db_ChangeGroup b = new db_ChangeGroup();
-                ds = b.db_StatChangeGroup();
+                ds = b.SelectStatShouKuanByOperator();
                 if (ds != null)
                 {
                     // An empty first table is treated the same as no data set.
@@ -80,7 +80,7 @@ namespace Finance
         {
             DataSet ds;
             db_ChangeGroup b = new db_ChangeGroup();
-            ds = b.db_ShiftWorkBill();
+            ds = b.SelectShouKuanByOperator();
             if (ds == null)
             {
                 this.dgv_票.DataSource = null;
@@ -91,9 +91,9 @@ namespace Finance
             this.dgv_票.DataSource = ds.Tables[0];
             // AllowUserToAddRows is false, so RowCount is exactly the number of receipts.
             txt_票合计.Text = "交班合计： 票数：" + dgv_票.RowCount
-                + "张  品种数：" + Frame.CommonOpration.MOTH(dgv_票, "品种数", "").ToString()
-                + "  销售金额：" + Frame.CommonOpration.MOTH(dgv_票, "销售金额", "").ToString("f2")
-                + "  收款金额：" + Frame.CommonOpration.MOTH(dgv_票, "前台收款", "").ToString("f2");
+                + "张  品种数：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "品种数", "").ToString()
+                + "  销售金额：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "销售金额", "").ToString("f2")
+                + "  收款金额：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "前台收款", "").ToString("f2");
 
         }
 
@@ -105,14 +105,14 @@ namespace Finance
             string StrWhere;
             // The range is half-open: changTime from the start is included and changTime equal to
             // the end is not.
-            si[0] = "SELECT a.*,convert(date,a.changTime) as 日期 FROM db_ChangeGroup a where a.changTime >= '";
-            si[1] = dtp_日期.SelectedStaTimeStr;
-            si[2] = "' and a.changTime < '";
-            si[3] = dtp_日期.SelectedEndTimeStr;
+            si[0] = "changTime >= '";
+            si[1] = dtp_日期._strBeginDate;
+            si[2] = "' and changTime < '";
+            si[3] = dtp_日期._strEndDate;
             si[4] = "'";
             StrWhere = String.Concat(si);
 
-            os_ChangeGroup his = db_ChangeGroup.db_StatHisChangeGroup(StrWhere);
+            os_ChangeGroup his = biz_ChangeGroup.Query_osByCond(StrWhere);
             if (his == null || his.objs == null || his.objs.Length <= 0)
             {
                 this.dgv_His.DataSource = null;
@@ -149,7 +149,7 @@ namespace Finance
                 string s_ShowInfo;
                 // The takings are re-read from their "f2" text, so the saved value is the grid sum
                 // rounded to two places, e.g. 12.346 becomes 12.35.
-                s_ShowInfo = db_ChangeGroup.db_AddChangeGroup(this.cb_接班操作员.Text, Convert.ToDecimal(txt_交班金额.Text), this.txt_备注.Text, Convert.ToDecimal(txt_收款金额.Text));
+                s_ShowInfo = Parameters.CaiWu.交接班.EndWork(this.cb_接班操作员.Text, Convert.ToDecimal(txt_交班金额.Text), this.txt_备注.Text, Convert.ToDecimal(txt_收款金额.Text));
                 // An empty message means success; any other text is shown as the failure reason
                 // and the dialog stays open.
                 if (s_ShowInfo.Trim() != "")

@@ -21,8 +21,6 @@ namespace Finance
         #region 构造函数
         public Frm_SupplierPay()
         {
-            CommFun.ControlInputLimit(this);
-
             InitializeComponent();
 
             this.SetAll_双缓存();
@@ -141,14 +139,14 @@ namespace Finance
             i_busy_供应商ID = 0;
             // A supplier already in the edit state blocks entry; i_busy_供应商ID receives the ID that
             // holds it, for the message.
-            if (Parameters.My_System.忙状态控制.TestBusy_收付款(My_System.BusyState_收付款.收银_编辑中, oo.供应商ID, ref i_busy_供应商ID))
+            if (Parameters.My_System.忙状态控制.TestBusy_收付款(Parameters.My_System.BusyState_收付款.收银_编辑中, oo.供应商ID, ref i_busy_供应商ID))
             {
                 MessageBox.Show("无法编辑 供应商编号为：" + i_busy_供应商ID + "-的供应商的票据.\n因为该供应商的票据 正在修改!");
                 return;
             }
             // The lock is taken only after the test passes; if setting it fails, no payment window
             // opens.
-            if (Parameters.My_System.忙状态控制.Set_Busy_收付款(My_System.BusyState_收付款.收银_编辑中, oo.供应商ID) == false)
+            if (Parameters.My_System.忙状态控制.Set_Busy_收付款(Parameters.My_System.BusyState_收付款.收银_编辑中, oo.供应商ID) == false)
             {
                 MessageBox.Show("进入供应商编辑状态错误!");
                 return;
@@ -191,7 +189,7 @@ namespace Finance
                 this.RefreshData();
 
             //退出针对供应商的 编辑模式
-            if (Parameters.My_System.忙状态控制.CancelBusy_收付款(My_System.BusyState_收付款.收银_编辑中) == false)
+            if (Parameters.My_System.忙状态控制.CancelBusy_收付款(Parameters.My_System.BusyState_收付款.收银_编辑中) == false)
             {
                 MessageBox.Show("退出供应商状态错误!");
                 return;
@@ -469,8 +467,8 @@ namespace Finance
             this.txt_拼音码.DecimalPlaces = 0;
             this.txt_拼音码.FocusHighlightEnabled = true;
             this.txt_拼音码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.过滤特殊字符;
-            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_拼音码.Location = new System.Drawing.Point(55, 5);
             this.txt_拼音码.Name = "txt_拼音码";
             this.txt_拼音码.Size = new System.Drawing.Size(106, 23);
@@ -487,8 +485,8 @@ namespace Finance
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.过滤特殊字符;
-            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_名称.Location = new System.Drawing.Point(216, 5);
             this.txt_名称.Name = "txt_名称";
             this.txt_名称.Size = new System.Drawing.Size(106, 23);

@@ -18,8 +18,6 @@ namespace Finance
         {
             FrmQ往来记录预收 = new FrmQ_往来记录_预收();
 
-            App_Init();
-
             InitializeComponent();
 
             SetAll_双缓存();
@@ -151,7 +149,7 @@ namespace Finance
                 }
             }
 
-            _dlg = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客预收, null, _obj, 0);
+            _dlg = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_预收, null, _obj, 0);
             _dlg._日期 = System.DateTime.Now.Date;
             try
             {

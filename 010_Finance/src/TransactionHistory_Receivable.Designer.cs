@@ -495,8 +495,8 @@ namespace Finance
 			// 
 			// date_往来日期
 			// 
-			this.date_往来日期.SelectDate = new DateTime(2010, 6, 17, 0, 0, 0, 0);
-			this.date_往来日期.Value = new DateTime(2010, 6, 17, 11, 32, 46, 136);
+			this.date_往来日期._BeginDate = new DateTime(2010, 6, 17, 0, 0, 0, 0);
+			this.date_往来日期._EndDate = new DateTime(2010, 6, 17, 11, 32, 46, 136);
 			this.date_往来日期.BackColor = System.Drawing.Color.Transparent;
 			this.date_往来日期.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 			this.date_往来日期.Location = new System.Drawing.Point(43, 3);
@@ -557,8 +557,6 @@ namespace Finance
 			// 
 			this.dgvToolButton3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 			this.dgvToolButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.dgvToolButton3.Button = null;
-			this.dgvToolButton3.CaptureRollback = true;
 			this.dgvToolButton3.Location = new System.Drawing.Point(809, 3);
 			this.dgvToolButton3.Name = "dgvToolButton3";
 			this.dgvToolButton3.Size = new System.Drawing.Size(70, 23);

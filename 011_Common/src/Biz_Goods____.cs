@@ -243,7 +243,7 @@ namespace Common
             // With multi-code on, results are limited to the logged-in user's ExId.
             if (global_Set.UseMultiCode == 1)
             {
-                return " where ExId='" + (string)global_Set.LoginUser.ExId + "' and code like '" + where + "'";
+                return " where ExId='" + global_Set.sNowOperatorID + "' and code like '" + where + "'";
             }
             return " where code like '" + where + "'";
 

@@ -15,7 +15,7 @@ namespace Common
         [DllImport("User32.dll", EntryPoint = "AnimateWindow")]
         public static extern bool AnimateWindow(IntPtr hwnd, int dwTime, int dwFlags);
 
-        private static FrmD_CommonDialog FrmD_Msg = new FrmD_CommonDialog();
+        private static Frame.FrmD_CommonDialog FrmD_Msg = new Frame.FrmD_CommonDialog();
 
         public static void MessageBox(string sMsg)
         {
@@ -350,7 +350,7 @@ namespace Common
             i_出参 = 0;
             if (Parameters.biz_GoodsType.Add(FrmD_GoodType._oGoodsType, ref i_出参) != true)
             {
-                System.Windows.Forms.MessageBox.Show(global::Frame.global_Set.s_星鸟ERP名称, global::Frame.global_Set.s_请确认提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show(global::Frame.global_Set.programName, global::Frame.global_Set.s_请确认提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
 
@@ -412,7 +412,7 @@ namespace Common
             {
                 if (Parameters.biz_GoodsType.Modify(FrmD_GoodType._oGoodsType) == false)
                 {
-                    System.Windows.Forms.MessageBox.Show(Frame.global_Set.s_星鸟ERP名称, Frame.global_Set.s_请确认提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show(Frame.global_Set.programName, Frame.global_Set.s_请确认提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
 
@@ -441,7 +441,7 @@ namespace Common
             if (tree_Main.SelectedNode == null)
             {
                 System.Windows.Forms.MessageBox.Show
-                (global::Frame.global_Set.s_星鸟ERP名称,
+                (global::Frame.global_Set.programName,
                 global::Frame.global_Set.s_操作错误提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
@@ -481,7 +481,7 @@ namespace Common
                     if (b_Check == false)
                     {
                         System.Windows.Forms.MessageBox.Show
-                            (global::Frame.global_Set.s_星鸟ERP名称,
+                            (global::Frame.global_Set.programName,
                             global::Frame.global_Set.s_请确认提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
@@ -505,7 +505,7 @@ namespace Common
                     if (b_Check == false)
                     {
                         System.Windows.Forms.MessageBox.Show
-                        (global::Frame.global_Set.s_星鸟ERP名称,
+                        (global::Frame.global_Set.programName,
                          global::Frame.global_Set.s_请确认提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }

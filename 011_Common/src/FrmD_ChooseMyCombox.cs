@@ -109,7 +109,6 @@ namespace Common
 
         public FrmD_ChooseMyCombox()
         {
-            this.SetFormHeaderColor(this);
             this.InitializeComponent();
         }
 

@@ -218,7 +218,7 @@ namespace Common
             // txt_拼音码
             // 
             this.txt_拼音码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拼音码.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_拼音码.Location = new System.Drawing.Point(96, 50);
             this.txt_拼音码.MaxLength = 60;
             this.txt_拼音码.Name = "txt_拼音码";
@@ -238,7 +238,7 @@ namespace Common
             // txt_条码
             // 
             this.txt_条码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_条码.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_条码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条码.Location = new System.Drawing.Point(96, 79);
             this.txt_条码.MaxLength = 20;
             this.txt_条码.Name = "txt_条码";
@@ -258,7 +258,7 @@ namespace Common
             // txt_证件号码
             // 
             this.txt_证件号码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_证件号码.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_证件号码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_证件号码.Location = new System.Drawing.Point(96, 108);
             this.txt_证件号码.MaxLength = 20;
             this.txt_证件号码.Name = "txt_证件号码";
@@ -289,7 +289,7 @@ namespace Common
             // 
             this.txt_积分.BackColor = System.Drawing.SystemColors.InactiveCaption;
             this.txt_积分.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_积分.inputType = Frame.TextNumBox.enumInputType.DigitOnly;
+            this.txt_积分.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_积分.Location = new System.Drawing.Point(687, 344);
             this.txt_积分.Name = "txt_积分";
             this.txt_积分.ReadOnly = true;
@@ -311,7 +311,7 @@ namespace Common
             // 
             this.txt_应收额.BackColor = System.Drawing.SystemColors.InactiveCaption;
             this.txt_应收额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_应收额.inputType = Frame.TextNumBox.enumInputType.DigitOnly;
+            this.txt_应收额.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_应收额.Location = new System.Drawing.Point(532, 282);
             this.txt_应收额.Name = "txt_应收额";
             this.txt_应收额.ReadOnly = true;
@@ -342,7 +342,7 @@ namespace Common
             // txt_联系电话
             // 
             this.txt_联系电话.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_联系电话.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_联系电话.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_联系电话.Location = new System.Drawing.Point(532, 79);
             this.txt_联系电话.MaxLength = 40;
             this.txt_联系电话.Name = "txt_联系电话";
@@ -361,7 +361,7 @@ namespace Common
             // 
             // txt_顾客地址
             // 
-            this.txt_顾客地址.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_顾客地址.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_顾客地址.Location = new System.Drawing.Point(96, 282);
             this.txt_顾客地址.MaxLength = 100;
             this.txt_顾客地址.Name = "txt_顾客地址";
@@ -381,7 +381,7 @@ namespace Common
             // 
             // txt_顾客备注
             // 
-            this.txt_顾客备注.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_顾客备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_顾客备注.Location = new System.Drawing.Point(96, 311);
             this.txt_顾客备注.MaxLength = 75;
             this.txt_顾客备注.Name = "txt_顾客备注";
@@ -411,7 +411,7 @@ namespace Common
             // 
             this.txt_期初应收额.BackColor = System.Drawing.SystemColors.Window;
             this.txt_期初应收额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_期初应收额.inputType = Frame.TextNumBox.enumInputType.DigitOnly;
+            this.txt_期初应收额.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_期初应收额.Location = new System.Drawing.Point(532, 253);
             this.txt_期初应收额.MaxLength = 15;
             this.txt_期初应收额.Name = "txt_期初应收额";
@@ -736,7 +736,7 @@ namespace Common
             // 
             this.txt_顾客名称.BackColor = System.Drawing.SystemColors.Window;
             this.txt_顾客名称.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_顾客名称.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_顾客名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_顾客名称.Location = new System.Drawing.Point(96, 21);
             this.txt_顾客名称.MaxLength = 60;
             this.txt_顾客名称.Name = "txt_顾客名称";
@@ -788,7 +788,7 @@ namespace Common
             // txt_联系人
             // 
             this.txt_联系人.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_联系人.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_联系人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_联系人.Location = new System.Drawing.Point(532, 50);
             this.txt_联系人.MaxLength = 20;
             this.txt_联系人.Name = "txt_联系人";
@@ -808,7 +808,7 @@ namespace Common
             // txt_联系电话2
             // 
             this.txt_联系电话2.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_联系电话2.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_联系电话2.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_联系电话2.Location = new System.Drawing.Point(532, 108);
             this.txt_联系电话2.MaxLength = 40;
             this.txt_联系电话2.Name = "txt_联系电话2";
@@ -827,7 +827,7 @@ namespace Common
             // txt_QQ
             // 
             this.txt_QQ.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_QQ.inputType = Frame.TextNumBox.enumInputType.Integer;
+            this.txt_QQ.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_QQ.Location = new System.Drawing.Point(532, 166);
             this.txt_QQ.MaxLength = 40;
             this.txt_QQ.Name = "txt_QQ";
@@ -847,7 +847,7 @@ namespace Common
             // txt_Email
             // 
             this.txt_Email.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_Email.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_Email.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_Email.Location = new System.Drawing.Point(532, 137);
             this.txt_Email.MaxLength = 40;
             this.txt_Email.Name = "txt_Email";
@@ -867,7 +867,7 @@ namespace Common
             // txt_传真
             // 
             this.txt_传真.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_传真.inputType = Frame.TextNumBox.enumInputType.DefaultEnglish;
+            this.txt_传真.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_传真.Location = new System.Drawing.Point(532, 195);
             this.txt_传真.MaxLength = 40;
             this.txt_传真.Name = "txt_传真";
@@ -986,7 +986,7 @@ namespace Common
             // 
             this.txt_预收款.BackColor = System.Drawing.SystemColors.InactiveCaption;
             this.txt_预收款.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_预收款.inputType = Frame.TextNumBox.enumInputType.DigitOnly;
+            this.txt_预收款.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_预收款.Location = new System.Drawing.Point(533, 344);
             this.txt_预收款.Name = "txt_预收款";
             this.txt_预收款.ReadOnly = true;
@@ -1008,7 +1008,7 @@ namespace Common
             // 
             this.txt_累计消费金额.BackColor = System.Drawing.SystemColors.InactiveCaption;
             this.txt_累计消费金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_累计消费金额.inputType = Frame.TextNumBox.enumInputType.DigitOnly;
+            this.txt_累计消费金额.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_累计消费金额.Location = new System.Drawing.Point(533, 373);
             this.txt_累计消费金额.Name = "txt_累计消费金额";
             this.txt_累计消费金额.ReadOnly = true;
@@ -1020,7 +1020,7 @@ namespace Common
             // 
             this.txt_累计积分.BackColor = System.Drawing.SystemColors.InactiveCaption;
             this.txt_累计积分.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_累计积分.inputType = Frame.TextNumBox.enumInputType.DigitOnly;
+            this.txt_累计积分.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_累计积分.Location = new System.Drawing.Point(687, 373);
             this.txt_累计积分.Name = "txt_累计积分";
             this.txt_累计积分.ReadOnly = true;
@@ -1051,7 +1051,7 @@ namespace Common
             // 
             this.txt_欠款限额.BackColor = System.Drawing.SystemColors.Window;
             this.txt_欠款限额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_欠款限额.inputType = Frame.TextNumBox.enumInputType.DigitOnly;
+            this.txt_欠款限额.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_欠款限额.Location = new System.Drawing.Point(532, 224);
             this.txt_欠款限额.MaxLength = 15;
             this.txt_欠款限额.Name = "txt_欠款限额";
@@ -1129,7 +1129,7 @@ namespace Common
             // 
             this.txt_期初预收额.BackColor = System.Drawing.SystemColors.Window;
             this.txt_期初预收额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_期初预收额.inputType = Frame.TextNumBox.enumInputType.DigitOnly;
+            this.txt_期初预收额.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_期初预收额.Location = new System.Drawing.Point(533, 311);
             this.txt_期初预收额.MaxLength = 15;
             this.txt_期初预收额.Name = "txt_期初预收额";

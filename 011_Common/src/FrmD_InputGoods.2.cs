@@ -14,6 +14,57 @@ namespace Common
     /// </summary>
     public partial class FrmD_InputGoods : FrmBaseDialog
     {
+        #region 字段
+
+        /// <summary>
+        /// 操作类型，由调用窗体给出：新增、修改、复制、查看
+        /// </summary>
+        public string _strOperatorType;
+
+        /// <summary>
+        /// 商品，由调用窗体给出（修改、复制、查看）；保存后是保存的商品
+        /// </summary>
+        public o_Goods _oGoods;
+
+        /// <summary>
+        /// 商品分类编号，由调用窗体给出
+        /// </summary>
+        public string _GoodsTypeNumber;
+
+        public string _GoodsTypeName;
+
+        private string _ID_商品;
+
+        private bool _Is_保存图片 = false;
+
+        /// <summary>
+        /// 图片保存方式：新增 (没有存过图片) 或 修改 (改存过的第一张)
+        /// </summary>
+        private string _Is_新增or修改图片;
+
+        private string _sPicType;
+
+        /// <summary>
+        /// 商品原来的不计算库存
+        /// </summary>
+        private int default不计算库存 = 0;
+
+        /// <summary>
+        /// 商品原来是否启用序列号管理
+        /// </summary>
+        private bool _是否启用序列号管理;
+
+        private o_GoodsBili _oGoodsBili_上级;
+
+        private o_GoodsBili _oGoodsBili_下级;
+
+        private bool _is_正在初始化多单位显示 = false;  //控制变量，用于控制当前是正在初始化显示
+        private bool _is_切换过_多单位分页 = false;   //如果没有切换过，保存的时候就不需要更新当前商品单位之间的关系（也不需要更新上级单位和下级单位）
+
+        private int int_递归循环次数;
+
+        #endregion
+
         #region 构造及窗体事件
         /// <summary>
         /// The fields are set before InitializeComponent and setControl. An empty operation type
@@ -23,7 +74,7 @@ namespace Common
         {
             _ID_商品 = "";
             _strOperatorType = "";
-            _Is_新增or修改图片 = StringSet.Add;
+            _Is_新增or修改图片 = "新增";
             _sPicType = "";
 
             InitializeComponent();
@@ -44,17 +95,17 @@ namespace Common
                 // The flag is set before the registration check, so the trial check runs only on
                 // the first load that finds it unset.
                 testSomething._tested = true;
-                if (!global_Set.IsRegistered)
+                if (!testSomething.dai_ma_right())
                 {
                     db_Soldalix_In in_aa = new db_Soldalix_In();
-                    DateTime dt_当前时间 = DateTime.Now;
-                    if (in_aa.IsTrialExpired(dt_当前时间))
+                    DateTime dt_当前时间 = testSomething.getNow_RRQQ();
+                    if (in_aa.isOverMonthSix(dt_当前时间))
                         testSomething._testHenHao = false;
                 }
             }
 
             //多单位商品
-            if (global_Set.商品单位模式 != "多单位")
+            if (global_Set.Is_启用副单位 != "是")
                 panel_副单位.Visible = false;
 
             // When the trial check has failed, the name is capped at two characters.
@@ -62,7 +113,7 @@ namespace Common
                 txt_品名.MaxLength = 2;
 
             //缓存隐藏操作
-            btn_多条码.Visible = (Convert.ToInt16(uAccess.CauseVisual("1313").Desc1) == 1 ? true : false);
+            btn_多条码.Visible = global_Set.UseMultiCode == 1;
             // Clear the unit selections before ShowTexts writes unit text, so an Add form starts
             // with no unit chosen.
             cb_单位.SelectedIndex = -1;
@@ -72,7 +123,7 @@ namespace Common
             ShowTexts();
 
             //商品编码由系统生成
-            if (Convert.ToInt16(uAccess.CauseVisual("1313").Desc1) == 1)
+            if (global_Set.is_商品条码生成)
             {
                 // A system-generated barcode is locked and skipped in tab order.
                 txt_条码.TabStop = false;
@@ -88,27 +139,26 @@ namespace Common
 
             // This runs after ShowTexts, the barcode setting and ShowPicture, so the read-only
             // settings override them, for example hiding btn_多条码 shown just above.
-            if (_strOperatorType == StringSet.View)
+            if (_strOperatorType == "查看")
             {
                 set窗口为只读();
             }
 
             //最新进价
-            if (_strOperatorType != StringSet.Add && PubSimpleFunHelp.VerifyPwr(CurrentUser.ID, "进货进货提示价等日常操作设置", "基础资料模块"))
+            if (_strOperatorType != "新增" && biz_Right.os_NowOperatorRights.HaveRight("商品资料", "进价查看权"))
             {
                 panel_进价.Visible = true;
                 if (_oGoods != null)
                 {
-                    // The query string has the form "GoodsID,<id>,0,0", for example id 15 gives
-                    // "GoodsID,15,0,0".
-                    o_Soldalix_In out_最新进价 = (o_Soldalix_In)GoodsInfoHelp.Select_最新进价(string.Concat("GoodsID,", _oGoods.ID_商品, ",0,0"));
+                    // The latest purchase is the goods' last purchase entry.
+                    o_Soldalix_In out_最新进价 = biz_Soldalix_In.Query_oByCond(string.Concat("商品ID=", _oGoods.商品ID, " order by 入库帐ID desc"));
                     if (out_最新进价 != null)
-                        lb_最新进价.Text = out_最新进价.dValue1.ToString("N7");
+                        lb_最新进价.Text = out_最新进价.进价.ToString("N7");
                 }
             }
 
             //无改价权限时价格不可修改
-            if (_strOperatorType == StringSet.Modify && !PubSimpleFunHelp.VerifyPwr(CurrentUser.ID, "修改商品价格", "商品管理模块"))
+            if (_strOperatorType == "修改" && !biz_Right.os_NowOperatorRights.HaveRight("进销存", "修改销售价"))
             {
                 txt_最低限价.Enabled = false;
                 txt_普通限价.Enabled = false;
@@ -140,7 +190,7 @@ namespace Common
         public void setControl()
         {
             //调整参考售价与商品折扣的显示
-            if (CurrentUser.ID_行业 == "03FBCE7B2C8EAAC33AFEEC2055E813E0317218")
+            if (global_Set.is_售价方案 == "03FBCE7B2C8EAAC33AFEEC2055E813E0317218")
             {
                 lb_参考售价.Visible = true;
                 txt_参考售价.Visible = true;
@@ -197,7 +247,7 @@ namespace Common
             lb_Caption.Text = _strOperatorType + "商品信息";
 
             // Modify needs an existing record. Without one, the form is disabled.
-            if (_strOperatorType == StringSet.Modify && _oGoods == null)
+            if (_strOperatorType == "修改" && _oGoods == null)
             {
                 lb_Msg.Text = "未找到该商品信息！";
                 panel_Main.Enabled = false;
@@ -209,18 +259,18 @@ namespace Common
                 return;
 
             // In Copy mode this still takes the source record's ID.
-            this._ID_商品 = _oGoods.ID_商品.ToString();
+            this._ID_商品 = _oGoods.商品ID.ToString();
             //分类
             txt_商品分类.Text = _GoodsTypeName;//分类名称
 
             //拼音码
-            if (_strOperatorType == StringSet.Copy)
+            if (_strOperatorType == "复制")
                 txt_拼音码.Text = "";
             else
                 txt_拼音码.Text = _oGoods.拼音码.ToString();
 
             //条码
-            if (_strOperatorType != StringSet.Copy)
+            if (_strOperatorType != "复制")
                 txt_条码.Text = _oGoods.条码.ToString();
             //品名
             txt_品名.Text = _oGoods.品名.ToString();
@@ -243,7 +293,7 @@ namespace Common
             //最低限价
             txt_最低限价.Text = _oGoods.最低限价.ToString("N7");
             //开启薄利
-            chk_是否特价商品.Checked = _oGoods.是否特价 == 1 ? true : false;
+            chk_是否特价商品.Checked = _oGoods.是否特价商品 == 1 ? true : false;
             //预警下限
             txt_预警下限.Text = _oGoods.预警下限.ToString("N7");
             //品牌
@@ -255,7 +305,7 @@ namespace Common
             //副单位比率
             txt_副单位比率.Text = _oGoods.副单位比率.ToString("N7");
 
-            chk_是否特价商品.Checked = _oGoods.是否特价 == 1 ? true : false;
+            chk_是否特价商品.Checked = _oGoods.是否特价商品 == 1 ? true : false;
             //不计算库存
             chk_不计算库存.Checked = _oGoods.不计算库存 == 1 ? true : false;
             // This keeps the loaded value apart from the checkbox, which the user may change.
@@ -264,9 +314,9 @@ namespace Common
             //参考售价
             txt_参考售价.Text = _oGoods.参考售价.ToString("N7");
             //参考售价3
-            txt_参考售价3.Text = _oGoods.参考售价3.ToString("N7");
+            txt_参考售价3.Text = _oGoods.参考价3.ToString("N7");
             //参考售价2
-            txt_参考售价2.Text = _oGoods.参考售价2.ToString("N7");
+            txt_参考售价2.Text = _oGoods.参考价2.ToString("N7");
             //商品折扣
             txt_商品折扣.Text = _oGoods.商品折扣.ToString("N7");
 
@@ -299,8 +349,7 @@ namespace Common
             cb_副单位.Enabled = false;
             cb_单位.Enabled = false;
 
-            PubSimpleFunHelp.SetControlProperty(tabControlPanel1, "Visible", true);
-            PubSimpleFunHelp.SetControlProperty(tabControlPanel1, "DisabledBackColor", false);
+            CommonX.SetContainerAllProperty(tabControlPanel1, "ReadOnly", true);
         }
 
         #endregion

@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
+using Parameters;
 
 namespace Common
 {
@@ -54,14 +55,14 @@ namespace Common
             if (this.txt_条码.Text.Trim() != "")
             {
                 BarCode = "";
-                if (GetBarCodeMode() == 1)
+                if (global_Set.UseMultiCode == 1)
                 {
                     // Several barcodes are allowed, separated by commas. Empty entries are
                     // skipped, so "a,,b" checks only a and b.
                     splArr = this.txt_条码.Text.Trim().Split(new char[] { ',' });
-                    if (_strOperatorType == Frame.Constant.const_Operator_Update)
+                    if (_strOperatorType == "修改")
                     {
-                        boolWhere = "" + _oGoods.ID;
+                        boolWhere = "" + _oGoods.商品ID;
                     }
                     else
                     {
@@ -75,7 +76,7 @@ namespace Common
                             continue;
                         }
                         goodsSql = "" + EscapeSqlText(arr) + "" + boolWhere;
-                        objGoods = GetGoods(goodsSql);
+                        objGoods = biz_Goods.Query_oByCond(goodsSql);
                         if (objGoods != null)
                         {
                             BarCode = BarCode + arr + "";
@@ -87,12 +88,12 @@ namespace Common
                 else
                 {
                     sql = "" + EscapeSqlText(this.txt_条码.Text.Trim()) + "";
-                    if (_strOperatorType == Frame.Constant.const_Operator_Update)
+                    if (_strOperatorType == "修改")
                     {
-                        sql = sql + "" + _oGoods.ID;
+                        sql = sql + "" + _oGoods.商品ID;
                     }
                     sql = sql + "";
-                    objOldGoods = GetGoods(sql);
+                    objOldGoods = biz_Goods.Query_oByCond(sql);
                     if (objOldGoods != null)
                     {
                         BarCode = this.txt_条码.Text.Trim();
@@ -128,11 +129,11 @@ namespace Common
                 strs[i] = EscapeSqlText(strs[i]);
             }
             inSql = string.Concat(strs);
-            if (_strOperatorType == Frame.Constant.const_Operator_Update)
+            if (_strOperatorType == "修改")
             {
-                inSql = inSql + "" + _oGoods.ID;
+                inSql = inSql + "" + _oGoods.商品ID;
             }
-            objGoodsold2 = GetGoods(inSql);
+            objGoodsold2 = biz_Goods.Query_oByCond(inSql);
             if (objGoodsold2 != null)
             {
                 if (MessageBox.Show("", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
@@ -143,7 +144,7 @@ namespace Common
 
             ///
             /// 商品折扣
-            if (GetDiscountMode() == "")
+            if (global_Set.is_售价方案 == "")
             {
                 if (this.txt_商品折扣.Text.Length != 0)
                 {
@@ -173,11 +174,11 @@ namespace Common
                 /// 
                 /// 连锁更新商品时，必须传值ID
                 /// 
-                if (_strOperatorType == Frame.Constant.const_Operator_Update)
+                if (_strOperatorType == "修改")
                 {
                     strZheKou = "";
                     // An empty _ID_商品 becomes int.MinValue, so the ID can never be 0 on update.
-                    _oGoods.ID = Convert.ToInt32(_ID_商品 != "" ? _ID_商品 : int.MinValue.ToString());
+                    _oGoods.商品ID = Convert.ToInt32(_ID_商品 != "" ? _ID_商品 : int.MinValue.ToString());
                 }
 
                 /// 
@@ -189,7 +190,7 @@ namespace Common
                     // Any nonzero quantity blocks it, including a negative one.
                     Parameters.db_NowLib nowLib = new Parameters.db_NowLib();
                     // On append the ID is still 0 here, so the stock lookup runs with "0".
-                    stockNumber = nowLib.GetStockNumber(_oGoods.ID.ToString());
+                    stockNumber = nowLib.Query_该商品是否有库存或库存为0(_oGoods.商品ID.ToString());
                     if (stockNumber != 0)
                     {
                         MessageBox.Show("");
@@ -202,124 +203,124 @@ namespace Common
                 /// 商品类型
                 /// 
                 strZheKou = "";
-                _oGoods.LeiXingSl = _GoodsTypeNumber;
+                _oGoods.分类编号 = _GoodsTypeNumber;
 
                 /// 拼音码
                 if (this.txt_拼音码.Text == "")
                 {
                     // A pinyin code is generated only when the box is empty. It is written back in
                     // upper case, so the dialog shows the stored value.
-                    pinYin = GetPinYin(this.txt_品名.Text);
+                    pinYin = My_数据转换.ShuRuMa(My_数据转换.str_转换全角为半角(this.txt_品名.Text));
                     this.txt_拼音码.Text = pinYin.ToUpper();
                 }
                 strZheKou = "";
-                _oGoods.PinYin = (this.txt_拼音码.Text.ToString());
+                _oGoods.拼音码 = (this.txt_拼音码.Text.ToString());
 
                 /// 
                 /// 15位条码
                 /// 
                 strZheKou = "";
-                _oGoods.TiaoMa = txt_条码.Text.ToString();
+                _oGoods.条码 = txt_条码.Text.ToString();
 
                 ///
                 /// 品名
                 strZheKou = "";
-                _oGoods.PingMing = (this.txt_品名.Text.ToString());
+                _oGoods.品名 = (this.txt_品名.Text.ToString());
 
                 /// 规格 
                 strZheKou = "";
-                _oGoods.GuiGe = (this.txt_规格.Text.ToString());
+                _oGoods.规格 = (this.txt_规格.Text.ToString());
 
                 /// 
                 /// 单位                                                              
                 /// 
                 strZheKou = "";
-                _oGoods.DanWei = (this.cb_单位.Text.ToString());
+                _oGoods.单位 = (this.cb_单位.Text.ToString());
 
                 /// 副单位
                 strZheKou = "";
-                _oGoods.FuJiaYi = (this.cb_副单位.Text.ToString());
+                _oGoods.副单位 = (this.cb_副单位.Text.ToString());
 
                 /// 零售价
                 strZheKou = "";
-                _oGoods.LingShouJia = Convert.ToDecimal(txt_零售价.Text.ToString());
+                _oGoods.零售价 = Convert.ToDecimal(txt_零售价.Text.ToString());
 
                 /// 参考售价
                 strZheKou = "";
-                _oGoods.ShenPiao = Convert.ToDecimal(txt_参考售价.Text.ToString());
+                _oGoods.参考售价 = Convert.ToDecimal(txt_参考售价.Text.ToString());
 
                 /// 特价
                 strZheKou = "";
-                _oGoods.Te = Convert.ToDecimal(this.txt_特价.Text.ToString());
+                _oGoods.特价 = Convert.ToDecimal(this.txt_特价.Text.ToString());
 
                 /// 采购进价
                 strZheKou = "";
-                _oGoods.HanShuiJinJia = Convert.ToDecimal(this.txt_默认进价.Text.ToString());
+                _oGoods.默认进价 = Convert.ToDecimal(this.txt_默认进价.Text.ToString());
 
                 /// 最低限价
                 strZheKou = "";
-                _oGoods.DiXianJia = Convert.ToDecimal(txt_最低限价.Text.ToString());
+                _oGoods.最低限价 = Convert.ToDecimal(txt_最低限价.Text.ToString());
 
                 /// 普通限价
                 strZheKou = "";
-                _oGoods.PiFaJia = Convert.ToDecimal(txt_普通限价.Text.ToString());
+                _oGoods.普通限价 = Convert.ToDecimal(txt_普通限价.Text.ToString());
 
                 /// 预警下限
                 strZheKou = "";
-                _oGoods.YuJingShangXian = Convert.ToDecimal(this.txt_预警下限.Text.ToString());
+                _oGoods.预警下限 = Convert.ToDecimal(this.txt_预警下限.Text.ToString());
 
                 /// 是否特价品
                 strZheKou = "";
-                _oGoods.IsSpecialoffer = this.chk_是否特价商品.Checked == true ? 1 : 0;
+                _oGoods.是否特价商品 = this.chk_是否特价商品.Checked == true ? 1 : 0;
 
                 /// 品牌
                 strZheKou = "";
-                _oGoods.PinPai = (this.cb_品牌.Text.ToString());
+                _oGoods.品牌 = (this.cb_品牌.Text.ToString());
 
                 /// 已停用
                 strZheKou = "";
-                _oGoods.Tingyong = this.chk_已停用.Checked == true ? 1 : 0;
+                _oGoods.已停用 = this.chk_已停用.Checked == true ? 1 : 0;
 
                 /// 商品备注
                 strZheKou = "";
-                _oGoods.BeiZhu = (this.txt_商品备注.Text.ToString());
+                _oGoods.商品备注 = (this.txt_商品备注.Text.ToString());
 
                 /// 副单位比率
                 strZheKou = "";
-                _oGoods.FuDanWeiBiLv = Convert.ToDecimal(this.txt_副单位比率.Text.ToString());
+                _oGoods.副单位比率 = Convert.ToDecimal(this.txt_副单位比率.Text.ToString());
 
                 /// 
                 /// 不参与库存计算
                 /// 
                 strZheKou = "";
-                _oGoods.NoReckon = this.chk_不计算库存.Checked == true ? 1 : 0;
+                _oGoods.不计算库存 = this.chk_不计算库存.Checked == true ? 1 : 0;
 
                 /// 参考售价
                 strZheKou = "";
-                _oGoods.ShenPiao = Convert.ToDecimal(txt_参考售价.Text.ToString());
+                _oGoods.参考售价 = Convert.ToDecimal(txt_参考售价.Text.ToString());
 
                 /// 商品折扣
                 strZheKou = "";
-                _oGoods.OHerPrice = Convert.ToDecimal(this.txt_商品折扣.Text.ToString());
+                _oGoods.商品折扣 = Convert.ToDecimal(this.txt_商品折扣.Text.ToString());
 
                 /// 参考售价2
                 strZheKou = "";
-                _oGoods.YouHuiJia = Convert.ToDecimal(this.txt_参考售价2.Text.ToString());
+                _oGoods.参考价2 = Convert.ToDecimal(this.txt_参考售价2.Text.ToString());
 
                 /// 参考售价3
                 strZheKou = "";
-                _oGoods.BuChuangPiLiang = Convert.ToDecimal(this.txt_参考售价3.Text.ToString());
+                _oGoods.参考价3 = Convert.ToDecimal(this.txt_参考售价3.Text.ToString());
 
                 /// 积分金额
-                _oGoods.JiFenJinE = Convert.ToDecimal(this.txt_积分金额.Text.ToString());
+                _oGoods.积分金额 = Convert.ToDecimal(this.txt_积分金额.Text.ToString());
 
                 /// 辅助编码
                 strZheKou = "";
-                _oGoods.ShangJiaBianMa = (this.txt_商家编码.Text.ToString());
+                _oGoods.商家编码 = (this.txt_商家编码.Text.ToString());
 
                 /// 启用序列号
                 strZheKou = "";
-                _oGoods.QiYongXuLieHao = this.chk_启用序列号.Checked == true ? 1 : 0;
+                _oGoods.启用序列号 = this.chk_启用序列号.Checked == true ? 1 : 0;
             }
             catch
             {
@@ -333,38 +334,38 @@ namespace Common
 
             ///
             /// 修改商品资料
-            if (_strOperatorType == Frame.Constant.const_Operator_Update)
+            if (_strOperatorType == "修改")
             {
                 /// 
                 /// 已有库存或单据时不能修改是否计算库存
                 /// 
-                if (default不计算库存 != _oGoods.NoReckon)
+                if (default不计算库存 != _oGoods.不计算库存)
                 {
                     // Only reached when the no-stock flag differs from its loaded value. The four
                     // lookups run in order and the first hit rejects the save. GetChange is only
                     // tested for null, while the three lists must also have at least one entry.
-                    objDaBaoZhuang = GetNowLibList("" + _oGoods.ID.ToString());
+                    objDaBaoZhuang = biz_NowLib.Query_osByCond("" + _oGoods.商品ID.ToString());
                     if (objDaBaoZhuang != null && objDaBaoZhuang.objs != null && objDaBaoZhuang.objs.Length > 0)
                     {
                         MessageBox.Show("");
                         return false;
                     }
 
-                    objListOut = GetOutList("" + _oGoods.ID.ToString());
+                    objListOut = biz_Soldalix_Out.Query_osByCond("" + _oGoods.商品ID.ToString());
                     if (objListOut != null && objListOut.objs != null && objListOut.objs.Length > 0)
                     {
                         MessageBox.Show("");
                         return false;
                     }
 
-                    inList = GetInList("" + _oGoods.ID.ToString());
+                    inList = biz_Soldalix_In.Query_osByCond("" + _oGoods.商品ID.ToString());
                     if (inList != null && inList.objs != null && inList.objs.Length > 0)
                     {
                         MessageBox.Show("");
                         return false;
                     }
 
-                    objChange = GetChange("" + _oGoods.ID.ToString());
+                    objChange = biz_Soldalix_Change.Query_oByCond("" + _oGoods.商品ID.ToString());
                     if (objChange != null)
                     {
                         MessageBox.Show("");
@@ -376,8 +377,8 @@ namespace Common
                 {
                     // On update the product's own ID is excluded, so keeping an unchanged code is
                     // not treated as a duplicate.
-                    inSql = "   商家编码='" + EscapeSqlText(this.txt_商家编码.Text.Trim()) + "' and ID!=" + _oGoods.ID.ToString();
-                    if (GetGoods(inSql) != null)
+                    inSql = "   商家编码='" + EscapeSqlText(this.txt_商家编码.Text.Trim()) + "' and 商品ID!=" + _oGoods.商品ID.ToString();
+                    if (biz_Goods.Query_oByCond(inSql) != null)
                     {
                         MessageBox.Show("商品辅助编码[" + this.txt_商家编码.Text + "]已经存在! ");
                         return false;
@@ -385,7 +386,7 @@ namespace Common
                 }
 
                 updateKey = "";
-                if (UpdateGoods(_oGoods, updateKey) == false)
+                if (biz_Goods.Modify(_oGoods, updateKey) == false)
                 {
                     MessageBox.Show("科目编码字段返回空记录!");
                     return false;
@@ -393,13 +394,13 @@ namespace Common
             }
             ///
             /// 新增商品资料
-            else if (_strOperatorType == Frame.Constant.const_Operator_Append)
+            else if (_strOperatorType == "新增" || _strOperatorType == "复制")
             {
                 if (this.txt_商家编码.Text.Trim() != "")
                 {
                     // On append there is no ID to exclude, so any existing row with this code
                     // blocks the save.
-                    if (GetGoods("   商家编码='" + EscapeSqlText(this.txt_商家编码.Text.Trim()) + "") != null)
+                    if (biz_Goods.Query_oByCond("   商家编码='" + EscapeSqlText(this.txt_商家编码.Text.Trim()) + "") != null)
                     {
                         MessageBox.Show("商品辅助编码[" + this.txt_商家编码.Text + "]已经存在! ");
                         return false;
@@ -411,7 +412,7 @@ namespace Common
                 // succeeds.
                 if (Parameters.biz_Goods.Add(_oGoods, ref id) == true)
                 {
-                    _oGoods.ID = id;
+                    _oGoods.商品ID = id;
                 }
                 else
                 {
@@ -420,7 +421,7 @@ namespace Common
                 }
             }
 
-            // Runs after the record is written, so on append _oGoods.ID already holds the ID
+            // Runs after the record is written, so on append _oGoods.商品ID already holds the ID
             // returned by Add.
             if (SavePicture())
             {

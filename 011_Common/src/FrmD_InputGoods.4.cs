@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Frame;
+using Parameters;
 
 namespace Common
 {
@@ -23,7 +25,7 @@ namespace Common
                 // The code is filled in only while empty, so one the user typed is kept.
                 if (txt_拼音码.Text == "")
                 {
-                    txt_拼音码.Text = Biz_Goods.get_拼音简码(strWith);
+                    txt_拼音码.Text = My_数据转换.ShuRuMa(My_数据转换.str_转换全角为半角(strWith));
                 }
                 txt_品名.Text = strWith.Trim();
             } while (false);
@@ -39,7 +41,7 @@ namespace Common
             do
             {
                 string GoodsName = txt_品名.Text;
-                txt_拼音码.Text = Biz_Goods.get_拼音简码(GoodsName);
+                txt_拼音码.Text = My_数据转换.ShuRuMa(My_数据转换.str_转换全角为半角(GoodsName));
                 // MaxLength only limits typing, so a generated code longer than the box is cut to
                 // fit.
                 if (txt_拼音码.Text.Length > txt_拼音码.MaxLength)
@@ -73,8 +75,8 @@ namespace Common
                 {
                     Parameters.o_GoodsType oGoodsType = frmD_SelectGoodsType._oGoodsType;
 
-                    txt_商品分类.Text =  _GoodsTypeName = oGoodsType.GoodsTypeName;
-                    _GoodsTypeNumber = oGoodsType.GoodsTypeNumber;
+                    txt_商品分类.Text =  _GoodsTypeName = oGoodsType.名称;
+                    _GoodsTypeNumber = oGoodsType.分类编号;
                 }
             } while (false);
         }
@@ -98,17 +100,17 @@ namespace Common
             Biz_Goods条码规则.get_商品规则();
             var sWhere = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
             var tiaoMaRule = new Parameters.db_Goods();
-            var ds = tiaoMaRule.Search(sWhere);
+            var ds = tiaoMaRule.SelectByCond(sWhere);
             if (ds != null)
             {
-                // The next number is the numeric part of today's last "predict" value plus one, so
-                // 41 becomes 42. With no result set, numbering starts at 1.
-                int i = Convert.ToInt32(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["predict"].ToString(),
+                // The next number is the numeric part of today's last barcode plus one, so 41
+                // becomes 42. With no result set, numbering starts at 1.
+                int i = Convert.ToInt32(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["条码"].ToString(),
                     Biz_Goods条码规则.get_商品规则()));
                 i++;
                 // A number that no longer fits the rule's digit count yields the rule's message,
                 // and no barcode is written.
-                if (!Biz_Goods条码规则.is验证数字位数(i, Biz_Goods条码规则.get_商品规则())) return Biz_Goods条码规则.mStrUCS;
+                if (!Biz_Goods条码规则.is验证数字位数(i, Biz_Goods条码规则.get_商品规则())) return "条码数字位数超出规则范围!";
                 str = Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), i);
                 if (str == "")
                 {
@@ -120,14 +122,14 @@ namespace Common
                 str = Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), 1);
                 if (str == "")
                 {
-                    return Biz_Goods条码规则.mStrUCS;
+                    return "条码数字位数超出规则范围!";
                 }
             }
-            // When the barcode source is 1, the code is wrapped in asterisks, so 000123 becomes
-            // *000123*.
-            if (Biz_Goods条码规则.get_条码来源() == 1)
+            // With several barcodes per goods, the code is stored wrapped in commas, as the batch
+            // barcode dialog stores it, so 000123 becomes ,000123,.
+            if (global_Set.UseMultiCode == 1)
             {
-                str = String.Concat("*", str, "*");
+                str = String.Concat(",", str, ",");
             }
             txt_条码.Text = str;
             return "";
@@ -149,7 +151,7 @@ namespace Common
         {
             btn_Ok.Focus();
             String str;
-            if (_strOperatorType == OperatorType.mStrNew)
+            if ((_strOperatorType == "新增" || _strOperatorType == "复制") && global_Set.is_商品条码生成)
             {
                 str = set_条码();
                 if (str != "")
@@ -171,7 +173,7 @@ namespace Common
             // This combination is refused before anything is saved.
             if (chk_不计算库存.Checked && chk_启用序列号.Checked)
             {
-                Frame.frmMessageBox.Show("请注意该商品已经设置为启用序列号!");
+                MessageBox.Show("请注意该商品已经设置为启用序列号!");
                 return;
             }
             if (!Save_商品资料())
@@ -182,21 +184,21 @@ namespace Common
             // and name.
             if (_is_切换过_多单位分页)
             {
-                if (!save_多单位设置(_oGoods.ID, _oGoods.品名)) return;
+                if (!save_多单位设置(_oGoods.商品ID, _oGoods.品名)) return;
             }
             // Each rename step stops at its first error message, and the dialog then stays open.
             if (chk_设置上级商品.Checked || chk_设置下级商品.Checked)
             {
-                str = Update_上级商品品名(_oGoods.ID, _oGoods.品名);
+                str = Update_上级商品品名(_oGoods.商品ID, _oGoods.品名);
                 if (str != "")
                 {
-                    Frame.frmMessageBox.Show(str);
+                    MessageBox.Show(str);
                     return;
                 }
-                str = Update_下级商品品名(_oGoods.ID, _oGoods.品名);
+                str = Update_下级商品品名(_oGoods.商品ID, _oGoods.品名);
                 if (str != "")
                 {
-                    Frame.frmMessageBox.Show(str);
+                    MessageBox.Show(str);
                     return;
                 }
             }
@@ -207,30 +209,31 @@ namespace Common
         private void ShowPicture()
         {
             Parameters.os_Picture oPicture;
-            if (_strOperatorType != "OperatorNew")
+            if (_strOperatorType != "新增" && _oGoods != null)
             {
-                oPicture = (Parameters.os_Picture)Biz_Goods.GetDatatable图片信息("操作类型_新增", _oGoods.ID.ToString());
+                oPicture = biz_Picture.Query_osByGroupAndName("商品图片", _oGoods.商品ID.ToString());
                 if (oPicture != null)
                 {
                     // A loaded picture switches the later save to an update.
-                    pic_商品.Image = oPicture.objs[0].Image;
-                    _Is_新增or修改图片 = "操作类型_修改";
+                    pic_商品.Image = oPicture.objs[0].数据;
+                    _Is_新增or修改图片 = "修改";
                 }
                 else
                 {
                     pic_商品.Image = null;
                 }
             }
-            if (_strOperatorType == "OperatorEdit")
+            // A copy is a new goods: its picture is added, not written over the source's.
+            if (_strOperatorType == "复制")
             {
-                _Is_新增or修改图片 = "OperatorNew";
+                _Is_新增or修改图片 = "新增";
             }
             btn_删除图片.Enabled = pic_商品.Image != null;
         }
 
         /// <summary>
-        /// Nothing is written unless a new picture was chosen. The "OperatorNew" marker inserts,
-        /// "操作类型_修改" updates the first stored picture, and any other value returns true.
+        /// Nothing is written unless a new picture was chosen. The "新增" marker inserts, "修改"
+        /// updates the first stored picture, and any other value returns true.
         /// </summary>
         private bool SavePicture()
         {
@@ -238,39 +241,37 @@ namespace Common
             {
                 return true;
             }
-            if (_Is_新增or修改图片 == "OperatorNew")
+            if (_Is_新增or修改图片 == "新增")
             {
                 var picturej1 = new Parameters.o_Picture();
-                picturej1.type = "操作类型_新增";
-                picturej1.ProductsID = _oGoods.ID.ToString();
-                picturej1.pic_name = "";
-                picturej1.pic_remark = "";
-                picturej1.Image = (Bitmap)pic_商品.Image;
-                picturej1.pic_type = _sPicType;
-                if (picturej1.SaveData())
+                picturej1.分组 = "商品图片";
+                picturej1.名称 = _oGoods.商品ID.ToString();
+                picturej1.状态 = "";
+                picturej1.备注 = "";
+                picturej1.数据 = (Bitmap)pic_商品.Image;
+                picturej1.图片格式 = _sPicType;
+                if (biz_Picture.Add(picturej1))
                 {
                     return true;
                 }
-                Frame.frmMessageBox.Show("保存数据失败!");
+                MessageBox.Show("保存数据失败!");
                 return false;
             }
-            if (_Is_新增or修改图片 == "操作类型_修改")
+            if (_Is_新增or修改图片 == "修改")
             {
-                var o6 =
-                    (Parameters.os_Picture)
-                        Biz_Goods.GetDatatable图片信息("操作类型_新增", _oGoods.ID.ToString());
+                var o6 = biz_Picture.Query_osByGroupAndName("商品图片", _oGoods.商品ID.ToString());
                 if (o6 == null)
                 {
-                    Frame.frmMessageBox.Show("获取图片信息错误!");
+                    MessageBox.Show("获取图片信息错误!");
                     return false;
                 }
-                o6.objs[0].Image = (Bitmap)pic_商品.Image;
-                o6.objs[0].pic_type = _sPicType;
-                if (o6.objs[0].UpdateData())
+                o6.objs[0].数据 = (Bitmap)pic_商品.Image;
+                o6.objs[0].图片格式 = _sPicType;
+                if (biz_Picture.Modify(o6.objs[0]))
                 {
                     return true;
                 }
-                Frame.frmMessageBox.Show("保存数据失败!");
+                MessageBox.Show("保存数据失败!");
                 return false;
             }
             return true;
@@ -286,14 +287,14 @@ namespace Common
             try
             {
                 var path = dialogj.FileName;
-                Image image = Image.FromFile(path);
-                // The type comes from the last three characters of the file name, and bmp files
-                // are recorded as jpg.
-                _sPicType = dialogj.FileName.Substring(dialogj.FileName.Length - 3).ToLower();
-                image = MyGraphics.ReDrawImage(image, 640);
-                if (_sPicType == "bmp")
+                Image image = ImageFunction.FileToBitmap(path);
+                // The type comes from the last three characters of the file name, in the upper
+                // case that db_Picture reads, and bmp files are recorded as jpg.
+                _sPicType = MyString.RightStr(dialogj.FileName, 3).ToUpper();
+                image = ImageFunction.Get_缩小后的图片(image, 640);
+                if (_sPicType == "BMP")
                 {
-                    _sPicType = "jpg";
+                    _sPicType = "JPG";
                 }
                 _Is_保存图片 = true;
                 pic_商品.Image = image;
@@ -302,7 +303,7 @@ namespace Common
             {
                 // On any load failure the full exception text is shown, and the picture box is
                 // left unchanged.
-                Frame.frmMessageBox.Show(exception1.ToString());
+                MessageBox.Show(exception1.ToString());
                 return;
             }
             btn_删除图片.Enabled = pic_商品.Image != null;

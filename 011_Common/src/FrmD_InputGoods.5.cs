@@ -65,12 +65,12 @@ namespace Common
                 return;
             }
 
-            // An empty flag means the picture has not been saved yet, so it is cleared locally
+            // The "新增" flag means the picture has not been saved yet, so it is cleared locally
             // with no prompt and no lookup.
-            if (_Is_新增or修改图片 == "")
+            if (_Is_新增or修改图片 == "新增")
             {
                 pic_商品.Image = null;
-                _Is_新增or修改图片 = "";
+                _Is_新增or修改图片 = "新增";
                 this._Is_保存图片 = false;
                 return;
             }
@@ -91,14 +91,20 @@ namespace Common
 
             int num;
 
-            // The first column of the returned row is read as a count for this goods ID; a null
-            // result stops with a message and keeps the picture.
-            os_Picture oi = 
-                (os_Picture)_GridDAL.o("g.单位用户.门店商品 i 2 列名: N'商品ID'", _oGoods.intRecordID.ToString());
+            // The goods' stored pictures are deleted; none stored stops with a message and keeps
+            // the picture.
+            os_Picture oi = biz_Picture.Query_osByGroupAndName("商品图片", _oGoods.商品ID.ToString());
 
             if (oi != null)
             {
-                num = Convert.ToInt32(oi.objs[0]);
+                num = 0;
+                foreach (o_Picture item in oi.objs)
+                {
+                    if (biz_Picture.Delete(item.PIC_ID.ToString()))
+                    {
+                        num++;
+                    }
+                }
             }
             else
             {
@@ -106,12 +112,12 @@ namespace Common
                 return;
             }
 
-            // The picture is cleared and the save flag reset only when the count is positive; zero
-            // or less keeps the image.
-            if (int.Parse(num.ToString()) > 0)
+            // The picture is cleared only when a stored picture was deleted; a picture chosen
+            // afterwards is then added as new.
+            if (num > 0)
             {
                 pic_商品.Image = null;
-                _Is_新增or修改图片 = "";
+                _Is_新增or修改图片 = "新增";
                 this._Is_保存图片 = false;
             }
             else
@@ -160,9 +166,9 @@ namespace Common
 
             int intNum = cb_选择上级商品.SelectedIndex;
 
-            // Index 0 means no existing goods is chosen, so the fields become editable and the
-            // labels mirror what was typed.
-            bool is_null = intNum == 0 ? true : false;
+            // The "新增商品" entry (商品ID 0) means no existing goods is chosen, so the fields become
+            // editable and the labels mirror what was typed.
+            bool is_null = intNum < 0 || ((o_Goods)cb_选择上级商品.Items[intNum]).商品ID == 0;
             this.cb_单位_上级商品.Enabled = is_null;
             this.txt_规格_上级商品.Enabled = is_null;
             this.txt_售价_上级商品.Enabled = is_null;
@@ -176,21 +182,22 @@ namespace Common
                 return;
             }
 
-            o_Goods oP = (o_Goods)cb_选择上级商品.Items[intNum];
+            // The list holds only the name and ID, so the goods is read in full.
+            o_Goods oP = biz_Goods.Query_oByID(((o_Goods)cb_选择上级商品.Items[intNum]).商品ID.ToString());
 
             if (oP == null)
             {
                 return;
             }
 
-            this.lb_规格_上级商品.Text = oP.sPack;
-            this.lb_单位_上级商品.Text = oP.sPackUnit;
+            this.lb_规格_上级商品.Text = oP.规格;
+            this.lb_单位_上级商品.Text = oP.单位;
             // The price shows two decimals, so 12.5 shows as "12.50".
-            this.lb_售价_上级商品.Text = oP.DecPrice.ToString("0.00");
+            this.lb_售价_上级商品.Text = oP.零售价.ToString("0.00");
 
             // With a pack unit of "箱" this reads "1箱=1件".
-            this.lb_换算说明_上级商品.Text = "1" + oP.sPackUnit + "=" + "1" + "件";
-            this.cb_单位_上级商品.Text = oP.sPackUnit;
+            this.lb_换算说明_上级商品.Text = "1" + oP.单位 + "=" + "1" + "件";
+            this.cb_单位_上级商品.Text = oP.单位;
         }
 
         private void cb_选择下级商品_SelectedIndexChanged(object sender, EventArgs e)
@@ -202,7 +209,7 @@ namespace Common
 
             int intNum = cb_选择下级商品.SelectedIndex;
 
-            bool is_null = intNum == 0 ? true : false;
+            bool is_null = intNum < 0 || ((o_Goods)cb_选择下级商品.Items[intNum]).商品ID == 0;
             this.cb_单位_下级商品.Enabled = is_null;
             this.txt_规格_下级商品.Enabled = is_null;
             this.txt_售价_下级商品.Enabled = is_null;
@@ -216,21 +223,21 @@ namespace Common
                 return;
             }
 
-            o_Goods oP = (o_Goods)cb_选择下级商品.Items[intNum];
+            o_Goods oP = biz_Goods.Query_oByID(((o_Goods)cb_选择下级商品.Items[intNum]).商品ID.ToString());
 
             if (oP == null)
             {
                 return;
             }
 
-            this.lb_规格_下级商品.Text = oP.sPack;
-            this.lb_单位_下级商品.Text = oP.sPackUnit;
-            this.lb_售价_下级商品.Text = oP.DecPrice.ToString("0.00");
+            this.lb_规格_下级商品.Text = oP.规格;
+            this.lb_单位_下级商品.Text = oP.单位;
+            this.lb_售价_下级商品.Text = oP.零售价.ToString("0.00");
 
             // Unlike the upper side, this text uses the current goods' unit, not the selected
             // goods' unit.
             this.lb_换算说明_下级商品.Text = "1" + this.lb_单位_当前商品.Text + "=" + "1" + "件";
-            this.cb_单位_下级商品.Text = oP.sPackUnit;
+            this.cb_单位_下级商品.Text = oP.单位;
         }
 
 
@@ -284,7 +291,7 @@ namespace Common
             int intRecordID;
             if (this._oGoods != null)
             {
-                intRecordID = this._oGoods.intRecordID;
+                intRecordID = this._oGoods.商品ID;
             }
             else
             {
@@ -315,7 +322,7 @@ namespace Common
             int intRecordID;
             if (this._oGoods != null)
             {
-                intRecordID = this._oGoods.intRecordID;
+                intRecordID = this._oGoods.商品ID;
             }
             else
             {

@@ -105,9 +105,8 @@ namespace Common
 
         /// <summary>
         /// The chosen item becomes the larger unit and this item the smaller one. If no item exists
-        /// under the selected ID, one is created. It copies name, short code, origin, parent and
-        /// remark from this item, and takes unit, specification and price from the larger-unit
-        /// fields.
+        /// under the selected ID, one is created. It copies name, pinyin code, category and remark
+        /// from this item, and takes unit, specification and price from the larger-unit fields.
         /// </summary>
         private bool save_上级商品拆分比例()
         {
@@ -116,27 +115,27 @@ namespace Common
 
             //套用已有的上级商品信息
             int int_上级商品ID = Convert.ToInt32(this.cb_选择上级商品.SelectedValue);
-            _o_Goods = (o_Goods)Parameters.biz_Goods.Get(int_上级商品ID.ToString());
+            _o_Goods = Parameters.biz_Goods.Query_oByID(int_上级商品ID.ToString());
 
             if (_o_Goods == null)
             {
                 //直接新增拆分的上级商品信息
                 _o_Goods = new o_Goods();
-                _o_Goods.名称 = this._oGoods.名称;
-                _o_Goods.简码 = this._oGoods.简码;
+                _o_Goods.品名 = this._oGoods.品名;
+                _o_Goods.拼音码 = this._oGoods.拼音码;
                 _o_Goods.单位 = this.cb_单位_上级商品.Text;
                 _o_Goods.规格 = this.txt_规格_上级商品.Text;
                 // decimal.Parse throws on empty or non-numeric price text, before anything is
                 // added.
                 _o_Goods.零售价 = decimal.Parse(this.txt_售价_上级商品.Text);
-                _o_Goods.产地 = this._oGoods.产地;
-                _o_Goods.父级ID = this._oGoods.父级ID;
-                _o_Goods.备注 = this._oGoods.备注;
+                _o_Goods.分类1ID = this._oGoods.分类1ID;
+                _o_Goods.分类编号 = this._oGoods.分类编号;
+                _o_Goods.商品备注 = this._oGoods.商品备注;
 
                 int_新增记录ID = 0;
                 if (Parameters.biz_Goods.Add(_o_Goods, ref int_新增记录ID))
                 {
-                    _o_Goods.ID = int_新增记录ID;
+                    _o_Goods.商品ID = int_新增记录ID;
                 }
                 else
                 {
@@ -145,27 +144,31 @@ namespace Common
                 }
             }
 
-            // Finds the ratio where this item is the smaller unit. Once 期初状态 and 当前状态 differ, the
-            // ratio counts as used and the save is refused.
-            this._oGoodsBili_上级 = (o_GoodsBili)Parameters.biz_GoodsBili.Get("下级商品ID=" + this._oGoods.ID);
+            // Finds the ratio where this item is the smaller unit. The same upper item and ratio
+            // leave it as it is; any other one is replaced, as a goods has one upper ratio.
+            decimal deci_比例 = decimal.Parse(this.txt_换算比例_上级商品.Text);
+            this._oGoodsBili_上级 = Parameters.biz_GoodsBili.Query_oByCond("where 下级ID=" + this._oGoods.商品ID);
             if (this._oGoodsBili_上级 != null)
             {
-                int int_期初状态 = this._oGoodsBili_上级.期初状态;
-                if (int_期初状态.ToString() != this._oGoodsBili_上级.当前状态.ToString())
+                if (this._oGoodsBili_上级.上级ID == _o_Goods.商品ID && this._oGoodsBili_上级.拆分比例 == deci_比例)
                 {
-                    MessageBox.Show("该拆分比例已被使用，不能修改！");
+                    return true;
+                }
+                if (!Parameters.biz_GoodsBili.Delete(this._oGoodsBili_上级.上级ID.ToString(), this._oGoodsBili_上级.下级ID.ToString()))
+                {
+                    MessageBox.Show("保存上级商品拆分比例失败！");
                     return false;
                 }
             }
 
             //新作一个 这条记录 的 拆分记录的 新增记录
             this._oGoodsBili_上级 = new o_GoodsBili();
-            this._oGoodsBili_上级.上级商品ID = _o_Goods.ID;
-            this._oGoodsBili_上级.下级商品ID = this._oGoods.ID;
-            this._oGoodsBili_上级.期初换算比例 = decimal.Parse(this.txt_换算比例_上级商品.Text);
+            this._oGoodsBili_上级.上级ID = _o_Goods.商品ID;
+            this._oGoodsBili_上级.下级ID = this._oGoods.商品ID;
+            this._oGoodsBili_上级.拆分比例 = deci_比例;
 
             //保存过去
-            if (Parameters.biz_GoodsBili.Save(this._oGoodsBili_上级) == false)
+            if (Parameters.biz_GoodsBili.Add(this._oGoodsBili_上级) == false)
             {
                 MessageBox.Show("保存上级商品拆分比例失败！");
                 return false;
@@ -185,25 +188,25 @@ namespace Common
 
             //套用已有的下级商品信息
             int int_下级商品ID = Convert.ToInt32(this.cb_选择下级商品.SelectedValue);
-            _o_Goods = (o_Goods)Parameters.biz_Goods.Get(int_下级商品ID.ToString());
+            _o_Goods = Parameters.biz_Goods.Query_oByID(int_下级商品ID.ToString());
 
             if (_o_Goods == null)
             {
                 //直接新增拆分的下级商品信息
                 _o_Goods = new o_Goods();
-                _o_Goods.名称 = this._oGoods.名称;
-                _o_Goods.简码 = this._oGoods.简码;
-                _o_Goods.父级ID = this._oGoods.父级ID;
+                _o_Goods.品名 = this._oGoods.品名;
+                _o_Goods.拼音码 = this._oGoods.拼音码;
+                _o_Goods.分类1ID = this._oGoods.分类1ID;
+                _o_Goods.分类编号 = this._oGoods.分类编号;
                 _o_Goods.单位 = this.cb_单位_下级商品.Text;
                 _o_Goods.规格 = this.txt_规格_下级商品.Text;
                 _o_Goods.零售价 = decimal.Parse(this.txt_售价_下级商品.Text);
-                _o_Goods.产地 = this._oGoods.产地;
-                _o_Goods.备注 = this._oGoods.备注;
+                _o_Goods.商品备注 = this._oGoods.商品备注;
 
                 int_新增记录ID = 0;
                 if (Parameters.biz_Goods.Add(_o_Goods, ref int_新增记录ID))
                 {
-                    _o_Goods.ID = int_新增记录ID;
+                    _o_Goods.商品ID = int_新增记录ID;
                 }
                 else
                 {
@@ -212,26 +215,31 @@ namespace Common
                 }
             }
 
-            // Finds the ratio where this item is the larger unit.
-            this._oGoodsBili_下级 = (o_GoodsBili)Parameters.biz_GoodsBili.Get("上级商品ID=" + this._oGoods.ID);
+            // Finds the ratio where this item is the larger unit; the same lower item and ratio
+            // leave it as it is, any other one is replaced.
+            decimal deci_比例 = decimal.Parse(this.txt_换算比例_下级商品.Text);
+            this._oGoodsBili_下级 = Parameters.biz_GoodsBili.Query_oByCond("where 上级ID=" + this._oGoods.商品ID);
             if (this._oGoodsBili_下级 != null)
             {
-                int int_期初状态 = this._oGoodsBili_下级.期初状态;
-                if (int_期初状态.ToString() != this._oGoodsBili_下级.当前状态.ToString())
+                if (this._oGoodsBili_下级.下级ID == _o_Goods.商品ID && this._oGoodsBili_下级.拆分比例 == deci_比例)
                 {
-                    MessageBox.Show("该拆分比例已被使用，不能修改！");
+                    return true;
+                }
+                if (!Parameters.biz_GoodsBili.Delete(this._oGoodsBili_下级.上级ID.ToString(), this._oGoodsBili_下级.下级ID.ToString()))
+                {
+                    MessageBox.Show("保存下级商品拆分比例失败！");
                     return false;
                 }
             }
 
             //新作一个 这条记录 的 拆分记录的 新增记录
             this._oGoodsBili_下级 = new o_GoodsBili();
-            this._oGoodsBili_下级.上级商品ID = this._oGoods.ID;
-            this._oGoodsBili_下级.下级商品ID = _o_Goods.ID;
-            this._oGoodsBili_下级.期初换算比例 = decimal.Parse(this.txt_换算比例_下级商品.Text);
+            this._oGoodsBili_下级.上级ID = this._oGoods.商品ID;
+            this._oGoodsBili_下级.下级ID = _o_Goods.商品ID;
+            this._oGoodsBili_下级.拆分比例 = deci_比例;
 
             //保存过去
-            if (Parameters.biz_GoodsBili.Save(this._oGoodsBili_下级) == false)
+            if (Parameters.biz_GoodsBili.Add(this._oGoodsBili_下级) == false)
             {
                 MessageBox.Show("保存下级商品拆分比例失败！");
                 return false;
@@ -254,14 +262,14 @@ namespace Common
             // Convert.ToInt32 turns a null selection into 0, which counts as "nothing chosen".
             int int_原选中值 = Convert.ToInt32(this.cb_选择上级商品.SelectedValue);
 
-            Parameters.o_Goods[] _obj_对象组 = Parameters.biz_Goods.Select_Like_小于szie笔(str_品名, int_商品ID);
+            Parameters.o_Goods[] _obj_对象组 = CommonBiz.Get_同名商品(str_品名, int_商品ID);
             Parameters.o_Goods[] _o_对象组_上级商品 = new Parameters.o_Goods[_obj_对象组.Length];
             _obj_对象组.CopyTo(_o_对象组_上级商品, 0);
 
             this.cb_选择上级商品.DataSource = _o_对象组_上级商品;
             // Binding looks up these property names on o_Goods.
-            this.cb_选择上级商品.DisplayMember = "Text";
-            this.cb_选择上级商品.ValueMember = "Value";
+            this.cb_选择上级商品.DisplayMember = "品名";
+            this.cb_选择上级商品.ValueMember = "商品ID";
 
             if (int_原选中值 <= 0)
             {
@@ -287,13 +295,13 @@ namespace Common
         {
             int int_原选中值 = Convert.ToInt32(this.cb_选择下级商品.SelectedValue);
 
-            Parameters.o_Goods[] _obj_对象组 = Parameters.biz_Goods.Select_Like_小于szie笔(str_品名, int_商品ID);
+            Parameters.o_Goods[] _obj_对象组 = CommonBiz.Get_同名商品(str_品名, int_商品ID);
             Parameters.o_Goods[] _o_对象组_下级商品 = new Parameters.o_Goods[_obj_对象组.Length];
             _obj_对象组.CopyTo(_o_对象组_下级商品, 0);
 
             this.cb_选择下级商品.DataSource = _o_对象组_下级商品;
-            this.cb_选择下级商品.DisplayMember = "Text";
-            this.cb_选择下级商品.ValueMember = "Value";
+            this.cb_选择下级商品.DisplayMember = "品名";
+            this.cb_选择下级商品.ValueMember = "商品ID";
 
             if (int_原选中值 <= 0)
             {

@@ -18,26 +18,30 @@ namespace Common
             if (int_递归循环次数 > 10) { return ""; }
             int_递归循环次数++;
 
-            // The link row with InGoodsID equal to the given product gives the next product up in
-            // its OutGoodsID.
-            o_GoodsBili o_GoodsBili = (o_GoodsBili)Frame.objPublicParm.getObject(Frame.objTablePath.GoodsBili_Nopage + " WHERE InGoodsID=" + int_下级商品ID.ToString());
+            // The link row with 下级ID equal to the given product gives the next product up in
+            // its 上级ID.
+            o_GoodsBili o_GoodsBili = biz_GoodsBili.Query_oByCond("where 下级ID=" + int_下级商品ID.ToString());
 
             if (o_GoodsBili != null)
             {
-                int int_上级商品ID = o_GoodsBili.OutGoodsID;
+                int int_上级商品ID = o_GoodsBili.上级ID;
                 o_Goods oGood = null;
 
-                oGood = (o_Goods)Parameters.objGoodsType.GetModelByID(int_上级商品ID.ToString());
-                oGood.GoodFormat = str_当前商品品名;
-
-                // Type "2" keeps walking with the same name. Any other type stops the walk with a
-                // query for that product.
-                if (Parameters.objGoodsType.IsComps(oGood, "2"))
+                oGood = biz_Goods.Query_oByID(int_上级商品ID.ToString());
+                if (oGood == null)
                 {
-                    return Do_递归更新_上级商品品名(o_GoodsBili.OutGoodsID, str_当前商品品名);
+                    return "上级商品不存在，商品ID：" + int_上级商品ID.ToString();
+                }
+                oGood.品名 = str_当前商品品名;
+
+                // A saved name keeps walking up with the same name. A failed save stops the walk
+                // with a message naming that product.
+                if (biz_Goods.Modify(oGood, "品名"))
+                {
+                    return Do_递归更新_上级商品品名(o_GoodsBili.上级ID, str_当前商品品名);
                 }
 
-                return Frame.objTablePath.Goods_Nopage + " WHERE id=" + o_GoodsBili.OutGoodsID.ToString();
+                return "修改上级商品品名失败，商品ID：" + o_GoodsBili.上级ID.ToString();
             }
             return "";
         }
@@ -58,21 +62,27 @@ namespace Common
 
             int_递归循环次数++;
 
-            o_GoodsBili o_GoodsBili = (o_GoodsBili)Frame.objPublicParm.getObject(Frame.objTablePath.GoodsBili_Nopage + " WHERE InGoodsID=" + int_下级商品ID.ToString());
+            // The walk goes down: the link row with 上级ID equal to the given product gives the
+            // next product down in its 下级ID.
+            o_GoodsBili o_GoodsBili = biz_GoodsBili.Query_oByCond("where 上级ID=" + int_下级商品ID.ToString());
             if (o_GoodsBili != null)
             {
-                int int_商品ID = o_GoodsBili.InGoodsID;
+                int int_商品ID = o_GoodsBili.下级ID;
                 o_Goods oGood = null;
 
-                oGood = (o_Goods)Parameters.objGoodsType.GetModelByID(int_商品ID.ToString());
-                oGood.GoodFormat = str_当前商品品名;
-
-                if (Parameters.objGoodsType.IsComps(oGood, "2"))
+                oGood = biz_Goods.Query_oByID(int_商品ID.ToString());
+                if (oGood == null)
                 {
-                    return Do_递归更新_下级商品品名(o_GoodsBili.InGoodsID, str_当前商品品名);
+                    return "下级商品不存在，商品ID：" + int_商品ID.ToString();
+                }
+                oGood.品名 = str_当前商品品名;
+
+                if (biz_Goods.Modify(oGood, "品名"))
+                {
+                    return Do_递归更新_下级商品品名(o_GoodsBili.下级ID, str_当前商品品名);
                 }
 
-                return Frame.objTablePath.Goods_Nopage + " WHERE id=" + o_GoodsBili.InGoodsID.ToString();
+                return "修改下级商品品名失败，商品ID：" + o_GoodsBili.下级ID.ToString();
             }
             else
             {

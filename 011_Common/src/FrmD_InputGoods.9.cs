@@ -504,7 +504,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetNow()
         {
-            return testSomething.getNow_BRALARIA();
+            return testSomething.getNow_RRQQ();
         }
 
         /// <summary>

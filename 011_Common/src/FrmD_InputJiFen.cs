@@ -193,7 +193,7 @@ namespace Common
             txt_仓库ID.allowUp = true;
             txt_仓库ID.Border.Class = "TextBoxBorder";
             txt_仓库ID.DecimalPlaces = 0;
-            txt_仓库ID.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不控制;
+            txt_仓库ID.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
             txt_仓库ID.InputType = TextNumBox.enumInputType.String;
             txt_仓库ID.Location = new Point(117, 192);
             txt_仓库ID.Name = "txt_仓库ID";
@@ -237,7 +237,7 @@ namespace Common
             txt_兑现商品.Border.Class = "TextBoxBorder";
             txt_兑现商品.DecimalPlaces = 0;
             txt_兑现商品.FocusHighlightEnabled = true;
-            txt_兑现商品.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不控制;
+            txt_兑现商品.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
             txt_兑现商品.InputType = TextNumBox.enumInputType.String;
             txt_兑现商品.Location = new Point(148, 11);
             txt_兑现商品.MaxLength = 30;
@@ -255,7 +255,7 @@ namespace Common
             txt_备注.Border.Class = "TextBoxBorder";
             txt_备注.DecimalPlaces = 0;
             txt_备注.FocusHighlightEnabled = true;
-            txt_备注.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不控制;
+            txt_备注.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
             txt_备注.InputType = TextNumBox.enumInputType.String;
             txt_备注.Location = new Point(148, 69);
             txt_备注.MaxLength = 30;
@@ -274,8 +274,8 @@ namespace Common
             txt_消耗积分.DecimalPlaces = 2;
             txt_消耗积分.FocusHighlightEnabled = true;
             txt_消耗积分.ImeMode = ImeMode.Disable;
-            txt_消耗积分.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不控制;
-            txt_消耗积分.InputType = TextNumBox.enumInputType.Decimal;
+            txt_消耗积分.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            txt_消耗积分.InputType = TextNumBox.enumInputType.小数;
             txt_消耗积分.Location = new Point(148, 40);
             txt_消耗积分.MaxLength = 14;
             txt_消耗积分.Name = "txt_消耗积分";
@@ -293,8 +293,8 @@ namespace Common
             txt_设置ID.Border.Class = "TextBoxBorder";
             txt_设置ID.DecimalPlaces = 0;
             txt_设置ID.FocusHighlightEnabled = true;
-            txt_设置ID.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不控制;
-            txt_设置ID.InputType = TextNumBox.enumInputType.Integer;
+            txt_设置ID.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            txt_设置ID.InputType = TextNumBox.enumInputType.整数;
             txt_设置ID.Location = new Point(148, 98);
             txt_设置ID.Name = "txt_设置ID";
             txt_设置ID.Size = new Size(136, 23);

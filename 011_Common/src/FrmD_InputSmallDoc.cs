@@ -278,8 +278,8 @@ namespace Common
             this.txt_Order.DecimalPlaces = 0;
             this.txt_Order.FocusHighlightEnabled = true;
             this.txt_Order.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_Order.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.允许所有字符;
-            this.txt_Order.InputType = Frame.TextNumBox.enumInputType.Integer;
+            this.txt_Order.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_Order.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_Order.Location = new System.Drawing.Point(87, 65);
             this.txt_Order.MaxLength = 9;
             this.txt_Order.Name = "txt_Order";
@@ -295,7 +295,7 @@ namespace Common
             this.txt_Name.Border.Class = "TextBoxBorder";
             this.txt_Name.DecimalPlaces = 0;
             this.txt_Name.FocusHighlightEnabled = true;
-            this.txt_Name.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.允许所有字符;
+            this.txt_Name.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_Name.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_Name.Location = new System.Drawing.Point(87, 36);
             this.txt_Name.MaxLength = 20;
@@ -312,7 +312,7 @@ namespace Common
             this.txt_Remark.Border.Class = "TextBoxBorder";
             this.txt_Remark.DecimalPlaces = 0;
             this.txt_Remark.FocusHighlightEnabled = true;
-            this.txt_Remark.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.允许所有字符;
+            this.txt_Remark.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_Remark.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_Remark.Location = new System.Drawing.Point(87, 94);
             this.txt_Remark.MaxLength = 20;

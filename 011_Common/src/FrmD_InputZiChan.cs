@@ -241,7 +241,7 @@ namespace Common
             this.txt_资产分类ID.allowUp = true;
             this.txt_资产分类ID.Border.Class = "TextBoxBorder";
             this.txt_资产分类ID.DecimalPlaces = 0;
-            this.txt_资产分类ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
+            this.txt_资产分类ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_资产分类ID.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_资产分类ID.Location = new System.Drawing.Point(117, 192);
             this.txt_资产分类ID.Name = "txt_资产分类ID";
@@ -268,7 +268,7 @@ namespace Common
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_名称.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_名称.Location = new System.Drawing.Point(57, 6);
             this.txt_名称.MaxLength = 20;
@@ -295,7 +295,7 @@ namespace Common
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_备注.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_备注.Location = new System.Drawing.Point(57, 36);
             this.txt_备注.MaxLength = 50;
@@ -322,7 +322,7 @@ namespace Common
             this.txt_金额.Border.Class = "TextBoxBorder";
             this.txt_金额.DecimalPlaces = 0;
             this.txt_金额.FocusHighlightEnabled = true;
-            this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
+            this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_金额.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_金额.Location = new System.Drawing.Point(57, 129);
             this.txt_金额.MaxLength = 14;

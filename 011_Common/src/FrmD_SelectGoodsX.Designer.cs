@@ -227,14 +227,12 @@ namespace Common
             // 
             this.dgvToolButton_采购查询.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_采购查询.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            this.dgvToolButton_采购查询.IsShowDropDown = true;
             this.dgvToolButton_采购查询.Location = new System.Drawing.Point(813, 4);
             this.dgvToolButton_采购查询.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.BelowLeft;
             this.dgvToolButton_采购查询.Name = "dgvToolButton_采购查询";
             this.dgvToolButton_采购查询.Size = new System.Drawing.Size(37, 24);
             this.dgvToolButton_采购查询.TabIndex = 53;
             this.dgvToolButton_采购查询.Text = "cdtoolButton1";
-            this.dgvToolButton_采购查询.TextHide = "";
             // 
             // dgv_Goods
             // 

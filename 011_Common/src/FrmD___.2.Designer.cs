@@ -144,18 +144,14 @@ namespace Common
             // 
             // txt_拆分比例
             // 
-            this.txt_拆分比例.ControlOverFlow = true;
-            this.txt_拆分比例.Required = true;
-            this.txt_拆分比例.MinusInput = false;
-            this.txt_拆分比例.SelectStartMoveLeft = true;
+            this.txt_拆分比例.AllowNegative = false;
             // 
             // 
             // 
             this.txt_拆分比例.Border.Class = "TextBoxBorder";
             this.txt_拆分比例.DecimalPlaces = 4;
-            this.txt_拆分比例.DecimalPlacesHot = true;
             this.txt_拆分比例.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分比例.ControlCharacterInput = Frame.TextNumBox.enum_字符输入控制.白名单;
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分比例.Location = new System.Drawing.Point(113, 148);
             this.txt_拆分比例.MaximumSize = new System.Drawing.Size(52, 23);
@@ -167,18 +163,14 @@ namespace Common
             // 
             // txt_合并数量
             // 
-            this.txt_合并数量.ControlOverFlow = true;
-            this.txt_合并数量.Required = true;
-            this.txt_合并数量.MinusInput = false;
-            this.txt_合并数量.SelectStartMoveLeft = true;
+            this.txt_合并数量.AllowNegative = false;
             // 
             // 
             // 
             this.txt_合并数量.Border.Class = "TextBoxBorder";
             this.txt_合并数量.DecimalPlaces = 4;
-            this.txt_合并数量.DecimalPlacesHot = true;
             this.txt_合并数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_合并数量.ControlCharacterInput = Frame.TextNumBox.enum_字符输入控制.白名单;
+            this.txt_合并数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_合并数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_合并数量.Location = new System.Drawing.Point(360, 232);
             this.txt_合并数量.MaxLength = 40;
@@ -189,18 +181,14 @@ namespace Common
             // 
             // txt_售价_上级商品
             // 
-            this.txt_售价_上级商品.ControlOverFlow = true;
-            this.txt_售价_上级商品.Required = true;
-            this.txt_售价_上级商品.MinusInput = false;
-            this.txt_售价_上级商品.SelectStartMoveLeft = true;
+            this.txt_售价_上级商品.AllowNegative = false;
             // 
             // 
             // 
             this.txt_售价_上级商品.Border.Class = "TextBoxBorder";
             this.txt_售价_上级商品.DecimalPlaces = 4;
-            this.txt_售价_上级商品.DecimalPlacesHot = true;
             this.txt_售价_上级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_上级商品.ControlCharacterInput = Frame.TextNumBox.enum_字符输入控制.白名单;
+            this.txt_售价_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_售价_上级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_售价_上级商品.Location = new System.Drawing.Point(49, 104);
             this.txt_售价_上级商品.MaxLength = 40;
@@ -210,19 +198,15 @@ namespace Common
             // 
             // txt_规格_上级商品
             // 
-            this.txt_规格_上级商品.ControlOverFlow = true;
-            this.txt_规格_上级商品.Required = true;
-            this.txt_规格_上级商品.MinusInput = false;
-            this.txt_规格_上级商品.SelectStartMoveLeft = true;
+            this.txt_规格_上级商品.AllowNegative = false;
             // 
             // 
             // 
             this.txt_规格_上级商品.Border.Class = "TextBoxBorder";
             this.txt_规格_上级商品.DecimalPlaces = 4;
-            this.txt_规格_上级商品.DecimalPlacesHot = true;
             this.txt_规格_上级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_上级商品.ControlCharacterInput = Frame.TextNumBox.enum_字符输入控制.白名单;
-            this.txt_规格_上级商品.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_规格_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_规格_上级商品.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_规格_上级商品.Location = new System.Drawing.Point(49, 48);
             this.txt_规格_上级商品.MaxLength = 40;
             this.txt_规格_上级商品.Name = "txt_规格_上级商品";
@@ -338,18 +322,13 @@ namespace Common
             // cb_仓库_当前商品
             // 
             this.cb_仓库_当前商品.IntegralHeight = false;
-            this.cb_仓库_当前商品.AutoDropDown = true;
-            this.cb_仓库_当前商品.DOSArrow = true;
-            this.cb_仓库_当前商品.Required = true;
             this.cb_仓库_当前商品.ContentType = EnumContentType.Libs;
-            this.cb_仓库_当前商品.DisplayMember = "Text";
             this.cb_仓库_当前商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库_当前商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库_当前商品.FormattingEnabled = true;
             this.cb_仓库_当前商品.ItemHeight = 17;
             this.cb_仓库_当前商品.Location = new System.Drawing.Point(45, 126);
             this.cb_仓库_当前商品.Name = "cb_仓库_当前商品";
-            this.cb_仓库_当前商品.QueryResultValueField = "单位:";
             this.cb_仓库_当前商品.Size = new System.Drawing.Size(113, 23);
             this.cb_仓库_当前商品.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_仓库_当前商品.TabIndex = 49;
@@ -690,18 +669,14 @@ namespace Common
             // cb_单位_上级商品
             // 
             this.cb_单位_上级商品.IntegralHeight = false;
-            this.cb_单位_上级商品.AutoDropDown = true;
-            this.cb_单位_上级商品.DOSArrow = true;
-            this.cb_单位_上级商品.Required = true;
             this.cb_单位_上级商品.ContentType = EnumContentType.SmallDoc;
-            this.cb_单位_上级商品.DisplayMember = "Text";
+            this.cb_单位_上级商品.option = "单位";
             this.cb_单位_上级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_单位_上级商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_单位_上级商品.FormattingEnabled = true;
             this.cb_单位_上级商品.ItemHeight = 17;
             this.cb_单位_上级商品.Location = new System.Drawing.Point(49, 77);
             this.cb_单位_上级商品.Name = "cb_单位_上级商品";
-            this.cb_单位_上级商品.QueryResultValueField = "单位:";
             this.cb_单位_上级商品.Size = new System.Drawing.Size(116, 23);
             this.cb_单位_上级商品.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_单位_上级商品.TabIndex = 154;
@@ -711,18 +686,13 @@ namespace Common
             // cb_选择上级商品
             // 
             this.cb_选择上级商品.IntegralHeight = false;
-            this.cb_选择上级商品.AutoDropDown = true;
-            this.cb_选择上级商品.DOSArrow = true;
-            this.cb_选择上级商品.Required = true;
             this.cb_选择上级商品.ContentType = EnumContentType.none;
-            this.cb_选择上级商品.DisplayMember = "Text";
             this.cb_选择上级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_选择上级商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_选择上级商品.FormattingEnabled = true;
             this.cb_选择上级商品.ItemHeight = 17;
             this.cb_选择上级商品.Location = new System.Drawing.Point(18, 19);
             this.cb_选择上级商品.Name = "cb_选择上级商品";
-            this.cb_选择上级商品.QueryResultValueField = "";
             this.cb_选择上级商品.Size = new System.Drawing.Size(167, 23);
             this.cb_选择上级商品.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_选择上级商品.TabIndex = 152;
@@ -733,7 +703,7 @@ namespace Common
             this.btn_编辑单位_下级商品.BackColor = System.Drawing.Color.Transparent;
             this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(169, 75);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.btn_编辑单位_下级商品.RefSmallDoc = this.cb_单位_上级商品;
+            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_上级商品;
             this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 25);
             this.btn_编辑单位_下级商品.TabIndex = 173;
             // 

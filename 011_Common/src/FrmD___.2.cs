@@ -22,12 +22,12 @@ namespace Common
             o_商店商品 = null;
 
             //选定的商品
-            o_换算关系 = (o_GoodsBili)Glo.dbBase.Get("SELECT 序号,商品ID,单位1,规格1,倍率1,单位2,规格2,倍率2,启用1,启用2 FROM _pb_商品_换算关系 WHERE 商品ID=" + _oGoods_当前商品.i_行标.ToString());
+            o_换算关系 = biz_GoodsBili.Query_oByCond("where 上级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (o_换算关系 != null)
             {
                 //拆分关联的商品
-                int i_拆分商品行标 = Conv.ToInt32(o_换算关系.i_商品ID2);
-                o_商店商品 = (o_Goods)Fun.GetGoods(i_拆分商品行标.ToString());
+                int i_拆分商品行标 = o_换算关系.下级ID;
+                o_商店商品 = biz_Goods.Query_oByID(i_拆分商品行标.ToString());
             }
             str_验证结论 = "";
 
@@ -59,13 +59,13 @@ namespace Common
             if (o_商店商品 == null)
                 return true;
 
-            if (o_商店商品.s_规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper())
+            if (o_商店商品.规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper())
             {
                 if (lb_规格_下级商品.Text.Trim() != "")
                     str_验证结论 = str_验证结论 + get_文本(44846);
             }
 
-            if (o_商店商品.s_拆分单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper())
+            if (o_商店商品.单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper())
             {
                 if (lb_单位_下级商品.Text.Trim() != "")
                     str_验证结论 = str_验证结论 + get_文本(44856);
@@ -86,11 +86,11 @@ namespace Common
         /// </summary>
         string check_转换条件()
         {
-            int i_仓库ID = Conv.ToInt32(cb_仓库_当前商品.SelectedItem);
+            int i_仓库ID = DataType.int_from_obj(cb_仓库_当前商品.SelectedValue);
             // The stock text is filled by the warehouse handler below; decimal.Parse throws on
-            // non-numeric text, unlike Conv.ToDecimal used for the typed fields.
+            // non-numeric text, unlike DataType.strToDecimal used for the typed fields.
             decimal deci_现有数量 = decimal.Parse(txt_数量_当前商品.Text);
-            decimal deci_拆分数量 = Conv.ToDecimal(txt_拆分数量.Text);
+            decimal deci_拆分数量 = DataType.strToDecimal(txt_拆分数量.Text);
 
             if (i_仓库ID < 1)
                 return get_文本(44948);
@@ -101,7 +101,7 @@ namespace Common
                 return get_文本(44974);
             }
 
-            if (Conv.ToDecimal(txt_拆分比例.Text) <= 0)
+            if (DataType.strToDecimal(txt_拆分比例.Text) <= 0)
             {
                 txt_拆分比例.Focus();
                 return get_文本(44974);
@@ -114,7 +114,7 @@ namespace Common
                 return get_文本(44992);
             }
 
-            if (Conv.ToDecimal(txt_拆分数量.Text) <= 0)
+            if (DataType.strToDecimal(txt_拆分数量.Text) <= 0)
             {
                 txt_拆分数量.SelectAll();
                 txt_拆分数量.Focus();
@@ -123,13 +123,13 @@ namespace Common
 
             // Both stock checks apply only when negative stock is not allowed. This one rejects
             // zero or negative stock, and the next rejects a split larger than the stock.
-            if (!is_允许负库存())
+            if (!global_Set.Allow产生负库存)
             {
                 if (deci_现有数量 <= 0)
                     return get_文本(45010);
             }
 
-            if (!is_允许负库存())
+            if (!global_Set.Allow产生负库存)
             {
                 if (deci_现有数量 < deci_拆分数量)
                 {
@@ -141,12 +141,12 @@ namespace Common
 
             int i_拆分商品行标;
 
-            i_拆分商品行标 = Conv.ToInt32(cb_选择下级商品.SelectedItem);
+            i_拆分商品行标 = DataType.int_from_obj(cb_选择下级商品.SelectedValue);
             // With no lower-level product selected, the ratio link check is skipped.
             if (i_拆分商品行标 <= 0)
                 return "";
 
-            os_GoodsBili os_换算关系 = (os_GoodsBili)os_GoodsBili.Get("SELECT 序号,商品ID,单位1,规格1,倍率1,单位2,规格2,倍率2,启用1,启用2 FROM _pb_商品_换算关系 WHERE 商品ID=" + i_拆分商品行标.ToString());
+            os_GoodsBili os_换算关系 = biz_GoodsBili.Query_osByCond("where 下级ID=" + i_拆分商品行标.ToString());
             if (os_换算关系 == null)
                 return "";
 
@@ -155,7 +155,7 @@ namespace Common
             // means the choice passes.
             foreach (o_GoodsBili oGoodsBili in os_换算关系.objs)
             {
-                if (Conv.ToInt32(oGoodsBili.i_商品ID2) != _oGoods_当前商品.i_行标)
+                if (oGoodsBili.上级ID != _oGoods_当前商品.商品ID)
                 {
                     cb_选择下级商品.Focus();
                     return get_文本(45084);
@@ -173,8 +173,8 @@ namespace Common
             decimal deci_拆分数量;
             int i_原库存ID;
 
-            i_仓库ID = Conv.ToInt32(cb_仓库_当前商品.SelectedItem);
-            deci_拆分数量 = Conv.ToDecimal(txt_拆分数量.Text);
+            i_仓库ID = DataType.int_from_obj(cb_仓库_当前商品.SelectedValue);
+            deci_拆分数量 = DataType.strToDecimal(txt_拆分数量.Text);
 
             // Serial-number tracking is checked first, so a tracked product is rejected before any
             // other check or prompt.
@@ -207,7 +207,7 @@ namespace Common
             {
                 FrmD_选择批次 frm = new FrmD_选择批次();
 
-                if (nowLib == null)
+                if (nowLib != null)
                     frm.nowLib = nowLib;
                 frm.goods = _oGoods_当前商品;
                 frm.int_仓库ID = i_仓库ID;
@@ -231,7 +231,7 @@ namespace Common
                 return;
             }
 
-            str_消息 = 拆分_审核中的零售中使用(i_仓库ID, _oGoods_当前商品.i_行标, deci_拆分数量, i_原库存ID);
+            str_消息 = Parameters.KuCun.拆分合并加工.Do_商品拆分(i_仓库ID, _oGoods_当前商品.商品ID, deci_拆分数量, i_原库存ID);
             if (str_消息 != "")
             {
                 MessageBox.Show(str_消息);
@@ -248,9 +248,9 @@ namespace Common
             int i_仓库ID;
             decimal deci_现有合计;
 
-            i_仓库ID = Conv.ToInt32(cb_仓库_当前商品.SelectedItem);
+            i_仓库ID = DataType.int_from_obj(cb_仓库_当前商品.SelectedValue);
             // Refreshes the stock total that check_转换条件 later reads back.
-            deci_现有合计 = new Parameters.db_NowLib().get_现有合计(_oGoods_当前商品.i_行标, i_仓库ID);
+            deci_现有合计 = new Parameters.db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, i_仓库ID);
             txt_数量_当前商品.Text = deci_现有合计.ToString(get_文本(3532));
         }
 
@@ -274,24 +274,32 @@ namespace Common
         {
             o_Goods o_当前规格商品, o_下级规格商品;
 
-            o_当前规格商品 = (o_Goods)Fun.GetGoods(_oGoods_当前商品.i_行标.ToString());
+            o_当前规格商品 = biz_Goods.Query_oByID(_oGoods_当前商品.商品ID.ToString());
             if (o_当前规格商品 == null)
                 return get_文本(45188);
 
-            if (o_当前规格商品.i_序列号管理 == 1)
+            if (o_当前规格商品.启用序列号 == 1)
                 return get_文本(45214);
 
             if (_oGoods_下级商品 == null)
                 return "";
 
-            o_下级规格商品 = (o_Goods)Fun.GetGoods(_oGoods_下级商品.i_行标.ToString());
+            o_下级规格商品 = biz_Goods.Query_oByID(_oGoods_下级商品.商品ID.ToString());
             if (o_下级规格商品 == null)
                 return get_文本(45264);
 
-            if (o_下级规格商品.i_序列号管理 == 1)
+            if (o_下级规格商品.启用序列号 == 1)
                 return get_文本(45292);
 
             return "";
+        }
+
+        /// <summary>
+        /// The form's hidden texts go through the obfuscation runtime's lookup.
+        /// </summary>
+        private static string get_文本(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
         protected override void Dispose(bool disposing)

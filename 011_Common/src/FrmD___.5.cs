@@ -21,10 +21,10 @@ namespace Common
             Parameters.o_Goods oGoods上级商品 = null; 
             // A ratio record keyed by the current product's ID names its parent. With no record,
             // only the first prompt applies.
-            Parameters.o_GoodsBili oGoodsBili = Parameters.toos_Where_SQL_one<os_GoodsBili>.fun_get一条记录("Int_GoodsID=" + _oGoods_当前商品.Int_ID.ToString());
+            Parameters.o_GoodsBili oGoodsBili = Parameters.biz_GoodsBili.Query_oByCond("where 下级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (oGoodsBili != null)
             {
-                oGoods上级商品 = Parameters.db_Goods.fun_get一条记录(oGoodsBili.Int父商品ID.ToString());
+                oGoods上级商品 = Parameters.biz_Goods.Query_oByID(oGoodsBili.上级ID.ToString());
             }
             string temp规格 = "";
 
@@ -55,14 +55,14 @@ namespace Common
             {
                 return true;
             }
-            if (oGoods上级商品.Str_规格.ToLower() == lb_规格_上级商品.Text.Trim().ToLower())
+            if (oGoods上级商品.规格.ToLower() == lb_规格_上级商品.Text.Trim().ToLower())
             {
                 if (lb_规格_上级商品.Text.Trim() != "")
                 {
                     temp规格 = temp规格 + "规格相同；";
                 }
             }
-            if (oGoods上级商品.Str_单位ID.ToLower() == lb_单位_上级商品.Text.Trim().ToLower())
+            if (oGoods上级商品.单位.ToLower() == lb_单位_上级商品.Text.Trim().ToLower())
             {
                 if (lb_单位_上级商品.Text.Trim() != "")
                 {
@@ -86,7 +86,7 @@ namespace Common
 
         string check_转换条件()
         {
-            int int仓库ID = Frame.toos_树形LIST.fun_得到选中Tag_正整数(cb_仓库_当前商品);
+            int int仓库ID = DataType.int_from_obj(cb_仓库_当前商品.SelectedValue);
             int int上级商品ID;
             decimal deci合并后的数量;
             decimal deci当前数量;
@@ -112,14 +112,14 @@ namespace Common
             deci当前数量 = decimal.Parse(txt_数量_当前商品.Text);
             // These checks apply only when negative stock is not allowed. For example, with 5 in
             // stock, merging 6 is rejected.
-            if (!Frame.toos_系统参数.is_允许负库存())
+            if (!global_Set.Allow产生负库存)
             {
                 if (deci当前数量 == 0)
                 {
                     return "商品当前数量出错，请检查";
                 }
             }
-            if (!Frame.toos_系统参数.is_允许负库存())
+            if (!global_Set.Allow产生负库存)
             {
                 if (deci当前数量 < deci合并后的数量)
                 {
@@ -129,17 +129,17 @@ namespace Common
                 }
             }
 
-            int上级商品ID = Frame.toos_树形LIST.fun_得到选中Tag_正整数(cb_选择上级商品);
+            int上级商品ID = DataType.int_from_obj(cb_选择上级商品.SelectedValue);
             // With no target chosen (ID 0) or no ratio records for it, the check is skipped.
             // Otherwise every record for the target must name the current product as its child.
             if (int上级商品ID > 0)
             {
-                Parameters.os_GoodsBili osGoodsBili = Parameters.toos_Where_SQL_list<os_GoodsBili>.fun_get多条记录("Int_GoodsID=" + int上级商品ID.ToString());
+                Parameters.os_GoodsBili osGoodsBili = Parameters.biz_GoodsBili.Query_osByCond("where 上级ID=" + int上级商品ID.ToString());
                 if (osGoodsBili != null)
                 {
                     foreach (Parameters.o_GoodsBili oGoodsBili in osGoodsBili.objs)
                     {
-                        if (oGoodsBili.Int子商品ID != _oGoods_当前商品.Int_ID)
+                        if (oGoodsBili.下级ID != _oGoods_当前商品.商品ID)
                         {
                             cb_选择上级商品.Focus();
                             return "所选的合并对象与本商品的规格关系不符，请重新选择";
@@ -152,7 +152,7 @@ namespace Common
 
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            int int仓库ID = Frame.toos_树形LIST.fun_得到选中Tag_正整数(cb_仓库_当前商品);
+            int int仓库ID = DataType.int_from_obj(cb_仓库_当前商品.SelectedValue);
             decimal deci合并后的数量;
             int int_库存ID;
             string str_无效参数提示;
@@ -224,7 +224,7 @@ namespace Common
                 MessageBox.Show(str_备注);
                 return;
             }
-            str_无效参数提示 = UCorrect.fun_修改_将批次商品合并为规格商品_原数量减少_合并后商品数量增加(int仓库ID, _oGoods_当前商品.Int_ID, deci合并后的数量, int_库存ID);
+            str_无效参数提示 = Parameters.KuCun.拆分合并加工.Do_商品合并(int仓库ID, _oGoods_当前商品.商品ID, deci合并后的数量, int_库存ID);
             if (str_无效参数提示 != "")
             {
                 MessageBox.Show(str_无效参数提示);
@@ -238,9 +238,9 @@ namespace Common
         {
             int int仓库ID;
             decimal deci数量;
-            int仓库ID = toos_树形LIST.fun_得到选中Tag_正整数(cb_仓库_当前商品);
+            int仓库ID = DataType.int_from_obj(cb_仓库_当前商品.SelectedValue);
             // Formatting follows "0.##", so 7 shows as "7" and 12.3 as "12.3".
-            deci数量 = new Parameters.db_NowLib().fun_得到商品在仓库的数量(_oGoods_当前商品.Int_ID, int仓库ID);
+            deci数量 = new Parameters.db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, int仓库ID);
             txt_数量_当前商品.Text = deci数量.ToString("0.##");
         }
 
@@ -261,7 +261,7 @@ namespace Common
         {
             this.lb_单位_上级商品.Text = this.cb_单位_上级商品.Text;
             this.lb_换算说明_上级商品.Text = "例如：当前商品数量是6" + this.lb_单位_上级商品.Text + "\r\n如果给上级商品或者规格的数量设置为3\r\n则给商品拆分减少3";
-            this.lb_当前商品_单位.Text = _oGoods_当前商品.Str_单位ID;
+            this.lb_当前商品_单位.Text = _oGoods_当前商品.单位;
         }
 
 
@@ -272,12 +272,12 @@ namespace Common
         /// </summary>
         string check_合并的商品是否启用了序列号管理()
         {
-            Parameters.o_Goods oGoods = Parameters.db_Goods.fun_get一条记录(_oGoods_当前商品.Int_ID.ToString());
+            Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(_oGoods_当前商品.商品ID.ToString());
             if (oGoods == null)
             {
                 return "找不到当前商品的信息";
             }
-            if (oGoods.int_是否启用序列号管理 == 1)
+            if (oGoods.启用序列号 == 1)
             {
                 return "当前商品是启用了序列号管理的商品，\n不能合并";
             }
@@ -285,12 +285,12 @@ namespace Common
             {
                 return "";
             }
-            Parameters.o_Goods oGoods上级商品 = Parameters.db_Goods.fun_get一条记录(_oGoods_上级商品.Int_ID.ToString());
+            Parameters.o_Goods oGoods上级商品 = Parameters.biz_Goods.Query_oByID(_oGoods_上级商品.商品ID.ToString());
             if (oGoods上级商品 == null)
             {
                 return "找不到合并对象的商品信息";
             }
-            if (oGoods上级商品.int_是否启用序列号管理 == 1)
+            if (oGoods上级商品.启用序列号 == 1)
             {
                 return "合并对象是启用了序列号管理的商品，\n不能合并";
             }

@@ -620,7 +620,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.d4SYHc9zCvBZK();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.wjZuP1XzLdr2k();
         }
 
         /// <summary>

@@ -125,17 +125,14 @@ namespace Common
             // 
             // txt_拆分比例
             // 
-            this.txt_拆分比例.AllowDecimal = true;
-            this.txt_拆分比例.AllowEmpty = true;
             this.txt_拆分比例.AllowNegative = false;
-            this.txt_拆分比例.AutoSelectAll = true;
             // 
             // 
             // 
             this.txt_拆分比例.Border.Class = "TextBoxBorder";
-            this.txt_拆分比例.DecimalDigits = 4;
-            this.txt_拆分比例.InputCharControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_拆分比例.DecimalPlaces = 4;
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分比例.Location = new System.Drawing.Point(60, 148);
             this.txt_拆分比例.Name = "txt_拆分比例";
             this.txt_拆分比例.Size = new System.Drawing.Size(95, 23);
@@ -168,19 +165,13 @@ namespace Common
             // 
             // cb_选择下级商品
             // 
-            this.cb_选择下级商品.AllowInput = false;
-            this.cb_选择下级商品.AutoFilter = true;
-            this.cb_选择下级商品.AutoLoad = true;
-            this.cb_选择下级商品.AutoRefresh = true;
             this.cb_选择下级商品.ContentType = EnumContentType.none;
-            this.cb_选择下级商品.DisplayMember = "Name";
             this.cb_选择下级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_选择下级商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_选择下级商品.FormattingEnabled = true;
             this.cb_选择下级商品.ItemHeight = 17;
             this.cb_选择下级商品.Location = new System.Drawing.Point(19, 19);
             this.cb_选择下级商品.Name = "cb_选择下级商品";
-            this.cb_选择下级商品.RequestClear = "";
             this.cb_选择下级商品.Size = new System.Drawing.Size(173, 23);
             this.cb_选择下级商品.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2010;
             this.cb_选择下级商品.TabIndex = 0;
@@ -298,19 +289,13 @@ namespace Common
             // 
             // cb_仓库_当前商品
             // 
-            this.cb_仓库_当前商品.AllowInput = false;
-            this.cb_仓库_当前商品.AutoFilter = true;
-            this.cb_仓库_当前商品.AutoLoad = true;
-            this.cb_仓库_当前商品.AutoRefresh = true;
             this.cb_仓库_当前商品.ContentType = EnumContentType.Libs;
-            this.cb_仓库_当前商品.DisplayMember = "Name";
             this.cb_仓库_当前商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库_当前商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库_当前商品.FormattingEnabled = true;
             this.cb_仓库_当前商品.ItemHeight = 17;
             this.cb_仓库_当前商品.Location = new System.Drawing.Point(46, 128);
             this.cb_仓库_当前商品.Name = "cb_仓库_当前商品";
-            this.cb_仓库_当前商品.RequestClear = "单位：";
             this.cb_仓库_当前商品.Size = new System.Drawing.Size(113, 23);
             this.cb_仓库_当前商品.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2010;
             this.cb_仓库_当前商品.TabIndex = 2;
@@ -449,19 +434,14 @@ namespace Common
             // 
             // cb_单位_下级商品
             // 
-            this.cb_单位_下级商品.AllowInput = false;
-            this.cb_单位_下级商品.AutoFilter = true;
-            this.cb_单位_下级商品.AutoLoad = true;
-            this.cb_单位_下级商品.AutoRefresh = true;
             this.cb_单位_下级商品.ContentType = EnumContentType.SmallDoc;
-            this.cb_单位_下级商品.DisplayMember = "Name";
+            this.cb_单位_下级商品.option = "单位";
             this.cb_单位_下级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_单位_下级商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_单位_下级商品.FormattingEnabled = true;
             this.cb_单位_下级商品.ItemHeight = 17;
             this.cb_单位_下级商品.Location = new System.Drawing.Point(60, 76);
             this.cb_单位_下级商品.Name = "cb_单位_下级商品";
-            this.cb_单位_下级商品.RequestClear = "单位：";
             this.cb_单位_下级商品.Size = new System.Drawing.Size(115, 23);
             this.cb_单位_下级商品.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2010;
             this.cb_单位_下级商品.TabIndex = 2;
@@ -558,19 +538,16 @@ namespace Common
             // 
             // txt_拆分数量
             // 
-            this.txt_拆分数量.AllowDecimal = true;
-            this.txt_拆分数量.AllowEmpty = true;
             this.txt_拆分数量.AllowNegative = false;
-            this.txt_拆分数量.AutoSelectAll = true;
             // 
             // 
             // 
             this.txt_拆分数量.Border.Class = "TextBoxBorder";
-            this.txt_拆分数量.DecimalDigits = 4;
-            this.txt_拆分数量.EnterMoveNext = true;
+            this.txt_拆分数量.DecimalPlaces = 4;
+            this.txt_拆分数量.allowEnter = true;
             this.txt_拆分数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分数量.InputCharControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_拆分数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分数量.Location = new System.Drawing.Point(95, 246);
             this.txt_拆分数量.MaxLength = 40;
             this.txt_拆分数量.Name = "txt_拆分数量";
@@ -596,19 +573,16 @@ namespace Common
             // 
             // txt_规格_下级商品
             // 
-            this.txt_规格_下级商品.AllowDecimal = true;
-            this.txt_规格_下级商品.AllowEmpty = true;
             this.txt_规格_下级商品.AllowNegative = false;
-            this.txt_规格_下级商品.AutoSelectAll = true;
             // 
             // 
             // 
             this.txt_规格_下级商品.Border.Class = "TextBoxBorder";
-            this.txt_规格_下级商品.DecimalDigits = 4;
-            this.txt_规格_下级商品.EnterMoveNext = true;
+            this.txt_规格_下级商品.DecimalPlaces = 4;
+            this.txt_规格_下级商品.allowEnter = true;
             this.txt_规格_下级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_下级商品.InputCharControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_规格_下级商品.InputType = Frame.TextNumBox.enumInputType.Text;
+            this.txt_规格_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_规格_下级商品.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_规格_下级商品.Location = new System.Drawing.Point(60, 47);
             this.txt_规格_下级商品.MaxLength = 40;
             this.txt_规格_下级商品.Name = "txt_规格_下级商品";
@@ -672,19 +646,16 @@ namespace Common
             // 
             // txt_售价_下级商品
             // 
-            this.txt_售价_下级商品.AllowDecimal = true;
-            this.txt_售价_下级商品.AllowEmpty = true;
             this.txt_售价_下级商品.AllowNegative = false;
-            this.txt_售价_下级商品.AutoSelectAll = true;
             // 
             // 
             // 
             this.txt_售价_下级商品.Border.Class = "TextBoxBorder";
-            this.txt_售价_下级商品.DecimalDigits = 4;
-            this.txt_售价_下级商品.EnterMoveNext = true;
+            this.txt_售价_下级商品.DecimalPlaces = 4;
+            this.txt_售价_下级商品.allowEnter = true;
             this.txt_售价_下级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_下级商品.InputCharControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_售价_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_售价_下级商品.Location = new System.Drawing.Point(60, 103);
             this.txt_售价_下级商品.MaxLength = 40;
             this.txt_售价_下级商品.Name = "txt_售价_下级商品";
@@ -761,7 +732,7 @@ namespace Common
             this.btn_编辑单位_下级商品.BackColor = System.Drawing.Color.Transparent;
             this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(175, 76);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.btn_编辑单位_下级商品.RelatedComboBox = this.cb_单位_下级商品;
+            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_下级商品;
             this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 25);
             this.btn_编辑单位_下级商品.TabIndex = 146;
             // 

@@ -48,43 +48,43 @@ namespace Common
                 chk_指定批次.Checked = true;
             }
 
-            _IsHave_进价利润查看权 = Users.IsHave(User.UserName, "r_ProductCost", "Permission");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "浏览权");
 
             lb_品名_当前商品.Text = _oGoods_当前商品.品名;
             lb_规格_当前商品.Text = _oGoods_当前商品.规格;
             lb_单位_当前商品.Text = _oGoods_当前商品.单位;
             // The "0.############" format keeps up to 12 decimals and drops trailing zeros, so
             // 2.50 shows as "2.5".
-            lb_售价_当前商品.Text = _oGoods_当前商品.售价.ToString("0.############");
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString("0.############");
             lb_换算说明_下级商品.Text = "每1" + _oGoods_当前商品.单位 + "可拆分为：";
 
             // A user locked to a warehouse overrides the passed-in warehouse, and either case
             // stops the user changing it.
-            if (User.库房ID != 0 && User.Is锁定库房)
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
-                cb_仓库_当前商品.SetSelectedValue(User.库房ID);
+                cb_仓库_当前商品.SelectedValue = global_Set.LimitLibID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
             else if (_oLib != null)
             {
-                cb_仓库_当前商品.SetSelectedValue(_oLib.ID);
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
 
-            int lib = cb_仓库_当前商品.getThe_id();
+            int lib = DataType.int_from_obj(cb_仓库_当前商品.SelectedValue);
 
             // The stock shown is the total for this product in the selected warehouse only.
-            decimal num = new db_NowLib().getSumNumByGoods(_oGoods_当前商品.ID, lib);
+            decimal num = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, lib);
             txt_数量_当前商品.Text = num.ToString("0.############");
 
-            o_Goods[] _List = (o_Goods[])biz_Goods.getList_下级商品(_oGoods_当前商品.品名, _oGoods_当前商品.ID);
+            o_Goods[] _List = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
 
             cb_选择下级商品.DataSource = _List;
-            cb_选择下级商品.DisplayMember = "名称";
-            cb_选择下级商品.ValueMember = "ID";
-            // Starts on the last entry of the list.
+            cb_选择下级商品.DisplayMember = "品名";
+            cb_选择下级商品.ValueMember = "商品ID";
+            // Starts on the last entry of the list, the "新增商品" entry.
             cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;
 
             if (cb_单位_下级商品.Items.Count > 0)
@@ -94,13 +94,13 @@ namespace Common
 
             // A saved ratio fixes both the sub-product and the ratio; they stay read-only until
             // the edit button unlocks them.
-            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.getFirstModel("goodsID=" + _oGoods_当前商品.ID.ToString());
+            _oGoodsBili_下级 = biz_GoodsBili.Query_oByCond("where 上级ID=" + _oGoods_当前商品.商品ID.ToString());
 
             if (_oGoodsBili_下级 != null)
             {
                 txt_拆分比例.Text = _oGoodsBili_下级.拆分比例.ToString("0.############");
 
-                cb_选择下级商品.SetSelectedValue(_oGoodsBili_下级.下级GoodsID);
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
 
                 txt_拆分比例.Enabled = false;
                 cb_选择下级商品.Enabled = false;
@@ -123,7 +123,7 @@ namespace Common
 
         private void FrmD_拆分_Shown(object sender, EventArgs e)
         {
-            txt_拆分数量.SetFocus();
+            txt_拆分数量.Focus();
         }
 
         /// <summary>
@@ -135,16 +135,16 @@ namespace Common
         {
             bool flag = false;
 
-            if (cb_选择下级商品.getThe_id() == 0)
+            if (DataType.int_from_obj(cb_选择下级商品.SelectedValue) == 0)
             {
                 flag = true;
             }
 
             if (!flag)
             {
-                int k_id = cb_选择下级商品.getThe_id();
+                int k_id = DataType.int_from_obj(cb_选择下级商品.SelectedValue);
 
-                _oGoods_下级商品 = (o_Goods)biz_Goods.GetModel(k_id.ToString());
+                _oGoods_下级商品 = biz_Goods.Query_oByID(k_id.ToString());
 
                 if (_oGoods_下级商品 != null)
                 {
@@ -156,9 +156,9 @@ namespace Common
                     lb_单位_下级商品.Text = ss;
                     lb_换算说明_下级单位.Text = ss;
 
-                    lb_售价_下级商品.Text = _oGoods_下级商品.售价.ToString("0.############");
+                    lb_售价_下级商品.Text = _oGoods_下级商品.零售价.ToString("0.############");
 
-                    cb_选择下级商品.SetSelectedValue(_oGoods_下级商品.ID);
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.商品ID;
 
                     cb_单位_下级商品.Text = _oGoods_下级商品.单位;
                 }
@@ -209,7 +209,7 @@ namespace Common
                 return;
             }
 
-            num = IsMybase.ToDecimal(txt_拆分数量.Text.Trim());
+            num = DataType.strToDecimal(txt_拆分数量.Text.Trim());
 
             decimal num_new = num * bili;
 
@@ -222,12 +222,11 @@ namespace Common
         /// </summary>
         private string save_拆分比例() 
         {
-            int id = cb_选择下级商品.getThe_id();
-            o_Goods go_new = (o_Goods)biz_Goods.GetModel(id.ToString());
+            int id = DataType.int_from_obj(cb_选择下级商品.SelectedValue);
+            o_Goods go_new = biz_Goods.Query_oByID(id.ToString());
 
             // If no stored product matches the selection, a new one is created. It shares the
-            // current product's name, name ID and category, and its unique code uses that name's
-            // prefix.
+            // current product's name, pinyin code and category.
             if (go_new == null)
             {
                 #region 新加一个商品
@@ -236,12 +235,10 @@ namespace Common
                 go_new.品名 = _oGoods_当前商品.品名;
                 go_new.单位 = cb_单位_下级商品.Text;
                 go_new.规格 = txt_规格_下级商品.Text;
-                go_new.售价 = IsMybase.ToDecimal(txt_售价_下级商品.Text);
-                go_new.品名ID = _oGoods_当前商品.品名ID;
-                go_new.分类ID = _oGoods_当前商品.分类ID;
-
-                string code = (string)biz_Goods.get唯一码前缀(_oGoods_当前商品.品名);
-                go_new.唯一码 = biz_Goods.getNew唯一码(code);
+                go_new.零售价 = DataType.strToDecimal(txt_售价_下级商品.Text);
+                go_new.拼音码 = _oGoods_当前商品.拼音码;
+                go_new.分类1ID = _oGoods_当前商品.分类1ID;
+                go_new.分类编号 = _oGoods_当前商品.分类编号;
 
                 int newID = 0;
                 if (!biz_Goods.Add(go_new, ref newID))
@@ -249,13 +246,16 @@ namespace Common
                     return "添加下级商品失败";
                 }
                 // The new ID is needed so the ratio row can point to the product just added.
-                go_new.ID = newID;
+                go_new.商品ID = newID;
                 #endregion
             }
 
+            decimal deci_比例 = DataType.strToDecimal(txt_拆分比例.Text);
+
             // Saving is refused if any existing ratio row of this product points back to the
-            // product itself.
-            os_GoodsBili list = (os_GoodsBili)biz_GoodsBili.getList("goodsID=" + _oGoods_当前商品.ID.ToString());
+            // product itself. A split goes by the product's one ratio row, so a row that names
+            // another sub-product or another ratio is replaced, and the same row is kept.
+            os_GoodsBili list = biz_GoodsBili.Query_osByCond("where 上级ID=" + _oGoods_当前商品.商品ID.ToString());
 
             if (list != null)
             {
@@ -263,20 +263,30 @@ namespace Common
                 for (int i = 0; i < objs.Length; i++)
                 {
                     o_GoodsBili item = objs[i];
-                    if (item.GoodsID.ToString() != item.下级GoodsID.ToString())
+                    if (item.上级ID.ToString() != item.下级ID.ToString())
                     {
                         continue;
                     }
 
                     return "拆分比例设置有误";
                 }
+                if (objs.Length == 1 && objs[0].下级ID == go_new.商品ID && objs[0].拆分比例 == deci_比例)
+                {
+                    return "";
+                }
+                foreach (o_GoodsBili item in objs)
+                {
+                    if (!biz_GoodsBili.Delete(item.上级ID.ToString(), item.下级ID.ToString()))
+                    {
+                        return "保存拆分比例失败";
+                    }
+                }
             }
 
-            // Adds a new ratio row each time; existing rows are left as they are.
             o_GoodsBili _oGoodsBili = new o_GoodsBili();
-            _oGoodsBili.GoodsID = _oGoods_当前商品.ID;
-            _oGoodsBili.下级GoodsID = go_new.ID;
-            _oGoodsBili.拆分比例 = IsMybase.ToDecimal(txt_拆分比例.Text);
+            _oGoodsBili.上级ID = _oGoods_当前商品.商品ID;
+            _oGoodsBili.下级ID = go_new.商品ID;
+            _oGoodsBili.拆分比例 = deci_比例;
 
             if (!biz_GoodsBili.Add(_oGoodsBili))
             {

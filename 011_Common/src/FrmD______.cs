@@ -270,7 +270,7 @@ namespace Common
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.Nothing;
+            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_名称.Location = new System.Drawing.Point(59, 15);
             this.txt_名称.MaxLength = 80;
             this.txt_名称.Name = "txt_名称";
@@ -294,7 +294,7 @@ namespace Common
             this.txt_MainID.allowUp = true;
             this.txt_MainID.Border.Class = "TextBoxBorder";
             this.txt_MainID.DecimalPlaces = 0;
-            this.txt_MainID.InputType = Frame.TextNumBox.enumInputType.Nothing;
+            this.txt_MainID.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_MainID.Location = new System.Drawing.Point(80, 15);
             this.txt_MainID.Name = "txt_MainID";
             this.txt_MainID.Size = new System.Drawing.Size(222, 23);
@@ -320,7 +320,7 @@ namespace Common
             this.txt_序号.Border.Class = "TextBoxBorder";
             this.txt_序号.DecimalPlaces = 0;
             this.txt_序号.FocusHighlightEnabled = true;
-            this.txt_序号.InputType = Frame.TextNumBox.enumInputType.Nothing;
+            this.txt_序号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_序号.Location = new System.Drawing.Point(59, 44);
             this.txt_序号.MaxLength = 10;
             this.txt_序号.Name = "txt_序号";

@@ -113,7 +113,7 @@ namespace Common
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.字符;
+            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_名称.Location = new System.Drawing.Point(59, 15);
             this.txt_名称.MaxLength = 50;
             this.txt_名称.Name = "txt_名称";
@@ -160,7 +160,7 @@ namespace Common
             this.txt_信息.Border.Class = "TextBoxBorder";
             this.txt_信息.DecimalPlaces = 0;
             this.txt_信息.FocusHighlightEnabled = true;
-            this.txt_信息.InputType = Frame.TextNumBox.enumInputType.字符;
+            this.txt_信息.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_信息.Location = new System.Drawing.Point(59, 44);
             this.txt_信息.MaxLength = 50;
             this.txt_信息.Name = "txt_信息";

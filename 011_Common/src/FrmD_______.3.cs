@@ -54,7 +54,7 @@ namespace Common
             this.tab_Main.Size = new Size(1, 1);
             this.txt_单价_出库.Left = this.Width - this.txt_单价_出库.Width;
             //是否有：赠品销售权
-            this._IsHave_赠品销售权 = Frame.LS.GetUser().IsHave("057", "002");
+            this._IsHave_赠品销售权 = biz_Right.os_NowOperatorRights.HaveRight("进销存", "选择赠品销售权");
 
             // Quantity boxes start at "0", so the empty-quantity checks pass unless the user
             // clears them.
@@ -80,24 +80,24 @@ namespace Common
                 // purchase receipts leave it as entered.
                 if (this._strType != en_操作类型.采购入库)
                 {
-                    this.txt_批号_入库.Text = this._oNowLib != null ? this._oNowLib.s批号 : "";
+                    this.txt_批号_入库.Text = this._oNowLib != null ? this._oNowLib.批号 : "";
                 }
                 if (this._strType == en_操作类型.采购入库)
                 {
-                    this.txt_进价_入库.Text = this._oGoods.dec_进货价.ToString("0.00");
-                    if (this._lUser.IsHave("057", "001") && this.dec_折扣 != 0)
+                    this.txt_进价_入库.Text = this._oGoods.默认进价.ToString("0.00");
+                    if (this._IsHave_进价利润查看权 && this.dec_折扣 != 0)
                     {
                         // With the price right and a nonzero discount, the purchase price is
                         // scaled, e.g. 10.00 × 0.9 = 9.00. A zero discount leaves the price
                         // unchanged instead of zeroing it.
-                        this.txt_进价_入库.Text = (this.dec_折扣 * this.txt_进价_入库.Text.ToDecimal()).ToString("0.00");
+                        this.txt_进价_入库.Text = (this.dec_折扣 * DataType.strToDecimal(this.txt_进价_入库.Text)).ToString("0.00");
                     }
                 }
                 else if (this._oNowLib != null)
                 {
                     // Outside purchase receipts the cost price comes from the current batch, if
                     // one is set.
-                    this.txt_进价_入库.Text = this._oNowLib.dec成本价.ToString("0.00");
+                    this.txt_进价_入库.Text = this._oNowLib.进价.ToString("0.00");
                 }
                 if (this._strType == en_操作类型.报损)
                 {
@@ -110,11 +110,12 @@ namespace Common
                     this.lb_进价_入库.Enabled = this.lb_批号_入库.Enabled = this.txt_进价_入库.Enabled = this.txt_批号_入库.Enabled = false;
                 }
                 this.tabItem_采购入库.Visible = true;
+                this.tab_Main.SelectedTab = this.tabItem_采购入库;
                 this.txt_数量_入库.Focus();
                 //采购入库，没有进价权限不能使用成本进价
-                if (this._strType == en_操作类型.采购入库 && !this._lUser.IsHave("057", "001"))
+                if (this._strType == en_操作类型.采购入库 && !this._IsHave_进价利润查看权)
                 {
-                    this.txt_进价_入库.Text = (this._oGoods.dec_进货价).ToString();
+                    this.txt_进价_入库.Text = (this._oGoods.默认进价).ToString();
                     this.txt_进价_入库.Visible = false;
                 }
             }
@@ -122,18 +123,19 @@ namespace Common
             if (this._strType == en_操作类型.销售出库 || this._strType == en_操作类型.销售退货)
             {//出库
                 this.tabItem_销售出库.Visible = true;
+                this.tab_Main.SelectedTab = this.tabItem_销售出库;
                 this.rb_正常销售.Enabled = this.rb_赠品销售.Enabled = this._IsHave_赠品销售权;
-                s商品ID = this._oGoods != null ? this._oGoods.i_商品ID.ToString() : "";
+                s商品ID = this._oGoods != null ? this._oGoods.商品ID.ToString() : "";
                 dec出库价 = 0;
                 // The customer's own price is used only when both a customer ID and goods are set;
                 // otherwise retail price.
                 if (this._sCustomerID != "" && s商品ID != "")
                 {//客户价格
-                    dec出库价 = Procedures.P_查询_客户商品供应价格_单一价格(this._sCustomerID, s商品ID);
+                    dec出库价 = Get_客户价格(this._sCustomerID, s商品ID);
                 }
                 else if (this._oGoods != null)
                 {//零售价
-                    dec出库价 = this._oGoods.dec_零售价;
+                    dec出库价 = this._oGoods.零售价;
                 }
 
                 #region 初始出库价格
@@ -153,31 +155,34 @@ namespace Common
             if (this._strType == en_操作类型.调库 || this._strType == en_操作类型.加工模板)
             {
                 this.tabItem_调库.Visible = true;
+                this.tab_Main.SelectedTab = this.tabItem_调库;
                 this.txt_数量_调库.Focus();
             }
 
             if (this._strType == en_操作类型.采购订单)
             {//订单
-                this.txt_价格_订单.Text = this._oGoods.dec_进货价.ToString("0.00");
+                this.txt_价格_订单.Text = this._oGoods.默认进价.ToString("0.00");
                 this.tabItem_订单.Visible = true;
+                this.tab_Main.SelectedTab = this.tabItem_订单;
                 this.txt_数量_订单.Focus();
             }
             else if (this._strType == en_操作类型.销售订单)
             {//订单
-                s商品ID = this._oGoods != null ? this._oGoods.i_商品ID.ToString() : "";
+                s商品ID = this._oGoods != null ? this._oGoods.商品ID.ToString() : "";
                 dec订货价 = 0;
                 if (this._sCustomerID != "" && s商品ID != "")
                 {//客户价格
-                    dec订货价 = Procedures.P_查询_客户商品供应价格_单一价格(this._sCustomerID, s商品ID);
+                    dec订货价 = Get_客户价格(this._sCustomerID, s商品ID);
                 }
                 else if (this._oGoods != null)
                 {//零售价
-                    dec订货价 = this._oGoods.dec_零售价;
+                    dec订货价 = this._oGoods.零售价;
                 }
                 // Sales orders fill both the sales price box and the order price box.
                 this.txt_单价_出库.Text = dec订货价 != 0 ? dec订货价.ToString("0.00") : "";
                 this.txt_价格_订单.Text = dec订货价 != 0 ? dec订货价.ToString("0.00") : "";
                 this.tabItem_订单.Visible = true;
+                this.tab_Main.SelectedTab = this.tabItem_订单;
                 this.txt_数量_订单.Focus();
             }
         }
@@ -191,7 +196,7 @@ namespace Common
             // Goods must be chosen before any other check runs.
             if (this._oGoods == null)
             {
-                MyControl_Alert.Show("请先选择商品！");
+                MessageBox.Show("请先选择商品！");
                 return false;
             }
             string s验证 = "";
@@ -203,12 +208,12 @@ namespace Common
             if (this._strType == en_操作类型.采购入库 || this._strType == en_操作类型.采购退货
                 || this._strType == en_操作类型.报溢 || this._strType == en_操作类型.报损)
             {
-                if (fun.ToSightStr(this.txt_进价_入库.Text) == "")
+                if (this.txt_进价_入库.Text.Trim() == "")
                 {
                     s验证 += "进价不能为空！\r\n";
                     this.txt_进价_入库.Focus();
                 }
-                if (fun.ToSightStr(this.txt_数量_入库.Text) == "")
+                if (this.txt_数量_入库.Text.Trim() == "")
                 {
                     s验证 += "数量不能为空！\r\n";
                     this.txt_数量_入库.Focus();
@@ -216,35 +221,35 @@ namespace Common
             }
             if (strType == en_操作类型.销售出库 || strType == en_操作类型.销售退货)
             {
-                if (fun.ToSightStr(this.txt_单价_出库.Text) == "" && !this.rb_赠品销售.Checked)
+                if (this.txt_单价_出库.Text.Trim() == "" && !this.rb_赠品销售.Checked)
                 {
                     s验证 += "单价不能为空！\r\n";
                     this.txt_单价_出库.Focus();
                 }
-                if (fun.ToSightStr(this.txt_数量_出库.Text) == "")
+                if (this.txt_数量_出库.Text.Trim() == "")
                 {
                     s验证 += "数量不能为空！\r\n";
                     this.txt_数量_出库.Focus();
                 }
                 //验证销售权限
                 if (!this._IsHave_低于进价销售权 && this._oNowLib != null && !this.rb_赠品销售.Checked
-                    && this._oNowLib.dec成本价 > this.txt_单价_出库.Text.ToDecimal())
+                    && this._oNowLib.进价 > DataType.strToDecimal(this.txt_单价_出库.Text))
                 {
                     s验证 += "不能以低于成本价的价格销售！\r\n";
                     this.txt_单价_出库.Focus();
                 }
                 //验证库存
-                if (strType == en_操作类型.销售出库 && !cns.rb.gen.UseOrdering && this._oGoods.Get_商品库存() < 1
-                    && this._oNowLib.dec数量 < this.txt_数量_出库.Text.ToDecimal())
+                if (strType == en_操作类型.销售出库 && !global_Set.Allow产生负库存 && biz_NowLib.QueryShuLiang_ByCond("商品ID=" + this._oGoods.商品ID) < 1
+                    && this._oNowLib != null && this._oNowLib.数量 < DataType.strToDecimal(this.txt_数量_出库.Text))
                 {
-                    s验证 += "批次库存不足，出库数量：" + this.txt_数量_出库.Text.ToDecimal().ToString("0.00")
-                        + "，批次库存：" + this._oNowLib.dec数量.ToString("0.00") + "！\r\n";
+                    s验证 += "批次库存不足，出库数量：" + DataType.strToDecimal(this.txt_数量_出库.Text).ToString("0.00")
+                        + "，批次库存：" + this._oNowLib.数量.ToString("0.00") + "！\r\n";
                     this.txt_数量_出库.Focus();
                 }
             }
             if (strType == en_操作类型.加工模板 || strType == en_操作类型.调库)
             {
-                if (fun.ToSightStr(this.txt_数量_调库.Text) == "")
+                if (this.txt_数量_调库.Text.Trim() == "")
                 {
                     s验证 += "数量不能为空！\r\n";
                     this.txt_数量_调库.Focus();
@@ -256,8 +261,16 @@ namespace Common
             {
                 return true;
             }
-            MyControl_Alert.Show("请检查以下输入：\r\n" + s验证);
+            MessageBox.Show("请检查以下输入：\r\n" + s验证);
             return false;
+        }
+        /// <summary>
+        /// 客户的商品价格：按客户的顾客类型取会员价；客户不存在时是零售价
+        /// </summary>
+        private decimal Get_客户价格(string str_顾客ID, string str_商品ID)
+        {
+            o_Customer oCustomer = this._oCustomer ?? biz_Customer.Query_oByID(str_顾客ID);
+            return biz_Goods.f_获得会员价(oCustomer == null ? "0" : oCustomer.顾客类型ID.ToString(), str_商品ID);
         }
         #endregion
 

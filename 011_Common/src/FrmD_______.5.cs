@@ -27,7 +27,6 @@ namespace Common
             o_Goods oGoods, o_NowLib oNowLib, decimal deci_卖价, decimal deci_数量)
         {
             DataGridViewRow dgvRow = null;
-            o_GoodsType oGT;
             decimal deci_库存;
 
             // Null goods add no row at all.
@@ -41,48 +40,24 @@ namespace Common
             // new-row placeholder. This only picks the added row while that placeholder exists.
             dgvRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
-            #region 业务相关选择器
-            // The selector column is optional, and the goods type is looked up only when it
-            // exists.
-            if (dgv_Main.Columns.Contains("业务相关选择器"))
-            {
-                oGT = (o_GoodsType)db_GoodsType.GetOne(string.Concat("ID = '", oGoods.GoodsTypeID, "'"));
-                if (oGT != null)
-                {
-                    dgvRow.Cells["业务相关选择器"].Value = oGT.BusinessRelated;
-                }
-            }
-            #endregion
-
-            #region 商品信息
-            dgvRow.Cells["条形码"].Value = oGoods.Barcode;
-            dgvRow.Cells["扩展字段"].Value = oGoods.F1;
-            dgvRow.Cells["单位"].Value = oGoods.Unit;
-            dgvRow.Cells["ID"].Value = oGoods.ID;
-            dgvRow.Cells["外显ID"].Value = oGoods.ShowID;
-            dgvRow.Cells["产品名"].Value = oGoods.Name;
-            dgvRow.Cells["规格"].Value = oGoods.Specification;
-            dgvRow.Cells["品牌"].Value = oGoods.BrandName;
-            dgvRow.Cells["类型"].Value = oGoods.GoodsType;
-            #endregion
+            //商品信息
+            Set_商品信息(dgvRow, oGoods);
 
             #region 价格
             // Discount is stored as a ratio of sale price to retail price, e.g. 80 / 100 = 0.8. A
             // zero retail price gives 1 so the division never runs.
-            dgvRow.Cells["折扣"].Value = (oGoods.RetailPrice == 0 ? 1 : deci_卖价 / oGoods.RetailPrice);
-            dgvRow.Cells["零售价"].Value = oGoods.RetailPrice.ToString("0.00");
-            dgvRow.Cells["进价"].Value = oGoods.PurchasePrice.ToString("0.00");
-            dgvRow.Cells["下限价"].Value = oGoods.LowestPrice.ToString("0.00");
-            dgvRow.Cells["单价"].Value = deci_卖价;
-            dgvRow.Cells["数量"].Value = deci_数量;
+            Set_单元格(dgvRow, "折扣", (oGoods.零售价 == 0 ? 1 : deci_卖价 / oGoods.零售价));
+            Set_单元格(dgvRow, "零售价", oGoods.零售价);
+            Set_单元格(dgvRow, "卖价", deci_卖价);
+            Set_单元格(dgvRow, "数量", deci_数量);
             // Total is unit price times quantity, e.g. 12.5 × 4 = 50.
-            dgvRow.Cells["总价"].Value = deci_卖价 * deci_数量;
+            Set_单元格(dgvRow, "金额", deci_卖价 * deci_数量);
             #endregion
 
             // Stock is the sum over all stock records for this goods ID, not only those in
             // oNowLib.
-            deci_库存 = new db_NowLib().GetSumNumber("GoodsID = " + oGoods.ID.ToString());
-            dgvRow.Cells["库存"].Value = deci_库存;
+            deci_库存 = biz_NowLib.QueryShuLiang_ByCond("商品ID=" + oGoods.商品ID.ToString());
+            Set_单元格(dgvRow, "库存数量", deci_库存);
         }
 
         #endregion
@@ -113,6 +88,43 @@ namespace Common
         #region 操作单独行
 
         /// <summary>
+        /// Writes a cell only when the grid has that column: the documents' grids do not all hold
+        /// the same columns.
+        /// </summary>
+        private static void Set_单元格(DataGridViewRow row, string str_列名, object value)
+        {
+            if (row.DataGridView.Columns.Contains(str_列名))
+            {
+                row.Cells[str_列名].Value = value;
+            }
+        }
+
+        /// <summary>
+        /// The goods columns of a document row, under the names the documents' grids use.
+        /// </summary>
+        private static void Set_商品信息(DataGridViewRow row, o_Goods oGoods)
+        {
+            Set_单元格(row, "商品ID", oGoods.商品ID);
+            Set_单元格(row, "品名", oGoods.品名);
+            Set_单元格(row, "规格", oGoods.规格);
+            Set_单元格(row, "单位", oGoods.单位);
+            Set_单元格(row, "副单位", oGoods.副单位);
+            Set_单元格(row, "条码", oGoods.条码);
+            Set_单元格(row, "品牌", oGoods.品牌);
+            Set_单元格(row, "商家编码", oGoods.商家编码);
+            Set_单元格(row, "拼音码", oGoods.拼音码);
+            Set_单元格(row, "商品备注", oGoods.商品备注);
+            if (row.DataGridView.Columns.Contains("分类"))
+            {
+                o_GoodsType oGoodsType = biz_Goods.GetGoodsType("分类编号='" + (oGoods.分类编号 ?? "").Replace("'", "''") + "'");
+                if (oGoodsType != null)
+                {
+                    row.Cells["分类"].Value = oGoodsType.名称;
+                }
+            }
+        }
+
+        /// <summary>
         /// 检查是否存在
         /// </summary>
         /// <param name="dgv"></param>
@@ -126,9 +138,9 @@ namespace Common
             {
                 // Compares string forms, so a cell holding the ID as a number or as text still
                 // matches.
-                if (Convert.ToString(row.Cells["ID" + str_原料或产品].Value) == oGoods.ID.ToString())
+                if (Convert.ToString(row.Cells["商品ID_" + str_原料或产品].Value) == oGoods.商品ID.ToString())
                 {
-                    ps.Tip(oGoods.Name + " 已在单据中！");
+                    MessageBox.Show(oGoods.品名 + " 已在单据中！");
                     return false;
                 }
             }
@@ -156,12 +168,11 @@ namespace Common
             os_Lib osLib;
 
             #region 每行数据
-            // Column names are built from the kind suffix. The ID column has no underscore, unlike
-            // the others.
-            row.Cells["ID" + str_原料或产品].Value = oGoods.ID;
-            row.Cells["产品名_" + str_原料或产品].Value = oGoods.Name;
-            row.Cells["扩展字段1_" + str_原料或产品].Value = oGoods.F1;
-            row.Cells["规格_" + str_原料或产品].Value = oGoods.Specification;
+            // Column names are built from the kind suffix, as in the processing template's grids.
+            row.Cells["商品ID_" + str_原料或产品].Value = oGoods.商品ID;
+            row.Cells["品名_" + str_原料或产品].Value = oGoods.品名;
+            row.Cells["单位_" + str_原料或产品].Value = oGoods.单位;
+            row.Cells["规格_" + str_原料或产品].Value = oGoods.规格;
             #endregion
 
             #region 原料的仓库和数量
@@ -171,34 +182,34 @@ namespace Common
                 str_库名 = "";
                 if (oNowLib != null)
                 {
-                    int_库ID = oNowLib.LibID;
-                    oLib = (o_Lib)db_Lib.GetOne(oNowLib.LibID.ToString());
+                    int_库ID = oNowLib.仓库ID;
+                    oLib = biz_Lib.Query_oByID(oNowLib.仓库ID.ToString());
                     if (oLib != null)
                     {
-                        str_库名 = oLib.Name;
+                        str_库名 = oLib.仓库名称;
                     }
                 }
                 else
                 {
                     // Without a stock record the first warehouse from the list is used. If the
                     // list is null, ID 0 and an empty name are written.
-                    osLib = (os_Lib)db_Lib.GetList();
+                    osLib = biz_Lib.QueryAll();
                     if (osLib != null)
                     {
                         oLib = osLib.objs[0];
-                        int_库ID = oLib.ID;
-                        str_库名 = oLib.Name;
+                        int_库ID = oLib.仓库ID;
+                        str_库名 = oLib.仓库名称;
                     }
                 }
                 row.Cells["仓库ID"].Value = int_库ID;
                 row.Cells["仓库"].Value = str_库名;
-                row.Cells["数量"].Value = deci_原料数量;
+                row.Cells["数量_" + str_原料或产品].Value = deci_原料数量;
             }
             #endregion
 
             // Brand is written for both raw materials and products. Warehouse and quantity are
             // written only for raw materials.
-            row.Cells["品牌_" + str_原料或产品].Value = oGoods.BrandName;
+            row.Cells["品牌_" + str_原料或产品].Value = oGoods.品牌;
         }
         #endregion
 
@@ -238,7 +249,7 @@ namespace Common
             decimal.TryParse(txt_单价_出库.Text, out deci_卖价);
             // Without a stock record the purchase price counts as 0, so the below-cost check
             // cannot trigger for a non-negative price.
-            deci_进价 = _oNowLib == null ? 0 : _oNowLib.PurchasePrice;
+            deci_进价 = _oNowLib == null ? 0 : _oNowLib.进价;
 
             // A zero price is rejected before the below-cost prompt, so the user is never asked to
             // confirm a zero sale.
@@ -270,12 +281,12 @@ namespace Common
                 {
                     if (_IsHave_修改销售价权)
                     {
-                        ps.Tip("请输入销售价！");
+                        MessageBox.Show("请输入销售价！");
                         txt_单价_出库.Focus();
                         txt_单价_出库.SelectAll();
                         return false;
                     }
-                    ps.Tip("您没有权限修改销售价！");
+                    MessageBox.Show("您没有权限修改销售价！");
                     return false;
                 }
             }
@@ -298,7 +309,7 @@ namespace Common
                 {
                     if (!_IsHave_低于进价销售权)
                     {
-                        ps.Tip("您没有[低于进价销售]权限，禁止销售价低于进价！");
+                        MessageBox.Show("您没有[低于进价销售]权限，禁止销售价低于进价！");
                         return false;
                     }
 

@@ -187,7 +187,7 @@ namespace Common
                 // Processing templates key their rows by the raw-material ID column.
                 if (_strType == en_操作类型.加工模板)
                 {
-                    str = "原料ID";
+                    str = "商品ID_原料";
                 }
                 // A null cell converts to 0, so rows with no item ID are removed too.
                 if (Convert.ToInt32(dgv_Main.Rows[i].Cells[str].Value) < 1)

@@ -368,7 +368,7 @@ namespace Common
             this.txt_明细网格SQL.Border.Class = "TextBoxBorder";
             this.txt_明细网格SQL.DecimalPlaces = 2;
             this.txt_明细网格SQL.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.无限制;
-            this.txt_明细网格SQL.InputType = Frame.TextNumBox.enumInputType.Text;
+            this.txt_明细网格SQL.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_明细网格SQL.Location = new System.Drawing.Point(95, 83);
             this.txt_明细网格SQL.Multiline = true;
             this.txt_明细网格SQL.Name = "txt_明细网格SQL";

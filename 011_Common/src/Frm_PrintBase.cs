@@ -544,7 +544,7 @@ namespace Common
             switch (tagName)
             {
                 case "零售出库单":
-                    _type = enum_FunType.零售销售开单;
+                    _type = enum_FunType.销售零售;
                     break;
                 case "现场分货":
                     _type = enum_FunType.现场分货;
@@ -562,7 +562,7 @@ namespace Common
                     _type = enum_FunType.出货单;
                     break;
                 default:
-                    _type = enum_FunType.零售销售开单;
+                    _type = enum_FunType.销售零售;
                     break;
             }
 
@@ -573,7 +573,7 @@ namespace Common
         {
             string msg = "正在下载网络报表样式，请稍候...";
 
-            new FrmD_CommonDialog().ShowMsg(msg);
+            new Frame.FrmD_CommonDialog().ShowMsg(msg);
 
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(do_下载并选择报表));
             thread.Start();

@@ -33,7 +33,6 @@ namespace Common
 
 		public Frm_ReportManage()
 		{
-            this.Close_BeforeShownForm();
 			InitializeComponent();
 		}
 
@@ -276,7 +275,7 @@ namespace Common
             // 
             this.ClientSize = new System.Drawing.Size(954, 556);
             this.Font = new System.Drawing.Font("微软雅黑", 10.5F);
-            this.Name = Frame.global_Set.sysFrmName;
+            this.Name = "Frm_ReportManage";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             this.Text = "";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

@@ -55,7 +55,7 @@ namespace Common
             cb_符号.Items.Clear();
             if (_DataType == typeof(int) || _DataType == typeof(decimal) || _DataType == typeof(double))
             {
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.Double;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
                 cb_符号.Items.AddRange(new object[] { 等于_数值, 大于, 大于等于, 小于, 小于等于, 不等于_数值 });
             }
             if (_DataType == typeof(string))
@@ -266,7 +266,7 @@ namespace Common
             this.txt_条件值.allowUp = true;
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
-            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
+            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_条件值.Location = new System.Drawing.Point(177, 19);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
@@ -282,7 +282,7 @@ namespace Common
             this.txt_dgv列名.allowUp = true;
             this.txt_dgv列名.Border.Class = "TextBoxBorder";
             this.txt_dgv列名.DecimalPlaces = 0;
-            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
+            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_dgv列名.Location = new System.Drawing.Point(13, 4);
             this.txt_dgv列名.Margin = new System.Windows.Forms.Padding(4);

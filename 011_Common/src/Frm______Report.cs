@@ -158,8 +158,8 @@ namespace Common
             this.txt_条件值.allowUp = true;
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
-            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.非法字符等于Enter清空数据;
-            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.txt;
+            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(162, 19);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";
@@ -236,8 +236,8 @@ namespace Common
             this.txt_dgv列名.allowUp = true;
             this.txt_dgv列名.Border.Class = "TextBoxBorder";
             this.txt_dgv列名.DecimalPlaces = 0;
-            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.非法字符等于Enter清空数据;
-            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.txt;
+            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_dgv列名.Location = new System.Drawing.Point(13, 4);
             this.txt_dgv列名.Margin = new System.Windows.Forms.Padding(4);
             this.txt_dgv列名.Name = "txt_值1";
@@ -296,7 +296,7 @@ namespace Common
                             });
                     // Non-numeric characters are filtered while typing, but the text is still
                     // parsed on OK.
-                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.于非数值以外的字母符号进行非法清除;
+                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.小数;
                     break;
                 case GRFieldType.grftString:
                     cb_符号.Items.AddRange(new object[]
@@ -306,7 +306,7 @@ namespace Common
                                 开头,
                                 不等于
                             });
-                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.txt;
+                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.不限制;
                     break;
                 // Dates use the numeric operators but free-text input, so the format is checked
                 // only on OK.
@@ -320,7 +320,7 @@ namespace Common
                                 小于等于,
                                 不等于
                             });
-                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.txt;
+                    txt_条件值.InputType=Frame.TextNumBox.enumInputType.不限制;
                     break;
             }
         }

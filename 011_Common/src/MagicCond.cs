@@ -73,7 +73,7 @@ namespace Common
 			
 			if( this._columnMsg.data_Type == typeof( System.Single ) ) {
 				
-				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.双精度浮点数;
+				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
 				
 				this.cb_符号.Items.Clear();
 				
@@ -81,7 +81,7 @@ namespace Common
 				
 			} else if( this._columnMsg.data_Type == typeof( System.Double ) ) {
 				
-				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.双精度浮点数;
+				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
 				
 				this.cb_符号.Items.Clear();
 				
@@ -89,7 +89,7 @@ namespace Common
 				
 			} else if( this._columnMsg.data_Type == typeof( System.Int32 ) ) {
 				
-				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.双精度浮点数;
+				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
 				
 				this.cb_符号.Items.Clear();
 				
@@ -97,14 +97,14 @@ namespace Common
 				
 			} else if( this._columnMsg.data_Type == typeof( System.String ) ) {
 				
-				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.全字符输入;
+				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
 				
 				this.cb_符号.Items.Clear();
 				
 				this.cb_符号.Items.AddRange( new object[] { 包含, 等于, 开头, 不等于 } );
 			} else if( this._columnMsg.data_Type == typeof( System.DateTime ) ) {
 				
-				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.全字符输入;
+				this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
 				
 				this.cb_符号.Items.Clear();
 				
@@ -337,8 +337,8 @@ namespace Common
 			this.txt_条件值.Border.Class = "TextBoxBorder";
 			this.txt_条件值.DecimalPlaces = 4;
 			this.txt_条件值.Dock = System.Windows.Forms.DockStyle.Right;
-			this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.禁止输入;
-			this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.全字符输入;
+			this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+			this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
 			this.txt_条件值.Size = new System.Drawing.Size(100, 23);
 			this.txt_条件值.TabIndex = 1;
 			// 

@@ -70,22 +70,22 @@ namespace Common
 			if (_columnMsg.data_Type == grproLib.GRFieldType.grfString)
 			{
 				cb_符号.Items.AddRange(new Object[] { 等于, 不等于, Like, 开头,包含 });
-				txt_条件值.InputType = Frame.TextNumBox.enumInputType.Normal;
+				txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
 			}
 			else if (_columnMsg.data_Type == grproLib.GRFieldType.grfFloat)
 			{
 				cb_符号.Items.AddRange(new Object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-				txt_条件值.InputType = Frame.TextNumBox.enumInputType.All;
+				txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
 			}
 			else if (_columnMsg.data_Type == grproLib.GRFieldType.grfInteger)
 			{
 				cb_符号.Items.AddRange(new Object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-				txt_条件值.InputType = Frame.TextNumBox.enumInputType.All;
+				txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
 			}
 			else if (_columnMsg.data_Type == grproLib.GRFieldType.grfDateTime)
 			{
 				cb_符号.Items.AddRange(new Object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-				txt_条件值.InputType = Frame.TextNumBox.enumInputType.Normal;
+				txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
 			}
 
 			if (cb_符号.Items.Count > 0)

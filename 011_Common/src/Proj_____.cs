@@ -42,44 +42,44 @@ namespace Common
             switch (_strType)
             {
                 case en_操作类型.采购入库:
-                    deci_进价 = Convert.ToDecimal(this.txt_进价_入库.getStringTrim());
-                    deci_数量 = Convert.ToDecimal(this.txt_数量_入库.getStringTrim());
-                    deci_批号 = this.txt_批号_入库.getStringTrim();
+                    deci_进价 = Convert.ToDecimal(this.txt_进价_入库.Text.Trim());
+                    deci_数量 = Convert.ToDecimal(this.txt_数量_入库.Text.Trim());
+                    deci_批号 = this.txt_批号_入库.Text.Trim();
                     break;
                 case en_操作类型.采购退货:
-                    deci_进价 = Convert.ToDecimal(this.txt_进价_入库.getStringTrim());
-                    deci_数量 = Convert.ToDecimal(this.txt_数量_入库.getStringTrim());
-                    deci_批号 = this.txt_批号_入库.getStringTrim();
+                    deci_进价 = Convert.ToDecimal(this.txt_进价_入库.Text.Trim());
+                    deci_数量 = Convert.ToDecimal(this.txt_数量_入库.Text.Trim());
+                    deci_批号 = this.txt_批号_入库.Text.Trim();
                     break;
                 case en_操作类型.销售出库:
                 case en_操作类型.销售退货:
-                    deci_单价 = Convert.ToDecimal(this.txt_单价_出库.getStringTrim());
-                    deci_数量 = Convert.ToDecimal(this.txt_数量_出库.getStringTrim());
+                    deci_单价 = Convert.ToDecimal(this.txt_单价_出库.Text.Trim());
+                    deci_数量 = Convert.ToDecimal(this.txt_数量_出库.Text.Trim());
                     break;
                 case en_操作类型.销售订单:
-                    deci_Price = Convert.ToDecimal(this.txt_价格_订单.getStringTrim());
-                    deci_Count = Convert.ToDecimal(this.txt_数量_订单.getStringTrim());
+                    deci_Price = Convert.ToDecimal(this.txt_价格_订单.Text.Trim());
+                    deci_Count = Convert.ToDecimal(this.txt_数量_订单.Text.Trim());
                     break;
                 case en_操作类型.采购订单:
-                    deci_Price = Convert.ToDecimal(this.txt_价格_订单.getStringTrim());
-                    deci_Count = Convert.ToDecimal(this.txt_数量_订单.getStringTrim());
+                    deci_Price = Convert.ToDecimal(this.txt_价格_订单.Text.Trim());
+                    deci_Count = Convert.ToDecimal(this.txt_数量_订单.Text.Trim());
                     break;
                 // Processing templates and transfers both read the transfer quantity field.
                 case en_操作类型.加工模板:
-                    deci_数量_调库 = Convert.ToDecimal(this.txt_数量_调库.getStringTrim());
+                    deci_数量_调库 = Convert.ToDecimal(this.txt_数量_调库.Text.Trim());
                     break;
                 case en_操作类型.调库:
-                    deci_数量_调库 = Convert.ToDecimal(this.txt_数量_调库.getStringTrim());
+                    deci_数量_调库 = Convert.ToDecimal(this.txt_数量_调库.Text.Trim());
                     break;
                 case en_操作类型.报损:
-                    deci_进价 = Convert.ToDecimal(this.txt_进价_入库.getStringTrim());
-                    deci_数量 = Convert.ToDecimal(this.txt_数量_入库.getStringTrim());
-                    deci_批号 = this.txt_批号_入库.getStringTrim();
+                    deci_进价 = Convert.ToDecimal(this.txt_进价_入库.Text.Trim());
+                    deci_数量 = Convert.ToDecimal(this.txt_数量_入库.Text.Trim());
+                    deci_批号 = this.txt_批号_入库.Text.Trim();
                     break;
                 case en_操作类型.报溢:
-                    deci_进价 = Convert.ToDecimal(this.txt_进价_入库.getStringTrim());
-                    deci_数量 = Convert.ToDecimal(this.txt_数量_入库.getStringTrim());
-                    deci_批号 = this.txt_批号_入库.getStringTrim();
+                    deci_进价 = Convert.ToDecimal(this.txt_进价_入库.Text.Trim());
+                    deci_数量 = Convert.ToDecimal(this.txt_数量_入库.Text.Trim());
+                    deci_批号 = this.txt_批号_入库.Text.Trim();
                     break;
                 default:
                     break;
@@ -152,45 +152,25 @@ namespace Common
             // the new row is index 3.
             DataGridViewRow newRow = dgv_Main.Rows[dgv_Main.RowCount - 2];
 
-            newRow.Cells["col_进价_入库"].Value = oGoods._Col_进价;
+            // The same method fills the purchase, return, loss and overflow grids, so the goods
+            // columns are written where the grid has them.
+            Set_商品信息(newRow, oGoods);
 
-            newRow.Cells["col_大单位_入库"].Value = oGoods._Col_大单位;
+            // The entered price goes into the purchase-price cell.
+            Set_单元格(newRow, "进价", deci_进价);
+            Set_单元格(newRow, "数量", deci_数量);
+            Set_单元格(newRow, "金额", deci_进价 * deci_数量);
+            Set_单元格(newRow, "批号", deci_批号);
 
-            // The same method fills the purchase, return, loss and overflow grids, so columns that
-            // not every grid has are checked first.
-            if (dgv_Main.Columns.Contains("col_类型_单商品"))
+            if (oNowlib != null)
             {
-                Parameters.o_GoodsType oGoodsType = DatabaseHelper.T_GoodsType.GetSpecialModel("Guid = " + oGoods._Col_Col_Type + " ") as Parameters.o_GoodsType;
-
-                // An unknown type leaves the type cell empty rather than failing.
-                if (oGoodsType != null)
+                // Returns, loss and overflow come from a stock batch: its supplier and expiry go
+                // with the row. MinValue marks a batch without expiry.
+                Set_单元格(newRow, "帐供应商ID", oNowlib.供应商ID);
+                if (oNowlib.有效期 != DateTime.MinValue)
                 {
-                    newRow.Cells["col_类型_单商品"].Value = oGoodsType._Col_Type;
+                    Set_单元格(newRow, "有效期", oNowlib.有效期);
                 }
-            }
-
-            newRow.Cells["col_大单位数量_入库"].Value = oGoods._Col_规格;
-            newRow.Cells["col_小单位_入库"].Value = oGoods._Col_小单位;
-
-            // The entered price goes into the unit-price cell, while the purchase-price cell keeps
-            // the product's stored price.
-            newRow.Cells["col_单价_入库"].Value = deci_进价;
-
-            newRow.Cells["col_条码_入库"].Value = oGoods._Col_BarCode;
-            newRow.Cells["col_名称_入库"].Value = oGoods._Col_Goods;
-            newRow.Cells["col_数量_入库"].Value = deci_数量;
-
-            if (dgv_Main.Columns.Contains("col_Guid_入库"))
-            {
-                newRow.Cells["col_Guid_入库"].Value = oGoods._Col_Guid;
-            }
-
-            newRow.Cells["col_批号_入库"].Value = deci_批号;
-
-            if (oNowlib != null && dgv_Main.Columns.Contains("col_公司仓库_Guid_入库"))
-            {
-                // Written as "[warehouse]position". It is skipped when no current location is set.
-                newRow.Cells["col_公司仓库_Guid_入库"].Value = "[" + oNowlib._GetCol_Library._Col_Library + "]" + oNowlib._GetCol_LibPo._Col_Goods_Position;
             }
         }
     }

@@ -28,5 +28,14 @@ namespace Common
                 recordset.Post();
             }
         }
+
+        /// <summary>
+        /// 报表组件的正版注册（启动时调用）。The engine's licence key is not part of this tree and none is
+        /// made here: the registration never passes, and the engine runs unregistered.
+        /// </summary>
+        public static bool GridppReport_正版注册()
+        {
+            return false;
+        }
     }
 }

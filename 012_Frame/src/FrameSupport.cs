@@ -22,11 +22,12 @@ namespace Frame
 
     /// <summary>
     /// The error codes a message can start with; a message that starts with E0001 is shown to the
-    /// user but not reported.
+    /// user but not reported. 提示 heads a notice that a business check returns as text.
     /// </summary>
     public enum enum_Exception
     {
-        E0001
+        E0001,
+        提示
     }
 
     /// <summary>

@@ -106,8 +106,6 @@ namespace Frame
                     sql = SqlLite_函数转换by_sql(sql);
                 }
             }
-            // Runs after either branch and removes every "1=1" substring.
-            sql = sql.Replace("1=1", "");
             return sql;
         }
         /// <summary>

@@ -324,6 +324,21 @@ namespace Frame
         public static string sNowOfficeID;//当前部门编号
         public static string sNowOfficeName;//当前部门名称
         public static string sCurrentWindowName=""; 
+        //顾客资料、商品选择、商品分类所用的设置
+        public static string 客户称呼 = "顾客";//"顾客"：顾客资料只选售价；其它：显示顾客类别和折扣
+        public static Boolean is_有送货功能;
+        public static Boolean is_显示商品库位;
+        public static int type_拼音码匹配方式;//1：拼音码从头匹配，其它：整码匹配
+        public static Boolean is_拼音码模糊匹配;
+        public static string zbda商品资料_采购查询快捷键 = "";
+        public static Boolean is不控制商品库;//不控制商品库时不能增删商品分类
+        public static string s_店内码打印方式 = "";//价签打印的排序，空为不排序
+        //提示文字
+        public static string s_请确认提示 = "请确认";
+        public static string s_操作错误提示 = "操作错误";
+        public static string s_确认 = "确认";
+        public static string s_删除将影响数据使用提示 = "该分类下存在商品，删除将影响数据使用，是否删除分类及其商品?";
+        public static string s_是否删除当前类型 = "是否删除当前分类?";
         //作用于进、出、销、存
         public static string save_log_Path;
         #region 权限标签

@@ -553,7 +553,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeFrame(object frame, bool disposing)
         {
-            ((FrmBaseFrame)frame).Dispose(disposing);
+            ((FrmQ_采购订单查询)frame).Dispose(disposing);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,6 +1,5 @@
 using DevComponents.Editors;
 using Frame;
-using AxInterop.grproLib;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Design;
@@ -10,8 +9,6 @@ using Parameters;
 using Common;
 using System.Data.SqlClient;
 using Finance;
-using Frame.ChildForm;
-using Interop.grproLib;
 using RightManage;
 using Frame.MyControls;
 
@@ -30,7 +27,7 @@ namespace Query
             cb_票状态.SelectedIndex = 0;
             cb_票明细状态.SelectedIndex = 0;
 
-            if (GetSystemEdition() != GetString(24450))
+            if (Frame.global_Set.en_版本名称.ToString() != GetString(24450))
             {
                 dgv_明细.Columns.Remove(GetString(9362));
                 dgv_明细.Columns.Remove(GetString(11472));
@@ -38,16 +35,16 @@ namespace Query
             }
             dgv_全部明细.Columns.Remove(GetString(11462));
 
-            if (!HasOptionalColumns())
+            if (!Frame.global_Set.Is_启用有效期)
             {
                 dgv_明细.Columns.Remove(GetString(23150));
                 dgv_全部明细.Columns.Remove(GetString(1820));
             }
 
-            _IsHave_进价利润查看权 = RightHelper.CheckRight("A009", "001");
-            _ISHave_全仓库查询权 = RightHelper.CheckRight("A009", "007");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权");
+            _ISHave_全仓库查询权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("全仓库查询权", "全仓库查询权");
 
-            if (IsMultiWarehouse() && _ISHave_全仓库查询权)
+            if (_ISHave_全仓库查询权)
             {
                 cb_仓库_票.Visible = true;
                 lb_仓库_票.Visible = true;
@@ -55,7 +52,7 @@ namespace Query
         }
         private void FrmQ_销售查询_Shown(object sender, EventArgs e)
         {
-            dgvToolButton_销售明细.Init();
+            dgvToolButton_销售明细.Read_RegSetting();
             myInit();
         }
 
@@ -65,10 +62,10 @@ namespace Query
             #region 仓库初始化
             cb_仓库_明细.Text = GetString(8426);
             cb_仓库_票.Text = GetString(8426);
-            if (!_ISHave_全仓库查询权 && IsMultiWarehouse() && GetCurrentWarehouseId() != 0)
+            if (!_ISHave_全仓库查询权 && Frame.global_Set.LimitLibID != 0)
             {
                 cb_仓库_明细.Enabled = false;
-                cb_仓库_明细.SelectedValue = GetCurrentWarehouseId();
+                cb_仓库_明细.SelectedValue = Frame.global_Set.LimitLibID;
             }
             #endregion
 
@@ -87,7 +84,9 @@ namespace Query
             var funtionNAme = FunctionName.Trim();
             if (funtionNAme != "")
             {
-                _flowType = GetFlowType(funtionNAme);
+                int flowType;
+                if (int.TryParse(funtionNAme, out flowType))
+                    _flowType = flowType;
             }
             Show_分组查询(_flowType);
 
@@ -99,43 +98,43 @@ namespace Query
             #region  查询时间
             DateTime now = DateTime.Now;
             DateTime beginDate = DateTime.Parse(now.ToString(GetString(382)) + GetString(4808));
-            dtp_日期_采购明细.BeginDate = beginDate;
-            dtp_日期1.BeginDate = beginDate;
+            dtp_日期_采购明细._BeginDate = beginDate;
+            dtp_日期1._BeginDate = beginDate;
             DateTime endDate = DateTime.Now;
-            dtp_日期_采购明细.EndDate = endDate;
-            dtp_日期1.EndDate = endDate;
+            dtp_日期_采购明细._EndDate = endDate;
+            dtp_日期1._EndDate = endDate;
             #endregion
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
-            Query_销售单.Init();
-            Query_销售明细.Init();
+            RefreshAllColumns(Query_销售单);
+            RefreshAllColumns(Query_销售明细);
         }
         string getPiaoCond()
         {
             string _cond;
             string[] _conds = new string[5];
             _conds[0] = GetString(24456);
-            _conds[1] = dtp_日期1.BeginDate.ToString(GetString(382));
+            _conds[1] = GetBeginDate(dtp_日期1).ToString(GetString(382));
             _conds[2] = GetString(5486);
-            _conds[3] = dtp_日期1.EndDate.ToString(GetString(382));
+            _conds[3] = GetEndDate(dtp_日期1).ToString(GetString(382));
             _conds[4] = GetString(24500);
             _cond = string.Concat(_conds);
 
             if (chk_顾客.Checked && txt_顾客.Text.Trim() != "")
             {
-                _cond = _cond + GetString(24524) + _oCustomer.ID.ToString();
+                _cond = _cond + GetString(24524) + GetCustomerId(_oCustomer).ToString();
             }
             if (txt_拼音码.Text.Trim() != "")
             {
-                _cond = _cond + GetPinYinCond(txt_拼音码.Text, GetString(8764));
+                _cond = _cond + GetString(8764) + txt_拼音码.Text.Trim().Replace("'", "''") + GetString(7624);
             }
-            if (IsMultiWarehouse() && GetCurrentWarehouseId() != 0)
+            if (Frame.global_Set.LimitLibID != 0)
             {
                 if (!_ISHave_全仓库查询权)
                 {
-                    _cond = _cond + GetString(24576) + GetCurrentWarehouseId().ToString();
+                    _cond = _cond + GetString(24576) + Frame.global_Set.LimitLibID.ToString();
                 }
                 else if (cb_仓库_票.Text != "全仓库")
                 {
@@ -159,7 +158,7 @@ namespace Query
                     break;
             }
 
-            _cond = _cond + GetString(7796) + Query_销售单.GetCondition();
+            _cond = _cond + GetString(7796) + GetWhere(Query_销售单);
             if (cb_票状态.SelectedItem != null && cb_票状态.SelectedItem.ToString() != GetString(8548))
             {
                 _cond = _cond + GetString(24894) + cb_票状态.SelectedItem.ToString() + GetString(5282);
@@ -173,7 +172,7 @@ namespace Query
           
             {
                 _conds[0] = GetString(4856);
-                _conds[1] = dtp_日期1.BeginDate.ToString(GetString(382));
+                _conds[1] = GetBeginDate(dtp_日期1).ToString(GetString(382));
             }
            
             {
@@ -182,7 +181,7 @@ namespace Query
            
             
             {
-                _conds[3] = dtp_日期1.EndDate.ToString(GetString(382));
+                _conds[3] = GetEndDate(dtp_日期1).ToString(GetString(382));
             }
      
             {
@@ -196,15 +195,15 @@ namespace Query
             string _cond;
             string[] _conds = new string[5];
             _conds[0] = GetString(24456);
-            _conds[1] = dtp_日期_采购明细.BeginDate.ToString(GetString(382));
+            _conds[1] = GetBeginDate(dtp_日期_采购明细).ToString(GetString(382));
             _conds[2] = GetString(5486);
-            _conds[3] = dtp_日期_采购明细.EndDate.ToString(GetString(382));
+            _conds[3] = GetEndDate(dtp_日期_采购明细).ToString(GetString(382));
             _conds[4] = GetString(24500);
             _cond = string.Concat(_conds);
 
             if (chk_顾客_采购明细.Checked && txt_顾客_采购明细.Text.Trim() != "")
             {
-                _cond = _cond + GetString(24524) + _oCustomer.ID.ToString();
+                _cond = _cond + GetString(24524) + GetCustomerId(_oCustomer).ToString();
             }
             if (txt_拼音码_销售明细.Text.Trim() != "")
             {
@@ -244,12 +243,20 @@ namespace Query
                 }
             }
 
-            _cond = _cond + GetString(7796) + Query_销售明细.GetCondition();
+            _cond = _cond + GetString(7796) + GetWhere(Query_销售明细);
             if (cb_票明细状态.SelectedItem != null && cb_票明细状态.SelectedItem.ToString() != GetString(8548))
             {
                 _cond = _cond + GetString(24894) + cb_票明细状态.SelectedItem.ToString() + GetString(5282);
             }
             return _cond;
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using Common;
 using Parameters;
 using DevComponents.DotNetBar;
@@ -27,22 +26,22 @@ namespace Query
                 return;
             if (this.dgv_票.CurrentRow == null)
                 return;
-            string wo = this.dgv_票.CurrentRow.Cells["wo单号"].Value.ToString();
-            o_Piao_Out pin = (o_Piao_Out)BLL_Piao_Out.QueryByStr_out(wo);
+            string wo = this.dgv_票.CurrentRow.Cells["票ID"].Value.ToString();
+            o_Piao_Out pin = (o_Piao_Out)QueryPiaoById(wo);
             if (pin == null)
             {
                 MessageBox.Show("当前行为null，请检查！", "提示！", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Only manual tickets ("手工") are checked; they are blocked whenever Verify.HandleS(13)
-            // returns true, and other tickets print without the check.
-            if (pin.Fj_ewm == "手工")
-                if (Verify.HandleS(13))
+            // Only draft tickets are checked; they are blocked whenever printing must wait for the
+            // check, and other tickets print without it.
+            if ((string)GetPiaoState(pin) == "草稿")
+                if (IsPrintMustCheck())
                 {
                     MessageBox.Show("手工票无权打印！");
                     return;
                 }
-            PrintPiao(GetPiaoPrintSource(wo), cb_分组查询.Text);
+            PrintSalesSlip(IntFromObject(wo), cb_分组查询.Text);
         }
 
         private void btn_评价_Click(object sender, EventArgs e)
@@ -52,7 +51,7 @@ namespace Query
                 return;
             if (this.dgv_票.CurrentRow == null)
                 return;
-            del = (o_Piao_Out)BLL_Piao_Out.QueryByStr_out(this.dgv_票.CurrentRow.Cells["wo单号"].Value.ToString());
+            del = (o_Piao_Out)QueryPiaoById(this.dgv_票.CurrentRow.Cells["票ID"].Value.ToString());
             if (del == null)
             {
                 MessageBox.Show("未找到该票据！");
@@ -61,15 +60,15 @@ namespace Query
             Frame.Frm_InputDialog frm_InputDialog = new Frm_InputDialog();
             frm_InputDialog.CaptionText = "请输入评价信息";
             // Prefill with the stored evaluation so the user edits it rather than retyping it.
-            frm_InputDialog.returnText = del.Remark9;
+            frm_InputDialog.returnText = (string)GetEvaluation(del);
             if (frm_InputDialog.ShowDialog() == DialogResult.Cancel)
                 return;
             string p = frm_InputDialog.returnText;
-            // Remark9 keeps at most the first 40 characters; longer input is cut silently.
+            // 评价 keeps at most the first 40 characters; longer input is cut silently.
             if (p.Length > 40)
                 p = p.Substring(0, 40);
-            del.Remark9 = p;
-            if (!BLL_Piao_Out.OperateDel(del, "Upd"))
+            SetEvaluation(del, p);
+            if (!ModifyPiao(del, "评价"))
                 MessageBox.Show("评价保存失败！");
             // The ticket list reloads even when the save fails.
             this.RefreshData_Piao();
@@ -84,7 +83,7 @@ namespace Query
                 // with it.
                 this.AddOwnedForm(this._FrmD_商品图片);
             }
-            this._FrmD_商品图片.Text = this.dgv_全部明细.CurrentRow == null ? "商品图片" : this.dgv_全部明细.CurrentRow.Cells["cp"].Value.ToString();
+            ShowPicture(this._FrmD_商品图片, this.dgv_全部明细.CurrentRow == null ? "" : this.dgv_全部明细.CurrentRow.Cells["商品ID"].Value.ToString());
             this._FrmD_商品图片.Visible = true;
             // Take focus back so the grid keeps receiving keys after the picture window appears.
             this.Activate();

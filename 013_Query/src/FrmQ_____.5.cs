@@ -107,9 +107,9 @@ namespace Query
             }
             // Newest first, with 票ID deciding the order between rows that share a 日期.
             query += " order by 日期 desc,票ID desc";
-            // Every "where" in the query text is replaced by Biz_Common.采购入库过滤条件, so that text
+            // Every "where" in the query text is replaced by Biz_Common.get_采购入库过滤条件(), so that text
             // must still produce a valid clause in front of "类型= ...".
-            query = query.Replace("where", Biz_Common.采购入库过滤条件);
+            query = query.Replace("where", Biz_Common.get_采购入库过滤条件());
 
             //指定要查询的库存数据
             var l = new db_Piao_In().Select_重复打印(query);

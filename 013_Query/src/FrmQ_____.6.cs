@@ -27,7 +27,7 @@ namespace Query
 			// This flag decides which cost columns are removed here and also which totals are
 			// summed later. Both checks must stay in step, because a total is only summed over a
 			// column that is still in the grid.
-			this._IsHave_进价利润查看权 = RightManage.global_Set.ModulRight(RightManage.global_Set.GetcurUserID(), "进价利润查看权", "QueryForm");
+			this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "QueryForm");
 			if (!this._IsHave_进价利润查看权)
 			{
 				this.dgv_票.Columns.Remove("到仓库");
@@ -36,7 +36,7 @@ namespace Query
 				this.dgv_全部明细.Columns.Remove("&purchase_price_col_all;");
 				this.dgv_全部明细.Columns.Remove("成本金额");
 			}
-			if (RightManage.global_Set.GetcurUserName() != "&special_user;")
+			if (Frame.global_Set.sNowOperatorName != "&special_user;")
 			{
 				this.dgv_明细.Columns.Remove("&special_col_a;");
 				this.dgv_明细.Columns.Remove("到仓库");
@@ -58,14 +58,14 @@ namespace Query
 			}
 			// Both the row count and the warehouse filters below depend on the range set here, so
 			// this runs before the first refresh.
-			this.dtp_日期_调库单.Value = DateTime.Parse(DateTime.Today.AddMonths(-1).ToString("D2") + "&day_suffix;");
-			this.dtp_日期_调库单.Value2 = DateTime.Today;
-			this.dtp_日期_调库明细.Value = DateTime.Parse(DateTime.Today.AddMonths(-1).ToString("D2") + "&day_suffix;");
-			this.dtp_日期_调库明细.Value2 = DateTime.Today;
+			this.dtp_日期_调库单._BeginDate = DateTime.Parse(DateTime.Today.AddMonths(-1).ToString("D2") + "&day_suffix;");
+			this.dtp_日期_调库单._EndDate = DateTime.Today;
+			this.dtp_日期_调库明细._BeginDate = DateTime.Parse(DateTime.Today.AddMonths(-1).ToString("D2") + "&day_suffix;");
+			this.dtp_日期_调库明细._EndDate = DateTime.Today;
 			this.RefreshData_Piao();
 			this.RefreshData_AllMingXi();
-			this.Query_调库单.Init();
-			this.Query_调库明细.Init();
+			this.Query_调库单.refresh_Dgv所有列();
+			this.Query_调库明细.refresh_Dgv所有列();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -74,9 +74,9 @@ namespace Query
 			string text = null;
 			string[] array = new string[5];
 			array[0] = "&local_biaoshi_str;";
-			array[1] = this.dtp_日期_调库单.Value.ToString("D2");
+			array[1] = this.dtp_日期_调库单._BeginDate.ToString("D2");
 			array[2] = "single";
-			array[3] = this.dtp_日期_调库单.Value2.ToString("D2");
+			array[3] = this.dtp_日期_调库单._EndDate.ToString("D2");
 			array[4] = "&more_criteria;";
 			text = string.Concat(array);
 			if (Frame.global_Set.isAccessDatabase)
@@ -118,23 +118,23 @@ namespace Query
 			}
 			// The clause ends at "=", so whatever GetCondition returns supplies the value.
 			text += " and parter.GfId = ";
-			return text + this.Query_调库单.GetCondition();
+			return text + this.Query_调库单.getWhere();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshData_Piao()
 		{
 			db_Piao_To piao_To = new db_Piao_To();
-			DataSet dataSet = piao_To.getPiaoAll(this.getPiaoCond());
+			DataSet dataSet = piao_To.SelectByCond(this.getPiaoCond());
 			if (dataSet != null)
 			{
 				this.dgv_票.DataSource = dataSet.Tables[0];
 				this.txt_票合计.Text = string.Concat(new string[]
 				{
 					"合计金额:",
-					this.dgv_票.row_count().ToString(),
+					this.dgv_票.RowCount.ToString(),
 					"    数量:",
-					this.dgv_票.columnSum("数量", "").ToString()
+					CommFun.GetSumFrom_Dgv(this.dgv_票, "数量").ToString()
 				});
 				if (this._IsHave_进价利润查看权)
 				{
@@ -142,7 +142,7 @@ namespace Query
 					{
 						this.txt_票合计.Text,
 						"&cost_label;",
-						this.dgv_票.columnSum("到仓库", "").ToString("F2"),
+						CommFun.GetSumFrom_Dgv(this.dgv_票, "到仓库").ToString("F2"),
 						"&unit_flag;"
 					});
 				}
@@ -158,14 +158,14 @@ namespace Query
 			string text = string.Concat(new string[]
 			{
 				"and convert(varchar(10),main.checkdate,120) between '",
-				this.dtp_日期_调库单.Value.ToString("D2"),
+				this.dtp_日期_调库单._BeginDate.ToString("D2"),
 				"' and '",
-				this.dtp_日期_调库单.Value2.ToString("D2")
+				this.dtp_日期_调库单._EndDate.ToString("D2")
 			});
 			// Style 120 gives yyyy-mm-dd, so the between test compares dates as fixed-width text.
-			this.dgvToolButton_调库单.cond = text;
+			this.dgvToolButton_调库单.TheHeaderText = text;
 			// This is assigned after the totals are built, so the tool button gets the final text.
-			this.dgvToolButton_调库单.sumText = this.txt_票合计.Text;
+			this.dgvToolButton_调库单.TheEndText = this.txt_票合计.Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -174,9 +174,9 @@ namespace Query
 			string text = null;
 			string[] array = new string[5];
 			array[0] = "&local_biaoshi_str;";
-			array[1] = this.dtp_日期_调库明细.Value.ToString("D2");
+			array[1] = this.dtp_日期_调库明细._BeginDate.ToString("D2");
 			array[2] = "single";
-			array[3] = this.dtp_日期_调库明细.Value2.ToString("D2");
+			array[3] = this.dtp_日期_调库明细._EndDate.ToString("D2");
 			array[4] = "&more_criteria;";
 			text = string.Concat(array);
 			if (Frame.global_Set.isAccessDatabase)
@@ -221,7 +221,7 @@ namespace Query
 				// makes it a prefix match.
 				text = text + "and m.pycode like '" + this.txt_拼音码_明细.Text.Trim().Replace("'", "''") + "%'";
 			}
-			text = text + " and parter.GfId = " + this.Query_调库明细.GetCondition();
+			text = text + " and parter.GfId = " + this.Query_调库明细.getWhere();
 			return text;
 		}
 
@@ -235,7 +235,7 @@ namespace Query
 				return;
 			}
 			db_Soldalix_To soldalix_To = new db_Soldalix_To();
-			DataSet dataSet = soldalix_To.getMingXi(this.dgv_票.CurrentRow.Cells["jhId"].Value.ToString());
+			DataSet dataSet = soldalix_To.SelectSoldalixInfoByPiaoID(this.dgv_票.CurrentRow.Cells["调库票ID"].Value.ToString());
 			if (dataSet != null)
 			{
 				this.dgv_明细.DataSource = dataSet.Tables[0];
@@ -247,23 +247,23 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshData_AllMingXi()
 		{
-			db_Piao_To piao_To = new db_Piao_To();
-			DataSet dataSet = piao_To.getMingXiAll(this.getMingXiCond());
+			db_Soldalix_To soldalix_To = new db_Soldalix_To();
+			DataSet dataSet = soldalix_To.SelectByCond(this.getMingXiCond());
 			if (dataSet != null)
 			{
 				this.dgv_全部明细.DataSource = dataSet.Tables[0];
 				Frame.TextBoxLine textBoxLine = this.txt_明细合计;
 				object[] array = new object[5];
 				array[0] = "合计金额:";
-				array[1] = this.dgv_全部明细.row_count();
+				array[1] = this.dgv_全部明细.RowCount;
 				array[2] = "    数量:";
-				array[3] = this.dgv_全部明细.columnSum("数量", "").ToString("F2");
+				array[3] = CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "数量").ToString("F2");
 				array[4] = "&mesFlag;";
 				textBoxLine.Text = string.Concat(array);
 				// For any other user, the column summed here has already been removed on load.
-				if (RightManage.global_Set.GetcurUserName() == "&special_user;")
+				if (Frame.global_Set.sNowOperatorName == "&special_user;")
 				{
-					this.txt_明细合计.Text = this.txt_明细合计.Text + "&special_sum_label;" + this.dgv_全部明细.columnSum("到仓库", "").ToString("&special_sum_fmt;");
+					this.txt_明细合计.Text = this.txt_明细合计.Text + "&special_sum_label;" + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "到仓库").ToString("&special_sum_fmt;");
 				}
 				if (this._IsHave_进价利润查看权)
 				{
@@ -271,7 +271,7 @@ namespace Query
 					{
 						this.txt_明细合计.Text,
 						"    成本金额:",
-						this.dgv_全部明细.columnSum("成本金额", "").ToString("&money_fmt;"),
+						CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "成本金额").ToString("&money_fmt;"),
 						"&mesFlag;"
 					});
 				}
@@ -284,12 +284,12 @@ namespace Query
 			string text = string.Concat(new string[]
 			{
 				"and convert(varchar(10),main.checkdate,120) between '",
-				this.dtp_日期_调库明细.Value.ToString("D2"),
+				this.dtp_日期_调库明细._BeginDate.ToString("D2"),
 				"' and '",
-				this.dtp_日期_调库明细.Value2.ToString("D2")
+				this.dtp_日期_调库明细._EndDate.ToString("D2")
 			});
-			this.dgvToolButton_调库明细.cond = text;
-			this.dgvToolButton_调库明细.sumText = this.txt_明细合计.Text;
+			this.dgvToolButton_调库明细.TheHeaderText = text;
+			this.dgvToolButton_调库明细.TheEndText = this.txt_明细合计.Text;
 		}
 	}
 }

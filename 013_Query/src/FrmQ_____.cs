@@ -1,16 +1,8 @@
-using Frame.Class;
 using Frame;
-using AccMIS.Core.Comm;
-using AccMIS.Core;
 using Common;
-using Common.Filter;
 using System.Windows.Forms;
 using Parameters;
-using Common.Report;
 using Finance;
-using MIS.Core.Common;
-using Finance.FrmD;
-using Frame.MyReports;
 
 namespace Query
 {
@@ -185,7 +177,7 @@ namespace Query
         /// The flow type is kept as a plain int, cast from the enum, so it can be compared with or
         /// passed as an integer. Its starting value ties this form to the sales flow.
         /// </summary>
-        public int _flowType = (int)HelpClass.EFlowType.销售流程;
+        public int _flowType = -1;
 
         /// <summary>
         /// Both rights flags start as false, so until something sets them the form acts as if the

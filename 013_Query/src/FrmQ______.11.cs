@@ -26,6 +26,28 @@ namespace Query
             this.InitWindowShow();
         }
 
+        /// <summary>
+        /// Loads the goods tree, sets this year as the range and the first choice of each box, and
+        /// makes the chart report; the template is loaded by the first drawing, before _IsInitOk is
+        /// set.
+        /// </summary>
+        private void InitWindowShow()
+        {
+            tree_Menu.Refresh_Tree();
+            dtp_日期1._BeginDate = new DateTime(DateTime.Now.Year, 1, 1);
+            dtp_日期1._EndDate = DateTime.Now;
+            cb_统计类型.SelectedIndex = 0;
+            cb_金额显示.SelectedIndex = 0;
+            cb_图形状.SelectedIndex = 0;
+            cb_显示金额及数量.SelectedIndex = 0;
+
+            gReport = new GridppReportClass();
+            gReport.Initialize += gReport_Initialize;
+            grid_view.Report = gReport;
+            ShowReport();
+            _IsInitOk = true;
+        }
+
         private void ShowReport()
         {
             this.grid_view.Refresh();
@@ -214,7 +236,7 @@ namespace Query
             }
 
             // This filter is appended whatever node is selected, even when none is.
-            sCond += Parameters.Biz_Common.采购入库过滤条件;
+            sCond += Parameters.Biz_Common.get_采购入库过滤条件();
 
             return sCond;
         }

@@ -97,7 +97,7 @@ namespace Query
         {
             // The right is checked once when the form loads. Without it, the cost columns stay
             // hidden in both the grid and the tool button.
-            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight(Frame.LoginInfo.UserID, GetString(4830), GetString(4838));
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(GetString(4830), GetString(4838));
             dgv_库存差异.AutoGenerateColumns = false;
             dgv_单品库存变化.AutoGenerateColumns = false;
             lb_提示.Text = "";
@@ -106,10 +106,10 @@ namespace Query
             {
                 dgv_单品库存变化.Columns[GetString(26890)].Visible = false;
                 dgv_单品库存变化.Columns[GetString(1588)].Visible = false;
-                dgvToolButton2.HideColumns = GetString(40248);
+                dgvToolButton2.NoShowColumns = GetString(40248);
             };
             // Under this costing method, two columns of the difference grid are hidden.
-            if (Frame.SystemInfo.成本核算方式 == Frame.Type_成本核算.进销存_出库_成本不同.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.进销存_出库_成本不同.ToString())
             {
                 dgv_库存差异.Columns[GetString(40268)].Visible = false;
                 dgv_库存差异.Columns[GetString(40280)].Visible = false;
@@ -118,7 +118,7 @@ namespace Query
         private void btn_商品_Click(object sender, EventArgs e)
         {
             FrmD_SelectGoodsX ShopID查询 = new FrmD_SelectGoodsX();
-            ShopID查询.选择商品类型 = enum_选择商品类型.所有商品;
+            ShopID查询.set_窗口功能类型(enum_选择商品类型.所有商品);
             if (ShopID查询.ShowDialog() == DialogResult.OK)
             {
                 _oGoods = ShopID查询._oGoods;
@@ -146,7 +146,7 @@ namespace Query
             {
                 return;
             };
-            string sql = GetString(40296) + _oGoods.商品id.ToString();
+            string sql = GetString(40296) + _oGoods.商品ID.ToString();
             if (chk_批号.Checked)
             {
                 // Single quotes in the batch text are doubled so the text stays one SQL string
@@ -163,19 +163,19 @@ namespace Query
                 sql = sql + GetString(40362) + iWhId;
             };
             db_NowLib db_nl = new db_NowLib();
-            _count_库存数量 = db_nl.Get库存数量(sql);
+            _count_库存数量 = db_nl.SelectByCond_库存数量(sql);
             txt_库存量.Text = _count_库存数量.ToString(GetString(1530));
             int goodsID = -1;
             string batch = "";
             if (_oGoods != null)
             {
-                goodsID = _oGoods.商品id;
+                goodsID = _oGoods.商品ID;
             };
             if (chk_批号.Checked)
             {
                 batch = txt_批号.Text.Trim();
             };
-            DataSet ds = new db_Piao_Change().Get单品流通(goodsID, batch, iWhId);
+            DataSet ds = new db_Goods().Select_单品进销(goodsID.ToString());
             // With no data set, the grid and the total are cleared. _dt keeps whatever it held
             // before.
             if (ds == null)
@@ -198,17 +198,17 @@ namespace Query
             {
                 return;
             };
-            // Reloads the goods record so the check below uses its current Is_App value, not the
+            // Reloads the goods record so the check below uses its current 不计算库存 value, not the
             // copy from the selection dialog.
-            Parameters.o_Goods _oG = (Parameters.o_Goods)Parameters.db_Goods.Get_oGoods(_oGoods.商品id.ToString());
+            Parameters.o_Goods _oG = Parameters.biz_Goods.Query_oByID(_oGoods.商品ID.ToString());
             if (_oG == null)
             {
                 lb_提示信息.Text = GetString(40386);
                 return;
             };
-            decimal tolCount = Frame.DgvHelper.列合计(dgv_单品库存变化, GetString(40410), "");
-            Frame.DgvHelper.列合计(dgv_单品库存变化, GetString(1588), "");
-            Frame.DgvHelper.列合计(dgv_单品库存变化, GetString(1646), "");
+            decimal tolCount = CommFun.GetSumFrom_Dgv(dgv_单品库存变化, GetString(40410), "");
+            CommFun.GetSumFrom_Dgv(dgv_单品库存变化, GetString(1588), "");
+            CommFun.GetSumFrom_Dgv(dgv_单品库存变化, GetString(1646), "");
             // This is the stock count from the last report query, not a value from the grid.
             decimal tolKuCun = _count_库存数量;
             txt_合计.Text = GetString(9032) + dgv_单品库存变化.RowCount.ToString() + GetString(40422) + tolCount.ToString(GetString(536));
@@ -218,9 +218,9 @@ namespace Query
             if (tolCount == tolKuCun)
             {
                 lb_提示.BackColor = Color.Transparent;
-                // Even when the totals match, a goods record with Is_App of 1 still shows a red
+                // Even when the totals match, a goods record with 不计算库存 of 1 still shows a red
                 // message.
-                if (_oG.Is_App == 1)
+                if (_oG.不计算库存 == 1)
                 {
                     lb_提示信息.Text = GetString(40480);
                     lb_提示信息.ForeColor = Color.Red;
@@ -233,7 +233,7 @@ namespace Query
             else
             {
                 lb_提示.BackColor = Color.Red;
-                if (_oG.Is_App == 1)
+                if (_oG.不计算库存 == 1)
                 {
                     lb_提示信息.Text = GetString(40504);
                 }
@@ -250,7 +250,7 @@ namespace Query
         /// </summary>
         void refresh_dgv库存数量()
         {
-            decimal kucun = Frame.DgvHelper.列合计(dgv_单品库存变化, GetString(40410), "");
+            decimal kucun = CommFun.GetSumFrom_Dgv(dgv_单品库存变化, GetString(40410), "");
             int count = dgv_单品库存变化.Rows.Count;
             // Walks the rows from last to first, starting from the column total. Each row gets the
             // balance after its own movement. The total then drops by that row's quantity for the
@@ -283,20 +283,38 @@ namespace Query
             if (_dt != null)
             {
                 Common.Frm_PrintBase frm = new Common.Frm_PrintBase(GetString(40642), "", Common.printType.固定表头和底部);
-                frm.SetData(_dt);
+                frm.fill_From_DataTable(_dt);
                 if (_oGoods != null)
                 {
-                    frm.AddParameter(GetString(40666), _oGoods.品名);
-                    frm.AddParameter(GetString(40694), _oGoods.规格);
-                    frm.AddParameter(GetString(40722), _oGoods.单位);
-                    frm.AddParameter(GetString(40750), _oGoods.品牌);
-                    frm.AddParameter(GetString(40778), _oGoods.条码);
-                    frm.AddParameter(GetString(40806), _count_库存数量.ToString(GetString(536)));
-                    frm.AddParameter(GetString(27492), txt_合计.Text.Replace(GetString(40836), ""));
+                    frm.set_控件赋值(GetString(40666), _oGoods.品名);
+                    frm.set_控件赋值(GetString(40694), _oGoods.规格);
+                    frm.set_控件赋值(GetString(40722), _oGoods.单位);
+                    frm.set_控件赋值(GetString(40750), _oGoods.品牌);
+                    frm.set_控件赋值(GetString(40778), _oGoods.条码);
+                    frm.set_控件赋值(GetString(40806), _count_库存数量.ToString(GetString(536)));
+                    frm.set_控件赋值(GetString(27492), txt_合计.Text.Replace(GetString(40836), ""));
                 };
                 frm.Is_显示工具条 = true;
                 frm.ShowDialog();
             };
+        }
+
+        /// <summary>
+        /// True when the goods record now stored counts stock differently from the one the query
+        /// was made for: stock counting or serial numbers switched since it was selected.
+        /// </summary>
+        private bool is_商品设置不符()
+        {
+            Parameters.o_Goods current = Parameters.biz_Goods.Query_oByID(_oGoods.商品ID.ToString());
+            return current != null && (current.不计算库存 != _oGoods.不计算库存 || current.启用序列号 != _oGoods.启用序列号);
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

@@ -2,7 +2,6 @@ using Common;
 using Frame;
 using System;
 using System.Data.SqlClient;
-using Frame.SearchObjects;
 using Parameters;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -16,12 +15,12 @@ namespace Query
     {
         private void Star_搜素异常库存()
         {
-            if (txt_商品ID.Text.Trim() == "") { Frame.Msg.Alert("请输入商品ID"); return; }
+            if (txt_商品ID.Text.Trim() == "") { MessageBox.Show("请输入商品ID"); return; }
 
             // The ID box is locked so the start point the loop reads stays the same across pauses
             // and resumes.
             txt_商品ID.Enabled = false;
-            _dt_单品库存 = (DataTable)Frame.DataBaseMenu3.FindData.单品流通表();
+            _dt_单品库存 = Common.CheckData.Get_当前商品库存();
 
             if (_dt_单品库存 == null) { return; }
             pl_库存不平.Visible = true;
@@ -52,7 +51,7 @@ namespace Query
         //对比库存表与统计表中的数据
         private void Check_库存与统计库存()
         {
-            int goods_id = Frame.SecurityHandle.StringToInt(this.txt_商品ID.Text.Trim());
+            int goods_id = Frame.DataType.strToInt(this.txt_商品ID.Text.Trim());
             decimal deci_统计数量 = 0;
             decimal deci_统计金额 = 0;
             decimal deci_序列号数量 = 0;
@@ -70,30 +69,30 @@ namespace Query
                 // it.
                 if (goods_id > 0 && this._当前数组下标 < 1)
                 {
-                    if (Convert.ToInt32(this._dt_单品库存.Rows[i]["product_id"]) < goods_id) { continue; }
+                    if (Convert.ToInt32(this._dt_单品库存.Rows[i]["商品ID"]) < goods_id) { continue; }
                     this.progressBar.Value = i;
                 }
 
-                this.lb_检索位置.Text = "正在查询第" + this._dt_单品库存.Rows[i]["product_id"].ToString();
+                this.lb_检索位置.Text = "正在查询第" + this._dt_单品库存.Rows[i]["商品ID"].ToString();
                 bool is_序列号有差异 = false;
                 bool is_统计有差异 = false;
-                oGoods = (o_Goods)Frame.DataBaseMenu3.FindData.FindProductForID(this._dt_单品库存.Rows[i]["product_id"].ToString());
-                // The serial-number check only runs for products with IsStartSequence == 1.
-                if (oGoods.IsStartSequence == 1)
+                oGoods = biz_Goods.Query_oByID(this._dt_单品库存.Rows[i]["商品ID"].ToString());
+                // The serial-number check only runs for products with 启用序列号 == 1.
+                if (oGoods.启用序列号 == 1)
                 {
-                    if (!Common.CheckData.Check_商品序列号数(this._dt_单品库存.Rows[i]["product_id"].ToString(), Convert.ToDecimal(this._dt_单品库存.Rows[i]["qty_stock"]), ref deci_序列号数量))
+                    if (!Common.CheckData.Check_商品序列号数(this._dt_单品库存.Rows[i]["商品ID"].ToString(), Convert.ToDecimal(this._dt_单品库存.Rows[i]["库存"]), ref deci_序列号数量))
                     {
                         is_序列号有差异 = true;
                     }
                 }
-                if (!Common.CheckData.Check_库存与统计库存(this._dt_单品库存.Rows[i]["product_id"].ToString(), Convert.ToDecimal(this._dt_单品库存.Rows[i]["qty_stock"]), Convert.ToDecimal(this._dt_单品库存.Rows[i]["amt_stock"]), ref deci_统计数量, ref deci_统计金额))
+                if (!Common.CheckData.Check_库存与统计库存(this._dt_单品库存.Rows[i]["商品ID"].ToString(), Convert.ToDecimal(this._dt_单品库存.Rows[i]["库存"]), Convert.ToDecimal(this._dt_单品库存.Rows[i]["库存金额"]), ref deci_统计数量, ref deci_统计金额))
                 {
                     is_统计有差异 = true;
                 }
 
                 if (is_序列号有差异 || is_统计有差异)
                 {
-                    Add_库存有差异(i, deci_统计数量, deci_统计金额, deci_序列号数量, oGoods.IsStartSequence);
+                    Add_库存有差异(i, deci_统计数量, deci_统计金额, deci_序列号数量, oGoods.启用序列号);
                 }
 
                 this.progressBar.Value = i + 1;
@@ -117,13 +116,13 @@ namespace Query
             dr = this._dt_单品库存差异.NewRow();
 
             dr["warehouse_id"] = (this._dt_单品库存.Rows[i]["warehouse_id"]);
-            dr["product_id"] = (this._dt_单品库存.Rows[i]["product_id"]);
+            dr["product_id"] = (this._dt_单品库存.Rows[i]["商品ID"]);
             dr["store_name"] = (this._dt_单品库存.Rows[i]["store_name"]);
             dr["batch_no"] = (this._dt_单品库存.Rows[i]["batch_no"]);
-            dr["product_name"] = (this._dt_单品库存.Rows[i]["product_name"]);
-            dr["stqty"] = (this._dt_单品库存.Rows[i]["qty_stock"]);//库存数量
+            dr["product_name"] = (this._dt_单品库存.Rows[i]["品名"]);
+            dr["stqty"] = (this._dt_单品库存.Rows[i]["库存"]);//库存数量
             dr["sqty"] = deci_统计数量;//统计数量
-            dr["qty"] = (this._dt_单品库存.Rows[i]["amt_stock"]);//库存金额
+            dr["qty"] = (this._dt_单品库存.Rows[i]["库存金额"]);//库存金额
             dr["samt"] = deci_统计金额;//统计金额
             dr["ser_qty"] = deci_序列号数量;//序列号数量
             // The labels add up. For example, if the quantity and the amount both differ, def
@@ -168,7 +167,7 @@ namespace Query
             }
             else if (btn_控制进度条.Text == "完成")
             {
-                Frame.Msg.Alert("搜索完毕");
+                MessageBox.Show("搜索完毕");
             }
         }
 
@@ -176,16 +175,16 @@ namespace Query
         {
             if (this.dgv_库存差异.CurrentRow == null)
             { return; }
-            this._oGoods = (o_Goods)Frame.DataBaseMenu3.FindData.FindProductForId((Convert.ToInt32(this.dgv_库存差异.CurrentRow.Cells["product_id"].Value.ToString())));
+            this._oGoods = biz_Goods.Query_oByID(this.dgv_库存差异.CurrentRow.Cells["product_id"].Value.ToString());
             if (this._oGoods != null)
             {
-                this.txt_品牌.Text = this._oGoods.BrandName;
-                this.txt_副单位.Text = this._oGoods.SubUnitName;
-                this.txt_规格.Text = this._oGoods.Standard;
-                this.txt_条码.Text = this._oGoods.GoodsCode;
+                this.txt_品牌.Text = this._oGoods.品牌;
+                this.txt_副单位.Text = this._oGoods.副单位;
+                this.txt_规格.Text = this._oGoods.规格;
+                this.txt_条码.Text = this._oGoods.条码;
                 this.chk_批号.Checked = false;
-                this.txt_单位.Text = this._oGoods.UnitName;
-                this.txt_商品.Text = this._oGoods.GoodsName;
+                this.txt_单位.Text = this._oGoods.单位;
+                this.txt_商品.Text = this._oGoods.品名;
             }
 
             this.btn_查询.Focus();

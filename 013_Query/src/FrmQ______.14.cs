@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Frame.Logic;
 using Common;
 using System.Data.SqlClient;
 using RightManage;
 using Parameters;
-using Finance.Logic;
 
 namespace Query
 {

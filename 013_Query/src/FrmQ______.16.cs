@@ -13,7 +13,7 @@ namespace Query
         private void RefreshDgv_商品排行()
         {
             db_Piao_Out _db_Piao_Out = new Parameters.db_Piao_Out();
-            System.Data.DataSet _ds = _db_Piao_Out.Get_DS_销售排行(this.get_票查询条件(false), get_商品查询条件(), rb_区分供应商.IsTrue());
+            System.Data.DataSet _ds = _db_Piao_Out.Select_商品排行(this.get_票查询条件(false), get_商品查询条件(), rb_区分供应商.Checked);
             if (_ds != null)
             {
                 _ds.Tables[0].Columns.Add("销售金额增长率y", typeof(decimal));
@@ -21,7 +21,7 @@ namespace Query
                 // The comparison result from get_票查询条件(true) is matched row by row by 商品ID, and
                 // also by 供应商ID when split by supplier. If it is null, every previous amount stays
                 // 0.
-                System.Data.DataSet _ds_上一段 = _db_Piao_Out.Get_DS_销售排行(get_票查询条件(true), get_商品查询条件(), rb_区分供应商.IsTrue());
+                System.Data.DataSet _ds_上一段 = _db_Piao_Out.Select_商品排行(get_票查询条件(true), get_商品查询条件(), rb_区分供应商.Checked);
 
                 string _Filter;
                 DataView dv;
@@ -32,7 +32,7 @@ namespace Query
                 foreach (DataRow dr in _ds.Tables[0].Rows)
                 {
                     _Filter = "商品ID=" + dr["商品ID"].ToString();
-                    if (rb_区分供应商.IsTrue())
+                    if (rb_区分供应商.Checked)
                     {
                         _Filter = _Filter + " and 供应商ID=" + dr["供应商ID"].ToString();
                     }
@@ -48,10 +48,10 @@ namespace Query
                         if ((dt != null) && (dt.Rows.Count > 0))
                         {
                             // Only the first matching row counts if the filter matches several.
-                            _上一段销售金额 = dt.Rows[0]["销售金额"].ToString().ToDecimal();
+                            _上一段销售金额 = Frame.DataType.strToDecimal(dt.Rows[0]["销售金额"].ToString());
                         }
                     }
-                    _销售金额 = dr["销售金额"].ToString().ToDecimal();
+                    _销售金额 = Frame.DataType.strToDecimal(dr["销售金额"].ToString());
                     // 销售金额增长率y holds the previous-period amount, not a rate. It is the column that
                     // setDGV商品排行背景色 colours.
                     dr["销售金额增长率y"] = _上一段销售金额;
@@ -64,11 +64,11 @@ namespace Query
                 }
 
                 this.dgv_商品排行.DataSource = _ds.Tables[0];
-                this.txt_商品排行.Text = "共" + this.dgv_商品排行.GetRowCount().ToString() + "种商品,销售金额合计" + this.dgv_商品排行.GetColumnSum("销售金额", "").ToString("f2") +
-                    "元,销售数量合计" + this.dgv_商品排行.GetColumnSum("销售数量", "").ToString("f2") + "。";
-                if (RightManage.RightCheck.HasRight(Frame.SystemInfo.CurrentUser, "销售排行榜", "查看毛利"))
+                this.txt_商品排行.Text = "共" + this.dgv_商品排行.RowCount.ToString() + "种商品,销售金额合计" + this.dgv_商品排行.SumColumn("销售金额", "").ToString("f2") +
+                    "元,销售数量合计" + this.dgv_商品排行.SumColumn("销售数量", "").ToString("f2") + "。";
+                if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("销售排行榜", "查看毛利"))
                 {
-                    this.txt_商品排行.Text = this.txt_商品排行.Text + ",毛利率" + this.dgv_商品排行.GetColumnSum("销售毛利率", "").ToString("f2") + "%。";
+                    this.txt_商品排行.Text = this.txt_商品排行.Text + ",毛利率" + this.dgv_商品排行.SumColumn("销售毛利率", "").ToString("f2") + "%。";
                 }
                 setDGV商品排行背景色();
             }
@@ -93,7 +93,7 @@ namespace Query
         {
             // Visibility is set after the rebind so it applies to the freshly bound columns.
             RefreshDgv_商品排行();
-            if (rb_区分供应商.IsTrue())
+            if (rb_区分供应商.Checked)
             {
                 this.dgv_商品排行.Columns["供应商名称"].Visible = true;
             }
@@ -116,15 +116,15 @@ namespace Query
             decimal _销售金额增长率;
             foreach (DataGridViewRow dr in this.dgv_商品排行.Rows)
             {
-                _销售金额增长率 = dr.Cells["销售金额增长率"].Value.ToString().ToDecimal();
+                _销售金额增长率 = Frame.DataType.strToDecimal(dr.Cells["销售金额增长率"].Value.ToString());
                 // Zero counts as growth.
                 if (_销售金额增长率 >= 0)
                 {
-                    dr.Cells["销售金额增长率y"].Style.ForeColor = Common.Setting_Static.get_Setting_Static().Color新增修改;
+                    dr.Cells["销售金额增长率y"].Style.ForeColor = System.Drawing.Color.Red;
                 }
                 if (_销售金额增长率 < 0)
                 {
-                    dr.Cells["销售金额增长率y"].Style.ForeColor = Common.Setting_Static.get_Setting_Static().Color新增;
+                    dr.Cells["销售金额增长率y"].Style.ForeColor = System.Drawing.Color.Green;
                 }
             }
 
@@ -140,9 +140,9 @@ namespace Query
             #region 设置能够使用的查询条件
             string[] sa_销售排行 = new string[5];
             sa_销售排行[0] = "日期>='";
-            sa_销售排行[1] = this.dtp_分类排行.DateBegin.ToString("yyyyMMdd");
+            sa_销售排行[1] = this.dtp_分类排行._BeginDate.ToString("yyyyMMdd");
             sa_销售排行[2] = "' and 采购时间<='";
-            sa_销售排行[3] = this.dtp_分类排行.DateEnd.ToString("yyyyMMdd");
+            sa_销售排行[3] = this.dtp_分类排行._EndDate.ToString("yyyyMMdd");
             sa_销售排行[4] = "'";
             string str_Filter = string.Concat(sa_销售排行);
             #endregion
@@ -176,15 +176,15 @@ namespace Query
 
             #region 取得数据
             db_Piao_Out _db_Piao_Out = new Parameters.db_Piao_Out();
-            System.Data.DataSet _ds = _db_Piao_Out.Get_DS_分类销售排行(str_Filter, str_SortFild, b_分析所有);
+            System.Data.DataSet _ds = _db_Piao_Out.Select_分类排行(str_Filter, str_SortFild, b_分析所有);
             #endregion
 
             if (_ds != null)
             {
                 this.dgv_分类排行.DataSource = _ds.Tables[0];
 
-                this.txt_销售排行.Text = "共" + dgv_分类排行.GetRowCount().ToString() +
-                    "种品种数在" + this.dgv_分类排行.GetColumnSum("品种比例", "").ToString("f2") + "%,销售金额在此范围内的商品共" + this.dgv_分类排行.GetColumnSum("销售金额比例", "").ToString("f2") + "%。";
+                this.txt_销售排行.Text = "共" + dgv_分类排行.RowCount.ToString() +
+                    "种品种数在" + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, "品种比例").ToString("f2") + "%,销售金额在此范围内的商品共" + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, "销售金额比例").ToString("f2") + "%。";
             }
             else
             {
@@ -197,8 +197,8 @@ namespace Query
         {
             // The period is copied so that the drill-down uses the range the ranking was run for,
             // even if dtp_分类排行 is changed afterwards.
-            this.dtp_分类排行_帐.DateBegin = this.dtp_分类排行.DateBegin;
-            this.dtp_分类排行_帐.DateEnd = this.dtp_分类排行.DateEnd;
+            this.dtp_分类排行_帐._BeginDate = this.dtp_分类排行._BeginDate;
+            this.dtp_分类排行_帐._EndDate = this.dtp_分类排行._EndDate;
             this.RefreshDgv_分类排行();
         }
 
@@ -217,22 +217,22 @@ namespace Query
 
             string[] sa_Filter = new string[5];
             sa_Filter[0] = "采购时间>='";
-            sa_Filter[1] = this.dtp_分类排行_帐.DateBegin.ToString("yyyyMMdd");
+            sa_Filter[1] = this.dtp_分类排行_帐._BeginDate.ToString("yyyyMMdd");
             sa_Filter[2] = "' and 采购时间<='";
-            sa_Filter[3] = this.dtp_分类排行_帐.DateEnd.ToString("yyyyMMdd");
+            sa_Filter[3] = this.dtp_分类排行_帐._EndDate.ToString("yyyyMMdd");
             sa_Filter[4] = "'";
             string _Filter = string.Concat(sa_Filter);
             // A prefix match, so subcategories of the selected code are included.
             _Filter = _Filter + " and 分类代码 like '" + QuoteSqlLiteral(dgv_分类排行.CurrentRow.Cells["品种代码"].Value.ToString()) + "%'";
 
             db_Piao_Out _db_Piao_Out = new Parameters.db_Piao_Out();
-            System.Data.DataSet _DS = _db_Piao_Out.Get_DS_分类销售排行_帐(_Filter);
+            System.Data.DataSet _DS = _db_Piao_Out.selectPiaoSoldalixByCond(_Filter);
 
             if (_DS != null)
             {
                 this.dgv_全部明细.DataSource = _DS.Tables[0];
 
-                this.txt_合计分类排行帐.Text = "共计" + dgv_全部明细.GetRowCount().ToString() + "个品种";
+                this.txt_合计分类排行帐.Text = "共计" + dgv_全部明细.RowCount.ToString() + "个品种";
             }
             else
             {

@@ -15,8 +15,8 @@ namespace Query
     {
         string get_顾客排行_票条件(bool is推算)
         {
-            DateTime dt_账期期初 = dtp_顾客排行.HClosing.textBoxX1.Text.ToDateTime();
-            DateTime dt_账期期末 = dtp_顾客排行.HClosing.textBoxX2.Text.ToDateTime();
+            DateTime dt_账期期初 = dtp_顾客排行._BeginDate;
+            DateTime dt_账期期末 = dtp_顾客排行._EndDate;
 
             string conForm = string.Concat(new[] { aKNiTQD4rmYwVi22DyB(4856),
                 dt_账期期初.ToString(aKNiTQD4rmYwVi22DyB(382)), aKNiTQD4rmYwVi22DyB(4872),
@@ -62,15 +62,15 @@ namespace Query
                 if (node != null && node.Level != 0 && node.Tag != null)
                 {
                     o_CustomerTree o = (o_CustomerTree)node.Tag;
-                    if (o.ID > 0)
-                        conCust = string.Concat(conCust, aKNiTQD4rmYwVi22DyB(43100), o.Code, aKNiTQD4rmYwVi22DyB(7624));
+                    if (o.分类ID > 0)
+                        conCust = string.Concat(conCust, aKNiTQD4rmYwVi22DyB(43100), o.分类编号, aKNiTQD4rmYwVi22DyB(7624));
                 }
             }
 
             if (cb_是否考虑优惠额.SelectedItem.ToString() == aKNiTQD4rmYwVi22DyB(43162))
                 is考虑优惠 = true;
 
-            DataSet ds = new db_Customer().GetSalesRank(get_顾客排行_票条件(false), conCust, is考虑优惠);
+            DataSet ds = new db_Customer().Select_销售排行(get_顾客排行_票条件(false), conCust, is考虑优惠);
             if (ds == null)
             {
                 dgv_顾客排行.DataSource = null;
@@ -87,7 +87,7 @@ namespace Query
             // 前期
             if (chk_计算前期.Checked)
             {
-                DataSet ds前期 = new db_Customer().GetSalesRank(get_顾客排行_票条件(true), conCust, is考虑优惠);
+                DataSet ds前期 = new db_Customer().Select_销售排行(get_顾客排行_票条件(true), conCust, is考虑优惠);
                 Frm_进度条 frm = null;
                 if (dt.Rows.Count > 100)
                 {
@@ -118,7 +118,7 @@ namespace Query
                     row[aKNiTQD4rmYwVi22DyB(42510)] = d增长;
 
                     if (frm != null)
-                        frm.SetProgress(dt.Rows.Count, x);
+                        frm.AddValue(dt.Rows.Count, x);
                 }
 
                 if (frm != null)
@@ -130,12 +130,12 @@ namespace Query
 
             dgv_顾客排行.DataSource = dt;
             txt_顾客排行.Text = string.Concat(new[] { aKNiTQD4rmYwVi22DyB(25354), dgv_顾客排行.Rows.Count.ToString(),
-                aKNiTQD4rmYwVi22DyB(43254), dgv_顾客排行.GetColumnSum(aKNiTQD4rmYwVi22DyB(43270), "").ToString(aKNiTQD4rmYwVi22DyB(4366)),
-                aKNiTQD4rmYwVi22DyB(43290), dgv_顾客排行.GetColumnSum(aKNiTQD4rmYwVi22DyB(43306), "").ToString(aKNiTQD4rmYwVi22DyB(4366)),
+                aKNiTQD4rmYwVi22DyB(43254), dgv_顾客排行.SumColumn(aKNiTQD4rmYwVi22DyB(43270), "").ToString(aKNiTQD4rmYwVi22DyB(4366)),
+                aKNiTQD4rmYwVi22DyB(43290), dgv_顾客排行.SumColumn(aKNiTQD4rmYwVi22DyB(43306), "").ToString(aKNiTQD4rmYwVi22DyB(4366)),
                 aKNiTQD4rmYwVi22DyB(5680) });
 
-            if (UserRight.Check(UserRight.CurrentUser, aKNiTQD4rmYwVi22DyB(4830), aKNiTQD4rmYwVi22DyB(4838)))
-                txt_顾客排行.Text = string.Concat(txt_顾客排行.Text, aKNiTQD4rmYwVi22DyB(43326), dgv_顾客排行.GetColumnSum(aKNiTQD4rmYwVi22DyB(42376), "").ToString(aKNiTQD4rmYwVi22DyB(604)), aKNiTQD4rmYwVi22DyB(5680));
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight(aKNiTQD4rmYwVi22DyB(4830), aKNiTQD4rmYwVi22DyB(4838)))
+                txt_顾客排行.Text = string.Concat(txt_顾客排行.Text, aKNiTQD4rmYwVi22DyB(43326), dgv_顾客排行.SumColumn(aKNiTQD4rmYwVi22DyB(42376), "").ToString(aKNiTQD4rmYwVi22DyB(604)), aKNiTQD4rmYwVi22DyB(5680));
 
             setDGV商品排行背景色_顾客排行();
         }
@@ -163,13 +163,13 @@ namespace Query
                 return;
 
             string conForm = string.Concat(new[] { aKNiTQD4rmYwVi22DyB(17218),
-                dtp_顾客排行_票.HClosing.textBoxX1.Text.ToDateTime().ToString(aKNiTQD4rmYwVi22DyB(382)), aKNiTQD4rmYwVi22DyB(17232),
-                dtp_顾客排行_票.HClosing.textBoxX2.Text.ToDateTime().ToString(aKNiTQD4rmYwVi22DyB(382)), aKNiTQD4rmYwVi22DyB(4900)
+                dtp_顾客排行_票._BeginDate.ToString(aKNiTQD4rmYwVi22DyB(382)), aKNiTQD4rmYwVi22DyB(17232),
+                dtp_顾客排行_票._EndDate.ToString(aKNiTQD4rmYwVi22DyB(382)), aKNiTQD4rmYwVi22DyB(4900)
             });
             conForm = string.Concat(conForm, aKNiTQD4rmYwVi22DyB(43342), dgv_顾客排行.CurrentRow.Cells[aKNiTQD4rmYwVi22DyB(22072)].Value.ToString());
             conForm = string.Concat(conForm, aKNiTQD4rmYwVi22DyB(43366));
 
-            DataSet ds = new db_YingSF_rec().GetList(conForm);
+            DataSet ds = new db_YingSF_rec().SelectPiaoDetailBy顾客(conForm);
             if (ds == null)
             {
                 dgv_明细.DataSource = null;
@@ -179,9 +179,17 @@ namespace Query
 
             dgv_明细.DataSource = ds.Tables[0];
             txt_合计票.Text = string.Concat(new[] { aKNiTQD4rmYwVi22DyB(25354), dgv_明细.Rows.Count.ToString(),
-                aKNiTQD4rmYwVi22DyB(43254), dgv_明细.GetColumnSum(aKNiTQD4rmYwVi22DyB(36664), "").ToString(aKNiTQD4rmYwVi22DyB(4366)),
-                aKNiTQD4rmYwVi22DyB(43398), dgv_明细.GetColumnSum(aKNiTQD4rmYwVi22DyB(43414), "").ToString(aKNiTQD4rmYwVi22DyB(4366)),
+                aKNiTQD4rmYwVi22DyB(43254), CommFun.GetSumFrom_Dgv(dgv_明细, aKNiTQD4rmYwVi22DyB(36664)).ToString(aKNiTQD4rmYwVi22DyB(4366)),
+                aKNiTQD4rmYwVi22DyB(43398), CommFun.GetSumFrom_Dgv(dgv_明细, aKNiTQD4rmYwVi22DyB(43414)).ToString(aKNiTQD4rmYwVi22DyB(4366)),
                 aKNiTQD4rmYwVi22DyB(6048) });
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string aKNiTQD4rmYwVi22DyB(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

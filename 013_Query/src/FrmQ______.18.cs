@@ -3,17 +3,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using Util;
 using Frame;
 using Parameters;
 
-using Kernel.Common;
-using Kernel.Common.DataProvider;
-using Kernel.Tools;
-using Kernel.Tools.Output;
 
-using Kernel.ExtendFrame.Interface;
-using Kernel.ExtendFrame;
 
 namespace Query
 {
@@ -52,17 +45,16 @@ namespace Query
             s[0] = mSql; //sql
             // Both bounds use millisecond precision and the filter is inclusive at both ends (>=
             // and <=), so a ticket stamped exactly at either bound is listed.
-            s[1] = dtp_顾客排行_票.TimeValue1.ToString("yyyy-MM-dd HH:mm:ss.fff"); //日期开始
+            s[1] = dtp_顾客排行_票._BeginDate.ToString("yyyy-MM-dd HH:mm:ss.fff"); //日期开始
             s[2] = "' and a.日期<='";
-            s[3] = dtp_顾客排行_票.TimeValue2.ToString("yyyy-MM-dd HH:mm:ss.fff"); //日期结束
+            s[3] = dtp_顾客排行_票._EndDate.ToString("yyyy-MM-dd HH:mm:ss.fff"); //日期结束
             s[4] = "' ";
 
             mSql = String.Concat(s);
             mSql += "and a.转出部门ID=" + dgv_顾客排行.CurrentRow.Cells["部门ID"].Value.ToString(); //部门ID
             mSql += " order by a.类型ID desc, a.单据ID desc ";
 
-            Parameters.db_Piao_Out db_Piao_Out1 = new Parameters.db_Piao_Out();
-            mDataSet1 = db_Piao_Out1.GetList(mSql, true);
+            mDataSet1 = Frame.Database.base_db.dbFunction.GetDataSet(mSql);
 
             // When no data comes back, the grid and totals are cleared so the previous customer's
             // tickets do not stay on screen.
@@ -77,18 +69,18 @@ namespace Query
 
             // The totals are summed from the bound grid columns, so they must run after DataSource
             // is set. The 应收 label shows the sum of 总金额.
-            txt_合计票.Text = "条数：" + this.dgv_票.Rows.Count + "　　应收：" + this.dgv_票.Columns["总金额"].GetSum("").ToString("#0.00")
-                                                               + "　　实付：" + this.dgv_票.Columns["实付金额"].GetSum("").ToString("#0.00")
-                                                               + "　　抹零：" + this.dgv_票.Columns["抹零金额"].GetSum("").ToString("#0.00")
-                                                               + "　　应收款：" + this.dgv_票.Columns["应收款"].GetSum("").ToString("#0.00");
+            txt_合计票.Text = "条数：" + this.dgv_票.Rows.Count + "　　应收：" + CommFun.GetSumFrom_Dgv(this.dgv_票, "总金额").ToString("#0.00")
+                                                               + "　　实付：" + CommFun.GetSumFrom_Dgv(this.dgv_票, "实付金额").ToString("#0.00")
+                                                               + "　　抹零：" + CommFun.GetSumFrom_Dgv(this.dgv_票, "抹零金额").ToString("#0.00")
+                                                               + "　　应收款：" + CommFun.GetSumFrom_Dgv(this.dgv_票, "应收款").ToString("#0.00");
         }
 
         private void btn_查询_顾客排行_Click(object sender, EventArgs e)
         {
             // The ranking range is copied to the ticket picker first, so the ticket list follows
             // the same dates.
-            dtp_顾客排行_票.Set_StartTimeValue(dtp_顾客排行.TimeValue1);
-            dtp_顾客排行_票.Set_EndTimeValue(dtp_顾客排行.TimeValue2);
+            dtp_顾客排行_票._BeginDate = dtp_顾客排行._BeginDate;
+            dtp_顾客排行_票._EndDate = dtp_顾客排行._EndDate;
             this.RefreshDgv_顾客排行();
         }
 
@@ -152,13 +144,13 @@ namespace Query
             string m票号 = this.dgv_票.SelectedRows[0].Cells["票号"].Value.ToString();
 
             Finance.FrmD_PiaoDetail mForm = new Finance.FrmD_PiaoDetail();
-            mForm._票类型 = Finance.FrmD_PiaoDetail.PiaoType.出库;
+            mForm._票类型 = Finance.FrmD_PiaoDetail.PiaoType.销售票;
 
             // Quotes are doubled so a ticket number containing an apostrophe stays inside the
             // string literal.
             string mSql =
                 "select 票据ID from tb_出入库操作票 with (nolock) where 票号 = '" + m票号.Replace("'", "''") + "'";
-            mForm._票ID = Convert.ToInt32(DbHelper.Instance.ExecuteScalarSql(mSql)).ToString();
+            mForm._票ID = Frame.Database.base_db.dbFunction.GetIntValue(mSql).ToString();
 
             mForm.Show();
         }

@@ -33,9 +33,9 @@ namespace Query
             var tmpDate = dt_起始日期.Value.ToString("yyyy-MM-dd");
             var tmpDate2 = dt_结束日期.Value.ToString("yyyy-MM-dd");
 
-            var ds = (DataSet)new Parameters.db_Soldalix_Out().GetStatData(tmpStaItem, tmpStaClass, tmpDate, tmpDate2);
+            var ds = new Parameters.db_Piao_Out().Select_日月销售报表(dt_起始日期.Value, dt_结束日期.Value, 0, tmpStaClass);
 
-            var tmpdt = (DataTable)Common.DataTableHelper.Pivot(ds.Tables[0], "分类", "日期", "数值");
+            var tmpdt = CommonFunction.convertColumnRowForDataTable(ds.Tables[0], "分类", "日期", "数值");
             grid_view.Visible = true;
 
             short iRow = 0;
@@ -146,7 +146,7 @@ namespace Query
 
         void cb_是否考虑优惠额_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Common.IniFiles.WriteValue("FrmQ_销售排行榜",
+            Frame.CommonX.SaveReg("FrmQ_销售排行榜",
                 "是否考虑优惠额",
                 "Value",
                 cb_是否考虑优惠额.SelectedIndex);
@@ -165,9 +165,9 @@ namespace Query
         {
             string[] strArrDate = new string[5];
             strArrDate[0] = " soldalix.date >= '";
-            strArrDate[1] = dtp_滞销品.StartDate.ToString("yyyy-MM-dd");
+            strArrDate[1] = dtp_滞销品._BeginDate.ToString("yyyy-MM-dd");
             strArrDate[2] = "' and soldalix.date<='";
-            strArrDate[3] = dtp_滞销品.EndDate.ToString("yyyy-MM-dd");
+            strArrDate[3] = dtp_滞销品._EndDate.ToString("yyyy-MM-dd");
             strArrDate[4] = "'";
             var strDate = string.Concat(strArrDate);
 
@@ -187,20 +187,20 @@ namespace Query
                 strSql = string.Concat(strArrWhere);
             }
 
-            strSql = strSql + " and " + Query_滞销商品.StrWhere;
+            strSql = strSql + " and " + Query_滞销商品.getWhere();
 
             Parameters.o_GoodsType tmp_o_GoodType = null;
             if (Tree_goods_滞销商品.SelectedNode != null && Tree_goods_滞销商品.SelectedNode.Level != 0 && Tree_goods_滞销商品.SelectedNode.Tag != null)
             {
                 tmp_o_GoodType = (Parameters.o_GoodsType)Tree_goods_滞销商品.SelectedNode.Tag;
-                strSql = strSql + " and class='" + tmp_o_GoodType.KeyID + "'";
+                strSql = strSql + " and class='" + tmp_o_GoodType.分类编号 + "'";
             }
 
-            var ds = (DataSet)new Parameters.db_NowLib().GetDataSet(strSql, strDate);
+            var ds = Frame.Database.base_db.dbFunction.GetDataSet(strSql);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 dgv_滞销品.DataSource = ds.Tables[0];
-                txt_滞销品.Text = string.Concat("共 ", dgv_滞销品.Rows.Count.ToString(), " 条|complete_number:", dgv_滞销品.GetSum("complete_number_state", "").ToString("yyyy-MM-dd"));
+                txt_滞销品.Text = string.Concat("共 ", dgv_滞销品.Rows.Count.ToString(), " 条|complete_number:", dgv_滞销品.SumColumn("complete_number_state", "").ToString("yyyy-MM-dd"));
                 return;
             }
 

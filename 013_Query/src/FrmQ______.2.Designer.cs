@@ -113,10 +113,9 @@ namespace Query
             // 
             // dtp_曲线图
             // 
-            this.dtp_曲线图.BeginDate = new System.DateTime(2010, 5, 1, 0, 0, 0, 0);
-            this.dtp_曲线图.EndDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 419);
-            this.dtp_曲线图.CurrentDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 403);
-            this.dtp_曲线图.ShowCheck = true;
+            this.dtp_曲线图._BeginDate = new System.DateTime(2010, 5, 1, 0, 0, 0, 0);
+            this.dtp_曲线图._EndDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 419);
+            this.dtp_曲线图._CurrentDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 403);
             this.dtp_曲线图.BackColor = System.Drawing.Color.Transparent;
             this.dtp_曲线图.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dtp_曲线图.Location = new System.Drawing.Point(40, 4);
@@ -244,18 +243,17 @@ namespace Query
             // 
             this.dgvToolButton2.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.dgvToolButton2.DataGridView = this.dgv_资金流动表;
-            this.dgvToolButton2.ExportColumns = null;
-            this.dgvToolButton2.ShowMenu = true;
+            this.dgvToolButton2.dgv_Using = this.dgv_资金流动表;
+            this.dgvToolButton2.isToExcelAndPrint = true;
             this.dgvToolButton2.Location = new System.Drawing.Point(714, 382);
-            this.dgvToolButton2.MenuDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton2.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton2.Name = "dgvToolButton2";
-            this.dgvToolButton2.PrintTitle = "";
+            this.dgvToolButton2.ExcelCaption = "";
             this.dgvToolButton2.Size = new System.Drawing.Size(75, 23);
             this.dgvToolButton2.TabIndex = 51;
             this.dgvToolButton2.Text = "";
-            this.dgvToolButton2.Title = "";
-            this.dgvToolButton2.TitleRemark = "";
+            this.dgvToolButton2.TheHeaderText = "";
+            this.dgvToolButton2.TheEndText = "";
             // 
             // dgv_资金流动表
             // 
@@ -398,10 +396,9 @@ namespace Query
             // 
             // dtp_资金流动表
             // 
-            this.dtp_资金流动表.BeginDate = new System.DateTime(2010, 5, 1, 0, 0, 0, 0);
-            this.dtp_资金流动表.EndDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 419);
-            this.dtp_资金流动表.CurrentDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 403);
-            this.dtp_资金流动表.ShowCheck = true;
+            this.dtp_资金流动表._BeginDate = new System.DateTime(2010, 5, 1, 0, 0, 0, 0);
+            this.dtp_资金流动表._EndDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 419);
+            this.dtp_资金流动表._CurrentDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 403);
             this.dtp_资金流动表.BackColor = System.Drawing.Color.Transparent;
             this.dtp_资金流动表.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dtp_资金流动表.Location = new System.Drawing.Point(40, 4);
@@ -463,18 +460,17 @@ namespace Query
             // 
             this.dgvToolButton1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.dgvToolButton1.DataGridView = this.dgv_资金统计表;
-            this.dgvToolButton1.ExportColumns = null;
-            this.dgvToolButton1.ShowMenu = true;
+            this.dgvToolButton1.dgv_Using = this.dgv_资金统计表;
+            this.dgvToolButton1.isToExcelAndPrint = true;
             this.dgvToolButton1.Location = new System.Drawing.Point(714, 382);
-            this.dgvToolButton1.MenuDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton1.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton1.Name = "dgvToolButton1";
-            this.dgvToolButton1.PrintTitle = "";
+            this.dgvToolButton1.ExcelCaption = "";
             this.dgvToolButton1.Size = new System.Drawing.Size(75, 23);
             this.dgvToolButton1.TabIndex = 48;
             this.dgvToolButton1.Text = "";
-            this.dgvToolButton1.Title = "";
-            this.dgvToolButton1.TitleRemark = "";
+            this.dgvToolButton1.TheHeaderText = "";
+            this.dgvToolButton1.TheEndText = "";
             // 
             // dgv_资金统计表
             // 
@@ -576,10 +572,9 @@ namespace Query
             // 
             // dtp_资金使用统计
             // 
-            this.dtp_资金使用统计.BeginDate = new System.DateTime(2010, 5, 1, 0, 0, 0, 0);
-            this.dtp_资金使用统计.EndDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 419);
-            this.dtp_资金使用统计.CurrentDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 403);
-            this.dtp_资金使用统计.ShowCheck = true;
+            this.dtp_资金使用统计._BeginDate = new System.DateTime(2010, 5, 1, 0, 0, 0, 0);
+            this.dtp_资金使用统计._EndDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 419);
+            this.dtp_资金使用统计._CurrentDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 403);
             this.dtp_资金使用统计.BackColor = System.Drawing.Color.Transparent;
             this.dtp_资金使用统计.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dtp_资金使用统计.Location = new System.Drawing.Point(40, 4);
@@ -649,14 +644,5 @@ namespace Query
         }
 
         #endregion
-
-
-        private DevComponents.DotNetBar.TabItem tabItem_曲线图;
-        private DevComponents.DotNetBar.ButtonX btn_查询_曲线图;
-        private DevComponents.DotNetBar.ButtonX btn_打印_曲线图;
-        private DevComponents.DotNetBar.TabItem tabItem_资金流动表;
-        private DevComponents.DotNetBar.TabItem tabItem_资金使用统计;
-        private System.Windows.Forms.Label label4;
-        private AxgrproLib.AxGRDisplayViewer grid_view;
     }
 }

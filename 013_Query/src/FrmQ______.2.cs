@@ -14,30 +14,25 @@ namespace Query
 {
     public partial class FrmQ_业务员报表 : FrmBaseFrame
     {
-        public FrmQ_业务员报表()
-        {
-            InitializeComponent();
-        }
-
         private void 业务员报表_Load(object sender, EventArgs e)
         {
-            Readonly_Dgv(dgv_销售提成, false);
-            Readonly_Dgv(dgv_收款明细, false);
-            Readonly_Dgv(dgv_销售票, false);
-            Readonly_Dgv(dgv_单品提成明细, false);
-            Readonly_Dgv(dgv_收款提成, false);
+            dgv_销售提成.ReadOnly = true;
+            dgv_收款明细.ReadOnly = true;
+            dgv_销售票.ReadOnly = true;
+            dgv_单品提成明细.ReadOnly = true;
+            dgv_收款提成.ReadOnly = true;
 
             // The start date comes from one month ago, formatted with TimeLengthFrom_2000 and
             // joined to MonthFirstDay, then parsed back. Together the two constants must form a
             // string that Convert.ToDateTime accepts.
-            dtp_日期1.Value1 = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(Consts.TimeLengthFrom_2000) + Consts.MonthFirstDay);
-            dtp_日期1.Value2 = DateTime.Now;
-            cb_提成计算方式.DropDownList_Selete(ci_按总金额);
-            Tool_Class.SetSelectTabpage(tabControl_业务员, tab_销售提成);
+            dtp_日期1._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(Consts.TimeLengthFrom_2000) + Consts.MonthFirstDay);
+            dtp_日期1._EndDate = DateTime.Now;
+            cb_提成计算方式.SelectedItem = ci_按总金额;
+            tabControl_业务员.SelectedTab = tab_销售提成;
 
             // Without the commission right, three calculation modes and every commission, profit
             // and cost column are taken off the grids.
-            bool r = db_Right.Get_Right(GlobalVar.Username, Rights.业务员报表, Rights.业务员提成);
+            bool r = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务员报表", "业务员提成");
             if (!r)
             {
                 // Items are removed from the highest index down, so each index still points at its
@@ -60,7 +55,7 @@ namespace Query
             // Set only after the grids, dates and mode are ready, so the Refresh methods that
             // check this flag do nothing until Load has finished.
             _IsInitOk = true; 
-            WinForm.Hide_Control.Hide(dgvToolButton2);
+            dgvToolButton2.Visible = false;
         }
 
         #region 查询方法
@@ -72,9 +67,9 @@ namespace Query
             }
             // Both range ends use the TimeLengthFrom_2000 format, placed between the SQL date
             // fragments.
-            string sql_Where = C.Sql_日期从 + dtp_日期1.Value1.ToString(Consts.TimeLengthFrom_2000)
-                + C.Sql_日期到 + dtp_日期1.Value2.ToString(Consts.TimeLengthFrom_2000) + C.Sql_日期尾;
-            DataSet ds = new db_Piao_Out().Get_提成(sql_Where);
+            string sql_Where = C.Sql_日期从 + dtp_日期1._BeginDate.ToString(Consts.TimeLengthFrom_2000)
+                + C.Sql_日期到 + dtp_日期1._EndDate.ToString(Consts.TimeLengthFrom_2000) + C.Sql_日期尾;
+            DataSet ds = new db_Piao_Out().Select_业务员普通限价(sql_Where);
             if (ds == null)
             {
                 dgv_销售提成.DataSource = null;
@@ -97,9 +92,9 @@ namespace Query
             {
                 return;
             }
-            string sql_Where = C.Sql_日期从 + dtp_日期1.Value1.ToString(Consts.TimeLengthFrom_2000)
-                + C.Sql_日期到 + dtp_日期1.Value2.ToString(Consts.TimeLengthFrom_2000) + C.Sql_日期尾;
-            DataSet ds = new db_Piao_Out().Get_All(sql_Where);
+            string sql_Where = C.Sql_日期从 + dtp_日期1._BeginDate.ToString(Consts.TimeLengthFrom_2000)
+                + C.Sql_日期到 + dtp_日期1._EndDate.ToString(Consts.TimeLengthFrom_2000) + C.Sql_日期尾;
+            DataSet ds = new db_Piao_Out().Select_业务员销售(sql_Where);
             if (ds == null)
             {
                 dgv_销售提成.DataSource = null;
@@ -119,9 +114,9 @@ namespace Query
             {
                 return;
             }
-            string sql_Where = C.Sql_日期从 + dtp_日期1.Value1.ToString(Consts.TimeLengthFrom_2000)
-                + C.Sql_日期到 + dtp_日期1.Value2.ToString(Consts.TimeLengthFrom_2000) + C.Sql_日期尾;
-            DataSet ds = new db_Piao_Out().Get_收款(sql_Where);
+            string sql_Where = C.Sql_日期从 + dtp_日期1._BeginDate.ToString(Consts.TimeLengthFrom_2000)
+                + C.Sql_日期到 + dtp_日期1._EndDate.ToString(Consts.TimeLengthFrom_2000) + C.Sql_日期尾;
+            DataSet ds = new db_Piao_Out().Select_业务员销售已收款(sql_Where);
             if (ds == null)
             {
                 dgv_收款提成.DataSource = null;
@@ -141,12 +136,12 @@ namespace Query
                 return;
             }
             // Payment date and document date are both limited to the same chosen range.
-            string sql_Where = C.Sql_收款日期从 + dtp_日期1.Value1.ToString(Consts.TimeLengthFrom_2000)
-                + C.Sql_收款日期到 + dtp_日期1.Value2.ToString(Consts.TimeLengthFrom_2000)
-                + C.Sql_单据日期从 + dtp_日期1.Value1.ToString(Consts.TimeLengthFrom_2000)
-                + C.Sql_单据日期到 + dtp_日期1.Value2.ToString(Consts.TimeLengthFrom_2000)
+            string sql_Where = C.Sql_收款日期从 + dtp_日期1._BeginDate.ToString(Consts.TimeLengthFrom_2000)
+                + C.Sql_收款日期到 + dtp_日期1._EndDate.ToString(Consts.TimeLengthFrom_2000)
+                + C.Sql_单据日期从 + dtp_日期1._BeginDate.ToString(Consts.TimeLengthFrom_2000)
+                + C.Sql_单据日期到 + dtp_日期1._EndDate.ToString(Consts.TimeLengthFrom_2000)
                 + C.Sql_收款利润_尾;
-            DataSet ds = new db_Piao_Out().Get_收款利润(sql_Where);
+            DataSet ds = new db_Piao_Out().Select_按收款后单据的利润(sql_Where);
             if (ds == null)
             {
                 dgv_销售提成.DataSource = null;
@@ -162,8 +157,8 @@ namespace Query
         }
         private void Refresh_单品提成()  //按单品提成
         {
-            string sql_Where = C.Sql_日期从 + dtp_日期1.Value1.ToString(Consts.TimeLengthFrom_2000)
-                + C.Sql_日期到 + dtp_日期1.Value2.ToString(Consts.TimeLengthFrom_2000) + C.Sql_日期尾;
+            string sql_Where = C.Sql_日期从 + dtp_日期1._BeginDate.ToString(Consts.TimeLengthFrom_2000)
+                + C.Sql_日期到 + dtp_日期1._EndDate.ToString(Consts.TimeLengthFrom_2000) + C.Sql_日期尾;
             // The per-product condition is appended after the date tail.
             sql_Where = sql_Where + C.Sql_单品提成_条件;
 
@@ -184,7 +179,7 @@ namespace Query
         private void FrmQ_业务员报表_Shown(object sender, EventArgs e)
         {
             // Runs the first query once the form is visible, using the dates and mode set in Load.
-            Invoke_OnClick(btn_查询);
+            btn_查询.PerformClick();
         }
 
         private void btn_查询_Click(object sender, EventArgs e)
@@ -226,6 +221,43 @@ namespace Query
                 Refresh_单品提成();
 
             }
+        }
+            /// <summary>
+        /// The column names and SQL fragments the report reads: the date range of the
+        /// salesperson views ("日期", and for 按收款后单据的利润 the 收款日期 of the receipts too) and
+        /// the grid columns removed without the commission right.
+        /// </summary>
+        private static class C
+        {
+            public const string Sql_日期从 = " where 日期>='";
+            public const string Sql_日期到 = "' and 日期<='";
+            public const string Sql_日期尾 = " 23:59:59'";
+            public const string Sql_收款日期从 = " where 收款日期>='";
+            public const string Sql_收款日期到 = "' and 收款日期<='";
+            public const string Sql_单据日期从 = " 23:59:59' and 日期>='";
+            public const string Sql_单据日期到 = "' and 日期<='";
+            public const string Sql_收款利润_尾 = " 23:59:59'";
+            public const string Sql_单品提成_条件 = "";
+            public const string 业务员报表_提成金额 = "提成金额";
+            public const string 业务员报表_提成比例 = "提成比例";
+            public const string 业务员报表_限价利润 = "限价计算利润";
+            public const string 业务员报表_销售金额 = "总金额";
+            public const string 业务员报表_单据利润 = "利润_销售单";
+            public const string 业务员报表_单据提成 = "提成";
+            public const string JXC_LiRun = "利润";
+            public const string JXC_Out_JinE = "优惠后利润";
+            public const string JXC_TiCheng_JinE = "单品提成金额_明细";
+            public const string JXC_TiCheng_DanJia = "百分比提成金额";
+            public const string JXC_ChengBen = "成本金额_明细";
+        }
+
+        /// <summary>
+        /// The date formats of the report: the day part of a date, and the first day of a month.
+        /// </summary>
+        private static class Consts
+        {
+            public const string TimeLengthFrom_2000 = "yyyy-MM-dd";
+            public const string MonthFirstDay = "";
         }
     }
 }

@@ -163,7 +163,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object e, bool i)
             {
-            ((Frame.FrmBaseFrame)e).Dispose(i);
+            ((FrmQ_销售排行榜)e).Dispose(i);
             }
         /// <summary>
         /// Layout stays suspended until ResumeLayout is called on the same control. Suspends nest,

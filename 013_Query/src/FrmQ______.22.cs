@@ -593,11 +593,6 @@ namespace Query
         {
             ((Form)target).ClientSize = value;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object target, object value)
-        {
-            ((Control)target).Name = (string)value;
-        }
         /// <summary>
         /// Load runs before the form is first displayed. Shown runs only once, after the first
         /// display.
@@ -611,15 +606,6 @@ namespace Query
         internal static void AddFormShown(object target, object value)
         {
             ((Form)target).Shown += (EventHandler)value;
-        }
-        /// <summary>
-        /// ResumeLayout(true) runs any pending layout immediately, while false only lifts the
-        /// suspension. Each call pairs with an earlier SuspendLayout on the same control.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout(object target, bool value)
-        {
-            ((Control)target).ResumeLayout(value);
         }
     }
 }

@@ -23,40 +23,39 @@ namespace Query
         {
             // Remove detail columns by user rights. Removing a column by name throws if it is not
             // there, so this must run only once per form.
-            if (RightAuthentication.HavePermission(mGlZR1K5NHp95FD7f5r(24450), this.rightList))
+            if (Frame.global_Set.en_版本名称.ToString() != mGlZR1K5NHp95FD7f5r(24450))
             {
                 this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(11462));
                 this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(9352));
             }
-            if (!RightAuthentication.HavePermission(mGlZR1K5NHp95FD7f5r(4830), mGlZR1K5NHp95FD7f5r(4838), this.rightList))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight(mGlZR1K5NHp95FD7f5r(4830), mGlZR1K5NHp95FD7f5r(4838)))
             {
                 this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(1522));
             }
 
-            this.Tree_Goods_商品排行.InitTree();
+            this.Tree_Goods_商品排行.Refresh_Tree();
 
-            this.TreeGoods_分类排行.InitTree();
-            this.TreeGoods_分类排行.RefreshTree(true);
+            this.TreeGoods_分类排行.Refresh_Tree();
 
-            this.dgv_商品排行.SetDataGridView(false);
-            this.dgv_分类排行.SetDataGridView(false);
-            this.dgv_供应商排行.SetDataGridView(false);
-            this.dgv_票.SetDataGridView(false);
-            this.dgv_全部明细.SetDataGridView(false);
-            this.dgv_明细.SetDataGridView(false);
+            this.dgv_商品排行.AllowUserToAddRows = false;
+            this.dgv_分类排行.AllowUserToAddRows = false;
+            this.dgv_供应商排行.AllowUserToAddRows = false;
+            this.dgv_票.AllowUserToAddRows = false;
+            this.dgv_全部明细.AllowUserToAddRows = false;
+            this.dgv_明细.AllowUserToAddRows = false;
 
             // Every start date is one month before the server's time, not the client's. It is
             // formatted, joined with a fixed suffix and parsed back.
-            dtp_商品排行.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
-            this.dtp_商品排行.dtp_end.Value = this.ServiceDateTime();
-            this.dtp_分类排行.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
-            this.dtp_分类排行.dtp_end.Value = this.ServiceDateTime();
-            this.dtp_供应商排行.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
-            this.dtp_供应商排行.dtp_end.Value = this.ServiceDateTime();
-            this.dtp_分类排行_帐.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
-            this.dtp_分类排行_帐.dtp_end.Value = this.ServiceDateTime();
-            this.dtp_供应商排行_票.dtp_start.Value = Convert.ToDateTime(this.ServiceDateTime().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
-            this.dtp_供应商排行_票.dtp_end.Value = this.ServiceDateTime();
+            dtp_商品排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_商品排行._EndDate = Parameters.Biz_Common.CurrentDate();
+            this.dtp_分类排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_分类排行._EndDate = Parameters.Biz_Common.CurrentDate();
+            this.dtp_供应商排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_供应商排行._EndDate = Parameters.Biz_Common.CurrentDate();
+            this.dtp_分类排行_帐._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_分类排行_帐._EndDate = Parameters.Biz_Common.CurrentDate();
+            this.dtp_供应商排行_票._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_供应商排行_票._EndDate = Parameters.Biz_Common.CurrentDate();
 
             // Only the goods ranking loads on open. The other tabs load when their query button is
             // pressed.
@@ -70,9 +69,9 @@ namespace Query
             string condition = "";
             string[] array = new string[5];
             array[0] = mGlZR1K5NHp95FD7f5r(4856);
-            array[1] = this.dtp_商品排行.dtp_start.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[1] = this.dtp_商品排行._BeginDate.ToString(mGlZR1K5NHp95FD7f5r(382));
             array[2] = mGlZR1K5NHp95FD7f5r(4872);
-            array[3] = this.dtp_商品排行.dtp_end.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[3] = this.dtp_商品排行._EndDate.ToString(mGlZR1K5NHp95FD7f5r(382));
             array[4] = mGlZR1K5NHp95FD7f5r(4900);
             condition = string.Concat(array);
             // The root node (level 0) or a node without a tag adds no category filter, so all
@@ -88,19 +87,19 @@ namespace Query
         private void Refresh_商品排行()
         {
             Parameters.db_Piao_In db_Piao_In = new Parameters.db_Piao_In();
-            DataSet dataSet = db_Piao_In.sp_D_Cai_Order_排行(this.getCond_商品排行());
+            DataSet dataSet = db_Piao_In.SelectBuyRankingListByCond(this.getCond_商品排行());
             // With no result, clear the grid and the summary so the previous query's figures do
             // not stay on screen.
             if (dataSet == null)
             {
-                this.dgv_商品排行.SetTableStyle(null);
+                this.dgv_商品排行.DataSource = null;
                 this.txt_商品排行.Text = "";
                 return;
             }
-            this.dgv_商品排行.SetTableStyle(dataSet.Tables[0]);
+            this.dgv_商品排行.DataSource = dataSet.Tables[0];
             // The summary shows the row count and two column sums, each with its own number
             // format.
-            this.txt_商品排行.Text = mGlZR1K5NHp95FD7f5r(9032) + this.dgv_商品排行.RowCount.ToString() + mGlZR1K5NHp95FD7f5r(46362) + this.dgv_商品排行.GetSum(mGlZR1K5NHp95FD7f5r(46078), "").ToString(mGlZR1K5NHp95FD7f5r(4366)) + mGlZR1K5NHp95FD7f5r(46386) + this.dgv_商品排行.GetSum(mGlZR1K5NHp95FD7f5r(46056), "").ToString(mGlZR1K5NHp95FD7f5r(604)) + mGlZR1K5NHp95FD7f5r(6234);
+            this.txt_商品排行.Text = mGlZR1K5NHp95FD7f5r(9032) + this.dgv_商品排行.RowCount.ToString() + mGlZR1K5NHp95FD7f5r(46362) + CommFun.GetSumFrom_Dgv(this.dgv_商品排行, mGlZR1K5NHp95FD7f5r(46078), "").ToString(mGlZR1K5NHp95FD7f5r(4366)) + mGlZR1K5NHp95FD7f5r(46386) + CommFun.GetSumFrom_Dgv(this.dgv_商品排行, mGlZR1K5NHp95FD7f5r(46056), "").ToString(mGlZR1K5NHp95FD7f5r(604)) + mGlZR1K5NHp95FD7f5r(6234);
         }
         private void btn_查询_Click(object sender, EventArgs e)
         {
@@ -120,8 +119,8 @@ namespace Query
             // Copy the ranking's range into the detail range, so the detail lines for a selected
             // row cover the same period the ranking was built from. Row selection reads only these
             // copied values.
-            this.dtp_分类排行_帐.dtp_start.Value = this.dtp_分类排行.dtp_start.Value;
-            this.dtp_分类排行_帐.dtp_end.Value = this.dtp_分类排行.dtp_end.Value;
+            this.dtp_分类排行_帐._BeginDate = this.dtp_分类排行._BeginDate;
+            this.dtp_分类排行_帐._EndDate = this.dtp_分类排行._EndDate;
             this.Refresh_分类排行();
         }
         // 刷新【分类排行】
@@ -131,9 +130,9 @@ namespace Query
             bool showTotal = false;
             string[] array = new string[5];
             array[0] = mGlZR1K5NHp95FD7f5r(4856);
-            array[1] = this.dtp_分类排行.dtp_start.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[1] = this.dtp_分类排行._BeginDate.ToString(mGlZR1K5NHp95FD7f5r(382));
             array[2] = mGlZR1K5NHp95FD7f5r(4872);
-            array[3] = this.dtp_分类排行.dtp_end.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[3] = this.dtp_分类排行._EndDate.ToString(mGlZR1K5NHp95FD7f5r(382));
             array[4] = mGlZR1K5NHp95FD7f5r(4900);
             string text2 = string.Concat(array);
             if (this.TreeGoods_分类排行.SelectedNode != null && this.TreeGoods_分类排行.SelectedNode.Level != 0 && this.TreeGoods_分类排行.SelectedNode.Tag != null)
@@ -156,15 +155,15 @@ namespace Query
             {
                 showTotal = true;
             }
-            DataSet dataSet = new Parameters.db_Piao_In().sp_D_GetGoodsRank(text2, text, showTotal);
+            DataSet dataSet = new Parameters.db_Piao_In().Select_分类排行(text2, text, showTotal);
             if (dataSet == null)
 			{
-                this.dgv_分类排行.SetTableStyle(null);
+                this.dgv_分类排行.DataSource = null;
                 this.txt_分类排行.Text = "";
                 return;
             }
-            this.dgv_分类排行.SetTableStyle(dataSet.Tables[0]);
-            this.txt_分类排行.Text = mGlZR1K5NHp95FD7f5r(9032) + this.dgv_分类排行.RowCount.ToString() + mGlZR1K5NHp95FD7f5r(46362) + this.dgv_分类排行.GetSum(mGlZR1K5NHp95FD7f5r(46198), "").ToString(mGlZR1K5NHp95FD7f5r(4366)) + mGlZR1K5NHp95FD7f5r(46386) + this.dgv_分类排行.GetSum(mGlZR1K5NHp95FD7f5r(46218), "").ToString(mGlZR1K5NHp95FD7f5r(604)) + mGlZR1K5NHp95FD7f5r(6234);
+            this.dgv_分类排行.DataSource = dataSet.Tables[0];
+            this.txt_分类排行.Text = mGlZR1K5NHp95FD7f5r(9032) + this.dgv_分类排行.RowCount.ToString() + mGlZR1K5NHp95FD7f5r(46362) + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, mGlZR1K5NHp95FD7f5r(46198), "").ToString(mGlZR1K5NHp95FD7f5r(4366)) + mGlZR1K5NHp95FD7f5r(46386) + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, mGlZR1K5NHp95FD7f5r(46218), "").ToString(mGlZR1K5NHp95FD7f5r(604)) + mGlZR1K5NHp95FD7f5r(6234);
         }
         private void TreeGoods_分类排行_AfterSelect(object sender, TreeViewEventArgs e)
         {
@@ -184,23 +183,23 @@ namespace Query
             }
             string[] array = new string[5];
             array[0] = mGlZR1K5NHp95FD7f5r(4856);
-            array[1] = this.dtp_分类排行_帐.dtp_start.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[1] = this.dtp_分类排行_帐._BeginDate.ToString(mGlZR1K5NHp95FD7f5r(382));
             array[2] = mGlZR1K5NHp95FD7f5r(4872);
-            array[3] = this.dtp_分类排行_帐.dtp_end.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[3] = this.dtp_分类排行_帐._EndDate.ToString(mGlZR1K5NHp95FD7f5r(382));
             array[4] = mGlZR1K5NHp95FD7f5r(4900);
             string cond = string.Concat(array);
             // The category comes from the selected ranking row, not from the tree.
             cond = cond + mGlZR1K5NHp95FD7f5r(7740) + this.dgv_分类排行.CurrentRow.Cells[mGlZR1K5NHp95FD7f5r(11722)].Value.ToString() + mGlZR1K5NHp95FD7f5r(7624);
             cond += mGlZR1K5NHp95FD7f5r(46408);
-            DataSet dataSet = new Parameters.db_Piao_In().V_D_SelGoodsPiaoDetail(cond);
+            DataSet dataSet = new Parameters.db_Piao_In().selectPiaoSoldalixByCond(cond);
             if (dataSet == null)
             {
-                this.dgv_全部明细.SetTableStyle(null);
+                this.dgv_全部明细.DataSource = null;
                 this.txt_合计分类排行帐.Text = "";
             }
             else
             {
-                this.dgv_全部明细.SetTableStyle(dataSet.Tables[0]);
+                this.dgv_全部明细.DataSource = dataSet.Tables[0];
                 // The summary counts the detail rows only and has no sums.
                 this.txt_合计分类排行帐.Text = mGlZR1K5NHp95FD7f5r(7848) + this.dgv_全部明细.RowCount + mGlZR1K5NHp95FD7f5r(32388);
             }
@@ -213,14 +212,22 @@ namespace Query
             string condition = "";
             string[] array = new string[5];
             array[0] = mGlZR1K5NHp95FD7f5r(4856);
-            array[1] = this.dtp_供应商排行.dtp_start.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[1] = this.dtp_供应商排行._BeginDate.ToString(mGlZR1K5NHp95FD7f5r(382));
             array[2] = mGlZR1K5NHp95FD7f5r(4872);
-            array[3] = this.dtp_供应商排行.dtp_end.Value.ToString(mGlZR1K5NHp95FD7f5r(382));
+            array[3] = this.dtp_供应商排行._EndDate.ToString(mGlZR1K5NHp95FD7f5r(382));
             array[4] = mGlZR1K5NHp95FD7f5r(4900);
             condition = string.Concat(array);
             return condition + mGlZR1K5NHp95FD7f5r(46526);
         }
 
         #endregion
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string mGlZR1K5NHp95FD7f5r(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
     }
 }

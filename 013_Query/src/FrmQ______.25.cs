@@ -14,8 +14,8 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Refresh_供应商排行()
         {
-            System.Collections.Generic.List<Common.Condition> conds = getCond_供应商排行();
-            System.Data.DataSet dataSet = Common.CommonFun.Load(new Parameters.db_Supplier(), conds);
+            string conds = getCond_供应商排行();
+            System.Data.DataSet dataSet = new Parameters.db_Supplier().Select_采购排行(conds);
 
             // A failed load clears both the grid and the summary text, so old totals never sit
             // beside an empty grid.
@@ -28,8 +28,8 @@ namespace Query
             dgv_供应商排行.DataSource = dataSet.Tables[0];
             // Totals use "#,##0.000"; for example, 1234.5 is shown as "1,234.500".
             txt_供应商排行.Text = "记录数：" + dgv_供应商排行.RowCount.ToString() +
-                "; 印/页数：" + Common.CommonFun.GetValueBS(dgv_供应商排行, "数量", "").ToString("#,##0.000") +
-                "; 订单金额：" + Common.CommonFun.GetValueBS(dgv_供应商排行, "金额", "").ToString("#,##0.000");
+                "; 印/页数：" + Frame.CommFun.GetSumFrom_Dgv(dgv_供应商排行, "数量").ToString("#,##0.000") +
+                "; 订单金额：" + Frame.CommFun.GetSumFrom_Dgv(dgv_供应商排行, "金额").ToString("#,##0.000");
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Refresh_DGV明细()
@@ -42,17 +42,17 @@ namespace Query
             }
             string[] conds = new string[5];
             conds[0] = "单据日期>='";
-            // Both bounds are inclusive and include the time part, so value2 must carry the
+            // Both bounds are inclusive and include the time part, so _EndDate must carry the
             // end-of-day time for that day's records to be included.
-            conds[1] = dtp_供应商排行_票.value1.ToString("yyyy-MM-dd HH:mm:ss");
+            conds[1] = dtp_供应商排行_票._BeginDate.ToString("yyyy-MM-dd HH:mm:ss");
             conds[2] = "' and 单据日期<='";
-            conds[3] = dtp_供应商排行_票.value2.ToString("yyyy-MM-dd HH:mm:ss");
+            conds[3] = dtp_供应商排行_票._EndDate.ToString("yyyy-MM-dd HH:mm:ss");
             conds[4] = "' and 是否作废=false";
             str = string.Concat(conds);
             str = str + " and 供应商ID=" + dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString();
             // This produces one row per 单品名/票类名 pair, sorted by the same keys.
             str = str + " group by 单品名,票类名 order by 单品名,票类名";
-            System.Data.DataSet dataSet = Common.CommonFun.Load(new Parameters.db_YingSF_rec(), str);
+            System.Data.DataSet dataSet = new Parameters.db_YingSF_rec().SelectPiaoDetailBy供应商(str);
             if (dataSet == null)
             {
                 dgv_明细.DataSource = null;
@@ -61,8 +61,8 @@ namespace Query
             }
             dgv_明细.DataSource = dataSet.Tables[0];
             txt_合计票.Text = "记录数：" + dgv_明细.RowCount.ToString() + "; 数量合计：" +
-                Common.CommonFun.GetValueBS(dgv_明细, "数量", "").ToString("#,##0.000") + "; 金额合计：" +
-                Common.CommonFun.GetValueBS(dgv_明细, "金额", "").ToString("#,##0.000") + "";
+                Frame.CommFun.GetSumFrom_Dgv(dgv_明细, "数量").ToString("#,##0.000") + "; 金额合计：" +
+                Frame.CommFun.GetSumFrom_Dgv(dgv_明细, "金额").ToString("#,##0.000") + "";
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Refresh_DGV票()
@@ -74,14 +74,14 @@ namespace Query
             }
             string[] conds = new string[5];
             conds[0] = "单据日期>='";
-            conds[1] = dtp_供应商排行_票.value1.ToString("yyyy-MM-dd HH:mm:ss");
+            conds[1] = dtp_供应商排行_票._BeginDate.ToString("yyyy-MM-dd HH:mm:ss");
             conds[2] = "' and 单据日期<='";
-            conds[3] = dtp_供应商排行_票.value2.ToString("yyyy-MM-dd HH:mm:ss");
+            conds[3] = dtp_供应商排行_票._EndDate.ToString("yyyy-MM-dd HH:mm:ss");
             conds[4] = "' and 是否作废=false";
             str = string.Concat(conds);
             str = str + " and 供应商ID=" + dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString();
             str = str + " and 销售类别id in (1,2,5)";
-            var dataSet = Common.CommonFun.Load(new Parameters.db_Piao_In(), str);
+            var dataSet = new Parameters.db_Piao_In().SelectPiaoInfoByCond(str);
             // Unlike the 明细 view, an empty result here is treated like a failed load and clears
             // the grid.
             if (dataSet == null || dataSet.Tables[0].Rows.Count <= 0)
@@ -92,9 +92,9 @@ namespace Query
             }
             dgv_票.DataSource = dataSet.Tables[0];
             txt_合计票.Text = "记录数：" + dgv_票.RowCount.ToString() +
-                "; 印张数：" + Common.CommonFun.GetValueBS(dgv_票, "印张", "").ToString("#,##0.000") +
-                "; 订单金额：" + Common.CommonFun.GetValueBS(dgv_票, "金额", "").ToString("#,##0.000") +
-                "; 码洋：" + Common.CommonFun.GetValueBS(dgv_票, "码洋", "").ToString("#,##0.000") + "";
+                "; 印张数：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "印张").ToString("#,##0.000") +
+                "; 订单金额：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "金额").ToString("#,##0.000") +
+                "; 码洋：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "码洋").ToString("#,##0.000") + "";
         }
 
         #region 事件
@@ -103,8 +103,8 @@ namespace Query
         {
             // The detail queries read these copied dates, so changing the upper range later does
             // not affect them until the next query.
-            dtp_供应商排行_票.value1 = dtp_供应商排行.value1;
-            dtp_供应商排行_票.value2 = dtp_供应商排行.value2;
+            dtp_供应商排行_票._BeginDate = dtp_供应商排行._BeginDate;
+            dtp_供应商排行_票._EndDate = dtp_供应商排行._EndDate;
             Refresh_供应商排行();
             // Cleared after the refresh, so any ID cached while the ranking grid rebinds is
             // dropped, and the next view switch reloads for the new range.
@@ -164,11 +164,11 @@ namespace Query
             string inf = "";
             inf = dgv_票.SelectedRows[0].Cells["票ID"].Value.ToString();
             Finance.FrmD_PiaoDetail p票明细 = new Finance.FrmD_PiaoDetail();
-            p票明细._票类型 = Finance.FrmD_PiaoDetail.PiaoType.pi;
+            p票明细._票类型 = Finance.FrmD_PiaoDetail.PiaoType.采购票;
             // The text is parsed to int and back, so "0012" becomes "12"; text that is not an
             // integer throws before the window is created.
-            p票明细._票ID = Convert.ToInt32(Common.CommonFun.GetValueString("" + inf + "")).ToString();
-            Frame.Frame_Form_Manage.ShowForm(p票明细);
+            p票明细._票ID = Convert.ToInt32("" + inf + "").ToString();
+            p票明细.ShowDialog();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rb_列票_CheckedChanged(object sender, EventArgs e)
@@ -192,9 +192,9 @@ namespace Query
                 else
                 {
                     txt_合计票.Text = "记录数：" + dgv_票.RowCount.ToString() +
-                        "; 印张数：" + Common.CommonFun.GetValueBS(dgv_票, "印张", "").ToString("#,##0.000") +
-                        "; 订单金额：" + Common.CommonFun.GetValueBS(dgv_票, "金额", "").ToString("#,##0.000") +
-                        "; 码洋：" + Common.CommonFun.GetValueBS(dgv_票, "码洋", "").ToString("#,##0.000") + "";
+                        "; 印张数：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "印张").ToString("#,##0.000") +
+                        "; 订单金额：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "金额").ToString("#,##0.000") +
+                        "; 码洋：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "码洋").ToString("#,##0.000") + "";
                 }
             }
             else
@@ -226,8 +226,8 @@ namespace Query
                 else
                 {
                     txt_合计票.Text = "记录数：" + dgv_明细.RowCount.ToString() + "; 数量合计：" +
-                        Common.CommonFun.GetValueBS(dgv_明细, "数量", "").ToString("#,##0.000") + "; 金额合计：" +
-                        Common.CommonFun.GetValueBS(dgv_明细, "金额", "").ToString("#,##0.000") + "";
+                        Frame.CommFun.GetSumFrom_Dgv(dgv_明细, "数量").ToString("#,##0.000") + "; 金额合计：" +
+                        Frame.CommFun.GetSumFrom_Dgv(dgv_明细, "金额").ToString("#,##0.000") + "";
                 }
             }
             else

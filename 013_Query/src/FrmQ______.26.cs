@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Common;
 using Parameters;
-using Unit;
 using Finance;
 using DevComponents.DotNetBar;
 using RightManage;

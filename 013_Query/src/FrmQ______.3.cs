@@ -40,7 +40,7 @@ namespace Query
                 {
                     row.Cells["提成"].Value = 0;
                 }
-                else if (this._Type_提成方式 == Type_提成计算.按普通限价差价)
+                else if (this._Type_提成方式 == Type_提成计算.按总金额)
                 {
                     row.Cells["提成"].Value = (valueNew * profit) / 100M;
                 }
@@ -73,9 +73,9 @@ namespace Query
             string[] textArray = new string[5];
             textArray[0] = "where 销售日期 between '";
             // Dates go in as yyyy-MM-dd, and between includes both end dates.
-            textArray[1] = this.dtp_日期1.StartDate.ToString("yyyy-MM-dd");
+            textArray[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             textArray[2] = "' and '";
-            textArray[3] = this.dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            textArray[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             textArray[4] = "' and ";
             string str = string.Concat(textArray);
             // Single quotes are doubled so the code stays inside the quoted SQL literal.
@@ -88,8 +88,8 @@ namespace Query
                 this.dgv_单品提成明细.DataSource = set.Tables[0];
                 // With the "#,###.0" format, 1234.5 shows as "1,234.5" and 0 shows as ".0".
                 this.txt_单品合计.Text = "合计条数:" + set.Tables[0].Rows.Count.ToString()
-                    + " 数量:" + BaseParameters.DataGridView_ColumnsSumHasParamter(this.dgv_单品提成明细, "数量", "").ToString("#,###.0")
-                    + " 金额:" + BaseParameters.DataGridView_ColumnsSumHasParamter(this.dgv_单品提成明细, "销售金额_总额", "").ToString("#,###.0");
+                    + " 数量:" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_单品提成明细, "数量").ToString("#,###.0")
+                    + " 金额:" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_单品提成明细, "销售金额_总额").ToString("#,###.0");
             }
             else
             {
@@ -110,9 +110,9 @@ namespace Query
         {
             string[] textArray = new string[7];
             textArray[0] = "where 日期 between '";
-            textArray[1] = this.dtp_日期1.StartDate.ToString("yyyy-MM-dd");
+            textArray[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             textArray[2] = "' and '";
-            textArray[3] = this.dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            textArray[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             textArray[4] = "' and 职员编号='";
             // CurrentRow and its 职员编号 value must be non-null. The callers check both before
             // building this filter.
@@ -133,7 +133,7 @@ namespace Query
             }
 
             Parameters.db_Piao_Out piaoOut = new Parameters.db_Piao_Out();
-            DataSet set = piaoOut.BuildSQL_GetTable(this.getCond_销售票());
+            DataSet set = piaoOut.Select_业务员销售(this.getCond_销售票());
 
             if (set != null)
             {
@@ -168,21 +168,21 @@ namespace Query
                 + "tuihuo_number as 退货数量 from 销售提成_原设置表,money_recv_record,dt_product,商品销售_原设置表 "
                 + "where 销售提成_原设置表.productid=商品销售_原设置表.productid and money_recv_record.money_recv_record_id=商品销售_原设置表.money_recv_record_id and dt_product.productid=销售提成_原设置表.productid "
                 + "and 销售提成_原设置表.productid not in(select productid from db_Product_DiscountPriceList where customerid=销售提成_原设置表.customerid and powerface is null and [begindate]<='";
-            textArray[1] = this.dtp_日期1.StartDate.ToString("yyyy-MM-dd");
+            textArray[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             textArray[2] = "' and [enddate]>='";
-            textArray[3] = this.dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            textArray[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             textArray[4] = "') and 是否制单='完成' and 收款STATUS='已还款'  and 商品销售_原设置表.money_recv_record_id not in(select money_recv_record_id from 收款 where 账款类型!='资金') "
                 + "and 销售提成_原设置表.productid not in (select productid from 商品销售_原设置表 where money_recv_record_id is null) and 日期 between '";
-            textArray[5] = this.dtp_日期1.StartDate.ToString("yyyy-MM-dd");
+            textArray[5] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             textArray[6] = "' and '";
-            textArray[7] = this.dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            textArray[7] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             textArray[8] = "' and customerid='";
             textArray[9] = this.dgv_销售提成.CurrentRow.Cells["职员编号"].Value.ToString().Replace("'", "''");
             textArray[10] = "'";
             string cmdText = string.Concat(textArray);
             // This query is a full statement, so it goes through GetDataSet rather than
-            // BuildSQL_GetTable, which takes only a where clause.
-            DataSet set = piaoOut.GetDataSet(cmdText);
+            // Select_业务员销售, which takes only a where clause.
+            DataSet set = Frame.Database.base_db.dbFunction.GetDataSet(cmdText);
 
             if (set != null)
             {
@@ -202,13 +202,13 @@ namespace Query
             textArray[0] = "合计票数:";
             textArray[1] = this.dgv_销售票.RowCount.ToString();
             textArray[2] = " 销售金额:";
-            textArray[3] = BaseParameters.DataGridView_ColumnsSumHasParamter(this.dgv_销售票, "销售金额_总额", "").ToString("#,###.0");
+            textArray[3] = Frame.CommFun.GetSumFrom_Dgv(this.dgv_销售票, "销售金额_总额").ToString("#,###.0");
             textArray[4] = " 优惠金额:";
-            textArray[5] = BaseParameters.DataGridView_ColumnsSumHasParamter(this.dgv_销售票, "优惠金额", "").ToString("#,###.0");
+            textArray[5] = Frame.CommFun.GetSumFrom_Dgv(this.dgv_销售票, "优惠金额").ToString("#,###.0");
             textArray[6] = "毛利:";
-            textArray[7] = BaseParameters.DataGridView_ColumnsSumHasParamter(this.dgv_销售票, "毛利_总额", "").ToString("#,###.0");
+            textArray[7] = Frame.CommFun.GetSumFrom_Dgv(this.dgv_销售票, "毛利_总额").ToString("#,###.0");
             textArray[8] = "差价:";
-            textArray[9] = BaseParameters.DataGridView_ColumnsSumHasParamter(this.dgv_销售票, "差价_含税", "").ToString("#,###.0");
+            textArray[9] = Frame.CommFun.GetSumFrom_Dgv(this.dgv_销售票, "差价_含税").ToString("#,###.0");
             textArray[10] = " ";
             this.txt_销售票.Text = string.Concat(textArray);
 
@@ -216,7 +216,7 @@ namespace Query
             // compares against the same item instance.
             if (this.cb_提成计算方式.SelectedItem != this.ci_按总金额)
             {
-                this.txt_销售票.Text = this.txt_销售票.Text + "\x00a0\x00a0合计票数:" + BaseParameters.DataGridView_ColumnsSumHasParamter(this.dgv_销售票, "销售票数", "").ToString("#,###.0") + " ";
+                this.txt_销售票.Text = this.txt_销售票.Text + "\x00a0\x00a0合计票数:" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_销售票, "销售票数").ToString("#,###.0") + " ";
             }
         }
     }

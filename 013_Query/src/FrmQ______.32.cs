@@ -58,6 +58,25 @@ namespace Query
         }
 
         /// <summary>
+        /// Loads the goods tree, sets this year as the range and the first choice of each box, and
+        /// makes the chart report.
+        /// </summary>
+        private void InitWindowShow()
+        {
+            tree_Menu.Refresh_Tree();
+            dtp_日期1._BeginDate = new DateTime(DateTime.Now.Year, 1, 1);
+            dtp_日期1._EndDate = DateTime.Now;
+            cb_统计类型.SelectedIndex = 0;
+            cb_金额显示.SelectedIndex = 0;
+            cb_图形状.SelectedIndex = 0;
+
+            gReport = new grproLib.GridppReportClass();
+            gReport.Initialize += gReport_Initialize;
+            grid_view.Report = gReport;
+            _IsInitOk = true;
+        }
+
+        /// <summary>
         /// 显示报表
         /// </summary>
         private void ShowReport()

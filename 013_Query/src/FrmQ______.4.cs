@@ -25,7 +25,7 @@ namespace Query
             if (dgv_销售提成.CurrentRow == null) return;
             if (dgv_销售提成.CurrentRow.Cells["业务员"].Value == null) return;
 
-            ds销售明细 = (DataSet)new db_YingSF_rec().GetList(this.getCond_销售明细(), false);
+            ds销售明细 = new db_YingSF_rec().SelectPiaoDetailBy顾客(this.getCond_销售明细());
             if (ds销售明细 == null)
             {
                 dgv_销售明细.DataSource = null;
@@ -40,8 +40,8 @@ namespace Query
             // "0".
             this.txt_销售明细.Text = string.Concat(
              "原始价：",dgv_销售明细.Rows.Count.ToString(),
-             ";实售额：",GlobalMethod.GetColumnSum(dgv_销售明细, "高低价", "").ToString("###,##0.#"),
-             "；该业务员利润：",GlobalMethod.GetColumnSum(dgv_销售明细, "优惠后利润", "").ToString("###,##0.#")
+             ";实售额：",CommFun.GetSumFrom_Dgv(dgv_销售明细, "高低价").ToString("###,##0.#"),
+             "；该业务员利润：",CommFun.GetSumFrom_Dgv(dgv_销售明细, "优惠后利润").ToString("###,##0.#")
              );
         }
 
@@ -53,8 +53,8 @@ namespace Query
         private string getCond_收款明细()
         {
             return string.Concat(
-              "时间：",dtp_日期1.StartDate.ToString("yyyy年ｍｍ月dd日"),
-              "到",dtp_日期1.EndDate.ToString("yyyy年ｍｍ月dd日"),
+              "时间：",dtp_日期1._BeginDate.ToString("yyyy年ｍｍ月dd日"),
+              "到",dtp_日期1._EndDate.ToString("yyyy年ｍｍ月dd日"),
               "；",
               dgv_收款提成.CurrentRow.Cells["业务员"].Value.ToString()
               );
@@ -71,7 +71,7 @@ namespace Query
             if (dgv_收款提成.CurrentRow == null) return;
             if (dgv_收款提成.CurrentRow.Cells["业务员"].Value == null) return;
 
-            ds收款明细 = (DataSet)new db_Piao_Out().GetList(this.getCond_收款明细());
+            ds收款明细 = new db_Piao_Out().Select_收款明细_业务员(this.getCond_收款明细());
 
             if (ds收款明细 == null) 
             {
@@ -84,8 +84,8 @@ namespace Query
 
             this.txt_收款明细.Text = string.Concat(
                  "总金额：", dgv_收款明细.Rows.Count.ToString(),
-                 ";已核销额", GlobalMethod.GetColumnSum(dgv_收款明细, "已核销额", "").ToString("###,##0.#"),
-                 "；待核销额", GlobalMethod.GetColumnSum(dgv_收款明细, "待核销额", "").ToString("###,##0.#")
+                 ";已核销额", CommFun.GetSumFrom_Dgv(dgv_收款明细, "已核销额").ToString("###,##0.#"),
+                 "；待核销额", CommFun.GetSumFrom_Dgv(dgv_收款明细, "待核销额").ToString("###,##0.#")
                  );
         }
 

@@ -45,15 +45,15 @@ namespace Query
             string conditions = ""; DataSet ds;
             string[] columns = new string[5];
             columns[0] = "成交日期 >= '";
-            columns[1] = dtp_资金流动表.dateTimePicker_开始日期.Value.ToString("yyyyMMdd");
+            columns[1] = dtp_资金流动表._BeginDate.ToString("yyyyMMdd");
             columns[2] = "' AND 成交日期 <= '";
-            columns[3] = dtp_资金流动表.dateTimePicker_结束日期.Value.ToString("yyyyMMdd");
+            columns[3] = dtp_资金流动表._EndDate.ToString("yyyyMMdd");
             columns[4] = "'";
             // Dates go in as yyyyMMdd text to match how 成交日期 is compared. Both bounds are
             // inclusive.
             conditions = string.Concat(columns);
             Parameters.db_FinanceRecord db_FinanceRecord = new Parameters.db_FinanceRecord();
-            ds = (DataSet)db_FinanceRecord.Query(conditions);
+            ds = (DataSet)db_FinanceRecord.SelectByCond_资金流动表(" where " + conditions);
             if (ds == null) { dgv_资金流动表.DataSource = null; return; }
             dgv_资金流动表.DataSource = ds.Tables[0];
             string[] sums = new string[8];
@@ -62,11 +62,11 @@ namespace Query
             sums[2] = "  转入合计：";
             // "#,##0.00" groups thousands and keeps two decimals, so 1234567.5 shows as
             // "1,234,567.50".
-            sums[3] = Parameters.Parameters.SumColumn(ds.Tables[0], "转入").ToString("#,##0.00");
+            sums[3] = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "转入").ToString("#,##0.00");
             sums[4] = "  转出合计：";
-            sums[5] = Parameters.Parameters.SumColumn(ds.Tables[0], "转出").ToString("#,##0.00");
+            sums[5] = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "转出").ToString("#,##0.00");
             sums[6] = "  当日结余合计：";
-            sums[7] = Parameters.Parameters.SumColumn(ds.Tables[0], "当日结余").ToString("#,##0.00");
+            sums[7] = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "当日结余").ToString("#,##0.00");
             txt_Sum资金流动表.Text = string.Concat(sums);
         }
 
@@ -110,8 +110,8 @@ namespace Query
             else { conditionValue = conditionValue.Replace("{配资后净收益}", ""); }
             if (iscolumnsName("经营利润", _ColumnNames_资金使用统计)) { conditionValue = conditionValue.Replace("{经营利润}", condition经营利润); }
             else { conditionValue = conditionValue.Replace("{经营利润}", ""); }
-            conditionValue = conditionValue.Replace("{开始日期}", dtp_资金使用统计.dateTimePicker_开始日期.Value.ToString("yyyyMMdd"));
-            conditionValue = conditionValue.Replace("{结束日期}", dtp_资金使用统计.dateTimePicker_结束日期.Value.ToString("yyyyMMdd"));
+            conditionValue = conditionValue.Replace("{开始日期}", dtp_资金使用统计._BeginDate.ToString("yyyyMMdd"));
+            conditionValue = conditionValue.Replace("{结束日期}", dtp_资金使用统计._EndDate.ToString("yyyyMMdd"));
             return conditionValue;
         }
 
@@ -141,8 +141,8 @@ namespace Query
             else { conditionValue = conditionValue.Replace("{配资后净收益}", ""); }
             if (iscolumnsName("经营利润", _ColumnNames_资金使用统计)) { conditionValue = conditionValue.Replace("{经营利润}", condition经营利润); }
             else { conditionValue = conditionValue.Replace("{经营利润}", ""); }
-            conditionValue = conditionValue.Replace("{开始日期}", dtp_资金使用统计.dateTimePicker_开始日期.Value.ToString("yyyyMMdd"));
-            conditionValue = conditionValue.Replace("{结束日期}", dtp_资金使用统计.dateTimePicker_结束日期.Value.ToString("yyyyMMdd"));
+            conditionValue = conditionValue.Replace("{开始日期}", dtp_资金使用统计._BeginDate.ToString("yyyyMMdd"));
+            conditionValue = conditionValue.Replace("{结束日期}", dtp_资金使用统计._EndDate.ToString("yyyyMMdd"));
             return conditionValue;
         }
 
@@ -158,14 +158,14 @@ namespace Query
             //获取是否使用了分类统计
             if (this.cb_分类统计.Text.Equals("按月统计"))
             {
-                ds = (DataSet)Parameters.Parameters.ExecuteDataSet(getCond_资金统计表_按月统计(), "", false);
+                ds = (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(getCond_资金统计表_按月统计(), "", false);
                 // Only the monthly result is passed through convertColumnRowForDataTable, with
                 // 交易月份 as the key. The category result is bound as returned.
                 if (ds != null) { dt = convertColumnRowForDataTable(ds.Tables[0], _ColumnNames_资金使用统计, "交易月份"); }
             }
             else
             {
-                ds = (DataSet)Parameters.Parameters.ExecuteDataSet(getCond_资金统计表_按经营分类统计(), "", false);
+                ds = (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(getCond_资金统计表_按经营分类统计(), "", false);
                 if (ds != null) { dt = ds.Tables[0]; }
             }
             if (dt == null)
@@ -183,12 +183,12 @@ namespace Query
                 // Monthly mode totals the two profit figures. Category mode totals 金额.
                 if (this.cb_分类统计.Text.Equals("按月统计"))
                 {
-                    this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "  经营利润合计：" + Parameters.Parameters.SumColumn(dt, "经营利润").ToString("#,##0.00");
-                    this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "  配资后净收益合计：" + Parameters.Parameters.SumColumn(dt, "配资后净收益").ToString("#,##0.00");
+                    this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "  经营利润合计：" + Frame.CommFun.GetSumFromDataTable(dt, "经营利润").ToString("#,##0.00");
+                    this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "  配资后净收益合计：" + Frame.CommFun.GetSumFromDataTable(dt, "配资后净收益").ToString("#,##0.00");
                 }
                 else
                 {
-                    this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "  金额合计：" + Parameters.Parameters.SumColumn(dt, "金额").ToString("#,##0.00");
+                    this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "  金额合计：" + Frame.CommFun.GetSumFromDataTable(dt, "金额").ToString("#,##0.00");
                 }
             }
             // This makes every column right-aligned N2 by position. It has to run before the text

@@ -183,25 +183,9 @@ namespace Query
         private System.Windows.Forms.DataGridViewTextBoxColumn 备注_销售单;
 
         /// <summary>
-        /// Holds the commission method currently in force. Because the enum below starts at 1, this
-        /// field is 0 until assigned, and 0 matches none of the named methods.
+        /// Holds the commission method currently in force; it is 按总金额 until a method is chosen.
         /// </summary>
         private Type_提成计算 _Type_提成方式;
-        /// <summary>
-        /// The six commission methods. Members are numbered explicitly from 1 to 6, so code that
-        /// stores or compares the number depends on these exact values. Renumbering or reordering
-        /// them changes what each stored number means. The six ci_ combo items above are declared
-        /// in the same order as these members.
-        /// </summary>
-        private enum Type_提成计算
-        {
-            按总金额计算 = 1,
-            按优惠后利润计算 = 2,
-            按总收款计算 = 3,
-            按商品的普通限价计算利润 = 4,
-            按单品提成 = 5,
-            按收款后单据的利润 = 6
-        }
         /// <summary>
         /// Starts false, so the form begins in the protected state. Data sources should be rebound
         /// only while this flag is false, because rebinding raises the selection-change and

@@ -247,18 +247,16 @@ namespace Query
 
             dgvToolButton_销售单.AccessibleRole = AccessibleRole.PushButton;
             dgvToolButton_销售单.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            dgvToolButton_销售单.DataGridView = dgv_票;
-            dgvToolButton_销售单.DropDownMenu = null;
-            dgvToolButton_销售单.IsShowMenu = true;
+            dgvToolButton_销售单.dgv_Using = dgv_票;
+            dgvToolButton_销售单.isToExcelAndPrint = true;
             dgvToolButton_销售单.Location = new Point(757, 269);
-            dgvToolButton_销售单.MenuDirection = ToolStripDropDownDirection.Default;
+            dgvToolButton_销售单.menuLocation = ToolStripDropDownDirection.Default;
             dgvToolButton_销售单.Name = "dgvToolButton_销售单";
-            dgvToolButton_销售单.PrintTitle = "";
+            dgvToolButton_销售单.ExcelCaption = "";
             dgvToolButton_销售单.Size = new Size(75, 24);
             dgvToolButton_销售单.TabIndex = 47;
             dgvToolButton_销售单.Text = "工具";
-            dgvToolButton_销售单.TitleText = "";
-            dgvToolButton_销售单.ViewName = "";
+            dgvToolButton_销售单.TheHeaderText = "";
 
             dgv_票.AllowUserToAddRows = false;
             dgv_票.AllowUserToDeleteRows = false;
@@ -723,18 +721,16 @@ namespace Query
 
             dgvToolButton_销售明细.AccessibleRole = AccessibleRole.PushButton;
             dgvToolButton_销售明细.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            dgvToolButton_销售明细.DataGridView = dgv_全部明细;
-            dgvToolButton_销售明细.DropDownMenu = null;
-            dgvToolButton_销售明细.IsShowMenu = true;
+            dgvToolButton_销售明细.dgv_Using = dgv_全部明细;
+            dgvToolButton_销售明细.isToExcelAndPrint = true;
             dgvToolButton_销售明细.Location = new Point(755, 485);
-            dgvToolButton_销售明细.MenuDirection = ToolStripDropDownDirection.Default;
+            dgvToolButton_销售明细.menuLocation = ToolStripDropDownDirection.Default;
             dgvToolButton_销售明细.Name = "dgvToolButton_销售明细";
-            dgvToolButton_销售明细.PrintTitle = "";
+            dgvToolButton_销售明细.ExcelCaption = "";
             dgvToolButton_销售明细.Size = new Size(75, 24);
             dgvToolButton_销售明细.TabIndex = 45;
             dgvToolButton_销售明细.Text = "工具";
-            dgvToolButton_销售明细.TitleText = "";
-            dgvToolButton_销售明细.ViewName = "";
+            dgvToolButton_销售明细.TheHeaderText = "";
 
             dgv_全部明细.AllowUserToAddRows = false;
             dgv_全部明细.AllowUserToDeleteRows = false;
@@ -1257,19 +1253,17 @@ namespace Query
             label5.Text = "日期";
 
             Query_销售明细.BackColor = Color.Transparent;
-            Query_销售明细.DataGridView = dgv_全部明细;
+            Query_销售明细.dgv_Using = dgv_全部明细;
             Query_销售明细.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
-            Query_销售明细.IsAutoQuery = false;
             Query_销售明细.Location = new Point(7, 142);
             Query_销售明细.Name = "Query_销售明细";
             Query_销售明细.Size = new Size(229, 31);
             Query_销售明细.TabIndex = 75;
             Query_销售明细.MagicQuery查询事件 += new MagicQuery.NewCondQueryHanlder(Query_销售明细_MagicQuery查询事件);
 
-            dtp_日期_采购明细.BeginDate = new DateTime(0L);
-            dtp_日期_采购明细.EndDate = new DateTime(0L);
-            dtp_日期_采购明细.DefaultDate = new DateTime(0L);
-            dtp_日期_采购明细.ShowTime = false;
+            dtp_日期_采购明细._BeginDate = new DateTime(0L);
+            dtp_日期_采购明细._EndDate = new DateTime(0L);
+            dtp_日期_采购明细._CurrentDate = new DateTime(0L);
             dtp_日期_采购明细.BackColor = Color.Transparent;
             dtp_日期_采购明细.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
             dtp_日期_采购明细.Location = new Point(59, 4);
@@ -1334,9 +1328,8 @@ namespace Query
             label4.Text = "状态：";
 
             Query_销售单.BackColor = Color.Transparent;
-            Query_销售单.DataGridView = dgv_票;
+            Query_销售单.dgv_Using = dgv_票;
             Query_销售单.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
-            Query_销售单.IsAutoQuery = false;
             Query_销售单.Location = new Point(5, 120);
             Query_销售单.Name = "Query_销售单";
             Query_销售单.Size = new Size(229, 31);
@@ -1359,10 +1352,9 @@ namespace Query
             label2.TabIndex = 50;
             label2.Text = "日期";
 
-            dtp_日期1.BeginDate = new DateTime(0L);
-            dtp_日期1.EndDate = new DateTime(0L);
-            dtp_日期1.DefaultDate = new DateTime(0L);
-            dtp_日期1.ShowTime = false;
+            dtp_日期1._BeginDate = new DateTime(0L);
+            dtp_日期1._EndDate = new DateTime(0L);
+            dtp_日期1._CurrentDate = new DateTime(0L);
             dtp_日期1.BackColor = Color.Transparent;
             dtp_日期1.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
             dtp_日期1.Location = new Point(59, 4);

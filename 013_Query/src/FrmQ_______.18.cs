@@ -11,19 +11,18 @@ namespace Query
         public FrmQ_销售订单查询()
         {
             InitializeComponent();
-            Frame.CommonFunc.ControlAutoEvent(this);
         }
 
         private void FrmQ_销售查询_Load(object sender,EventArgs e)
         {
-            this._IsHave_进价利润查看权 = Function.Check_权限(Parameters.para.oUser.P_ID, Parameters_Sys.const_Sys.const_系统管理, Parameters_Sys.const_Sys.const_公司毛利控制);
+            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权");
 
-            this._ISHave_全仓库查询权 = Function.Check_权限(Parameters.para.oUser.P_ID, Parameters_Sys.const_Sys.const_系统管理, Parameters_Sys.const_Sys.const_全仓库查询);
+            this._ISHave_全仓库查询权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("全仓库查询权", "全仓库查询权");
 
-            cb_票状态.SelectInMyItems(0);
-            cb_票状态明细.SelectInMyItems(0);
+            cb_票状态.SelectedIndex = 0;
+            cb_票状态明细.SelectedIndex = 0;
 
-            dgvToolButton_销售明细.Init();
+            dgvToolButton_销售明细.Read_RegSetting();
 
             myInit();
         }
@@ -33,25 +32,25 @@ namespace Query
             cb_仓库_明细.Text = "";
             if (this._ISHave_全仓库查询权 == false)
             {
-                if (Commfunc.仓库档案是否启用() && Parameters.para.oUser.Default_仓库.ID != 0)
+                if (Frame.global_Set.LimitLibID != 0)
                 {
-                    cb_仓库_明细.Init_仓库(false);
-                    cb_仓库_明细.SelectedValue = Parameters.para.oUser.Default_仓库.ID;
+                    cb_仓库_明细.refresh_data();
+                    cb_仓库_明细.SelectedValue = Frame.global_Set.LimitLibID;
                 }
             }
 
-            this.dgv_票.SetDefault(false);
-            this.dgv_明细.SetDefault(false);
-            this.dgv_全部明细.SetDefault(false);
+            this.dgv_票.AllowUserToAddRows = false;
+            this.dgv_明细.AllowUserToAddRows = false;
+            this.dgv_全部明细.AllowUserToAddRows = false;
 
-            dtp_日期1.D1 = dtp_日期_采购明细.D1 = Convert.ToDateTime(Function.GetServerTime().AddMonths(-1).ToString("") + "");
-            dtp_日期1.D2 = dtp_日期_采购明细.D2 = Function.GetServerTime();
+            dtp_日期1._BeginDate = dtp_日期_采购明细._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString("") + "");
+            dtp_日期1._EndDate = dtp_日期_采购明细._EndDate = Parameters.Biz_Common.CurrentDate();
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
-            Query_销售单.Init();
-            Query_销售明细.Init();
+            Query_销售单.refresh_Dgv所有列();
+            Query_销售明细.refresh_Dgv所有列();
         }
 
         private string getPiaoCond()
@@ -60,9 +59,9 @@ namespace Query
 
             string[] str = new string[5];
             str[0] = " and OrderDate between ";
-            str[1] = this.dtp_日期1.D1.ToString("");
+            str[1] = this.dtp_日期1._BeginDate.ToString("");
             str[2] = "";
-            str[3] = this.dtp_日期1.D2.ToString("");
+            str[3] = this.dtp_日期1._EndDate.ToString("");
             str[4] = "";
             strCond = string.Concat(str);
 
@@ -73,22 +72,22 @@ namespace Query
 
             if (this.chk_顾客.Checked && this.txt_顾客.Text.Trim() != "")
             {
-                strCond = string.Concat(strCond, "and Customer_ID=", this._oCustomer.ID.ToString());
+                strCond = string.Concat(strCond, "and Customer_ID=", this._oCustomer.顾客ID.ToString());
             }
 
             if (this.txt_拼音码.Text.Trim() != "")
             {
-                strCond = strCond + Function.Get_拼音码条件(this.txt_拼音码.Text, "");
+                strCond = strCond + " and 拼音码 like '" + (string)FilterSpecialChars(this.txt_拼音码.Text) + "%'";
             }
 
             if (!_ISHave_全仓库查询权)
             {
-                if (Commfunc.仓库档案是否启用() && Parameters.para.oUser.Default_仓库.ID != 0)
+                if (Frame.global_Set.LimitLibID != 0)
                 {
-                    strCond = string.Concat(strCond, "", Parameters.para.oUser.Default_仓库.ID.ToString());
+                    strCond = string.Concat(strCond, "", Frame.global_Set.LimitLibID.ToString());
                 }
             }
-            strCond = string.Concat(strCond, Parameters.const_Sys.const_Magic_Export, Query_销售单.MagicCond);
+            strCond = string.Concat(strCond, " and ", Query_销售单.getWhere());
             return strCond;
         }
 
@@ -104,15 +103,15 @@ namespace Query
             string[] str = new string[6];
             str[0] = strCond;
             str[1] = " and OrderDate between ";
-            str[2] = this.dtp_日期_采购明细.D1.ToString("");
+            str[2] = this.dtp_日期_采购明细._BeginDate.ToString("");
             str[3] = "";
-            str[4] = this.dtp_日期_采购明细.D2.ToString("");
+            str[4] = this.dtp_日期_采购明细._EndDate.ToString("");
             str[5] = "";
             strCond = string.Concat(str);
 
             if (this.chk_顾客_采购明细.Checked && this.txt_顾客_采购明细.Text.Trim() != "")
             {
-                strCond = string.Concat(strCond, "and Customer_ID=", this._oCustomer.ID.ToString());
+                strCond = string.Concat(strCond, "and Customer_ID=", this._oCustomer.顾客ID.ToString());
             }
 
             if (this.txt_拼音码_销售明细.Text.Trim() != "")
@@ -125,7 +124,7 @@ namespace Query
                 strCond = string.Concat(strCond, "", Convert.ToInt32(this.cb_仓库_明细.SelectedValue));
             }
 
-            strCond = string.Concat(strCond, Parameters.const_Sys.const_Magic_Export, Query_销售明细.MagicCond);
+            strCond = string.Concat(strCond, " and ", Query_销售明细.getWhere());
             return strCond;
         }
 
@@ -133,7 +132,7 @@ namespace Query
         {
             Parameters.db_Piao_Out_Order oPiao = new Parameters.db_Piao_Out_Order();
 
-            System.Data.DataSet ds = oPiao.GetSQuery_toDS(getPiaoCond());
+            System.Data.DataSet ds = oPiao.SelectPiaoInfoByCond(getPiaoCond());
             if (ds == null)
             {
                 this.dgv_票.DataSource = null;
@@ -143,17 +142,17 @@ namespace Query
             else
             {
                 this.dgv_票.DataSource = ds.Tables[0];
-                this.txt_票合计.Text = string.Concat("", this.dgv_票.RowCount.ToString(), "", Function.Get_列合计(this.dgv_票, "", "").ToString(), "", Function.Get_列合计(this.dgv_票, "", "").ToString(""), "");
+                this.txt_票合计.Text = string.Concat("", this.dgv_票.RowCount.ToString(), "", Frame.CommFun.GetSumFrom_Dgv(this.dgv_票, "").ToString(), "", Frame.CommFun.GetSumFrom_Dgv(this.dgv_票, "").ToString(""), "");
             }
 
-            string info = string.Concat("", this.dtp_日期1.D1.ToString(""), "", this.dtp_日期1.D2.ToString(""));
-            this.dgvToolButton_销售单.SetInfo(info);
-            this.dgvToolButton_销售单.Check(this.txt_票合计.Text);
+            string info = string.Concat("", this.dtp_日期1._BeginDate.ToString(""), "", this.dtp_日期1._EndDate.ToString(""));
+            this.dgvToolButton_销售单.TheHeaderText = info;
+            this.dgvToolButton_销售单.TheEndText = this.txt_票合计.Text;
         }
 
         private void RefreshData_MingXi()
         {
-            if (dgv_票.GetCellValue_First() == null || Convert.IsDBNull(dgv_票.GetCellValue_First()))
+            if (dgv_票.CurrentRow == null || dgv_票.CurrentRow.Cells[0].Value == null || Convert.IsDBNull(dgv_票.CurrentRow.Cells[0].Value))
             { 
                 this.dgv_明细.DataSource = null;
                 return;
@@ -162,7 +161,7 @@ namespace Query
             try
             {
                 Parameters.db_Soldalix_Out_Order oSoldalix = new Parameters.db_Soldalix_Out_Order();
-                DataSet ds = oSoldalix.GetQuery_toDS(Function.strCond_Add(dgv_票.GetCellValue_First().ToString() + "").ToString());
+                DataSet ds = (DataSet)SelectSoldalixInfoByPiaoID(oSoldalix, dgv_票.CurrentRow.Cells[0].Value.ToString() + "");
                 if (ds != null)
                 {
                     this.dgv_明细.DataSource = ds.Tables[0];
@@ -171,19 +170,19 @@ namespace Query
             }
             catch (Exception exc)
             {
-                Frame.MyComm.Msg.ErrMsgBox(exc.Message.ToString());
+                ShowMessage(GetExceptionMessage(exc));
             }
         }
 
         private void RefreshData_AllMingXi()
         {
             Parameters.db_Piao_Out_Order oPiao = new Parameters.db_Piao_Out_Order();
-            System.Data.DataSet ds = oPiao.GetSQuery_toDS(getMingXiCond(), 0);
+            System.Data.DataSet ds = (System.Data.DataSet)SelectPiaoSoldalixByCond(oPiao, getMingXiCond(), 0);
 
             if (ds != null)
             {
                 this.dgv_全部明细.DataSource = ds.Tables[0];
-                this.txt_明细合计.Text = string.Concat("销售明细：", dgv_全部明细.RowCount, "合计实发数量：", Function.Get_列合计(dgv_全部明细, "Value_Int6", "").ToString(""), "，合计金额", Function.Get_列合计(dgv_全部明细, "Value_Decimal2", "").ToString(""));
+                this.txt_明细合计.Text = string.Concat("销售明细：", dgv_全部明细.RowCount, "合计实发数量：", Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "Value_Int6").ToString(""), "，合计金额", Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "Value_Decimal2").ToString(""));
             }
             else
             {
@@ -191,9 +190,9 @@ namespace Query
                 this.txt_明细合计.Text = "";
             }
 
-            string info = string.Concat("", this.dtp_日期_采购明细.D1.ToString(""), "", this.dtp_日期_采购明细.D2.ToString(""));
-            this.dgvToolButton_销售明细.SetInfo(info);
-            this.dgvToolButton_销售明细.Check(this.txt_明细合计.Text);
+            string info = string.Concat("", this.dtp_日期_采购明细._BeginDate.ToString(""), "", this.dtp_日期_采购明细._EndDate.ToString(""));
+            this.dgvToolButton_销售明细.TheHeaderText = info;
+            this.dgvToolButton_销售明细.TheEndText = this.txt_明细合计.Text;
         }
         #region 选择
         private void btn_供应商_Click(object sender, EventArgs e)
@@ -205,7 +204,7 @@ namespace Query
                 if (frm.oCustomer == null) return;
             }
             this._oCustomer = frm.oCustomer;
-            txt_顾客.Text = this._oCustomer.Name;
+            txt_顾客.Text = (string)GetCustomerName(this._oCustomer);
         }
         #endregion
 

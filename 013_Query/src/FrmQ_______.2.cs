@@ -21,7 +21,7 @@ namespace Query
                 dgv_明细.DataSource = null;
                 return;
             }
-            DataSet ds = new db_Soldalix_In_Order().GetAllOrderDetail(dgv_票.CurrentRow.Cells["SysNo"].Value.ToString());
+            DataSet ds = (DataSet)SelectSoldalixInfoByPiaoID(new db_Soldalix_In_Order(), dgv_票.CurrentRow.Cells["订单票ID"].Value.ToString());
             if (ds == null)
             {
                 dgv_明细.DataSource = null;
@@ -36,10 +36,9 @@ namespace Query
             string condition = "";
             // The varchar(10) style 120 conversion drops the time of day, so both ends compare
             // whole days and are inclusive. A 2 to 5 range keeps a 5th 23:59 row.
-            condition = (string)DataSetHelper.ConditionToItemsV3(@"Convert(datetime,Convert(varchar(10),a.InOutTime,120)) >='@startTime' ", dtp_日期_采购明细.StartDate.ToString("yyyy-MM-dd"),
-           @"Convert(datetime,Convert(varchar(10),a.InOutTime,120)) <='@endTime' ", dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd"));
+            condition = "日期：" + GetBeginDate(dtp_日期_采购明细).ToString("yyyy-MM-dd") + " 至 " + GetEndDate(dtp_日期_采购明细).ToString("yyyy-MM-dd");
 
-            DataSet ds = new db_Piao_In_Order().GetAllOrderDetail(getMingXiCond());
+            DataSet ds = (DataSet)SelectPiaoSoldalixByCond(new db_Piao_In_Order(), getMingXiCond());
             if (ds == null)
             {
                 dgv_全部明细.DataSource = null;
@@ -53,8 +52,8 @@ namespace Query
                 {
                     // The amount is summed row by row as price times quantity. Rows of 2 × 3.50
                     // and 1 × 10 give 17.00.
-                    decimal qty = Convert.ToDecimal(dgv_全部明细.Rows[i].Cells["_1Qty_decimal"].Value.ToString());
-                    decimal price = Convert.ToDecimal(dgv_全部明细.Rows[i].Cells["_1Price_decimal"].Value.ToString());
+                    decimal qty = Convert.ToDecimal(dgv_全部明细.Rows[i].Cells["数量"].Value.ToString());
+                    decimal price = Convert.ToDecimal(dgv_全部明细.Rows[i].Cells["进价"].Value.ToString());
                     amount += price * qty;
                 }
                 Frame.TextBoxLine textBoxLine = txt_明细合计;
@@ -62,12 +61,12 @@ namespace Query
                 // group separator. 1234.5 shows as 1,234.500.
                 string[] textArray1 = new string[7] {
                     "共计：", dgv_全部明细.RowCount.ToString(), "行 ，合计数量：", 
-                    Common.DataSetHelper.GetColumnSumDecimal(dgv_全部明细, "_1Qty_decimal", "").ToString("n3"), " ， 合计金额：", amount.ToString("n2"), " 元"
+                    GetSumFromDgv(dgv_全部明细, "数量", "").ToString("n3"), " ， 合计金额：", amount.ToString("n2"), " 元"
                     };
                 textBoxLine.Text = string.Concat(textArray1);
             }
-            dgvToolButton_采购明细.QueryCondition = condition;
-            dgvToolButton_采购明细.SumText = txt_票合计.Text;
+            SetHeaderText(dgvToolButton_采购明细, condition);
+            SetEndText(dgvToolButton_采购明细, txt_明细合计.Text);
         }
         private void btn_供应商_Click(object sender, EventArgs e)
         {
@@ -79,7 +78,7 @@ namespace Query
             if (d.oSupplier != null)
             {
                 _oSupplier_采购单 = d.oSupplier;
-                txt_供应商.Text = _oSupplier_采购单.供应商;
+                txt_供应商.Text = (string)GetSupplierName(_oSupplier_采购单);
             }
         }
 
@@ -96,7 +95,7 @@ namespace Query
             if (d.oSupplier != null)
             {
                 _oSupplier_采购明细 = d.oSupplier;
-                txt_供应商_采购明细.Text = _oSupplier_采购明细.供应商;
+                txt_供应商_采购明细.Text = (string)GetSupplierName(_oSupplier_采购明细);
             }
         }
 
@@ -131,21 +130,21 @@ namespace Query
             {
                 return;
             }
-            // A SysNo below 1 has no stored order behind it, so nothing is printed.
-            count = Convert.ToInt32(dgv_票.CurrentRow.Cells["SysNo"].Value);
+            // An 订单票ID below 1 has no stored order behind it, so nothing is printed.
+            count = Convert.ToInt32(dgv_票.CurrentRow.Cells["订单票ID"].Value);
             if (count < 1)
             {
                 return;
             }
-            // The order is reloaded by SysNo so a row with no stored order shows a prompt instead
+            // The order is reloaded by 订单票ID so a row with no stored order shows a prompt instead
             // of printing.
-            o_Piao_In_Order orderModel = (o_Piao_In_Order)db_Piao_In_Order.GetRow("SysNo=" + count);
+            o_Piao_In_Order orderModel = (o_Piao_In_Order)QueryOrdersByCond("订单票ID=" + count);
             if (orderModel == null)
             {
-                MessageForm.Show("请先选择要打印的单据！", "单据打印提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ShowMessageBox("请先选择要打印的单据！", "单据打印提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            o_Piao_In_Order.PrintWarehouse(count);
+            PrintPurchaseOrder(count);
         }
 
         protected override void Dispose(bool disposing)

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Frame;
 using Finance;
-using Frame.Class;
 using Common;
 using Parameters;
 

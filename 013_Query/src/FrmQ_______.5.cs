@@ -24,7 +24,7 @@ namespace Query
 
         private void FrmQ_报损报溢查询_Load(object sender, EventArgs e)
         {
-            if (LoginUser.RoleName == "PPSC12")
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权"))
             {
                 this.dgv_明细.Columns.Remove("成本");
                 this.dgv_明细.Columns.Remove("成本金额");
@@ -39,11 +39,11 @@ namespace Query
             this.cb_仓库_单.Text = this.cb_仓库_明细.Text = "全部";
             this.cb_查询方式_单.Text = "报损报溢";
             this.cb_查询方式_明细.Text = "报损报溢";
-            bool allWarehouses = UserRight.Instance.CheckRight("报损报溢查询", "查看全部仓库");
-            if (!allWarehouses && LoginUser.LimitWarehouse && LoginUser.WarehouseID != 0)
+            bool allWarehouses = Parameters.biz_Right.os_NowOperatorRights.HaveRight("报损报溢查询", "查看全部仓库");
+            if (!allWarehouses && Frame.global_Set.LimitLibID != 0)
             {
                 this.cb_仓库_单.Enabled = this.cb_仓库_明细.Enabled = false;
-                this.cb_仓库_单.SelectedValue = this.cb_仓库_明细.SelectedValue = LoginUser.WarehouseID;
+                this.cb_仓库_单.SelectedValue = this.cb_仓库_明细.SelectedValue = Frame.global_Set.LimitLibID;
             }
             if (this._cb_类型 == "报损")
             {
@@ -58,14 +58,14 @@ namespace Query
             this.dgv_票.AllowUserToAddRows = false;
             this.dgv_明细.AllowUserToAddRows = false;
             this.dgv_全部明细.AllowUserToAddRows = false;
-            this.dtp_明细.Date1 = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_明细.Date2 = DateTime.Now;
-            this.dtp_单.Date1 = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_单.Date2 = DateTime.Now;
+            this.dtp_明细._BeginDate = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_明细._EndDate = DateTime.Now;
+            this.dtp_单._BeginDate = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_单._EndDate = DateTime.Now;
             this.RefreshData_Piao();
             this.RefreshData_AllMingXi();
-            this.Query_票.InitQuery();
-            this.Query_全部明细.InitQuery();
+            this.Query_票.refresh_Dgv所有列();
+            this.Query_全部明细.refresh_Dgv所有列();
         }
 
         private string getCond_票()
@@ -73,9 +73,9 @@ namespace Query
             string result = "";
             string[] array = new string[5];
             array[0] = " and (acterdate between '";
-            array[1] = this.dtp_单.Date1.ToString("yyyy-MM-dd");
+            array[1] = this.dtp_单._BeginDate.ToString("yyyy-MM-dd");
             array[2] = "' and '";
-            array[3] = this.dtp_单.Date2.ToString("yyyy-MM-dd");
+            array[3] = this.dtp_单._EndDate.ToString("yyyy-MM-dd");
             array[4] = "')";
             result = string.Concat(array);
             if (this.txt_票号_单.Text.Trim() != "")
@@ -98,7 +98,7 @@ namespace Query
             {
                 result = result + " AND 仓库ID=" + Convert.ToInt32(this.cb_仓库_单.SelectedValue);
             }
-            result = result + " " + this.Query_票.MagicWhere;
+            result = result + " and " + this.Query_票.getWhere();
             return result;
         }
 
@@ -107,9 +107,9 @@ namespace Query
             string result = "";
             string[] array = new string[5];
             array[0] = " and (acterdate between '";
-            array[1] = this.dtp_明细.Date1.ToString("yyyy-MM-dd");
+            array[1] = this.dtp_明细._BeginDate.ToString("yyyy-MM-dd");
             array[2] = "' and '";
-            array[3] = this.dtp_明细.Date2.ToString("yyyy-MM-dd");
+            array[3] = this.dtp_明细._EndDate.ToString("yyyy-MM-dd");
             array[4] = "')";
             result = string.Concat(array);
             if (this.txt_票号_明细.Text.Trim() != "")
@@ -144,18 +144,18 @@ namespace Query
             {
                 result = result + " and 输入码 like '%" + this.txt_输入码_明细.Text.Trim().Replace("'", "''") + "%'";
             }
-            result = result + " " + this.Query_全部明细.MagicWhere;
+            result = result + " and " + this.Query_全部明细.getWhere();
             return result;
         }
 
         private void RefreshData_Piao()
         {
             db_Piao_In db_Piao_In = new db_Piao_In();
-            DataSet dataSet = db_Piao_In.GetDataSet(this.getCond_票());
+            DataSet dataSet = db_Piao_In.SelectSunYi_ByCond(this.getCond_票());
             if (dataSet != null)
             {
                 this.dgv_票.DataSource = dataSet.Tables[0];
-                this.txt_票合计.Text = "合计:共" + this.dgv_票.RowCount + "张,数量:" + this.dgv_票.SumColumn("数量", "").ToString() + ",小计二:" + this.dgv_票.SumColumn("小计二", "").ToString("C2");
+                this.txt_票合计.Text = "合计:共" + this.dgv_票.RowCount + "张,数量:" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_票, "数量").ToString() + ",小计二:" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_票, "小计二").ToString("C2");
             }
             else
             {
@@ -163,9 +163,9 @@ namespace Query
                 this.dgv_明细.DataSource = null;
                 this.txt_票合计.Text = "";
             }
-            string current = "日期:" + this.dtp_单.Date1.ToString("yyyy-MM-dd") + "至" + this.dtp_单.Date2.ToString("yyyy-MM-dd");
-            this.dgvToolButton2.Title = current;
-            this.dgvToolButton2.Footer = this.txt_票合计.Text;
+            string current = "日期:" + this.dtp_单._BeginDate.ToString("yyyy-MM-dd") + "至" + this.dtp_单._EndDate.ToString("yyyy-MM-dd");
+            this.dgvToolButton2.TheHeaderText = current;
+            this.dgvToolButton2.TheEndText = this.txt_票合计.Text;
         }
 
         private void RefreshData_MingXi()
@@ -176,7 +176,7 @@ namespace Query
                 return;
             }
             db_Soldalix_In db_Soldalix_In = new db_Soldalix_In();
-            DataSet dataSet = db_Soldalix_In.GetDataBySerialNo(this.dgv_票.CurrentRow.Cells["Chd_SerialNo"].Value.ToString());
+            DataSet dataSet = (DataSet)SelectSoldalixInfoByPiaoID(db_Soldalix_In, this.dgv_票.CurrentRow.Cells["入库票ID"].Value.ToString());
             if (dataSet == null)
             {
                 this.dgv_明细.DataSource = null;

@@ -25,20 +25,20 @@ namespace Query
             {
                 string cond = getCond_明细();
                 // The export title names the chosen date range, so it is set on every refresh.
-                dgvToolButton1.TheHeaderText = " 报损报溢全部明细" + dtp_明细.DtpStart.ToString(ShareClass.StrDayFormart) + "至" + dtp_明细.DtpEnd.ToString(ShareClass.StrDayFormart);
+                dgvToolButton1.TheHeaderText = " 报损报溢全部明细" + dtp_明细._BeginDate.ToString("yyyy-MM-dd") + "至" + dtp_明细._EndDate.ToString("yyyy-MM-dd");
 
                 Parameters.db_Piao_In bll_入库_大 = new db_Piao_In();
-                System.Data.DataSet ds = bll_入库_大.Q_Piao_In_AllDetail(cond);
+                System.Data.DataSet ds = (System.Data.DataSet)SelectSunYiMingXi_ByCond(bll_入库_大, cond);
 
                 if (ds != null)
                 {
                     this.dgv_全部明细.DataSource = ds.Tables[0];
-                    this.txt_明细合计.Text = " 序号：" + dgv_全部明细.Rows.Count + " 总数：" + dgv_全部明细.AllQty("总数量", "").ToString("0.00") + " 总金额：" + dgv_全部明细.AllQty("总金额", "").ToString("0.00") + " ";
-                    if (ShareClass.StrUserType == "管理员")
+                    this.txt_明细合计.Text = " 序号：" + dgv_全部明细.Rows.Count + " 总数：" + Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "总数量").ToString("0.00") + " 总金额：" + Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "总金额").ToString("0.00") + " ";
+                    if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权"))
                     {
-                        // The cost total is added only when the user type is 管理员, after the shared
+                        // The cost total is added only with the cost and profit right, after the shared
                         // totals.
-                        this.txt_明细合计.Text = this.txt_明细合计.Text + " 成本：" + dgv_全部明细.AllQty("成本金额", "").ToString("0.00");
+                        this.txt_明细合计.Text = this.txt_明细合计.Text + " 成本：" + Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "成本金额").ToString("0.00");
                     }
                 }
                 else
@@ -55,7 +55,7 @@ namespace Query
             catch (System.Exception ex)
             {
                 // On any failure the grid and totals keep their previous contents.
-                ShareClass.ShowErrorMsg(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
             #endregion
         }
@@ -72,13 +72,13 @@ namespace Query
         private void txt_品名_明细_TextChanged(object sender, EventArgs e)
         {
             // Assigning Text raises TextChanged again whenever the new value differs.
-            txt_品名_明细.Text = ShareClass.GetKeyWord(txt_品名_明细.Text);
+            txt_品名_明细.Text = (string)FilterSpecialChars(txt_品名_明细.Text);
         }
 
         //替换特殊字符串
         private void txt_输入码_明细_TextChanged(object sender, EventArgs e)
         {
-            txt_输入码_明细.Text = ShareClass.GetKeyWord(txt_输入码_明细.Text);
+            txt_输入码_明细.Text = (string)FilterSpecialChars(txt_输入码_明细.Text);
         }
 
         #endregion
@@ -102,7 +102,7 @@ namespace Query
             {
                 _str_序列号 = dgv_全部明细.CurrentRow.Cells["序列号"].Value.ToString()
             };
-            ShareClass.ShowForm(form);
+            ShowFormDialog(form);
         }
         #endregion
 

@@ -20,15 +20,15 @@ namespace Query
         {
             this.dgv_资产.Visible = this.dgv_经营.Visible = false;
 
-            SetQueryAction(Query_资产分类);
-            SetQueryAction(query_经营分类);
+            Query_资产分类.refresh_Dgv所有列();
+            query_经营分类.refresh_Dgv所有列();
 
             InitTree资产();
             InitTree经营();
 
             // The default range is the last month up to the server's current time.
-            this.date_日期资产.a1 = this.date_日期经营.a1 = CommonFun.ServerNow.AddMonths(-1);
-            this.date_日期资产.a2 = this.date_日期经营.a2 = CommonFun.ServerNow;
+            this.date_日期资产._BeginDate = this.date_日期经营._BeginDate = Parameters.Biz_Common.CurrentDate().AddMonths(-1);
+            this.date_日期资产._EndDate = this.date_日期经营._EndDate = Parameters.Biz_Common.CurrentDate();
         }
 
         /// <summary>
@@ -45,23 +45,23 @@ namespace Query
             root.ToolTipText = "资产分类";
             root.Tag = "资产分类";
 
-            o_Finance_ZiChan item = o_Finance_ZiChan.GetObj("zc_dlbm=0");
+            o_Finance_ZiChan item = biz_Finance_ZiChan.Query_oByCond("zc_dlbm=0");
             TreeNode node = null;
             if (item != null)
             {
                 // Labels are the name plus the amount in N2 format, so 1234.5 shows as "1,234.50".
-                node = new TreeNode(item.T_ZCMC + " " + item.T_BCSSZZJE.ToString("N2"));
+                node = new TreeNode(item.名称 + " " + item.金额.ToString("N2"));
                 node.Name = "dl0";
                 node.ToolTipText = "dl0";
                 node.Tag = "dl0";
                 root.Nodes.Add(node);
             }
 
-            DataSet ds = new db_Finance_ZiChan().getDSFinanceZiChan("zc_dlbm<2");
+            DataSet ds = new db_Finance_ZiChan().SelectByCond("zc_dlbm<2");
             // The "全部" total and its child nodes use the same zc_dlbm<2 filter, so the total
             // equals the sum of the child amounts. The dl0 row is counted here as well. A null
             // DataSet gives a total of 0.
-            decimal sum = ds == null ? 0 : ds.Tables[0].Sum("T_BCSSZZJE");
+            decimal sum = ds == null ? 0 : CommFun.GetSumFromDataTable(ds.Tables[0], "金额");
             // The variable is reused, but the dl0 node has already been added to root, so
             // reassigning it does not lose that node.
             node = new TreeNode("全部 " + sum.ToString("N2"));
@@ -69,27 +69,27 @@ namespace Query
             node.ToolTipText = "all";
             node.Tag = "all";
 
-            os_Finance_ZiChan os = os_Finance_ZiChan.GetObjs("zc_dlbm<2");
+            os_Finance_ZiChan os = biz_Finance_ZiChan.Query_osByCond("zc_dlbm<2");
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
                 foreach (var obj in os.objs)
                 {
-                    TreeNode node1 = new TreeNode(obj.T_ZCMC + " " + obj.T_BCSSZZJE.ToString("N2"));
-                    node1.Name = obj.T_ZCBM;
-                    node1.ToolTipText = obj.T_ZCBM;
-                    // Leaf nodes carry T_ID in Tag, while the group nodes carry text keys such as
+                    TreeNode node1 = new TreeNode(obj.名称 + " " + obj.金额.ToString("N2"));
+                    node1.Name = obj.资产分类ID.ToString();
+                    node1.ToolTipText = obj.资产分类ID.ToString();
+                    // Leaf nodes carry the category ID in Tag, while the group nodes carry text keys such as
                     // "dl0", "all" and "dl2".
-                    node1.Tag = obj.T_ID;
+                    node1.Tag = obj.资产分类ID;
                     node.Nodes.Add(node1);
                 }
             }
             node.Expand();
             root.Nodes.Add(node);
 
-            item = o_Finance_ZiChan.GetObj("zc_dlbm=2");
+            item = biz_Finance_ZiChan.Query_oByCond("zc_dlbm=2");
             if (item != null)
             {
-                node = new TreeNode(item.T_ZCMC + " " + item.T_BCSSZZJE.ToString("N2"));
+                node = new TreeNode(item.名称 + " " + item.金额.ToString("N2"));
                 node.Tag = "dl2";
                 node.Name = "dl2";
                 node.ToolTipText = "dl2";
@@ -116,15 +116,15 @@ namespace Query
             //经营 -->  柴油
             TreeNode node柴油 = new TreeNode("柴油");
             node柴油.Tag = "柴油";
-            os_Finance_JingYing os = os_Finance_JingYing.GetObjs("221");
+            os_Finance_JingYing os = biz_Finance_JingYing.Query_osByCond("221");
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
                 foreach (var item in os.objs)
                 {
-                    TreeNode node = new TreeNode(item.T_JYMC);
+                    TreeNode node = new TreeNode(item.名称);
                     // Unlike the asset tree, these leaves show no amount, and the group nodes have
                     // only a Tag and no Name.
-                    node.Tag = item.T_ID;
+                    node.Tag = item.经营分类ID;
                     node柴油.Nodes.Add(node);
                 }
             }
@@ -134,13 +134,13 @@ namespace Query
             //经营 -->  机油
             TreeNode node机油 = new TreeNode("机油");
             node机油.Tag = "机油";
-            os = os_Finance_JingYing.GetObjs("222");
+            os = biz_Finance_JingYing.Query_osByCond("222");
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
                 foreach (var item in os.objs)
                 {
-                    TreeNode node = new TreeNode(item.T_JYMC);
-                    node.Tag = item.T_ID;
+                    TreeNode node = new TreeNode(item.名称);
+                    node.Tag = item.经营分类ID;
                     node机油.Nodes.Add(node);
                 }
             }
@@ -157,20 +157,20 @@ namespace Query
             string cond = GetCond();
             // Both tabs run the same query, and only the selected tab's grid and total are
             // refreshed.
-            DataSet ds = new db_FinanceRecord().getDSFinanceRecordDaoBiao(cond, 0);
+            DataSet ds = new db_FinanceRecord().SelectFinanceRecordByCond(" where " + cond, 0);
 
             if (tabControl_Main.SelectedTab == tabItem_资产)
             {
                 // A null result clears the grid and blanks the total text.
                 dgv_资产.DataSource = ds == null ? null : ds.Tables[0];
-                txt_资产合计.Text = ds == null ? "" : string.Concat("共计", dgv_资产.RowCount, "条记录,流转金额小计 ", ds.Tables[0].SumText("T_LZJE", "#,##0.00", ""));
+                txt_资产合计.Text = ds == null ? "" : string.Concat("共计", dgv_资产.RowCount, "条记录,流转金额小计 ", CommFun.GetSumFromDataTable(ds.Tables[0], "T_LZJE").ToString("#,##0.00"));
                 RowPrintColor("厂牌型号", dgv_资产);
                 do_Dgv填充流转字段_资产();
             }
             else
             {
                 dgv_经营.DataSource = ds == null ? null : ds.Tables[0];
-                txt_经营合计.Text = ds == null ? "" : string.Concat("共计", dgv_经营.RowCount, "条记录,流转金额小计 ", ds.Tables[0].SumText("T_LZJE", "#,##0.00", ""));
+                txt_经营合计.Text = ds == null ? "" : string.Concat("共计", dgv_经营.RowCount, "条记录,流转金额小计 ", CommFun.GetSumFromDataTable(ds.Tables[0], "T_LZJE").ToString("#,##0.00"));
                 RowPrintColor("规格尺寸", dgv_经营);
                 do_Dgv填充流转字段_经营();
             }

@@ -18,12 +18,12 @@ namespace Query
             //查询
             string[] strList = new string[5];
             strList[0] = "select * from db_FinanceRecord where 发生时间 >=  '";
-            strList[1] = date_日期资产.dtp_begin.Text;
+            strList[1] = date_日期资产._strBeginDate;
             strList[2] = "' and 发生时间 <=  '";
-            strList[3] = date_日期资产.dtp_end.Text;
+            strList[3] = date_日期资产._strEndDate;
             strList[4] = "'";
             string sqlStr = string.Concat(strList);
-            DataSet ds = InitData.LoadDatasetFromDB(new Parameters.db_FinanceRecord(), sqlStr, 0);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sqlStr);
             if (ds == null)
             {
                 return;
@@ -59,12 +59,12 @@ namespace Query
             //查询
             string[] strList = new string[5];
             strList[0] = "select * from db_FinanceRecord where 发生时间 >=  '";
-            strList[1] = date_日期经营.dtp_begin.Text;
+            strList[1] = date_日期经营._strBeginDate;
             strList[2] = "' and 发生时间 <=  '";
-            strList[3] = date_日期经营.dtp_end.Text;
+            strList[3] = date_日期经营._strEndDate;
             strList[4] = "'";
             string sqlStr = string.Concat(strList);
-            DataSet ds = InitData.LoadDatasetFromDB(new Parameters.db_FinanceRecord(), sqlStr, 0);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sqlStr);
             if (ds == null)
             {
                 return;
@@ -134,10 +134,9 @@ namespace Query
                     }
                 }
 
-                sqlWhere = sqlWhere + " and 发生时间 >=  '" + date_日期资产.dtp_begin.Text + "' and 发生时间 <=  '" + date_日期资产.dtp_end.Text + "'";
+                sqlWhere = sqlWhere + " and 发生时间 >=  '" + date_日期资产._strBeginDate + "' and 发生时间 <=  '" + date_日期资产._strEndDate + "'";
                 sqlWhere += chk_显示作废项资产.Checked ? "" : " and 状态 <> '02 废弃'";
-                if (Query_资产分类.SelectedValue != "")
-                    sqlWhere = sqlWhere + " and " + Query_资产分类.SelectedValue;
+                sqlWhere = sqlWhere + " and " + Query_资产分类.getWhere();
             }
             //经营
             else
@@ -158,10 +157,9 @@ namespace Query
                     }
                 }
 
-                sqlWhere = sqlWhere + " and 发生时间 >=  '" + date_日期经营.dtp_begin.Text + "' and 发生时间 <=  '" + date_日期经营.dtp_end.Text + "'";
+                sqlWhere = sqlWhere + " and 发生时间 >=  '" + date_日期经营._strBeginDate + "' and 发生时间 <=  '" + date_日期经营._strEndDate + "'";
                 sqlWhere += chk_显示作废项经营.Checked ? "" : " and 状态 <> '02 废弃'";
-                if (query_经营分类.SelectedValue != "")
-                    sqlWhere = sqlWhere + " and " + query_经营分类.SelectedValue;
+                sqlWhere = sqlWhere + " and " + query_经营分类.getWhere();
             }
             sqlWhere += " order by 发生时间 DESC";
             return sqlWhere;

@@ -111,22 +111,21 @@ namespace Query
 
         public FrmQ_采购订单查询() {
             InitializeComponent();
-            Common.dGV.FormatDGV( this );
         }
 
         private void FrmQ_采购查询_Load( object sender, EventArgs e ) {
-            _IsHave_进价利润查看权 = BasicUserInfo.Instance.GetIsHaveRight( BasicUserInfo.Instance.UserId, "BarOption_进价利润查看权", _DBName );
-            _ISHave_全仓库查询权 = BasicUserInfo.Instance.GetIsHaveRight( BasicUserInfo.Instance.UserId, "库存查询权限_全仓库权", _DBName );
+            _IsHave_进价利润查看权 = HasRight( GetNowOperatorRights(), "进价利润查看权", "进价利润查看权" );
+            _ISHave_全仓库查询权 = HasRight( GetNowOperatorRights(), "全仓库查询权", "全仓库查询权" );
             if ( !_IsHave_进价利润查看权 ) {
                 dgv_全部明细.Columns[ "商品ID" ].Visible = false;
-                dgvToolButton_采购明细.HiddenColumns += "进价";
+                dgvToolButton_采购明细.NoShowColumns += "进价";
                 dgv_明细.Columns.Remove( "仓库" );
             } //如果没有查看进价利润权，隐藏相关列
 
             cb_票状态.SelectedIndex = 0;
             cb_票状态明细.SelectedIndex = 0;
 
-            dgvToolButton_采购明细.Init();
+            ReadRegSetting( dgvToolButton_采购明细 );
 
             myInit();
         }
@@ -135,19 +134,19 @@ namespace Query
             cb_仓库_明细.Text = "0";
             cb_仓库.Text = "0";
 
-            if ( !_ISHave_全仓库查询权 && BasicSet.Instance.IsUseDefWarehouse() && BasicSet.Instance.GetDefWarehouse() != 0 ) {
+            if ( !_ISHave_全仓库查询权 && GetLimitLibID() != 0 ) {
                 //有默认的仓库权限
-                int defW = BasicSet.Instance.GetDefWarehouse();
+                int defW = GetLimitLibID();
                 cb_仓库_明细.Enabled = false;
                 cb_仓库.Enabled = false;
                 cb_仓库_明细.SelectedValue = defW;
                 cb_仓库.SelectedValue = defW;
             }
 
-            dtp_日期_采购单.DateStart = DateTime.Now.AddMonths( -1 );
-            dtp_日期_采购单.DateEnd = DateTime.Now;
-            dtp_日期_采购明细.DateStart = DateTime.Now.AddMonths( -1 );
-            dtp_日期_采购明细.DateEnd = DateTime.Now;
+            SetBeginDate( dtp_日期_采购单, GetNow().AddMonths( -1 ) );
+            SetEndDate( dtp_日期_采购单, GetNow() );
+            SetBeginDate( dtp_日期_采购明细, GetNow().AddMonths( -1 ) );
+            SetEndDate( dtp_日期_采购明细, GetNow() );
 
             dgv_票.AutoGenerateColumns = false;
             dgv_明细.AutoGenerateColumns = false;
@@ -156,14 +155,14 @@ namespace Query
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
-            Query_采购单.Init();
-            Query_采购明细.Init();
+            RefreshAllDgvColumns( Query_采购单 );
+            RefreshAllDgvColumns( Query_采购明细 );
         }
         #region 查询
         //采购单行数据
         private void RefreshData_Piao() {
             db_Piao_In_Order piao = new db_Piao_In_Order();
-            DataSet ds = ( DataSet )piao.GetInOrderByCond( getPiaoCond() );
+            DataSet ds = ( DataSet )SelectPiaoInfoByCond( piao, getPiaoCond() );
 
             if ( ds == null ) {
                 dgv_票.DataSource = null;
@@ -171,16 +170,14 @@ namespace Query
                 txt_票合计.Text = "";
             } else {
                 dgv_票.DataSource = ds.Tables[ 0 ];
-                txt_票合计.Text = Consts.RtfCell.ForeColor_Navy12
-                    + "明单" + dgv_票.RowCount.ToString()
-                    + Consts.RtfCell.ForeColor_Black12 + " 品种：" + GetColumnSum( dgv_票, "品种数", "" ).ToString()
-                    + Consts.RtfCell.ForeColor_Crimson12 + " 订单金额：" + GetColumnSum( dgv_票, "订单金额", "" ).ToString( Consts.Format.PriceFormat_Decimal )
-                    + Consts.RtfCell.ForeColor_Black12;
+                txt_票合计.Text = "明单" + dgv_票.RowCount.ToString()
+                    + " 品种：" + GetSumFromDgv( dgv_票, "品种数", "" ).ToString()
+                    + " 订单金额：" + GetSumFromDgv( dgv_票, "订单金额", "" ).ToString( "#,##0.00" );
             }
 
-            dgvToolButton_采购查询.PrintCondition = "日期：" + dtp_日期_采购单.DateStart.ToString( Consts.Time.DateTimeValue_Short )
-                + " 至 " + dtp_日期_采购单.DateEnd.ToString( Consts.Time.DateTimeValue_Short );
-            dgvToolButton_采购查询.PrintSummary = txt_票合计.Text;
+            SetHeaderText( dgvToolButton_采购查询, "日期：" + GetBeginDate( dtp_日期_采购单 ).ToString( "yyyy-MM-dd" )
+                + " 至 " + GetEndDate( dtp_日期_采购单 ).ToString( "yyyy-MM-dd" ) );
+            SetEndText( dgvToolButton_采购查询, txt_票合计.Text );
         }
 
         //生成就行查询条件
@@ -188,29 +185,29 @@ namespace Query
             string condition = "";
 
             if ( cb_票状态.SelectedItem.ToString() != "全部" )
-                condition = " 审单=" + cb_票状态.SelectedItem.ToString() + Consts.SqlLogic.And;
+                condition = " 审单=" + cb_票状态.SelectedItem.ToString() + " and ";
 
             string[] c = new string[ 6 ];
             c[ 0 ] = condition;
             c[ 1 ] = " CONVERT(VARCHAR(10),录入日期,120)>='";
-            c[ 2 ] = dtp_日期_采购单.DateStart.ToString( Consts.Time.DateTimeValue_Short );
+            c[ 2 ] = GetBeginDate( dtp_日期_采购单 ).ToString( "yyyy-MM-dd" );
             c[ 3 ] = "' and CONVERT(VARCHAR(10),录入日期,120)<='";
-            c[ 4 ] = dtp_日期_采购单.DateEnd.ToString( Consts.Time.DateTimeValue_Short );
+            c[ 4 ] = GetEndDate( dtp_日期_采购单 ).ToString( "yyyy-MM-dd" );
             c[ 5 ] = "' and 草单=0 ";
 
             condition = string.Concat( c );
 
             if ( chk_供应商.Checked && txt_供应商.Text.Trim() != "" )
-                condition += " and 供应商ID=" + _oSupplier_采购单.Id.ToString();
+                condition += " and 供应商ID=" + GetSupplierID( _oSupplier_采购单 ).ToString();
 
             if ( txt_拼音码.Text.Trim() != "" )
-                condition += Consts.SqlCondition.CustomerNamePinYinCondition( txt_拼音码.Text.Trim().Replace( "'", "''" ) );
+                condition += " and 拼音码 like '" + txt_拼音码.Text.Trim().Replace( "'", "''" ) + "%'";
 
             if ( cb_仓库.Text.Trim() != "0" ) {
                 condition += " and 仓库ID=" + Convert.ToInt32( cb_仓库.SelectedValue );
             }
 
-            condition += Query_采购单.getSqlCondition();  //部分查询
+            condition += " and " + GetQueryWhere( Query_采购单 );  //部分查询
 
             return condition;
         }
@@ -225,23 +222,23 @@ namespace Query
             string[] c = new string[ 6 ];
             c[ 0 ] = condition;
             c[ 1 ] = " and CONVERT(VARCHAR(10),录入日期,120)>='";
-            c[ 2 ] = dtp_日期_采购明细.DateStart.ToString( Consts.Time.DateTimeValue_Short );
+            c[ 2 ] = GetBeginDate( dtp_日期_采购明细 ).ToString( "yyyy-MM-dd" );
             c[ 3 ] = "' and CONVERT(VARCHAR(10),录入日期,120)<='";
-            c[ 4 ] = dtp_日期_采购明细.DateEnd.ToString( Consts.Time.DateTimeValue_Short );
+            c[ 4 ] = GetEndDate( dtp_日期_采购明细 ).ToString( "yyyy-MM-dd" );
             c[ 5 ] = "' and 草单=0 ";
             condition = string.Concat( c );
 
             if ( cb_供应商_采购明细.Checked == true && txt_供应商_采购明细.Text.Trim() != "" )
-                condition += " and 供应商ID=" + _oSupplier_采购明细.Id.ToString();
+                condition += " and 供应商ID=" + GetSupplierID( _oSupplier_采购明细 ).ToString();
 
             if ( txt_拼音码明细.Text.Trim() != "" )
-                condition += Consts.SqlCondition.GoodsNamePinYinCondition( txt_拼音码明细.Text.Trim().Replace( "'", "''" ) );
+                condition += " and 拼音码 like '" + txt_拼音码明细.Text.Trim().Replace( "'", "''" ) + "%'";
 
             if ( cb_仓库_明细.Text.Trim() != "0" ) {
                 condition += " and 仓库ID=" + Convert.ToInt32( cb_仓库_明细.SelectedValue );
             }
 
-            condition += Query_采购明细.getSqlCondition();  //部分查询
+            condition += " and " + GetQueryWhere( Query_采购明细 );  //部分查询
 
             return condition;
         }

@@ -21,7 +21,7 @@ namespace Query
                 string code = this.txt_编码.Text.Replace("'", "''");
                 sql = sql + " and (barcode like '%" + code + "%' or commodityname like '%" + code + "%')";
             }
-            DataSet ds = new Parameters.db_Goods().getDataSet(sql);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
             if (ds != null)
             {
                 this.dgv_商品列表.DataSource =ds.Tables[0];
@@ -54,21 +54,21 @@ namespace Query
             {
                 if (this.dgv_商品列表.CurrentRow != null)
                 {
-                    _oGoods = (Parameters.o_Goods)Parameters.db_Goods.GetModel(this.dgv_商品列表.CurrentRow.Cells["商品id"].Value.ToString());
+                    _oGoods = (Parameters.o_Goods)Parameters.biz_Goods.GetModel(this.dgv_商品列表.CurrentRow.Cells["商品id"].Value.ToString());
                 }
             }
             //获取期初数据集
-            sql = "dTime<'" + this.dtp_日期.BeginDate.ToString("yyyy-MM-dd") + "' ";
+            sql = "dTime<'" + this.dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "' ";
             if (_oGoodsType != null)
             {
                 // The prefix match takes in every category code that begins with the selected one.
-                sql = sql + " and 类别编码 like '" + _oGoodsType.类别编码 + "%' ";
+                sql = sql + " and 类别编码 like '" + _oGoodsType.分类编号 + "%' ";
             }
             if (_oGoods != null)//已选择个体商品
             {
-                sql = sql + " and goodsID=" + _oGoods.GoodsID.ToString();
+                sql = sql + " and goodsID=" + _oGoods.商品ID.ToString();
             }
-            ds = new Parameters.db_Goods().GetList(sql);
+            ds = new Parameters.db_Goods().Select_商品进销情况报表_历史进销数据统计(" and " + sql);
             this.progressBar.Visible = true;
             this.progressBar.Maximum = dgv_Main.RowCount;
             this.progressBar.Value = this.progressBar.Step = 1;
@@ -100,9 +100,9 @@ namespace Query
                         // Opening figures are the inward totals minus the outward totals for dates
                         // before the start date. For example, 10 in and 3 out gives 7; a row with
                         // 5 in and 2 out then shows 10.
-                        all_珠宝数量 = BaseClass.FunctionString.NullToDecimal(dv.ToTable().Compute("sum([入库数量])", "")) - BaseClass.FunctionString.NullToDecimal(dv.ToTable().Compute("sum([出库数量])", ""));
-                        all_金额 = BaseClass.FunctionString.NullToDecimal(dv.ToTable().Compute("sum([入库金额])", "")) - BaseClass.FunctionString.NullToDecimal(dv.ToTable().Compute("sum([出库金额])", ""));
-                        all_进价金额 = BaseClass.FunctionString.NullToDecimal(dv.ToTable().Compute("sum([入库进价金额])", "")) - BaseClass.FunctionString.NullToDecimal(dv.ToTable().Compute("sum([出库进价金额])", ""));
+                        all_珠宝数量 = Frame.DataType.decimal_from_obj(dv.ToTable().Compute("sum([入库数量])", "")) - Frame.DataType.decimal_from_obj(dv.ToTable().Compute("sum([出库数量])", ""));
+                        all_金额 = Frame.DataType.decimal_from_obj(dv.ToTable().Compute("sum([入库金额])", "")) - Frame.DataType.decimal_from_obj(dv.ToTable().Compute("sum([出库金额])", ""));
+                        all_进价金额 = Frame.DataType.decimal_from_obj(dv.ToTable().Compute("sum([入库进价金额])", "")) - Frame.DataType.decimal_from_obj(dv.ToTable().Compute("sum([出库进价金额])", ""));
                         dv = null;
                     }
                     else
@@ -124,14 +124,14 @@ namespace Query
                 // column stays unfilled for everyone else.
                 if (_IsHave_进价利润查看权)
                 {
-                    本行入库进价金额 = BaseClass.FunctionString.NullToDecimal(this.dgv_Main.Rows[i].Cells["入库进价金额"].Value);
-                    本行出库进价金额 = BaseClass.FunctionString.NullToDecimal(this.dgv_Main.Rows[i].Cells["出库进价金额"].Value);
+                    本行入库进价金额 = Frame.DataType.decimal_from_obj(this.dgv_Main.Rows[i].Cells["入库进价金额"].Value);
+                    本行出库进价金额 = Frame.DataType.decimal_from_obj(this.dgv_Main.Rows[i].Cells["出库进价金额"].Value);
                     all_进价金额 = all_进价金额 + 本行入库进价金额 - 本行出库进价金额;
                     this._dt.Rows[i]["库存进价金额"] = all_进价金额.ToString("0.00");
                 }
                 // The sales value balance is gated by the operation key checked here, not by the
                 // cost permission flag above.
-                if (user.KeyOperate("进价利润查看"))
+                if (_IsHave_进价利润查看权)
                 {
                     本行入库金额 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["入库金额"].Value.ToString());
                     本行出库金额 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["出库金额"].Value.ToString());
@@ -168,8 +168,8 @@ namespace Query
             }
             this.Cursor = Cursors.WaitCursor;
             Common.Frm_PrintBase frm = new Common.Frm_PrintBase("商品销售差价利润表", "", Common.printType.横向);
-            frm.dtPrint = _dt;
-            frm.SetParameter("合计", "合计：" + this.txt_合计.Text);
+            frm.fill_From_DataTable(_dt);
+            frm.set_控件赋值("合计", "合计：" + this.txt_合计.Text);
             frm.Is_显示工具条 = true;
             frm.Show();
             this.Cursor = Cursors.Default;

@@ -20,16 +20,16 @@ namespace Query
 
             string[] sqlParts = new string[5];
             sqlParts[0] = "exec P_商品进销情况 '";
-            sqlParts[1] = dtp_日期.StartDate.ToString("yyyy-MM-dd");
+            sqlParts[1] = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
             sqlParts[2] = "','";
-            sqlParts[3] = dtp_日期.EndDate.ToString("yyyy-MM-dd");
+            sqlParts[3] = dtp_日期._EndDate.ToString("yyyy-MM-dd");
             sqlParts[4] = "'";
             string sql = string.Concat(sqlParts);
             // Doubling single quotes keeps a product ID that contains a quote inside its quoted
             // literal.
             sql = sql + ",'" + dgv_商品列表.CurrentRow.Cells["商品ID"].Value.ToString().Replace("'", "''") + "'";
 
-            System.Data.DataSet ds = new db_Goods().GetDataSet(sql);
+            System.Data.DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
             // The grid and totals are cleared first so an empty or missing result never leaves the
             // previous product's figures on screen.
             this.dgv_Main.DataSource = null;

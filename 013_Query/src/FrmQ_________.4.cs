@@ -21,21 +21,21 @@ namespace Query
             {
                 if (dgv_商品列表.CurrentRow != null)
                 {
-                    _oGoods = Parameters.db_Goods.fun_获取商品信息(dgv_商品列表.CurrentRow.Cells["商品ID"].Value.ToString());
+                    _oGoods = Parameters.biz_Goods.Query_oByID(dgv_商品列表.CurrentRow.Cells["商品ID"].Value.ToString());
                 }
             }
 
             //期初数据
-            string strSQL = "select * from v_商品历史进销 where 单据日期<'" + dtp_日期.Value1.ToString("yyyy-MM-dd") + "'";
+            string strSQL = "select * from v_商品历史进销 where 单据日期<'" + dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "'";
             if (_oGoodsType != null)
             {
-                strSQL += " and 商品类别='" + _oGoodsType.s_Db保存表名 + "'";
+                strSQL += " and 商品类别='" + _oGoodsType.名称 + "'";
             }
             if (_oGoods != null)
             {
-                strSQL += " and 卷码=" + _oGoods.i_Id.ToString();
+                strSQL += " and 卷码=" + _oGoods.商品ID.ToString();
             }
-            _dsGoods_历史进销数据统计 = new Parameters.db_Goods().fun_获取数据集(strSQL);
+            _dsGoods_历史进销数据统计 = Frame.Database.base_db.dbFunction.GetDataSet(strSQL);
 
             // Columns are added only when missing, since the same table can be calculated again.
             if (!_dt_临时数据.Columns.Contains("结余数量"))
@@ -64,7 +64,7 @@ namespace Query
                 if (Is_计算全部行 == false && i > 50) return;
 
                 String strTemp商品条码 = _dt_临时数据.Rows[i]["商品条码"].ToString();
-                if (Frame.BaseFun.get_Fun_比较两个值(strTemp商品条码, strTemp报告表名称))
+                if (string.Equals(strTemp商品条码, strTemp报告表名称))
                 {
                     //换了商品，重新取期初数据
                     strTemp报告表名称 = strTemp商品条码;
@@ -81,9 +81,9 @@ namespace Query
                             // Opening values come by column position 1, 2 and 3 of the first
                             // matching history row; with no history row the balances start at
                             // zero.
-                            decTemp数量 = dt期初数量.Rows[0][1].ToDecimal();
-                            decTemp金额 = dt期初数量.Rows[0][2].ToDecimal();
-                            decTemp未税金额 = dt期初数量.Rows[0][3].ToDecimal();
+                            decTemp数量 = Frame.DataType.decimal_from_obj(dt期初数量.Rows[0][1]);
+                            decTemp金额 = Frame.DataType.decimal_from_obj(dt期初数量.Rows[0][2]);
+                            decTemp未税金额 = Frame.DataType.decimal_from_obj(dt期初数量.Rows[0][3]);
                         }
                     }
                 }
@@ -99,11 +99,11 @@ namespace Query
                 // left untouched.
                 if (_IsHave_进价利润查看权)
                 {
-                    decTemp未税金额 = decTemp未税金额 + _dt_临时数据.Rows[i]["入库未税金额"].ToDecimal() - _dt_临时数据.Rows[i]["出库未税金额"].ToDecimal();
+                    decTemp未税金额 = decTemp未税金额 + Frame.DataType.decimal_from_obj(_dt_临时数据.Rows[i]["入库未税金额"]) - Frame.DataType.decimal_from_obj(_dt_临时数据.Rows[i]["出库未税金额"]);
                     _dt_临时数据.Rows[i]["未税结余"] = decTemp未税金额.ToString("0.00");
                 }
 
-                if (RightManage.RightFun.fun_判断权限(Frame.BaseInfo.s_用户编号, "金额查看"))
+                if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("金额查看", "金额查看"))
                 {
                     decTemp金额 = decTemp金额 + Convert.ToDecimal(_dt_临时数据.Rows[i]["入库金额"].ToString()) - Convert.ToDecimal(_dt_临时数据.Rows[i]["出库金额"].ToString());
                     _dt_临时数据.Rows[i]["结余"] = decTemp金额.ToString("0.00");

@@ -4,7 +4,6 @@ using Frame;
 using Common;
 using System.Windows.Forms;
 using System.Data;
-using Frame.Subform;
 namespace Query
 {
     /// <summary>
@@ -21,17 +20,17 @@ namespace Query
         {
             dgv_商品列表.AutoGenerateColumns = false;
             Tree_Goods_明细.Dock = DockStyle.Fill;
-            dtp_日期.Value1 = DateTime.Now.AddMonths(-1).Date;
-            dtp_日期.Value2 = DateTime.Now.Date;
+            dtp_日期._BeginDate = DateTime.Now.AddMonths(-1).Date;
+            dtp_日期._EndDate = DateTime.Now.Date;
             dgv_Main.AutoGenerateColumns = false;
             cb_显示行数.Text = "所有结果";
         }
         private void FrmQ_商品进销情况报表_Shown(object sender, EventArgs e)
         {
-            Tree_Goods_明细.InitTree();
+            Tree_Goods_明细.Refresh_Tree();
             //增加权限 ： 进价利润查看权
-            _IsHave_进价利润查看权 = RightManage.RightManager.GetInstance().HaveRight("进价利润查看权", "浏览权");
-            if (Parameters.Parameter_System.GetInstance().GetBoolean("日期列不显示时分秒"))
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "浏览权");
+            if (Frame.global_Set.Getbool_变量("日期列不显示时分秒"))
             {
                 dgv_Main.Columns.Remove("摘要");
                 dgv_Main.Columns.Remove("零售价");
@@ -53,7 +52,6 @@ namespace Query
                     dgv_Main.AddSpanHeader(13, 3, "单价");
                     dgv_Main.Columns.Remove("日期");
                     dgv_Main.AddSpanHeader(19, 2, "金额");
-                    dgv_Main.Columns.Remove("日期");
                 }
             }
             else
@@ -87,9 +85,9 @@ namespace Query
             string sRet = "";
             string[] str = new string[5];
             str[0] = "select  ";
-            str[1] = dtp_日期.Value1.ToString("yyyy-MM-dd");
+            str[1] = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
             str[2] = " recDate>=' ";
-            str[3] = dtp_日期.Value2.ToString("yyyy-MM-dd");
+            str[3] = dtp_日期._EndDate.ToString("yyyy-MM-dd");
             str[4] = " ' ";
             sRet = string.Concat(str);
 
@@ -119,33 +117,28 @@ namespace Query
             string sCondition = getCond();
             if (_oGoodsType != null)
             {
-                string sStr_分类条件 = " recGoodsID in (select recID from tGoods where recTypeCode like '" + _oGoodsType.recCode + "%') ";
-                new Parameters.db_Goods().SetTypeCondition(sStr_分类条件);
+                string sStr_分类条件 = " recGoodsID in (select recID from tGoods where recTypeCode like '" + _oGoodsType.分类编号 + "%') ";
                 sStr_分类条件 = " and " + sStr_分类条件;
                 sCondition = sCondition + sStr_分类条件;
             }
-            else
-            {
-                new Parameters.db_Goods().SetTypeCondition("");
-            }
             DataSet ds;
             if (cb_显示行数.Text == "所有结果")
-                ds = new Parameters.db_Goods().GetGoods_TradeSale_RECReport(sCondition);
+                ds = new Parameters.db_Goods().Select_商品进销情况报表(sCondition);
             else
-                ds = new Parameters.db_Goods().GetGoods_TradeSale_RECReport(sCondition, cb_显示行数.Text);
+                ds = new Parameters.db_Goods().Select_商品进销情况报表(sCondition, cb_显示行数.Text);
 
             if ( ds!=null )
             {
                 _dt = ds.Tables[0];
                 dgv_Main.DataSource = _dt;
 
-                decimal dec_期初 = DataTableHelper.GetSum(ds.Tables[0], "副单位");
-                decimal dec_采购 = DataTableHelper.GetSum(ds.Tables[0], "零售价");
-                decimal dec_销售 = DataTableHelper.GetSum(ds.Tables[0], "成本金额");
-                decimal dec_利润 = DataTableHelper.GetSum(ds.Tables[0], "销售金额");
-                decimal dec_利润2 = DataTableHelper.GetSum(ds.Tables[0], "利润");
-                decimal dec_结余 = DataTableHelper.GetSum(ds.Tables[0], "结余数量");
-                decimal dec_结余2 = DataTableHelper.GetSum(ds.Tables[0], "结余金额");
+                decimal dec_期初 = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "副单位");
+                decimal dec_采购 = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "零售价");
+                decimal dec_销售 = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "成本金额");
+                decimal dec_利润 = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "销售金额");
+                decimal dec_利润2 = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "利润");
+                decimal dec_结余 = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "结余数量");
+                decimal dec_结余2 = Frame.CommFun.GetSumFromDataTable(ds.Tables[0], "结余金额");
 
                 txt_合计.Text = "期初数量:" + dec_期初.ToString("N0");
                 txt_合计.Text = txt_合计.Text + ",采购入库:" + dec_采购.ToString("N2");

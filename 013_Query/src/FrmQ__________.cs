@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RightManage.OperateLogManage;
 using Frame;
 using Common;
 using Parameters;
@@ -70,10 +69,10 @@ namespace Query
             DataSet ds = dbe.SelectByCond(" 名称 = '销售经理' and 删除=0");
             if (ds != null)
             {
-                // Inserts a "全部" entry at index 0 with the LimitType.All ID. Refresh_Data treats
+                // Inserts a "全部" entry at index 0 with the ID 0. Refresh_Data treats
                 // that text, or an empty one, as no salesperson filter.
                 var row = ds.Tables[0].NewRow();
-                row["员工ID"] = Frame.SystemLimit.LimitType.All.ToString();
+                row["员工ID"] = 0;
                 row["名称"] = "全部";
                 ds.Tables[0].Rows.InsertAt(row, 0);
                 cb_业务员.DataSource = ds.Tables[0];
@@ -905,6 +904,16 @@ namespace Query
             ((System.ComponentModel.ISupportInitialize)(this.dgv_汇总)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_票)).EndInit();
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// The amount format and the two texts of the customer button.
+        /// </summary>
+        private static class ConstHeadle
+        {
+            public const string 数据格式_金额 = "#,##0.00";
+            public const string 顾客_键盘输入名称或助记符 = "键盘输入名称或助记符";
+            public const string 客户_单位名称 = "客户/单位名称";
         }
     }
 }

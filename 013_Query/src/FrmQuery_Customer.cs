@@ -56,7 +56,7 @@ namespace Query
             {
                 return;
             }
-            iID = Convert.ToInt32(dgv_票.CurrentRow.Cells["ID"].Value);
+            iID = Convert.ToInt32(dgv_票.CurrentRow.Cells["订单票ID"].Value);
 
             // IDs below 1 are never printed.
             if (iID < 1)
@@ -67,14 +67,14 @@ namespace Query
 
             // The order is reloaded by its ID so that an order removed since the list was last
             // refreshed shows a warning instead of being printed.
-            oEntity = (o_Piao_Out_Order)D_Piao_Out_Order.Get_Entity("ID=" + iID);
+            oEntity = (o_Piao_Out_Order)QueryOrdersByCond("订单票ID=" + iID);
             if (oEntity == null)
             {
                 System.Windows.Forms.MessageBox.Show("数据项已丢失", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            Print_Piao.Print_销售订单(iID);
+            PrintSalesOrder(iID);
         }
     }
 }

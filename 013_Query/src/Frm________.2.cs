@@ -17,24 +17,24 @@ namespace Query
             if (rb_选择今天之后.Checked)
             {
                 DateTime dt = System.DateTime.Now;
-                strBegin = dt.ToString(DateEnd.Date);
+                strBegin = dt.ToString("yyyy-MM-dd");
                 // The end date adds months first, then days: from 31 January, 1 month and 5 days
                 // gives the last day of February plus 5.
                 DateTime dtMonth = dt.AddMonths(int_几个月之内.Value);
                 DateTime dtDay = dtMonth.AddDays(int_几天之内.Value);
-                strEnd = dtDay.ToString(DateEnd.Date);
+                strEnd = dtDay.ToString("yyyy-MM-dd");
             }
             else
             {
-                strBegin = dtp_日期.StartDate.ToString(DateEnd.Date);
-                strEnd = dtp_日期.EndDate.ToString(DateEnd.Date);
+                strBegin = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
+                strEnd = dtp_日期._EndDate.ToString("yyyy-MM-dd");
             }
             string Cond = " and A.GD_Drug_ValidDate>='" + strBegin + "' AND A.GD_Drug_ValidDate<='" + strEnd + "' ";
             // Goods with no expiry date never appear, whichever range is chosen.
             Cond += " and A.GD_Drug_ValidDate is not null";
-            // I_GetCond must return a non-empty expression, since it follows a bare " and ".
-            Cond += " and " + Query_近效期商品.I_GetCond();
-            DataSet ds = new db_NowLib().GetDataSet2(Cond);
+            // The query panel's condition follows a bare " and "; it is "1=1" when the panel holds none.
+            Cond += " and " + Query_近效期商品.getWhere();
+            DataSet ds = new db_NowLib().Select_批次库存(" where 1=1" + Cond);
             if (ds != null)
             {
                 dgv_近效期商品.DataSource = ds.Tables[0];
@@ -92,11 +92,11 @@ namespace Query
         private void btn_查询_Click(object sender, EventArgs e)
         {
             string Cond = GetCond();
-            DataSet ds = new db_NowLib().GetDataSet2(Cond, 0);
+            DataSet ds = new db_NowLib().Select商品库存(Cond, 0);
             if (ds != null && ds.Tables[0] != null)
             {
                 dgv_库存预警.DataSource = ds.Tables[0];
-                txt_预警提醒_合计.Text = "共有" + dgv_库存预警.RowCount + "种商品需要警戒，合计：" + dgv_库存预警.SumColumn("金额", "").ToString("0.00");
+                txt_预警提醒_合计.Text = "共有" + dgv_库存预警.RowCount + "种商品需要警戒，合计：" + CommFun.GetSumFrom_Dgv(dgv_库存预警, "金额").ToString("0.00");
             }
             else
             {
@@ -128,7 +128,7 @@ namespace Query
                 cond = " and RIGHT(SUBSTRING(c_birthday,1,6),4) between " + dqtj + " and " + dqtj2;
             else
                 cond = " and RIGHT(SUBSTRING(c_birthday,1,6),4)>=" + dqtj + " or RIGHT(SUBSTRING(c_birthday,1,6),4)<=" + dqtj2;
-            DataSet ds = C.GetDataSet5(cond);
+            DataSet ds = C.SelectCustomerByCond(" where 1=1" + cond);
             if (ds != null)
             {
                 dgv_生日提醒.DataSource = ds.Tables[0];
@@ -150,10 +150,10 @@ namespace Query
             string cond = "";
 
             // Delivery dates on or before 1900-01-01 are left out.
-            cond = "A.GD_PI_IOrder_Date_Delivery<='" + dtp_交货日期.Value.Date.ToString(DateEnd.Date) + "' and A.GD_PI_IOrder_Date_Delivery>'1900-01-01' ";
+            cond = "A.GD_PI_IOrder_Date_Delivery<='" + dtp_交货日期.Value.Date.ToString("yyyy-MM-dd") + "' and A.GD_PI_IOrder_Date_Delivery>'1900-01-01' ";
             // This condition has no leading " and ", unlike the other lists' conditions.
-            cond = cond + " and " + Query_订单.I_GetCond();
-            DataSet ds = new db_Piao_In_Order().GetDataSet3(cond);
+            cond = cond + " and " + Query_订单.getWhere();
+            DataSet ds = new db_Piao_In_Order().SelectPiaoInfoByCond(cond);
 
             if (ds != null)
             {
@@ -176,16 +176,16 @@ namespace Query
         {
             // The settings are written in order; a non-numeric text here throws before the later
             // values are saved.
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "近效期月数", Convert.ToInt32(int_几个月之内.Text));
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "近效期提醒", chk_近效期提醒.Checked ? 1 : 0);
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "库存预警", chk_库存预警.Checked ? 1 : 0);
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "到期订单", chk_到期订单.Checked ? 1 : 0);
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "顾客生日", chk_顾客生日.Checked ? 1 : 0);
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "提醒顾客欠款", chk_提醒顾客欠款.Checked ? 1 : 0);
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "欠款预警日期", this.cb_欠款预警日期.SelectedIndex.ToString());
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "欠款金额大于", this.txt_欠款金额大于.Text);
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "提醒顾客进货时间", chk_提醒顾客进货时间.Checked ? 1 : 0);
-            LocalIniFile.IniWriteValue(Program.DataBase, "近效期提醒", "多少天内没有进货", Convert.ToInt32(txt_多少天内没有进货.Text));
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "近效期月数", Convert.ToInt32(int_几个月之内.Text));
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "近效期提醒", chk_近效期提醒.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "库存预警", chk_库存预警.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "到期订单", chk_到期订单.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "顾客生日", chk_顾客生日.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "提醒顾客欠款", chk_提醒顾客欠款.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "欠款预警日期", this.cb_欠款预警日期.SelectedIndex.ToString());
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "欠款金额大于", this.txt_欠款金额大于.Text);
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "提醒顾客进货时间", chk_提醒顾客进货时间.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("Query", "近效期提醒", "多少天内没有进货", Convert.ToInt32(txt_多少天内没有进货.Text));
         }
     }
 }

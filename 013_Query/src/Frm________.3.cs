@@ -43,7 +43,7 @@ namespace Query
             // "最近1月" gives today's date minus one month, formatted yyyy-MM-dd.
             string 截止日期 = "'" + t.ToString("yyyy-MM-dd") + "'";
             decimal yue = Convert.ToDecimal(txt_欠款金额大于.Text);
-            DataSet ds = new db_Piao_Out().Query_往来单位欠款情况(截止日期, yue);
+            DataSet ds = new db_Piao_Out().Select_顾客欠款信息(截止日期, yue);
             if (ds == null)
             {
                 dgv_顾客欠款.DataSource = null;
@@ -54,7 +54,7 @@ namespace Query
                 dgv_顾客欠款.DataSource = ds.Tables[0];
                 txt_顾客欠款_合计.Text = "查询结果：" + ds.Tables[0].Rows.Count.ToString() + "行。";
                 // The total is summed from the grid's 欠款金额 column and shown to two decimals.
-                txt_顾客欠款_合计.Text = txt_顾客欠款_合计.Text + "，欠款合计：" + dgv_顾客欠款.F_GetSum("欠款金额", "").ToString("f2") + "元";
+                txt_顾客欠款_合计.Text = txt_顾客欠款_合计.Text + "，欠款合计：" + CommFun.GetSumFrom_Dgv(dgv_顾客欠款, "欠款金额").ToString("f2") + "元";
             }
         }
         private void cb_欠款预警日期_SelectedIndexChanged(object sender, EventArgs e)
@@ -69,7 +69,7 @@ namespace Query
         {
             // Enter only queries when the amount is positive; the button and combo box run without
             // this check.
-            if (e.KeyData == Keys.Return && txt_欠款金额大于.F_ToDecimal() > 0)
+            if (e.KeyData == Keys.Return && Frame.DataType.strToDecimal(txt_欠款金额大于.Text) > 0)
             {
                 this.Query_顾客欠款();
             }
@@ -96,7 +96,7 @@ on a.往来单位名称=b.往来单位名称 and a.拼音助记码=b.fld000002 a
 where a.拼音助记码 like '%" + key + "%' or a.条码 like '%" + key + "%' or a.往来单位名称 like '%" + key + "%'";
 
             // Convert.ToInt32 throws when the days box is not a whole number.
-            DataSet ds = new db_Piao_Out().Query_往来单位上次进货时间(sql, Convert.ToInt32(txt_多少天内没有进货.Text));
+            DataSet ds = new db_Piao_Out().Select_顾客上次进货时间查询(sql, Convert.ToInt32(txt_多少天内没有进货.Text));
             if (ds == null)
             {
                 dgv_顾客上次进货时间查询.DataSource = null;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Frame;
 using Common;
 using Finance;
-using Parameter;
 
 namespace Query
 {
@@ -188,7 +187,7 @@ namespace Query
         public Frm_近效期商品查询()
         {
             InitializeComponent();
-            SetDoubleBuffered(this);
+            SetAll_双缓存();
         }
         protected override CreateParams CreateParams
         {
@@ -206,7 +205,7 @@ namespace Query
         {
             // This check runs before any query fills dgv_近效期商品, so purchase prices are never
             // shown, even briefly, to a user without the right.
-            _IsHave_进价利润查看权 = UAuthorityManager.HaveAuthority(Loginer.loginer.Role_UAC_TagOrDesc, "Query", "Q_进价利润查看");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("Query", "Q_进价利润查看");
             if (!_IsHave_进价利润查看权)//没有查询权限时
             {
                 // The columns are removed, not hidden, so users without the right cannot show them
@@ -220,49 +219,49 @@ namespace Query
             // Two separate server-time calls build a one-month range. For example, 15 Mar gives 15
             // Mar to 15 Apr. AddMonths clamps to the last day of the month, so 31 Jan gives 28 or
             // 29 Feb.
-            this.dtp_日期.DateValue1 = OneCore.RefGetDateTime.GetServerTime();
-            this.dtp_日期.DateValue2 = OneCore.RefGetDateTime.GetServerTime().AddMonths(1);
+            this.dtp_日期._BeginDate = Parameters.Biz_Common.CurrentDate();
+            this.dtp_日期._EndDate = Parameters.Biz_Common.CurrentDate().AddMonths(1);
             // This is only a starting value. In the full version, Shown replaces it with the
             // stored month count before the near-expiry query runs. Otherwise the near-expiry tab
             // is hidden.
             this.int_几个月之内.Text = "12";
-            SetDataGridViewEditMode(dgv_近效期商品, false);
+            dgv_近效期商品.ReadOnly = true;
 
             // Filters are cleared before the first queries run, so the queries start unfiltered.
-            this.Query_近效期商品.MyHalcon_ClearFilter();
-            this.Query_订单.MyHalcon_ClearFilter();
+            this.Query_近效期商品.refresh_Dgv所有列();
+            this.Query_订单.refresh_Dgv所有列();
 
             this.gb_选择有效期范围.Visible = false;
-            this.tree_Goods.RefreshGoodsTypeTree();
-            SetDataGridViewEditMode(dgv_库存预警, false);
+            this.tree_Goods.Refresh_Tree();
+            dgv_库存预警.ReadOnly = true;
             this.btn_查询.PerformClick();
-            SetDataGridViewEditMode(dgv_生日提醒, false);
+            dgv_生日提醒.ReadOnly = true;
             // An item must be selected before refresh_生日提醒_Data runs on the next line.
             this.cb_邻近日期.SelectedIndex = 0;
             refresh_生日提醒_Data();
-            SetDataGridViewEditMode(dgv_订单, false);
+            dgv_订单.ReadOnly = true;
 
             // Date drops the time part, so the due date is midnight of the server's current day,
             // not the moment the form opened.
-            this.dtp_交货日期.Value = OneCore.RefGetDateTime.GetServerTime().Date;
+            this.dtp_交货日期.Value = Parameters.Biz_Common.CurrentDate().Date;
             Query_到期订单();
 
             // A stored value of 1 ticks the box. Any other value, or a missing setting (default
             // 0), leaves it unticked.
-            this.chk_提醒顾客欠款.Checked = xmlAboutMyDbLib.xmlhelperClass.SetupType("MyDb", "ReMind", "BirthdayWaring", 0) == 1 ? true : false;
-            string cb_欠款预警日期_项目内容 = xmlAboutMyDbLib.xmlhelperClass.SetupValue("MyDb", "ReMind", "陆家嘴问题", "");
+            this.chk_提醒顾客欠款.Checked = Frame.CommonX.LoadReg("Query", "近效期提醒", "提醒顾客欠款", 0) == 1 ? true : false;
+            string cb_欠款预警日期_项目内容 = Frame.CommonX.LoadReg("Query", "近效期提醒", "欠款预警日期", "");
             this.cb_欠款预警日期.Text = cb_欠款预警日期_项目内容;
             // The stored value must parse as a decimal or decimal.Parse throws and Load stops
             // here. "f2" shows two decimals, e.g. 500 becomes "500.00".
-            this.txt_欠款金额大于.Text = decimal.Parse(xmlAboutMyDbLib.xmlhelperClass.SetupValue("MyDb", "ReMind", "顾客欠款金额大于", "")).ToString("f2");
-            SetDataGridViewEditMode(dgv_顾客欠款, false);
+            this.txt_欠款金额大于.Text = decimal.Parse(Frame.CommonX.LoadReg("Query", "近效期提醒", "欠款金额大于", "0")).ToString("f2");
+            dgv_顾客欠款.ReadOnly = true;
             this.cb_欠款预警日期.SelectedIndex = 0;
             Query_顾客欠款();
 
-            this.chk_提醒顾客进货时间.Checked = xmlAboutMyDbLib.xmlhelperClass.SetupType("MyDb", "ReMind", "顾客进货时间提醒", 0) == 1 ? true : false;
+            this.chk_提醒顾客进货时间.Checked = Frame.CommonX.LoadReg("Query", "近效期提醒", "提醒顾客进货时间", 0) == 1 ? true : false;
             // If no value is stored, the default is 30 days.
-            this.txt_多少天内没有进货.Text = xmlAboutMyDbLib.xmlhelperClass.SetupType("MyDb", "ReMind", "多少天内进货", 30).ToString();
-            SetDataGridViewEditMode(dgv_顾客上次进货时间查询, false);
+            this.txt_多少天内没有进货.Text = Frame.CommonX.LoadReg("Query", "近效期提醒", "多少天内没有进货", 30).ToString();
+            dgv_顾客上次进货时间查询.ReadOnly = true;
             Query_顾客上次进货时间查询();
         }
 
@@ -275,10 +274,10 @@ namespace Query
         {
             // Only the full version queries near-expiry goods. In other versions the tab is hidden
             // and its grid stays empty, so it is never highlighted.
-            if (Loginer.IsFullVersion)
+            if (Frame.global_Set.en_版本名称 != Frame.en_软件版本.ver_精简版)
             {
                 // If no month count is stored, the default is 1 month.
-                int m_月数 = xmlAboutMyDbLib.xmlhelperClass.SetupType("MyDb", "ReMind", "近效期提醒4", 1);
+                int m_月数 = Frame.CommonX.LoadReg("Query", "近效期提醒", "近效期月数", 1);
                 this.int_几个月之内.Text = m_月数.ToString();
                 refresh_近效期_Data();
             }
@@ -286,12 +285,12 @@ namespace Query
 
             // These checkboxes are set after the queries have run, so they only show the stored
             // reminder settings. A value of 1 ticks the box.
-            this.chk_近效期提醒.Checked = xmlAboutMyDbLib.xmlhelperClass.SetupType("MyDb", "ReMind", "近效期提醒", 0) == 1;
+            this.chk_近效期提醒.Checked = Frame.CommonX.LoadReg("Query", "近效期提醒", "近效期提醒", 0) == 1;
             // Stock warning is the only reminder that defaults to on (1) when no setting is
             // stored.
-            this.chk_库存预警.Checked = xmlAboutMyDbLib.xmlhelperClass.SetupType("MyDb", "ReMind", "库存预警提醒", 1) == 1;
-            this.chk_到期订单.Checked = xmlAboutMyDbLib.xmlhelperClass.SetupType("MyDb", "ReMind", "到期订单提醒", 0) == 1;
-            this.chk_顾客生日.Checked = xmlAboutMyDbLib.xmlhelperClass.SetupType("MyDb", "ReMind", "顾客生日提醒", 0) == 1;
+            this.chk_库存预警.Checked = Frame.CommonX.LoadReg("Query", "近效期提醒", "库存预警", 1) == 1;
+            this.chk_到期订单.Checked = Frame.CommonX.LoadReg("Query", "近效期提醒", "到期订单", 0) == 1;
+            this.chk_顾客生日.Checked = Frame.CommonX.LoadReg("Query", "近效期提醒", "顾客生日", 0) == 1;
             this.computer_至今未发生交易天数();
 
             //有数据的选项卡突出显示

@@ -18,7 +18,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
 		{
-			return JIeEb4un8IMKPGyRAi.M3rVYw9C4dON5ByYfI.ul57XnrotmQ5Q(token);
+			return typeof(FrmQ_费用曲线图).Module.ModuleHandle.ResolveTypeHandle(token);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle e)

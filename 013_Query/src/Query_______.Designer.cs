@@ -107,7 +107,7 @@ namespace Query
  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
  internal static void SVp5uMr36jCInSaFrN6I(object e , bool i)
  {
- ((Frame.FrmBaseFrame)(e)).Dispose(i);
+ ((FrmQ_网店销售查询)(e)).Dispose(i);
  }
 
  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -492,6 +492,46 @@ namespace Query
  internal static void axAGJYr16w5d3T6yV557(object e , int i)
  {
  ((System.Windows.Forms.DataGridView)(e)).RowHeadersWidth = i;
+ }
+  // The obfuscated helpers the methods above call, by what they are called with.
+ private static object LdaOaLrlx6uJhSJ1O5S4(object db , object cond)
+ {
+ return ((Parameters.db_Piao_Out)db).selectPiaoSoldalixByCond((string)cond);
+ }
+
+ private static decimal BtftqjrlyRBx6Au5ATbQ(object grid , object column , object format)
+ {
+ return Frame.CommFun.GetSumFrom_Dgv((System.Windows.Forms.DataGridView)grid , (string)column , (string)format);
+ }
+
+ private static bool EdtbZsrSm0DTFk9GsOVV(object first , object second)
+ {
+ return (string)first != (string)second;
+ }
+
+ private static object MEPH6crStcSb119oLFK5()
+ {
+ return Frame.global_Set.en_版本名称.ToString();
+ }
+
+ private static object LyOe9nrSK5hUNlhc0ei3(object first , object second , object third , object fourth)
+ {
+ return string.Concat(first , second , third , fourth);
+ }
+
+ private static System.DateTime JESno0rS5rtZFgT8auUm(object interval)
+ {
+ return ((Common.DateInterval)interval)._BeginDate;
+ }
+
+ private static System.DateTime Cig6lZrSLZXHFGMQ9ayw(object interval)
+ {
+ return ((Common.DateInterval)interval)._EndDate;
+ }
+
+ private static string WO0jNLrlBZsDdZMhWMqk(string text)
+ {
+ return Frame.My_数据转换.ShuRuMa(text);
  }
  }
 }

@@ -25,6 +25,25 @@ namespace Query
             InitWindowShow();
         }
 
+        /// <summary>
+        /// Sets this month as the range of the three tabs, picks the first amount and grouping mode,
+        /// and makes the chart report; the template is loaded by the first drawing, before
+        /// _IsInitOk is set.
+        /// </summary>
+        private void InitWindowShow()
+        {
+            dtp_曲线图._CurrentDate = DateTime.Now;
+            dtp_资金流动表._CurrentDate = DateTime.Now;
+            dtp_资金使用统计._CurrentDate = DateTime.Now;
+            cb_金额显示.SelectedIndex = 0;
+
+            gReport = new grproLib.GridppReportClass();
+            gReport.Initialize += gReport_Initialize;
+            grid_view.Report = gReport;
+            ShowReport();
+            _IsInitOk = true;
+        }
+
         private void btn_查询_Click(object sender, EventArgs e)
         {
             ShowReport();
@@ -97,7 +116,7 @@ namespace Query
 
             //得到统计数据
             DataSet ds = null;
-            ds = (DataSet)DQBLL.getSelect(ConnectionString.GetOleDbConnection(), getCond_曲线图(), "", false);
+            ds = new Parameters.db_FinanceRecord().SelectFinanceRecordByCond(" where " + getCond_曲线图());
             DataTable dt = convertColumnRowForDataTable(ds.Tables[0], _ColumnNames_曲线图, "日期");
 
             if (dt != null)
@@ -194,8 +213,8 @@ namespace Query
                 str条件 += " " + "";
 
             // Dates are compared as unquoted yyyyMM numbers, for example 日期>=202401.
-            str条件 += " and 日期>=" + dtp_曲线图.dateSpan_Left.ToString("yyyyMM");
-            str条件 += " and 日期<=" + dtp_曲线图.dateSpan_Right.ToString("yyyyMM");
+            str条件 += " and 日期>=" + dtp_曲线图._BeginDate.ToString("yyyyMM");
+            str条件 += " and 日期<=" + dtp_曲线图._EndDate.ToString("yyyyMM");
             return str条件;
         }
 

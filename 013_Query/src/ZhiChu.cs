@@ -14,7 +14,7 @@ namespace Query
         private void RefreshData_Piao()
         {
             global::Parameters.db_Piao_Out o = new global::Parameters.db_Piao_Out();
-            DataSet ds = o.lst_Cond(getPiaoCond());
+            DataSet ds = (DataSet)SelectPiaoInfoByCond(o, getPiaoCond());
 
             if (ds == null)
             {
@@ -29,33 +29,33 @@ namespace Query
                 // Rebinding can change the current row. That raises SelectionChanged, which
                 // reloads the lines grid.
                 this.dgv_票.DataSource = ds.Tables[0];
-                txt_票合计.Text = "合计：" + this.dgv_票.CountNoNull().ToString() + "张";
+                txt_票合计.Text = "合计：" + this.dgv_票.RowCount.ToString() + "张";
                 if (this.dgv_票.Columns["数量"].Visible)
-                    txt_票合计.Text = txt_票合计.Text + "、数量" + this.dgv_票.Get_SelectSumValue("数量", "").ToString();
+                    txt_票合计.Text = txt_票合计.Text + "、数量" + GetSumFromGrid(this.dgv_票, "数量", "").ToString();
                 if (this.dgv_票.Columns["销售金额"].Visible)
-                    txt_票合计.Text = txt_票合计.Text + "、销售金额" + this.dgv_票.Get_SelectSumValue("销售金额", "").ToString("#0.#") + "元";
+                    txt_票合计.Text = txt_票合计.Text + "、销售金额" + GetSumFromGrid(this.dgv_票, "销售金额", "").ToString("#0.#") + "元";
                 if (this.dgv_票.Columns["批发金额"].Visible)
-                    txt_票合计.Text = txt_票合计.Text + "、批发金额" + this.dgv_票.Get_SelectSumValue("批发金额", "").ToString("#0.#") + "元";
+                    txt_票合计.Text = txt_票合计.Text + "、批发金额" + GetSumFromGrid(this.dgv_票, "批发金额", "").ToString("#0.#") + "元";
                 if (this.dgv_票.Columns["退货金额"].Visible)
-                    txt_票合计.Text = txt_票合计.Text + "、退货金额" + this.dgv_票.Get_SelectSumValue("退货金额", "").ToString("#0.#") + "元";
+                    txt_票合计.Text = txt_票合计.Text + "、退货金额" + GetSumFromGrid(this.dgv_票, "退货金额", "").ToString("#0.#") + "元";
                 if (this.dgv_票.Columns["退单金额"].Visible)
-                    txt_票合计.Text = txt_票合计.Text + "、退单金额" + this.dgv_票.Get_SelectSumValue("退单金额", "").ToString("#0.#") + "元";
+                    txt_票合计.Text = txt_票合计.Text + "、退单金额" + GetSumFromGrid(this.dgv_票, "退单金额", "").ToString("#0.#") + "元";
 
                 // Cost and profit totals are added only for users with this right, and only for
                 // visible columns. Hidden figures never reach the summary text.
                 if (_IsHave_进价利润查看权)
                 {
                     if (this.dgv_票.Columns["核算金额"].Visible)
-                        txt_票合计.Text = txt_票合计.Text + "、进价" + this.dgv_票.Get_SelectSumValue("核算金额", "").ToString("#0.#") + "元";
+                        txt_票合计.Text = txt_票合计.Text + "、进价" + GetSumFromGrid(this.dgv_票, "核算金额", "").ToString("#0.#") + "元";
                     if (this.dgv_票.Columns["利润"].Visible)
-                        txt_票合计.Text = txt_票合计.Text + "、利润" + this.dgv_票.Get_SelectSumValue("利润", "").ToString("#0.#") + "元";
+                        txt_票合计.Text = txt_票合计.Text + "、利润" + GetSumFromGrid(this.dgv_票, "利润", "").ToString("#0.#") + "元";
                     if (this.dgv_票.Columns["批发利润"].Visible)
-                        txt_票合计.Text = txt_票合计.Text + "、批发利润" + this.dgv_票.Get_SelectSumValue("批发利润", "").ToString("#0.#") + "元";
+                        txt_票合计.Text = txt_票合计.Text + "、批发利润" + GetSumFromGrid(this.dgv_票, "批发利润", "").ToString("#0.#") + "元";
                 }
             }
             // The title shows the date range even when the query returned nothing.
-            this.dgvToolButton_销售单.TitleFromDep("从" + dtp_日期1.dtp开始.Value.ToString("yyyy-MM-dd") + "至" + dtp_日期1.dtp结束.Value.ToString("yyyy-MM-dd"));
-            this.dgvToolButton_销售单.TitleFromSum(txt_票合计.Text);
+            this.dgvToolButton_销售单.TheHeaderText = "从" + GetBeginDate(dtp_日期1).ToString("yyyy-MM-dd") + "至" + GetEndDate(dtp_日期1).ToString("yyyy-MM-dd");
+            this.dgvToolButton_销售单.TheEndText = txt_票合计.Text;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshData_MingXi() 
@@ -69,7 +69,7 @@ namespace Query
             }
             
             Parameters.db_Soldalix_Out o = new Parameters.db_Soldalix_Out();
-            DataSet ds = o.lst_Cond(this.dgv_票.CurrentRow.Cells["票ID"].Value.ToString());
+            DataSet ds = (DataSet)SelectSoldalixInfoByPiaoID(o, this.dgv_票.CurrentRow.Cells["票ID"].Value.ToString());
             if (ds == null)
             {
                 dgv_明细.DataSource = null;
@@ -91,7 +91,7 @@ namespace Query
             // _oCustomer is shared by both tabs, so a pick here also replaces the customer used on
             // the lines tab.
             _oCustomer = f.oCustomer;
-            txt_顾客.Text = _oCustomer.Name;
+            txt_顾客.Text = (string)GetCustomerName(_oCustomer);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_票_SelectionChanged(object sender, EventArgs e)
@@ -104,7 +104,7 @@ namespace Query
             global::Parameters.db_Piao_Out o = new global::Parameters.db_Piao_Out();
             // Lines across the whole date range come from the slip query object, driven by the
             // lines condition.
-            DataSet ds = o.lst_Cond(getMingXiCond());
+            DataSet ds = (DataSet)SelectPiaoSoldalixByCond(o, getMingXiCond());
 
             if (ds == null)
             {
@@ -114,27 +114,27 @@ namespace Query
             else
             {
                 this.dgv_全部明细.DataSource = ds.Tables[0];
-                txt_明细合计.Text = "合计：" + this.dgv_全部明细.CountNoNull() + "笔";
+                txt_明细合计.Text = "合计：" + this.dgv_全部明细.RowCount + "笔";
                 if (this.dgv_全部明细.Columns["数量"].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + "、数量" + this.dgv_全部明细.Get_SelectSumValue("数量", "").ToString("#0.#");
+                    txt_明细合计.Text = txt_明细合计.Text + "、数量" + GetSumFromGrid(this.dgv_全部明细, "数量", "").ToString("#0.#");
                 if (this.dgv_全部明细.Columns["销售金额"].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + "、销售金额" + this.dgv_全部明细.Get_SelectSumValue("销售金额", "").ToString("#0.00");
+                    txt_明细合计.Text = txt_明细合计.Text + "、销售金额" + GetSumFromGrid(this.dgv_全部明细, "销售金额", "").ToString("#0.00");
                 // The discount total is shown only to the user named "admin".
-                if (Security.UserName == "admin")
+                if (Frame.global_Set.sNowOperatorName == "admin")
                 {
                     if (this.dgv_全部明细.Columns["优惠金额"].Visible)
-                        txt_明细合计.Text = txt_明细合计.Text + "、优惠金额" + this.dgv_全部明细.Get_SelectSumValue("优惠金额", "").ToString("#0.##");
+                        txt_明细合计.Text = txt_明细合计.Text + "、优惠金额" + GetSumFromGrid(this.dgv_全部明细, "优惠金额", "").ToString("#0.##");
                 }
                 if (_IsHave_进价利润查看权)
                 {
                     if (this.dgv_全部明细.Columns["核算金额"].Visible)
-                        txt_明细合计.Text = txt_明细合计.Text + "、进价" + this.dgv_全部明细.Get_SelectSumValue("核算金额", "").ToString("#0.00") + "元";
+                        txt_明细合计.Text = txt_明细合计.Text + "、进价" + GetSumFromGrid(this.dgv_全部明细, "核算金额", "").ToString("#0.00") + "元";
                     if (this.dgv_全部明细.Columns["利润"].Visible)
-                        txt_明细合计.Text = txt_明细合计.Text + "、利润" + this.dgv_全部明细.Get_SelectSumValue("利润", "").ToString("#0.00") + "元";
+                        txt_明细合计.Text = txt_明细合计.Text + "、利润" + GetSumFromGrid(this.dgv_全部明细, "利润", "").ToString("#0.00") + "元";
                 }
             }
-            dgvToolButton_销售明细.TitleFromDep("从" + dtp_日期_采购明细.dtp开始.Value.ToString("yyyy-MM-dd") + "至" + dtp_日期_采购明细.dtp结束.Value.ToString("yyyy-MM-dd"));
-            dgvToolButton_销售明细.TitleFromSum(txt_明细合计.Text);
+            dgvToolButton_销售明细.TheHeaderText = "从" + GetBeginDate(dtp_日期_采购明细).ToString("yyyy-MM-dd") + "至" + GetEndDate(dtp_日期_采购明细).ToString("yyyy-MM-dd");
+            dgvToolButton_销售明细.TheEndText = txt_明细合计.Text;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_顾客_采购明细_Click(object sender, EventArgs e)
@@ -147,8 +147,17 @@ namespace Query
                 return;
             // This replaces the same _oCustomer that the slip tab uses.
             _oCustomer = f.oCustomer;
-            txt_顾客_采购明细.Text = _oCustomer.Name;
+            txt_顾客_采购明细.Text = (string)GetCustomerName(_oCustomer);
         }
+        /// <summary>
+        /// The groups a sales query can be narrowed to; -1 in _flowType means none.
+        /// </summary>
+        private enum enumDepType
+        {
+            顾客 = 1,
+            供应商 = 2
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Show_分组查询(int flowType)
         {
@@ -203,13 +212,13 @@ namespace Query
         private void txt_拼音码_TextChanged(object sender, EventArgs e)
         {
             // Assigning Text here raises TextChanged again whenever the converted text differs.
-            // GetPYInitial must settle on a fixed value for the recursion to end.
-            txt_拼音码.Text =DataConvert.GetPYInitial (txt_拼音码.Text);
+            // ShuRuMa must settle on a fixed value for the recursion to end.
+            txt_拼音码.Text = Frame.My_数据转换.ShuRuMa(txt_拼音码.Text);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
-            txt_拼音码_销售明细.Text = DataConvert.GetPYInitial(txt_拼音码_销售明细.Text);
+            txt_拼音码_销售明细.Text = Frame.My_数据转换.ShuRuMa(txt_拼音码_销售明细.Text);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Query_销售单_MagicQuery查询事件()

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Parameter;
 using Common;
 using Finance;
 using Frame;

@@ -241,8 +241,73 @@ namespace Query
             this.init_dgv_滞销品();
             this.init_dgv_全部票();
 
-            // Binds the tool button to the detail grid with the Setting print type.
-            this.dgvToolButton3.Init(dgv_全部明细, EnumPrintType.Setting);
+            // Binds the tool button to the detail grid.
+            this.dgvToolButton3.dgv_Using = dgv_全部明细;
+        }
+
+        #region 表格初始化
+        // The ranking grids show only their designed columns, bound by DataPropertyName.
+        private void init_dgv_商品排行()
+        {
+            this.dgv_商品排行.AutoGenerateColumns = false;
+        }
+
+        private void init_dgv_分类排行()
+        {
+            this.dgv_分类排行.AutoGenerateColumns = false;
+        }
+
+        private void init_dgv_分类排行_帐()
+        {
+            this.dgv_全部明细.AutoGenerateColumns = false;
+        }
+
+        private void init_dgv_顾客排行()
+        {
+            this.dgv_顾客排行.AutoGenerateColumns = false;
+            this.dgv_明细.AutoGenerateColumns = false;
+        }
+
+        private void init_dgv_滞销品()
+        {
+            this.dgv_滞销品.AutoGenerateColumns = false;
+        }
+
+        private void init_dgv_全部票()
+        {
+            this.dgv_票.AutoGenerateColumns = false;
+        }
+        #endregion
+
+        /// <summary>
+        /// Loads the trees, sets this month as the range of every tab, restores the discount choice
+        /// and makes the chart report of the profit tab.
+        /// </summary>
+        private void InitWindow()
+        {
+            this.Tree_Goods_商品排行.Refresh_Tree();
+            this.Tree_Goods_分类排行.Refresh_Tree();
+            this.Tree_goods_滞销商品.Refresh_Tree();
+
+            DateTime firstDay = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            foreach (Common.DateInterval dtp in new Common.DateInterval[] { dtp_商品排行, dtp_分类排行, dtp_分类排行_帐, dtp_顾客排行, dtp_顾客排行_票, dtp_滞销品 })
+            {
+                dtp._BeginDate = firstDay;
+                dtp._EndDate = DateTime.Now;
+            }
+            this.dt_起始日期.Value = firstDay;
+            this.dt_结束日期.Value = DateTime.Now;
+
+            this.cb_项目.SelectedIndex = 0;
+            this.cb_数据.SelectedIndex = 0;
+            this.cb_单位.SelectedIndex = 0;
+            this.cb_是否考虑优惠额.SelectedIndex = Frame.CommonX.LoadReg("FrmQ_销售排行榜", "是否考虑优惠额", "Value", 0);
+            this.Show_计算前期显示();
+
+            this.gReport = new grproLib.GridppReportClass();
+            this.gReport.Initialize += gReport_Initialize;
+            this.grid_view.Report = this.gReport;
+            this._IsInitOK = true;
         }
 
         private void FrmQ_销售排行榜_Load(object sender, EventArgs e)
@@ -250,7 +315,7 @@ namespace Query
             // InitWindow runs before the slow-seller query control is initialised, and both run
             // before Shown, so the window is ready when the first query starts.
             InitWindow();
-            this.Query_滞销商品.Init();
+            this.Query_滞销商品.refresh_Dgv所有列();
         }
 
         /// <summary>
@@ -259,7 +324,7 @@ namespace Query
         /// </summary>
         private void FrmQ_销售排行榜_Shown(object sender, EventArgs e)
         {
-            this.custTree.show客户分类树于容器();
+            this.custTree.Refresh_Tree();
             this.RefreshDgv_商品排行();
         }
 
@@ -270,15 +335,14 @@ namespace Query
         /// </summary>
         private string get_商品查询条件()
         {
-            string strResult = Variable.gs_DataAuthority;
+            string strResult = " 1=1 ";
             if (this.txt_编码.Text != "")
             {
                 // Single quotes are doubled because the text goes inside a quoted SQL literal,
                 // where a lone quote would end the literal early.
                 string str编码 = this.txt_编码.Text.Replace("'", "''");
                 // The trailing % makes this a prefix match on either the code or the name. Each
-                // extra clause starts with AND because it is joined onto the base condition in
-                // Variable.gs_DataAuthority.
+                // extra clause starts with AND because it is joined onto the base condition.
                 strResult += " AND (商品表_1.编码 LIKE '" + str编码 + "%' OR 商品表_1.品名 LIKE '" + str编码 + "%') ";
             }
             // With no node selected, the root node selected, or a node without a Tag, no category
@@ -305,24 +369,24 @@ namespace Query
         private string get_票查询条件(Boolean is推算)
         {
             //获取明细的时间
-            string strResult = "(日期>='" + this.dtp_商品排行.X.ToString(Variable.gs_DateFormat) + "') AND (日期<='" + this.dtp_商品排行.Y.ToString(Variable.gs_DateFormat) + "') ";
+            string strResult = "(日期>='" + this.dtp_商品排行._BeginDate.ToString("yyyy-MM-dd") + "') AND (日期<='" + this.dtp_商品排行._EndDate.ToString("yyyy-MM-dd") + "') ";
             if (is推算)
             {
                 // The previous period ends on the day before the chosen start, so it never
                 // overlaps the current range, and it has the same length. For example, 11 to 20
                 // March gives ts.Days = 9 and an end of 10 March, so the start is 1 March: ten
                 // days in each range.
-                DateTime dt结束 = this.dtp_商品排行.X.AddDays(-1);
-                // ts.Days counts whole days only, so any time-of-day difference between X and Y is
-                // dropped. If Y is earlier than X, ts.Days is negative and the computed start
+                DateTime dt结束 = this.dtp_商品排行._BeginDate.AddDays(-1);
+                // ts.Days counts whole days only, so any time-of-day difference between the two dates is
+                // dropped. If the end is earlier than the start, ts.Days is negative and the computed start
                 // lands after the end, so the range matches nothing.
-                var ts = this.dtp_商品排行.Y - this.dtp_商品排行.X;
+                var ts = this.dtp_商品排行._EndDate - this.dtp_商品排行._BeginDate;
                 DateTime dt起始 = dt结束.AddDays(-ts.Days);
                 // This replaces the current-range condition instead of adding to it. A call with
                 // is推算 true returns only the previous period.
-                strResult = "(日期>='" + dt起始.ToString(Variable.gs_DateFormat) + "') AND (日期<='" + dt结束.ToString(Variable.gs_DateFormat) + "') ";
+                strResult = "(日期>='" + dt起始.ToString("yyyy-MM-dd") + "') AND (日期<='" + dt结束.ToString("yyyy-MM-dd") + "') ";
                 //前期时间段提示
-                string str前期 = "前期：" + dt起始.ToString(Variable.gs_DateFormat) + " 至 " + dt结束.ToString(Variable.gs_DateFormat);
+                string str前期 = "前期：" + dt起始.ToString("yyyy-MM-dd") + " 至 " + dt结束.ToString("yyyy-MM-dd");
                 // The columns are looked up by name, so dgv_商品排行 must contain columns named 销售量_前期
                 // and 增减_前期. The tooltips are only written on this branch, so a call with false
                 // leaves the last previous period shown.

@@ -58,6 +58,22 @@ namespace DevComponents.DotNetBar
         public Color TextColor { get; set; }
     }
 
+    /// <summary>A button that picks a colour: a click opens the colour dialog, the choice is SelectedColor.</summary>
+    public class ColorPickerButton : ButtonX
+    {
+        public Color SelectedColor { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            using (ColorDialog dlg = new ColorDialog())
+            {
+                if (SelectedColor != Color.Empty) dlg.Color = SelectedColor;
+                if (dlg.ShowDialog(FindForm()) == DialogResult.OK) SelectedColor = dlg.Color;
+            }
+            base.OnClick(e);
+        }
+    }
+
     public class LabelX : Label
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();

@@ -113,7 +113,7 @@ namespace DevComponents.DotNetBar
         public TabStrip()
         {
             Tabs = new TabsCollection(this);
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public event SelectedTabChangedEventHandler SelectedTabChanged;

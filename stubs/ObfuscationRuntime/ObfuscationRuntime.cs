@@ -27,7 +27,15 @@ namespace cJxwT5Abi5ieaPFhYb
     public static class VGBw0HDkD6ecRxNgrT
     {
         public static void wjZuP1XzLdr2k() { }
+
+        public static void bmV7cbWzUL71I() { }
     }
+}
+
+// Parameters' name for the same lookup.
+public static class obfuscator
+{
+    public static string _DebugDecrypt(int id) => "";
 }
 
 // service_Manage's name for the same lookup.

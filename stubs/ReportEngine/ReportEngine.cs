@@ -452,7 +452,7 @@ namespace grdesLib
     public enum GRDesignerNewObject
     {
         grdoStaticBox, grdoMemoBox, grdoFieldBox, grdoSummaryBox, grdoSystemBox, grdoRichText,
-        grdoShape, grdoLine, grdoPicture, grdoSubReport,
+        grdoShape, grdoLine, grdoPicture, grdoSubReport, grdoChart,
     }
 
     public enum GRDesignerWindowLayout

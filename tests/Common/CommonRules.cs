@@ -7,40 +7,11 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Rules of Common that run without a database: the enums whose names are stored, the print
-    /// modes, the extra-information rows and the points-goods save checks.
+    /// Rules of Common that run without a database: the extra-information rows and the points-goods
+    /// save checks.
     /// </summary>
     public class CommonRules
     {
-        private static void AssertStoredByName<T>() where T : struct
-        {
-            foreach (T value in Enum.GetValues(typeof(T)))
-            {
-                Assert.Equal(value, (T)Enum.Parse(typeof(T), value.ToString()));
-            }
-            Assert.Equal(Enum.GetNames(typeof(T)).Length, Enum.GetValues(typeof(T)).Length);
-        }
-
-        [Fact]
-        public void Enums_kept_as_their_name_give_every_name_its_own_value()
-        {
-            // btn_SmallDoc uses the name as the category key, global_Set.type_商品选择模式 holds the
-            // selection mode's name and o_CustomReport.报表类型 the report type's name.
-            AssertStoredByName<Small_Class>();
-            AssertStoredByName<Type_商品选择方式>();
-            AssertStoredByName<MapTypes>();
-            Assert.Equal(2, (int)MapTypes.曲线图);
-        }
-
-        [Fact]
-        public void A_print_form_made_without_a_mode_previews_and_the_callers_names_map_to_the_three_modes()
-        {
-            Assert.Equal(printType.prType_预览_打印, default(printType));
-            Assert.Equal(printType.prType_直接打印, printType.直接打印);
-            Assert.Equal(printType.prType_预览_打印, printType.需要预览);
-            Assert.NotEqual(printType.prType_预览_不打印, printType.File);
-        }
-
         [Fact]
         public void An_extra_information_row_reads_its_ID_column_as_信息ID()
         {

@@ -46,9 +46,9 @@ namespace Tests.Frame
         }
 
         [Fact]
-        public void Server_statement_keeps_its_case()
+        public void Server_statement_keeps_its_case_and_its_conditions()
         {
-            const string sql = "select case when a=1 then 'x' else 'y' end as c from t";
+            const string sql = "select case when a=1 then 'x' else 'y' end as c from t where 1=1 and b=2";
             Assert.Equal(sql, Convert(false, "", sql));
         }
     }

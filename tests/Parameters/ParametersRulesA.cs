@@ -1,4 +1,3 @@
-using System.Data;
 using Parameters;
 using Parameters.My_System;
 using Xunit;
@@ -11,31 +10,6 @@ namespace Tests
     /// </summary>
     public class ParametersRulesA
     {
-        private static DataSet Codes(params string[] codes)
-        {
-            DataTable dt = new DataTable();
-            dt.Columns.Add("分类编号");
-            foreach (string code in codes)
-                dt.Rows.Add(code);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(dt);
-            return ds;
-        }
-
-        [Fact]
-        public void A_new_tree_code_follows_the_highest_sibling_two_digits_per_level()
-        {
-            Assert.Equal("01", db_Command.Next子编号(null, ""));
-            // "010201" sits a level deeper and does not count.
-            Assert.Equal("0104", db_Command.Next子编号(Codes("0101", "0103", "010201"), "01"));
-        }
-
-        [Fact]
-        public void No_tree_code_is_left_once_99_is_used()
-        {
-            Assert.Equal("-1", db_Command.Next子编号(Codes("0599"), "05"));
-        }
-
         [Fact]
         public void A_category_list_drops_the_children_of_a_listed_parent()
         {

@@ -7,9 +7,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Validator;
 using Parameters;
 using Parameters.My_System;
-using Parameters.My_System.Parameters_Left;
-using Finance.T_F_E_S.Account;
-using Function;
 
 namespace Stock.OutLib
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using RightManage;
-using DataQuery;
 using Common;
 using Finance;
 using System.Drawing;

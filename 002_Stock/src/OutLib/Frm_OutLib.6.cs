@@ -3,20 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using Frame.User;
-using Common.EBP.Stock;
-using Common.EBP.Stock.DB_Main;
-using DataQuery.Query.EBP.Stock;
 using DevComponents.DotNetBar;
-using Stock.Com_App;
-using Finance.Com_App;
 using Frame;
 
-using Parameters.EBP.Stock;
 using Parameters;
-using Frame.Oracle;
-using DataQuery.DB.EBP.Stock;
-using EBP.WinGUI;
 using DevComponents.DotNetBar.Controls;
 namespace Stock.OutLib
 {

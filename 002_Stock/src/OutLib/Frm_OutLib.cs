@@ -11,7 +11,6 @@ using Parameters.My_System;
 using RightManage;
 using Frame;
 using Frame.MyControls;
-using DataQuery;
 using Finance;
 
 

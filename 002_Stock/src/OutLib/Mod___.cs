@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using Frame;
 using Common;
 using Parameters;
-using DataQuery;
 
 namespace Stock.OutLib
 {

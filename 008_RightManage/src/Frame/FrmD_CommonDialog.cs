@@ -16,8 +16,8 @@ namespace Frame
             lb_提示信息.Dock = DockStyle.Fill;
             lb_提示信息.TextAlign = ContentAlignment.MiddleCenter;
             panel_Main.Controls.Add(lb_提示信息);
-            btn_Ok.DialogResult = DialogResult.OK;
-            btn_Cancel.DialogResult = DialogResult.Cancel;
+            // Docked last, so the message fills what the button bar leaves.
+            lb_提示信息.BringToFront();
         }
 
         /// <summary>

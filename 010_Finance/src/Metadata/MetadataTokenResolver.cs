@@ -24,6 +24,15 @@ namespace Finance.Metadata
 
 		internal static ModuleHandle moduleHandle;
 
+		/// <summary>
+		/// Per-instance hook of the obfuscation runtime; like the start-up call of the stand-in
+		/// runtime (stubs/ObfuscationRuntime) it does nothing.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void MUCbcXMjjrKrwaRMPTDs(object instance)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MetadataTokenResolver()
 		{

@@ -16,6 +16,15 @@ namespace Finance.Startup
 
 		private static bool isInitialized = false;
 
+		/// <summary>
+		/// Per-instance hook of the obfuscation runtime; like the start-up call of the stand-in
+		/// runtime (stubs/ObfuscationRuntime) it does nothing.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ujZ5OqMj063pMdQRKD94(object instance)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Bootstrap()
 		{

@@ -40,6 +40,10 @@ namespace Frame.Database
 
         public int int_连接数据库超时_秒;//如果小于1，则不可用
 
+        // Written into 本机公用 by the 1.17 database upgrade. Nothing reads it from the settings,
+        // so it stays "" unless a caller sets it.
+        public string 软件版本方案号;
+
 
 
 
@@ -61,6 +65,7 @@ namespace Frame.Database
             str_实例名或端口号 = "";
             int_新海通道_端口号 = 0 ;
             int_连接数据库超时_秒 = 0 ;
+            软件版本方案号 = "";
         }
 
 
@@ -238,6 +243,8 @@ namespace Frame.Database
             conMsg_New.type_IP获取方式 = conMsg.type_IP获取方式;
 
             conMsg_New.int_连接数据库超时_秒 = conMsg.int_连接数据库超时_秒;
+
+            conMsg_New.软件版本方案号 = conMsg.软件版本方案号;
 
             return conMsg_New;
         }
