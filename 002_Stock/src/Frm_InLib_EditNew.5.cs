@@ -63,7 +63,7 @@ namespace Stock
         private void Init_DanWei_Data()
         {
             //初始化小资料单位到下拉
-            os_doc_small_items os = (os_doc_small_items)GetSmallDocItems(GetText(38182));
+            os_doc_small_items os = biz_doc_small_items.QueryByClass(GetText(38182));
             // A missing or empty reference list leaves the column's drop-down items unchanged.
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
@@ -71,29 +71,29 @@ namespace Stock
                 for (int i = 0; i < oz.Length; i++)
                 {
                     Parameters.o_doc_small_items o = oz[i];
-                    ((System.Windows.Forms.DataGridViewComboBoxColumn)dgv_Main.Columns[GetText(2950)]).Items.Add(o.Name);
+                    ((System.Windows.Forms.DataGridViewComboBoxColumn)dgv_Main.Columns[GetText(2950)]).Items.Add(o.名称);
                 }
             }
 
-            os_doc_small_items os1 = (os_doc_small_items)GetSmallDocItems(GetText(38224));
+            os_doc_small_items os1 = biz_doc_small_items.QueryByClass(GetText(38224));
             if (os1 != null && os1.objs != null && os1.objs.Length > 0)
             {
                 Parameters.o_doc_small_items[] items1 = os1.objs;
                 for (int i = 0; i < items1.Length; i++)
                 {
                     Parameters.o_doc_small_items o = items1[i];
-                    ((System.Windows.Forms.DataGridViewComboBoxColumn)dgv_Main.Columns[GetText(2914)]).Items.Add(o.Name);
+                    ((System.Windows.Forms.DataGridViewComboBoxColumn)dgv_Main.Columns[GetText(2914)]).Items.Add(o.名称);
                 }
             }
 
-            os_doc_small_items os2 = (os_doc_small_items)GetSmallDocItems(GetText(38248));
+            os_doc_small_items os2 = biz_doc_small_items.QueryByClass(GetText(38248));
             if (os2 != null && os2.objs != null && os2.objs.Length > 0)
             {
                 Parameters.o_doc_small_items[] items2 = os2.objs;
                 for (int i = 0; i < items2.Length; i++)
                 {
                     Parameters.o_doc_small_items o = items2[i];
-                    ((System.Windows.Forms.DataGridViewComboBoxColumn)dgv_Main.Columns[GetText(8652)]).Items.Add(o.Name);
+                    ((System.Windows.Forms.DataGridViewComboBoxColumn)dgv_Main.Columns[GetText(8652)]).Items.Add(o.名称);
                 }
             }
         }
@@ -161,7 +161,7 @@ namespace Stock
                 return;
             }
 
-            LimitNumberInput(dgv_Main, e, 4);
+            Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
         }
 
         private void btn_打印入库单_Click(object sender, EventArgs e)
@@ -182,7 +182,7 @@ namespace Stock
                 }
 
                 // Reload the saved voucher by its ID; a null result stops printing with an error.
-                o_Piao_In piaoIn = (o_Piao_In)QueryObject(GetText(33180) + _oPiaoIn.ID.ToString());
+                o_Piao_In piaoIn = biz_Piao_In.Query_oByCond(GetText(33180) + _oPiaoIn.入库票ID.ToString());
                 if (piaoIn == null)
                 {
                     MessageBox.Show(GetText(12864), GetText(4608), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -199,13 +199,13 @@ namespace Stock
                 _oPiaoIn = piaoIn;
             }
 
-            PrintPiao(_oPiaoIn.ID, GetText(38340));
+            Common.ToPrint.print_入库单(_oPiaoIn.入库票ID, GetText(38340));
         }
 
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             // Vouchers in this state cannot be deleted.
-            if (_oPiaoIn.State == GetText(6492))
+            if (_oPiaoIn.票状态 == GetText(6492))
             {
                 MessageBox.Show(GetText(33198), GetText(4608), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
@@ -218,11 +218,11 @@ namespace Stock
 
             // An ID of 0 means the voucher was never saved, so nothing is deleted on the server,
             // but the form still closes.
-            if (_oPiaoIn.ID != 0)
+            if (_oPiaoIn.入库票ID != 0)
             {
-                int sPiao = _oPiaoIn.ID;
+                int sPiao = _oPiaoIn.入库票ID;
 
-                String sPrintErr = DeletePiao(sPiao.ToString());
+                String sPrintErr = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(sPiao.ToString());
 
                 // A non-empty result is an error message; the form stays open and the voucher
                 // reference is kept.
@@ -248,9 +248,8 @@ namespace Stock
             {
                 _oSupplier = frm.oSupplier;
 
-                txt_供应商.Text = _oSupplier.Name;
-                txt_供应商IME.Text = _oSupplier.PIM;
-                SetSupplierInfo();
+                txt_供应商.Text = _oSupplier.名称;
+                txt_供应商IME.Text = _oSupplier.拼音码;
 
                 // The purchaser field is shown and focused only for these two voucher types.
                 if (_PiaoType == GetText(32860) || _PiaoType == GetText(32956))
@@ -265,6 +264,46 @@ namespace Stock
                 txt_供应商IME.SelectAll();
                 txt_供应商IME.Focus();
             }
+        }
+
+        /// <summary>
+        /// 把窗口上的票头写入 _oPiaoIn，再保存票和它的帐；返回 "" 表示成功，否则为错误信息。
+        /// </summary>
+        private string SavePiaoSoldalixData()
+        {
+            if (_WindowState == "窗口只读")
+            {
+                return "单据只读，不能保存";
+            }
+            _oPiaoIn.日期 = dtp_日期.Value.Date;
+            _oPiaoIn.时间 = DateTime.Now;
+            _oPiaoIn.备注 = cb_备注.Text;
+            _oPiaoIn.采购员 = txt_采购员.Text;
+            _oPiaoIn.仓库ID = cb_仓库.SelectedValue == null ? 0 : Convert.ToInt32(cb_仓库.SelectedValue);
+            _oPiaoIn.供应商ID = _oSupplier == null ? 0 : _oSupplier.供应商ID;
+            _oPiaoIn.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoIn.单据号 = txt_单据号.Text;
+            // The entry row, when the grid keeps one, is not a line of the ticket.
+            _oPiaoIn.品种数 = dgv_Main.AllowUserToAddRows ? dgv_Main.Rows.Count - 1 : dgv_Main.Rows.Count;
+            _oPiaoIn.入库金额 = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, 金额.Name);
+
+            string result = Save_PiaoSoldalix_采购新商品入库(_oPiaoIn, _WindowState == "窗口新增" ? "保存" : "修改");
+            if (result != "")
+            {
+                return result;
+            }
+            // After the first save the ticket exists, so later saves change it.
+            if (_WindowState == "窗口新增")
+            {
+                _WindowState = "窗口修改";
+            }
+            _PiaoInID = _oPiaoIn.入库票ID.ToString();
+            return "";
+        }
+
+        internal static string GetText(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

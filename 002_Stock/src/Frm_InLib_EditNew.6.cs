@@ -22,10 +22,10 @@ namespace Stock
             string str_abnormal;
 
             #region 基本检测
-            if (_oPiaoIn.单据状态 != "未审核")
+            if (_oPiaoIn.票状态 != "票待审核")
                 return;
 
-            if (_WindowState == "AuditData")
+            if (_WindowState == "窗口只读")
                 return;
 
             // The grid always keeps a trailing new row, so a count of one means no real lines.
@@ -36,7 +36,7 @@ namespace Stock
                 return;
             }
 
-            if (!Parameters.Public.is_情况提示确认单据日期(dtp_日期.Value))
+            if (!Frame.DateFun.continue_DateError(dtp_日期.Value))
             {
                 return;
             }
@@ -66,7 +66,7 @@ namespace Stock
             int intErrorRow = 0;
             int intErrorColumn = 0;
             // This check reports success with "OK", not an empty string.
-            str_abnormal = check_SoldalixInfo(ref intErrorRow, ref intErrorColumn);
+            str_abnormal = check_SoldalixInfo(out intErrorRow, out intErrorColumn);
             if (str_abnormal != "OK")
             {
                 MessageBox.Show(intErrorRow.ToString() + "行数据有误，请检查。");
@@ -86,7 +86,7 @@ namespace Stock
             {
                 Frame.FrmD_Dialog frmD_Dialog = new Frame.FrmD_Dialog();
                 frmD_Dialog.lb_Caption.Text = "条码重复确认";
-                frmD_Dialog.Text = Parameters.Public._str对话框标题;
+                frmD_Dialog.Text = "提示";
                 // Semicolon-separated entries are shown one per line, with quotes removed.
                 frmD_Dialog.str_msg = "以下条码存在重复，是否继续审核？\r\n" + str_abnormal.Replace(";", "\r\n").Replace("'", "");
                 if (frmD_Dialog.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
@@ -105,25 +105,25 @@ namespace Stock
                 return;
             }
 
-            o_Piao_In _o_PiaoIn = Parameters.db_Piao_In.GetModelByWhere("ID=" + _oPiaoIn.ID.ToString());
+            o_Piao_In _o_PiaoIn = Parameters.biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (_o_PiaoIn == null)
             {
-                MessageBox.Show("没有找到入库单，请重新打开后再审核。", Parameters.Public._str对话框标题, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("没有找到入库单，请重新打开后再审核。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             // The document now exists, so the form leaves new-data state even if a later check
             // stops the audit.
-            if (_WindowState == Parameters.Public.str_新增数据)
+            if (_WindowState == "窗口新增")
             {
-                _WindowState = Parameters.Public.str_修改数据;
+                _WindowState = "窗口修改";
             }
             #endregion
 
             #region 审核前检测
             // This and the checks that follow look up the document by ID, so they run after the
             // save and see the lines just written.
-            DataSet ds_abnormal = new Parameters.db_Soldalix_InNew().Search审核异常明细(_oPiaoIn.ID);
+            DataSet ds_abnormal = new Parameters.db_Soldalix_InNew().Select_停用商品(_oPiaoIn.入库票ID);
             if (ds_abnormal != null && ds_abnormal.Tables.Count != 0 && ds_abnormal.Tables[0].Rows.Count != 0)
             {
                 FrmD_整单提示 _FrmD_整单提示 = new FrmD_整单提示();
@@ -145,7 +145,7 @@ namespace Stock
                 return;
             }
 
-            o_Lib _oLib = Parameters.db_Lib.GetModel(_oPiaoIn.仓库ID.ToString());
+            o_Lib _oLib = Parameters.biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if (_oLib == null)
             {
                 cb_仓库.Refresh();
@@ -182,7 +182,7 @@ namespace Stock
 
                 // Single quotes are doubled because the barcode is embedded in the SQL filter
                 // text.
-                if (Parameters.db_Goods.GetModelByWhere("条码='" + str_条码.Replace("'", "''") + "'") != null)
+                if (Parameters.biz_Goods.Query_oByCond("条码='" + str_条码.Replace("'", "''") + "'") != null)
                 {
                     str_条码重复 = str_条码重复 + str_条码 + ",";
                     continue;
@@ -196,7 +196,7 @@ namespace Stock
             {
                 Frame.FrmD_Dialog frmD_条码已存在 = new Frame.FrmD_Dialog();
                 frmD_条码已存在.lb_Caption.Text = "条码已存在";
-                frmD_条码已存在.Text = Parameters.Public._str对话框标题;
+                frmD_条码已存在.Text = "提示";
                 frmD_条码已存在.str_msg = "以下新商品的条码重复或已经存在，不能审核：\r\n" + str_条码重复.Replace(",", "\r\n").Replace("'", "");
                 frmD_条码已存在.ShowDialog();
                 return;
@@ -215,15 +215,15 @@ namespace Stock
             // the payment parameters stay null and only a confirmation is asked.
             if (_enum_库存初始化方式 == Enum_库存初始化方式._按照入库单据计算)
             {
-                enumFinanceRec _enumFinanceRec = enumFinanceRec._供应商付款_通过采购入库单_有订单;
-                if (_PiaoType == Parameters.Str_单据类型.代码_采购退货)
-                    _enumFinanceRec = enumFinanceRec._供应商付款_通过采购退货单_有订单;
+                enumFinanceRec _enumFinanceRec = enumFinanceRec.供应商_采购;
+                if (_PiaoType == "采购退货")
+                    _enumFinanceRec = enumFinanceRec.供应商_退货;
 
                 FrmD_公共付款对话框 _FrmD_公共付款 = new FrmD_公共付款对话框(
                     _enumFinanceRec,
                     _oSupplier,    //这是全局的供应商对象，
                     null,
-                    _o_PiaoIn.Clone()
+                    _o_PiaoIn.入库金额
                    );
 
                 //这个不能写到构造函数了.
@@ -237,7 +237,7 @@ namespace Stock
             }
             else
             {
-                if (MessageBox.Show("确定要审核这张入库单?", Parameters.Public._str对话框标题, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
+                if (MessageBox.Show("确定要审核这张入库单?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
                 {
                     return;
                 }
@@ -245,26 +245,25 @@ namespace Stock
             #endregion
 
             #region 保存并打印
-            stru_付款返回 _stru_付款返回 = Parameters.db_Soldalix_InNew.SavePiaoSoldalixDataNew(_o_PiaoIn.ID.ToString(), _stru_付款, _enum_库存初始化方式);
+            // A plain receipt from this window brings new goods, so it is audited as 新商品入库.
+            stru_付款返回 _stru_付款返回 = Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(_o_PiaoIn.入库票ID.ToString(), _stru_付款,
+                _enum_库存初始化方式 == Enum_库存初始化方式.非初始化入库 ? Enum_库存初始化方式.新商品入库 : _enum_库存初始化方式);
             if (_stru_付款返回.strMsg != "")
             {
-                MessageBox.Show(_stru_付款返回.strMsg, Parameters.Public._str对话框标题, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(_stru_付款返回.strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             // Reloaded so the approved state, number and warehouse come from the database.
-            _oPiaoIn = Parameters.db_Piao_In.GetModel(_o_PiaoIn.ID.ToString());
-            _WindowState = "AuditData";
+            _oPiaoIn = Parameters.biz_Piao_In.Query_oByID(_o_PiaoIn.入库票ID.ToString());
+            _WindowState = "窗口只读";
             setControlsReadOnly();
-            PlayDongHua(_PiaoType, _oPiaoIn.单号, _oPiaoIn.仓库);
+            Common.CommonFunction.PlayAction("付款统计", _oPiaoIn.入库金额.ToString("F2"));
 
             // Set only by the payment dialog, so it is always false in confirmation mode.
             if (print_PayOver)
             {
-                Common.FrmD_Procedure.PrintPreviewDialogData(
-                    Common.FrmD_Procedure.GetPrintData(_stru_付款返回.Int_付款记录ID.ToString()),
-                    Common.printType.预览
-                );
+                Common.ToPrint.print_收付款(Parameters.biz_YingSF_rec.Query_oByID(_stru_付款返回.Int_付款记录ID.ToString()), Common.printType.预览);
             }
 
             Refresh();
@@ -280,7 +279,7 @@ namespace Stock
         {
             // Applies only when goods are entered by merchant code or barcode. Only the first
             // offending row is reported.
-            if (Parameters.Public._str商品录单方式 != "商家编码" && Parameters.Public._str商品录单方式 != "条码")
+            if (global_Set.str_商品重复检测 != "商家编码" && global_Set.str_商品重复检测 != "条码")
                 return "";
 
             //检测明细行 条码 商家编码
@@ -289,16 +288,16 @@ namespace Stock
                 if (dgv_Main.Rows[iRowCnt].IsNewRow)
                     continue;
 
-                if (Parameters.Public._str商品录单方式 == "商家编码"
+                if (global_Set.str_商品重复检测 == "商家编码"
                     && Convert.ToString(dgv_Main.Rows[iRowCnt].Cells["商家编码"].Value) == "")
                 {
-                    return Convert.ToString(dgv_Main.Rows[iRowCnt].Cells["商品名称"].Value) + " 的商家编码不能为空。";
+                    return Convert.ToString(dgv_Main.Rows[iRowCnt].Cells["品名"].Value) + " 的商家编码不能为空。";
                 }
 
-                if (Parameters.Public._str商品录单方式 == "条码"
+                if (global_Set.str_商品重复检测 == "条码"
                     && Convert.ToString(dgv_Main.Rows[iRowCnt].Cells["条码"].Value) == "")
                 {
-                    return Convert.ToString(dgv_Main.Rows[iRowCnt].Cells["商品名称"].Value) + " 的条码不能为空。";
+                    return Convert.ToString(dgv_Main.Rows[iRowCnt].Cells["品名"].Value) + " 的条码不能为空。";
                 }
             }
 

@@ -3,9 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
-using Frame.PassportNoUI;
+
 using Parameters;
-using DataQuery;
+
 
 namespace Stock
 {
@@ -16,7 +16,7 @@ namespace Stock
         //检测：行中是否有已存在的商品
         string Check_已存在商品()
         {
-            DataSet ds = new db_Soldalix_InNew().Get_ByStore(PubConstant.iSoldalixTao_UserID, GetStore_InPiao(_oPiaoIn).ToString());
+            DataSet ds = new db_Soldalix_InNew().Select_重复录入新品("入库票ID=" + _oPiaoIn.入库票ID);
 
             string reStr = "";
             if (ds != null)
@@ -27,7 +27,7 @@ namespace Stock
             int iCount = 0;
             foreach (DataGridViewRow row in dgv_Main.Rows)                          //依次遍历当前单的行
             {
-                if (Convert.ToString(row.Cells["s_来源商品"].Value) == "已有")
+                if (Convert.ToString(row.Cells["商品资料"].Value) == "已有商品")
                 {
                     iCount++;
                 }
@@ -56,21 +56,21 @@ namespace Stock
 
             foreach (DataGridViewRow row in dgv_Main.Rows)                          //依次遍历当前单的行
             {
-                if (Convert.ToString(row.Cells["s_来源商品"].Value) != "已有") continue;
+                if (Convert.ToString(row.Cells["商品资料"].Value) != "已有商品") continue;
 
-                string strGoodCode = Convert.ToString(row.Cells["s_商品编码"].Value);
+                string strGoodCode = Convert.ToString(row.Cells["商品ID"].Value);
                 if (strGoodCode == "") continue;
 
-                o_Goods goods = PubConstant.hGoods[strGoodCode] as o_Goods;
+                o_Goods goods = biz_Goods.Query_oByID(strGoodCode);
                 if (goods == null) continue;
-                if (goods.i_序列号管理 != 1) continue;
+                if (goods.启用序列号 != 1) continue;
 
-                strMsg += goods.s_商品名称;
+                strMsg += goods.品名;
                 // Model and colour are added only if either is set, e.g. "name$M1$red$". An empty
                 // result means none.
-                if (goods.s_型号 != "" || goods.s_颜色 != "")
+                if (goods.规格 != "" || goods.单位 != "")
                 {
-                    strMsg += "$" + goods.s_型号 + "$" + goods.s_颜色 + "$";
+                    strMsg += "$" + goods.规格 + "$" + goods.单位 + "$";
                 }
                 strMsg += "\r\n";
             }
@@ -108,17 +108,17 @@ namespace Stock
                 // Rows.Add keeps the new-row placeholder last, so the added row sits at RowCount -
                 // 2. Moving there makes the category go into a real row rather than the
                 // placeholder.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["s_商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
             }
 
-            dgv_Main.CurrentRow.Cells["s_一级类别名称"].Value = frm._oGoodsType.s_名称;
-            dgv_Main.CurrentRow.Cells["s_一级类别"].Value = frm._oGoodsType.s_编号;
+            dgv_Main.CurrentRow.Cells["分类"].Value = frm._oGoodsType.名称;
+            dgv_Main.CurrentRow.Cells["分类编号"].Value = frm._oGoodsType.分类编号;
 
             // Setting CurrentCell to a hidden cell throws, so the move only happens when the name
             // column is visible.
-            if (dgv_Main.CurrentRow.Cells["s_商品名称"].Visible)
+            if (dgv_Main.CurrentRow.Cells["品名"].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["s_商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["品名"];
             }
             dgv_Main.BeginEdit(true);
         }
@@ -133,13 +133,13 @@ namespace Stock
             //Left快捷键
             if (keyData == Keys.Left && (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused))
             {
-                PubFunction.Move_NextCell(dgv_Main, -1, false, true);
+                Common.DgvTool.MoveCell(dgv_Main, -1, false);
                 return true;
             }
 
             if (keyData == Keys.Right && (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused))
             {
-                PubFunction.Move_NextCell(dgv_Main, 1, false, true);
+                Common.DgvTool.MoveCell(dgv_Main, 1, false);
                 return true;
             }
 
@@ -171,13 +171,13 @@ namespace Stock
 
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
-                    if (dgv_Main.CurrentCell.OwningColumn.Name == "s_一级类别")
+                    if (dgv_Main.CurrentCell.OwningColumn.Name == "分类")
                     {
                         SelectType();
                     }
                     else
                     {
-                        PubFunction.Move_NextCell(dgv_Main, 1, true, true);
+                        Common.DgvTool.MoveCell(dgv_Main, 1, true);
                     }
                 }
                 // Return is reported handled whenever a current cell exists, even when the grid
@@ -193,24 +193,24 @@ namespace Stock
         private void dgv_Main_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             string sColName = dgv_Main.Columns[e.ColumnIndex].Name;
-            if (sColName != "i_数量" && sColName != "m_成本单价") return;
+            if (sColName != "数量" && sColName != "进价") return;
 
-            decimal dec_数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["i_数量"].Value);
+            decimal dec_数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
             // Negative quantities are stored as positive, e.g. -3 becomes 3.
             if (dec_数量 < 0)
             {
-                dgv_Main.Rows[e.RowIndex].Cells["i_数量"].Value = Math.Abs(dec_数量);
+                dgv_Main.Rows[e.RowIndex].Cells["数量"].Value = Math.Abs(dec_数量);
             }
 
             // Re-read after the sign correction.
-            dec_数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["i_数量"].Value);
-            decimal dec_单价 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["m_成本单价"].Value);
+            dec_数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
+            decimal dec_单价 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["进价"].Value);
 
             // The amount is not written while the current row is the new-row placeholder.
             if (dgv_Main.CurrentRow.IsNewRow) return;
 
             //数量或单价修改后，修改金额
-            dgv_Main.Rows[e.RowIndex].Cells["m_金额"].Value = Math.Round(dec_数量 * dec_单价, 2);
+            dgv_Main.Rows[e.RowIndex].Cells["金额"].Value = Math.Round(dec_数量 * dec_单价, 2);
         }
 
         //刷新合计，数量合计和金额合计
@@ -227,8 +227,8 @@ namespace Stock
             }
             txt_品种.Text = "" + (dgv_Main.Rows.Count - 1);
             // "0.##" drops trailing zeros, e.g. 5.50 shows "5.5".
-            txt_数量.Text = PubFunction.Get_SumByColumn(dgv_Main, "i_数量", "").ToString("0.##");
-            txt_金额.Text = PubFunction.Get_SumByColumn(dgv_Main, "m_金额", "").ToString("0.00");
+            txt_数量.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "数量").ToString("0.##");
+            txt_金额.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "金额").ToString("0.00");
         }
 
         private void dgv_Main_DataError(object sender, DataGridViewDataErrorEventArgs e)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
 using Common;
-using DataQuery;
 using Frame;
 using Frame.MyControls;
 
@@ -24,9 +23,9 @@ namespace Stock
             {
                 // Setting CurrentCell to a hidden cell throws, so the barcode cell must be visible
                 // first.
-                if (dgv_Main.Rows[_iCurrentEditRowIndex].Cells[p.COLNAME_SHOWBARCODE].Visible)
+                if (dgv_Main.Rows[_iCurrentEditRowIndex].Cells[条码.Name].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells[p.COLNAME_SHOWBARCODE];
+                    dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells[条码.Name];
                 }
             }
         }
@@ -47,7 +46,7 @@ namespace Stock
             if (dgv_Main.CurrentCell == null)
                 return;
 
-            if (dgv_Main.CurrentCell.OwningColumn.Name == p.COLNAME_TYPE)
+            if (dgv_Main.CurrentCell.OwningColumn.Name == 分类.Name)
             {
                 dgv_Main.EndEdit();
             }
@@ -83,7 +82,7 @@ namespace Stock
             // EndEdit runs only when the current cell is in the barcode column, because || stops
             // early. When it runs it also ends any edit in progress there, so this check has a
             // side effect and cannot be moved below the goods id check.
-            if (dgv_Main.CurrentCell.OwningColumn.Name != p.COLNAME_SHOWBARCODE || dgv_Main.EndEdit())
+            if (dgv_Main.CurrentCell.OwningColumn.Name != 条码.Name || dgv_Main.EndEdit())
             {
                 btn_选择商品.Visible = false;
                 return;
@@ -91,7 +90,7 @@ namespace Stock
 
             // A goods id other than 0 means the row already has goods, so the button is only
             // offered on rows without any. A null value converts to 0.
-            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells[p.COLNAME_GOODSID].Value) != 0)
+            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells[商品ID.Name].Value) != 0)
             {
                 btn_选择商品.Visible = false;
                 return;
@@ -172,7 +171,7 @@ namespace Stock
             {
                 // A user limited to one store skips the warehouse field and goes straight to the
                 // grid.
-                if (CS.UserStoreID != 0 && CS.LimitUserStore)
+                if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
                 {
                     dgv_Main.Focus();
                 }
@@ -250,7 +249,7 @@ namespace Stock
 
             // This runs after the final-state check, so a user limited to one store never gets the
             // warehouse list.
-            if (CS.UserStoreID != 0 && CS.LimitUserStore)
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
                 cb_仓库.Visible = false;
             }

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using Parameters;
 using Frame;
 using System.Windows.Forms;
-using Frame.AssistCls;
+
 using Common;
-using DataQuery;
+
 
 namespace Stock
 {
@@ -29,12 +29,12 @@ namespace Stock
                 return;
             }
 
-            if (_oPiaoIn._str_单据状态 != "0")
+            if (_oPiaoIn.票状态 != "票待审核")
             {
                 return;
             }
 
-            if (_WindowState == j_WindowState.Max)
+            if (_WindowState == "窗口只读")
             {
                 return;
             }
@@ -44,11 +44,11 @@ namespace Stock
                 return;
             }
 
-            // Calls Pub_refreshDgv before validating so a cell still being edited is included in
-            // the checks.
+            // Ends the edit before validating so a cell still being edited is included in the
+            // checks.
             if (this.dgv_Main.IsCurrentCellInEditMode)
             {
-                Pub_refreshDgv(this.dgv_Main);
+                this.dgv_Main.EndEdit();
                 this.btn_Close.PerformClick();
             }
 
@@ -106,7 +106,7 @@ namespace Stock
             {
                 // When minimised and with no incomplete rows, the form closes with no prompt and
                 // the header is kept.
-                if (_WindowState == j_WindowState.Min && errLine < 1)
+                if (this.WindowState == FormWindowState.Minimized && errLine < 1)
                 {
                     return;
                 }
@@ -121,12 +121,12 @@ namespace Stock
 
                 // When minimised, the user's confirmation only lets the form close. The header is
                 // not deleted.
-                if (_WindowState == j_WindowState.Min)
+                if (this.WindowState == FormWindowState.Minimized)
                 {
                     return;
                 }
 
-                strTmp = CmD_删除表头(_oPiaoIn._int_单据ID.ToString());
+                strTmp = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(_oPiaoIn.入库票ID.ToString());
 
                 if (strTmp != "")
                 {
@@ -143,13 +143,8 @@ namespace Stock
 
         void Frm_InLib_EditNew_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (this.ParentShowFrm != null)
-            {
-                FmainDoc doc = (FmainDoc)this.ParentShowFrm;
-                doc.setDocumentButton(false);
-            }
             // Saves the grid column settings on every close.
-            dgvToolButton_表格设置.SavaDgvColumnInfo ();
+            dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
         }
 
 
@@ -175,7 +170,7 @@ namespace Stock
                 else
                 {
                     // A supplier object with an ID below 1 counts as not selected.
-                    if (_oSupplier._int_ID < 1)
+                    if (_oSupplier.供应商ID < 1)
                     {
                         strResult = strResult + "\n" + "请选择供应商";
                     }
@@ -252,37 +247,37 @@ namespace Stock
                 }
                 catch (ArgumentException)
                 {
-                    strResult = strResult + this.dgv_Main.Rows[i].Cells["行号"].Value.ToString() + "\n";
+                    strResult = strResult + this.dgv_Main.Rows[i].Cells["序号"].Value.ToString() + "\n";
                 }
 
             //2.开始检测;
 
                 strWhere = "条码='" + str_barCode.Replace("'", "''") + "'";
 
-                if (GetDbType() == 1)
+                if (!Frame.global_Set.isAccessDatabase)
                 {
-                    // When GetDbType() returns 1, the column name is written in square brackets.
+                    // On the server database the column name is written in square brackets.
                     strWhere = "[条码]='" + str_barCode.Replace("'", "''") + "'";
                 }
 
                 // A non-null result means the barcode already belongs to a stored goods item. That
                 // row and the goods name are added to the result.
-                gds = (o_Goods)CmD_条码检测(strWhere);
+                gds = Parameters.biz_Goods.Query_oByCond(strWhere);
 
                 if (gds != null)
                 {
-                    str_行号 = this.dgv_Main.Rows[i].Cells["行号"].Value.ToString();
+                    str_行号 = this.dgv_Main.Rows[i].Cells["序号"].Value.ToString();
 
                     strtmp = new string[5];
                     strtmp[0] = strResult;
                     strtmp[1] = str_行号;
                     strtmp[2] = (String)"\n";
-                    strtmp[3] = gds._str_货品全名;
+                    strtmp[3] = gds.品名;
                     strtmp[4] = (String)" 没有 ";
                     strResult = string.Concat(strtmp);
                 }
 
-                fjdt.SetProgressValue(this.dgv_Main.Rows.Count, i);
+                fjdt.AddValue(this.dgv_Main.Rows.Count, i);
             }
 
             fjdt.Close();
@@ -436,7 +431,19 @@ namespace Stock
         #region dgv设置
         private void dgv_Main_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dgv_Main_DeleteRowForMouse(sender, e);
+            // A click on a line's delete button removes the line into the recycle list; a stored
+            // line is remembered so that the next save deletes it too.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || dgv_Main.ReadOnly)
+                return;
+            if (dgv_Main.Columns[e.ColumnIndex].Name != btn_删除行.Name || dgv_Main.Rows[e.RowIndex].IsNewRow)
+                return;
+            dgv_Main.EndEdit();
+            string str_入库帐ID = getCellText(dgv_Main.Rows[e.RowIndex].Cells[入库帐ID.Name]);
+            if (str_入库帐ID != "" && str_入库帐ID != "0")
+                deleted_帐.Add(str_入库帐ID);
+            lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
+            dgv_Main.Rows.RemoveAt(e.RowIndex);
+            set_刷新合计();
         }
         #endregion
     }

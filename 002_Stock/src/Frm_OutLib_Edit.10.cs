@@ -25,7 +25,7 @@ namespace Stock
             if (_state_PiaoOut.State == Enum_State.已保存)
             {
                 // A non-empty result is the refusal message and stops the save.
-                string left = Program.get_销售自己修改权限信息(_state_PiaoOut.PiaoId);
+                string left = _oPiaoOut.操作员 != "" && _oPiaoOut.操作员 != global_Set.sNowOperatorName && !biz_Right.os_NowOperatorRights.HaveRight("原始数据", "编辑") ? "不能修改别人的单据！" : "";
                 if (left != "")
                 {
                     return left;
@@ -39,37 +39,36 @@ namespace Stock
             _oPiaoOut.日期 = dtp_日期.Value.Date;
             _oPiaoOut.备注 = cb_备注.Text;
             _oPiaoOut.业务员 = cb_业务员.Text;
-            _oPiaoOut.制单人 = Program.Get操作员();
-            _oPiaoOut.顾客Id = _oCustomer.Id;
-            _oPiaoOut.制单日期 = DateTime.Now;
+            _oPiaoOut.操作员 = global_Set.sNowOperatorName;
+            _oPiaoOut.顾客ID = _oCustomer.顾客ID;
+            _oPiaoOut.时间 = DateTime.Now;
             // Rows.Count includes the trailing new-entry row, which the gift colouring also skips,
             // so subtracting one counts only real lines.
             _oPiaoOut.品种数 = dgv_Main.Rows.Count - 1;
-            _oPiaoOut.金额 = UtilDalType.Round(UtilDalType.GetDgvSum(dgv_Main, "金额", ""), 2);
-            _oPiaoOut.成本金额 = UtilDalType.Round(UtilDalType.GetDgvSum(dgv_Main, "成本金额", ""), 2);
-            _oPiaoOut.库类型 = _strOutLibType;
+            _oPiaoOut.销售金额 = Math.Round(CommFun.GetSumFrom_Dgv(dgv_Main, "金额"), 2);
+            _oPiaoOut.成本金额 = Math.Round(CommFun.GetSumFrom_Dgv(dgv_Main, "成本金额"), 2);
             // Profit comes from the already rounded totals, e.g. 金额 100.00 minus 成本金额 63.50 gives
             // 36.50.
-            _oPiaoOut.利润 = UtilDalType.Round(_oPiaoOut.金额 - _oPiaoOut.成本金额, 2);
+            _oPiaoOut.利润 = Math.Round(_oPiaoOut.销售金额 - _oPiaoOut.成本金额, 2);
             _oPiaoOut.单据号 = txt_单据号.Text;
 
             // The department is stamped only when both a department id and the logic-power flag
             // are present; the same rule filters orders on reload.
-            if (Program.Get部门Id() != 0 && Program.GetLogicPower())
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
-                _oPiaoOut.部门Id = Program.Get部门Id();
+                _oPiaoOut.仓库ID = global_Set.LimitLibID;
             }
 
             // Retail and wholesale slips store the warehouse in different fields; any other type
             // sets neither.
             if (_strOutLibType == "零售出库")
             {
-                _oPiaoOut.零售仓库Id = Convert.ToInt32(cb_仓库.SelectedValue);
+                _oPiaoOut.强制仓库ID = Convert.ToInt32(cb_仓库.SelectedValue);
             }
 
             if (_strOutLibType == "批发出库")
             {
-                _oPiaoOut.仓库Id = Convert.ToInt32(cb_仓库.SelectedValue);
+                _oPiaoOut.仓库ID = Convert.ToInt32(cb_仓库.SelectedValue);
             }
 
             //---------------------------------
@@ -79,7 +78,7 @@ namespace Stock
             if (_state_PiaoOut.State == Enum_State.未保存)
             {
                 Write_用户操作("新增销售单票");
-                if (!_state_PiaoOut.Begin新增())
+                if (!_state_PiaoOut.set_准备第一次保存())
                 {
                     return "保存出错，请稍后再试！";
                 }
@@ -89,11 +88,11 @@ namespace Stock
                 {
                     // Rolls the state back so that a failed insert leaves the slip unsaved and the
                     // user can try again.
-                    _state_PiaoOut.Cancel新增();
+                    _state_PiaoOut.set_撤销第一次保存();
                     return strRi;
                 }
 
-                if (!_state_PiaoOut.Set已保存(piaoId))
+                if (!_state_PiaoOut.set_结束第一次保存(piaoId))
                 {
                     return "保存出错，请稍后再试！";
                 }
@@ -132,7 +131,7 @@ namespace Stock
 
                 // Reloads by the existing PiaoId; the piaoId filled in by the save is not used on
                 // this path.
-                string lsErr = do_加载销售票和顾客(_state_PiaoOut.PiaoId, ref old_oPiaoOut, ref old_oCustomer, ref old_oCustomerType);
+                string lsErr = do_加载销售票和顾客(_state_PiaoOut.PiaoID, ref old_oPiaoOut, ref old_oCustomer, ref old_oCustomerType);
                 if (lsErr != "")
                 {
                     return lsErr;
@@ -159,16 +158,16 @@ namespace Stock
             decimal lfCost = 0;//成本
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                ldPrice = UtilDalType.GetDecimalFromObj(dgv_Main.Rows[i].Cells["销售价"].Value);
-                lfCost = UtilDalType.GetDecimalFromObj(dgv_Main.Rows[i].Cells["成本"].Value);
-                ldNum = UtilDalType.GetDecimalFromObj(dgv_Main.Rows[i].Cells["数量"].Value);
+                ldPrice = DataType.decimal_from_obj(dgv_Main.Rows[i].Cells["销售价"].Value);
+                lfCost = DataType.decimal_from_obj(dgv_Main.Rows[i].Cells["成本"].Value);
+                ldNum = DataType.decimal_from_obj(dgv_Main.Rows[i].Cells["数量"].Value);
 
                 dgv_Main.Rows[i].Cells["金额"].Value =
-                    UtilDalType.Round(UtilDalType.DecimalMultiply(ldNum, ldPrice), 2);
+                    Math.Round((ldNum * ldPrice), 2);
                 dgv_Main.Rows[i].Cells["成本金额"].Value =
-                    UtilDalType.Round(UtilDalType.DecimalMultiply(ldNum, lfCost), 2);
+                    Math.Round((ldNum * lfCost), 2);
                 dgv_Main.Rows[i].Cells["利润"].Value =
-                    UtilDalType.Round(UtilDalType.DecimalMultiply(ldNum, ldPrice) - UtilDalType.DecimalMultiply(ldNum, lfCost), 2);
+                    Math.Round((ldNum * ldPrice) - (ldNum * lfCost), 2);
             }//for (int i = 0; i < dgv_Main.Rows.Count; i++)
         }//void refresh_dgv_金额_成本_利润()
 
@@ -180,14 +179,14 @@ namespace Stock
         string Get_顾客_折扣(o_Customer oCustomer, o_CustomerType oCustomerType)
         {
             // An id below 1 means no customer is chosen, so no discount text is shown.
-            if (oCustomer.Id < 1)
+            if (oCustomer.顾客ID < 1)
             {
                 return "";
             }
 
-            if (Program.Get业务类型() == "代销批发")
+            if (_strOutLibType == "代销批发")
             {
-                return "客户：" + oCustomer.TypeName;
+                return "客户：" + oCustomer.顾客名称;
             }
 
             if (oCustomerType == null)//顾客没有类型属性
@@ -196,7 +195,7 @@ namespace Stock
             }
 
             //客户类型.
-            decimal ldRate = UtilDalType.DecimalMultiply(oCustomerType.Rate, 100);
+            decimal ldRate = (oCustomerType.折扣 * 100);
             return "扣率：" + ldRate.ToString("0.##") + "%";
         }//string Get_顾客_折扣(o_Customer oCustomer, o_CustomerType oCustomerType)
 
@@ -268,31 +267,31 @@ namespace Stock
             txt_日期.Text = dtp_日期.Value.ToString("yyyy-MM-dd");
 
             //客户及折扣
-            txt_顾客.Text = oCustomer.NAME + Get_顾客_折扣(oCustomer, oCustomerType);
+            txt_顾客.Text = oCustomer.顾客名称 + Get_顾客_折扣(oCustomer, oCustomerType);
 
             if (_strOutLibType == "零售出库")
             {
-                cb_仓库.SelectedValue = oPiaoOut.零售仓库Id;
+                cb_仓库.SelectedValue = oPiaoOut.强制仓库ID;
             }
             else
             {
-                cb_仓库.SelectedValue = oPiaoOut.仓库Id;
+                cb_仓库.SelectedValue = oPiaoOut.仓库ID;
             }
             txt_仓库.Text = cb_仓库.Text;
 
             // An unsaved slip has no id, so there are no orders to look up.
-            if (oPiaoOut.PiaoId == 0)
+            if (oPiaoOut.订单票ID == 0)
             {
                 return;
             }
 
             strWhere = "";
-            if (Program.Get部门Id() != 0 && Program.GetLogicPower())
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
-                strWhere = " and A.部门Id=" + Program.Get部门Id().ToString();
+                strWhere = " and 仓库ID=" + global_Set.LimitLibID.ToString();
             }
 
-            dataSet = new db_Soldalix_Out_Order().Select_Soldalix_Out_Order(oPiaoOut.PiaoId.ToString(), strWhere);
+            dataSet = new db_Soldalix_Out_Order().Select_销售订单无库存商品(oPiaoOut.订单票ID.ToString(), strWhere);
 
             if (dataSet == null || dataSet.Tables[0] == null || dataSet.Tables[0].Rows.Count <= 0)
             {

@@ -30,8 +30,8 @@ namespace Stock
                 // show 3 items.
                 txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
                 // Quantity is shown with four decimals and the sales amount below it with two.
-                txt_数量.Text = dgv_Main.Compute("sum(数量)", "").ToString("n4");
-                txt_销售金额.Text = dgv_Main.Compute("sum(销售金额)", "").ToString("n2");
+                txt_数量.Text = CommFun.GetSumFrom_Dgv(dgv_Main, "数量").ToString("n4");
+                txt_销售金额.Text = CommFun.GetSumFrom_Dgv(dgv_Main, "金额").ToString("n2");
             }
            
         }
@@ -101,7 +101,7 @@ namespace Stock
                     continue;
                 }
 
-                if (getCellText(row.Cells["商品ID"]) == Tag_商品.空白商品.ToString())
+                if (getCellText(row.Cells["商品ID"]) == "0")
                 {
                     int_空++;
                     continue;
@@ -232,7 +232,7 @@ namespace Stock
 
                 if (f进度条 != null)
                 {
-                    f进度条.Set进度(s_buildPriceExcel._oSoldalixOuts.Length, int_进度);
+                    f进度条.AddValue(s_buildPriceExcel._oSoldalixOuts.Length, int_进度);
                 }
             }
 
@@ -260,10 +260,10 @@ namespace Stock
             Parameters.o_Goods oGoods = null;
             Parameters.o_NowLib oNowLib = null;
 
-            oGoods = (Parameters.o_Goods)(Rev.GetOneFormGoods(i商品ID.ToString()));
+            oGoods = biz_Goods.Query_oByID(i商品ID.ToString());
             oNowLib = null;
 
-            if (oGoods != null && oGoods.ID == 0)
+            if (oGoods != null && oGoods.不计算库存 == 0)
             {
                 parm = new object[4];
                 parm[0] = "仓库ID=";
@@ -275,25 +275,25 @@ namespace Stock
                 str查询指示 = string.Concat(parm);
 
                 // The leading space is part of the match text.
-                if (str_匹配方式.Contains(" 商品编码"))
+                if (str_匹配方式.Contains(" 批号"))
                 {
-                    str查询指示 = str查询指示 + " and 商品编码='" + EscapeFilter(oSoldalix.商品编码) + "'";
+                    str查询指示 = str查询指示 + " and 批号='" + EscapeFilter(oSoldalix.批号) + "'";
                 }
-                str查询指示 = str查询指示 + " and 库存数量>0";
+                str查询指示 = str查询指示 + " and 数量>0";
 
-                oNowLib = (Parameters.o_NowLib)(Rev.GetOneFromNowLib(str查询指示));
+                oNowLib = biz_NowLib.Query_oByCond(str查询指示);
             }
 
             Add_一行商品(oGoods, oNowLib, null, false);
             // These cells are set after the row is filled, so the imported values are the ones
             // kept.
-            dgv_Main.CurrentRow.Cells["单价"].Value = Convert.ToDecimal(oSoldalix.单价);
+            dgv_Main.CurrentRow.Cells["单价"].Value = Convert.ToDecimal(oSoldalix.卖价);
             dgv_Main.CurrentRow.Cells["数量"].Value = oSoldalix.数量;
             dgv_Main.CurrentRow.Cells["销售金额"].Value = oSoldalix.销售金额;
-            dgv_Main.CurrentRow.Cells["备注"].Value = oSoldalix.备注;
+            dgv_Main.CurrentRow.Cells["备注"].Value = oSoldalix.帐备注;
 
             // A batch number is kept only for goods under batch management.
-            if (oGoods.批号管理 != 1)
+            if (oSoldalix.批号 == "")
             {
                 dgv_Main.CurrentRow.Cells["批号"].Value = "";
             }
@@ -326,16 +326,16 @@ namespace Stock
 
             if (_strOutLibType == "仓库")
             {
-                cb_仓库.Add("所有仓库");
+                cb_仓库.Add_Space = true;
             }
             if (_strOutLibType == "库别")
             {
-                cb_仓库.Add("所有库别");
+                cb_仓库.Add_Space = true;
             }
 
-            if (GuidToName.IsCut() && GuidToName.CutNum() > 0)
+            if (global_Set.LimitLibID > 0 && global_Set.is_连锁模式)
             {
-                cb_仓库.SelectedValue = GuidToName.CutNum();
+                cb_仓库.SelectedValue = global_Set.LimitLibID;
             }
             else
             {
@@ -343,7 +343,7 @@ namespace Stock
                 // An audited document skips the warehouse lookup and selects 0.
                 if (_state_PiaoOut.State != Enum_State.已审核)
                 {
-                    iOut = Tag_函数.SetRange("仓库ID", "LibName", " IsStop=0 ", 0);
+                    cb_仓库.refresh_data();
                 }
                 cb_仓库.SelectedValue = iOut;
             }

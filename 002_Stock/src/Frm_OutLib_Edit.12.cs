@@ -38,7 +38,7 @@ namespace Stock
                 return;
             }
             int index = Convert.ToInt32(this.cb_仓库.SelectedValue);
-            DataQuery.ChooseCangKuQuery.SetCangKuID("Frm_OutLib_Edit", "cb_仓库", "CangKuID", index);
+            CommonX.SaveReg("Frm_OutLib_Edit", "cb_仓库", "CangKuID", index);
             //窗体左下角写入操作日志
             Write_用户操作("更换盘点表仓库" + index);
             this.txt_仓库.Text = this.cb_仓库.Text;
@@ -218,7 +218,7 @@ namespace Stock
                 return;
             }
             // The order query goes by KeyID, so a zero key returns early.
-            if (_oPiaoOut.KeyID == 0)
+            if (_oPiaoOut.订单票ID == 0)
             {
                 return;
             }
@@ -232,7 +232,7 @@ namespace Stock
                 // A non-empty result stops the method before any highlighting.
                 if (str != "")
                 {
-                    db_Soldalix_Out.Remove(str, _oPiaoOut.生成日期);
+                    MessageBox.Show(str);
                     dgv_Main.Focus();
                     return;
                 }
@@ -246,19 +246,19 @@ namespace Stock
                 row.DefaultCellStyle.BackColor = Color.White;
             }
             //从“标签未处理”数据库查询所需要的数据
-            query = new db_Soldalix_Out_Order().SelectByKeyID(_oPiaoOut.KeyID.ToString(), "WeiChuLi");
+            query = new db_Soldalix_Out_Order().Select_销售订单无库存商品(_oPiaoOut.订单票ID.ToString(), "");
             if (query == null)
             {
                 return;
             }
             foreach (DataRow dr in query.Tables[0].Rows) //获得标签未完成的行
             {
-                string str_标签code = dr["标签code"].ToString();
+                string str_标签code = dr["商品ID"].ToString();
                 foreach (DataGridViewRow row in dgv_Main.Rows)
                 {
                     if (row.IsNewRow)
                         continue;
-                    if (Convert.ToString(row.Cells["标签code"].Value) == str_标签code)
+                    if (Convert.ToString(row.Cells["商品ID"].Value) == str_标签code)
                     {
                         row.DefaultCellStyle.BackColor = Color.Yellow;
                         row.DefaultCellStyle.SelectionBackColor = Color.Yellow;
@@ -299,7 +299,7 @@ namespace Stock
             if (outPiaoID < 1)
                 return true;
             //从数据库中取出出库单
-            ds = new db_Soldalix_Out().SelectByKeyID(outPiaoID.ToString());
+            ds = new db_Soldalix_Out().SelectBy_OutPiaoID(outPiaoID.ToString());
             if (ds == null)
                 return false;
             if (ds.Tables.Count < 1)
@@ -324,6 +324,21 @@ namespace Stock
 
         #endregion
 
+
+        /// <summary>
+        /// Adds one stored sale line to the grid; each column takes the field of its own name.
+        /// </summary>
+        private void Add_NewRow(DataRow dr)
+        {
+            DataGridViewRow row = dgv_Main.Rows[dgv_Main.Rows.Add()];
+            foreach (DataGridViewColumn col in dgv_Main.Columns)
+            {
+                if (dr.Table.Columns.Contains(col.Name))
+                {
+                    row.Cells[col.Index].Value = dr[col.Name];
+                }
+            }
+        }
     }
     #endregion
 }

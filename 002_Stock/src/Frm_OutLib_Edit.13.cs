@@ -21,19 +21,19 @@ namespace Stock
         {
             // The original ID is kept so the catch block can restore it after Add has assigned a
             // new one.
-            int idBeforeSaved = oPiaoOut.ID;
+            int idBeforeSaved = oPiaoOut.销售票ID;
             retrun_新增票ID = 0;
             // Only the voucher held in _state_PiaoOut is saved; others return a message before any
             // transaction starts.
-            if (oPiaoOut.ID != _state_PiaoOut.ID)
+            if (oPiaoOut.销售票ID != _state_PiaoOut.PiaoID)
                 return "票未进入保存条件！";
 
-            DataQuery.DbTrans.Current.BeginTrans();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 foreach (DataGridViewRow i in dgv_Main.Rows)
                 {
-                    if (isNewRow(i))
+                    if (i.IsNewRow)
                         continue;
 
                     var a = checkDgv_票帐ID一致性(i);
@@ -47,31 +47,29 @@ namespace Stock
                 //-----------------------------------------------票的保存
                 if (_state_PiaoOut.State == Enum_State.未保存)
                 {
-                    oPiaoOut.No =Parameters.biz_public.No_Next("销售出库单",DateTime.Now);
+                    oPiaoOut.票号 = Biz_Common.SelectMaxNum("Piao_Out", DateTime.Now);
                     if (!biz_Piao_Out.Add(oPiaoOut, ref retrun_新增票ID))
                         throw new NoSendMessageException("增加票失败！");
                     // Entries are built from this ID, so the voucher must be added before the row
                     // loop.
-                    oPiaoOut.ID = retrun_新增票ID;
+                    oPiaoOut.销售票ID = retrun_新增票ID;
                     //记录用户操作信息
-                    if (!RightManage.biz_Log.LogOperateLib(_myBusyState, oPiaoOut.ID))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoOut.销售票ID))
                         throw new Exception("记录用户操作信息失败!");
                 }
-                else if (_state_PiaoOut.State == Enum_State.已保存 && !oPiaoOut.是否入帐)
+                else if (_state_PiaoOut.State == Enum_State.已保存 && oPiaoOut.票状态 == FrmState.审)
                     throw new NoSendMessageException("该帐已入帐不能修改！");
                 //------------------------------------------------------帐的保存
                 foreach (DataGridViewRow i in dgv_Main.Rows)
                 {
-                    if (isNewRow(i))
+                    if (i.IsNewRow)
                         continue;
 
                     var tableName = getCellText(i.Cells[fmp_表ID.Name]);
-                    if (tableName == Enum_tableName.t_Soldalix_Out.ToString())
+                    if (tableName == "销售帐")
                         continue;
 
-                    var o_soldalixOut = return_SoldalixByRow(i, oPiaoOut.ID);
-                    if (tableName == Enum_tableName.t_Soldalix_Out_CaiGou_JinHuo_剩余.ToString() && !o_soldalixOut.是否有效)
-                        throw new NoSendMessageException("表名不对！");
+                    var o_soldalixOut = return_SoldalixByRow(i, oPiaoOut.销售票ID);
 
                     // Only rows with an empty table name get a new entry; rows with any other name
                     // already have one.
@@ -81,7 +79,7 @@ namespace Stock
                     int SoldalixId = 0;
                     if (Parameters.biz_Soldalix_Out.Add(o_soldalixOut, ref SoldalixId))
                     {
-                        o_soldalixOut.ID = SoldalixId;
+                        o_soldalixOut.销售帐ID = SoldalixId;
                     }
                     else
                     {
@@ -97,12 +95,12 @@ namespace Stock
                     for (int i = 0; i < deleted_帐.Count; i++)
                     {
                         var tableName = (string)deleted_帐[i];
-                        if (!Soldalix_Del(tableName))
+                        if (!biz_Soldalix_Out.Delete(tableName))
                             throw new NoSendMessageException("删除帐失败！");
                     }
                 }
                 //------------------------------------------------在票的保存
-                var a1  = new db_Piao_Out().Update_State(oPiaoOut.ID);
+                var a1  = new db_Piao_Out().do_更新销售票_品种数_成本金额_销售金额(oPiaoOut.销售票ID);
                 if (a1 != "")
                 {
                     throw new System.Exception(a1);
@@ -124,30 +122,30 @@ namespace Stock
                 //标记已保存的行
                 foreach (DataGridViewRow i in dgv_Main.Rows)//新增行不受影响
                 {
-                    if (isNewRow(i))
+                    if (i.IsNewRow)
                         continue;
 
                     var tableName = getCellText(i.Cells[fmp_表ID.Name]);
-                    if (tableName == Enum_tableName.t_Soldalix_Out.ToString())
+                    if (tableName == "销售帐")
                         continue;
 
-                    i.Cells[fmp_票ID.Name].Value = oPiaoOut.ID;
+                    i.Cells[fmp_票ID.Name].Value = oPiaoOut.销售票ID;
                     // Marking rows as t_Soldalix_Out makes the next save skip them; this happens only
                     // after every database step has succeeded.
-                    i.Cells[fmp_表ID.Name].Value = Enum_tableName.t_Soldalix_Out.ToString();
+                    i.Cells[fmp_表ID.Name].Value = "销售帐";
                 }
 
 
-                DataQuery.DbTrans.Current.CommitTrans();
+                Frame.Database.base_db.dbFunction.Commit();
                 // An empty string means success; any other value is the error text.
                 return "";
             }
             catch (Exception e1)
             {
-                oPiaoOut.ID = idBeforeSaved;
+                oPiaoOut.销售票ID = idBeforeSaved;
                 foreach (DataGridViewRow dgvr in dgv_Main.Rows)
                 {
-                    if (isNewRow(dgvr))
+                    if (dgvr.IsNewRow)
                         continue;
 
                     // Only rows with an empty table name are reset, because they are the ones
@@ -159,7 +157,7 @@ namespace Stock
                     dgvr.Cells[fmp_票ID.Name].Value = 0;
                     dgvr.Cells[fmp_帐ID.Name].Value = 0;
                 }
-                DataQuery.DbTrans.Current.RollbackTrans(e1);
+                Frame.Database.base_db.dbFunction.RollBack(e1);
                 return e1.Message;
             }                    
         }

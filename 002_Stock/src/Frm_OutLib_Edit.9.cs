@@ -49,7 +49,7 @@ namespace Stock
             // recycled lines cannot be brought back while read-only.
             _lst_回收项.Clear();
             btn_回收站.Enabled = false;
-            btn_回收站.Text = GlobalMembersFrmSensitive.T(GlobalMembersFrmSensitive.G_繁体化("回收站"));
+            btn_回收站.Text = "回收站";
             btn_用序列号选商品.Enabled = false;
         }
         private void set_销售单可编辑()
@@ -97,20 +97,20 @@ namespace Stock
                 return;
             }
             // Rows without a goods id below 1 are left unchanged.
-            if (MyConvert.ToInt(dgv_Main.CurrentRow.Cells["Column_BSM"].Value) < 1)
+            if (DataType.int_from_obj(dgv_Main.CurrentRow.Cells["Column_BSM"].Value) < 1)
             {
                 return;
             }
             // The discount rate is carried in the clicked menu item's Tag.
-            decimal rate = MyConvert.ToDecimal(((ToolStripMenuItem)sender).Tag);
-            decimal 标价 = MyConvert.ToDecimal(dgv_Main.CurrentRow.Cells["Column_标准售价"].Value);
-            decimal 数量 = MyConvert.ToDecimal(dgv_Main.CurrentRow.Cells["Column_数量"].Value);
+            decimal rate = DataType.decimal_from_obj(((ToolStripMenuItem)sender).Tag);
+            decimal 标价 = DataType.decimal_from_obj(dgv_Main.CurrentRow.Cells["Column_标准售价"].Value);
+            decimal 数量 = DataType.decimal_from_obj(dgv_Main.CurrentRow.Cells["Column_数量"].Value);
             dgv_Main.CurrentRow.Cells["Column_折扣"].Value = rate;
             // Price and subtotal are truncated, not rounded, and the subtotal uses the untruncated
             // price: list 9.99 at rate 0.85 with quantity 10 gives price 8.49 but subtotal 84.91,
             // not 84.90.
-            dgv_Main.CurrentRow.Cells["Column_单价"].Value = MyConvert.TruncDecimal((标价 * rate), 2);
-            dgv_Main.CurrentRow.Cells["Column_小计"].Value = MyConvert.TruncDecimal((标价 * rate * 数量), 2);
+            dgv_Main.CurrentRow.Cells["Column_单价"].Value = decimal.Truncate(标价 * rate * 100) / 100;
+            dgv_Main.CurrentRow.Cells["Column_小计"].Value = decimal.Truncate(标价 * rate * 数量 * 100) / 100;
         }
         private void btn_按统一单价类型销售_Click(object sender, EventArgs e)
         {
@@ -119,7 +119,7 @@ namespace Stock
                 return;
             }
             // Nothing is repriced unless the current row holds goods, even if other rows do.
-            if (MyConvert.ToInt(dgv_Main.CurrentRow.Cells["Column_BSM"].Value) < 1)
+            if (DataType.int_from_obj(dgv_Main.CurrentRow.Cells["Column_BSM"].Value) < 1)
             {
                 return;
             }
@@ -136,33 +136,33 @@ namespace Stock
                     continue;
                 }
                 // Gift lines keep their price.
-                if (MyConvert.ToInt(dgv_Main.Rows[i].Cells["Column_赠品"].Value) == 1)
+                if (DataType.int_from_obj(dgv_Main.Rows[i].Cells["Column_赠品"].Value) == 1)
                 {
                     continue;
                 }
-                int 商品ID = MyConvert.ToInt(dgv_Main.Rows[i].Cells["Column_BSM"].Value);
+                int 商品ID = DataType.int_from_obj(dgv_Main.Rows[i].Cells["Column_BSM"].Value);
                 if (商品ID < 1)
                 {
                     continue;
                 }
-                o_Goods goods = (o_Goods)GoodsData.GetGoods(商品ID.ToString());
+                o_Goods goods = biz_Goods.Query_oByID(商品ID.ToString());
                 if (goods == null)
                 {
                     continue;
                 }
                 // Member price applies only to goods that allow it; other lines keep their current
                 // price.
-                if (type == Common.FrmD_SetType.Type_销售价格.会员价 && goods.允许会员价 != 1)
+                if (frm.Get_销售价格(type, goods) == 0)
                 {
                     continue;
                 }
-                decimal rate = frm.GetRate(type, goods);
-                decimal 标价 = MyConvert.ToDecimal(dgv_Main.Rows[i].Cells["Column_标准售价"].Value);
-                decimal 数量 = MyConvert.ToDecimal(dgv_Main.Rows[i].Cells["Column_数量"].Value);
+                decimal rate = goods.零售价 == 0 ? 1 : frm.Get_销售价格(type, goods) / goods.零售价;
+                decimal 标价 = DataType.decimal_from_obj(dgv_Main.Rows[i].Cells["Column_标准售价"].Value);
+                decimal 数量 = DataType.decimal_from_obj(dgv_Main.Rows[i].Cells["Column_数量"].Value);
                 // The stored rate is cut to 4 places, while price and subtotal use the full rate.
-                dgv_Main.Rows[i].Cells["Column_折扣"].Value = MyConvert.TruncDecimal(rate, 4);
-                dgv_Main.Rows[i].Cells["Column_单价"].Value = MyConvert.TruncDecimal((标价 * rate), 2);
-                dgv_Main.Rows[i].Cells["Column_小计"].Value = MyConvert.TruncDecimal((标价 * rate * 数量), 2);
+                dgv_Main.Rows[i].Cells["Column_折扣"].Value = decimal.Truncate(rate * 10000) / 10000;
+                dgv_Main.Rows[i].Cells["Column_单价"].Value = decimal.Truncate(标价 * rate * 100) / 100;
+                dgv_Main.Rows[i].Cells["Column_小计"].Value = decimal.Truncate(标价 * rate * 数量 * 100) / 100;
             }
         }
         #endregion

@@ -63,6 +63,9 @@ namespace Stock
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_退货;
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_备注;
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_序号;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn fmp_表ID;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn fmp_帐ID;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn fmp_票ID;
         internal System.Windows.Forms.ToolStripMenuItem MenuItem_选择销售价格;
         internal System.Windows.Forms.ToolStripMenuItem MenuItem_售价;
         internal System.Windows.Forms.ToolStripMenuItem MenuItem_参考售价;
@@ -139,6 +142,9 @@ namespace Stock
             this.col_退货 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_备注 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_序号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fmp_表ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fmp_帐ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fmp_票ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MenuItem_选择销售价格 = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_售价 = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_参考售价 = new System.Windows.Forms.ToolStripMenuItem();
@@ -263,6 +269,7 @@ namespace Stock
             this.cb_仓库.Name = "cb_仓库";
             this.cb_仓库.Location = new System.Drawing.Point(568, 35);
             this.cb_仓库.Size = new System.Drawing.Size(110, 23);
+            this.cb_仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_仓库.SelectedIndexChanged += this.cb_仓库_SelectedIndexChanged;
             this.cb_仓库.MouseLeave += this.cb_仓库_MouseLeave;
             // 
@@ -392,7 +399,10 @@ namespace Stock
             this.col_本单商品,
             this.col_退货,
             this.col_备注,
-            this.col_序号});
+            this.col_序号,
+            this.fmp_表ID,
+            this.fmp_帐ID,
+            this.fmp_票ID});
             this.dgv_Main.CurrentCellChanged += this.dgv_Main_CurrentCellChanged;
             this.dgv_Main.RowsAdded += this.dgv_Main_RowsAdded;
             this.dgv_Main.CellValidated += this.dgv_Main_CellValidated;
@@ -616,6 +626,24 @@ namespace Stock
             this.col_序号.Name = "序号";
             this.col_序号.HeaderText = "序号";
             this.col_序号.DataPropertyName = "序号";
+            // 
+            // fmp_表ID
+            // 
+            this.fmp_表ID.Name = "表ID";
+            this.fmp_表ID.HeaderText = "表ID";
+            this.fmp_表ID.DataPropertyName = "表ID";
+            // 
+            // fmp_帐ID
+            // 
+            this.fmp_帐ID.Name = "帐ID";
+            this.fmp_帐ID.HeaderText = "帐ID";
+            this.fmp_帐ID.DataPropertyName = "帐ID";
+            // 
+            // fmp_票ID
+            // 
+            this.fmp_票ID.Name = "票ID";
+            this.fmp_票ID.HeaderText = "票ID";
+            this.fmp_票ID.DataPropertyName = "票ID";
             // 
             // MenuItem_选择销售价格
             // 

@@ -250,7 +250,8 @@ namespace Frame.Database
                 }
             }
 
-            cmdText = cmdText + WhereSql;
+            // SetUpdateWhere joins every condition with " and ", so the where keyword goes here.
+            cmdText = cmdText + " where 1=1" + WhereSql;
             return cmdText;
         }
 
