@@ -29,7 +29,7 @@ namespace Stock
             {
                 return;
             }
-            if (dgv_Main.Rows[e.RowIndex].Cells["Col_上级"].Value != null && dgv_Main.Rows[e.RowIndex].Cells["Col_上级"].Value.ToString() != "")
+            if (dgv_Main.Rows[e.RowIndex].Cells["分类编号"].Value != null && dgv_Main.Rows[e.RowIndex].Cells["分类编号"].Value.ToString() != "")
             {
                 return;
             }
@@ -41,11 +41,11 @@ namespace Stock
             // value. If it finds none, the loop ends with int_上 at -1.
             for (int_上 = e.RowIndex; int_上 >= 0; int_上--)
             {
-                if (dgv_Main.Rows[int_上].Cells["Col_上级"].Value == null)
+                if (dgv_Main.Rows[int_上].Cells["分类编号"].Value == null)
                 {
                     continue;
                 }
-                else if (dgv_Main.Rows[int_上].Cells["Col_上级"].Value.ToString() != "")
+                else if (dgv_Main.Rows[int_上].Cells["分类编号"].Value.ToString() != "")
                 {
                     break;
                 }
@@ -54,15 +54,15 @@ namespace Stock
             {
                 return;
             }
-            str_上 = dgv_Main.Rows[int_上].Cells["Col_上级"].Value.ToString();
-            str_商品 = dgv_Main.Rows[int_上].Cells["Col_商品"].Value.ToString();
+            str_上 = dgv_Main.Rows[int_上].Cells["分类编号"].Value.ToString();
+            str_商品 = dgv_Main.Rows[int_上].Cells["分类"].Value.ToString();
             // This fills every row after the source row, up to and including the clicked row. For
             // example, if row 5 is clicked and row 2 is the nearest filled row, rows 3, 4 and 5
             // get row 2's values.
             for (int int_下 = e.RowIndex; int_下 > int_上; int_下--)
             {
-                dgv_Main.Rows[int_下].Cells["Col_上级"].Value = str_上;
-                dgv_Main.Rows[int_下].Cells["Col_商品"].Value = str_商品;
+                dgv_Main.Rows[int_下].Cells["分类编号"].Value = str_上;
+                dgv_Main.Rows[int_下].Cells["分类"].Value = str_商品;
             }
         }
         private void btn_从Excel导入_Click(object sender, EventArgs e)
@@ -74,16 +74,16 @@ namespace Stock
             {
                 return;
             }
+            // Each category's 分类编号 leads to its name, for the 分类 column of the imported lines.
             var var_n = new Dictionary<string, string>();
-            if (frm_导入新商品.goodsType != null && frm_导入新商品.goodsType.objs != null && frm_导入新商品.goodsType.objs.Length != 0)
+            os_GoodsType goodsType = biz_GoodsType.QueryAll();
+            if (goodsType != null && goodsType.objs != null && goodsType.objs.Length != 0)
             {
-                o_GoodsType[] my_goodsTypes = frm_导入新商品.goodsType.objs;
+                o_GoodsType[] my_goodsTypes = goodsType.objs;
                 for (int int_循环 = 0; int_循环 < my_goodsTypes.Length; int_循环++)
                 {
                     o_GoodsType my_goodsType = my_goodsTypes[int_循环];
-                    // Dictionary.Add throws ArgumentException on a repeated key, so imported
-                    // category names must be unique.
-                    var_n.Add(my_goodsType.str_名称, my_goodsType.str_上级名称);
+                    var_n[my_goodsType.分类编号] = my_goodsType.名称;
                 }
             }
             o_Soldalix_InNew[] my_SoldalixInNews = frm_导入新商品._oSoldalixInNews;
@@ -94,7 +94,7 @@ namespace Stock
             }
             // Goods are queried once after all imported rows are added. Every existing row is then
             // matched against that table, including rows that were there before the import.
-            DataSet rst_Select = new db_Goods().db_Select();
+            DataSet rst_Select = new db_Goods().SelectAll();
             if (rst_Select != null)
             {
                 var rdt_temp = rst_Select.Tables[0];
@@ -151,25 +151,25 @@ namespace Stock
             bool 替换类型 = false;
             // 商品 overwrites every row. 规格 fills only blank rows. 条码 fills blank rows from the top
             // down to the current row. 类型 fills blank rows from the current row down.
-            if (frm_填充.str_可填充商品 == "商品")
+            if (frm_填充.str_可填充商品 == "所有商品")
             {
                 int_起始 = 0;
                 int_结束 = dgv_Main.RowCount - 1;
                 替换类型 = true;
             }
-            if (frm_填充.str_可填充商品 == "规格")
+            if (frm_填充.str_可填充商品 == "没有分类商品")
             {
                 int_起始 = 0;
                 int_结束 = dgv_Main.RowCount - 1;
                 替换类型 = false;
             }
-            if (frm_填充.str_可填充商品 == "条码")
+            if (frm_填充.str_可填充商品 == "以上")
             {
                 int_起始 = 0;
                 int_结束 = dgv_Main.CurrentRow.Index;
                 替换类型 = false;
             }
-            if (frm_填充.str_可填充商品 == "类型")
+            if (frm_填充.str_可填充商品 == "以下")
             {
                 int_起始 = dgv_Main.CurrentRow.Index;
                 int_结束 = dgv_Main.RowCount - 1;
@@ -184,16 +184,16 @@ namespace Stock
                 }
                 // Rows with a positive 供应商封装关系 are never changed, even in overwrite mode. A null
                 // cell converts to 0.
-                if (Convert.ToInt32(dgvr_temp.Cells["Col_供应商封装关系"].Value) > 0)
+                if (Convert.ToInt32(dgvr_temp.Cells["商品ID"].Value) > 0)
                 {
                     continue;
                 }
-                if (!替换类型 && dgvr_temp.Cells["Col_商品"].Value != null && dgvr_temp.Cells["Col_商品"].Value.ToString() != "")
+                if (!替换类型 && dgvr_temp.Cells["分类"].Value != null && dgvr_temp.Cells["分类"].Value.ToString() != "")
                 {
                     continue;
                 }
-                dgvr_temp.Cells["Col_商品"].Value = oGoodsType.str_名称;
-                dgvr_temp.Cells["Col_上级"].Value = oGoodsType.str_上级名称;
+                dgvr_temp.Cells["分类"].Value = oGoodsType.名称;
+                dgvr_temp.Cells["分类编号"].Value = oGoodsType.分类编号;
             }
         }
         private void ToolStripMenuItem_序列号_Click(object sender, EventArgs e)

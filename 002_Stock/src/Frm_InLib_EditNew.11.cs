@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Parameters;
 using Common;
 using DevComponents.DotNetBar;
-using Frame.Class;
+
 using Frame.Database;
 
 namespace Stock
@@ -27,7 +27,7 @@ namespace Stock
             string cellName = dgv_Main.Columns[e.ColumnIndex].Name;
             // Edits to these three columns return here, so setting 数量 to "1" below raises this
             // event again but stops at once instead of recursing.
-            if (cellName == "进货价" || cellName == "总价" || cellName == "数量")
+            if (cellName == "进价" || cellName == "金额" || cellName == "数量")
             {
                 return;
             }
@@ -37,18 +37,17 @@ namespace Stock
             {
                 dgv_Main.Rows[e.RowIndex].Cells["数量"].Value = "1";
             }
-            if (cellName != "手机串号")
+            if (cellName != "条码")
             {
                 return;
             }
-            int limeiNum = checkisliMeiPhone(dgv_Main.Rows[e.RowIndex].Cells["手机串号"].Value.ToString());
-            // A zero result leaves the row as it is. Otherwise the sign of the result chooses the
-            // argument passed to Draw_单元格.
-            if (limeiNum == 0)
+            // A typed 条码 is looked up among the stored goods, and the line is drawn as existing or
+            // new goods.
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["条码"]).Trim() == "")
             {
                 return;
             }
-            Draw_单元格(dgv_Main.Rows[e.RowIndex], limeiNum > 0 ? true : false);
+            Get_已存在商品(dgv_Main.Rows[e.RowIndex], null);
         }
         #endregion
 
@@ -140,7 +139,7 @@ namespace Stock
             Common.FrmD_SelectGoodsX frm = new Common.FrmD_SelectGoodsX();
             frm._IS清空商品ID为空 = false;
             frm.set_批量添加(ref dgv_Main, _PiaoType);
-            frm._选择商品类型 = Common.enum_选择商品类型.入库;
+            frm.set_窗口功能类型(Common.enum_选择商品类型.入库);
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -149,26 +148,30 @@ namespace Stock
 
                 Dictionary<string, string> dictionary = new Dictionary<string, string>();
 
-                Parameters.os_GoodsType cnts = (Parameters.os_GoodsType)Parameters.b_GoodsType.I.SelectAll("", false);
+                // Each category's 分类编号 leads to its name.
+                Parameters.os_GoodsType cnts = Parameters.biz_GoodsType.QueryAll();
+                if (cnts != null && cnts.objs != null)
                 foreach (Parameters.o_GoodsType objType in cnts.objs)
                 {
-                    // Add throws if two goods types share a name.
-                    dictionary.Add(objType._商品名称, objType._商品名称);
+                    dictionary[objType.分类编号] = objType.名称;
                 }
 
                 Parameters.o_Soldalix_InNew soldalix = new Parameters.o_Soldalix_InNew();
-                soldalix._商品ID = goods.商品ID;
-                soldalix._手机编号 = goods.条码;
-                soldalix._商品名称 = goods.名称;
-                soldalix._零售单价 = goods.零售价;
-                // When no stock record comes back, cost is 0, the date is today and the supplier
-                // is empty.
-                soldalix._进货价 = oHuaChu == null ? 0 : oHuaChu.库存成本价;
-                soldalix._入库日期 = oHuaChu == null ? DateTime.Now.Date : oHuaChu.入库日期;
-                soldalix._供应商 = oHuaChu == null ? "" : oHuaChu.供应商名称;
+                soldalix.商品ID = goods.商品ID;
+                soldalix.条码 = goods.条码;
+                soldalix.品名 = goods.品名;
+                soldalix.规格 = goods.规格;
+                soldalix.单位 = goods.单位;
+                soldalix.品牌 = goods.品牌;
+                soldalix.分类编号 = goods.分类编号;
+                soldalix.商家编码 = goods.商家编码;
+                soldalix.零售价 = goods.零售价;
+                // When no stock record comes back, cost is 0 and the date is today.
+                soldalix.进价 = oHuaChu == null ? 0 : oHuaChu.进价;
+                soldalix.时间 = oHuaChu == null ? DateTime.Now.Date : oHuaChu.入库日期;
                 this.Add_新增一行商品(soldalix, dictionary);
 
-                te4j97ebTChAnbqO6sWQ(btn_选择已有商品);
+                btn_选择已有商品.Focus();
             }
         }
         
@@ -185,7 +188,7 @@ namespace Stock
         /// </summary>
         private void btn_打印价签_Click(object sender, EventArgs e)
         {
-            open_打印价签(dgv_Main, true);
+            Common.CommonFunction.print_价签(dgv_Main, true);
         }   
 
 

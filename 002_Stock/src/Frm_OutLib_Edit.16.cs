@@ -308,7 +308,7 @@ namespace Stock
             ((System.Windows.Forms.Control)target).ResumeLayout(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static void SetAllDoubleBuffered(object target) {
-            ((Frame.FrmBaseFrame)target).SetAll_双缓存();
+            Frame.CommonX.SetControlProperty(target, "DoubleBuffered", true);
         }
         /// <summary>
         /// The bool from the slip state object is returned unchanged. Callers decide what a false

@@ -431,13 +431,13 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSelectGoodsType(object window, Common.enum_选择商品类型 type)
         {
-            ((Common.FrmD_SelectGoodsX)window).窗口功能类型 = type;
+            ((Common.FrmD_SelectGoodsX)window).set_窗口功能类型(type);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSelectGoodsCustomerId(object window, int customerId)
         {
-            ((Common.FrmD_SelectGoodsX)window).顾客ID = customerId;
+            ((Common.FrmD_SelectGoodsX)window).set_顾客ID(customerId);
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSelectGoodsWarehouseId(object window, int warehouseId)
         {
-            ((Common.FrmD_SelectGoodsX)window).仓库ID = warehouseId;
+            ((Common.FrmD_SelectGoodsX)window).set_仓库ID(warehouseId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -20,7 +20,7 @@ namespace Stock
         /// call frame rather than letting the JIT fold it into the caller.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetCollectionCount(object collection)
+        internal static int GetBaseCollectionCount(object collection)
         {
             // Count is the element count BaseCollection reports; an empty collection gives 0.
             return ((BaseCollection)collection).Count;
@@ -30,7 +30,7 @@ namespace Stock
         internal static object IsDraftBill(int piaoId)
         {
             // The result comes back boxed as object and must be cast to the type is草稿单 returns.
-            return biz_Piao_Out.is草稿单(piaoId);
+            return biz_Piao_Out.Query_oByID(piaoId.ToString()) is o_Piao_Out o && o.票状态 == FrmState.新增;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -311,16 +311,6 @@ namespace Stock
             ((Frm_进度条)progressForm).AddValue(amount, total);
         }
 
-        /// <summary>
-        /// Close disposes a form shown with Show. A form shown with ShowDialog is only hidden and
-        /// still needs disposing.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CloseForm(object form)
-        {
-            ((Form)form).Close();
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetSoldalixGoodsId(object soldalix)
         {
@@ -438,7 +428,7 @@ namespace Stock
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCollectionEnumerator(object collection)
+        internal static object GetDataCollectionEnumerator(object collection)
         {
             // The enumerator becomes invalid if the collection changes while it is being walked.
             return ((InternalDataCollectionBase)collection).GetEnumerator();
@@ -467,7 +457,7 @@ namespace Stock
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRowAt(object rows, int index)
+        internal static object GetDataRowAt(object rows, int index)
         {
             // The index must lie in 0..Count-1, or the indexer throws.
             return ((DataRowCollection)rows)[index];

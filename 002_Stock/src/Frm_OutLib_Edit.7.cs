@@ -176,7 +176,7 @@ namespace Stock
 
             // The same value 4 is passed for all four numeric columns, not only the discount
             // column.
-            CommFun.KeyPress_只允许数字录入(this.dgv_Main, e, int_折扣位数);
+            Frame.CommFun.KeyPress_只允许数字录入(this.dgv_Main, e, int_折扣位数);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Stock
             int c_商品ID;
             int c_库存ID;
 
-            c_商品ID = 商品_int(dr1);
+            c_商品ID = DataType.int_from_obj(dr1.Cells["商品ID"].Value);
             if (c_商品ID <= 0)
             {
                 return "商品不能为空";
@@ -23,9 +23,9 @@ namespace Stock
             }
             else
             {
-                c_库存ID = 库存_int(dr1);
-                // The row's stock ID must equal the header's 商品库存ID.
-                if (c_库存ID != _state_PiaoOut.商品库存ID)
+                c_库存ID = DataType.int_from_obj(dr1.Cells["票ID"].Value);
+                // A line already stored must belong to the ticket in the header.
+                if (c_库存ID != 0 && c_库存ID != _state_PiaoOut.PiaoID)
                 {
                     return "与票头的不一致"; 
                 }
@@ -38,40 +38,22 @@ namespace Stock
         private o_Soldalix_Out return_SoldalixByRow(DataGridViewRow row, int int_销售票ID)
         {
             o_Soldalix_Out oSoldalix = new o_Soldalix_Out();
-            oSoldalix.商品计价方式 = getCellText(row.Cells["商品_商品计算方式"]);
-
-            // Every record built here issues a quantity of exactly 1.
-            oSoldalix.实发数量 = 1;
-
-
-            oSoldalix.商品ID = 商品_int(row);
-            oSoldalix.商品库存ID = 库存_int(row);
-
-            oSoldalix.备注 = trimS(row.Cells["out_备注"]);
-
-            oSoldalix.序号 = _state_PiaoOut.开始序号 + _state_PiaoOut.集合_商品_数据.IndexOf(oSoldalix);
-
-            // Strips any trailing 元 so "12.50元" is stored as "12.50".
-            oSoldalix.单价2 = getCellText(row.Cells["out_单价2"]).TrimEnd('元');
-
-            oSoldalix.供应商 = getCellText(row.Cells["供应商_str"]);
-
-
-            oSoldalix.进库记录ID2 = 进库记录ID_int(row);
-
-            oSoldalix.票ID = _state_PiaoOut.票ID;
-
+            oSoldalix.销售帐ID = DataType.int_from_obj(row.Cells["帐ID"].Value);
             oSoldalix.销售票ID = int_销售票ID;
-
-            // 实发金额 and 优惠 are set only when the box is checked; otherwise they keep the defaults
-            // of o_Soldalix_Out.
-            if (checkBoxX1_优惠未含.Checked)//优惠未含
-            {
-                oSoldalix.实发金额 = CommParams.Cint(getCellText((DataGridViewCell)row.Cells["out_实发金额"]));
-
-                // 优惠 holds the share still charged; a 优惠 cell of "15" gives 1 - 15 * 0.01 = 0.85.
-                oSoldalix.优惠 = 1 - CommParams.Cint(getCellText((DataGridViewCell)row.Cells["out_优惠"])) * 0.01M;
-            }
+            oSoldalix.商品ID = DataType.int_from_obj(row.Cells["商品ID"].Value);
+            oSoldalix.仓库ID = DataType.int_from_obj(cb_仓库.SelectedValue);
+            oSoldalix.序号 = row.Index + 1;
+            oSoldalix.时间 = DateTime.Now;
+            oSoldalix.数量 = DataType.decimal_from_obj(row.Cells["数量"].Value);
+            oSoldalix.进价 = DataType.decimal_from_obj(row.Cells["进价"].Value);
+            oSoldalix.卖价 = DataType.decimal_from_obj(row.Cells["销售价"].Value);
+            oSoldalix.销售金额 = DataType.decimal_from_obj(row.Cells["金额"].Value);
+            oSoldalix.成本金额 = DataType.decimal_from_obj(row.Cells["成本金额"].Value);
+            oSoldalix.利润 = DataType.decimal_from_obj(row.Cells["利润"].Value);
+            oSoldalix.批号 = getCellText(row.Cells["批号"]);
+            oSoldalix.序列号 = getCellText(row.Cells["商品序列号"]);
+            oSoldalix.赠品标志 = DataType.int_from_obj(row.Cells["赠品"].Value);
+            oSoldalix.帐备注 = getCellText(row.Cells["备注"]).Trim();
 
             return oSoldalix;
         }
@@ -114,7 +96,7 @@ namespace Stock
             else
             {
                 c_商品ID = oNowLib_serial.商品ID;
-                model = Use_DB商品库存.Get_csGoods_model(c_商品ID.ToString()); //ID获取，是库存Sel_goodsID的ID，不是使用goods基本表的ID
+                model = biz_Goods.Query_oByID(c_商品ID.ToString()); //ID获取，是库存Sel_goodsID的ID，不是使用goods基本表的ID
 
             }
 

@@ -10,6 +10,8 @@ namespace Stock
     public partial class Frm_OutLib_EditX : Frame.FrmBaseSizeFrame
     {
         #region 事件
+        private de_保存数据_EventHandler w;
+        private de_读数据到数据层_EventHandler x;
         public event de_保存数据_EventHandler ev_保存数据
         {
             add { w += value; }
@@ -25,13 +27,13 @@ namespace Stock
         #region 窗口管理
         private void Frm_OutLib_Edit_Load(object sender, EventArgs e)
         {
-            mod_系统.do_初始化(this);
-            mod_销售票.do_初始化(this);
-            mod_顾客.do_初始化(this);
-            mod_销售明细.do_初始化(this);
-            mod_按钮菜单.do_初始化(this);
+            mod_系统.do_注册事件(this);
+            mod_销售票.do_注册事件(this);
+            mod_顾客.do_注册事件(this);
+            mod_销售明细.do_注册事件(this);
+            mod_按钮菜单.do_注册事件(this);
 
-            if (r != null) r(this, "");
+            if (ev_初始化_一次就够 != null) ev_初始化_一次就够(this, "");
         }
         private void Frm_OutLib_EditX_Shown(object sender, EventArgs e)
         {
@@ -52,9 +54,9 @@ namespace Stock
         private void do_初始化窗口(State_Piao state)
         {
             _o数据层 = new o_数据层();
-            if (s != null)
+            if (ev_初始化_窗口恢复默认状态 != null)
             {
-                s(this, _state.PiaoID.ToString());
+                ev_初始化_窗口恢复默认状态(this, _state.PiaoID.ToString());
             }
             string strResult;
             // A new ticket skips reading; its number box only shows a placeholder.
@@ -68,14 +70,14 @@ namespace Stock
             strResult = do_读数据到数据层();
             // The flag makes the Shown handler close the form right after this message.
             if (strResult != "") { MessageBox.Show(strResult); _Is窗口初始化时读数据错误 = true; return; }
-            if (t != null)
+            if (ev_从数据层显示数据 != null)
             {
-                t(this, "");
+                ev_从数据层显示数据(this, "");
             }
             if (_state.State == Enum_State.已审核)
             {
                 // u is raised only for audited tickets, after a successful read.
-                if (u != null) u(this, "");
+                if (ev_进入只读状态 != null) ev_进入只读状态(this, "");
             }
         }
         /// <summary>
@@ -90,7 +92,7 @@ namespace Stock
             if (this._state.State == Enum_State.未保存) return "";
             // Snapshot the data layer so a throwing handler cannot leave it half-filled; the catch
             // block restores this copy.
-            oData原 = Frame.CommonX.DeepCopy<OutLib.o_数据层>(_o数据层);
+            oData原 = Frame.CommonX.ObjectCopy<OutLib.o_数据层>(_o数据层);
             try
             {
                 bool isS = this._state.State == Enum_State.已审核;
@@ -103,15 +105,15 @@ namespace Stock
                 if (isS) { return ""; }
                 // A non-audited ticket counts as read only when HasBusyOrder reports it for
                 // _myBusyState; otherwise the attempt is logged and returned as a failure.
-                if (Parameters.My_System.HasBusyOrder(this._myBusyState, this._state.PiaoID)) { return ""; }
-                Logs.WriteLog("读 " + this._state.PiaoID.ToString(), true);
+                if (Parameters.My_System.忙状态控制.SetBusy_票(this._myBusyState, this._state.PiaoID)) { return ""; }
+                Frame.SaveLog.Write_App("读 " + this._state.PiaoID.ToString(), true);
                 return "读票失败";
             }
             catch (Exception ex)
             {
                 _o数据层 = oData原;
-                Logs.WriteLog("try读票时出错：" + Frame.Class.HRexception.GetExceptionAllinfo(ex), true);
-                return Frame.Class.HRexception.GetExceptionAllinfo(ex);
+                Frame.SaveLog.Write_App("try读票时出错：" + ex.ToString(), true);
+                return ex.ToString();
             }
         }
         #endregion
@@ -120,19 +122,19 @@ namespace Stock
         //顾客
         private void btn_顾客_Click(object sender, EventArgs e)
         {
-            mod_顾客.do_选择顾客();
+            mod_顾客.do_选择新顾客();
         }
         private void btn_用序列号选商品_Click(object sender, EventArgs e)
         {
-            Common.FrmD_用序列号选商品 frm_OK = new Common.FrmD_用序列号选商品();
+            FrmD_用序列号选商品 frm_OK = new FrmD_用序列号选商品();
             frm_OK.str已使用序列号 = get_同商品序列号();
-            frm_OK.add_一行商品_通过序列号 = new Common.FrmD_用序列号选商品.Add_一行商品_通过序列号(Add_一行商品_用序列号选择商品);
+            frm_OK.add_一行商品_通过序列号 = new FrmD_用序列号选商品.Add_一行商品_通过序列号(Add_一行商品_用序列号选择商品);
             frm_OK.ShowDialog();
         }
         private string Add_一行商品_用序列号选择商品(Parameters.o_NowLib_serial oNowLib_serial, o_NowLib oNowLib)
         {
             int gRid = 0;
-            mod_销售明细.do_新增一行商品_序列号选商品(oNowLib_serial.gRID.ToString(), oNowLib_serial.strSerial, oNowLib, ref gRid);
+            mod_销售明细.do_新增一行商品_序列号选商品(oNowLib_serial.商品ID.ToString(), oNowLib_serial.序列号, oNowLib, ref gRid);
             return "";
         }
         private void btn_选择商品_Click(object sender, EventArgs e)
@@ -157,7 +159,7 @@ namespace Stock
         /// </summary>
         private void SelectGoods(string strCode, bool is需要新增行)
         {
-            if (_o数据层.oCustomer == null || _o数据层.oCustomer.gRID < 1)
+            if (_o数据层.oCustomer == null || _o数据层.oCustomer.顾客ID < 1)
             {
                 MessageBox.Show("请先选择顾客");
                 txt_顾客IME.Focus();
@@ -188,20 +190,20 @@ namespace Stock
             frm_OK._IniCode = strCode;
             if (this._type_销售方式 == "批发")
             {
-                frm_OK._enum_选择商品类型 = Common.enum_选择商品类型.批发;
-                frm_OK._顾客gRID = _o数据层.oCustomer.gRID;
+                frm_OK.set_窗口功能类型(Common.enum_选择商品类型.批发);
+                frm_OK.set_顾客ID(_o数据层.oCustomer.顾客ID);
                 //中心gRid
                 int center_gRid = Convert.ToInt32(cb_仓库.SelectedValue);
                 // An unselected warehouse converts to 0 and is not passed to the dialog.
                 if (center_gRid > 0)
                 {
-                    frm_OK._仓库gRID = center_gRid;
+                    frm_OK.set_仓库ID(center_gRid);
                 }
             }
             if (this._type_销售方式 == "零售")
             {
-                frm_OK._enum_选择商品类型 = Common.enum_选择商品类型.零售;
-                frm_OK._顾客gRID = _o数据层.oCustomer.gRID;
+                frm_OK.set_窗口功能类型(Common.enum_选择商品类型.零售);
+                frm_OK.set_顾客ID(_o数据层.oCustomer.顾客ID);
             }
             if (frm_OK.ShowDialog() == DialogResult.OK)
             {
@@ -209,12 +211,12 @@ namespace Stock
                 Parameters.o_NowLib oNouLib = frm_OK._oNowLib;
 
                 int intState商品来自于第几级 = 0;//源于正常采购;
-                string strGoodsCode = oGoods.strCode;
+                string strGoodsCode = oGoods.单位;
                 string strResult = "";
                 // A bound row is filled in place by index; otherwise a row is added.
                 if ((Stock.OutLib.Row_Data)dgv_Main.CurrentRow.DataBoundItem != null)
                 {
-                    strResult = mod_销售明细.do_新增一行商品_商品选择窗口(dgv_Main.CurrentRow.Index, oGoods, oNouLib);
+                    strResult = mod_销售明细.do_修改一行商品(dgv_Main.CurrentRow.Index, oGoods, oNouLib);
                 }
                 else
                 {

@@ -29,7 +29,7 @@ namespace Stock
                 return false;
             }
 
-            if (g_mainUI.isOk_单据日期(dtp_日期.Value) == false)
+            if (DateFun.continue_DateError(dtp_日期.Value) == false)
             {
                 return false;
             }
@@ -44,14 +44,14 @@ namespace Stock
             try
             {
                 // Any exception from v blocks payment, and its message is shown to the user.
-                if (v != null)
+                if (ev_保存前检测界面错误 != null)
                 {
-                    v(this, "");
+                    ev_保存前检测界面错误(this, "");
                 }
             }
             catch (Exception ex)
             {
-                teshu_提示窗口(ex.Message);
+                MessageBox.Show(ex.Message);
                 return false;
             }
 
@@ -61,7 +61,7 @@ namespace Stock
             {
                 FrmD_整单提示 frm = new FrmD_整单提示();
                 frm._dt = dt;
-                frm._str_提示 = string.Format("{0}单中以下商品为低价销售，{1}", _o数据层.oPiao.PiaoType, "请检查商品负数量！");
+                frm._str_提示 = string.Format("{0}单中以下商品为低价销售，{1}", _type_销售方式, "请检查商品负数量！");
                 frm._is_询问 = false;
                 frm.ShowDialog();
 
@@ -75,7 +75,7 @@ namespace Stock
             {
                 FrmD_整单提示 frm_1 = new FrmD_整单提示();
                 frm_1._dt = dt;
-                frm_1._str_提示 = string.Format("{0}单中以下商品低于进价销售，{1}", _o数据层.oPiao.PiaoType, "点是继续，点否退出！");
+                frm_1._str_提示 = string.Format("{0}单中以下商品低于进价销售，{1}", _type_销售方式, "点是继续，点否退出！");
                 frm_1._is_询问 = true;
 
                 if (frm_1.ShowDialog() == DialogResult.Cancel)
@@ -100,10 +100,10 @@ namespace Stock
                 }
 
                 //结算信息不完整的行
-                if (getCellText(dr.Cells[C1.str_方式]) == "" ||
-                    getCellText(dr.Cells[C1.str_方式]) == "请选择" ||
-                    getCellText(dr.Cells[C1.decTemp_实收账款]) == "" ||
-                    getCellText(dr.Cells[C1.decTemp_找后账户]) == ""
+                if (getCellText(dr.Cells["商品ID"]) == "" ||
+                    getCellText(dr.Cells["商品ID"]) == "请选择" ||
+                    getCellText(dr.Cells["数量"]) == "" ||
+                    getCellText(dr.Cells["卖价"]) == ""
                         )
                 {
                     g++;
@@ -160,28 +160,28 @@ namespace Stock
             {
                 if (returnStr != "取消")
                 {
-                    MessageBox.Show(returnStr, _o数据层.oPiao.PiaoType);
+                    MessageBox.Show(returnStr, _type_销售方式);
                 }
                 return;
             }
 
             // The account is checked as receiving for 销售 documents and as paying for every other
             // type.
-            returnStr = _o数据层.oPiao.oSoldalix.check_账户(_o数据层.oPiao.PiaoType == "销售" ? "收款" : "付款");
+            returnStr = new db_Piao_Out().Check_票帐数据一致性(_state.PiaoID);
             if (returnStr != "")
             {
-                MessageBox.Show(returnStr, _o数据层.oPiao.PiaoType);
+                MessageBox.Show(returnStr, _type_销售方式);
                 return;
             }
 
-            if (_type_销售方式 == "销售" && o_Piao_Out.isOk_可收款(_state.PiaoID.ToString()) == false)
+            if (_type_销售方式 == "销售" && !(biz_Piao_Out.Query_oByID(_state.PiaoID.ToString()) is o_Piao_Out p可收 && p可收.票状态 != FrmState.审))
             {
                 return;
             }
 
             if (_type_销售方式 == "联系采购")
             {
-                dt = _o数据层.oPiao.得到联系采购错误类商品();
+                dt = new db_Piao_Out().Select负库存商品(_state.PiaoID.ToString())?.Tables[0];
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     FrmD_整单提示 frm_提示 = new FrmD_整单提示();
@@ -194,15 +194,15 @@ namespace Stock
                     }
                 }
 
-                checkStr = _o数据层.oPiao.check_收款前();
+                checkStr = new db_Piao_Out().Check_票帐数据一致性(_state.PiaoID);
                 if (checkStr != "")
                 {
-                    teshu_提示窗口(checkStr);
+                    MessageBox.Show(checkStr);
                     return;
                 }
             }
 
-            yingShouFuJinE = _o数据层.oPiao.YingShouFuJinE;
+            yingShouFuJinE = _o数据层.oPiao.销售金额;
             is_打印 = false;
 
             #region 结算
@@ -210,7 +210,7 @@ namespace Stock
             frm_pay._PiaoType = _type_销售方式;
             frm_pay._YingShouFuJinE = yingShouFuJinE;
             frm_pay._oCustomer = _o数据层.oCustomer;
-            frm_pay._日期 = _o数据层.oPiao.RiQi.Date;
+            frm_pay._日期 = _o数据层.oPiao.日期.Date;
             frm_pay._票ID = _state.PiaoID;
 
             // If the user cancels here, the document stays saved but unapproved, and the form
@@ -236,9 +236,9 @@ namespace Stock
                     return;
                 }
 
-                if (My_System.is_忙碌(_myBusyState) == false)
+                if (!Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _state.PiaoID))
                 {
-                    My_System.set_忙碌("销售收款", true);
+                    Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _state.PiaoID);
                 }
 
                 // The window is rebuilt from the approved state only after the payment has been
@@ -249,22 +249,20 @@ namespace Stock
 
                 if (_type_销售方式 == "销售")
                 {
-                    g_客显.Show_Mode("收款");
-                    g_客显.Show_Value("应收", _o数据层.oPiao.JinE.ToString());
-                    if (_o数据层.oPiao.ZhaoLing != 0)
+                    Show_客显(_o数据层.oPiao.销售金额.ToString());
+                    if (frm_pay.stru_销售收款.deci_找零 != 0)
                     {
                         // Change is shown only when it is non-zero and always with two decimals;
                         // for example, 12.5 is shown as "12.50".
-                        g_客显.Show_Value("找零", _o数据层.oPiao.ZhaoLing.ToString("0.00"));
+                        Show_客显(frm_pay.stru_销售收款.deci_找零.ToString("0.00"));
                     }
                 }
                 else
                 {
-                    g_客显.Show_Mode("退款");
-                    g_客显.Show_Value("应退", _o数据层.oPiao.JinE.ToString());
-                    if (_o数据层.oPiao.ZhaoLing != 0)
+                    Show_客显(_o数据层.oPiao.销售金额.ToString());
+                    if (frm_pay.stru_销售收款.deci_找零 != 0)
                     {
-                        g_客显.Show_Value("找零", _o数据层.oPiao.ZhaoLing.ToString("0.00"));
+                        Show_客显(frm_pay.stru_销售收款.deci_找零.ToString("0.00"));
                     }
                 }
 
@@ -272,12 +270,12 @@ namespace Stock
                 if (is_打印)
                 {
                     // The document is reloaded by its ID, so the receipt prints the stored data.
-                    piao = o_Piao_Out.GetPiao(_state.PiaoID.ToString());
-                    piao.Print(printType.直接打印);
+                    piao = biz_Piao_Out.Query_oByID(_state.PiaoID.ToString());
+                    Common.ToPrint.print_收付款(piao, printType.直接打印);
                 }
                 else
                 {
-                    g_mainUI.Show_状态信息("收款完成！");
+                    Frame.SaveLog.Write_App("收款完成！");
                 }
 
                 #endregion
@@ -297,5 +295,14 @@ namespace Stock
         #endregion
 
 
+
+        /// <summary>
+        /// Shows an amount on the customer display; an empty port setting turns it off.
+        /// </summary>
+        private static void Show_客显(string str_显示内容)
+        {
+            if (global_Set.sCustomerDisplayPort == "") return;
+            PoleDisplayer.Display(str_显示内容, PoleDisplayType.右边框线, global_Set.sCustomerDisplayPort, global_Set.sCustomerDisplayPortBit);
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace Stock
             {
                 // Drop the hold on the old slip first. PiaoID 0 with state 未保存 then makes do_初始化窗口
                 // open a blank slip.
-                this.do_UnBusy(this._myBusyState);
+                Parameters.My_System.忙状态控制.CancelBusy_票(this._myBusyState);
                 this._state.PiaoID = 0;
                 this._state.State = Stock.Enum_State.未保存;
             }
@@ -29,7 +29,7 @@ namespace Stock
             {
                 if (strMsg != "取消")
                 {
-                    this.do_ShowMsg(strMsg);
+                    MessageBox.Show(strMsg);
                 }
                 return;
             }
@@ -44,24 +44,24 @@ namespace Stock
             string str_err = "";
             dt_returnMsg.Columns.Add("错误信息");
             // The below-cost permission is read once for the whole grid, not per row.
-            bool b_有销售权 = MUser.o扩展权限信息.bo_是否可执行扩展权限(MUser.Str_YongHuGuanLiYuan, 扩展权限.销售低于进货价);
+            bool b_有销售权 = biz_Right.os_NowOperatorRights.HaveRight("进销存", "可以销售金额<=进价销售权");
             foreach (DataGridViewRow row in this.dgv_Main.Rows)
             {
                 if (row.IsNewRow || row == null) { continue; }
                 // Rows missing quantity or price are not checked at all.
-                if (row.Cells["出库数量"].Value == null || row.Cells["销售价"].Value == null) { continue; }
+                if (row.Cells["数量"].Value == null || row.Cells["卖价"].Value == null) { continue; }
                 Row_Data rw = (Row_Data)row.Tag;
                 if (rw == null) { continue; }
-                decimal 销售价 = Convert.ToDecimal(row.Cells["销售价"].Value);
+                decimal 销售价 = Convert.ToDecimal(row.Cells["卖价"].Value);
                 decimal 进价 = rw.oNowLib.进价;
-                decimal 销售数量 = Convert.ToDecimal(row.Cells["出库数量"].Value);
-                decimal 销售首数 = MGoods.PP_Get商品首数(rw.oGoods);
-                decimal 销售辅数 = MGoods.PP_Get商品辅数(rw.oGoods);
+                decimal 销售数量 = Convert.ToDecimal(row.Cells["数量"].Value);
+                decimal 销售首数 = rw.o用户录入.数量;
+                decimal 销售辅数 = biz_Goods.Get_商品副数量(rw.oGoods.商品ID, rw.o用户录入.数量);
                 bool b_是否赠品 = rw.o系统标记.赠品标记 == 1 ? true : false;
-                bool b_是否配件 = MGoods.PP_Get商品类别(rw.oGoods) == 类别.配件 ? true : false;
-                string str_规格 = row.Cells["规格型号"].Value.ToString();
+                bool b_是否配件 = rw.oGoods.不计算库存 == 1;
+                string str_规格 = row.Cells["规格"].Value.ToString();
                 // "A100" with note "红色" becomes "A100(红色)". A blank note adds nothing.
-                str_规格 = str_规格 + (row.Cells["规格说明"].Value.ToString().Trim() != "" ? "(" + row.Cells["规格说明"].Value.ToString() + ")" : "");
+                str_规格 = str_规格 + (row.Cells["商品备注"].Value.ToString().Trim() != "" ? "(" + row.Cells["商品备注"].Value.ToString() + ")" : "");
 
                 // A negative sale quantity is reported but the row still gets the price check, so
                 // one row can give two messages.
@@ -74,7 +74,7 @@ namespace Stock
                         dt_returnMsg.Rows.Add(dr_数量);
                     }
 
-                    str_err = MGoods.PP_Get销售单据_检查销售权和退货(进价, 销售价, 销售首数, 销售辅数, b_是否赠品, str_规格, b_是否配件, b_有销售权, MUser.o扩展权限信息.bo_是否可执行扩展权限(MUser.Str_YongHuGuanLiYuan, 扩展权限.销售低于最低价));
+                    str_err = Frm_OutLib_Edit.GetSalePriceLimitMessage(进价, 销售价, rw.oGoods.普通限价, rw.oGoods.最低限价, b_是否赠品 || b_是否配件, str_规格, false, biz_Right.os_NowOperatorRights.HaveRight("进销存", "可以销售金额<=普通限价销售权"), b_有销售权);
 
                     if (str_err != "")
                     {
@@ -108,22 +108,22 @@ namespace Stock
             foreach (DataGridViewRow row in this.dgv_Main.Rows)
             {
                 if (row.IsNewRow || row == null) { continue; }
-                if (row.Cells["出库数量"].Value == null || row.Cells["销售价"].Value == null) { continue; }
+                if (row.Cells["数量"].Value == null || row.Cells["卖价"].Value == null) { continue; }
                 Row_Data rw = (Row_Data)row.Tag;
                 if (rw == null) { continue; }
-                decimal 销售价 = Convert.ToDecimal(row.Cells["销售价"].Value);
+                decimal 销售价 = Convert.ToDecimal(row.Cells["卖价"].Value);
                 decimal 进价 = rw.oNowLib.进价;
-                decimal 出库数量 = Convert.ToDecimal(row.Cells["出库数量"].Value);
-                decimal 首数量 = MGoods.PP_Get商品首数(rw.oGoods);
-                decimal 辅数量 = MGoods.PP_Get商品辅数(rw.oGoods);
+                decimal 出库数量 = Convert.ToDecimal(row.Cells["数量"].Value);
+                decimal 首数量 = rw.o用户录入.数量;
+                decimal 辅数量 = biz_Goods.Get_商品副数量(rw.oGoods.商品ID, rw.o用户录入.数量);
                 bool b_是否赠品 = rw.o系统标记.赠品标记 == 1 ? true : false;
-                bool b_是否配件 = MGoods.PP_Get商品类别(rw.oGoods) == 类别.配件 ? true : false;
-                string str_规格 = row.Cells["规格型号"].Value.ToString();
-                str_规格 = str_规格 + (row.Cells["规格说明"].Value.ToString().Trim() != "" ? "(" + row.Cells["规格说明"].Value.ToString() + ")" : "");
+                bool b_是否配件 = rw.oGoods.不计算库存 == 1;
+                string str_规格 = row.Cells["规格"].Value.ToString();
+                str_规格 = str_规格 + (row.Cells["商品备注"].Value.ToString().Trim() != "" ? "(" + row.Cells["商品备注"].Value.ToString() + ")" : "");
                 // Rows are skipped only after their values are read, so a non-sales slip always
                 // returns an empty table.
                 if (this._type_销售方式 != "销售出库") { continue; }
-                str_ZhiDanDuiHuaKuang = MGoods.PP_Get销售单据_检查是否低于进价(进价, 销售价, 首数量, 辅数量, b_是否赠品, str_规格, b_是否配件);
+                str_ZhiDanDuiHuaKuang = Frm_OutLib_Edit.GetSalePriceWarning(进价, 销售价, rw.oGoods.普通限价, rw.oGoods.最低限价, b_是否赠品 || b_是否配件, str_规格, false);
 
                 if (str_ZhiDanDuiHuaKuang != "")
                 {
@@ -147,9 +147,9 @@ namespace Stock
             // rows and save first.
             if (_state.State != Stock.Enum_State.已审核)
             {
-                if (bo_禁止打印())
+                if (global_Set.isPrintMustCheck)
                 {
-                    this.do_ShowMsg("当前单据不允许打印");
+                    MessageBox.Show("当前单据不允许打印");
                     return;
                 }
                 // A count of 1 or less means no data rows, since the grid's new-row placeholder is
@@ -165,7 +165,7 @@ namespace Stock
                 {
                     if (strMsg != "取消")
                     {
-                        this.do_ShowMsg(strMsg);
+                        MessageBox.Show(strMsg);
                     }
                     return;
                 }
@@ -176,7 +176,7 @@ namespace Stock
                 return;
             }
 
-            this.do_打印单据(this._state.PiaoID, this._type_销售方式);
+            Common.ToPrint.print_销售单(this._state.PiaoID, this._type_销售方式);
         }
 
         /// <summary>
@@ -196,10 +196,10 @@ namespace Stock
                 o._strPiaoState = "0";
                 int id = 0;
                 if (o.ShowDialog() == DialogResult.Cancel) { return; }
-                else { id = this.MValue.str_To_Int(o._strPiaoID); }
+                else { id = DataType.strToInt(o._strPiaoID); }
                 if (id < 1)
                 {
-                    this.do_WriteLog("单据编号无效", true);
+                    Frame.SaveLog.Write_App("单据编号无效", true);
                     return;
                 }
                 int int_busy = 0;
@@ -207,20 +207,20 @@ namespace Stock
                 // the holder, which is shown to the user.
                 if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, id, ref int_busy))
                 {
-                    this.do_ShowMsg("该单据已被领走\n" + int_busy.ToString());
+                    MessageBox.Show("该单据已被领走\n" + int_busy.ToString());
                     return;
                 }
                 // Release this form's hold on the current slip before claiming the chosen one. The
                 // claim can still fail if another user takes the slip between the test above and
                 // this call.
-                this.do_UnBusy(this._myBusyState);
-                if (this.Busy_Work(this._myBusyState, id))
+                Parameters.My_System.忙状态控制.CancelBusy_票(this._myBusyState);
+                if (Parameters.My_System.忙状态控制.SetBusy_票(this._myBusyState, id))
                 {
                 }
                 else
                 {
-                    this.do_WriteLog("占用单据失败：" + id.ToString(), true);
-                    this.do_ShowMsg("该单据已被占用");
+                    Frame.SaveLog.Write_App("占用单据失败：" + id.ToString(), true);
+                    MessageBox.Show("该单据已被占用");
                     return;
                 }
                 // The state changes only after the claim succeeded.
@@ -230,7 +230,7 @@ namespace Stock
             }
             else if (strMsg != "取消")
             {
-                this.do_ShowMsg(strMsg);
+                MessageBox.Show(strMsg);
             }
         }
     }

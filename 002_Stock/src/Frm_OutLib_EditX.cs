@@ -103,33 +103,21 @@ namespace Stock
         /// 重置整个Form到一开始的状态，只做一次
         /// </summary>
         public event de_初始化_一次就够_EventHandler ev_初始化_一次就够;
-        /// <summary>
-        /// Raised for setup that must run once per form instance. Handlers that would be wrong if
-        /// run twice belong here, not in the reset event.
-        /// </summary>
-        public delegate void de_初始化_一次就够_EventHandler();
 
         /// <summary>
         /// 重置整个Form到一开始的状态
         /// </summary>
         public event de_初始化_窗口恢复默认状态_EventHandler ev_初始化_窗口恢复默认状态;
-        /// <summary>
-        /// Unlike the once-only event, this can be raised again whenever the form returns to a
-        /// blank new-invoice state.
-        /// </summary>
-        public delegate void de_初始化_窗口恢复默认状态_EventHandler();
 
         /// <summary>
         /// 从隔壁数据层显示数据，没有读数据操作
         /// </summary>
         public event de_从数据层显示数据_EventHandler ev_从数据层显示数据;
-        public delegate void de_从数据层显示数据_EventHandler();
 
         /// <summary>
         /// 进入状态时，有新状态要求，就报告，队列机制。
         /// </summary>
         public event de_进入只读状态_EventHandler ev_进入只读状态;
-        public delegate void de_进入只读状态_EventHandler();
         #endregion
 
 
@@ -140,30 +128,6 @@ namespace Stock
         /// 有错联接曾经的Label图标，再取消此界面的操作
         /// </summary>
         public event de_保存前检测界面错误_EventHandler ev_保存前检测界面错误;
-        /// <summary>
-        /// If several handlers subscribe, raising this event returns only the last handler's
-        /// result. To honour every check, call each handler from GetInvocationList and stop at the
-        /// first false.
-        /// </summary>
-        public delegate bool de_保存前检测界面错误_EventHandler();  //没有错，返回true
-        /// <summary>
-        /// 保存数据
-        /// </summary>
-        public event de_保存数据_EventHandler ev_保存数据;
-        /// <summary>
-        /// The same multicast rule applies here: a direct raise reports only the last subscriber's
-        /// success. An earlier false is dropped unless each handler is called on its own.
-        /// </summary>
-        public delegate bool de_保存数据_EventHandler();  //没有错误，放回true
-        /// <summary>
-        /// 把界面数据，放进数据层类，以便展示
-        /// </summary>
-        public event de_读数据到数据层_EventHandler ev_读数据到数据层;
-        /// <summary>
-        /// This copies screen values into the data-layer classes. Raise it before anything reads
-        /// those classes, or they still hold the previous values.
-        /// </summary>
-        public delegate void de_读数据到数据层_EventHandler();
         #endregion
 
 

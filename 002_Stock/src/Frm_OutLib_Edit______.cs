@@ -25,27 +25,27 @@ namespace Stock
             string str = "";
             if (_oCustomer == null)
                 return str;
-            str = str + "名称：" + _oCustomer.name + Environment.NewLine;
+            str = str + "名称：" + _oCustomer.顾客名称 + Environment.NewLine;
             //类型
             if (_oCustomerType != null)
-                str = str + "类型：" + _oCustomerType.name + Environment.NewLine;
+                str = str + "类型：" + _oCustomerType.类型名称 + Environment.NewLine;
             else
                 str = str + "类型：" + Environment.NewLine;
-            str = str + "最近输入金额：" + _oCustomer.inp_money.ToString() + Environment.NewLine;
-            str = str + "最近 回扣：" + _oCustomer.inp_fanli.ToString() + Environment.NewLine;
+            str = str + "最近输入金额：" + _oCustomer.预收款.ToString() + Environment.NewLine;
+            str = str + "最近 回扣：" + _oCustomer.积分.ToString() + Environment.NewLine;
             // Spend and balance use two decimals, e.g. 12.5 shows as "12.50". The other numbers
             // use their default formatting.
-            str = str + "累计 消费：" + _oCustomer.consume.ToString("f2") + Environment.NewLine;
-            str = str + "优惠百分比：" + _oCustomer.discount + Environment.NewLine;
+            str = str + "累计 消费：" + _oCustomer.累计消费金额.ToString("f2") + Environment.NewLine;
+            str = str + "优惠百分比：" + _oCustomer.选定价格 + Environment.NewLine;
             str = str +
-                "余额：" + _oCustomer.money.ToString("f2") + Environment.NewLine;
-            str = str + "优惠金额：" + _oCustomer.discount_money + Environment.NewLine;
+                "余额：" + _oCustomer.储值金额.ToString("f2") + Environment.NewLine;
+            str = str + "优惠金额：" + _oCustomer.期初优惠额 + Environment.NewLine;
             //重量
             str = str +
-                "重量：" + _oCustomer.weight + Environment.NewLine;
-            str = str + "最近联系 QQ：" + _oCustomer.qq + Environment.NewLine;
+                "重量：" + _oCustomer.累计积分 + Environment.NewLine;
+            str = str + "最近联系 QQ：" + _oCustomer.QQ + Environment.NewLine;
             //备注
-            str = str + "备注：" + _oCustomer.note + Environment.NewLine;
+            str = str + "备注：" + _oCustomer.顾客备注 + Environment.NewLine;
             return str;
         }
         #endregion
@@ -85,14 +85,13 @@ namespace Stock
                 // The row object itself is kept, so restoring brings back the same cells and
                 // values.
                 _lst_回收项.Add(click_row);
-                FlyTip.Show("调出", null, btn_回收站, MousePosition.X - 120, MousePosition.Y, 0d, 0d);
             }
             //移除的 帐
-            if (getCellText(click_row.Cells["商品全名"]) != "")
+            if (getCellText(click_row.Cells["帐ID"]) != "")
             {
                 // Full names of removed rows are tracked here. Restoring a row takes its name back
                 // out of this list.
-                deleted_帐.Add(getCellText(click_row.Cells["商品全名"]));
+                deleted_帐.Add(getCellText(click_row.Cells["帐ID"]));
             }
             // Cells are read before this point. The row object stays usable after removal.
             dgv_Main.Rows.RemoveAt(e.RowIndex);
@@ -100,7 +99,7 @@ namespace Stock
             set_刷新合计();
             ReSet_btn_选择商品_position();
             dgv_Main.Select();
-            StatusTip.Show("已调出行", true);
+            Write_用户操作("已调出行");
         }
 
         private void btn_回收站_Click(object sender, EventArgs e)
@@ -113,8 +112,8 @@ namespace Stock
             // The menu is rebuilt from the list on every click, so it always matches the list's
             // current contents.
             contextMenuStrip_回收站.Items.Clear();
-            int idx_name = dgv_Main.Columns["货品全称"].Index;
-            int idx_id = dgv_Main.Columns["货品号"].Index;
+            int idx_name = dgv_Main.Columns["品名"].Index;
+            int idx_id = dgv_Main.Columns["商品ID"].Index;
             foreach (DataGridViewRow row in _lst_回收项)
             {
                 ToolStripMenuItem item = new ToolStripMenuItem(row.Cells[idx_name].Value.ToString() +
@@ -135,14 +134,13 @@ namespace Stock
             }
             Write_用户操作("撤销调出行");
             DataGridViewRow row = (DataGridViewRow)item_sender.Tag;
-            FlyTip.Show("撤销", btn_回收站, dgv_Main, 0d, 0d, 0d, 0d);
             // A restored row is added at the end of the grid, not at its old position. Row colours
             // and totals are then reapplied.
             dgv_Main.Rows.Add(row);
             setRedColorRow_赠品();
             set_刷新合计();
 
-            string name = getCellText(row.Cells["商品全名"]);
+            string name = getCellText(row.Cells["帐ID"]);
             if (name != "")
             {
                 deleted_帐.Remove(name);
@@ -153,7 +151,7 @@ namespace Stock
                 btn_回收站.ForeColor = Color.FromName("Black");
                 btn_回收站.Text = "回收";
             }
-            StatusTip.Show("已撤销调出行", true);
+            Write_用户操作("已撤销调出行");
         }
         private void txt_供应商IME_KeyDown(object sender, KeyEventArgs e)
         {

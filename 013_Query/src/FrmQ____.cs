@@ -347,7 +347,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetAllPiaoIDByCond(object condition, object order)
         {
-            return Parameters.biz_Soldalix_In_Order.GetAllPiaoIDByCond((string)condition, (string)order);
+            return new Parameters.db_Soldalix_In_Order().GetPiaoIDs((string)condition, (string)order);
         }
 
         /// <summary>

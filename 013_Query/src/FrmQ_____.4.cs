@@ -105,7 +105,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetPiaoIDsByCond(object cond, object other)
         {
-            return biz_Soldalix_Out.GetPiaoIDsByCond((string)cond, (string)other);
+            return new db_Soldalix_Out().GetPiaoIDs((string)cond, (string)other);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -222,7 +222,8 @@ namespace Query
 
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// The column names and SQL fragments the report reads: the date range of the
         /// salesperson views ("日期", and for 按收款后单据的利润 the 收款日期 of the receipts too) and
         /// the grid columns removed without the commission right.

@@ -1,7 +1,7 @@
 using Frame;
 using Xunit;
 
-namespace Tests.Frame
+namespace Tests.FrameRules
 {
     /// <summary>
     /// Every statement the program sends goes through SqlConvert.AutoConvertSql, which rewrites it for

@@ -1,7 +1,7 @@
 using Frame.Database;
 using Xunit;
 
-namespace Tests.Frame
+namespace Tests.FrameRules
 {
     /// <summary>
     /// The db_ classes build their update statements with SqlBuilder and send them as they are.

@@ -195,7 +195,7 @@ namespace RightManage
             this.tabControlPanel1.Size = new System.Drawing.Size(237, 305);
             this.tabControlPanel1.Style.BackColor = System.Drawing.Color.WhiteSmoke;
             this.tabControlPanel1.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
-            this.tabControlPanel1.Style.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(165)))), ((int)(((byte)(199)))));
+            this.tabControlPanel1.Style.BorderColor.Color = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(165)))), ((int)(((byte)(199)))));
             this.tabControlPanel1.Style.BorderSide = DevComponents.DotNetBar.eBorderSide.Top | DevComponents.DotNetBar.eBorderSide.Right;
             this.tabControlPanel1.Style.GradientAngle = 90;
             this.tabControlPanel1.Style.Shadow.Color = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(254)))));
@@ -270,7 +270,7 @@ namespace RightManage
             this.tabControlPanel2.Size = new System.Drawing.Size(237, 305);
             this.tabControlPanel2.Style.BackColor = System.Drawing.Color.WhiteSmoke;
             this.tabControlPanel2.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
-            this.tabControlPanel2.Style.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(165)))), ((int)(((byte)(199)))));
+            this.tabControlPanel2.Style.BorderColor.Color = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(165)))), ((int)(((byte)(199)))));
             this.tabControlPanel2.Style.BorderSide = DevComponents.DotNetBar.eBorderSide.Top | DevComponents.DotNetBar.eBorderSide.Right;
             this.tabControlPanel2.Style.GradientAngle = 90;
             this.tabControlPanel2.Style.Shadow.Color = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(254)))));
@@ -532,7 +532,7 @@ namespace RightManage
             this.panel_Main.Size = new System.Drawing.Size(721, 389);
             this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panel_Main.Style.BackColorGradientAngle = 90;
-            this.panel_Main.Style.BackgroundImagePosition = DevComponents.DotNetBar.eStyleBackgroundImage.Tile;
+            this.panel_Main.Style.BackgroundImagePosition = DevComponents.DotNetBar.eBackgroundImagePosition.Tile;
             this.panel_Main.Style.LineAlignment = System.Drawing.StringAlignment.Center;
             this.panel_Main.Style.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(132)))), ((int)(((byte)(241)))));
             this.panel_Main.StyleMouseDown.Alignment = System.Drawing.StringAlignment.Center;

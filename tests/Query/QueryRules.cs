@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using Query;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Rules of Query that run without a database: the serial list a line's serials are shown in,
+    /// and the month table the expense chart (FrmQ_费用曲线图) draws from.
+    /// </summary>
+    public class QueryRules
+    {
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        [Fact]
+        public void A_lines_serials_show_one_a_row_whether_comma_or_line_separated()
+        {
+            using (FrmD_QuerySerial frm = new FrmD_QuerySerial())
+            {
+                // Bills store the serials as ",a,b,"; typed lists come a line each.
+                frm._str_序列号 = ",SN01,SN02,\r\nSN03\n ,";
+                Call(frm, "OnLoad", EventArgs.Empty);
+
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                Assert.Equal(3, dgv.RowCount);
+                Assert.Equal("SN01", dgv.Rows[0].Cells["序列号"].Value);
+                Assert.Equal("SN03", dgv.Rows[2].Cells["序列号"].Value);
+                Assert.Contains("3", ((Label)frm.Controls.Find("lb_数量", true)[0]).Text);
+            }
+        }
+
+        [Fact]
+        public void The_expense_chart_gets_a_row_a_month_with_the_chosen_categories_and_the_month_last()
+        {
+            DataTable source = new DataTable();
+            source.Columns.Add("日期");
+            source.Columns.Add("分类");
+            source.Columns.Add("金额");
+            // Sorted by 日期, as the query orders them.
+            source.Rows.Add("202401", "房租", "100");
+            source.Rows.Add("202401", "水电", "20.5");
+            source.Rows.Add("202401", "工资", "999");
+            source.Rows.Add("202402", "水电", "30");
+
+            using (FrmQ_费用曲线图 frm = new FrmQ_费用曲线图())
+            {
+                DataTable dt = (DataTable)Call(frm, "convertColumnRowForDataTable", source, "房租,水电,", "日期");
+
+                Assert.Equal(new[] { "房租", "水电", "日期" }, new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName, dt.Columns[2].ColumnName });
+                Assert.Equal(3, dt.Columns.Count);
+                Assert.Equal(2, dt.Rows.Count);
+                Assert.Equal("2024-01", dt.Rows[0]["日期"]);
+                Assert.Equal("100.00", dt.Rows[0]["房租"]);
+                Assert.Equal("20.50", dt.Rows[0]["水电"]);
+                // A category not chosen is left out; a month without an amount stays empty.
+                Assert.Equal("2024-02", dt.Rows[1]["日期"]);
+                Assert.Equal(DBNull.Value, dt.Rows[1]["房租"]);
+                Assert.Equal("30.00", dt.Rows[1]["水电"]);
+            }
+        }
+    }
+}
