@@ -29,7 +29,7 @@ namespace Stock
          // The caption changes only when initialising in this mode.
          if (_enum_库存初始化方式 == Enum_库存初始化方式.按厂家库块初始化)
          {
-            this.lb_Caption.Text = Frame.CommFun.toWord(66726);
+            this.lb_Caption.Text = GetText(66726);
          }
       }
 
@@ -43,8 +43,8 @@ namespace Stock
       private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
       {
          OpenFileDialog fileDlg = new OpenFileDialog();
-         fileDlg.Title = Frame.CommFun.toWord(21802);
-         fileDlg.Filter = Frame.CommFun.toWord(21812);
+         fileDlg.Title = GetText(21802);
+         fileDlg.Filter = GetText(21812);
          fileDlg.FilterIndex = 1;
          fileDlg.Multiselect = false;
          if (fileDlg.ShowDialog() == DialogResult.OK)
@@ -60,7 +60,7 @@ namespace Stock
             {
                
                cb_ExcelWorkSheet.DataSource = null;//如果此时出错，则清空cb_ExcelWorkSheet下拉项
-               FrmMessageBox.Show_Error(Frame.CommFun.toWord(21866));
+               MessageBox.Show(GetText(21866));
             }   
          }
       }
@@ -75,7 +75,7 @@ namespace Stock
          System.Collections.ArrayList wsList=new System.Collections.ArrayList();
 
          //##获取工作表列表
-         foreach (System.Data.DataRow temdr in Common.FileDataAccess.GetExcelTableName_UseADO(txt_Excel文件路径.Text).Rows)
+         foreach (System.Data.DataRow temdr in Frame.CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
          {
             // The third column of each schema row is taken as the worksheet name.
             wsList.Add(temdr[2]);
@@ -94,19 +94,19 @@ namespace Stock
          // Every listed column is read as text. Add throws if two captions come out equal.
          Dictionary<string, Type> dict = new Dictionary<string, Type>();
          {
-             dict.Add(Frame.CommFun.toWord(2968), typeof(String));
-             dict.Add(Frame.CommFun.toWord(5260), typeof(String));
-             dict.Add(Frame.CommFun.toWord(8576), typeof(String));
-             dict.Add(Frame.CommFun.toWord(36282), typeof(String));
-             dict.Add(Frame.CommFun.toWord(36294), typeof(String));
-             dict.Add(Frame.CommFun.toWord(16142), typeof(String));
-             dict.Add(Frame.CommFun.toWord(16156), typeof(String));
-             dict.Add(Frame.CommFun.toWord(16170), typeof(String));
-             dict.Add(Frame.CommFun.toWord(8712), typeof(String));
-             dict.Add(Frame.CommFun.toWord(8680), typeof(String));
+             dict.Add(GetText(2968), typeof(String));
+             dict.Add(GetText(5260), typeof(String));
+             dict.Add(GetText(8576), typeof(String));
+             dict.Add(GetText(36282), typeof(String));
+             dict.Add(GetText(36294), typeof(String));
+             dict.Add(GetText(16142), typeof(String));
+             dict.Add(GetText(16156), typeof(String));
+             dict.Add(GetText(16170), typeof(String));
+             dict.Add(GetText(8712), typeof(String));
+             dict.Add(GetText(8680), typeof(String));
          }
 
-         return Frame.CommFun.GetExcelSheetContent(Frame.CommFun.toWord(21984) + cb_ExcelWorkSheet.Text + Frame.CommFun.toWord(22018), txt_Excel文件路径.Text, dict);
+         return Frame.CommFun.GetExcelSheetContent(GetText(21984) + cb_ExcelWorkSheet.Text + GetText(22018), txt_Excel文件路径.Text, dict);
       }
 
 
@@ -129,12 +129,12 @@ namespace Stock
             }
             if (!System.IO.File.Exists(txt_Excel文件路径.Text))
             {
-               FrmMessageBox.Show_Error(Frame.CommFun.toWord(22024));
+               MessageBox.Show(GetText(22024));
                return false;
             }
             if (this.cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-               FrmMessageBox.Show_Error(Frame.CommFun.toWord(22024));
+               MessageBox.Show(GetText(22024));
                return false;
             }
             // This takes the first table of the result, so the read must return at least one
@@ -175,28 +175,28 @@ namespace Stock
             {
                // The row being checked becomes the current cell, so when a check fails the
                // offending row is left selected in the grid.
-               this.dgv_Main.CurrentCell = this.dgv_Main.Rows[i].Cells[Frame.CommFun.toWord(2896)];
+               this.dgv_Main.CurrentCell = this.dgv_Main.Rows[i].Cells[GetText(2896)];
 
-               if (this.dgv_Main.Rows[i].Cells[Frame.CommFun.toWord(2896)].Value == null || this.dgv_Main.Rows[i].Cells[Frame.CommFun.toWord(2896)].Value.ToString() == "")
+               if (this.dgv_Main.Rows[i].Cells[GetText(2896)].Value == null || this.dgv_Main.Rows[i].Cells[GetText(2896)].Value.ToString() == "")
                {
-                  error = error + Frame.CommFun.toWord(66752);
+                  error = error + GetText(66752);
                }
-               if (this.dgv_Main.Rows[i].Cells[Frame.CommFun.toWord(2950)].Value == null || this.dgv_Main.Rows[i].Cells[Frame.CommFun.toWord(2950)].Value.ToString() == "")
+               if (this.dgv_Main.Rows[i].Cells[GetText(2950)].Value == null || this.dgv_Main.Rows[i].Cells[GetText(2950)].Value.ToString() == "")
                {
-                  error = error + Frame.CommFun.toWord(66766);
+                  error = error + GetText(66766);
                }
 
                string er = "";
                // The first two columns must be filled in and numeric; the rest may be left empty
                // but must be numeric when filled.
-               er = check_dgv_数字值格式检测(i, Frame.CommFun.toWord(2968), false);
-               er += check_dgv_数字值格式检测(i, Frame.CommFun.toWord(5260), false);
-               er += check_dgv_数字值格式检测(i, Frame.CommFun.toWord(16142), true);
-               er += check_dgv_数字值格式检测(i, Frame.CommFun.toWord(16156), true);
-               er += check_dgv_数字值格式检测(i, Frame.CommFun.toWord(16170), true);
-               er += check_dgv_数字值格式检测(i, Frame.CommFun.toWord(8712), true);
-               er += check_dgv_数字值格式检测(i, Frame.CommFun.toWord(36282), true);
-               er += check_dgv_数字值格式检测(i, Frame.CommFun.toWord(36294), true);
+               er = check_dgv_数字值格式检测(i, GetText(2968), false);
+               er += check_dgv_数字值格式检测(i, GetText(5260), false);
+               er += check_dgv_数字值格式检测(i, GetText(16142), true);
+               er += check_dgv_数字值格式检测(i, GetText(16156), true);
+               er += check_dgv_数字值格式检测(i, GetText(16170), true);
+               er += check_dgv_数字值格式检测(i, GetText(8712), true);
+               er += check_dgv_数字值格式检测(i, GetText(36282), true);
+               er += check_dgv_数字值格式检测(i, GetText(36294), true);
                error = error + er;
 
                // Errors build up across checks, but the loop stops at the first row that has any,
@@ -206,15 +206,15 @@ namespace Stock
                   string errorMes;
                   // If the message mentions the name column's caption, the row is reported without
                   // its name; otherwise the row's name value is put into the message.
-                  if (error.IndexOf(Frame.CommFun.toWord(2896)) > -1)
+                  if (error.IndexOf(GetText(2896)) > -1)
                   {
-                     errorMes = Frame.CommFun.toWord(66780) + error;
+                     errorMes = GetText(66780) + error;
                   }
                   else
                   {
-                     errorMes = string.Concat(Frame.CommFun.toWord(66780), this.dgv_Main.Rows[i].Cells[Frame.CommFun.toWord(2896)].Value.ToString(), Frame.CommFun.toWord(66806), error);
+                     errorMes = string.Concat(GetText(66780), this.dgv_Main.Rows[i].Cells[GetText(2896)].Value.ToString(), GetText(66806), error);
                   }
-                  FrmMessageBox.Show_Error(errorMes);
+                  MessageBox.Show(errorMes);
                   return false;
                }
             }
@@ -243,15 +243,21 @@ namespace Stock
             {
                return "";
             }
-            return fieldName + Frame.CommFun.toWord(66816);
+            return fieldName + GetText(66816);
          }
 
          if (!IsNumber(this.dgv_Main.Rows[rowIndex].Cells[fieldName].Value.ToString()))
          {
-            return fieldName + Frame.CommFun.toWord(66826);
+            return fieldName + GetText(66826);
          }
 
          return "";
+      }
+
+      // The form's hidden strings (captions, column names, messages).
+      private static string GetText(int id)
+      {
+         return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
       }
    }
 }

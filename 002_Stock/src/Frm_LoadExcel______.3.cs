@@ -86,39 +86,37 @@ namespace Stock
 
         void AutoSet_商品分类()
         {
-            string rootName = "服装";
-
-            Parameters.os_GoodsType os_type = null;
-
-            os_type = (Parameters.os_GoodsType)OP_Parameters.Instance.GetAllListObject(rootName, "Parameters.o_GoodsType");
+            Parameters.os_GoodsType os_type = Parameters.biz_GoodsType.QueryAll();
 
             for (int i = 0; i < dgv_Main.RowCount; i++)
             {
                 // Rows with no formatted value are skipped and keep whatever category they already
                 // hold.
-                if (dgv_Main.Rows[i].Cells["st_商品分类"].FormattedValue == null)
+                if (dgv_Main.Rows[i].Cells["分类"].FormattedValue == null)
                 {
                     continue;
                 }
 
                 // The category code is tried first, and the name is used only when no ID matches
                 // the cell text exactly.
-                Parameters.o_GoodsType o_type = get_oGoodsType_分类编号(os_type, dgv_Main.Rows[i].Cells["st_商品分类"].FormattedValue.ToString());
+                Parameters.o_GoodsType o_type = get_oGoodsType_分类编号(os_type, dgv_Main.Rows[i].Cells["分类"].FormattedValue.ToString());
 
                 if (o_type == null)
                 {
-                    o_type = get_oGoodsType_分类名称(os_type, dgv_Main.Rows[i].Cells["st_商品分类"].FormattedValue.ToString());
+                    o_type = get_oGoodsType_分类名称(os_type, dgv_Main.Rows[i].Cells["分类"].FormattedValue.ToString());
                 }
 
                 if (o_type == null)
                 {
                     // Clear the cell so a category matched by an earlier Next is not kept after
                     // the text stops matching.
-                    dgv_Main.Rows[i].Cells["ct_商品分类"].Value = null;
+                    dgv_Main.Rows[i].Cells["分类ID"].Value = null;
+                    dgv_Main.Rows[i].Cells["分类编号"].Value = null;
                     continue;
                 }
 
-                dgv_Main.Rows[i].Cells["ct_商品分类"].Value = o_type.ID.ToString();
+                dgv_Main.Rows[i].Cells["分类ID"].Value = o_type.分类ID.ToString();
+                dgv_Main.Rows[i].Cells["分类编号"].Value = o_type.分类编号;
             }
         }
 
@@ -128,7 +126,7 @@ namespace Stock
         {
             for (int i = 0; i < osGoodsType_分类编号.objs.Length; i++)
             {
-                if (osGoodsType_分类编号.objs[i].ID.ToString() == TypeNumber)
+                if (osGoodsType_分类编号.objs[i].分类编号 == TypeNumber)
                 {
                     return osGoodsType_分类编号.objs[i];
                 }
@@ -144,7 +142,7 @@ namespace Stock
 
             for (int i = 0; i < osGoodsType_分类名称.objs.Length; i++)
             {
-                if (osGoodsType_分类名称.objs[i].Name == TypeName)
+                if (osGoodsType_分类名称.objs[i].名称 == TypeName)
                 {
                     list.Add(osGoodsType_分类名称.objs[i]);
                 }

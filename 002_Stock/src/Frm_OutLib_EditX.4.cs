@@ -147,7 +147,7 @@ namespace Stock
             // rows and save first.
             if (_state.State != Stock.Enum_State.已审核)
             {
-                if (global_Set.isPrintMustCheck)
+                if (Frame.global_Set.isPrintMustCheck)
                 {
                     MessageBox.Show("当前单据不允许打印");
                     return;
@@ -156,7 +156,7 @@ namespace Stock
                 // counted.
                 if (this.dgv_Main.Rows.Count <= 1)
                 {
-                    this.do_WriteLog("表格数据为空,无法打印", this._o数据层.oPiao.iMD_FK_制单人);
+                    Frame.SaveLog.Write_App("表格数据为空,无法打印", true);
                     this.dgv_Main.EndEdit();
                     return;
                 }
@@ -196,7 +196,7 @@ namespace Stock
                 o._strPiaoState = "0";
                 int id = 0;
                 if (o.ShowDialog() == DialogResult.Cancel) { return; }
-                else { id = DataType.strToInt(o._strPiaoID); }
+                else { id = Frame.DataType.strToInt(o._strPiaoID); }
                 if (id < 1)
                 {
                     Frame.SaveLog.Write_App("单据编号无效", true);

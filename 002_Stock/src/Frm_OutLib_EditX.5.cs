@@ -21,7 +21,7 @@ namespace Stock
             // With PiaoID zero nothing is deleted in the database; the screen is only reset.
             if (_state.PiaoID != 0)
             {
-                _myBusyState.Set_忙();
+                Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _state.PiaoID);
                 string sErr = Stock.OutLib.o_数据层.do_删除单据(_state.PiaoID.ToString());
                 // On an error the screen keeps the current invoice.
                 if (sErr != "")
@@ -34,7 +34,7 @@ namespace Stock
             }
 
             _o数据层.oPiao = null;
-            do_新单();
+            _state.PiaoID = 0; _state.State = Enum_State.未保存; do_初始化窗口(_state);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Stock
                     {
                         if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                         {
-                            do_移动单元格(dgv_Main, -1, false);
+                            Common.DgvTool.MoveCell(dgv_Main, -1, false);
                             return true;
                         }
                         break;
@@ -67,7 +67,7 @@ namespace Stock
                     {
                         if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                         {
-                            do_移动单元格(dgv_Main, 1, false);
+                            Common.DgvTool.MoveCell(dgv_Main, 1, false);
                             return true;
                         }
                         break;
@@ -83,7 +83,7 @@ namespace Stock
                         if (dgv_Main.CurrentCell == null) return false;
                         if (!dgv_Main.IsCurrentCellInEditMode && !dgv_Main.Focused) return false;
 
-                        if (dgv_Main.CurrentCell.OwningColumn.Name == WorkOneColumn.Name)
+                        if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
                         {
                             Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.以条码.ToString();
                             bool is新行 = false;
@@ -96,7 +96,7 @@ namespace Stock
                         }
 
                         // In any other column Enter moves on to the next cell.
-                        do_移动单元格(dgv_Main, 1, true);
+                        Common.DgvTool.MoveCell(dgv_Main, 1, true);
                         return true;
                     }
             }
@@ -124,7 +124,7 @@ namespace Stock
             string s1 = dgv_Main.EditingControl.Text;//现在修改的值
             if (s1 == "") return;
 
-            decimal d1 = myConvert.ConvertToDecimal(s1);
+            decimal d1 = Frame.DataType.strToDecimal(s1);
             // Text that converts to zero but is not literally "0" is replaced by "0", e.g. "abc"
             // or "0.00" both become "0".
             if (d1 == 0 && s1 != "0")
@@ -142,48 +142,48 @@ namespace Stock
 
             string sNameColumn  = (dgv_Main.Columns[e.ColumnIndex].Name + "");
 
-            if (sNameColumn == WorkOneColumn.Code) return;
-            if (sNameColumn == WorkOneColumn.Unit) return;
+            if (sNameColumn == "条码") return;
+            if (sNameColumn == "单位") return;
 
-            if (sNameColumn == WorkOneColumn.Count)
+            if (sNameColumn == "数量")
             {
-                decimal d数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells[WorkOneColumn.Count].Value);
+                decimal d数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
                 if (_type_销售方式 == "退货" && d数量 > 0)
                 {
                     d数量 = decimal.Negate(d数量);
                     // A return (退货) quantity is forced negative, e.g. 5 becomes -5. Writing the
                     // cell raises this handler again, but -5 is not above zero, so it stops there.
-                    dgv_Main.Rows[e.RowIndex].Cells[WorkOneColumn.Count].Value = d数量;
+                    dgv_Main.Rows[e.RowIndex].Cells["数量"].Value = d数量;
                 }
             }
 
-            Stock.OutLib.Row_Data rowData = (Stock.OutLib.Row_Data)dgv_Main.Rows[e.RowIndex].DataBoundItem;
+            Stock.OutLib.Row_Data rowData = (Stock.OutLib.Row_Data)dgv_Main.Rows[e.RowIndex].Tag;
             if (rowData == null) return;
 
-            if (sNameColumn == WorkOneColumn.Count || sNameColumn == WorkOneColumn.Price || sNameColumn == WorkOneColumn.Yfje)///数量、单价或者是应付金额变化
+            if (sNameColumn == "数量" || sNameColumn == "卖价" || sNameColumn == "金额")///数量、单价或者是应付金额变化
             {
                 if (dgv_Main.Rows[e.RowIndex].Cells[sNameColumn].Value != null)
                 {
                     // refChanged数量 writes other cells of the row; the flag makes those writes skip
                     // this handler instead of recalculating recursively.
                     _is_正在读取数据 = true;
-                    mod_销售明细.refChanged数量(e.RowIndex, sNameColumn, dgv_Main.Rows[e.RowIndex].Cells[sNameColumn].Value.ToString());
+                    mod_销售明细.Edit_一行商品(e.RowIndex, sNameColumn, dgv_Main.Rows[e.RowIndex].Cells[sNameColumn].Value.ToString());
                     _is_正在读取数据 = false;
                 }
                 do_刷新合计();
             }
 
-            if (sNameColumn == WorkOneColumn.Discount)
+            if (sNameColumn == "折扣")
             {
                 _is_正在读取数据 = true;
-                mod_销售明细.refChanged数量(e.RowIndex, sNameColumn, Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells[sNameColumn].Value));
+                mod_销售明细.Edit_一行商品(e.RowIndex, sNameColumn, Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells[sNameColumn].Value));
                 _is_正在读取数据 = false;
             }
 
             // Marks the row as changed so it is saved.
-            if (rowData.o系统标记.要保存吗 == "否")
+            if (rowData.o系统标记.要保存吗 == "不保存")
             {
-                rowData.o系统标记.要保存吗 = "是";
+                rowData.o系统标记.要保存吗 = "要保存";
             }
         }
 
@@ -207,9 +207,9 @@ namespace Stock
         private void btn_选择商品_Enter(object sender, EventArgs e)
         {
             if (_iCurrentEditRowIndex != -1)
-                if (dgv_Main.Rows[_iCurrentEditRowIndex].Cells[WorkOneColumn.Code].Visible)
+                if (dgv_Main.Rows[_iCurrentEditRowIndex].Cells["条码"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells[WorkOneColumn.Code];
+                    dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells["条码"];
                 }
         }
 
@@ -240,7 +240,7 @@ namespace Stock
             if (dgv_Main.CurrentCell.Value != null)
                 s = dgv_Main.CurrentCell.Value.ToString();
 
-            global_Set.SetCB(s);
+            Clipboard.SetDataObject(s);
         }
     }
 }

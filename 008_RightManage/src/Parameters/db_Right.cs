@@ -779,7 +779,7 @@ where 序号=" + str_ID_Value;
         private DataSet SelectAllMenuID(string strOperatorID)
         {
             string strTable;
-            strTable = "select 菜单ID from OperatorRight as t where ";
+            strTable = "select 菜单ID from OperatorRight as t where t.操作员ID=* union select 菜单ID from RoleRight as t where t.操作员ID in (select 角色ID from t_OperatorRole where 操作员ID=*)";
             strTable = strTable.Replace("*", strOperatorID);
             return (DataSet)dbFunction.GetDataSet(strTable);
         }
@@ -791,7 +791,7 @@ where 序号=" + str_ID_Value;
         private DataSet SelectRightRoleMenuID(string strOperatorID)
         {
             string strTable;
-            strTable = "select 菜单ID from RoleRight as t where ";
+            strTable = "select 菜单ID from RoleRight as t where t.操作员ID in (select 角色ID from t_OperatorRole where 操作员ID=*)";
             strTable = strTable.Replace("*", strOperatorID);
             return (DataSet)dbFunction.GetDataSet(strTable);
         }
