@@ -198,7 +198,8 @@ namespace Stock
             // an empty grid.
             _oPiaoIn.品种数 = dgv_Main.Rows.Count - 1;
             _oPiaoIn.入库金额 = CommFun.GetSumFrom_Dgv(dgv_Main, 金额.Name);
-            _oPiaoIn.入库方式 = _PiaoType;
+            // The audit (Parameters.CaiGou) and the list know a purchase as "普通采购入库".
+            _oPiaoIn.入库方式 = _PiaoType == "采购入库" ? "普通采购入库" : _PiaoType;
             _oPiaoIn.单据号 = txt_单据号.Text;
             // These two types never keep a supplier, even when one was entered.
             if (_oPiaoIn.供应商ID != 0 && (_PiaoType == "报溢单" || _PiaoType == "报损单"))

@@ -50,7 +50,7 @@ namespace Stock
             if (_WindowState == "窗口新增" || this._oPiaoIn == null)
             {
                 this._oPiaoIn = new o_Piao_In();
-                this._oPiaoIn.入库方式 = "采购入库";
+                this._oPiaoIn.入库方式 = "普通采购入库";
                 // A new-goods receipt (新商品标志 1) stays a draft until it is audited.
                 this._oPiaoIn.新商品标志 = 1;
                 this._oPiaoIn.票状态 = "票待审核";

@@ -54,21 +54,20 @@ namespace Stock
         {
             try
             {
-                string strPath = (string)FrmD_ShowFile_Set.Get参数Rows(Parameter.ProgramParameter.GetTable(), PublicParameterID._ExecutableProgramPath_简单商品信息导入EXCEL模板);
-                // A missing template file gets the same contact-administrator error as any
-                // exception.
-                if (!Common.FrmD_ShowFile_Set.IsExistsFile(strPath))
-                { MyMessageBox.ShowError(Frame.Properties.Resources.str请联系管理员); return; }
+                string strPath = Application.StartupPath + "\\Template\\简单商品信息导入EXCEL模板.xls";
+                // A missing template file gets the same error as any exception.
+                if (!System.IO.File.Exists(strPath))
+                { MessageBox.Show("模板文件不存在，请联系管理员！"); return; }
                 // Opens the file with its associated program.
                 System.Diagnostics.Process.Start(strPath);
             }
             catch (Exception)
-            { MyMessageBox.ShowError(Frame.Properties.Resources.str请联系管理员); }
+            { MessageBox.Show("模板文件不存在，请联系管理员！"); }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Set_设置分类(Parameters.o_GoodsType oGoodsType)
         {
-            if (oGoodsType == null) { MyMessageBox.ShowError("商品分类为空"); return; }
+            if (oGoodsType == null) { MessageBox.Show("商品分类为空"); return; }
 
             if (this.dgv_Main.Rows.Count > 0)
             {
@@ -76,9 +75,9 @@ namespace Stock
                 {
                     // Every row gets the same name, ID and code, overwriting any category already
                     // there.
-                    this.dgv_Main[Column_商品分类.Name, i].Value = oGoodsType.Name;
-                    this.dgv_Main[Column_商品分类ID.Name, i].Value = (object)oGoodsType.ID;
-                    this.dgv_Main[Column_分类编码.Name, i].Value = oGoodsType.Code;
+                    this.dgv_Main[分类.Name, i].Value = oGoodsType.名称;
+                    this.dgv_Main[分类ID.Name, i].Value = (object)oGoodsType.分类ID;
+                    this.dgv_Main[分类编号.Name, i].Value = oGoodsType.分类编号;
                 }
             }
         }
@@ -143,6 +142,80 @@ namespace Stock
             {
                 this.dgv_Main.Rows[rowIndex].Selected = selectAll;
             }
+        }
+
+        /// <summary>
+        /// 导入选中的行：每行成为一条新商品入库帐，交给打开本窗体的入库单
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btn_导入数据_Click(object sender, EventArgs e)
+        {
+            if (this.dgv_Main.SelectedRows.Count == 0) { MessageBox.Show("请选择要导入的行！"); return; }
+            if (chk_启用商品分类管理.Checked)
+            {
+                foreach (DataGridViewRow row in this.dgv_Main.SelectedRows)
+                {
+                    if (!row.IsNewRow && CellText(row, 分类编号.Name) == "")
+                    {
+                        row.Cells[分类.Name].Style.BackColor = Color.Red;
+                        MessageBox.Show("有商品未设置分类，请先选择分类！");
+                        return;
+                    }
+                }
+            }
+
+            System.Collections.Generic.List<o_Soldalix_InNew> list = new System.Collections.Generic.List<o_Soldalix_InNew>();
+            _frm_进度条 = new Frm_进度条();
+            _frm_进度条.Show();
+            try
+            {
+                // SelectedRows lists the last selected first, so the rows are taken bottom-up to
+                // keep the sheet's order.
+                for (int i = this.dgv_Main.SelectedRows.Count - 1; i >= 0; i--)
+                {
+                    DataGridViewRow row = this.dgv_Main.SelectedRows[i];
+                    _frm_进度条.AddValue(this.dgv_Main.SelectedRows.Count, this.dgv_Main.SelectedRows.Count - i);
+                    if (row.IsNewRow) { continue; }
+                    o_Soldalix_InNew item = new o_Soldalix_InNew();
+                    item.品名 = CellText(row, 品名.Name);
+                    item.分类编号 = CellText(row, 分类编号.Name);
+                    item.条码 = CellText(row, 条码.Name);
+                    item.商家编码 = CellText(row, 商家编码.Name);
+                    item.单位 = CellText(row, 单位.Name);
+                    item.规格 = CellText(row, 规格.Name);
+                    item.零售价 = Frame.CommFun.To_四舍五入(DataType.strToDecimal(CellText(row, 零售价.Name)), 2);
+                    item.数量 = DataType.strToDecimal(CellText(row, 数量.Name));
+                    item.进价 = DataType.strToDecimal(CellText(row, 进价.Name));
+                    item.批号 = CellText(row, 批号.Name);
+                    item.品牌 = CellText(row, 品牌.Name);
+                    item.预警下限 = DataType.strToDecimal(CellText(row, 预警下限.Name));
+                    item.默认进价 = DataType.strToDecimal(CellText(row, 默认进价.Name));
+                    item.参考售价1 = DataType.strToDecimal(CellText(row, 参考售价1.Name));
+                    item.参考售价2 = DataType.strToDecimal(CellText(row, 参考售价2.Name));
+                    item.参考售价3 = DataType.strToDecimal(CellText(row, 参考售价3.Name));
+                    item.最低限价 = DataType.strToDecimal(CellText(row, 最低限价.Name));
+                    item.备注 = CellText(row, 商品备注.Name);
+                    item.帐备注 = CellText(row, 备注.Name);
+                    DateTime dt_有效期;
+                    if (DateTime.TryParse(CellText(row, 有效期.Name), out dt_有效期)) { item.有效期 = dt_有效期; }
+                    item.金额 = item.数量 * item.进价;
+                    list.Add(item);
+                }
+            }
+            finally
+            {
+                _frm_进度条.Close();
+                _frm_进度条 = null;
+            }
+            _oSoldalixInNews = list.ToArray();
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        private static string CellText(DataGridViewRow row, string columnName)
+        {
+            object value = row.Cells[columnName].Value;
+            return value == null ? "" : value.ToString().Trim();
         }
         #endregion
     }

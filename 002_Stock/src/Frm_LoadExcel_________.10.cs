@@ -20,7 +20,8 @@ namespace Stock
 
         private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
         {
-            DataHelper.DataGridViewPreferencess(dgv_Main, false);
+            // Rows are added by the matching step only.
+            dgv_Main.AllowUserToAddRows = false;
         }
 
         private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
@@ -33,14 +34,14 @@ namespace Stock
                 txt_Excel文件路径.Text = openFile.FileName;
                 try
                 {
-                    cb_ExcelWorkSheet.Items = LoadExcelTableName();
+                    cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
                 }
                 catch (Exception ext)
                 {
                     // Clear the list on failure so the sheets of a previously chosen file are not
                     // offered.
-                    cb_ExcelWorkSheet.Items = null;
-                    Tips(ext.Message);
+                    cb_ExcelWorkSheet.DataSource = null;
+                    MessageBox.Show(ext.Message);
 
                 }
             }
@@ -52,7 +53,7 @@ namespace Stock
         {
             var arrayList = new ArrayList();
 
-            var list = Frame.CommFun.GetExcelSheetTableName(txt_Excel文件路径.Text).Rows;
+            var list = Frame.CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows;
             foreach (DataRow item in list)
             {
                 // Each schema row supplies its third column as a sheet name.
@@ -87,15 +88,15 @@ namespace Stock
             // passes.
             if (tabControl1.SelectedTab == tabItem_第一步)
             {
-                if (!txt_Excel文件路径.Text.isEmpt())
+                if (txt_Excel文件路径.Text.Trim() == "")
                 {
-                    Tips("没有选择Excel文件");
+                    MessageBox.Show("没有选择Excel文件");
                     return false;
                 }
 
                 if (cb_ExcelWorkSheet.SelectedIndex < 0)
                 {
-                    Tips("没有选择Excel文件");
+                    MessageBox.Show("没有选择Excel文件");
                     return false;
                 }
 
@@ -103,7 +104,7 @@ namespace Stock
                 // earlier.
                 _dt = ReadGoodsInfo().Tables[0];
 
-                _dt = _dt.RemoveEmptyRows();
+                _dt = RemoveEmptyRows(_dt);
 
 
             }
@@ -120,7 +121,7 @@ namespace Stock
 
             string str_匹配方式 = _str_匹配方式s + ",";
 
-            string[] ss = str_匹配方式.ToSplitString(',');
+            string[] ss = str_匹配方式.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             for (int i = 0; i < ss.Length; i++)
             {
@@ -167,6 +168,24 @@ namespace Stock
             {
                 return;
             }
+        }
+
+        /// <summary>A copy of the table without the rows whose cells are all empty.</summary>
+        private static DataTable RemoveEmptyRows(DataTable dt)
+        {
+            DataTable dt_new = dt.Clone();
+            foreach (DataRow dr in dt.Rows)
+            {
+                foreach (object obj in dr.ItemArray)
+                {
+                    if (obj != null && obj != DBNull.Value && obj.ToString().Trim() != "")
+                    {
+                        dt_new.ImportRow(dr);
+                        break;
+                    }
+                }
+            }
+            return dt_new;
         }
 
         private void btn_上一步_Click(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace Stock
 		{
 			if (this._int_匹配数 <= 0)
 			{
-				MessageManager.ShowMsgBox("当前表格中无数据可操作！");
+				MessageBox.Show("当前表格中无数据可操作！");
 				return;
 			}
 
@@ -27,11 +27,11 @@ namespace Stock
 
 			// The check column is read by its grid binding name, so the filter only applies when
 			// the table has that column.
-			if ((this._PiaoType == "Show_入库") && dt.Columns.Contains(str_检查列))
+			if ((this._PiaoType == "采购入库") && dt.Columns.Contains(str_检查列))
 			{
 				dataSource.RowFilter = "断货=false";
 			}
-			if ((this._PiaoType == "Show_退货") && dt.Columns.Contains(str_检查列))
+			if ((this._PiaoType == "采购退货") && dt.Columns.Contains(str_检查列))
 			{
 				dataSource.RowFilter = "断货=true";
 			}
@@ -41,7 +41,7 @@ namespace Stock
 			DataTable table = dataSource.ToTable();
 			if ((table != null) && (table.Rows.Count != 0))
 			{
-				MessageManager.ShowMsgBox("有" + table.Rows.Count + "因库存不存在而无法导入");
+				MessageBox.Show("有" + table.Rows.Count + "因库存不存在而无法导入");
 				return;
 			}
 
@@ -61,7 +61,7 @@ namespace Stock
 			{
 				DataGridViewRow row = this.dgv_Main.Rows[i];
 
-				if (row.Cells[12].Value.ToString() != "已匹配")
+				if (Convert.ToString(row.Cells[匹配.Name].Value) != "已匹配")
 				{
 					continue;
 				}
@@ -69,42 +69,42 @@ namespace Stock
 				o_Soldalix_In value = new o_Soldalix_In();
 
 				// Rows whose goods cannot be looked up are skipped without notice.
-				o_Goods goods = (o_Goods)Lib_Combox.GET_Obj(row.Cells[2].Value.ToString());
+				o_Goods goods = biz_Goods.Query_oByID(Convert.ToString(row.Cells[商品ID.Name].Value));
 				if (goods == null)
 				{
 					continue;
 				}
-				value.str_商品ID = goods.str_商品ID;
+				value.商品ID = goods.商品ID;
 
-				if (row.Cells[4].Value != null)
+				if (row.Cells[进价.Name].Value != null)
 				{
-					value.fl_进价 = Math.Round(Convert.ToDecimal(row.Cells[4].Value), 4);
+					value.进价 = Math.Round(Convert.ToDecimal(row.Cells[进价.Name].Value), 4);
 				}
-				value.dec_数量 = Math.Round(Convert.ToDecimal(row.Cells[9].Value), 4);
+				value.数量 = Math.Round(Convert.ToDecimal(row.Cells[数量.Name].Value), 4);
 				// Price and quantity are each rounded to 4 places, then the amount to 2. For
 				// example, 1.23456 × 3 gives 1.2346 × 3 = 3.7038, which becomes 3.70.
-				value.dec_金额 = Math.Round(value.fl_进价 * value.dec_数量, 2);
+				value.金额 = Math.Round(value.进价 * value.数量, 2);
 
-				value.mstr_备注 = (row.Cells[11].Value == null) ? "" : row.Cells[11].Value.ToString();
-				value.ints_小转换量 = Convert.ToInt32(row.Cells[3].Value);
+				value.帐备注 = (row.Cells[备注.Name].Value == null) ? "" : row.Cells[备注.Name].Value.ToString();
+				value.序列号 = Frame.DataType.string_from_obj(row.Cells[序列号.Name].Value);
 
 				// A date equal to DateTime.MinValue means no expiry date, so the field is left
 				// unset.
-				if ((row.Cells[8].Value != null) &&
-					(DateTime.Parse(row.Cells[8].Value.ToString()) != DateTime.MinValue))
+				if ((row.Cells[有效期.Name].Value != null) &&
+					(DateTime.Parse(row.Cells[有效期.Name].Value.ToString()) != DateTime.MinValue))
 				{
-					value.dtm_失效期 = DateTime.Parse(row.Cells[8].Value.ToString());
+					value.有效期 = DateTime.Parse(row.Cells[有效期.Name].Value.ToString());
 				}
-				if ((row.Cells[6].Value != null) &&
-					(row.Cells[6].Value.ToString() != ""))
+				if ((row.Cells[批号.Name].Value != null) &&
+					(row.Cells[批号.Name].Value.ToString() != ""))
 				{
-					value.str_批号 = row.Cells[6].Value.ToString();
+					value.批号 = row.Cells[批号.Name].Value.ToString();
 				}
 
 				if (this._frm_进度条 != null)
 				{
 					// Progress follows the grid index, so skipped rows still advance it.
-					this._frm_进度条.刷新界面(this.dgv_Main.Rows.Count, i);
+					this._frm_进度条.AddValue(this.dgv_Main.Rows.Count, i);
 				}
 
 				soldalix_Ins.Add(value);
@@ -132,16 +132,16 @@ namespace Stock
 				string str = System.Windows.Forms.Application.StartupPath + "\\模板\\采购入库商品导入模板.xls";
 				if (File.Exists(str))
 				{
-					OpenDocument.OpenFile(str);
+					System.Diagnostics.Process.Start(str);
 				}
 				else
 				{
-					MessageManager.ShowMsgBox("模板文件不存在");
+					MessageBox.Show("模板文件不存在");
 				}
 			}
 			catch (Exception)
 			{
-				MessageManager.ShowMsgBox("打开模板文件失败");
+				MessageBox.Show("打开模板文件失败");
 			}
 		}
 
@@ -151,14 +151,14 @@ namespace Stock
 			FrmD_选择商品匹配方式 amd_Method = new FrmD_选择商品匹配方式();
 
 			// Batch numbers are not offered as a matching key for stock-in.
-			if (this._PiaoType == "Show_入库")
+			if (this._PiaoType == "采购入库")
 			{
 				amd_Method.is使用批号 = false;
 			}
 
 			if (amd_Method.ShowDialog() == DialogResult.OK)
 			{
-				txt_匹配方式.Text = Option.GetSetting("进销存", "匹配方式", "匹配方式", "");
+				txt_匹配方式.Text = (string)Frame.CommonX.LoadReg("AppSetup", "商品匹配方式", "商品匹配方式", "");
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace Stock
 
 			if (this._str_匹配方式s == "")
 			{
-				MessageManager.ShowMsgBox("请先选择商品匹配方式");
+				MessageBox.Show("请先选择商品匹配方式");
 				return;
 			}
 
@@ -182,7 +182,7 @@ namespace Stock
 
 			if (str != "")
 			{
-				MessageManager.ShowMsgBox(str + "，请检查后重新导入");
+				MessageBox.Show(str + "，请检查后重新导入");
 			}
 			else
 			{

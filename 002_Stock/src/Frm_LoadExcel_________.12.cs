@@ -83,7 +83,7 @@ namespace Stock
                     //生成匹配SQL语句-End
 
                     Parameters.os_Goods obj商品 =
-                        Factory.I().ItemModel().GetModel<Parameters.os_Goods>(str_条件);
+                        Parameters.biz_Goods.Query_osByCond(str_条件);
 
                     this.dgv_Main.Rows.Add();
 
@@ -92,19 +92,19 @@ namespace Stock
                     // A null result, a null array and an empty array all count as no match.
                     if (obj商品 == null || obj商品.objs == null || obj商品.objs.Length == 0)
                     {
-                        dgr.Cells["状态"].Value = "匹配失败";
+                        dgr.Cells["匹配"].Value = "匹配失败";
                         _int_无匹配数++;
                     }
                     else if (obj商品.objs.Length == 1)
                     {
-                        dgr.Cells["状态"].Value = "匹配完成";
-                        dgr.Cells["amGoodsId"].Value = obj商品.objs[0].Uuid;
+                        dgr.Cells["匹配"].Value = "已匹配";
+                        dgr.Cells["商品ID"].Value = obj商品.objs[0].商品ID;
                         _int_匹配数++;
                     }
                     else if (obj商品.objs.Length > 1)
                     {
                         // With several matches, amGoodsId stays empty.
-                        dgr.Cells["状态"].Value = "匹配到多个药品";
+                        dgr.Cells["匹配"].Value = "匹配到多个药品";
                         _int_多匹配数++;
                     }
 
@@ -136,7 +136,7 @@ namespace Stock
 
                     if (_dt.Columns.Contains("goods_code"))
                     {
-                        dgr.Cells["goods_code"].Value =
+                        dgr.Cells["商家编码"].Value =
                             _dt.Rows[i]["goods_code"];
                     }
 
@@ -145,13 +145,13 @@ namespace Stock
                     if (_dt.Columns.Contains("失效日期") &&
                         Convert.ToDateTime(_dt.Rows[i]["失效日期"].ToString()) > DateTime.MinValue)
                     {
-                        dgr.Cells["失效日期"].Value =
+                        dgr.Cells["有效期"].Value =
                             Convert.ToDateTime(_dt.Rows[i]["失效日期"].ToString());
                     }
 
                     if (_dt.Columns.Contains("商品名称"))
                     {
-                        dgr.Cells["商品名称"].Value =
+                        dgr.Cells["品名"].Value =
                             _dt.Rows[i]["商品名称"];
                     }
 
@@ -190,7 +190,7 @@ namespace Stock
                     #endregion
 
                     if (frm != null)
-                        frm.SetValue(_dt.Rows.Count, i);
+                        frm.AddValue(_dt.Rows.Count, i);
                 }
 
             }

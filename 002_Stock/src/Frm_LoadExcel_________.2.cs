@@ -70,7 +70,7 @@ namespace Stock
             ArrayList arryTableName;
             arryTableName = new ArrayList();
 
-            foreach (DataRow drSheet in Common.LoadExcelToDataBase.GetExcelSheetInfo(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow drSheet in Frame.CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 arryTableName.Add(drSheet[2]);
             }

@@ -113,7 +113,7 @@ namespace Stock
                 catch (Exception)
                 {
                     this.cb_ExcelWorkSheet.DataSource = null;
-                    p_ShowMsgBox("当查询Sheet时，出错..");
+                    MessageBox.Show("当查询Sheet时，出错..");
                 }
             }
         }
@@ -122,7 +122,7 @@ namespace Stock
         {
             ArrayList exceltables = new ArrayList();
 
-            foreach (DataRow tables in this.txt_Excel文件路径.Text.Excel_GetSchemaTable().Rows)
+            foreach (DataRow tables in CommFun.GetExcelSheetNames(this.txt_Excel文件路径.Text).Rows)
             {
                 exceltables.Add(tables[2]);
             }
@@ -161,7 +161,7 @@ namespace Stock
             // was.
             if (!File.Exists(this.txt_Excel文件路径.Text) || this.cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                p_ShowMsgBox("请先选择Excel文件, 按 确认 按钮获取EXCEL分页.");
+                MessageBox.Show("请先选择Excel文件, 按 确认 按钮获取EXCEL分页.");
 
                 return false;
             }
@@ -223,8 +223,14 @@ namespace Stock
                 return;
             }
 
-            // The ",全部" entry is removed from the text shown to the user.
-            this.txt_匹配方式.Text = KeyWord_Replace("匹配方式不是订单中的列表:{列表}", "{列表}", "{列表}", "").Replace(",全部", "");
+            // The sheet's columns are offered as the match columns; the ",全部" entry is removed
+            // from the text shown to the user.
+            List<string> lst_列 = new List<string>();
+            foreach (DataColumn dc in this._dt.Columns)
+            {
+                lst_列.Add(dc.ColumnName);
+            }
+            this.txt_匹配方式.Text = string.Join(",", lst_列.ToArray()).Replace(",全部", "");
 
             Change_面板(true);
         }
@@ -290,7 +296,7 @@ namespace Stock
             // With no matched rows the form stays open and _oSoldalixOutOrders is not assigned.
             if (_int_匹配数 <= 0)
             {
-                p_ShowMsgBox("导入完成!");
+                MessageBox.Show("导入完成!");
                 return;
             }
 
@@ -327,7 +333,7 @@ namespace Stock
                     continue;
                 }
 
-                Parameters.o_Goods _Goods = (Parameters.o_Goods)(Tool.FindSingle_From_DataTable(_商品ID.ToString()));
+                Parameters.o_Goods _Goods = Parameters.biz_Goods.Query_oByID(_商品ID.ToString());
 
                 if (_Goods == null)
                 {
@@ -336,17 +342,16 @@ namespace Stock
 
                 Parameters.o_Soldalix_Out_Order dataRow = new Parameters.o_Soldalix_Out_Order();
 
-                // The goods barcode becomes the line's 自编码. 客户 and 订单号 are copied from the grid
-                // row as text.
-                dataRow.Set_自编码_str(_Goods.条码);
-                dataRow.客户_str = Convert.ToString(row.Cells["客户"].Value);
-                dataRow.订单号_str = Convert.ToString(row.Cells["订单号"].Value);
+                // The matched goods, with the quantity and price of the grid row.
+                dataRow.商品ID = _Goods.商品ID;
+                dataRow.数量 = DataType.decimal_from_obj(row.Cells["数量"].Value);
+                dataRow.售价 = DataType.decimal_from_obj(row.Cells["单价"].Value);
 
                 if (_frm_进度条 != null)
                 {
                     // Progress is reported against the full grid row count. Skipped rows never
                     // advance it, so it may not reach the total.
-                    _frm_进度条.Increment(this.dgv_Main.Rows.Count, rowIndex);
+                    _frm_进度条.AddValue(this.dgv_Main.Rows.Count, rowIndex);
                 }
 
                 oSoldalixOutOrders.Add(dataRow);
@@ -378,7 +383,7 @@ namespace Stock
 
                 if (!File.Exists(_路径))
                 {
-                    p_ShowMsgBox("没有设置目录,请在设置中设置相应的目录");
+                    MessageBox.Show("没有设置目录,请在设置中设置相应的目录");
                     return;
                 }
 
@@ -386,7 +391,7 @@ namespace Stock
             }
             catch (Exception)
             {
-                p_ShowMsgBox("目录不存在,请在设置中重写设置相应的目录");
+                MessageBox.Show("目录不存在,请在设置中重写设置相应的目录");
             }
         }
     }

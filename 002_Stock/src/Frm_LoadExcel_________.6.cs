@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using Frame.Class;
-using DBjiaojie;
 
 namespace Stock
 {
@@ -37,7 +35,7 @@ namespace Stock
             //进行数据完整性检查
             if (_匹配方式 == "")
             {
-                Msg.ShowInformation("请修改匹配方式.");
+                MessageBox.Show("请修改匹配方式.");
                 return;
             }
 
@@ -47,7 +45,7 @@ namespace Stock
             //检查匹配条件字段是否存在
             if ((str_匹配条件 = Check_Excel文件中的字段()) != "")
             {
-                Msg.ShowInformation(str_匹配条件 + ",请选中这列再导入.");
+                MessageBox.Show(str_匹配条件 + ",请选中这列再导入.");
                 return;
             }
 
@@ -94,7 +92,7 @@ namespace Stock
                         // This strips the trailing " and ", e.g. "商品全名='A' and " becomes
                         // "商品全名='A'". It is safe because each condition ends with a quote.
                         str_全名 = str_全名.Trim().TrimEnd('d').TrimEnd('n').TrimEnd('a');
-                        os_Goods os_obj = (os_Goods)new DataQueryOpr().SelectManyByDesOpr(os_Goods.CreateInstance(), str_全名);
+                        os_Goods os_obj = biz_Goods.Query_osByCond(str_全名);
 
                         //给datagirdview添加一行
                         dgv_Main.Rows.Add();
@@ -104,21 +102,21 @@ namespace Stock
                         // A null result, a null array and an empty array all count as not found.
                         if (os_obj == null || os_obj.objs == null || os_obj.objs.Length <= 0)
                         {
-                            dr.Cells["匹配结果"].Value = "查无此商品";
+                            dr.Cells["匹配"].Value = "查无此商品";
                             _int_无匹配数++;//无匹配数自动增加
                         }
                         else if (os_obj.objs.Length == 1)
                         {
-                            dr.Cells["匹配结果"].Value = "成功";
-                            // The cell holds the matched os_Goods object itself, not its name.
-                            dr.Cells["商品名称"].Value = (os_Goods)os_obj.objs[0];
+                            dr.Cells["匹配"].Value = "已匹配";
+                            // The import step takes the goods by this ID.
+                            dr.Cells["商品ID"].Value = os_obj.objs[0].商品ID;
                             _int_匹配数++;
                         }
                         else if (os_obj.objs.Length > 1)
                         {
                             // With several matches the product cell stays empty and the row is
                             // left for manual handling.
-                            dr.Cells["匹配结果"].Value = "匹配多项(不自动处理)";
+                            dr.Cells["匹配"].Value = "匹配多项(不自动处理)";
                             _int_多匹配数++;
                         }
 
@@ -164,7 +162,7 @@ namespace Stock
                         if (frm != null)
                         {
                             // Progress is measured against all rows, including the skipped ones.
-                            frm.Show_process_int(_dt.Rows.Count, i);
+                            frm.AddValue(_dt.Rows.Count, i);
                         }
                     }
                 }

@@ -7,12 +7,8 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Frame;
 using RightManage;//权限
-using DataQuery;//数据查询
 using Common;//环境变量
 using System.Threading;//用于线程
-using 配方管理_界面;
-using 财务_工具;
-using 配方管理_工具;
 
 namespace Stock
 {
@@ -23,20 +19,7 @@ namespace Stock
     [采用模板(false,false,"订单商品导入模板.xls","")]
     public partial class Frm_LoadExcel_销售订单商品导入 : FrmBaseFrame
     {
-        #region 构造函数
-
-        /// <summary>
-        /// InitializeComponent creates the grid, tabs and input boxes, so no member that touches a
-        /// control may run before it.
-        /// </summary>
-        public Frm_LoadExcel_销售订单商品导入()
-        {
-
-            InitializeComponent();
-
-        }
-
-        #endregion
+        // The constructor is in Frm_LoadExcel_________.5.cs.
 
         #region method
 

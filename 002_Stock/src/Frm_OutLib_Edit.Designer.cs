@@ -48,6 +48,8 @@ namespace Stock
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_品名;
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_规格;
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_数量;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn col_零售价;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn col_折扣;
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_销售价;
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_金额;
         internal System.Windows.Forms.DataGridViewTextBoxColumn col_进价;
@@ -127,6 +129,8 @@ namespace Stock
             this.col_品名 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_规格 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_零售价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_折扣 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_销售价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_金额 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_进价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -385,6 +389,8 @@ namespace Stock
             this.col_品名,
             this.col_规格,
             this.col_数量,
+            this.col_零售价,
+            this.col_折扣,
             this.col_销售价,
             this.col_金额,
             this.col_进价,
@@ -536,6 +542,18 @@ namespace Stock
             this.col_数量.Name = "数量";
             this.col_数量.HeaderText = "数量";
             this.col_数量.DataPropertyName = "数量";
+            // 
+            // col_零售价
+            // 
+            this.col_零售价.Name = "零售价";
+            this.col_零售价.HeaderText = "零售价";
+            this.col_零售价.DataPropertyName = "零售价";
+            // 
+            // col_折扣
+            // 
+            this.col_折扣.Name = "折扣";
+            this.col_折扣.HeaderText = "折扣";
+            this.col_折扣.DataPropertyName = "折扣";
             // 
             // col_销售价
             // 

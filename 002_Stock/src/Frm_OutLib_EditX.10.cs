@@ -16,12 +16,12 @@ namespace Stock
         /// </summary>
         private void btnI_反审核当前单据_Click(object sender, EventArgs e)
         {
-            Frm_OutLib.result_反审核检查 result_反审核检查 = Frm_OutLib.单据是否允许反审核2014(_state.PiaoID);
-            if (result_反审核检查.result == Frm_OutLib.result_反审核检查结果.取消)
+            OutLib.Frm_OutLib.result_反审核检查 result_反审核检查 = OutLib.Frm_OutLib.do_检查是否允许执行反审核(_state.PiaoID);
+            if (result_反审核检查.result == OutLib.Frm_OutLib.result_反审核检查结果.取消检查)
             {
                 return;
             }
-            if (result_反审核检查.result == Frm_OutLib.result_反审核检查结果.检查失败)
+            if (result_反审核检查.result == OutLib.Frm_OutLib.result_反审核检查结果.检查失败)
             {
                 if (result_反审核检查.err != "")
                 {
@@ -29,24 +29,24 @@ namespace Stock
                 }
                 return;
             }
-            string a = get_反审核检查信息(_state.PiaoID.ToString());
+            string a = new Parameters.db_Piao_Out().Check_票帐数据一致性(_state.PiaoID);
             if (a != "")
             {
                 MessageBox.Show(a, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             int int_占用者 = 0;
-            if (My_System.忙状态控制.TestBusy_票(_myBusyState, _state.PiaoID, ref int_占用者))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _state.PiaoID, ref int_占用者))
             {
                 MessageBox.Show("单据正被其他用户使用(" + int_占用者 + ")");
                 return;
             }
             // Runs only after the check shows no other user holds the document. This form's own
             // busy state is ended before the reversal.
-            结束忙状态(_myBusyState);
-            if (!do_反审核(_myBusyState, _state.PiaoID))
+            Parameters.My_System.忙状态控制.CancelBusy_票(_myBusyState);
+            if (Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(_state.PiaoID.ToString()) != "")
             {
-                写日志("单据未被反审核：" + _state.PiaoID.ToString(), true);
+                Frame.SaveLog.Write_App("单据未被反审核：" + _state.PiaoID.ToString(), true);
                 MessageBox.Show("反审核失败");
                 return;
             }
@@ -99,12 +99,12 @@ namespace Stock
             }
             int num = dgv_Main.Rows.Count - 1;
             txt_品种.Text = num.ToString();
-            decimal d = get_列合计(dgv_Main, "数量", "");
+            decimal d = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "数量");
             // Quantity drops trailing zeros (12.50 shows as "12.5", 3 as "3"); the amount always
             // keeps two decimals (3 shows as "3.00").
             string text = d.ToString("0.##");
             txt_数量.Text = text;
-            decimal d2 = get_列合计(dgv_Main, "销售金额", "");
+            decimal d2 = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "金额");
             string text2 = d2.ToString("0.00");
             txt_销售金额.Text = text2;
         }
@@ -122,9 +122,9 @@ namespace Stock
                 for (int i = 0; i < cb_仓库.Items.Count; i++)
                 {
                     Parameters.o_Lib o_Lib = (Parameters.o_Lib)cb_仓库.Items[i];
-                    if (取仓库ID(o_Lib) == int_仓库ID)
+                    if (o_Lib.仓库ID == int_仓库ID)
                     {
-                        result = 取仓库名称(o_Lib);
+                        result = o_Lib.仓库名称;
                         break;
                     }
                 }
@@ -186,11 +186,11 @@ namespace Stock
                     // "取消" is the value callers check to tell a user cancel from an error.
                     return "取消";
                 }
-                string p = do_删除单据(_state.PiaoID.ToString());
+                string p = Stock.OutLib.o_数据层.do_删除单据(_state.PiaoID.ToString());
                 // A failed delete is only logged; the method still reports success.
                 if (p != "")
                 {
-                    写日志(p, true);
+                    Frame.SaveLog.Write_App(p, true);
                 }
                 _state.is_保存过草稿单 = true;
                 return "";
@@ -217,7 +217,7 @@ namespace Stock
                     }
                 }
             }
-            do_新建票(mod_销售票, this);
+            mod_销售票.do_从界面读数据_对数据层的Piao赋值(this);
             string p2 = do_Save_触发所有模块的保存("");
             if (p2 != "")
             {
@@ -225,7 +225,7 @@ namespace Stock
             }
             // Runs only after every module saved, so the number and IDs come from the stored
             // document.
-            txt_票号.Text = 取票号(_o数据层.oPiao);
+            txt_票号.Text = _o数据层.oPiao.票号;
             for (int y01 = 0; y01 < dgv_Main.Rows.Count; y01++)
             {
                 if (dgv_Main.Rows[y01].IsNewRow)
@@ -233,19 +233,19 @@ namespace Stock
                     continue;
                 }
                 Row_Data row_Data2 = (Row_Data)dgv_Main.Rows[y01].Tag;
-                if (row_Data2.o系统标记.要保存吗 == "不要")
+                if (row_Data2.o系统标记.要保存吗 == "不保存")
                 {
                     continue;
                 }
                 // The 条码串联 cell must hold an integer, or Convert.ToInt32 throws here. The row is
                 // then marked "不要" so later saves skip it.
-                row_Data2.oZhang信息.销售帐ID = Convert.ToInt32(dgv_Main.Rows[y01].Cells["条码串联"].FormattedValue.ToString());
-                row_Data2.oZhang信息.销售票ID = 取票ID(_o数据层.oPiao);
-                row_Data2.o系统标记.要保存吗 = "不要";
+                row_Data2.oZhang信息.销售帐ID = Convert.ToInt32(dgv_Main.Rows[y01].Cells["品名"].Tag);
+                row_Data2.oZhang信息.销售票ID = _o数据层.oPiao.销售票ID;
+                row_Data2.o系统标记.要保存吗 = "不保存";
             }
             _state.is_保存过草稿单 = true;
             _state.State = Enum_State.已保存;
-            _state.PiaoID = 取票ID(_o数据层.oPiao);
+            _state.PiaoID = _o数据层.oPiao.销售票ID;
             return "";
         }
 
@@ -259,22 +259,22 @@ namespace Stock
         {
             // Snapshot of the data layer. If any module's save throws, it is restored so partial
             // changes are discarded and the exception text is returned.
-            Stock.OutLib.o_数据层 o = Frame.CommonX.DeepCopy<Stock.OutLib.o_数据层>(_o数据层);
+            Stock.OutLib.o_数据层 o = Frame.CommonX.ObjectCopy<Stock.OutLib.o_数据层>(_o数据层);
             try
             {
-                开始记录(get_保存日志());
+                Frame.SaveLog.Write_App("开始保存:" + _state.PiaoID);
                 // With no handler attached nothing is collected, and the save counts as
                 // successful.
                 if (w != null)
                 {
                     w(this, e);
                 }
-                结束记录(get_保存日志());
+                Frame.SaveLog.Write_App("结束保存:" + _state.PiaoID);
             }
             catch (Exception ex)
             {
                 _o数据层 = o;
-                记录异常(get_保存日志(), ex);
+                Frame.SaveLog.Write_App("保存出错:" + ex, true);
                 return ex.Message;
             }
             return "";
@@ -312,7 +312,7 @@ namespace Stock
                 if (dgv_Main.IsCurrentCellInEditMode)
                 {
                     dgv_Main.EndEdit();
-                    ((FrmBaseFrame)this).btn_Close.Focus();
+                    btn_保存.Focus();
                 }
                 string str_调用save票数据表结构 = do_save_data(true, "保存");
                 if (str_调用save票数据表结构 != "")
@@ -327,9 +327,9 @@ namespace Stock
             }
             // Failing to end the busy state is only logged; the document is still treated as
             // released.
-            if (!结束忙状态(_myBusyState))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(_myBusyState))
             {
-                写日志("执行结束票InitStat", true);
+                Frame.SaveLog.Write_App("执行结束票InitStat", true);
             }
             return true;
         }
@@ -340,9 +340,9 @@ namespace Stock
         private void Frm_OutLib_EditX_FormClosed(object sender, FormClosedEventArgs e)
         {
             dgvToolButton_用户自定义列宽.Dispose();
-            if (frm_附属窗口 != null)
+            if (_FrmD_商品图片 != null)
             {
-                frm_附属窗口.Visible = false;
+                _FrmD_商品图片.Visible = false;
             }
         }
         #endregion
@@ -361,7 +361,7 @@ namespace Stock
                 return;
             }
             Parameters.o_Employee chooseEmployee = frmD_ChooseEmployee.chooseEmployee;
-            cb_业务员.Text = 取员工名称(chooseEmployee);
+            cb_业务员.Text = chooseEmployee.姓名;
         }
         #endregion
 
@@ -370,7 +370,7 @@ namespace Stock
         //输入
         private void txt_顾客_MouseEnter(object sender, EventArgs e)
         {
-            do_加载顾客(mod_顾客);
+            mod_顾客.ShowBalloon_顾客信息_();
         }
         #endregion
         #endregion

@@ -10,7 +10,7 @@ namespace Stock
         private void dgv_Main_CurrentCellChanged_1(object sender, EventArgs e)
         {
             // The picture is refreshed only while its window exists.
-            if (_FrmD_商品图片 != null && _FrmD_商品图片.IsNotNull())
+            if (_FrmD_商品图片 != null)
             {
                 Show_图片();
             }
@@ -32,7 +32,7 @@ namespace Stock
             }
             if (msg=="Success")
             {
-                ExcelGridView.FrmHelp.DataGridViewSetRefresh(this.dgv_Main);
+                this.dgv_Main.Refresh();
             }
             #endregion
         }

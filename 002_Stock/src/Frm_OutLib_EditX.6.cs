@@ -28,12 +28,10 @@ namespace Stock
             if (e.KeyChar == '\r')
             {
                 // 1.如果 当前单元格不为空，执行 “KeyDownVK_RETURN（e）” 操作
-                if (CommonClass.dgv_GetCurrentCell(dgv_Main).IsNotNull())
+                if (dgv_Main.CurrentCell != null && dgv_Main.CurrentCell.Value != null)
                 {
                     // Return so the new-row handling below does not run as well.
-                    KeyDown
-                            .VK_RETURN
-                            .dataGridView_KeyDown(sender, e, Keys.Return, dgv_Main);
+                    Common.DgvTool.MoveCell(dgv_Main, 1, true);
                     return;
                 }
 
@@ -41,13 +39,11 @@ namespace Stock
                 //  2.1若为true，则新增一行，并使“货号”列获取焦点。
                 if (dgv_Main.CurrentCell.RowIndex == dgv_Main.Rows.Count - 1)
                 {
-                    string str_ColName = CommonClass.dgv_GetCurrentCell(dgv_Main).OwningColumn.Name;
+                    string str_ColName = dgv_Main.CurrentCell.OwningColumn.Name;
 
                     if (string.Compare(str_ColName, "col_货号", true) == 0)
                     {
-                        KeyDown
-                            .VK_RETURN
-                            .dataGridView_KeyDown(sender, e, Keys.Return, dgv_Main);
+                        Common.DgvTool.MoveCell(dgv_Main, 1, true);
                         dgv_Main.BeginEdit(true);
                     }
 
@@ -173,8 +169,8 @@ namespace Stock
             }
 
             // 行不为空
-            if (dgv_Main[1, e.RowIndex].GetContainingRow().DataBoundItem != null &&
-                ((Row_Data)dgv_Main[1, e.RowIndex].GetContainingRow().DataBoundItem).Field_GoodsID != null)
+            if (dgv_Main.Rows[e.RowIndex].Tag != null &&
+                ((Row_Data)dgv_Main.Rows[e.RowIndex].Tag).oGoods.商品ID > 0)
             {
                 // 合计行 -- 返回
                 if (e.RowIndex >= dgv_Main.Rows.Count - 1)
@@ -185,14 +181,14 @@ namespace Stock
                 ReSet_btn_选择商品_position();
 
                 // 设置 已有数据格 为只读
-                CommonClass.SetReadOnlay_DGV(dgv_Main);
+                mod_销售明细.do_所有行赠品界面设置();
             }
 
             // 行为空
             else
             {
                 //设置 全部可用
-                GeneralMethod.设置_控件组状态(CommonClass.dgv_GetCurrentRow(dgv_Main), true);
+                dgv_Main.Rows[e.RowIndex].ReadOnly = false;
             }
 
             //重新计算合计金额
@@ -202,9 +198,8 @@ namespace Stock
             // Rebuilds the usable and unusable row lists for the clicked row before the Close
             // check reads them. Because && binds tighter than ||, the 修改 state alone disables
             // Close, while 浏览 also needs both lists non-empty.
-            mod_销售明细.实体_获取_当前可用行(e.RowIndex);
             //设置"关闭按钮"是否可用
-            if (_state.State == Enum_State.修改 || _state.State == Enum_State.浏览 && mod_销售明细._lst_可用行.Any() && mod_销售明细._lst_不可用行.Any())
+            if (_state.State == Enum_State.已保存 && mod_销售明细._lst_回收项.Any())
             {
                 base.btn_Close.Enabled = false;
             }
@@ -229,7 +224,7 @@ namespace Stock
 
                 foreach (var r in mod_销售明细._lst_回收项)
                 {
-                    ToolStripMenuItem item = new ToolStripMenuItem(r.Cells["col_货号"].Value.ToString() + "    " + r.Cells["col_商品描述"].Value.ToString());
+                    ToolStripMenuItem item = new ToolStripMenuItem(r.Cells["商品ID"].Value + "    " + r.Cells["品名"].Value);
                     item.Click += new EventHandler(toolStripMenuItem_Click);
                     // The Tag carries the recycled row to toolStripMenuItem_Click.
                     item.Tag = r;
@@ -254,7 +249,7 @@ namespace Stock
 
             DataGridViewRow dgv_Row = (DataGridViewRow)menuItem.Tag;
             // Totals are recomputed afterwards because the restored line changes them.
-            mod_销售明细.实体_粘贴_不可用行(dgv_Row);
+            mod_销售明细.do_从回收站恢复一行商品(dgv_Row);
 
             // 重新计算合计金额
             do_刷新合计();
@@ -376,7 +371,7 @@ namespace Stock
 
         private void cb_业务员_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.txt_业务员.Text = this.cb_业务员.cb_GetTag();
+            this.txt_业务员.Text = this.cb_业务员.Text;
         }
 
         private void cb_业务员_Leave(object sender, EventArgs e)
@@ -384,7 +379,7 @@ namespace Stock
             this.cb_业务员.Visible = false;
             // The tag is copied again when the editor hides, so the text box holds the final
             // choice.
-            this.txt_业务员.Text = this.cb_业务员.cb_GetTag();
+            this.txt_业务员.Text = this.cb_业务员.Text;
         }
         #endregion
 
@@ -395,7 +390,7 @@ namespace Stock
             {
                 // Copies the tag before hiding. The Leave handler below only hides and relies on
                 // TextChanged to keep the text box current.
-                this.txt_备注.Text = this.cb_备注.cb_GetTag(); this.cb_备注.Visible = false;
+                this.txt_备注.Text = this.cb_备注.Text; this.cb_备注.Visible = false;
             }
         }
 
@@ -410,7 +405,7 @@ namespace Stock
 
         private void cb_备注_TextChanged(object sender, EventArgs e)
         {
-            this.txt_备注.Text = this.cb_备注.cb_GetTag();
+            this.txt_备注.Text = this.cb_备注.Text;
         }
 
         private void cb_备注_Leave(object sender, EventArgs e)

@@ -15,21 +15,21 @@ namespace Stock
     {
         private void txt_单据号_TextChanged(object sender, EventArgs e)
         {
-            lb_单据号.SetText(txt_单据号.GetText());
+            lb_单据号.Text = txt_单据号.Text;
         }
 
         private void cb_仓库_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!cb_仓库.QLIsSelectOper())
+            if (!cb_仓库.DroppedDown)
             {
                 return;
             }
             // Once the document has goods lines, a different warehouse is refused except on
             // stock-ledger returns: the box is reset to the shown warehouse and the default below
             // is not saved.
-            if (dgv_Main.RowCount > 1 && this._type_销售方式 != "销售返回(库存账)" && this.cb_仓库.GetText() != this.txt_仓库.GetText())
+            if (dgv_Main.RowCount > 1 && this._type_销售方式 != "销售返回(库存账)" && this.cb_仓库.Text != this.txt_仓库.Text)
             {
-                cb_仓库.SetText(txt_仓库.GetText());
+                cb_仓库.Text = txt_仓库.Text;
                 MessageBoxEx.Show("此销售单已有商品，确实修改仓库?");
                 return;
             }
@@ -37,37 +37,37 @@ namespace Stock
             {
                 // The per-line warehouse column is switched only for returns; other sale types
                 // leave it as it is.
-                if (this.cb_仓库.GetText() == "按商品选择仓库")
+                if (this.cb_仓库.Text == "按商品选择仓库")
                 {
-                    dgv_Main.Columns["col_仓库"].Visible = true;
+                    dgv_Main.Columns["仓库"].Visible = true;
                 }
                 else
                 {
-                    dgv_Main.Columns["col_仓库"].Visible = false;
+                    dgv_Main.Columns["仓库"].Visible = false;
                 }
             }
             int wareId = Convert.ToInt32(cb_仓库.SelectedValue);
             // The chosen warehouse becomes the saved default for outbound documents.
-            Program.Save_设置值("销售", "出库单", "默认仓库", wareId);
-            this.txt_仓库.SetText(this.cb_仓库.GetText());
+            CommonX.SaveReg("销售", "出库单", "默认仓库", wareId);
+            this.txt_仓库.Text = this.cb_仓库.Text;
         }
 
         private void cb_仓库_Leave(object sender, EventArgs e)
         {
             this.cb_仓库.Visible = false;
-            this.txt_仓库.SetText(this.cb_仓库.GetText());
+            this.txt_仓库.Text = this.cb_仓库.Text;
         }
 
         private void cb_仓库_MouseLeave(object sender, EventArgs e)
         {
             // While a selection is under way, the pointer leaving must not hide the box and cut
             // the pick short.
-            if (this.cb_仓库.QLIsSelectOper())
+            if (this.cb_仓库.DroppedDown)
             {
                 return;
             }
             this.cb_仓库.Visible = false;
-            this.txt_仓库.SetText(this.cb_仓库.GetText());
+            this.txt_仓库.Text = this.cb_仓库.Text;
         }
 
         private void txt_仓库_MouseEnter(object sender, EventArgs e)
@@ -78,7 +78,7 @@ namespace Stock
             }
             // This runs after the audit check so that a user tied to one warehouse never gets the
             // box, even on an unaudited document.
-            if (Program.GET_用户仓库ID() != 0 && Program.Is限定用户仓库())
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
                 this.cb_仓库.Visible = false;
             }
@@ -113,7 +113,7 @@ namespace Stock
                 e.Cancel = true;
                 return;
             }
-            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["col_商品ID"].Value) < 1)
+            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1)
             {
                 e.Cancel = true;
                 return;
@@ -125,12 +125,12 @@ namespace Stock
             }
             // Price choice is offered only when prices come from sales orders and choosing is
             // allowed; otherwise the items are hidden.
-            if (Program.GET_设置_价格来源() != "销售订单" || !Program.Is允许选择价格())
+            if (!global_Set.isSelectSellPrice)
             {
                 RefreshMenu_选择价格菜单(Type_显示状态.不显示);
                 return;
             }
-            Row_Data row = (Row_Data)this.dgv_Main.CurrentRow.DataBoundItem;
+            Row_Data row = (Row_Data)this.dgv_Main.CurrentRow.Tag;
             // Gift lines, and lines with no bound row, see the price items but disabled.
             if (row != null && row.o系统标记.赠品标记 != 1)
             {
@@ -143,7 +143,7 @@ namespace Stock
         private void btn_商品菜单_Click(object sender, EventArgs e)
         {
             if (dgv_Main.RowCount >= 1 && this.dgv_Main.CurrentRow != null && !this.dgv_Main.CurrentRow.IsNewRow
-                && Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["col_商品ID"].Value) >= 1)
+                && Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value) >= 1)
             {
                 // The offsets put the menu above the button with right edges aligned, e.g. a
                 // 150-wide menu on a 60-wide button sits at x = -90.
@@ -155,13 +155,13 @@ namespace Stock
         {
             // "1" marks the line as a gift and "0" clears it; totals are recomputed after the flag
             // changes.
-            this.mod_销售明细.Set_row赠品标记(this.dgv_Main.CurrentRow.Index, "1", "");
+            this.mod_销售明细.Edit_一行商品(this.dgv_Main.CurrentRow.Index, "赠品标记", "");
             this.do_刷新合计();
         }
 
         private void ToolStripMenuItem_非赠品_Click(object sender, EventArgs e)
         {
-            this.mod_销售明细.Set_row赠品标记(this.dgv_Main.CurrentRow.Index, "0", "");
+            this.mod_销售明细.Edit_一行商品(this.dgv_Main.CurrentRow.Index, "取消赠品", "");
             this.do_刷新合计();
         }
 
@@ -179,18 +179,18 @@ namespace Stock
                     continue;
                 }
                 // With no goods ID on the current line, no row matches and the result is empty.
-                if (this.dgv_Main.CurrentRow.Cells["col_商品ID"].Value == null)
+                if (this.dgv_Main.CurrentRow.Cells["商品ID"].Value == null)
                 {
                     continue;
                 }
-                if (this.dgv_Main.Rows[i].Cells["col_商品ID"].Value.ToString() != this.dgv_Main.CurrentRow.Cells["col_商品ID"].Value.ToString())
+                if (this.dgv_Main.Rows[i].Cells["商品ID"].Value.ToString() != this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString())
                 {
                     continue;
                 }
-                if (this.dgv_Main.Rows[i].Cells["col_序列号"].Value != null && this.dgv_Main.Rows[i].Cells["col_序列号"].Value.ToString() != "")
+                if (this.dgv_Main.Rows[i].Cells["序列号"].Value != null && this.dgv_Main.Rows[i].Cells["序列号"].Value.ToString() != "")
                 {
                     // Serial strings are joined as stored, with nothing added between them.
-                    str = str + this.dgv_Main.Rows[i].Cells["col_序列号"].Value.ToString();
+                    str = str + this.dgv_Main.Rows[i].Cells["序列号"].Value.ToString();
                 }
             }
             return str;
@@ -202,32 +202,32 @@ namespace Stock
             {
                 return;
             }
-            Row_Data row = (Stock.OutLib.Row_Data)this.dgv_Main.CurrentRow.DataBoundItem;
+            Row_Data row = (Stock.OutLib.Row_Data)this.dgv_Main.CurrentRow.Tag;
             if (row == null)
             {
                 return;
             }
             // Kit goods are skipped with no message.
-            if (row.oGoods.是否套装 == 1)
+            if (row.oGoods.不计算库存 == 1)
             {
                 return;
             }
-            int comId = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["col_商品ID"].Value);
+            int comId = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
             int wareId = row.oNowLib.仓库ID;
-            decimal count = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["col_数量"].Value);
-            string str_序列号F = Convert.ToString(this.dgv_Main.CurrentRow.Cells["col_序列号"].Value);
+            decimal count = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["数量"].Value);
+            string str_序列号F = Convert.ToString(this.dgv_Main.CurrentRow.Cells["序列号"].Value);
             decimal price = row.oNowLib.进价;
             if (comId < 1)
             {
                 return;
             }
-            Parameters.o_Goods goods = cbase.Find_Row_FromId<o_Goods>(comId.ToString());
+            Parameters.o_Goods goods = biz_Goods.Query_oByID(comId.ToString());
             if (goods == null)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("没有找到商品(ID:" + comId + ")");
                 return;
             }
-            if (goods.是否启用序列号 == 0)
+            if (goods.启用序列号 == 0)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("当前商品不是序列号管理");
                 return;
@@ -242,7 +242,7 @@ namespace Stock
                 if (inputSerial.ShowDialog() == DialogResult.OK)
                 {
                     // Both the grid cell and the bound row get the new serials.
-                    this.dgv_Main.CurrentRow.Cells["col_序列号"].Value = inputSerial._str_序列号s;
+                    this.dgv_Main.CurrentRow.Cells["序列号"].Value = inputSerial._str_序列号s;
                     row.str_序列号 = inputSerial._str_序列号s;
                 }
             }
@@ -256,13 +256,13 @@ namespace Stock
                 serial1._str_序列号s = str_序列号F;
                 serial1._deci_商品数量 = count;
                 // The line's purchase price is passed only when costing is not by serial.
-                if (Program.GET_设置_成本核算() == Type_成本核算.不按序列号.ToString())
+                if (global_Set.str_成本核算 != Type_成本核算.个别计价法.ToString())
                 {
                     serial1._deci_进价 = price;
                 }
                 if (serial1.ShowDialog() == DialogResult.OK)
                 {
-                    this.dgv_Main.CurrentRow.Cells["col_序列号"].Value = serial1._str_序列号s;
+                    this.dgv_Main.CurrentRow.Cells["序列号"].Value = serial1._str_序列号s;
                     row.str_序列号 = serial1._str_序列号s;
                 }
             }

@@ -33,7 +33,7 @@ namespace Stock
                 this._FrmD_商品图片._groupName = this.FindForm().GetType().FullName;
                 this.AddOwnedForm(this._FrmD_商品图片);
             }
-            this._FrmD_商品图片.EditID = dgv_Main.CurrentRow == null ? f2i1Ux0Dm2XaooGymFwE(11838) : dgv_Main.CurrentRow.Cells[f2i1Ux0Dm2XaooGymFwE(2874)].Value.ToString();
+            this._FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? f2i1Ux0Dm2XaooGymFwE(11838) : dgv_Main.CurrentRow.Cells[f2i1Ux0Dm2XaooGymFwE(2874)].Value.ToString());
             this._FrmD_商品图片.Visible = true;
             // Gives focus back to the edit form so typing in the grid goes on after the picture
             // appears.
@@ -101,13 +101,13 @@ namespace Stock
             if (r < 0)
                 return;
 
-            o_Goods goods = (o_Goods)Get_商品(r.ToString());
+            o_Goods goods = biz_Goods.Query_oByID(r.ToString());
             if (goods == null)
                 return;
 
             // This only ever disables. In 显示不可用 every item stays disabled, and in 显示可用 the special
             // price is blocked when 特价标记 is 0.
-            if (goods.特价标记 == 0)
+            if (goods.是否特价商品 == 0)
                 MenuItem_特价.Enabled = false;
 
             MenuItem_参考售价.Text = f2i1Ux0Dm2XaooGymFwE(9358);
@@ -121,7 +121,7 @@ namespace Stock
             MenuItem_最低限价.Text = f2i1Ux0Dm2XaooGymFwE(8712);
             MenuItem_最低限价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(13990) + goods.最低限价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
             MenuItem_售价.Text = f2i1Ux0Dm2XaooGymFwE(8576);
-            MenuItem_售价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(14006) + goods.售价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
+            MenuItem_售价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(14006) + goods.零售价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
             MenuItem_特价.Text = f2i1Ux0Dm2XaooGymFwE(9480);
             MenuItem_特价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(14018) + goods.特价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
 
@@ -132,7 +132,7 @@ namespace Stock
             MenuItem_参考价3.Tag = goods.参考价3;
             MenuItem_普通限价.Tag = goods.普通限价;
             MenuItem_最低限价.Tag = goods.最低限价;
-            MenuItem_售价.Tag = goods.售价;
+            MenuItem_售价.Tag = goods.零售价;
             MenuItem_特价.Tag = goods.特价;
         }
 
@@ -147,11 +147,11 @@ namespace Stock
 
             int rowindex = Convert.ToInt32(dgv_Main.CurrentRow.Cells[f2i1Ux0Dm2XaooGymFwE(2874)].Value);
 
-            o_Goods goods = (o_Goods)Get_商品(rowindex.ToString());
+            o_Goods goods = biz_Goods.Query_oByID(rowindex.ToString());
 
             if (goods == null)
             {
-                Functions.MessageError(f2i1Ux0Dm2XaooGymFwE(47332));
+                MessageBox.Show(f2i1Ux0Dm2XaooGymFwE(47332));
                 return;
             }
 
@@ -159,7 +159,7 @@ namespace Stock
             // filled converts to 0.
             decimal 卖价 = Convert.ToDecimal(((ToolStripMenuItem)sender).Tag);
 
-            mod_销售明细.SetValue(dgv_Main.CurrentRow.Index, f2i1Ux0Dm2XaooGymFwE(8584), 卖价.ToString());
+            mod_销售明细.Edit_一行商品(dgv_Main.CurrentRow.Index, f2i1Ux0Dm2XaooGymFwE(8584), 卖价.ToString());
         }
 
         #endregion

@@ -124,7 +124,7 @@ namespace Stock
             }
             // The current row's goods ID only gates the command. The loop below reprices every
             // row.
-            if (Frame.Help.AssemblyNormal.StrToInt(dgv_Main.CurrentRow.Cells[CA_商品ID.Name].Value) < 1)
+            if (Frame.DataType.int_from_obj(dgv_Main.CurrentRow.Cells[商品ID.Name].Value) < 1)
             {
                 return;
             }
@@ -156,20 +156,20 @@ namespace Stock
                 {
                     continue;
                 }
-                int _商品ID = Frame.Help.AssemblyNormal.StrToInt(dgv_Main.Rows[_index].Cells[CA_商品ID.Name].Value);
+                int _商品ID = Frame.DataType.int_from_obj(dgv_Main.Rows[_index].Cells[商品ID.Name].Value);
                 if (_商品ID < 1)
                 {
                     continue;
                 }
                 //取得了商品ID
-                o_Goods _oGoods = o_Goods.Get_Goods_By_GoodsID_From_DB(_商品ID.ToString());
+                o_Goods _oGoods = biz_Goods.Query_oByID(_商品ID.ToString());
                 if (_oGoods == null)
                 {
                     continue;
                 }
                 decimal _销售价格 = o.Get_销售价格(_type_销售价格, _oGoods);
                 //设定销售价格     --->     输出行--->    修改
-                mod_销售明细.set_输出行_修改(_index, OutLib_Static.col_单价, _销售价格.ToString());
+                mod_销售明细.Edit_一行商品(_index, "卖价", _销售价格.ToString());
             }
             #endregion
         }
@@ -179,7 +179,7 @@ namespace Stock
         void btnI_订单未采购商品_Click(object sender, EventArgs e)
         {
             FrmD_销售订单无批次的单品 o = new FrmD_销售订单无批次的单品();
-            o._str_订单票ID = _o数据层.oPiao.销售票号.ToString();
+            o._str_订单票ID = _o数据层.oPiao.订单票ID.ToString();
             o.ShowDialog();
         }
 
@@ -218,41 +218,38 @@ namespace Stock
             foreach (Parameters.o_Soldalix_Out oSoldalix_Out in o._oSoldalixOuts)
             {
                 //商品
-                Parameters.o_Goods _oGoods = o_Goods.Get_Goods_By_GoodsID_From_DB(oSoldalix_Out.商品ID.ToString());
+                Parameters.o_Goods _oGoods = biz_Goods.Query_oByID(oSoldalix_Out.商品ID.ToString());
 
                 //新库房
                 Parameters.o_NowLib _oNowLib = null;
                 // Goods not counted in stock are added with a null stock location.
-                if (_oGoods.不计库存标记 == 0)
+                if (_oGoods.不计算库存 == 0)
                 {
                     _oNowLib = new o_NowLib();
                     _oNowLib.商品ID = oSoldalix_Out.商品ID;
-                    _oNowLib.业务单号 = oSoldalix_Out.业务单号;
-                    _oNowLib.状态 = oSoldalix_Out.状态;
-                    // Purchase price is carried only under the 按买入价统计 cost method.
-                    if (Frame.Para_Static.Get_成本核算方式() == Frame.Type_成本核算.按买入价统计.ToString())
+                    // Purchase price is carried only under individual costing.
+                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                     {
-                        _oNowLib.买入价 = oSoldalix_Out.买入价;
+                        _oNowLib.进价 = oSoldalix_Out.进价;
                     }
-                    // The key is built from the new object's 库房ID and 区ID. The business number is
-                    // added only when matching by business account. The looked-up result then
-                    // replaces _oNowLib.
-                    string _编码 = "新库:" + _oNowLib.库房ID.ToString() + "," +
-                                    "新区:" + _oNowLib.区ID.ToString();
-                    if (_匹配方式 == Status_Static.dbc_Excel_匹配方式_业务帐号)
+                    // The stock batch is looked up by goods and warehouse; the batch number is
+                    // added only when matching by batch. The looked-up result then replaces
+                    // _oNowLib.
+                    string _编码 = "商品ID=" + oSoldalix_Out.商品ID + " and 仓库ID=" + oSoldalix_Out.仓库ID;
+                    if (_匹配方式.Contains("批号"))
                     {
-                        _编码 = _编码 + "_业:" + _oNowLib.业务单号 + " _库:";
+                        _编码 = _编码 + " and 批号='" + oSoldalix_Out.批号.Replace("'", "''") + "'";
                     }
-                    _编码 = _编码 + "_仓:";
-                    _oNowLib = o_NowLib.Get_NowLib_By_编码(_编码);
+                    _编码 = _编码 + " and 数量>0";
+                    _oNowLib = biz_NowLib.Query_oByCond(_编码);
                 }
 
                 #region 新增到新行
                 para_添加商品 _o = new para_添加商品();
                 //备注
-                _o.o常规.帐备注 = oSoldalix_Out.备注;
+                _o.o常规.帐备注 = oSoldalix_Out.帐备注;
                 //单价
-                _o.o常规.单价 = oSoldalix_Out.单价;
+                _o.o常规.单价 = oSoldalix_Out.卖价;
                 //数量
                 _o.o常规.数量 = oSoldalix_Out.数量;
                 //添加了几行
@@ -264,7 +261,7 @@ namespace Stock
                 if (_fj进度 != null)
                 {
                     //进度
-                    _fj进度.Set进度(o._oSoldalixOuts.Length, _序);
+                    _fj进度.AddValue(o._oSoldalixOuts.Length, _序);
                 }
                 #endregion
                 _序++;
@@ -274,7 +271,7 @@ namespace Stock
             #region 关闭条
             if (_fj进度 != null)
             {
-                _fj进度.Close_外部();
+                _fj进度.Close();
                 _fj进度 = null;
             }
             #endregion
@@ -300,7 +297,7 @@ namespace Stock
             int _单据ID = 0;
             if (_o数据层.oPiao != null)
             {
-                _单据ID = _o数据层.oPiao.销售票号;
+                _单据ID = _o数据层.oPiao.订单票ID;
             }
             // An unsaved voucher has no ID to look up orders for.
             if (_单据ID == 0)
@@ -321,7 +318,7 @@ namespace Stock
                 {
                     if (_str != "无须保存")
                     {
-                        MessageBox.Show(_str, _o数据层.oPiao.票据名称);
+                        MessageBox.Show(_str, _type_销售方式);
                     }
                     dgv_Main.Focus();
                     return;
@@ -338,7 +335,7 @@ namespace Stock
             }
             #endregion
             DataSet _ds;
-            _ds = new Parameters.db_Soldalix_Out_Order().Select_Db_Soldalix_Out_Order_AS_DataSet(_单据ID.ToString(), "");
+            _ds = new Parameters.db_Soldalix_Out_Order().Select_销售订单无库存商品(_单据ID.ToString(), "");
             #region 匹配及更新数据
             if (_ds != null)
             {
@@ -346,14 +343,14 @@ namespace Stock
                 {
                     //取得商品ID
                     string _str商品ID;
-                    _str商品ID = _dr[Parameters.db_Soldalix_Out_Order.GoodsID_商品ID].ToString();
+                    _str商品ID = _dr["商品ID"].ToString();
                     foreach (DataGridViewRow _ZBiao in dgv_Main.Rows)
                     {
                         if (_ZBiao.IsNewRow)
                         {
                             continue;
                         }
-                        if (_ZBiao.Cells[CA_商品ID.Name].Value.ToString() != _str商品ID)
+                        if (_ZBiao.Cells[商品ID.Name].Value.ToString() != _str商品ID)
                         {
                             continue;
                         }

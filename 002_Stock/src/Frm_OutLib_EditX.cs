@@ -22,7 +22,7 @@ namespace Stock
         /// The default is unified billing. It stays so until a caller assigns another f_票分类 value
         /// before the form starts working.
         /// </summary>
-        public string _type_销售方式 = f_票分类.销售统一开单;   //  是 赊 还是 现
+        public string _type_销售方式 = "销售";   //  是 赊 还是 现
 
         /// <summary>
         /// These holders are created with the form, so they are not null unless someone reassigns

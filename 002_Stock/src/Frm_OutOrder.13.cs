@@ -79,15 +79,6 @@ namespace Stock
         internal static void SetLedgerInfoDetailData(object info, object value) => ((Common.o_票账信息)info)._账明细数据 = (System.Data.DataTable)value;
         internal static void ShowLedgerInfo(object form, object info) => ((Common.FrmD_浮窗显示票账信息)form).Show_票账信息((Common.o_票账信息)info);
 
-        private enum State_窗口票状态 : int
-        {
-            /// <summary>
-            /// Zero is the enum default, so a state field that was never assigned reads as 未设置.
-            /// </summary>
-            未设置 = 0,
-            新增 = 1,
-            修改 = 2,
-            只读 = 3,
-        }
+
     }
 }

@@ -256,10 +256,6 @@ namespace Stock
 
 
 
-        public Frm_OutOrder()
-        {
-            InitializeComponent();
-        }
 
         private void Frm_OutOrder_Load(object sender, EventArgs e)
         {
@@ -383,6 +379,13 @@ namespace Stock
         /// </summary>
         private enum State_窗口票状态
         {
+            /// <summary>
+            /// Zero is the enum default, so a state field that was never assigned reads as 未设置.
+            /// </summary>
+            未设置 = 0,
+            新增,
+            修改,
+            只读,
             草稿,
             新票,
             加载报价单草稿,
@@ -658,10 +661,7 @@ namespace Stock
 
 
 
-        private void btn_打开入库单_Click(object sender, EventArgs e)
-        {
 
-        }
         #endregion
 
         #region 订单已完成-------大图标-------专用属性函数

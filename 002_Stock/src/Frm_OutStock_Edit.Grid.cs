@@ -23,19 +23,19 @@ namespace Stock
             else
             {
                 // No menu for the new row or a row without goods.
-                if (dgv_Main.CurrentRow == null || dgv_Main.CurrentRow.IsNewRow || GlobalTools.ParseInt(dgv_Main.CurrentRow.Cells[Static_UI.UI_Col_Name_goodsID].Value) < 1)
+                if (dgv_Main.CurrentRow == null || dgv_Main.CurrentRow.IsNewRow || DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1)
                 {
                     e.Cancel = true;
                 }
                 else
                 {
-                    if (Static_Parameter.Get_赠品设置() != Static_UI.UI_Txt.str_允许赠品)
+                    if (!global_Set.isSelectSellPrice)
                     {
                         RefreshMenu_选择价格菜单(Frm_OutLib_Edit.Type_显示状态.不显示);
                     }
                     else
                     {
-                        if (!Static_Right.Is_允许设置赠品())
+                        if (!_IsHave_赠品销售权)
                         {
                             RefreshMenu_选择价格菜单(Frm_OutLib_Edit.Type_显示状态.不显示);
                         }
@@ -43,7 +43,7 @@ namespace Stock
                         {
                             // A line already flagged as a gift gets the price menu shown but not
                             // usable.
-                            if (GlobalTools.ParseInt(dgv_Main.CurrentRow.Cells[Static_UI.UI_Col_Name_SubjectID].Value) != 1)
+                            if (DataType.int_from_obj(dgv_Main.CurrentRow.Cells["赠品"].Value) != 1)
                             {
                                 RefreshMenu_选择价格菜单(Frm_OutLib_Edit.Type_显示状态.显示可用);
                             }
@@ -63,7 +63,7 @@ namespace Stock
             {
                 return;
             }
-            if (GlobalTools.ParseInt(dgv_Main.CurrentRow.Cells[Static_UI.UI_Col_Name_goodsID].Value) < 1)
+            if (DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1)
             {
                 return;
             }
@@ -106,27 +106,27 @@ namespace Stock
         {
             goodsPriceFor_赠品设置(true);
             set_刷新合计();
-            Write_用户操作(Static_UI.UI_Txt.str_处赠);
+            Write_用户操作("设为赠品");
         }
 
         private void ToolStripMenuItem_非赠品_Click(object sender, EventArgs e)
         {
             goodsPriceFor_赠品设置(false);
             set_刷新合计();
-            Write_用户操作(Static_UI.UI_Txt.str_退赠);
+            Write_用户操作("取消赠品");
         }
 
         /// <param name="Is_赠品">赠品为真 非赠品为假</param>
         private void goodsPriceFor_赠品设置(bool Is_赠品)
         {
             //不允许选择空白行
-            if (dgv_Main.CurrentRow == null || dgv_Main.CurrentRow.IsNewRow || GlobalTools.ParseInt(dgv_Main.CurrentRow.Cells["col_goodsID"].Value) == 0)
+            if (dgv_Main.CurrentRow == null || dgv_Main.CurrentRow.IsNewRow || DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value) == 0)
             {
                 return;
             }
 
             //如果赠品设置与单元格中数值相同则跳过操作
-            if (Is_赠品 == (GlobalTools.ParseInt(dgv_Main.CurrentRow.Cells["col_SubjectID"].Value) == 1))
+            if (Is_赠品 == (DataType.int_from_obj(dgv_Main.CurrentRow.Cells["赠品"].Value) == 1))
             {
                 return;
             }
@@ -137,45 +137,45 @@ namespace Stock
             //如果是赠品那么清除数据
             if (Is_赠品)
             {
-                dgv_Main.CurrentRow.Cells["col_PriceSell"].Value = 0;
+                dgv_Main.CurrentRow.Cells["销售价"].Value = 0;
             }
             else
             {
-                int goodsID = GlobalTools.ParseInt(dgv_Main.CurrentRow.Cells["col_goodsID"].Value);
+                int goodsID = DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value);
                 // With no customer chosen, un-gifting clears the gift flag but leaves the price at
                 // its current value, so the amount stays 0.
                 if (_oCustomer != null)
                 {
-                    int customerID = _oCustomer.CustomerID;
-                    decimal customerPrice = GlobalTools.Get_客户商品售价(customerID.ToString(), goodsID.ToString());
+                    int customerID = _oCustomer.顾客类型ID;
+                    decimal customerPrice = biz_Goods.f_获得会员价(customerID.ToString(), goodsID.ToString());
                     customerPrice = Math.Round(customerPrice, 4);
-                    dgv_Main.CurrentRow.Cells["col_PriceSell"].Value = customerPrice;
+                    dgv_Main.CurrentRow.Cells["销售价"].Value = customerPrice;
                 }
             }
-            dgv_Main.CurrentRow.Cells["col_SubjectID"].Value = Is_赠品 ? 1 : 0;
+            dgv_Main.CurrentRow.Cells["赠品"].Value = Is_赠品 ? 1 : 0;
             dgv_Main.Refresh();
 
             // Hop to the name column and back so the current cell changes even when it already sat
             // on this row. Each move is skipped if that column is hidden, since a hidden cell
             // cannot be made current.
             int columnIndex = dgv_Main.CurrentCell.ColumnIndex;
-            if (dgv_Main.CurrentRow.Cells[Static_UI.UI_Col_Name_goodsName].Visible)
+            if (dgv_Main.CurrentRow.Cells["品名"].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[Static_UI.UI_Col_Name_goodsName];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["品名"];
             }
             if (dgv_Main.CurrentRow.Cells[columnIndex].Visible)
             {
                 dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[columnIndex];
             }
 
-            decimal priceSell = Math.Round(Convert.ToDecimal(dgv_Main.CurrentRow.Cells["col_PriceSell"].Value), 4);
-            decimal goodsQty = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["col_goodsQty"].Value);
+            decimal priceSell = Math.Round(Convert.ToDecimal(dgv_Main.CurrentRow.Cells["销售价"].Value), 4);
+            decimal goodsQty = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["数量"].Value);
             // The amount is rounded to 2 places, e.g. 2.3456 × 3 = 7.0368 → 7.04.
-            dgv_Main.CurrentRow.Cells["col_MoneyShould"].Value = Math.Round(priceSell * goodsQty, 2);
-            decimal priceStandard = GlobalTools.ConvertToDecimal(dgv_Main.CurrentRow.Cells[Static_UI.UI_Col_Name_PriceStandard].Value.ToString());
+            dgv_Main.CurrentRow.Cells["金额"].Value = Math.Round(priceSell * goodsQty, 2);
+            decimal priceStandard = DataType.strToDecimal(dgv_Main.CurrentRow.Cells["零售价"].Value.ToString());
             // Discount is the sell price over the standard price, e.g. 8 / 10 = 0.8. A gift gets
             // 0, and a zero standard price gives 0 instead of dividing by zero.
-            dgv_Main.CurrentRow.Cells[Static_UI.UI_Col_Name_Discount].Value = priceStandard == 0 ? 0m : priceSell / priceStandard;
+            dgv_Main.CurrentRow.Cells["折扣"].Value = priceStandard == 0 ? 0m : priceSell / priceStandard;
             setRedColorRow_赠品();
         }
 
@@ -185,9 +185,9 @@ namespace Stock
         public string get_同商品序列号()
         {
             string sql = "";
-            for (int i = 0; i < GlobalTools.GetDgvRowCount(dgv_Main); i++)
+            for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                if (dgv_Main.Rows[i].Cells["col_SN"].Value == null || dgv_Main.Rows[i].Cells["col_SN"].Value.ToString() == "")
+                if (dgv_Main.Rows[i].Cells["商品序列号"].Value == null || dgv_Main.Rows[i].Cells["商品序列号"].Value.ToString() == "")
                 {
                     continue;
                 }
@@ -199,15 +199,15 @@ namespace Stock
                 {
                     continue;
                 }
-                if (GlobalTools.ParseInt(dgv_Main.Rows[i].Cells["col_goodsID"].Value) != GlobalTools.ParseInt(dgv_Main.Rows[dgv_Main.CurrentCellAddress.Y].Cells["col_goodsID"].Value))
+                if (DataType.int_from_obj(dgv_Main.Rows[i].Cells["商品ID"].Value) != DataType.int_from_obj(dgv_Main.Rows[dgv_Main.CurrentCellAddress.Y].Cells["商品ID"].Value))
                 {
                     continue;
                 }
-                if (dgv_Main.Rows[i].Cells["col_SN"].Value.ToString() == dgv_Main.Rows[dgv_Main.CurrentCellAddress.Y].Cells["col_SN"].Value.ToString())
+                if (dgv_Main.Rows[i].Cells["商品序列号"].Value.ToString() == dgv_Main.Rows[dgv_Main.CurrentCellAddress.Y].Cells["商品序列号"].Value.ToString())
                 {
                     continue;
                 }
-                sql = sql + dgv_Main.Rows[i].Cells["col_SN"].Value.ToString() + ",";
+                sql = sql + dgv_Main.Rows[i].Cells["商品序列号"].Value.ToString() + ",";
             }
             return sql;
         }

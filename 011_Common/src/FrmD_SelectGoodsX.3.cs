@@ -75,7 +75,7 @@ namespace Common
             }
 
             db_NowLib obj = new db_NowLib();
-            DataSet dr = obj.SelectGoods(strWhere, strType, txt_价格, _rule.isShow_虚拟库存, Frame.global_Set.type_显示虚拟库存方式, _rule.ShowGoods, txt_参数);
+            DataSet dr = obj.Get_商品资料列表(strWhere, txt_参数, "", _rule.isShow_虚拟库存, Frame.global_Set.type_显示虚拟库存方式, _rule.isShow_不计算库存的商品, "");
             if (dr != null)
             {
                 // An empty table still passes this test and is bound.
@@ -110,14 +110,14 @@ namespace Common
                 return;
             }
             int 商品ID = Frame.DataType.strToInt(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
-            string strWhere = "t_NowLib.Main_ID = " + 商品ID.ToString();
+            string strWhere = " and 商品ID = " + 商品ID.ToString();
             if (_oLib != null)
             {
-                strWhere = strWhere + " and t_NowLib.LibID = " + _oLib.仓库ID.ToString();
+                strWhere = strWhere + " and 仓库ID = " + _oLib.仓库ID.ToString();
             }
             string strType = _strType;
 
-            DataSet dt = new db_NowLib().SelectNowLib(strWhere, strType, _rule.isShow_虚拟库存, Frame.global_Set.type_显示虚拟库存方式);
+            DataSet dt = new db_NowLib().Get_当前库存列表(strWhere, "", _rule.isShow_虚拟库存, Frame.global_Set.type_显示虚拟库存方式);
             if (dt == null)
             {
                 dgv_NowLib.DataSource = null;

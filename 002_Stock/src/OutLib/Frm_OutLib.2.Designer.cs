@@ -15,12 +15,12 @@ namespace Stock.OutLib {
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object form, bool disposing) {
-            ((Frame.FrmBaseFrame)form).Dispose(disposing);
+            if (disposing) ((System.Windows.Forms.Form)form).Dispose();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.RuntimeTypeHandle ResolveTypeHandle(int token) {
-            return JIeEb4un8IMKPGyRAi.M3rVYw9C4dON5ByYfI.fNTql8LctAYaW(token);
+            return typeof(Frm_OutLib).Module.ModuleHandle.GetRuntimeTypeHandleFromMetadataToken(token);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -138,10 +138,6 @@ namespace Stock.OutLib {
             ((System.Windows.Forms.TableLayoutControlCollection)controls).Add((System.Windows.Forms.Control)control, column, row);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object control, object value) {
-            ((System.Windows.Forms.Control)control).Name = (string)value;
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTableRowCount(object table, int value) {

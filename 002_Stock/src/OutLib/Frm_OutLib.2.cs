@@ -24,9 +24,9 @@ namespace Stock.OutLib
             string sql = @"select FID, FPiaocode, FOutdate, FPaytype_Name, FPaybalance, FMakename, FWaiterName, FRemark 
                 from tb_Piao_Out where FVerify_flag=1 and FFunctionName='" + FunctionName.ToString() + "'";
             // A user ID of 0 skips the own-slips filter even when 只看本人单据 is set.
-            if (My_System.当前用户.ID != 0 && My_System.当前用户.只看本人单据)
+            if (Frame.global_Set.sNowOperatorID != "" && !biz_Right.os_NowOperatorRights.HaveRight("单据类", "都可查询所有部门全仓库"))
             {
-                sql = sql + " and FMakeid=" + My_System.当前用户.ID.ToString();
+                sql = sql + " and FMakeid=" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
             }
             // FOperatedate is compared as a yyyy-MM-dd string. With no date option checked, every
             // approved slip for this function is listed.
@@ -43,7 +43,7 @@ namespace Stock.OutLib
                 sql = sql + " and FOperatedate = '" + dtp_日期.Value.ToString("yyyy-MM-dd") + "'";
             }
             sql = sql + " order by FOutdate desc";
-            DataSet ds= Bll.Bill_InOut_Mid.Query(new db_Piao_Out(), sql);
+            DataSet ds= Frame.Database.base_db.dbFunction.GetDataSet(sql);
             if (ds == null) return;
             if (ds.Tables[0].Rows.Count == 0) return;
             // In detail style the table goes to the grid and the list view stays empty.
@@ -81,7 +81,7 @@ namespace Stock.OutLib
         private void btn_新票_Click(object sender, EventArgs e)
         {
             State_PiaoOut stout = new State_PiaoOut();
-            if (stout.New_票())
+            if (stout.Set_初始化为_未保存())
                 Open_销售票(stout);
         }
 
@@ -92,9 +92,9 @@ namespace Stock.OutLib
             // ColorDepth is set before any image is added, because changing it on an ImageList
             // discards the images it already holds.
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
-            img = Common.Common.GetFromResource("Stock.Properties.Resources._16");
+            img = (Image)Stock.Properties.Resources.ResourceManager.GetObject("_16");
             imageListMain.Images.Add("16", img);
-            img = Common.Common.GetFromResource("Stock.Properties.Resources._48");
+            img = (Image)Stock.Properties.Resources.ResourceManager.GetObject("_48");
             imageListMain.Images.Add("48", img);
         }
 
@@ -106,7 +106,7 @@ namespace Stock.OutLib
             {
                 if (this.dgv_草稿.CurrentRow == null)
                     return;
-                stout = (o_Piao_Out)Bll.Bill_InOut_Mid.Get_销售票(this.dgv_草稿.CurrentRow.Cells["FID"].Value.ToString());
+                stout = biz_Piao_Out.Query_oByID(this.dgv_草稿.CurrentRow.Cells["FID"].Value.ToString());
             }
             else
             {
@@ -114,21 +114,21 @@ namespace Stock.OutLib
                     return;
                 if (this.lstv_草稿.SelectedItems.Count < 1)
                     return;
-                stout = (o_Piao_Out)Bll.Bill_InOut_Mid.Get_销售票(this.lstv_草稿.SelectedItems[0].Tag.ToString());
+                stout = biz_Piao_Out.Query_oByID(this.lstv_草稿.SelectedItems[0].Tag.ToString());
             }
             // The slip is read again from the database, so one removed since the list was filled
             // is reported here and the draft list is reloaded.
             if (stout == null)
             {
-                Msg.Warning("未找到此销售单");
+                MessageBox.Show("未找到此销售单");
                 refresh_List草稿();
                 return;
             }
             // Only state "0" may be opened for editing. Any other state means the slip has moved
             // between lists, so both lists are reloaded.
-            if (stout.FSalestate != "0")
+            if (stout.票状态 != FrmState.新增)
             {
-                Msg.Warning("此销售单状态为：" + stout.FSalestate);
+                MessageBox.Show("此销售单状态为：" + stout.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -136,13 +136,13 @@ namespace Stock.OutLib
             int p=0;
             // p receives how many computers are editing this slip code, and opening is refused
             // while any are.
-            if (My_System.忙状态控制.TestBusy_票(this._myBusyState, stout.FPiaocode, ref p))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, stout.销售票ID, ref p))
             {
-                Msg.Warning("此销售单正在被" + p + "台电脑编辑");
+                MessageBox.Show("此销售单正在被" + p + "台电脑编辑");
                 return;
             }
             State_PiaoOut stout2 = new State_PiaoOut();
-            if (stout2.Load_票(stout.FPiaocode))
+            if (stout2.Set_初始化为_已保存(stout.销售票ID))
                 Open_销售票(stout2);
         }
 
@@ -154,7 +154,7 @@ namespace Stock.OutLib
             {
                 if (this.dgv_审核.CurrentRow == null)
                     return;
-                stout = (o_Piao_Out)Bll.Bill_InOut_Mid.Get_销售票(this.dgv_审核.CurrentRow.Cells["FID"].Value.ToString());
+                stout = biz_Piao_Out.Query_oByID(this.dgv_审核.CurrentRow.Cells["FID"].Value.ToString());
             }
             else
             {
@@ -162,31 +162,31 @@ namespace Stock.OutLib
                     return;
                 if (this.lstv_已收款.SelectedItems.Count < 1)
                     return;
-                stout = (o_Piao_Out)Bll.Bill_InOut_Mid.Get_销售票(this.lstv_已收款.SelectedItems[0].Tag.ToString());
+                stout = biz_Piao_Out.Query_oByID(this.lstv_已收款.SelectedItems[0].Tag.ToString());
             }
             if (stout == null) 
             {
-                Msg.Warning("未找到此销售单");
+                MessageBox.Show("未找到此销售单");
                 refresh_List已入库();
                 return;
             }
             // Viewing requires state "1"; other states reload both lists, as when opening.
-            if (stout.FSalestate != "1")
+            if (stout.票状态 != FrmState.审)
             {
-                Msg.Warning("此销售单状态为：" + stout.FSalestate);
+                MessageBox.Show("此销售单状态为：" + stout.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
             }
             int p = 0;
             // Viewing is refused too while another computer is editing the slip.
-            if (My_System.忙状态控制.TestBusy_票(this._myBusyState, stout.FPiaocode, ref p))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, stout.销售票ID, ref p))
             {
-                Msg.Warning("此销售单正在被" + p + "台电脑编辑");
+                MessageBox.Show("此销售单正在被" + p + "台电脑编辑");
                 return;
             }
             State_PiaoOut stout2 = new State_PiaoOut();
-            if (stout2.View_票(stout.FPiaocode))
+            if (stout2.Set_初始化为_已审核(stout.销售票ID))
                 Open_销售票(stout2);
         }
     }

@@ -26,7 +26,7 @@ namespace Stock.OutLib
             // The picker lists only slips in the printed-success state of the given type. Cancel
             // or no selection leaves without creating anything.
             Common.FrmD_ChoosePiaoOut frmL = new Common.FrmD_ChoosePiaoOut(true);
-            frmL._strPiaoState = Const_Data.PiaoPacketState.System_PrintSuccess;
+            frmL._strPiaoState = FrmState.审;
             frmL._strPiaoType = "销售出库";
             if (frmL.ShowDialog() == DialogResult.Cancel)
             {
@@ -37,7 +37,7 @@ namespace Stock.OutLib
                 MessageBox.Show("没有选择单据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            pOld =(Parameters.o_Piao_Out)DataQuery.QF_Piao.GetOnePiao(frmL._strPiaoID);
+            pOld =biz_Piao_Out.Query_oByID(frmL._strPiaoID);
             if (pOld == null)
             {
                 MessageBox.Show("单据不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -45,27 +45,27 @@ namespace Stock.OutLib
             }
             {
             pNew = new o_Piao_Out();
-            pNew.set_客户ID(pOld.get_客户ID());
-            pNew.set_操作员ID(LoginID.Login.GetLoginID());
-            pNew.set_仓库ID(pOld.get_仓库ID());
+            pNew.顾客ID = pOld.顾客ID;
+            pNew.操作员 = Frame.global_Set.sNowOperatorName;
+            pNew.仓库ID = pOld.仓库ID;
             // Each new slip gets a fresh manual number from the "XS" prefix and today's date,
             // never the original's number.
-            pNew.set_票手工号(PF_OperationTime.Get_SD_NO("XS", My_System.ToDay));
-            pNew.set_票代垫票ID(pOld.get_票代垫票ID());
-            pNew.set_制单时间(DateTime.Now);
-            pNew.set_票日期( My_System.ToDay);
-            pNew.set_出库类型(EnumCommon.QueryPara.out_退货);
+            pNew.票号 = Biz_Common.SelectMaxNum("Piao_Out", DateTime.Today);
+            pNew.订单票ID = pOld.订单票ID;
+            pNew.时间 = DateTime.Now;
+            pNew.日期 = DateTime.Today;
+            pNew.销售方式 = pOld.销售方式;
             // Totals are the original's negated, e.g. quantity 10, amount 500, tax 85 become -10,
             // -500, -85.
-            pNew.set_票数量(-pOld.get_票数量());
-            pNew.set_票金额(-pOld.get_票金额());
-            pNew.set_票税额(-pOld.get_票税额());
-            pNew.set_票日期( My_System.ToDay);
-            pNew.set_业务员ID(pOld.get_业务员ID());
-            pNew.set_票状态("草稿");
+            pNew.品种数 = pOld.品种数;
+            pNew.销售金额 = -pOld.销售金额;
+            pNew.成本金额 = -pOld.成本金额;
+            pNew.日期 = DateTime.Today;
+            pNew.业务员 = pOld.业务员;
+            pNew.票状态 = FrmState.新增;
             // An empty string means the return is allowed. Any other text is shown and no slip is
             // opened.
-            string strErr = pOld.Check_可退货(pNew);
+            string strErr = Parameters.XiaoShou.销售出库.Check_超期销售退货(pOld)?.Rows.Count > 0 ? "该单已超过可退货天数！" : "";
             if (strErr != "")
             {
                 MessageBox.Show(strErr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -74,7 +74,7 @@ namespace Stock.OutLib
             State_PiaoOut sl = new State_PiaoOut();
             // The slip form opens only after Init_新建 succeeds. On false it returns without a
             // message.
-            if (sl.Init_新建(pNew.get_单据号()) == false)
+            if (sl.Set_初始化为_未保存() == false)
             {
                 return;
             }
@@ -95,8 +95,8 @@ namespace Stock.OutLib
             Parameters.o_Piao_Out pNew;
             {
             Common.FrmD_ChoosePiaoOut frmL = new Common.FrmD_ChoosePiaoOut(true);
-            frmL._strPiaoState = Const_Data.PiaoPacketState.System_PrintSuccess;
-            frmL._strPiaoType = EnumCommon.QueryPara.out_销售;
+            frmL._strPiaoState = FrmState.审;
+            frmL._strPiaoType = "销售出库";
             if (frmL.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -106,7 +106,7 @@ namespace Stock.OutLib
                 MessageBox.Show("没有选择单据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            pOld =(Parameters.o_Piao_Out)DataQuery.QF_Piao.GetOnePiao(frmL._strPiaoID);
+            pOld =biz_Piao_Out.Query_oByID(frmL._strPiaoID);
             if (pOld == null)
             {
                 MessageBox.Show("单据不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -114,29 +114,29 @@ namespace Stock.OutLib
             }
             {
             pNew = new o_Piao_Out();
-            pNew.set_客户ID(pOld.get_客户ID());
-            pNew.set_操作员ID(LoginID.Login.GetLoginID());
-            pNew.set_仓库ID(pOld.get_仓库ID());
-            pNew.set_票手工号(PF_OperationTime.Get_SD_NO("XS", My_System.ToDay));
-            pNew.set_票代垫票ID(pOld.get_票代垫票ID());
-            pNew.set_制单时间(DateTime.Now);
-            pNew.set_出库类型(EnumCommon.QueryPara.out_销售);
-            pNew.set_票数量(pOld.get_票数量());
-            pNew.set_票金额(pOld.get_票金额());
-            pNew.set_票税额(pOld.get_票税额());
-            pNew.set_票日期( My_System.ToDay);
-            pNew.set_业务员ID(pOld.get_业务员ID());
-            pNew.set_票状态("草稿");
-            pNew.set_结算方式(pOld.get_结算方式());
+            pNew.顾客ID = pOld.顾客ID;
+            pNew.操作员 = Frame.global_Set.sNowOperatorName;
+            pNew.仓库ID = pOld.仓库ID;
+            pNew.票号 = Biz_Common.SelectMaxNum("Piao_Out", DateTime.Today);
+            pNew.订单票ID = pOld.订单票ID;
+            pNew.时间 = DateTime.Now;
+            pNew.销售方式 = pOld.销售方式;
+            pNew.品种数 = pOld.品种数;
+            pNew.销售金额 = pOld.销售金额;
+            pNew.成本金额 = pOld.成本金额;
+            pNew.日期 = DateTime.Today;
+            pNew.业务员 = pOld.业务员;
+            pNew.票状态 = FrmState.新增;
+            pNew.付款方式 = pOld.付款方式;
             string strErr;
-            strErr = pOld.Check_可复制(pNew);
+            strErr = pOld.票状态 == FrmState.审 ? "" : "只能复制已审核的单据！";
             if (!(strErr == ""))
             {
                 MessageBox.Show(strErr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             State_PiaoOut sl = new State_PiaoOut();
-            if (sl.Init_新建(pNew.get_单据号()) == false)
+            if (sl.Set_初始化为_未保存() == false)
             {
                 return;
             }
@@ -174,7 +174,7 @@ namespace Stock.OutLib
                 }
                 numL = Convert.ToInt32(lstv_已收款.SelectedItems[0].Tag);
             }
-            result_反审核检查 repL = Check_反审核(numL);
+            result_反审核检查 repL = do_检查是否允许执行反审核(numL);
             // Lists are refreshed before the result is inspected, so a cancelled or failed check
             // can still refresh them.
             if (repL.is_需刷新票列表)
@@ -182,7 +182,7 @@ namespace Stock.OutLib
                 refresh_List已入库();
                 refresh_List草稿();
             }
-            if (repL.result == result_反审核检查结果.取消)
+            if (repL.result == result_反审核检查结果.取消检查)
             {
                 return;
             }
@@ -195,7 +195,7 @@ namespace Stock.OutLib
                 }
                 return;
             }
-            string strErr = Common_Interface.Interface_Finance.XT_反审核(numL.ToString());
+            string strErr = Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(numL.ToString());
             if (strErr != "")
             {
                 MessageBox.Show(strErr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -252,7 +252,7 @@ namespace Stock.OutLib
             // is skipped, and the rest still go ahead.
             foreach (int numTemL in ListLocalL)
             {
-                Parameters.o_Piao_Out pOldL=(Parameters.o_Piao_Out) QF_Piao.GetOnePiao(numTemL.ToString());
+                Parameters.o_Piao_Out pOldL=biz_Piao_Out.Query_oByID(numTemL.ToString());
                 if (pOldL == null)
                 {
                     MessageBox.Show("单据不存在，无法删除！");
@@ -263,10 +263,10 @@ namespace Stock.OutLib
                 // message reports.
                 if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, numTemL, ref iBusyL))
                 {
-                    MessageBox.Show("单据号:" + pOldL.get_票手工号() + "，进行中的操作数[" + iBusyL + "]个，无法删除");
+                    MessageBox.Show("单据号:" + pOldL.票号 + "，进行中的操作数[" + iBusyL + "]个，无法删除");
                     continue;
                 }
-                string strErrL = Common_Interface.Interface_Finance.delete_单票(numTemL.ToString());
+                string strErrL = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(numTemL.ToString());
                 if (strErrL != "")
                 {
                     MessageBox.Show(strErrL, "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);

@@ -22,7 +22,7 @@ namespace Stock.OutLib
         {
             // The right and posted-record checks run before the confirmation prompt, so the user
             // is not asked when the reversal is already refused.
-            if (RightManage.Supper.UserHave(RightManage.UserRight.User.getCurrent(), "销售", "反审核") == false)
+            if (biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "反审核") == false)
             {
                 result_反审核检查 resultRight = new result_反审核检查();
                 resultRight.err = "没有反审核的权限！";
@@ -30,7 +30,7 @@ namespace Stock.OutLib
             }
 
             #region <<< 若此票已经入账，无法反审核 >>>
-            if (new Parameters.db_YingSF_rec().Find(int_销售票ID))
+            if (new Parameters.db_YingSF_rec().is_移动支付销售票(int_销售票ID))
             {
                 result_反审核检查 resultPandian = new result_反审核检查();
                 resultPandian.err = "相应会款记录已经盘点，无法反审核，";
@@ -46,7 +46,7 @@ namespace Stock.OutLib
                 return resultTmp;
             }
 
-            o_Piao_Out piao = (o_Piao_Out)H_Help.get_By_id销售票(int_销售票ID.ToString());
+            o_Piao_Out piao = biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
             #region <<< 未找到票时 >>>
             if (piao == null)
             {
@@ -60,9 +60,9 @@ namespace Stock.OutLib
             #endregion
 
             #region <<< 【游戏】出库时，需找到对应的游戏积分记录 >>>
-            if (piao.来源 == "游戏")
+            if (piao.本次积分 != 0)
             {
-                o_JiFen_DuiXian d = (o_JiFen_DuiXian)Parameters.db_JiFen_DuiXian.CreateLibrary().get_readModel_By_piaoID(piao.id);
+                o_JiFen_DuiXian d = biz_JiFen_DuiXian.Query_oByCond("销售票ID=" + piao.销售票ID);
                 if (d == null)
                 {
                     result_反审核检查 resultVali = new result_反审核检查();
@@ -72,25 +72,9 @@ namespace Stock.OutLib
             }
             #endregion
 
-            if (piao.id退货票 != 0)
-            {
-                result_反审核检查 resultTuihuo = new result_反审核检查();
-                resultTuihuo.err = "此票已被引用，无法反审核；";
-                resultTuihuo.is_需刷新票列表 = true;
-                return resultTuihuo;
-            }
-
-            // If check_退货票 rejects a return ticket, the result is a cancelled check, not an error.
-            if (piao.type_销售方式 == "退货" && H_Help.check_退货票(piao.id.ToString()) == false)
-            {
-                result_反审核检查 resultTmp = new result_反审核检查();
-                resultTmp.result = result_反审核检查结果.取消检查;
-                return resultTmp;
-            }
-
             #region <<< 【去:查看下游单据使用情况】 >>>
             // Any sales mode other than 出库 is checked as 退货单.
-            string shenheInfo = GetXiaYouShiYong.销售票(piao.id, piao.type_销售方式 == "出库" ? "出库单" : "退货单");
+            string shenheInfo = new db_Piao_Out().Check_票帐数据一致性(piao.销售票ID);
             #endregion
 
             // An empty string means no downstream document uses this ticket.
@@ -98,13 +82,6 @@ namespace Stock.OutLib
             {
                 result_反审核检查 resultTmp = new result_反审核检查();
                 resultTmp.err = shenheInfo;
-                return resultTmp;
-            }
-
-            if (H_Help.is_已开票(piao.id.ToString()))
-            {
-                result_反审核检查 resultTmp = new result_反审核检查();
-                resultTmp.err = "该票已被下游单据使用过，不能反审核";
                 return resultTmp;
             }
 
@@ -121,14 +98,14 @@ namespace Stock.OutLib
         /// <param name="myState"></param>
         private void Open_销售票(State_PiaoOut myState)
         {
-            this.setText(Parameters.Static.Title_编辑中);
+            this.lb_Caption.Text = "销售单编辑";
             panel_编辑窗口容器.Dock = DockStyle.None;
             panel_编辑窗口容器.Width = 1;
             panel_编辑窗口容器.Height = 1;
             panel_编辑窗口容器.Controls.Clear();
             panel_编辑窗口容器.Enabled = true;
 
-            _FrmOutLibEdit = new Frm_OutLib_EditX(myState.PiaoID, myState.PiaoDateDT);
+            _FrmOutLibEdit = new Frm_OutLib_EditX(myState.PiaoID, myState.State);
             // A Form must have TopLevel false before it can be added to a control's Controls
             // collection.
             _FrmOutLibEdit.TopLevel = false;
@@ -140,7 +117,7 @@ namespace Stock.OutLib
             _FrmOutLibEdit.Dock = DockStyle.Fill;
             this.setButtonsEnabled(false);
             panel_编辑窗口容器.Dock = DockStyle.Fill;
-            this.setText(Parameters.Static.Title_列表);
+            this.lb_Caption.Text = "销售单";
             panel_编辑窗口容器.Show();
         }
         /// <summary>
@@ -159,11 +136,11 @@ namespace Stock.OutLib
             if (myState.is_审核过单据 == true)
             {
                 Parameters.o_Piao_Out tmpPanel;
-                tmpPanel = (Parameters.o_Piao_Out)Frame.H_Help.get_By_id销售票(myState.PiaoID.ToString());
+                tmpPanel = biz_Piao_Out.Query_oByID(myState.PiaoID.ToString());
                 // The date filter is moved to the audited ticket's date so the refreshed list
                 // shows it.
                 if (tmpPanel != null)
-                    this.setPiaoDate(tmpPanel.id日期DT);
+                    this.setPiaoDate(tmpPanel.日期);
                 this.refresh_List已入库();
             }
 
@@ -181,10 +158,10 @@ namespace Stock.OutLib
 
             if (str_样式 == 详细信息ToolStripMenuItem.Text)
                 return;
-            if (myState.State == Parameters.Enum_State.未保存)
+            if (myState.State == Enum_State.未保存)
                 return;
 
-            if (myState.State == Parameters.Enum_State.已保存)
+            if (myState.State == Enum_State.已保存)
             {
                 item = return_草稿项(myState.PiaoID);
                 if (item != null)
@@ -199,7 +176,7 @@ namespace Stock.OutLib
                     _ClosePoint = lstv_草稿.PointToScreen(_ClosePoint);
                 }
             }
-            if (myState.State == Parameters.Enum_State.已审核)
+            if (myState.State == Enum_State.已审核)
             {
                 // This is a fallback target in case the audited ticket is not found in the list.
                 _ClosePoint = new Point(14 + lstv_已收款.Size.Width / 2, 34 + lstv_已收款.Size.Height / 2);
@@ -230,7 +207,7 @@ namespace Stock.OutLib
         {
             if (panel_编辑窗口容器.Visible && _FrmOutLibEdit != null)
             {
-                _FrmOutLibEdit.b_退出编辑();
+                _FrmOutLibEdit.Close();
                 // b_退出编辑 may leave the editor open, for example when the user declines to leave
                 // it. The panel still being visible means the editor stayed open, so closing this
                 // form is cancelled.
@@ -297,18 +274,18 @@ namespace Stock.OutLib
             int int_flowType = -1;
             if (this.FunctionName == "退货")
             {
-                if (RightManage.Supper.UserHave(RightManage.UserRight.User.getCurrent(), "销售查询", "退货查询表") == false)
+                if (biz_Right.os_NowOperatorRights.HaveRight("销售查询", "退货查询表") == false)
                 {
-                    MessageBox.Show(Parameters.Static.NoAuthorityMsg);
+                    MessageBox.Show("没有此权限！");
                     return;
                 }
                 int_flowType = 8;
             }
             else if (this.FunctionName == "出库")
             {
-                if (RightManage.Supper.UserHave(RightManage.UserRight.User.getCurrent(), "销售查询", "出库查询表") == false)
+                if (biz_Right.os_NowOperatorRights.HaveRight("销售查询", "出库查询表") == false)
                 {
-                    MessageBox.Show(Parameters.Static.NoAuthorityMsg);
+                    MessageBox.Show("没有此权限！");
                     return;
                 }
                 int_flowType = 7;

@@ -117,7 +117,7 @@ namespace Stock.OutLib
         {
             //图标菜单设置
             System.Windows.Forms.ToolStripMenuItem smItem = (System.Windows.Forms.ToolStripMenuItem)sender;
-            oTrace.iTrace.Write(this.Name, this.Name, "smItem_" + smItem.Tag);
+            Frame.SaveLog.Write_不发送日志(this.Name + " smItem_" + smItem.Tag);
             // The menu item's Tag is the style key. A key matching neither 大图标 nor 详细信息 leaves
             // visibility unchanged.
             str_样式 = (string)smItem.Tag;
@@ -193,9 +193,9 @@ namespace Stock.OutLib
                 return;
             }
             // Only the user recorded as 发货人 may continue with the generated document.
-            if (!pOut.发货人__Name__.Equals(ApplicationEnv.UserID))
+            if (!pOut.操作员.Equals(Frame.global_Set.sNowOperatorName))
             {
-                MessageBox.Show("您不是该票创建人,不能执行单据操作!" + pOut.发货人__Name__);
+                MessageBox.Show("您不是该票创建人,不能执行单据操作!" + pOut.操作员);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -204,7 +204,7 @@ namespace Stock.OutLib
             State_PiaoOut state1 = new State_PiaoOut();
             // The document is opened and both lists are reloaded only when its state differs from
             // a new State_PiaoOut.
-            if (state1 != pOut.GetState())
+            if (state1.Set_初始化为_已保存(pOut.销售票ID))
             {
                 Open_销售票(state1);
                 refresh_List草稿();

@@ -20,33 +20,28 @@ namespace Stock.OutLib
         private string do_采购生成销售(o_Piao_In oPiaoIn, out o_Piao_Out oPiaoOutNew)
         {
             oPiaoOutNew = new o_Piao_Out();
-            oPiaoOutNew.s_Flag = HN_Quick.KeyOp.Get_UUID();
-            oPiaoOutNew.S_Code = MyCommon.Get_字符串_年月日时分("XS", DateTime.Now);
-            oPiaoOutNew.S_Remark = "由采购票【" + oPiaoIn.S_Code + "】生成";
-            oPiaoOutNew.b_ok = "否";
-            oPiaoOutNew.N_IndexNumber = 0;
-            oPiaoOutNew.d_Date出 = DateTime.Now.Date;
-            oPiaoOutNew.b_safe = "";
-            oPiaoOutNew.dec_附件数量 = 0;
-            oPiaoOutNew.dec_dec_Col1 = 0;
-            oPiaoOutNew.dec_dec_Col2 = 0;
-            oPiaoOutNew.d_Date_Col = DateTime.Now;
-            oPiaoOutNew.nID_仓库 = oPiaoIn.nID_仓库;
+            oPiaoOutNew.票号 = Biz_Common.SelectMaxNum("Piao_Out", DateTime.Now);
+            oPiaoOutNew.备注 = "由采购票【" + oPiaoIn.票号 + "】生成";
+            oPiaoOutNew.票状态 = FrmState.新增;
+            oPiaoOutNew.日期 = DateTime.Now.Date;
+            oPiaoOutNew.时间 = DateTime.Now;
+            oPiaoOutNew.操作员 = global_Set.sNowOperatorName;
+            oPiaoOutNew.仓库ID = oPiaoIn.仓库ID;
 
-            o_Customer customer = CustomerApp.Get_客户();
+            o_Customer customer = biz_Customer.GetDefaultCustomer();
             // With no customer chosen, 0 is stored and prices are looked up with an empty customer
             // ID.
-            oPiaoOutNew.nID_供应商 = customer == null ? 0 : customer.nID;
+            oPiaoOutNew.顾客ID = customer == null ? 0 : customer.顾客ID;
 
             var oSoldalixOuts = new System.Collections.Generic.List<o_Soldalix_Out>();
 
-            DataSet ds = new db_Soldalix_In().Query_Soldalix_InSheet(oPiaoIn.nID_Piao.ToString());
+            DataSet ds = new db_Soldalix_In().SelectBy_InPiaoID(oPiaoIn.入库票ID.ToString());
             if (ds == null || ds.Tables[0] == null)
             {
                 return "对应采购票不能在入库表中找到";
             }
 
-            os_NowLib oNowLib = StockOutApp.QueryNowLibObjs_XZJT(" a.nID_Piao_入 = " + oPiaoIn.nID_Piao + " and a.nID_仓库 = " + oPiaoIn.nID_仓库);
+            os_NowLib oNowLib = biz_NowLib.Query_osByCond("仓库ID=" + oPiaoIn.仓库ID);
             if (oNowLib == null)
             {
                 return "库存查询失败";
@@ -55,13 +50,13 @@ namespace Stock.OutLib
 
             foreach (DataRow drSoldalix in ds.Tables[0].Rows)
             {
-                System.Collections.Generic.List<o_NowLib> oNowLibs = oNowLibAll.FindAll(x => x.objSoldalix.nID_Soldalix == MyTable.Get_table第一行钱(drSoldalix, "nID_Soldalix"));
-                var dec_销售单价 = Convert.ToDecimal(drSoldalix["dec_销售单价"]);
+                System.Collections.Generic.List<o_NowLib> oNowLibs = oNowLibAll.FindAll(x => x.商品ID == DataType.int_from_obj(drSoldalix["商品ID"]) && x.批号 == drSoldalix["批号"].ToString());
+                var dec_销售单价 = biz_Goods.Query_oByID(drSoldalix["商品ID"].ToString()) is o_Goods goods ? goods.零售价 : 0;
                 // This quantity is what gets spread across the stock lots of the receipt line.
-                var dec_已出库 = Convert.ToDecimal(drSoldalix["dec_已出货"]);
+                var dec_已出库 = Convert.ToDecimal(drSoldalix["数量"]);
                 if (oNowLibs == null)
                 {
-                    Console.WriteLine(drSoldalix["S_Code"].ToString());
+                    Console.WriteLine(drSoldalix["商品ID"].ToString());
                     return "未找到库存信息";
                 }
 
@@ -75,27 +70,27 @@ namespace Stock.OutLib
                 {
                     if (i == index)
                     {
-                        obj.dec_数量 -= dec_已出库;
+                        obj.数量 -= dec_已出库;
                         o_Soldalix_Out soldalix_Out_ = Get_out(dec_已出库, obj, customer, dec_销售单价);
                         oSoldalixOuts.Add(soldalix_Out_);
                         dec_已出库 = 0;
                     }
-                    else if (obj.dec_数量 >= dec_已出库)
+                    else if (obj.数量 >= dec_已出库)
                     {
-                        obj.dec_数量 -= dec_已出库;
+                        obj.数量 -= dec_已出库;
                         o_Soldalix_Out soldalix_Out_ = Get_out(dec_已出库, obj, customer, dec_销售单价);
                         oSoldalixOuts.Add(soldalix_Out_);
                         dec_已出库 = 0;
                         i++;
                         break;
                     }
-                    else if (obj.dec_数量 > 0 && obj.dec_数量 < dec_已出库)
+                    else if (obj.数量 > 0 && obj.数量 < dec_已出库)
                     {
                         // The lot is emptied here and the rest carries on to the next lot.
-                        o_Soldalix_Out soldalix_Out_ = Get_out(obj.dec_数量, obj, customer, dec_销售单价);
+                        o_Soldalix_Out soldalix_Out_ = Get_out(obj.数量, obj, customer, dec_销售单价);
                         oSoldalixOuts.Add(soldalix_Out_);
-                        dec_已出库 -= obj.dec_数量;
-                        obj.dec_数量 = 0;
+                        dec_已出库 -= obj.数量;
+                        obj.数量 = 0;
                         i++;
                     }
                     // Stop as soon as the line is fully placed. A line with 0 to place still
@@ -107,15 +102,14 @@ namespace Stock.OutLib
                 }
             }
 
-            string msg = Demo.SaveOut(oPiaoOutNew, oSoldalixOuts.ToArray());
+            string msg = Parameters.XiaoShou.销售订单.Create销售出库单(oPiaoOutNew, oSoldalixOuts.ToArray());
             if (msg != "")
             {
                 return msg;
             }
 
-            // The note is reloaded by its code so the caller sees what was stored. Quotes are
-            // doubled to keep the SQL literal intact.
-            oPiaoOutNew = (o_Piao_Out)TableUI._AccessOne("Select a.* From EBP_Stock.dbo.All_Out a Where a.S_Code = '" + (oPiaoOutNew.S_Code ?? "").Replace("'", "''") + "'");
+            // The note is reloaded by the ID the save gave it, so the caller sees what was stored.
+            oPiaoOutNew = biz_Piao_Out.Query_oByID(oPiaoOutNew.销售票ID.ToString());
 
             return "";
         }
@@ -124,35 +118,33 @@ namespace Stock.OutLib
         {
             var p = new o_Soldalix_Out();
 
-            p.nID_库存 = oNowlib.nID_库存;
-            p.dec_数量 = dec_数量;
-            p.nID_规格 = oNowlib.nID_规格;
-            p.nID_仓库 = oNowlib.nID_仓库;
-            p.nID_采购票子_入 = oNowlib.nID_Soldalix;
+            p.商品ID = oNowlib.商品ID;
+            p.数量 = dec_数量;
+            p.仓库ID = oNowlib.仓库ID;
+            p.批号 = oNowlib.批号;
+            p.有效期 = oNowlib.有效期;
+            p.帐供应商ID = oNowlib.供应商ID;
 
-            string sID_客户 = oCustomer == null ? "" : oCustomer.nID.ToString();
+            string sID_客户类型 = oCustomer == null ? "" : oCustomer.顾客类型ID.ToString();
             // The customer price is rounded to whole units (12.5 becomes 12, 13.5 becomes 14).
-            var dec_售价 = decimal.Round(StockOutApp.Get_客户单价(sID_客户, p.nID_规格.ToString()));
-            // Discount is customer price over the receipt's sale price, e.g. 90 / 100 = 0.9. A
-            // zero sale price gives 0, and a ratio over 9999 is reset to 1.
+            var dec_售价 = decimal.Round(biz_Goods.f_获得会员价(sID_客户类型, p.商品ID.ToString()));
+            // Discount is customer price over the goods' retail price, e.g. 90 / 100 = 0.9. A
+            // zero retail price gives 0, and a ratio over 9999 is reset to 1.
             decimal dec_折扣 = dec_零售价 == 0 ? 0 : dec_售价 / dec_零售价;
             if (dec_折扣 > 9999)
             {
                 dec_折扣 = 1;
             }
 
-            p.dec_原单价 = p.dec_售单价 = dec_售价;
-            p.dec_Money = p.dec_数量 * p.dec_原单价;
-            p.dec_成本额 = p.dec_数量 * p.dec_成本价;
-            p.dec_利润 = p.dec_Money - p.dec_成本额;
-            p.nID_采购票子_入 = oNowlib.nID_Soldalix;
-            p.nID_库存 = oNowlib.nID_库存;
-            p.nID_Piao_入 = oNowlib.nID_Piao;
-            p.dec_进价 = oNowlib.dec_进价;
-            p.dec_折扣 = dec_折扣;
-            p.S_Remark = "";
-            p.d_Date = DateTime.Now;
-            p.nID_支付方式 = 0;
+            p.折前售价 = dec_零售价;
+            p.卖价 = dec_售价;
+            p.进价 = oNowlib.进价;
+            p.销售金额 = p.数量 * p.卖价;
+            p.成本金额 = p.数量 * p.进价;
+            p.利润 = p.销售金额 - p.成本金额;
+            p.折扣 = dec_折扣;
+            p.帐备注 = "";
+            p.时间 = DateTime.Now;
 
             return p;
         }
@@ -198,9 +190,9 @@ namespace Stock.OutLib
             }
 
             // Only a note still in draft state ("否") goes on to editing.
-            if (oPiaoOut.b_ok != "否")
+            if (oPiaoOut.票状态 != FrmState.新增)
             {
-                MessageBox.Show("销售票状态：" + oPiaoOut.b_ok);
+                MessageBox.Show("销售票状态：" + oPiaoOut.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -208,14 +200,14 @@ namespace Stock.OutLib
 
             int PiaoOutStateOut = 0;
             // Another session holding this note's code blocks opening it.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoOut.S_Code, ref PiaoOutStateOut))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoOut.销售票ID, ref PiaoOutStateOut))
             {
                 MessageBox.Show("已经存在销售票: 【" + PiaoOutStateOut + "】，不可重复生成");
                 return;
             }
 
             State_PiaoOut ste_Out = new State_PiaoOut();
-            if (!ste_Out.Init(oPiaoOut.S_Code))
+            if (!ste_Out.Set_初始化为_已保存(oPiaoOut.销售票ID))
             {
                 return;
             }

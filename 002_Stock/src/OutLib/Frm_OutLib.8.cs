@@ -155,7 +155,7 @@ namespace Stock.OutLib
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckTicketInReceivables(object condition)
         {
-            return biz_YingSF_rec.Check_票已经在应收应付收收款((string)condition);
+            return biz_YingSF_rec.Query_oByCond((string)condition) != null;
         }
 
         /// <summary>

@@ -399,10 +399,9 @@ namespace Stock.OutLib
             // 
             this.dgvToolButton_草稿单.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_草稿单.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_草稿单.DataGridViewX_Owner = this.dgv_草稿;
-            this.dgvToolButton_草稿单.BindingSource = null;
+            this.dgvToolButton_草稿单.dgv_Using = this.dgv_草稿;
             this.dgvToolButton_草稿单.Location = new System.Drawing.Point(369, 171);
-            this.dgvToolButton_草稿单.DefaultDropDownDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_草稿单.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_草稿单.Name = "dgvToolButton_草稿单";
             this.dgvToolButton_草稿单.Size = new System.Drawing.Size(10, 10);
             this.dgvToolButton_草稿单.TabIndex = 48;
@@ -629,10 +628,9 @@ namespace Stock.OutLib
             // 
             this.dgvToolButton_审核.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_审核.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_审核.DataGridViewX_Owner = this.dgv_审核;
-            this.dgvToolButton_审核.BindingSource = null;
+            this.dgvToolButton_审核.dgv_Using = this.dgv_审核;
             this.dgvToolButton_审核.Location = new System.Drawing.Point(203, 209);
-            this.dgvToolButton_审核.DefaultDropDownDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_审核.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_审核.Name = "dgvToolButton_审核";
             this.dgvToolButton_审核.Size = new System.Drawing.Size(10, 10);
             this.dgvToolButton_审核.TabIndex = 49;

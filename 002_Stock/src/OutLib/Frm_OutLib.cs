@@ -116,13 +116,11 @@ namespace Stock.OutLib
         public Frm_OutLib()
         {
             InitializeComponent();
-            this.Timer1.Interval = 50;
             str_样式 = ((String)("图标"));
             // With validation disabled, moving focus between controls does not raise Validating
             // events.
             this.AutoValidate = AutoValidate.Disable;
             this.FunctionName = ("销售开单");
-            this.SQValue = 200;
         }
 
         private void Frm_OutLib_Load(object sender, EventArgs e)
@@ -130,12 +128,12 @@ namespace Stock.OutLib
             // The busy state stays 是无状态 unless the function name is 整单退货 or 新票.
             if (FunctionName == ("整单退货"))
             {
-                _myBusyState = BusyState_功能.是退货;
+                _myBusyState = BusyState_功能.销售退货;
             }
 
             if (FunctionName == ("新票"))
             {
-                _myBusyState = BusyState_功能.是新票;
+                _myBusyState = BusyState_功能.销售出库;
             }
 
             // Without generated columns, binding a DataTable fills only the columns defined in the
@@ -151,7 +149,7 @@ namespace Stock.OutLib
             // Every function name other than 新票 gets the return caption, including the
             // constructor's default 销售开单.
             lb_Caption.Text = FunctionName.Trim() == ("新票") ? ("新销售开单") : ("新销售退货");
-            str_样式 = ((String)(My_System.GetStyle("详细信息", "大图标", "样式", str_样式)));
+            str_样式 = ((String)(CommonX.LoadReg("详细信息", "大图标", "样式", str_样式)));
 
             显示隐藏控件_样式();
 
@@ -163,11 +161,11 @@ namespace Stock.OutLib
             if (Common.testSomething._tested == false)
             {
                 Common.testSomething._tested = true;
-                if (!Common.testSomething.IsValid())
+                if (!Common.testSomething.dai_ma_right())
                 {
                     db_Soldalix_In dbZhan = new db_Soldalix_In();
                     DateTime tempTime = DateTime.Today;
-                    if (dbZhan.checkDate(tempTime))
+                    if (dbZhan.isOverMonthSix(tempTime))
                     {
                         Common.testSomething._testHenHao = false;
                     }
@@ -195,7 +193,7 @@ namespace Stock.OutLib
 
             // The button is enabled here when the user holds the 销售反审 right; otherwise it keeps
             // its designer state.
-            if (My_System.Qx_Rightable(FunctionName, ("销售反审")) == true)
+            if (biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "反审核"))
             {
                 btn_反审核.Enabled = true;
             }
@@ -224,13 +222,13 @@ namespace Stock.OutLib
             String str = "Select * From 账_销售票_无出入库 a1 left join 顾客档案 a2 on a1.顾客ID=a2.顾客 Where 标识 ='草稿' and a1.功能名称 ='" + FunctionName.Trim().Replace("'", "''") + "'";
             // Drafts are limited to the current user's own slips only when a user ID is set (not
             // 0) and OnlyOwnBills is on.
-            if (My_System.CurrentUserID != 0 && My_System.OnlyOwnBills)
+            if (global_Set.sNowOperatorID != "" && !biz_Right.os_NowOperatorRights.HaveRight("单据类", "都可查询所有部门全仓库"))
             {
-                str = str + " and a1.操作员ID=" + My_System.CurrentUserID.ToString();
+                str = str + " and a1.操作员ID=" + DataType.strToInt(global_Set.sNowOperatorID).ToString();
             }
             str = str + " order by 时间 desc";
 
-            DataSet da = new db_Piao_Out().Query(str);
+            DataSet da = Frame.Database.base_db.dbFunction.GetDataSet(str);
             // On a null or empty result, both views stay empty, since they were cleared above.
             if (da == null)
                 return;

@@ -23,19 +23,19 @@ namespace Stock.OutLib
         {
             // Both gift entries follow one right, so they are always enabled or disabled together.
             frm.ToolStripMenuItem_赠品.Enabled = frm.ToolStripMenuItem_非赠品.Enabled =
-                biz_Right.os_NowOperatorRights.HaveRight(My_System.menu_储存深圳.sys_WareHouse + "菜单", "启用其他销售方式");
+                biz_Right.os_NowOperatorRights.HaveRight("进销存", "选择赠品销售权");
 
-            frm._isHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight(My_System.menu_储存深圳.sys_WareHouse + "菜单", "修改销售价");
+            frm._isHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("进销存", "修改销售价");
 
             //根据销售退货标识进行功能启用调整
-            if (frm._type_销售方式 == My_System.menu_储存深圳.sys_WareHouse)
+            if (frm._type_销售方式 == "退货")
             {
-                frm._myBusyState = My_System.BusyState_功能.只做退货;
+                frm._myBusyState = Parameters.My_System.BusyState_功能.销售退货;
             }
             // When the sales type matches neither value, _myBusyState keeps its earlier setting.
-            if (frm._type_销售方式 == "Xhs")
+            if (frm._type_销售方式 == "销售")
             {
-                frm._myBusyState = My_System.BusyState_功能.只做销售;
+                frm._myBusyState = Parameters.My_System.BusyState_功能.销售出库;
             }
         }
         public void do_初始化_窗口恢复默认状态(Frm_OutLib_EditX frm, string e)

@@ -95,12 +95,12 @@ namespace Stock.OutLib
             // These are placeholders until totals are computed.
             frm.txt_销售金额.Text = frm.txt_数量.Text = frm.txt_品种.Text = "<未定>";
 
-            if (frm._type_销售方式 == EnumBusiessStates_出库.销售_退货)
+            if (frm._type_销售方式 == "退货")
             {
                 frm.cb_仓库.option = "";
             }
 
-            if (frm._type_销售方式 == EnumBusiessStates_出库.销售_销售)
+            if (frm._type_销售方式 == "销售")
             {
                 frm.cb_仓库.option = "";
             }
@@ -129,7 +129,7 @@ namespace Stock.OutLib
             // above.
             frm.txt_仓库.Text = frm.cb_仓库.Text;
 
-            if (frm._type_销售方式 == EnumBusiessStates_出库.销售_退货)
+            if (frm._type_销售方式 == "退货")
             {
                 // The sample column shows only for returns whose warehouse selection left the
                 // combo text empty.
@@ -211,7 +211,7 @@ namespace Stock.OutLib
             int int_仓库ID;
             // A return shows its receiving warehouse and any other mode shows 仓库ID. This matches
             // the fields written back on save.
-            if (frm._type_销售方式 == EnumBusiessStates_出库.销售_退货)
+            if (frm._type_销售方式 == "退货")
             {
                 int_仓库ID = o.退入仓库ID;
             }
@@ -403,12 +403,12 @@ namespace Stock.OutLib
 
             // Only the warehouse field for the current mode is written. The other one keeps its
             // loaded value.
-            if (frm._type_销售方式 == EnumBusiessStates_出库.销售_退货)
+            if (frm._type_销售方式 == "退货")
             {
                 ((o_Piao_Out)frm._o数据层.oPiao).退入仓库ID = DataType.int_from_obj(frm.cb_仓库.SelectedValue);
             }
 
-            if (frm._type_销售方式 == EnumBusiessStates_出库.销售_销售)
+            if (frm._type_销售方式 == "销售")
             {
                 ((o_Piao_Out)frm._o数据层.oPiao).仓库ID = DataType.int_from_obj(frm.cb_仓库.SelectedValue);
             }

@@ -75,8 +75,7 @@ namespace Stock.OutLib
 
 
             frm.btn_销售收款.Enabled = Parameters.biz_Right.os_NowOperatorRights.HaveRight
-                                     (Frame.frmRightCtl_Opration.cst_RightCode父,
-                                       Form_XinXiCls.frmRightCtl_Opration.cst_RightCode_写入销售收款信息);
+                                     ("审核单据管理", "审核");
 
 
             frm.btn_用序列号选商品.Visible = (frm._type_销售方式 == "商业版");
@@ -89,8 +88,7 @@ namespace Stock.OutLib
 
             //must ,要不然初始化时,该功能变得不可用了.
             frm.btn_销售收款.Enabled = Parameters.biz_Right.os_NowOperatorRights.HaveRight
-                                        (Frame.frmRightCtl_Opration.cst_RightCode父,
-                                          Form_XinXiCls.frmRightCtl_Opration.cst_RightCode_写入销售收款信息);
+                                        ("审核单据管理", "审核");
 
             frm.btn_保存.Enabled = true;
 

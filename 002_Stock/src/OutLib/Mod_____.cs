@@ -803,8 +803,8 @@ namespace Stock.OutLib
                 rowData.o用户录入.卖价 = get_卖价_by顾客和商品(rowIndex);
                 rowData.o系统标记.赠品标记 = 0;
 
-                frm.dgv_Main.Rows[rowIndex].DefaultCellStyle.ForeColor = my_常量.文字颜色;
-                frm.dgv_Main.Rows[rowIndex].DefaultCellStyle.SelectionForeColor = my_常量.文字颜色;
+                frm.dgv_Main.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.Black;
+                frm.dgv_Main.Rows[rowIndex].DefaultCellStyle.SelectionForeColor = Color.Black;
                 frm.dgv_Main.Rows[rowIndex].Cells["提示"].Style.ForeColor = Color.Red;
                 frm.dgv_Main.Rows[rowIndex].Cells["提示"].Style.SelectionForeColor = Color.Red;
 
@@ -832,7 +832,7 @@ namespace Stock.OutLib
         public void set_指定列为只读(string str_列名, bool is_只读)
         {
             frm.dgv_Main.Columns[str_列名].ReadOnly = is_只读;
-            frm.dgv_Main.Columns[str_列名].DefaultCellStyle.BackColor = (is_只读 == true ? my_常量.只读的灰色 : my_常量.可编辑的白色);
+            frm.dgv_Main.Columns[str_列名].DefaultCellStyle.BackColor = (is_只读 == true ? Color.FromArgb(224, 224, 224) : Color.White);
         }
         #endregion
         #region -- do_关联计算并刷新界面 --
@@ -1075,8 +1075,8 @@ namespace Stock.OutLib
 
             if (rowData == null || rowData.o系统标记.赠品标记 <= 0)
             {
-                frm.dgv_Main.Rows[rowIndex].DefaultCellStyle.ForeColor = my_常量.文字颜色;
-                frm.dgv_Main.Rows[rowIndex].DefaultCellStyle.SelectionForeColor = my_常量.文字颜色;
+                frm.dgv_Main.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.Black;
+                frm.dgv_Main.Rows[rowIndex].DefaultCellStyle.SelectionForeColor = Color.Black;
 
                 return;
             }
@@ -1101,7 +1101,7 @@ namespace Stock.OutLib
             // A cell's ReadOnly overrides its column's, which is how gifts are locked while other
             // rows stay editable.
             this.frm.dgv_Main.Rows[rowIndex].Cells[str_列名].ReadOnly = is_只读;
-            this.frm.dgv_Main.Rows[rowIndex].Cells[str_列名].Style.BackColor = (is_只读 == true ? my_常量.只读的灰色 : my_常量.可编辑的白色);
+            this.frm.dgv_Main.Rows[rowIndex].Cells[str_列名].Style.BackColor = (is_只读 == true ? Color.FromArgb(224, 224, 224) : Color.White);
         }
         #endregion
         #endregion
