@@ -365,7 +365,7 @@ namespace ItemsSetting
             {
                 Common.FrmD_InputLib frm = new Common.FrmD_InputLib();
                 frm._oLib = o;
-                frm._strOperatorType = "Edit";
+                frm._strOperatorType = "修改";
 
                 if (frm.ShowDialog() == DialogResult.Cancel)
                 {

@@ -328,7 +328,10 @@ namespace ItemsSetting
             FrmD_InputSmallDoc f = new FrmD_InputSmallDoc();
             // The dialog gets whichever category row is current, "全部" included.
             f._strSmallDocType = dg_Types.Rows[dg_Types.CurrentRow.Index].Cells["类别"].Value.ToString();
-            f._strOperatorType = "Add";
+            f._strOperatorType = "新增小资料";
+            // The dialog's add mode starts from a seed item of the chosen category.
+            f._oItem = new o_doc_small_items();
+            f._oItem.类别 = f._strSmallDocType;
             if (f.ShowDialog()== DialogResult.Cancel)
             {
                 return;

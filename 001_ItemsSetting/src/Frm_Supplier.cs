@@ -232,11 +232,11 @@ namespace ItemsSetting
 
             if (IsCopyNew)
             {
-                frmD._strOperatorType = "复制";
+                frmD._strOperatorType = "CopyNew";
             }
             else
             {
-                frmD._strOperatorType = "新增";
+                frmD._strOperatorType = "New";
             }
 
             // Cancel leaves the list as it was. Only a saved dialog reloads it.
@@ -298,7 +298,7 @@ namespace ItemsSetting
 
             frmD = new FrmD_InputSupplier();
             frmD._oSupplier = oObject;
-            frmD._strOperatorType = "修改";
+            frmD._strOperatorType = "Modify";
 
             if (frmD.ShowDialog() == DialogResult.Cancel)
                 return;

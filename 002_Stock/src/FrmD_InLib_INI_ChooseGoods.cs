@@ -29,18 +29,18 @@ namespace Stock
         private string GetCond()
         {
             string sql物品条件="";
-            string ids = tree_分类.GetSelectSQL("分类ID");
+            string ids = tree_分类.GetSelectSQL("编号");
             if (ids != "")
             {
                 // Quotes are stripped so each id is quoted once in the terms below.
                 ids = ids.Replace("'", "");
-                // Starting with 1=0 lets each id append the same OR term; ids "1,2" give " (1=0 OR
-                // 分类ID = '1' OR 分类ID = '2')".
+                // Starting with 1=0 lets each code append the same OR term; codes "1,2" give " (1=0
+                // OR 分类编号 = '1' OR 分类编号 = '2')".
                 sql物品条件 += " (1=0";
                 string[] id = ids.Split(new char[] { ',' });
                 foreach (string i in id)
                 {
-                    sql物品条件 += " OR 分类ID = '" + i + "'";
+                    sql物品条件 += " OR 分类编号 = '" + i + "'";
                 }
                 sql物品条件 += ")";
             }
@@ -55,7 +55,7 @@ namespace Stock
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             // With nothing ticked, warn and stay open, since btn_Ok's DialogResult is None.
-            if (tree_分类.GetSelectSQL("分类ID") == "")
+            if (tree_分类.GetSelectSQL("编号") == "")
             {
                 MessageBox.Show("请先选择分类...", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;

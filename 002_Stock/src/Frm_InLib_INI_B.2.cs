@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using RightManage;
 using Common;
-using DataQuery;
 using Parameters;
-using Frame.Class;
 
 namespace Stock
 {
@@ -22,40 +20,42 @@ namespace Stock
         private string saveRow(DataGridViewRow row, string editType)
         {
             o_Soldalix_In soldalix = new o_Soldalix_In();
-            soldalix.SoldalixId = XDict.ToInt32(getCellText(row.Cells["SoldalixGUID"]));
-            soldalix.GuidLib = XDict.ToInt32(getCellText(row.Cells["GuidLib"]));
-            soldalix.GuidGoods = XDict.ToInt32(getCellText(row.Cells["GuidGoods"]));
-            soldalix.Price = XDict.ToDecimal(row.Cells["Price"].Value);
-            soldalix.Num = XDict.ToDecimal(row.Cells["Num"].Value);
+            soldalix.入库帐ID = Frame.DataType.strToInt(getCellText(row.Cells["入库帐ID"]));
+            soldalix.入库票ID = Frame.DataType.strToInt(getCellText(row.Cells["入库票ID"]));
+            soldalix.商品ID = Frame.DataType.strToInt(getCellText(row.Cells["商品ID"]));
+            soldalix.序号 = Frame.DataType.strToInt(getCellText(row.Cells["序号"]));
+            soldalix.进价 = Frame.DataType.strToDecimal(getCellText(row.Cells["进价"]));
+            soldalix.数量 = Frame.DataType.strToDecimal(getCellText(row.Cells["数量"]));
             // Money is always recomputed from price times quantity and rounded to 2 places, e.g.
             // 3.333 × 3 = 9.999 gives 10.00; decimal midpoints round to even, so 2.345 gives 2.34.
-            soldalix.Money = Math.Round(soldalix.Price * soldalix.Num, 2);
-            soldalix.NumLittle = XDict.ToDecimal(row.Cells["NumLittle"].Value);
-            soldalix.GuidUnit = XDict.ToInt32(getCellText(row.Cells["GuidUnit"]));
-            soldalix.GuidDate= WorkingDate.GetWorkDateGuid();
-            soldalix.Memo = getCellText(row.Cells["Memo"]);
-            Console.WriteLine(soldalix.GuidGoods + ":" + soldalix.Money);
-               
+            soldalix.金额 = Math.Round(soldalix.进价 * soldalix.数量, 2);
+            soldalix.副数量 = Frame.DataType.strToDecimal(getCellText(row.Cells["副数量"]));
+            soldalix.时间 = DateTime.Now;
+            soldalix.帐备注 = getCellText(row.Cells["备注"]);
+
             bool result = false;
             int _NewSoldalixId = 0;
-            if (editType == "new")
+            if (editType == "新增")
             {              
                 result = biz_Soldalix_In.Add(soldalix, ref _NewSoldalixId);
                 // The id returned by Add is written back so the row refers to its new ledger
                 // record.
-                row.Cells["SoldalixGUID"].Value = _NewSoldalixId;
+                row.Cells["入库帐ID"].Value = _NewSoldalixId;
                 if (result == false)
                 {
                     return "保存失败!";
                 }
             }
-            if (editType == "del")
+            if (editType == "修改")
             {
-                result = biz_Soldalix_In.Delete(soldalix);
+                result = biz_Soldalix_In.Modify(soldalix, "");
+                if (result == false)
+                {
+                    return "保存失败!";
+                }
             }
-            // Only "new" and "del" reach the ledger; after this, a save of the same row with "old"
-            // does nothing.
-            row.Cells["EditType"].Value = "old";
+            // The saved row is unchanged again until the next edit.
+            row.Cells["要保存吗"].Value = "-";
             return "";
         }
         /// <summary>
@@ -85,28 +85,27 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
             {
                 dgv_Main.Rows.Add();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["Name"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
             }
-            dgv_Main.CurrentRow.Cells["GuidGoods"].Value = oGoods.GUID;
-            dgv_Main.CurrentRow.Cells["Name"].Value = oGoods.Name;
-            dgv_Main.CurrentRow.Cells["NameNorm"].Value = oGoods.NameNorm;
-            dgv_Main.CurrentRow.Cells["GuidUnitW"].Value = oGoods.GuidUnitW;
-            dgv_Main.CurrentRow.Cells["GuidPriceListW"].Value = oGoods.GuidPriceListW;
-            dgv_Main.CurrentRow.Cells["GuidPriceListL"].Value = oGoods.GuidPriceListL;
-            dgv_Main.CurrentRow.Cells["GuidPriceListC"].Value = oGoods.GuidPriceListC;
-            dgv_Main.CurrentRow.Cells["PriceW"].Value = oGoods.PriceW;
-            dgv_Main.CurrentRow.Cells["PriceL"].Value = oGoods.PriceL;
-            dgv_Main.CurrentRow.Cells["PriceC"].Value = oGoods.PriceC;
-            // NumLarge is cleared so a value left from the goods previously in this row does not
+            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["副单位"].Value = oGoods.副单位;
+            dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells["商品备注"].Value = oGoods.商品备注;
+            dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价;
+            // 副数量 is cleared so a value left from the goods previously in this row does not
             // carry over.
-            dgv_Main.CurrentRow.Cells["NumLarge"].Value = "";
+            dgv_Main.CurrentRow.Cells["副数量"].Value = "";
             o_GoodsType _GoodsType = null;
-            // Single quotes are doubled so the type id can sit inside the quoted filter text.
-            _GoodsType = (o_GoodsType)biz_Goods.GetGoodsType("GUID='" + ("" + oGoods.GuidType).Replace("'", "''") + "'");
-            // When no goods type is found, NameType keeps whatever the row already held.
+            _GoodsType = biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
+            // When no goods type is found, 分类 keeps whatever the row already held.
             if (_GoodsType != null)
             {
-                dgv_Main.CurrentRow.Cells["NameType"].Value = _GoodsType.Name;
+                dgv_Main.CurrentRow.Cells["分类"].Value = _GoodsType.名称;
             }
         }
 

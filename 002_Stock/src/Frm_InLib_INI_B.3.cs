@@ -19,27 +19,28 @@ namespace Stock
         public Frm_InLib_INI_B()
         {
             _PiaoInID = "";
-            _PiaoType = "领料";
-            _myBusyState = Parameters.My_System.BusyState_功能.生产领料;
+            // Method-B tickets are made by CaiGou.采购入库.New_入库单_库存初始化方式B as ordinary purchases
+            // held busy for 库存初始化; saving keeps that mode.
+            _PiaoType = "普通采购入库";
+            _myBusyState = Parameters.My_System.BusyState_功能.库存初始化;
             _WindowState = "";
             InitializeComponent();
 
             dgv_Main.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(198, 223, 254);
-            this.BorderWidth = 3;
             this.dgv_Main.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
         private void Frm_InLib_Edit_Load(object sender, EventArgs e)
         {
-            new Frame.CommFun().dgv显示列的选择菜单(dgv_Main);
+            new Frame.CommFun().dgv_添加行号(dgv_Main);
 
             ReLoad();      
         }
         private void ReLoad()
         {
-            if (_WindowState == "修改" || _WindowState == "审核")
+            if (_WindowState == "修改票" || _WindowState == "只读票")
             {
-                _oPiaoIn = F_Get_Piao_In(_PiaoInID);
+                _oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
                 if (_oPiaoIn == null)
                 {
                     MessageBox.Show(@"单据不存在", @"警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -47,35 +48,36 @@ namespace Stock
             }
             // Also catches an edit or audit whose document was not found, so the form continues on
             // a new blank document after the warning.
-            if (_WindowState == "新增" || _oPiaoIn == null)
+            if (_WindowState == "新增票" || _oPiaoIn == null)
             {
                 _oPiaoIn = new o_Piao_In { };
-                _oPiaoIn.操作状态 = @"新建";
+                _oPiaoIn.票状态 = "票待审核";
             }
 
-            if (Frame.global_Set.客户名称 == @"客户甲")
+            // The second-unit columns show only when second units are in use.
+            if (Frame.global_Set.Is_启用副单位 != "是")
             {
-                dgv_Main.Columns["利润"].Visible = dgv_Main.Columns["进价金额"].Visible = false;
+                dgv_Main.Columns["副数量"].Visible = dgv_Main.Columns["副单位"].Visible = false;
             }
 
             if (global_Set.en_版本名称 == en_软件版本.试用版) { ToolStripMenuItem_显示图片.Visible = false; }
 
-            _IsHave_进价利润查看权 = CommFun.IsHaveByKeyMsg(RightManage.Dyn_My_Right.Get_My_Right(), @"Frm_InLib_INI", @"查看进价和利润"); 
-            _IsHave_日期修改权 = CommFun.IsHaveByKeyMsg(RightManage.Dyn_My_Right.Get_My_Right(), @"Frm_InLib_INI", @"修改单据的日期");
-            _IsHave_单据审核权 = CommFun.IsHaveByKeyMsg(RightManage.Dyn_My_Right.Get_My_Right(), @"Frm_InLib_INI", @"按单据审核原料入库");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权");
+            _IsHave_日期修改权 = biz_Right.os_NowOperatorRights.HaveRight("财务", "日期修改");
+            _IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "审核");
 
             // Only disables; nothing in this load path re-enables the button.
             if (!_IsHave_单据审核权) { btn_审核入库.Enabled = false; }
 
             if (!Frame.fenverel_Code._testOk)
             {
-                dgv_Main.Columns[@"金额"].ReadOnly = dgv_Main.Columns[@"单价"].ReadOnly = true;
+                dgv_Main.Columns[@"金额"].ReadOnly = dgv_Main.Columns[@"进价"].ReadOnly = true;
             }
             Init初始化通用外观();
 
             // Runs after Init初始化通用外观 so it overrides the date and button states set there, and
             // txt_日期 picks up the date already loaded by refresh_票显示.
-            if (_WindowState == "审核") { setControlsReadOnly(); }
+            if (_WindowState == "只读票") { setControlsReadOnly(); }
 
             // Set last, so it is true only after the whole setup has run.
             _Is_InitOk = true;
@@ -89,7 +91,7 @@ namespace Stock
         {
             dtp_日期.Enabled = _IsHave_日期修改权;
             dgv_Main.AllowUserToAddRows = false;
-            Read_Soldalix_To_Dgv(_oPiaoIn.铺货单号);
+            Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);
             set_刷新合计();
 
             if (_PiaoType == "领料" || _PiaoType == "退料")
@@ -97,21 +99,21 @@ namespace Stock
                 cb_备注.Items.Add(@"自制原料");
             }
 
-            if (_WindowState == "修改" || _WindowState == "审核")
+            if (_WindowState == "修改票" || _WindowState == "只读票")
             {
                 refresh_票显示();
             }
 
             //-设置默认值
-            if (_WindowState == "新增")
+            if (_WindowState == "新增票")
             {
-                dtp_日期.Value = Convert.ToDateTime(Dyn_Sys_Info.Get_System_Start_Time());
-                txt_票号.Text = string.Concat(@"LL", Dyn_Sys_Info.Get_New_票号());
-                // The default warehouse is used only when an ID is set and its use is switched on;
-                // otherwise txt_仓库 takes whatever the combo shows.
-                if (Dyn_库房.默认库房ID != 0 && Dyn_库房.Is_使用默认库房)
+                dtp_日期.Value = Biz_Common.CurrentDate();
+                txt_票号.Text = Biz_Common.SelectMaxNum("vs_Piao_In_入库_库存初始化", dtp_日期.Value).ToString();
+                // The limited warehouse is used only when one is set in chain mode; otherwise
+                // txt_仓库 takes whatever the combo shows.
+                if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
                 {
-                    cb_仓库.SelectedValue = Dyn_库房.默认库房ID;
+                    cb_仓库.SelectedValue = Frame.global_Set.LimitLibID;
                 }
                 txt_仓库.Text = cb_仓库.Text;
 
@@ -119,19 +121,13 @@ namespace Stock
                 txt_备注.Text = "";
             }
 
-            if (_PiaoType == "领料" && Frame.global_Set.领料单价只读)
+            if (Frame.global_Set.Is_入库窗口禁止修改成本价)
             {
-                dgv_Main.Columns[@"单价"].ReadOnly = true;
-                dgv_Main.Columns[@"单价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns[@"进价"].ReadOnly = true;
+                dgv_Main.Columns[@"进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
             dgvToolButton_表格设置.Tag = @"Frm_InLib_INI_dgv_Main";
-            if (Frame.global_Set.客户名称 == @"客户乙")
-            {
-                // Gives this customer a separate key, so its saved grid layout is kept apart from
-                // the default one.
-                dgvToolButton_表格设置.Tag = dgvToolButton_表格设置.Tag + @"_B";
-            }
         }
 
         private void refresh_票显示()
@@ -141,7 +137,7 @@ namespace Stock
             // This local has the same name as the public property; assigning it to _oPiaoIn below
             // replaces the form's document with the freshly read one, and a missing document
             // leaves the current one untouched.
-            Parameters.o_Piao_In _oPiaoInA = F_Get_Piao_In(_oPiaoIn.铺货单号.ToString());
+            Parameters.o_Piao_In _oPiaoInA = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (_oPiaoInA == null) { return; }
             _oPiaoIn = _oPiaoInA;
 
@@ -170,7 +166,6 @@ namespace Stock
             this.ToolStripMenuItem_按金额计算单价.Visible = false;
             this.txt_日期.Text = dtp_日期.Value.ToString(@"yyyy年MM月dd日");
             dgv_Main.ReadOnly = true;
-            dgv_Main.Columns[@"是否是单价金额倒算"].Visible = false;
             dgvToolButton_表格设置.Visible = false;
             dgv_Main.AllowUserToDeleteRows = false;
         }
@@ -182,7 +177,6 @@ namespace Stock
             ToolStripMenuItem_按金额计算单价.Visible = true;
             this.txt_日期.Text = dtp_日期.Value.ToString(@"yyyy年MM月dd日");
             dgv_Main.ReadOnly = false;
-            dgv_Main.Columns[@"是否是单价金额倒算"].Visible = true;
             dgvToolButton_表格设置.Visible = true;
             dgv_Main.AllowUserToDeleteRows = true;
 
@@ -200,7 +194,7 @@ namespace Stock
             // Commits any pending cell edit before focus moves.
             dgv_Main.EndEdit();
 
-            if (_WindowState == "修改")
+            if (_WindowState == "修改票")
             {
                 dgv_Main.Focus();
                 // With no rows, the last-row index would be -1 and the cell lookup would throw.
@@ -208,7 +202,7 @@ namespace Stock
                 {
                     return;
                 }
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[@"商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[@"品名"];
             }
         }
 

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using Parameters;
 using DevComponents.DotNetBar.Controls;
 using Frame;
-using Frame.Comp;
 using Common;
-using Frame.UserControlSelf;
-using DataQuery;
 using RightManage;
 
 namespace Stock
@@ -18,11 +15,11 @@ namespace Stock
         {
             string strMessage = string.Empty;
             o_Piao_In oPiao = null;
-            // In view mode "d" the receipt is already stored and read-only, so it is printed
+            // In view mode the receipt is already stored and read-only, so it is printed
             // without saving.
-            if (_WindowState == "d")//查看状态下直接打印
+            if (_WindowState == "只读票")//查看状态下直接打印
             {
-                printPiao(int.Parse(_PiaoInID), printType.单据);
+                Common.ToPrint.print_库存初始化方式B(int.Parse(_PiaoInID), printType.单据);
                 return;
             }
             //先保存单据，保存失败则提示原因
@@ -34,7 +31,7 @@ namespace Stock
             }
             //要转成从数据库取数据的样子
             oPiao =
-                M_Piao_In.Publics.Get("ID+" + _oPiaoIn.ID.ToString());
+                biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (oPiao == null)
             {
                 MessageBox.Show("获取表头信息失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -43,13 +40,13 @@ namespace Stock
 
             // Once saved, switch an inserted receipt to edit mode so a later save does not insert
             // it a second time.
-            if (_WindowState == "插入")
+            if (_WindowState == "新增票")
             {
-                _WindowState = "修改";
+                _WindowState = "修改票";
             }
             //更新表头的内存数据
             _oPiaoIn = oPiao;
-            printPiao(int.Parse(_PiaoInID), printType.单据);
+            Common.ToPrint.print_库存初始化方式B(int.Parse(_PiaoInID), printType.单据);
         }
 
         private void btn_删除单据_Click(object sender, EventArgs e)
@@ -57,9 +54,9 @@ namespace Stock
             string strMessage = null;
             int iPiaoId = 0;
 
-            // A reviewed receipt must not be deleted; the status is read from the header before
+            // An audited receipt must not be deleted; the status is read from the header before
             // asking the user.
-            if (_oPiaoIn.getMessage() == "已复核")
+            if (_oPiaoIn.票状态 == "票审核")
             {
                 MessageBox.Show("入库单已复核,不允许删除!",
                     "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -72,10 +69,10 @@ namespace Stock
                 return;
             }
             // An unsaved receipt has ID 0 and exists only on the form, so closing it is enough.
-            if (_oPiaoIn.ID != 0)//已保存过的单据才需要从数据库中删除
+            if (_oPiaoIn.入库票ID != 0)//已保存过的单据才需要从数据库中删除
             {
-                iPiaoId = _oPiaoIn.ID;
-                strMessage = M_Piao_In.Publics.Delete_INI(iPiaoId.ToString());
+                iPiaoId = _oPiaoIn.入库票ID;
+                strMessage = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(iPiaoId.ToString());
                 if (strMessage != "")
                 {
                     MessageBox.Show(strMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -97,28 +94,28 @@ namespace Stock
             int iLibId = 0;
             int iPiaoId = 0;
 
-            if (_oPiaoIn.getMessage() == "已审核")
+            if (_oPiaoIn.票状态 == "票审核")
             {
                 return;
             }
-            if (_WindowState == "d")
+            if (_WindowState == "只读票")
             {
                 return;
             }
             if (dgv_Main.RowCount < 1)
             {
-                MessageBox.Show("请录入入库商品", _oPiaoIn.const提示);
+                MessageBox.Show("请录入入库商品", "提示");
                 dgv_Main.Focus();
                 return;
             }
-            if (!TableCommon.CheckSoldalixDate(dtp_日期.Value))
+            if (!Frame.DateFun.continue_DateError(dtp_日期.Value))
             {
                 return;
             }
             strMessage = check_PiaoInfo();
             if (strMessage != "")
             {
-                MessageBox.Show(strMessage + ",请修改!", _oPiaoIn.const提示);
+                MessageBox.Show(strMessage + ",请修改!", "提示");
                 // Only a warehouse error re-enables the warehouse box so it can be corrected.
                 if (strMessage.Contains("仓库"))
                 {
@@ -144,33 +141,33 @@ namespace Stock
             strMessage = SavePiaoSoldalixData();
             if (strMessage != "")
             {
-                MessageBox.Show(strMessage, _oPiaoIn.const提示);
+                MessageBox.Show(strMessage, "提示");
                 dgv_Main.Focus();
                 return;
             }
             // Once saved, an inserted receipt now exists, so switch to edit mode; a later save
             // then updates this receipt instead of inserting another.
-            if (_WindowState == "插入")
+            if (_WindowState == "新增票")
             {
-                _WindowState = "修改";
+                _WindowState = "修改票";
             }
             // Re-read the header from the database after saving, so the audit and later steps work
             // on the stored record rather than the form's copy.
-            oPiao = M_Piao_In.Publics.Get("ID+" + _oPiaoIn.ID.ToString());
+            oPiao = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (oPiao == null)
             {
-                MessageBox.Show("获取表头信息失败", _oPiaoIn.const提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("获取表头信息失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            // Passes the stored date's date part, dropping any time of day.
-            M_Piao_In.Publics.UpdateDate(oPiao, oPiao.日期.Date);
+            // Keeps the stored date's date part, dropping any time of day.
+            oPiao.日期 = oPiao.日期.Date;
             _oPiaoIn = oPiao;
 
-            iLibId = _oPiaoIn.LibID;
-            oLib = M_Lib.Publics.GetByID(iLibId.ToString());
+            iLibId = _oPiaoIn.仓库ID;
+            oLib = biz_Lib.Query_oByID(iLibId.ToString());
             if (oLib == null)
             {
-                cb_仓库.Refresh();
+                cb_仓库.refresh_data();
                 txt_仓库.Text = cb_仓库.Text;
                 MessageBox.Show("仓库信息不存在");
                 return;
@@ -180,8 +177,8 @@ namespace Stock
                 return;
             }
 
-            iPiaoId = oPiao.ID;
-            stru_付款返回 struResult = M_Piao_In.Publics.审核入库(iPiaoId.ToString(), null, Enum_库存初始化方式.期初入库);
+            iPiaoId = oPiao.入库票ID;
+            stru_付款返回 struResult = Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(iPiaoId.ToString(), null, Enum_库存初始化方式.期初入库);
             strMessage = struResult.strMsg;
             if (strMessage != "")
             {
@@ -190,10 +187,10 @@ namespace Stock
             }
             // Reload after posting so the header shows the audited state before the form turns
             // read-only.
-            _oPiaoIn = M_Piao_In.Publics.GetByID(oPiao.ID.ToString());
-            _WindowState = "d";
+            _oPiaoIn = biz_Piao_In.Query_oByID(oPiao.入库票ID.ToString());
+            _WindowState = "只读票";
             setControlsReadOnly();
-            PlayDongHua(_PiaoType, _oPiaoIn.PiaoNo, _oPiaoIn.Money);
+            PlayDongHua(_PiaoType, _oPiaoIn.入库金额, _oPiaoIn.欠款额);
             this.Close();
         }
 
@@ -204,8 +201,8 @@ namespace Stock
         private bool checkGoods(int piaoId)
         {
             o_Soldalix_In oSoldalix = new o_Soldalix_In();
-            oSoldalix.CiKu_InPiaoId = piaoId;
-            return oSoldalix.Checker_Is_Exist_Suo_Ding();
+            oSoldalix.入库票ID = piaoId;
+            return biz_Goods.isHave不计库存(oSoldalix);
         }
 
         /// <summary>
@@ -218,7 +215,7 @@ namespace Stock
             {
                 if (this.dgv_Main.Focused || this.dgv_Main.IsCurrentCellInEditMode)
                 {
-                    TableCommon.MoveCell(dgv_Main, -1, false);
+                    Common.DgvTool.MoveCell(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -226,7 +223,7 @@ namespace Stock
             {
                 if (this.dgv_Main.Focused || this.dgv_Main.IsCurrentCellInEditMode)
                 {
-                    TableCommon.MoveCell(dgv_Main, 1, false);
+                    Common.DgvTool.MoveCell(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -246,7 +243,7 @@ namespace Stock
                     return false;
                 if (this.dgv_Main.Focused || this.dgv_Main.IsCurrentCellInEditMode)
                 {
-                    TableCommon.MoveCell(dgv_Main, 1, true);
+                    Common.DgvTool.MoveCell(dgv_Main, 1, true);
                     return true;
                 }
             }

@@ -3,11 +3,7 @@ using System.Windows.Forms;
 using Parameters;
 using Frame;
 using DevComponents.DotNetBar;
-using Safety;
 using Common;
-using DataQuery;
-using Stock.DB;
-using BusinessEntity;
 namespace Stock
 {
     public partial class Frm_InLib_INI_B : FrmBaseSizeFrame
@@ -20,7 +16,7 @@ namespace Stock
 
             string str列名 = this.dgv_Main.Columns[e.ColumnIndex].Name;
             // Only the quantity, package count and price columns change the amount.
-            if (str列名 != DgvColunmDefine.DiffCount && str列名 != DgvColunmDefine.Allow_Grade && str列名 != DgvColunmDefine.Trade_Money)
+            if (str列名 != "数量" && str列名 != "副数量" && str列名 != "进价")
             {
                 return;
             }
@@ -28,75 +24,75 @@ namespace Stock
 
             #region 计算金额    其中考虑到换算率精度为0.0001最好使用查询计算
 
-            d数量 = Convert.ToDecimal(row.Cells[DgvColunmDefine.DiffCount].Value);
-            d件数 = Convert.ToDecimal(row.Cells[DgvColunmDefine.Allow_Grade].Value);
-            d进价 = Convert.ToDecimal(row.Cells[DgvColunmDefine.Trade_Money].Value);
+            d数量 = Convert.ToDecimal(row.Cells["数量"].Value);
+            d件数 = Convert.ToDecimal(row.Cells["副数量"].Value);
+            d进价 = Convert.ToDecimal(row.Cells["进价"].Value);
 
             // Inbound and surplus document types keep counts positive, and outbound and loss types
             // keep them negative.
             if (_PiaoType == "切片入库")
             {
                 if (d数量 < 0)
-                    row.Cells[DgvColunmDefine.DiffCount].Value = -d数量;
+                    row.Cells["数量"].Value = -d数量;
                 if (d件数 < 0)
-                    row.Cells[DgvColunmDefine.Allow_Grade].Value = -d件数;
+                    row.Cells["副数量"].Value = -d件数;
             }
             if (_PiaoType == "切片出库")
             {
                 if (d数量 > 0)
-                    row.Cells[DgvColunmDefine.DiffCount].Value = -d数量;
+                    row.Cells["数量"].Value = -d数量;
                 if (d件数 > 0)
-                    row.Cells[DgvColunmDefine.Allow_Grade].Value = -d件数;
+                    row.Cells["副数量"].Value = -d件数;
             }
             if (_PiaoType == "期初库存台账报损")
             {
                 if (d数量 > 0)
-                    row.Cells[DgvColunmDefine.DiffCount].Value = -d数量;
+                    row.Cells["数量"].Value = -d数量;
                 if (d件数 > 0)
-                    row.Cells[DgvColunmDefine.Allow_Grade].Value = -d件数;
+                    row.Cells["副数量"].Value = -d件数;
             }
             if (_PiaoType == "期初库存台账盘盈")
             {
                 if (d数量 < 0)
-                    row.Cells[DgvColunmDefine.DiffCount].Value = -d数量;
+                    row.Cells["数量"].Value = -d数量;
                 if (d件数 < 0)
-                    row.Cells[DgvColunmDefine.Allow_Grade].Value = -d件数;
+                    row.Cells["副数量"].Value = -d件数;
             }
 
             // Reread the quantity because the sign rules above may have negated the cell; the
             // conversion and amount below must use the signed value.
-            d数量 = Convert.ToDecimal(row.Cells[DgvColunmDefine.DiffCount].Value);
+            d数量 = Convert.ToDecimal(row.Cells["数量"].Value);
 
-            if (AppVersion.VersionName == "标准版" && str列名 == DgvColunmDefine.DiffCount
-                && row.Cells[DgvColunmDefine.Barcode].Value != null
-                && Convert.ToString(row.Cells[DgvColunmDefine.Barcode].Value) != "")
+            if (Frame.global_Set.Is_启用副单位 == "是" && str列名 == "数量"
+                && row.Cells["商品ID"].Value != null
+                && Convert.ToString(row.Cells["商品ID"].Value) != "")
             {
-                m = Helper.GetEntity<o_Goods>(row.Cells[DgvColunmDefine.Barcode].Value.ToString());
+                m = biz_Goods.Query_oByID(row.Cells["商品ID"].Value.ToString());
                 // A zero rate skips the conversion to avoid dividing by zero.
-                if (m != null && m.MinUnitHuanSuan != 0)
+                if (m != null && m.副单位比率 != 0)
                 {
-                    d件数 = d数量 / m.MinUnitHuanSuan;
+                    d件数 = d数量 / m.副单位比率;
                     // Cut the package count to four decimals; for example, 10 at a rate of 3 gives
                     // 3.3333.
                     d件数 = decimal.Parse(d件数.ToString("0.0000"));
-                    row.Cells[DgvColunmDefine.Allow_Grade].Value = d件数;
+                    row.Cells["副数量"].Value = d件数;
                 }
             }
 
-            if (AppVersion.VersionName == "标准版" && str列名 == DgvColunmDefine.Allow_Grade
-                && row.Cells[DgvColunmDefine.Barcode].Value != null
-                && Convert.ToString(row.Cells[DgvColunmDefine.Barcode].Value) != ""
-                && LoginInfo.IsUnitConvert)
+            if (Frame.global_Set.Is_启用副单位 == "是" && str列名 == "副数量"
+                && row.Cells["商品ID"].Value != null
+                && Convert.ToString(row.Cells["商品ID"].Value) != ""
+                && Frame.global_Set.Is_自动计算主单位数量)
             {
-                m2 = Helper.GetEntity<o_Goods>(row.Cells[DgvColunmDefine.Barcode].Value.ToString());
-                if (m2 != null && m2.MinUnitHuanSuan != 0)
+                m2 = biz_Goods.Query_oByID(row.Cells["商品ID"].Value.ToString());
+                if (m2 != null && m2.副单位比率 != 0)
                 {
                     // Package count converts to quantity only when unit conversion is on, while
                     // quantity converts to package count whatever that setting is. For example,
                     // 2.5 packages at a rate of 12 gives 30.
-                    d数量 = d件数 * m2.MinUnitHuanSuan;
+                    d数量 = d件数 * m2.副单位比率;
                     d数量 = decimal.Parse(d数量.ToString("0.0000"));
-                    row.Cells[DgvColunmDefine.DiffCount].Value = d数量;
+                    row.Cells["数量"].Value = d数量;
                 }
             }
 
@@ -106,7 +102,7 @@ namespace Stock
             }
             // The amount is quantity times price, rounded to two decimals with banker's rounding;
             // for example, 3 × 1.255 = 3.765 becomes 3.76.
-            row.Cells[DgvColunmDefine.Billing_Sum].Value = Math.Round(d数量 * d进价, 2);
+            row.Cells["金额"].Value = Math.Round(d数量 * d进价, 2);
             #endregion
         }
 
@@ -115,8 +111,8 @@ namespace Stock
 
             decimal d进价 = 0;
             DataGridViewColumn col = this.dgv_Main.Columns[e.ColumnIndex];
-            // Untagged columns are never validated.
-            if (Convert.ToString(col.Tag) == "")
+            // Columns without a number format are never validated.
+            if (col.DefaultCellStyle.Format == "")
             {
                 return;
             }
@@ -124,54 +120,28 @@ namespace Stock
             {
                 return;
             }
-            if (col.Name == DgvColunmDefine.Trade_Money)
+            if (col.Name == "进价")
             {
                 d进价 = Convert.ToDecimal(e.FormattedValue);
                 if (d进价 < 0)
                 {
-                    DialogBoxHelper.ShowWarningInfo("单价不能为负数。");
+                    MessageBox.Show("单价不能为负数。");
                     // Cancelling keeps the focus in the price cell until a price that is not
                     // negative is entered.
                     e.Cancel = true;
                 }
             }
-            // Columns tagged this way are checked through the supplier lookup only and skip the
-            // general lookup below.
-            if (Convert.ToString(col.Tag) == DgvColunmDefine.Deficit_Tolerance)
-            {
-                if (e.FormattedValue.ToString() != "")
-                {
-                    try
-                    {
-                        string str条码 = e.FormattedValue.ToString();
-                        SupplierDetail.HaveBarCode(str条码);
-                    }
-                    catch (Exception ex)
-                    {
-                        DialogBoxHelper.ShowWarningInfo(ex.Message + "出库供应商明细表中查询指定的产品数据出现异常。");
-                        e.Cancel = true;
-                    }
-                }
-                return;
-            }
             if (e.FormattedValue.ToString() != "")
             {
                 try
                 {
-                    if (this.dgv_Main.CurrentRow != null)
-                    {
-                        Helper.SetDataGridViewCell(this.dgv_Main.CurrentRow.DataBoundItem);
-                    }
+                    decimal.Parse(e.FormattedValue.ToString());
                 }
                 catch
                 {
-                    // A failed lookup keeps the cell in edit and clears the row's lookup values.
+                    // Text that is not a number keeps the cell in edit.
                     e.Cancel = true;
-                    if (this.dgv_Main.CurrentRow != null)
-                    {
-                        this.dgv_Main.CurrentRow.ClearRowValue(DgvColunmDefine.LongName);
-                    }
-                    DialogBoxHelper.ShowWarningInfo("无法查询到該条码。");
+                    MessageBox.Show("请输入正确的数字！");
                 }
             }
 
@@ -184,32 +154,24 @@ namespace Stock
                 return;
             }
             string str列名 = this.dgv_Main.Columns[e.ColumnIndex].Name;
-            if (str列名 == DgvColunmDefine.Deal_Status_Code)
-            {
-                return;
-            }
-            if (str列名 == DgvColunmDefine.Money)
-            {
-                return;
-            }
             // Returning here keeps the write below, which raises this event again on the same
             // column, from looping.
-            if (str列名 == DgvColunmDefine.BarcodeCopy)
+            if (str列名 == "要保存吗")
             {
                 return;
             }
-            string str值 = getCellText(this.dgv_Main.Rows[e.RowIndex].Cells[DgvColunmDefine.BarcodeCopy]);
-            // A shown value of "无" is stored as "0".
-            if (str值 == "无")
+            string str值 = getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["要保存吗"]);
+            // A loaded, unchanged line ("-") that is edited is marked for saving.
+            if (str值 == "-")
             {
-                this.dgv_Main.Rows[e.RowIndex].Cells[DgvColunmDefine.BarcodeCopy].Value = "0";
+                this.dgv_Main.Rows[e.RowIndex].Cells["要保存吗"].Value = "修改";
             }
         }
 
         private void dgv_Main_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Edits in untagged columns leave the totals unchanged.
-            if (Convert.ToString(this.dgv_Main.Columns[e.ColumnIndex].Tag) == "")
+            // Edits in columns without a number format leave the totals unchanged.
+            if (this.dgv_Main.Columns[e.ColumnIndex].DefaultCellStyle.Format == "")
             {
                 return;
 
@@ -238,7 +200,7 @@ namespace Stock
         {
             if (_iCurrentEditRowIndex != -1)
             {
-                DataGridViewCell cell = this.dgv_Main.Rows[_iCurrentEditRowIndex].Cells[DgvColunmDefine.Deal_Status_Code];
+                DataGridViewCell cell = this.dgv_Main.Rows[_iCurrentEditRowIndex].Cells["数量"];
                 if (cell.Visible)
                 {
                     this.dgv_Main.CurrentCell = cell;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
-using DataQuery;
 using Frame;
 using Frame.MyControls;
 using Common;
@@ -110,17 +109,17 @@ namespace Stock
 
             if (dgv_Main.CurrentCell != null)
             {
-                string ss = (string)MyPub.Get_dgv_Cell_Focus(dgv_Main, dgv_Main.CurrentCell.RowIndex).Rows[0].ItemArray.GetValue(dgv_Main.CurrentCell.ColumnIndex);
-                // The barcode column uses mode 1 and the item number column uses mode 2. Other
-                // columns get no special handling.
-                if (ss == "条码(*)")
+                string ss = dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
+                // The number columns take numbers only, with up to 4 decimals for quantities and
+                // 2 for prices and amounts. Other columns get no special handling.
+                if (ss == "数量" || ss == "副数量")
                 {
-                    MyPub.dgv_DisplayName(dgv_Main, e, 1);
+                    Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
                     return;
                 }
-                else if( ss == "品号")
+                else if (ss == "进价" || ss == "金额")
                 {
-                    MyPub.dgv_DisplayName(dgv_Main, e, 2);
+                    Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 2);
                     return;
                 }
             }
@@ -132,7 +131,7 @@ namespace Stock
         {
             if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Return)
             {
-                if (MyPub.NumTextInTextBoxFocus_And_Return() == 0 || !MyPub.IsFocus_InTextBox())
+                if (cb_仓库.Enabled)
                 {
                     cb_仓库.Visible = true;
                     cb_仓库.Focus();
@@ -185,13 +184,9 @@ namespace Stock
 
         private void txt_仓库_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "ReadOnly")
+            if (_WindowState != "只读票")
             {
                 cb_仓库.Visible = true;
-            }
-            if (MyPub.NumTextInTextBoxFocus_And_Return() != 0 && MyPub.IsFocus_InTextBox())
-            {
-                cb_仓库.Visible = false;
             }
         }
 
@@ -239,7 +234,7 @@ namespace Stock
 
         private void lb_备注_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "ReadOnly")
+            if (_WindowState != "只读票")
             {
                 cb_备注.Visible = true;
             }
@@ -270,7 +265,7 @@ namespace Stock
 
         private void lb_单据号_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "ReadOnly")
+            if (_WindowState != "只读票")
             {
                 txt_单据号.Visible = true;
             }
@@ -296,7 +291,7 @@ namespace Stock
 
         private bool Do_挂单()
         {
-            if (_WindowState == "ReadOnly")
+            if (_WindowState == "只读票")
             {
                 //只读状态下，直接关闭
                 return true;
@@ -311,7 +306,7 @@ namespace Stock
                 btn_Close.PerformClick();
                 return true;
             }
-            else if (MyPub.Get_dgv_Col_Length(dgv_Main) == 0)
+            else if (dgv_Main.Rows.Count == 0)
             {
                 btn_Close.PerformClick();
                 return true;
@@ -336,7 +331,7 @@ namespace Stock
         private void Frm_InLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The grid column layout is saved on every close, including read-only ones.
-            this.dgvToolButton_表格设置.SaveGridColInfoTo_DB();
+            this.dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
 
             if (this.Parent != null)
             {

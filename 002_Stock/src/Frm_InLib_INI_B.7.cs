@@ -6,7 +6,6 @@ using Frame;
 using Frame.MyControls;
 using Common;
 using Parameters;
-using DataQuery;
 using Finance;
 using DevComponents.DotNetBar;
 
@@ -27,12 +26,12 @@ namespace Stock
 
 			foreach (DataGridViewRow row in dgv_Main.Rows)
 			{
-				if (GWPb1HxYr5LpRddeUutY(row))
+				if (row.IsNewRow)
 				{
 					continue;
 				}
-				if (W5k1pNxw8smcgCwXfeQW(hCqqETxYcOJ0Fvsk2uqy(rB4hHAxYu2hSTMkTnURv(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(row), AP1IKfxMTkYfmV747sHU(2968)))), new decimal(0))
-					|| W5k1pNxw8smcgCwXfeQW(hCqqETxYcOJ0Fvsk2uqy(rB4hHAxYu2hSTMkTnURv(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(row), AP1IKfxMTkYfmV747sHU(5260)))), new decimal(0)))
+				if (Convert.ToDecimal(row.Cells[GetString(2968)].Value) == 0
+					|| Convert.ToDecimal(row.Cells[GetString(5260)].Value) == 0)
 				{
 					num_de++;
 				}
@@ -43,7 +42,7 @@ namespace Stock
 			{
 				return "";
 			}
-			return (string)xDEuv9xYN800dC749dxA(AP1IKfxMTkYfmV747sHU(60092), num_de, AP1IKfxMTkYfmV747sHU(60100));
+			return string.Concat(GetString(60092), num_de, GetString(60100));
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -53,44 +52,44 @@ namespace Stock
 			string text = "";
 
 
-			if (NgYck9xY0CKpwS5l0kIZ(LOYuSox6yXbilotnKPju(txt_仓库), ""))
+			if (txt_仓库.Text == "")
 			{
-                text += AP1IKfxMTkYfmV747sHU(33660);
+                text += GetString(33660);
 			}
 			return text;
 		}
 
 		private void ToolStripMenuItem_按金额计算单价_Click(object sender, EventArgs e)
 		{
-			if (cIUUB1xY15Cp7678n4l4(dgv_Main) == null)
+			if (dgv_Main.CurrentRow == null)
 			{
 				return;
 			}
-			decimal num_shu = hCqqETxYcOJ0Fvsk2uqy(rB4hHAxYu2hSTMkTnURv(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(cIUUB1xY15Cp7678n4l4(dgv_Main)), AP1IKfxMTkYfmV747sHU(2968))));
+			decimal num_shu = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[GetString(2968)].Value);
 			// A zero in this cell ends the action silently. This also keeps the divisor used below
 			// from being zero.
-			if (W5k1pNxw8smcgCwXfeQW(num_shu, new decimal(0)))
+			if (num_shu == 0)
 			{
 				return;
 			}
 			Frm_InputDialog frmInputDialog = new Frm_InputDialog();
-			frmInputDialog.CaptionText = (string)AP1IKfxMTkYfmV747sHU(33670);
-			if (rUQ13jxwVmUiSFvse6Jk(frmInputDialog) != DialogResult.OK)
+			frmInputDialog.CaptionText = GetString(33670);
+			if (frmInputDialog.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
-			decimal num_jin = hCqqETxYcOJ0Fvsk2uqy(frmInputDialog.returnText);
+			decimal num_jin = Convert.ToDecimal(frmInputDialog.returnText);
 			// A zero amount shows a message and leaves the row unchanged.
-			if (W5k1pNxw8smcgCwXfeQW(num_jin, new decimal(0)))
+			if (num_jin == 0)
 			{
-				QXEgcIx6NgoPQceHbui3(AP1IKfxMTkYfmV747sHU(33690));
+				MessageBox.Show(GetString(33690));
 				return;
 			}
 			// The unit price comes from the entered amount and the cell value read above. For
 			// example, 120 over 8 gives 15.
-			decimal num_dan = x4l7f7xwas8lCuIgneyQ(num_jin, num_shu);
-			V2DY8dxYhr1eXc9ZQPwk(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(cIUUB1xY15Cp7678n4l4(dgv_Main)), AP1IKfxMTkYfmV747sHU(5260)), num_dan);
-			V2DY8dxYhr1eXc9ZQPwk(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(cIUUB1xY15Cp7678n4l4(dgv_Main)), AP1IKfxMTkYfmV747sHU(8634)), num_jin);
+			decimal num_dan = num_jin / num_shu;
+			dgv_Main.CurrentRow.Cells[GetString(5260)].Value = num_dan;
+			dgv_Main.CurrentRow.Cells[GetString(8634)].Value = num_jin;
 			set_刷新合计();
 		}
 
@@ -106,12 +105,12 @@ namespace Stock
 			if ((object)_FrmD_商品图片 == null)
 			{
 				_FrmD_商品图片 = new FrmD_商品图片();
-				_FrmD_商品图片._groupName = ifn4b3xwkvRAaVfBlM0N(this).GetType().FullName;
-				oAt265xwsq0g0hXtbIOu(this, _FrmD_商品图片);
+				_FrmD_商品图片._groupName = this.FindForm().GetType().FullName;
+				this.AddOwnedForm(_FrmD_商品图片);
 			}
-			e7meRCxwtxORFhCX7qkh(_FrmD_商品图片, cIUUB1xY15Cp7678n4l4(dgv_Main) == null ? AP1IKfxMTkYfmV747sHU(11838) : getCellText((DataGridViewCell)v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(cIUUB1xY15Cp7678n4l4(dgv_Main)), AP1IKfxMTkYfmV747sHU(2874))));
-			IBIHtLxlm1RfrniDJcZI(_FrmD_商品图片, true);
-			gp9DP4xwhxZSn74uMfOm(this);
+			_FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? GetString(11838) : getCellText(dgv_Main.CurrentRow.Cells[GetString(2874)]));
+			_FrmD_商品图片.Visible = true;
+			this.Activate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -119,7 +118,7 @@ namespace Stock
 		{
 			// Only a picture window that already exists is refreshed. Moving between cells never
 			// creates one.
-			if ((object)_FrmD_商品图片 != null && gJoSlBxw5Z6HvGmkPPUU(_FrmD_商品图片))
+			if ((object)_FrmD_商品图片 != null && _FrmD_商品图片.Visible)
 			{
 				Show_图片();
 			}
@@ -127,9 +126,9 @@ namespace Stock
 
 		private void PlayDongHua(string PiaoType, decimal jinE, decimal qianKuan)
 		{
-			if (PiaoType == (string)AP1IKfxMTkYfmV747sHU(32860))
+			if (PiaoType == GetString(32860))
 			{
-				ySXBk2xwSt8ta6lFvlSp(AP1IKfxMTkYfmV747sHU(12500));
+				Common.CommonFunction.PlayAction(GetString(12500));
 			}
 		}
 
@@ -137,43 +136,43 @@ namespace Stock
 		private string SavePiaoSoldalixData()
 		{
 			// In this window state, saving is refused before any field is copied.
-			if (_WindowState == (string)AP1IKfxMTkYfmV747sHU(6896))
+			if (_WindowState == GetString(6896))
 			{
-				return (string)AP1IKfxMTkYfmV747sHU(33950);
+				return GetString(33950);
 			}
-			if (_WindowState == (string)AP1IKfxMTkYfmV747sHU(2692))
+			if (_WindowState == GetString(2692))
 			{
-                int num_InPiaoID = HoAJY8xYf2sKOKr1vu6E(_oPiaoIn);
+                int num_InPiaoID = _oPiaoIn.入库票ID;
 				// Reloads the stored slip by its ID. If it is missing, or its field matches the
 				// checked value, the save stops with a message.
-				o_Piao_In piao = (o_Piao_In)TV8Qd1x6fjDHsPUQB8Ii(num_InPiaoID.ToString());
+				o_Piao_In piao = biz_Piao_In.Query_oByID(num_InPiaoID.ToString());
 				if (piao == null)
 				{
-					return (string)TCO1bPxYi30KGWVcWorV(AP1IKfxMTkYfmV747sHU(60128), HoAJY8xYf2sKOKr1vu6E(_oPiaoIn).ToString(), AP1IKfxMTkYfmV747sHU(60140));
+					return string.Concat(GetString(60128), _oPiaoIn.入库票ID.ToString(), GetString(60140));
 				}
-				if (RNYJpnxYEomZ0L99xIFE(V1qcpZx6GEJBvtqsAkHO(piao), AP1IKfxMTkYfmV747sHU(5964)))
+				if (piao.票状态 == GetString(5964))
 				{
-					return (string)TCO1bPxYi30KGWVcWorV(AP1IKfxMTkYfmV747sHU(60152), V1qcpZx6GEJBvtqsAkHO(piao), AP1IKfxMTkYfmV747sHU(60164));
+					return string.Concat(GetString(60152), piao.票状态, GetString(60164));
 				}
 			}
-			SO0g0xx65EjXZAbv7Exj(_oPiaoIn, zrVCtpx6BQ8aR9Gb98FH(dtp_日期).Date);
-			kqbgAVxwILEKQPmHbgqh(_oPiaoIn, LOYuSox6yXbilotnKPju(cb_备注));
+			_oPiaoIn.日期 = dtp_日期.Value.Date;
+			_oPiaoIn.备注 = cb_备注.Text;
 			// The stored ID is 0 when the combo has no value or the text box is empty.
-			CGdkjsxwTN9rwrVQ93dZ(_oPiaoIn, SQ56vKxwpVfebrwirqg1(cb_仓库) == null || NgYck9xY0CKpwS5l0kIZ(LOYuSox6yXbilotnKPju(txt_仓库), "") ? 0 : uBqqIExwiFuJ4063VmTd(SQ56vKxwpVfebrwirqg1(cb_仓库).ToString()));
-			r3aTSvxwzfObBnFwGUC9(_oPiaoIn, qRHLQHxw2KhJMJMU8fBc());
-			fD4Hr5xLhNxqiTwsQZEc(_oPiaoIn, qSeeYBxY7KkoNSXZOccR());
+			_oPiaoIn.仓库ID = cb_仓库.SelectedValue == null || txt_仓库.Text == "" ? 0 : DataType.strToInt(cb_仓库.SelectedValue.ToString());
+			_oPiaoIn.操作员 = global_Set.sNowOperatorName;
+			_oPiaoIn.时间 = DateTime.Now;
 			// One row is left out of the count, so 6 grid rows give 5.
-			UHOuuDxLe4lm8onbjaRe(_oPiaoIn, f4jDB6x6QhbpaGko79xE(GetGridRows(dgv_Main)) - 1);
-			h8KRHixL05YewBg3PISS(_oPiaoIn, BlbhVaxLxOwtjIhPZrL3(dgv_Main, AP1IKfxMTkYfmV747sHU(8634), ""));
-			GjV3YWxL7ibA011AB7Gl(_oPiaoIn, _PiaoType);
-			C8xMZNxLDxUoOKiFbZ3K(_oPiaoIn, LOYuSox6yXbilotnKPju(txt_单据号));
+			_oPiaoIn.品种数 = dgv_Main.Rows.Count - 1;
+			_oPiaoIn.入库金额 = CommFun.GetSumFrom_Dgv(dgv_Main, GetString(8634), "");
+			_oPiaoIn.入库方式 = _PiaoType;
+			_oPiaoIn.单据号 = txt_单据号.Text;
 			string str_se = Save_PiaoSoldalix_采购入库(_oPiaoIn, _WindowState);
 			if (str_se != "")
 			{
 				return str_se;
 			}
 			// The ID and the display are updated only after the save returned "".
-			_PiaoInID = HoAJY8xYf2sKOKr1vu6E(_oPiaoIn).ToString();
+			_PiaoInID = _oPiaoIn.入库票ID.ToString();
 			refresh_票显示();
 			return "";
 		}
@@ -183,99 +182,105 @@ namespace Stock
 		private void set_刷新合计()
 		{
 			// An empty grid puts the same text into all three total boxes.
-			if (NJydSWxYG9r7g9d0D0ek(dgv_Main) < 1)
+			if (dgv_Main.RowCount < 1)
 			{
-                string text = (string)AP1IKfxMTkYfmV747sHU(11838);
+                string text = GetString(11838);
 				txt_金额.Text = text;
 				txt_数量.Text = text;
 				txt_品种.Text = text;
 				return;
 			}
 
-			txt_品种.Text = NJydSWxYG9r7g9d0D0ek(dgv_Main).ToString();
-            txt_数量.Text = BlbhVaxLxOwtjIhPZrL3(dgv_Main, AP1IKfxMTkYfmV747sHU(2968), "").ToString((string)AP1IKfxMTkYfmV747sHU(4006));
-            txt_金额.Text = BlbhVaxLxOwtjIhPZrL3(dgv_Main, AP1IKfxMTkYfmV747sHU(8634), "").ToString((string)AP1IKfxMTkYfmV747sHU(5834));
+			txt_品种.Text = dgv_Main.RowCount.ToString();
+            txt_数量.Text = CommFun.GetSumFrom_Dgv(dgv_Main, GetString(2968), "").ToString(GetString(4006));
+            txt_金额.Text = CommFun.GetSumFrom_Dgv(dgv_Main, GetString(8634), "").ToString(GetString(5834));
 		}
 
 		private void btn_打印价签_Click(object sender, EventArgs e)
 		{
-			jJXgYhxLHm8YUJPalHq9(dgv_Main, false);
+			Common.CommonFunction.print_价签(dgv_Main, false);
 		}
 
 		private void 上移ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (cIUUB1xY15Cp7678n4l4(dgv_Main) == null)
+			if (dgv_Main.CurrentRow == null)
 			{
 				return;
 			}
-			if (GWPb1HxYr5LpRddeUutY(cIUUB1xY15Cp7678n4l4(dgv_Main)))
+			if (dgv_Main.CurrentRow.IsNewRow)
 			{
 				return;
 			}
 			// Pairs the row above with the current row. Moving the first row up gives -1, which
 			// the swap method rejects.
-			int num = K6ek7bxLgDmrfowXXA0Q(cIUUB1xY15Cp7678n4l4(dgv_Main)) - 1;
-			int num2 = K6ek7bxLgDmrfowXXA0Q(cIUUB1xY15Cp7678n4l4(dgv_Main));
-			do_上下行整行交换_只有序号不换(num, num2, (string)AP1IKfxMTkYfmV747sHU(9574));
+			int num = dgv_Main.CurrentRow.Index - 1;
+			int num2 = dgv_Main.CurrentRow.Index;
+			do_上下行整行交换_只有序号不换(num, num2, GetString(9574));
 		}
 
 		private void 下移ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (cIUUB1xY15Cp7678n4l4(dgv_Main) == null)
+			if (dgv_Main.CurrentRow == null)
 			{
 				return;
 			}
-			if (GWPb1HxYr5LpRddeUutY(cIUUB1xY15Cp7678n4l4(dgv_Main)))
+			if (dgv_Main.CurrentRow.IsNewRow)
 			{
 				return;
 			}
-			int num = K6ek7bxLgDmrfowXXA0Q(cIUUB1xY15Cp7678n4l4(dgv_Main));
+			int num = dgv_Main.CurrentRow.Index;
 			// Moving the last row down gives an index past the end, which the swap method rejects.
-			int num2 = K6ek7bxLgDmrfowXXA0Q(cIUUB1xY15Cp7678n4l4(dgv_Main)) + 1;
-			do_上下行整行交换_只有序号不换(num, num2, (string)AP1IKfxMTkYfmV747sHU(9608));
+			int num2 = dgv_Main.CurrentRow.Index + 1;
+			do_上下行整行交换_只有序号不换(num, num2, GetString(9608));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void do_上下行整行交换_只有序号不换(int index_上, int index_下, string str_上移or下移)
 		{
-			if (index_上 < 0 || index_下 >= f4jDB6x6QhbpaGko79xE(GetGridRows(dgv_Main)))
+			if (index_上 < 0 || index_下 >= dgv_Main.Rows.Count)
 			{
 				return;
 			}
-			if (GWPb1HxYr5LpRddeUutY(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_上)) || GWPb1HxYr5LpRddeUutY(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_下)))
+			if (dgv_Main.Rows[index_上].IsNewRow || dgv_Main.Rows[index_下].IsNewRow)
 			{
 				return;
 			}
-			if (dKNrA3xwDwsv0RwRUwYE(dgv_Main) == null)
+			if (dgv_Main.CurrentCell == null)
 			{
 				return;
 			}
-			int num_lie = fyBhN0xwm2rRHDCu5MTq(dKNrA3xwDwsv0RwRUwYE(dgv_Main));
+			int num_lie = dgv_Main.CurrentCell.ColumnIndex;
 			// Both sequence numbers are read before the rows move. They are then written back by
 			// position, so numbering stays in order while the contents swap.
-			int num_xu_上 = dWAZgbxYdl4MU3PUrLeN(rB4hHAxYu2hSTMkTnURv(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_上)), AP1IKfxMTkYfmV747sHU(8768))));
-			int num_xu_下 = dWAZgbxYdl4MU3PUrLeN(rB4hHAxYu2hSTMkTnURv(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_下)), AP1IKfxMTkYfmV747sHU(8768))));
-			DataGridViewRow row_下 = (DataGridViewRow)faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_下);
+			int num_xu_上 = Convert.ToInt32(dgv_Main.Rows[index_上].Cells[GetString(8768)].Value);
+			int num_xu_下 = Convert.ToInt32(dgv_Main.Rows[index_下].Cells[GetString(8768)].Value);
+			DataGridViewRow row_下 = dgv_Main.Rows[index_下];
 			// Removing the lower row and inserting it at the upper index pushes the former upper
 			// row down one place, which completes the swap.
-			iFxpSHxLfrBsWQuGkaoE(GetGridRows(dgv_Main), index_下);
-			WWQcnixL3eH5D8NSWeMv(GetGridRows(dgv_Main), index_上, row_下);
-			V2DY8dxYhr1eXc9ZQPwk(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_上)), AP1IKfxMTkYfmV747sHU(8768)), num_xu_上);
-			V2DY8dxYhr1eXc9ZQPwk(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_下)), AP1IKfxMTkYfmV747sHU(8768)), num_xu_下);
+			dgv_Main.Rows.RemoveAt(index_下);
+			dgv_Main.Rows.Insert(index_上, row_下);
+			dgv_Main.Rows[index_上].Cells[GetString(8768)].Value = num_xu_上;
+			dgv_Main.Rows[index_下].Cells[GetString(8768)].Value = num_xu_下;
 			// Both moved rows get the same value in this cell.
-			V2DY8dxYhr1eXc9ZQPwk(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_上)), AP1IKfxMTkYfmV747sHU(8828)), AP1IKfxMTkYfmV747sHU(2692));
-			V2DY8dxYhr1eXc9ZQPwk(v9DhCHxM286cFVovT9LT(ObtvJ0xMiqPO2ELmlIVq(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_下)), AP1IKfxMTkYfmV747sHU(8828)), AP1IKfxMTkYfmV747sHU(2692));
+			dgv_Main.Rows[index_上].Cells[GetString(8828)].Value = GetString(2692);
+			dgv_Main.Rows[index_下].Cells[GetString(8828)].Value = GetString(2692);
 			// The current cell follows the moved row and stays in the same column. After moving
 			// up, that row sits at the upper index. After moving down, it sits at the lower index.
-			if (str_上移or下移 == (string)AP1IKfxMTkYfmV747sHU(9574))
+			if (str_上移or下移 == GetString(9574))
 			{
-                cGm99FxYOHWrdRwZowRr(dgv_Main, MoKkDrxwXMqWFZBTAmJb(ObtvJ0xMiqPO2ELmlIVq(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_上)), num_lie));
+                dgv_Main.CurrentCell = dgv_Main.Rows[index_上].Cells[num_lie];
 			}
-			if (str_上移or下移 == (string)AP1IKfxMTkYfmV747sHU(9608))
+			if (str_上移or下移 == GetString(9608))
 			{
-                cGm99FxYOHWrdRwZowRr(dgv_Main, MoKkDrxwXMqWFZBTAmJb(ObtvJ0xMiqPO2ELmlIVq(faCqvyxMp8PWswPuXLt0(GetGridRows(dgv_Main), index_下)), num_lie));
+                dgv_Main.CurrentCell = dgv_Main.Rows[index_下].Cells[num_lie];
 			}
 		}
+
+        // The form's hidden strings (column names, states, messages).
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object SelectSoldalixInByInPiaoID(object e, object o)

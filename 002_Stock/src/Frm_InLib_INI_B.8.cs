@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Parameters;
 using Frame;
 using RightManage;
-using DataQuery;
 using Common;
 using DevComponents.Editors.DateTimeAdv;
 
@@ -330,7 +329,7 @@ namespace Stock
 
         internal static void SetAllDoubleBuffered(object frame)
         {
-            ((Frame.FrmBaseFrame)frame).SetAll_双缓存();
+            ((Frm_InLib_INI_B)frame).SetAll_双缓存();
         }
 
         #endregion

@@ -101,7 +101,7 @@ namespace Stock
         #region 读入帐
         private void Read_Soldalix_To_Dgv(int inPiaoID)
         {
-            System.Data.DataSet myData = new Parameters.db_Soldalix_In().All(inPiaoID.ToString());
+            System.Data.DataSet myData = new Parameters.db_Soldalix_In().SelectBy_InPiaoID(inPiaoID.ToString());
             if (myData == null) return;
             if (myData.Tables.Count < 1) return;
             // The grid is cleared only after the data set is checked. A null or table-less result
@@ -158,26 +158,24 @@ namespace Stock
         /// </summary>
         public string Save_PiaoSoldalix_采购入库(Parameters.o_Piao_In oPiaoIn, string SaveState)
         {
-            this.m_SavingState_单据保存中(true);
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                if (SaveState == "增加")
+                if (SaveState == "新增票")
                 {
-                    // On add, the header remark is overwritten with the personal "KeyWords" value.
-                    oPiaoIn.备注 = Gold.fc_GetPersonalInfo_By_key("KeyWords");
                     int inPiaoID = 0;
                     if (Parameters.biz_Piao_In.Add(oPiaoIn, ref inPiaoID) == false)
                         throw (new Exception("添加新单据失败"));
                     // The new ID has to be set before the line loop, which stamps it onto every
                     // row.
-                    oPiaoIn.__ID = inPiaoID;
-                    if (!this.set_ChangeOK(this._myBusyState, this._oPiaoIn.__ID))
+                    oPiaoIn.入库票ID = inPiaoID;
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(this._myBusyState, oPiaoIn.入库票ID))
                         throw (new Exception("更新忙标志失败"));
                 }
-                // A SaveState other than "增加" or "修改" writes no header, but the lines are still
+                // A SaveState other than "新增票" or "修改票" writes no header, but the lines are still
                 // renumbered and saved.
-                if (SaveState == "修改")
-                    if (Parameters.biz_Piao_In.UpDate(oPiaoIn) == false)
+                if (SaveState == "修改票")
+                    if (Parameters.biz_Piao_In.Modify(oPiaoIn) == false)
                         throw (new Exception("修改票失败"));
 
 
@@ -186,10 +184,10 @@ namespace Stock
                 foreach (DataGridViewRow oRow in dgv_Main.Rows)//循环每一个重
                 {
                     // Empty rows are skipped and use up no sequence position.
-                    if (CommonMethod.cla_DGV_Help.IsEmptyRow(oRow)) continue;
+                    if (oRow.IsNewRow) continue;
                     // Every non-empty row gets the header ID, including rows that keep their
                     // sequence. For a new receipt this is the ID just returned by Add.
-                    oRow.Cells["入库票ID"].Value = oPiaoIn.__ID;
+                    oRow.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
                     // Renumbering example: sequence values 1, 2, 5, 6 become 1, 2, 3, 4, and only
                     // the last two rows are marked for saving. A DBNull sequence keeps its empty
                     // value but still uses up a position. A null value converts to 0, so that row
@@ -215,18 +213,19 @@ namespace Stock
                 if (msg != "") throw (new Exception("保存帐时出错：" + msg));
                 else
                 {
-                    string strErr = new Parameters.db_Piao_In().SetPrint(oPiaoIn.__ID);
+                    // The ticket's item count and amount follow the saved lines.
+                    string strErr = new Parameters.db_Piao_In().do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
                     if (strErr != "") throw (new Exception(strErr));
                 }
 
-                // The saving state is cleared here only on success. On failure the catch reports
-                // through m_IniSoldalix_添加单据完成 and returns the message instead of throwing.
-                this.m_SavingState_单据保存中(false);
+                // Committed only on success. On failure the catch rolls everything back and
+                // returns the message instead of throwing.
+                Frame.Database.base_db.dbFunction.Commit();
                 return "";
             }
             catch (Exception E)
             {
-                this.m_IniSoldalix_添加单据完成(false, E);
+                Frame.Database.base_db.dbFunction.RollBack(E);
                 return (E.Message);
             }
         }
@@ -244,7 +243,7 @@ namespace Stock
             {
                 foreach (DataGridViewRow row in dgv_Main.Rows)
                 {
-                    if (CommonMethod.cla_DGV_Help.IsEmptyRow(row)) continue;
+                    if (row.IsNewRow) continue;
                     sTMP = getCellText(row.Cells["要保存吗"]);
                     if (sTMP == "-") continue;
                     // Only rows marked "修改" are written. Unchanged ("-"), null or any other marker

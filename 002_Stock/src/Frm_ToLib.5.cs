@@ -72,7 +72,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RuntimeTypeHandle ResolveTypeHandle(int token)
         {
-            return TokenResolver.Handles.GetTypeHandle(token);
+            return typeof(Frm_ToLib).Module.ModuleHandle.GetRuntimeTypeHandleFromMetadataToken(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

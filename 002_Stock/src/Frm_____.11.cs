@@ -17,22 +17,13 @@ namespace Stock
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_新建批盘点_Click(object sender, EventArgs e)
         {
-            string tempStr = "";
-            string tempStr2 = "";
-            decimal tempDec = new decimal();
-            FrmI_NewPanJallabex frmI = null;
-            DataSet tempDs = null;
-            decimal allCount = 0;
-            int tempPiID = -1;
+            if (_oLib == null || _oPanJallabex == null)
+            {
+                return;
+            }
 
-            // This is replaced before the dialog opens, so cancelling still leaves a fresh object
-            // rather than the batch selected before.
-            _oPanJallabexPi = new o_PanJallabexPi();
-
-            tempStr2 = "";
-
-            frmI = new FrmI_NewPanJallabex();
-            frmI._sWindowType = "批盘点";
+            FrmI_NewPanJallabex frmI = new FrmI_NewPanJallabex();
+            frmI._sWindowType = "New";
             frmI._oLib = _oLib;
             frmI._oPanJallabex = _oPanJallabex;
             if (frmI.ShowDialog() != DialogResult.OK)
@@ -40,46 +31,25 @@ namespace Stock
                 return;
             }
             _oPanJallabexPi = frmI._oPanJallabexPi;
-            tempStr2 = frmI._sSQL;
 
-            tempStr = _oPanJallabexPi.GetPanJallabexPi_LastID(tempStr2);
-
-            // An empty string means success; any other text is an error message. SavePanJallabex_Pi
-            // follows the same rule below.
+            // The batch and its detail rows (the chosen goods' stock) are written together.
+            string tempStr = Parameters.KuCun.盘点.New_分批盘点(_oPanJallabexPi, frmI._sSQL);
             if (tempStr != "")
             {
                 MessageBox.Show(tempStr);
                 return;
             }
 
-            tempDec = 0;
-            tempDs = new Parameters.db_PanJallabexDetail().Select(" pandianpiid = " + _oPanJallabexPi.PanJallabexPiID);
-            if (tempDs != null)
+            // A batch without any stock to count is removed again.
+            if (GetDetailSumByPi(_oPanJallabexPi) == 0)
             {
-                if (tempDs.Tables[0] != null)
-                {
-                    tempDec = For_DataSet.GetColumnSum(tempDs.Tables[0], "jixucout");
-                }
-            }
-
-            // A batch whose detail rows sum to zero in jixucout has nothing to count, so it is
-            // deleted again right after creation and the user is told.
-            if (tempDec == 0)
-            {
-                tempPiID = _oPanJallabexPi.PanJallabexPiID;
-                Parameters.KuCun.盘点.DeletePanJallabex_Pi(tempPiID.ToString());
+                Parameters.KuCun.盘点.DelCheckLibPi(_oPanJallabexPi);
+                _oPanJallabexPi = null;
                 MessageBox.Show("该盘点批次没有可盘点的明细！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            //界面--模拟进度条
-            allCount = new Parameters.db_NowLib().GetNowCount(" LibName = '" + (_oLib.LibName ?? "").Replace("'", "''") + "'");
-            // A zero or negative stock count leaves the bar's previous total in place.
-            if (allCount > 0)
-            {
-                CountBar.AllCount = allCount;
-            }
-            CountBar.PanJallabexOutGo(_cColorOne, _oPanJallabexPi.PanJallabexPiName, tempDec, _oPanJallabexPi.PanJallabexPiID);
+            InitCountBar();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -135,13 +105,18 @@ namespace Stock
             }
             // Counting may start only from state 1 or 3. TxDjZt_PanJallabex is called with 2 before
             // the save.
-            if (_oPanJallabexPi.PanJallabexPiState != 1 && _oPanJallabexPi.PanJallabexPiState != 3)
+            if (_oPanJallabexPi.盘点进度 != 1 && _oPanJallabexPi.盘点进度 != 3)
             {
                 return;
             }
-            _oPanJallabexPi.TxDjZt_PanJallabex(2);
-            // With rows present, the grid is saved first. With an empty grid, entry goes ahead
-            // only if the batch allows input.
+            if (dgv_Main.Rows.Count < 1)
+            {
+                MessageBox.Show("当前盘点批次不允许录入盘点数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            _oPanJallabexPi.盘点进度 = 2;
+            biz_PanJallabexPi.Modify(_oPanJallabexPi);
+            // The grid is saved first; an empty batch was refused above.
             if (dgv_Main.Rows.Count > 0)
             {
                 tempStr = "此时保存盘点数只作批次保留，不用于更新当前库存。";
@@ -152,15 +127,10 @@ namespace Stock
                     return;
                 }
             }
-            else if (!_oPanJallabexPi.IsAllowInput)
-            {
-                MessageBox.Show("当前盘点批次不允许录入盘点数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
             // The count column becomes editable only after the save has succeeded.
-            dgv_Main.Columns["盘点数"].ReadOnly = false;
-            dgv_Main.Columns["盘点数"].DefaultCellStyle.BackColor = _cColorFour;
-            CountBar.ColorPanel.BackColor = _cColorTwo;
+            dgv_Main.Columns["盘点数量"].ReadOnly = false;
+            dgv_Main.Columns["盘点数量"].DefaultCellStyle.BackColor = _cColorFour;
+            if (CountBar.Lb_Cur != null) CountBar.Lb_Cur.BackColor = _cColorTwo;
             SetBtnsEnable();
             InitPiDetail();
         }
@@ -176,11 +146,12 @@ namespace Stock
                 return;
             }
             // Recounting is reached only from state 2 and moves the batch to 3.
-            if (_oPanJallabexPi.PanJallabexPiState != 2)
+            if (_oPanJallabexPi.盘点进度 != 2)
             {
                 return;
             }
-            _oPanJallabexPi.TxDjZt_PanJallabex(3);
+            _oPanJallabexPi.盘点进度 = 3;
+            biz_PanJallabexPi.Modify(_oPanJallabexPi);
             tempStr = "此时保存盘点数只作批次保留，不用于更新当前库存。";
             tempStr2 = "";
             tempStr2 = Parameters.KuCun.盘点.SavePanJallabex_Pi(_oPanJallabexPi, GetPiDetails_通过盘点表获取(), tempStr, null);
@@ -191,7 +162,7 @@ namespace Stock
                 return;
             }
 
-            CountBar.ColorPanel.BackColor = _cColorThree;
+            if (CountBar.Lb_Cur != null) CountBar.Lb_Cur.BackColor = _cColorThree;
             SetBtnsEnable();
             InitPiDetail();
 
@@ -205,13 +176,13 @@ namespace Stock
                 return;
             }
             // A batch ID below zero is never printed.
-            if (_oPanJallabexPi.PanJallabexPiID < 0)
+            if (_oPanJallabexPi.盘点批ID < 0)
             {
                 return;
             }
-            if (IsAllowToPrint(_oPanJallabexPi.PanJallabexPiID, "分批盘点"))
+            if (IsAllowToPrint(_oPanJallabexPi.盘点批ID, "分批盘点"))
             {
-                PrintPanJallabex_Pi(_oPanJallabexPi.PanJallabexPiID, _oPanJallabexPi.PanJallabexPiType, "分批盘点");
+                new Common.Print.PanJallabex_Print(_oPanJallabexPi.盘点批ID, "分批盘点", "盘点表", "");
             }
         }
 
@@ -222,9 +193,9 @@ namespace Stock
             {
                 return;
             }
-            if (IsAllowToPrint(_oPanJallabexPi.PanJallabexPiID, "分批复盘"))
+            if (IsAllowToPrint(_oPanJallabexPi.盘点批ID, "分批复盘"))
             {
-                PrintPanJallabex_Pi(_oPanJallabexPi.PanJallabexPiID, _oPanJallabexPi.PanJallabexPiType, "分批复盘");
+                new Common.Print.PanJallabex_Print(_oPanJallabexPi.盘点批ID, "分批复盘", "复盘表", "");
             }
         }
 
@@ -238,7 +209,7 @@ namespace Stock
         private bool IsAllowToPrint(int PanJallabexPiID, string PanJallabexType)
         {
             DataSet allDs = null;
-            allDs = new Parameters.db_PanJallabexDetail().Select(PanJallabexPiID, PanJallabexType);
+            allDs = new Parameters.db_PanJallabexDetail().GetPiDetailByPanJallabexPiID(PanJallabexPiID, "ByJallabex");
             if (allDs == null)
             {
                 return false;

@@ -15,59 +15,32 @@ namespace Stock
     {
         #region 基本操作
         /// <summary>
-        /// 判断是否盘点完成
+        /// True when every warehouse's stock is covered by the batches of the count.
         /// </summary>
-        /// <returns></returns>
         private bool IsComplete(o_PanJallabexPi _oPanJallabexPi)
         {
-            // Complete only if, for every storage area with a non-zero total, the detail sums of
-            // its batches add up to exactly that total.
-            bool bl = false;//判断该盘点批是否信息完整
-
-            os_Lib s = (os_Lib)SqlHelper._ht信息表.ExecuteDataTable("_8_stock_010");
-            // With no storage areas there is nothing to compare, so the task counts as complete.
-            if (s == null) return true;
-
-            if (s.objs == null || s.objs.Length <= 0) return true;
-
-            foreach (o_Lib o2 in s.objs)
+            foreach (o_Lib o2 in Get_盘点仓库())
             {
-                //判断总数
-                decimal sd = GetSumByLib(_oPanJallabex._sqlID.ToString(), o2._sqlID.ToString());
-
-                // An area whose total is zero needs no batch and is skipped.
+                decimal sd = GetSumByLib(_oPanJallabex.盘点ID.ToString(), o2.仓库ID.ToString());
                 if (sd == 0) continue;
 
-                os_PanJallabexPi os = (os_PanJallabexPi)SqlHelper._ht信息表.ExecuteDataTable(string.Format("_8_stock_004_11 {0},{1}", _oPanJallabexPi._sqlID, o2._sqlID));
-                // A non-zero area with no batch at all means the task is incomplete.
-                if (os == null) return false;
-
-                if (os.objs == null || os.objs.Length < 1) return false;
-
                 decimal d = 0;
-                foreach (o_PanJallabexPi _oPanJallabexPi1 in os.objs)
+                foreach (o_PanJallabexPi _oPanJallabexPi1 in Get_盘点批(" 盘点ID=" + _oPanJallabex.盘点ID + " and 仓库ID=" + o2.仓库ID))
                 {
                     d += GetDetailSumByPi(_oPanJallabexPi1);
                 }
-
-                // E.g. total 100 with batches 60 + 40 passes; 60 + 30 returns false at once.
                 if (d != sd)
                 {
-                    bl = false;
-                    return bl;
+                    return false;
                 }
             }
-
             return true;
         }
-        /// <summary>
-        /// 处理盘点批
-        /// </summary>
-        /// <param name="lb"></param>
+
         private void CountBar_SelectedItemChanged(Label lb)
         {
             //是否为新建盘点批
-            if (lb.Text == "新建盘点批")
+            if (lb.Text == "新建盘点批" || lb.Text == "无库存")
             {
                 // The "新建盘点批" label is not a real batch, so the screen is reset to an empty state.
                 btn_打印盘点表.Visible = btn_打印复盘表.Visible = false;
@@ -105,7 +78,7 @@ namespace Stock
             lb_批信息.Visible = btn_修改批.Visible = btn_删除批.Visible = chk_显示无差异行.Visible = btn_保存盘点表.Visible = true;
 
             //盘点任务已完成，不能修改或删除批
-            if (_oPanJallabex.iState == 1)
+            if (_oPanJallabex.盘点结束 == 1)
             {
                 btn_修改批.Visible = btn_删除批.Visible = false;
             }
@@ -120,7 +93,11 @@ namespace Stock
                 return;
             }
 
-            _oPanJallabexPi = (o_PanJallabexPi)SqlHelper._ht信息表.ExecuteDataTable(lb.Tag.ToString());
+            _oPanJallabexPi = biz_PanJallabexPi.Query_oByID(lb.Tag.ToString());
+            if (_oPanJallabexPi == null)
+            {
+                return;
+            }
 
             SetBtnsEnable();
 
@@ -129,7 +106,7 @@ namespace Stock
         private void CountBar_ItemMouseEnter(Label lb)
         {
             // Mirrors the visibility rules of the selection handler while hovering.
-            if (CountBar.SelectedLabel != null && CountBar.SelectedLabel.Text == "新建盘点批")
+            if (CountBar.Lb_Cur != null && CountBar.Lb_Cur.Text == "新建盘点批")
             {
                 btn_修改批.Visible = btn_删除批.Visible = chk_显示无差异行.Visible = btn_保存盘点表.Visible = false;
                 return;
@@ -137,7 +114,7 @@ namespace Stock
 
             lb_批信息.Visible = btn_修改批.Visible = btn_删除批.Visible = chk_显示无差异行.Visible = btn_保存盘点表.Visible = true;
 
-            if (_oPanJallabex.iState == 1)
+            if (_oPanJallabex.盘点结束 == 1)
             {
                 btn_修改批.Visible = btn_删除批.Visible = false;
             }
@@ -160,7 +137,7 @@ namespace Stock
         }
         private void panel_批信息_MouseEnter(object sender, EventArgs e)
         {
-            if (CountBar.SelectedLabel != null && CountBar.SelectedLabel.Text == "新建盘点批")
+            if (CountBar.Lb_Cur != null && CountBar.Lb_Cur.Text == "新建盘点批")
             {
                 btn_修改批.Visible = btn_删除批.Visible = chk_显示无差异行.Visible = btn_保存盘点表.Visible = false;
                 return;
@@ -168,7 +145,7 @@ namespace Stock
 
             lb_批信息.Visible = btn_修改批.Visible = btn_删除批.Visible = chk_显示无差异行.Visible = btn_保存盘点表.Visible = true;
 
-            if (_oPanJallabex.iState == 1)
+            if (_oPanJallabex.盘点结束 == 1)
             {
                 btn_修改批.Visible = btn_删除批.Visible = false;
             }
@@ -190,7 +167,7 @@ namespace Stock
             }
 
             FrmI_NewPanJallabex frm = new FrmI_NewPanJallabex();
-            frm._sWindowType = "修改批";
+            frm._sWindowType = "Modify";
 
             frm._oPanJallabexPi = _oPanJallabexPi;
             frm._oLib = _oLib;
@@ -202,7 +179,7 @@ namespace Stock
                 // only if it is valid.
                 _oPanJallabexPi = frm._oPanJallabexPi;
 
-                if (_oPanJallabexPi.IsValid())
+                if (biz_PanJallabexPi.Modify(_oPanJallabexPi))
                 {
                     ShowPiContent();
                     InitCountBar();
@@ -220,9 +197,9 @@ namespace Stock
         /// <param name="e"></param>
         private void btn_删除批_Click(object sender, EventArgs e)
         {
-            if (CountBar.SelectedLabel == null) return;
+            if (CountBar.Lb_Cur == null) return;
 
-            if (CountBar.SelectedLabel.Text == "新建盘点批") return;
+            if (CountBar.Lb_Cur.Text == "新建盘点批") return;
 
             if (_oPanJallabexPi == null) return;
 
@@ -231,7 +208,7 @@ namespace Stock
 
             //开始删除盘点批
             string sTt = "";
-            sTt = _oPanJallabexPi.Delete();
+            sTt = Parameters.KuCun.盘点.DelCheckLibPi(_oPanJallabexPi);
 
             // Delete returns an empty string on success, otherwise the message to show.
             if (sTt != "")
@@ -241,7 +218,8 @@ namespace Stock
             }
 
             // The label is removed only after a successful delete.
-            CountBar.RemoveSelectedLabel();
+            CountBar.RemoveItem();
+            _oPanJallabexPi = null;
             ModifyPanJallabexInf();
         }
         #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,74 +46,41 @@ namespace Stock
         }
 
         /// <summary>
-        /// 盘点完成度
+        /// Writes the count's difference totals (quantity and value at purchase price) over all its
+        /// batches.
         /// </summary>
         private void ModifyPanJallabexInf()
         {
-            // Both totals below read _oPanJallabexPi.sPanJallabexID, so nothing is written without a
-            // current batch.
-            if (_oPanJallabexPi == null)
+            if (_oPanJallabex == null)
             {
                 return;
             }
-            // The count differences from every batch are summed into iCheckedPi.
-            _oPanJallabex.iCheckedPi = GetDifferentSum();//完成批次
-            _oPanJallabex.mMoney = GetDifferentAmount();//保存金额
-            if (!db_PanJallabex.Update(_oPanJallabex))
+            _oPanJallabex.差异数量 = GetDifferentSum();
+            _oPanJallabex.差异金额 = GetDifferentAmount();
+            if (!biz_PanJallabex.Modify(_oPanJallabex))
             {
                 MessageBox.Show("修改盘点信息失败！");
             }
         }
 
         /// <summary>
-        /// 获取差异总金额
+        /// 获取差异总金额: each difference at the purchase price of the product's stock in the batch's
+        /// warehouse.
         /// </summary>
-        /// <returns></returns>
         private decimal GetDifferentAmount()
         {
-            decimal iResult;
-            iResult = 0;
-            // This total covers every batch of the stock-take, not only the current one. If a
-            // batch lookup fails, the message is shown and the sum so far is returned.
-            Parameters.os_PanJallabexDetail oPanJallabexDetaiSum = (Parameters.os_PanJallabexDetail)db_PanJallabexDetail.GetInfoBySingle(string.Concat("SELECT * FROM o_PanJallabexPi JOIN o_PanJallabexDetail on o_PanJallabexPi.sID = o_PanJallabexDetail.sPanJallabexPiID where o_PanJallabexPi.sPanJallabexID = '", SqlText(Convert.ToString(_oPanJallabexPi.sPanJallabexID)), "'"));
-            if (oPanJallabexDetaiSum == null || oPanJallabexDetaiSum.objs == null || oPanJallabexDetaiSum.objs.Length <= 0)
+            decimal iResult = 0;
+            foreach (o_PanJallabexPi oPanJallabexPi in Get_盘点批(" 盘点ID=" + _oPanJallabex.盘点ID))
             {
-                return iResult;
-            }
-            Parameters.o_PanJallabexDetail[] oPanJallabexDetails = oPanJallabexDetaiSum.objs;
-            Parameters.os_NowLib oNowLibs;
-
-            for (int i = 0; i < oPanJallabexDetails.Length; i++)
-            {
-                Parameters.o_PanJallabexDetail pdd = oPanJallabexDetails[i];
-                Parameters.o_PanJallabexPi oPanJallabexPi = (Parameters.o_PanJallabexPi)db_PanJallabexPi.GetObjectInfo(pdd.sPanJallabexPiID.ToString());///批次实体
-                if (oPanJallabexPi == null)
+                os_PanJallabexDetail os = biz_PanJallabexDetail.Query_osByCond(" 盘点批ID=" + oPanJallabexPi.盘点批ID);
+                if (os == null || os.objs == null) continue;
+                foreach (o_PanJallabexDetail pdd in os.objs)
                 {
-                    MessageBox_Button.ShowMessageBox(string.Concat("盘点明细 ", pdd.sID, " 的批次信息查询失败"), "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return iResult;
+                    if (pdd.差异数量 == 0) continue;
+                    o_NowLib oNowLib = biz_NowLib.Query_oByCond(" 商品ID=" + pdd.商品ID + " and 仓库ID=" + oPanJallabexPi.仓库ID);
+                    if (oNowLib == null) continue;
+                    iResult += pdd.差异数量 * oNowLib.进价;
                 }
-                //需要校验库存
-                object[] sCondition = new object[7];
-                sCondition[0] = "SELECT * FROM [dbo].[o_NowLib] inner join o_StuffSingle on o_NowLib.sStuffID=o_StuffSingle.sID WHERE ";
-                sCondition[1] = string.Concat("'", SqlText(Convert.ToString(pdd.sStuffID)), "'");
-                sCondition[2] = " = sStuffID and ";
-                sCondition[3] = string.Concat("'", SqlText(Convert.ToString(oPanJallabexPi.sLibID)), "'");
-                sCondition[4] = " = sLibID";
-                sCondition[5] = string.Concat(" and '", SqlText(Convert.ToString(pdd.sStuffOnlyID)), "'");
-                sCondition[6] = " = o_StuffSingle.sID";
-                oNowLibs = (Parameters.os_NowLib)db_NowLib.GetInfoBySingle(string.Concat(sCondition));
-                // Details with no matching stock row at this location add nothing to the value.
-                if (oNowLibs == null || oNowLibs.objs == null)
-                {
-                    continue;
-                }
-                if (oNowLibs.objs.Length <= 0)
-                {
-                    continue;
-                }
-                // Only the first matching stock row is used. For example, a difference of -3 at
-                // 12.5 adds -37.5, so shortages lower the total.
-                iResult += Convert.ToDecimal(pdd.dAmountSe) * (oNowLibs.objs[0].dAmount);// 库中单价
             }
             return iResult;
         }
@@ -120,26 +88,19 @@ namespace Stock
         /// <summary>
         /// 获取差异总数
         /// </summary>
-        /// <returns></returns>
         private decimal GetDifferentSum()
         {
-            decimal iResult;
-            iResult = 0;
-            // An empty or failed query gives zero. Positive and negative differences cancel out in
-            // the sum.
-            Parameters.os_PanJallabexDetail oPanJallabexDetaiSum = (Parameters.os_PanJallabexDetail)db_PanJallabexDetail.GetInfoBySingle(string.Concat("SELECT * FROM o_PanJallabexPi JOIN o_PanJallabexDetail on o_PanJallabexPi.sID = o_PanJallabexDetail.sPanJallabexPiID where o_PanJallabexPi.sPanJallabexID = '", SqlText(Convert.ToString(_oPanJallabexPi.sPanJallabexID)), "'"));
-            if (oPanJallabexDetaiSum == null || oPanJallabexDetaiSum.objs == null || oPanJallabexDetaiSum.objs.Length <= 0)
+            decimal iResult = 0;
+            foreach (o_PanJallabexPi oPanJallabexPi in Get_盘点批(" 盘点ID=" + _oPanJallabex.盘点ID))
             {
-                return iResult;
-            }
-            Parameters.o_PanJallabexDetail[] oPanJallabexDetails = oPanJallabexDetaiSum.objs;
-            for (int i = 0; i < oPanJallabexDetails.Length; i++)
-            {
-                Parameters.o_PanJallabexDetail pdd = oPanJallabexDetails[i];
-                iResult += Convert.ToDecimal(pdd.dAmountSe);
+                os_PanJallabexDetail os = biz_PanJallabexDetail.Query_osByCond(" 盘点批ID=" + oPanJallabexPi.盘点批ID);
+                if (os == null || os.objs == null) continue;
+                foreach (o_PanJallabexDetail pdd in os.objs)
+                {
+                    iResult += pdd.差异数量;
+                }
             }
             return iResult;
-
         }
         #region
 
@@ -149,100 +110,78 @@ namespace Stock
         }
 
         /// <summary>
-        /// 根据盘点实体和库位 得出库位数量总和
+        /// 仓库的库存总数 (the bar's full length).
         /// </summary>
-        /// <param name="sPanJallabexID"></param>
-        /// <param name="sLibID"></param>
-        /// <returns></returns>
         private decimal GetSumByLib(string sPanJallabexID, string sLibID)
         {
-            decimal iResult;
-            if (sPanJallabexID == "")
+            if (sPanJallabexID == "" || sLibID == "")
             {
-                return new decimal(0);
+                return 0;
             }
-            if (sLibID == "")
+            DataSet ds = new db_NowLib().SelectSumInfByCond(" where 仓库ID=" + DataType.strToInt(sLibID));
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
-                return new decimal(0);
+                return 0;
             }
-            // string.Concat turns null into "", so these checks also return zero for null
-            // arguments.
-            if (string.Concat(sPanJallabexID).Equals(""))
-            {
-                return new decimal(0);
-            }
-            if (string.Concat(sLibID).Equals(""))
-            {
-                return new decimal(0);
-            }
-            iResult = 0;
-            string[] sCondition = new string[5];
-            sCondition[0] = "SELECT * FROM o_PanJallabexPi JOIN o_PanJallabexDetail on o_PanJallabexPi.sID = o_PanJallabexDetail.sPanJallabexPiID where o_PanJallabexPi.sPanJallabexID = '";
-            sCondition[1] = SqlText(sPanJallabexID);
-            sCondition[2] = "' and sLibID = '";
-            sCondition[3] = SqlText(sLibID);
-            sCondition[4] = "'";
-            Parameters.os_PanJallabexDetail oPanJallabexDetaiSum = (Parameters.os_PanJallabexDetail)db_PanJallabexDetail.GetInfoBySingle(string.Concat(sCondition));
-            if (oPanJallabexDetaiSum != null && oPanJallabexDetaiSum.objs != null)
-            {
-                Parameters.o_PanJallabexDetail[] oPanJallabexDetails = oPanJallabexDetaiSum.objs;
-                for (int i = 0; i < oPanJallabexDetails.Length; i++)
-                {
-                    Parameters.o_PanJallabexDetail pdd = oPanJallabexDetails[i];
-                    // For example, counts of 10 and 5 plus an uncounted stock row of 7 give 22.
-                    iResult += pdd.dAmount;
-                }
-            }
+            return DataType.decimal_from_obj(ds.Tables[0].Rows[0]["数量"]);
+        }
 
-            string[] sLibCondition = new string[7];
-            // These are stock rows at this location whose items have no count detail in this
-            // stock-take. Their book quantity stands in for a count. Under SQL NOT IN, one NULL
-            // sStuffOnlyID in the subquery matches no rows, leaving only counted quantities.
-            sLibCondition[0] = "select dAmount from o_NowLib where sStuffOnlyID not in (select sStuffOnlyID from o_PanJallabexPi JOIN o_PanJallabexDetail on o_PanJallabexPi.sID = o_PanJallabexDetail.sPanJallabexPiID where o_PanJallabexPi.sPanJallabexID = '";
-            sLibCondition[1] = SqlText(sPanJallabexID);
-            sLibCondition[2] = "' and sLibID = '";
-            sLibCondition[3] = SqlText(sLibID);
-            sLibCondition[4] = "') and sLibID = '";
-            sLibCondition[5] = SqlText(sLibID);
-            sLibCondition[6] = "'";
-            DataSet dsNowLib = new Parameters.db_NowLib().GetDataSet(string.Concat(sLibCondition));
-            if (dsNowLib == null)
+        /// <summary>
+        /// The stock quantity that a batch covers.
+        /// </summary>
+        private decimal GetDetailSumByPi(o_PanJallabexPi oPanJallabexPi)
+        {
+            decimal iResult = 0;
+            os_PanJallabexDetail os = biz_PanJallabexDetail.Query_osByCond(" 盘点批ID=" + oPanJallabexPi.盘点批ID);
+            if (os == null || os.objs == null)
             {
                 return iResult;
             }
-            if (dsNowLib.Tables[0] == null)
+            foreach (o_PanJallabexDetail pdd in os.objs)
             {
-                return iResult;
-            }
-            for (int j = 0; j < dsNowLib.Tables[0].Rows.Count; j++)
-            {
-                iResult += Convert.ToDecimal(dsNowLib.Tables[0].Rows[j]["dAmount"].ToString());
+                iResult += pdd.库存数量;
             }
             return iResult;
         }
 
         /// <summary>
-        /// 统计当前批次的实盘数
+        /// The batches that match a condition on tbPanJallabexPi.
         /// </summary>
-        /// <param name="oPanJallabexPi"></param>
-        private decimal GetDetailSumByPi(Parameters.o_PanJallabexPi oPanJallabexPi)
+        private List<o_PanJallabexPi> Get_盘点批(string cond)
         {
-            decimal iResult;
-            iResult = new decimal(0);
-            DataSet dsDetail = new Parameters.db_PanJallabexDetail().GetDataSet(string.Concat("select sum(dAmount) as dAmount from o_PanJallabexDetail where sPanJallabexPiID = '", SqlText(Convert.ToString(oPanJallabexPi.sID)), "'"));
-            if (dsDetail == null)
+            List<o_PanJallabexPi> lst = new List<o_PanJallabexPi>();
+            DataSet ds = new db_PanJallabexPi().SelectInfByCond(cond);
+            if (ds == null || ds.Tables.Count == 0)
             {
-                return iResult;
+                return lst;
             }
-            if (dsDetail.Tables[0] == null)
+            foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                return iResult;
+                o_PanJallabexPi o = new o_PanJallabexPi();
+                o.Mapping(dr);
+                lst.Add(o);
             }
-            // The query already returns a single SUM row. For a batch with no details that value
-            // is DBNull, which becomes zero here.
-            object oSum = dsDetail.Tables[0].Compute("sum(dAmount)", "");
-            iResult = oSum == null || oSum == DBNull.Value ? new decimal(0) : Convert.ToDecimal(oSum);
-            return iResult;
+            return lst;
+        }
+
+        /// <summary>
+        /// The warehouses in use (only the operator's own one when the login is limited to it).
+        /// </summary>
+        private List<o_Lib> Get_盘点仓库()
+        {
+            List<o_Lib> lst = new List<o_Lib>();
+            os_Lib oos = biz_Lib.QueryAll();
+            if (oos == null || oos.objs == null)
+            {
+                return lst;
+            }
+            foreach (o_Lib oLib in oos.objs)
+            {
+                if (oLib.已停用 == 1) continue;
+                if (global_Set.LimitLibID > 0 && oLib.仓库ID != global_Set.LimitLibID) continue;
+                lst.Add(oLib);
+            }
+            return lst;
         }
         #endregion
 
@@ -251,22 +190,14 @@ namespace Stock
         /// </summary>
         private void ShowPiContent()
         {
-            // _oPanJallabexPi must be set before this is called. The label is rebuilt from scratch on
-            // each call.
             string sSpace = "    ";
-            // The "0" format shows the batch number with no decimal places.
-            lb_批信息.Text = string.Concat("批次：", _oPanJallabexPi.iPi.ToString("0"), sSpace);
-            lb_批信息.Text = string.Concat(lb_批信息.Text, "库区：", _oPanJallabexPi.sArea, sSpace);
-            lb_批信息.Text = string.Concat(lb_批信息.Text, "物品种类：", _oPanJallabexPi.iSmall, sSpace);
-            lb_批信息.Text = string.Concat(lb_批信息.Text, "操作员：", _oPanJallabexPi.sUserName);
-            // The detail view is refreshed after the label so both show the same batch.
+            lb_批信息.Text = string.Concat("批次：", _oPanJallabexPi.批名称, sSpace,
+                "商品：", _oPanJallabexPi.商品条件, sSpace,
+                "盘点人员：", _oPanJallabexPi.盘点人员, sSpace,
+                "操作员：", _oPanJallabexPi.操作员);
             InitPiDetail();
         }
 
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a quoted SQL literal, e.g. a'b becomes
-        /// a''b. A null value is passed through unchanged.
-        /// </summary>
         private static string SqlText(string sValue)
         {
             return sValue == null ? sValue : sValue.Replace("'", "''");

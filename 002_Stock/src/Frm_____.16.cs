@@ -7,7 +7,6 @@ using Parameters;
 using Common;
 using RightManage;
 using DevComponents.DotNetBar;
-using L = Common.CommonMethod;
 using Finance;
 
 namespace Stock
@@ -19,7 +18,7 @@ namespace Stock
         {
             // Stages are 1 initial, 2 correction, 3 transition, 4 review. Each case sets every
             // button, checkbox and frame. Any other value leaves the controls as they were.
-            switch (_oPanJallabexPi.PiCiState)
+            switch (_oPanJallabexPi.盘点进度)
             {
                 case 1: //初始
                     {
@@ -97,82 +96,56 @@ namespace Stock
             lb_边框4.Refresh();
         }
 
+        /// <summary>
+        /// Loads the current batch's detail rows; in states 3 and 4 only rows with a difference
+        /// unless 显示无差异行 is ticked.
+        /// </summary>
         private void InitPiDetail()
         {
-            // Cleared first so that reloading, for example after toggling the checkbox, does not
-            // append duplicate rows.
             dgv_Main.Rows.Clear();
-            DataSet dataSetCPD = null;
-
-            //过渡阶段及未勾选显示无差异行的复盘阶段只取有差异的明细
-            if (_oPanJallabexPi.PiCiState == 3 ||
-                (_oPanJallabexPi.PiCiState == 4 && !chk_显示无差异行.Checked))
+            if (_oPanJallabexPi == null)
             {
-                // This also runs in stage 3, where the checkbox is hidden and disabled, so that
-                // stage always shows only lines with a difference. The condition text is appended
-                // straight after the batch ID, so it must start with a space and a connective.
-                dataSetCPD = new db_PanJallabexDetail().GetDataByChuShi($@"select * from o_PanJallabexPi where PiCiID = {_oPanJallabexPi.PiCiID}" + L.g_有差异条件);
-            }
-            else
-            {
-                dataSetCPD = new db_PanJallabexDetail().GetDataByChuShi($@"select * from o_PanJallabexPi where PiCiID = {_oPanJallabexPi.PiCiID}");
+                return;
             }
 
-            if (dataSetCPD != null && dataSetCPD.Tables[0] != null)
+            string cond = " where 盘点批ID = " + _oPanJallabexPi.盘点批ID;
+            if (_oPanJallabexPi.盘点进度 == 3 || (_oPanJallabexPi.盘点进度 == 4 && !chk_显示无差异行.Checked))
+            {
+                cond += " and 差异数量 <> 0";
+            }
+            DataSet dataSetCPD = new db_PanJallabexDetail().GetPiDetailByCond(cond);
+
+            if (dataSetCPD != null && dataSetCPD.Tables.Count > 0)
             {
                 DataTable dtDetail = dataSetCPD.Tables[0];
-                for (int i = 0; i < dtDetail.Rows.Count; i++)
+                foreach (DataRow dr in dtDetail.Rows)
                 {
-                    DataRow dr = dtDetail.Rows[i];
-                    int index = dgv_Main.Rows.Add();
-                    DataGridViewCellCollection cells = dgv_Main.Rows[index].Cells;
-
-                    cells[L.g_DG_商品编号].Value = dr[L.g_DG_商品编号];
-                    // The batch is taken from the current batch object, not from the row.
-                    cells[L.g_DG_盘点批次].Value = _oPanJallabexPi.PiCiID;
-                    cells[L.g_DG_商品名称].Value = dr[L.g_DG_商品名称];
-                    cells[L.g_DG_批次号].Value = dr[L.g_DG_批次号];
-                    if (L.Is启用规格())
+                    DataGridViewRow r = dgv_Main.Rows[dgv_Main.Rows.Add()];
+                    foreach (DataGridViewColumn col in dgv_Main.Columns)
                     {
-                        cells[L.g_DG_规格].Value = L.Format规格(dr[L.g_DG_规格]);
+                        if (dtDetail.Columns.Contains(col.Name))
+                        {
+                            r.Cells[col.Name].Value = dr[col.Name];
+                        }
                     }
-                    cells[L.g_DG_单位].Value = dr[L.g_DG_单位];
-                    cells[L.g_DG_生产厂家].Value = dr[L.g_DG_生产厂家];
-                    cells[L.g_DG_产地].Value = dr[L.g_DG_产地];
-                    cells[L.g_DG_生产日期].Value = dr[L.g_DG_生产日期];
-                    cells[L.g_DG_有效期].Value = dr[L.g_DG_有效期];
-                    cells[L.g_DG_库存].Value = dr[L.g_DG_库存];
-                    cells[L.g_DG_单价].Value = dr[L.g_DG_单价];
-                    cells[L.g_DG_金额].Value = dr[L.g_DG_金额];
-                    cells[L.g_DG_货位].Value = dr[L.g_DG_货位];
-
-                    //已盘点的条目才带出盘点数和差异数
-                    if (dr[L.g_DG_盘点人].ToString() != "")
-                    {
-                        cells[L.g_DG_盘点数].Value = dr[L.g_DG_盘点数];
-                        cells[L.g_DG_校正差异].Value = dr[L.g_DG_校正差异];
-                        cells[L.g_DG_盘点人].Value = dr[L.g_DG_盘点人];
-                    }
-                    // Every loaded row starts from the initial status, whatever was stored.
-                    cells[L.g_DG_盘点状态].Value = L.g_盘点状态初始值;
                 }
             }
 
-            // The count column is shown only in stages 1 and 4, and is white there. Other stages
-            // hide it and use the fourth colour.
-            if (_oPanJallabexPi.PiCiState == 1 || _oPanJallabexPi.PiCiState == 4)
+            // The count column is entered in state 1 (count) and looked at in state 4.
+            if (_oPanJallabexPi.盘点进度 == 1 || _oPanJallabexPi.盘点进度 == 4)
             {
-                dgv_Main.Columns[L.g_DG_盘点数].DefaultCellStyle.BackColor = Color.White;
-                dgv_Main.Columns[L.g_DG_盘点数].Visible = true;
+                dgv_Main.Columns["盘点数量"].DefaultCellStyle.BackColor = Color.White;
+                dgv_Main.Columns["盘点数量"].Visible = true;
             }
             else
             {
-                dgv_Main.Columns[L.g_DG_盘点数].DefaultCellStyle.BackColor = _cColorFour;
-                dgv_Main.Columns[L.g_DG_盘点数].Visible = false;
+                dgv_Main.Columns["盘点数量"].DefaultCellStyle.BackColor = _cColorFour;
             }
 
-            //合计
-            txt_合计.数据源 = $@"数量：{dgv_Main.RowCount},库存数：{CommonMethod.GetValueFromDGV(dgv_Main, L.g_DG_库存, "").ToString(L.g_数量格式)},盘点数：{CommonMethod.GetValueFromDGV(dgv_Main, L.g_DG_盘点数, "").ToString(L.g_数量格式)},差异数：{CommonMethod.GetValueFromDGV(dgv_Main, L.g_DG_校正差异, "").ToString(L.g_数量格式)}";
+            txt_合计.Text = "数量：" + dgv_Main.RowCount
+                + ",库存数：" + CommFun.GetSumFrom_Dgv(dgv_Main, "库存数量").ToString("0.###")
+                + ",盘点数：" + CommFun.GetSumFrom_Dgv(dgv_Main, "盘点数量").ToString("0.###")
+                + ",差异数：" + CommFun.GetSumFrom_Dgv(dgv_Main, "差异数量").ToString("0.###");
         }
     }
 }

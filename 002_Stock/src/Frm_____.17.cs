@@ -45,7 +45,7 @@ namespace Stock
 
             foreach (DataGridViewRow r in dgv_Main.Rows)
             {
-                if (DataType.string_from_obj(r.Cells[this.dgv_Main.Columns[商品ID.Name].Index].Value) == "")
+                if (DataType.string_from_obj(r.Cells[this.dgv_Main.Columns[商品ID.Name].Index].Value) != "")
                 {
                     Parameters.o_PanJallabexDetail oDetail = new Parameters.o_PanJallabexDetail();
                     // When this cell is null, 盘点明细ID keeps its default value.
@@ -56,7 +56,7 @@ namespace Stock
                     oDetail.盘点批ID = _oPanJallabexPi.盘点批ID;
                     oDetail.商品ID = int.Parse(r.Cells[dgv_Main.Columns[this.商品ID.Name].Index].Value.ToString());
                     oDetail.供应商ID = DataType.int_from_obj(r.Cells[dgv_Main.Columns[this.供应商ID.Name].Index].Value);
-                    oDetail.批号 = r.Cells[dgv_Main.Columns[this.批号.Name].Index].Value.ToString();
+                    oDetail.批号 = Convert.ToString(r.Cells[dgv_Main.Columns[this.批号.Name].Index].Value);
                     oDetail.库存数量 = DataType.decimal_from_obj(r.Cells[dgv_Main.Columns[this.库存数量.Name].Index].Value);
                     oDetail.盘点数量 = DataType.decimal_from_obj(r.Cells[dgv_Main.Columns[this.盘点数量.Name].Index].Value);
                     oDetail.差异数量 =  DataType.decimal_from_obj(r.Cells[dgv_Main.Columns[this.差异数量.Name].Index].Value);
@@ -77,11 +77,8 @@ namespace Stock
 
         private void Frm_CheckLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Owner must be a Frm_分批盘点, because the as-cast gives null for any other form type.
-            if (Owner  != null)
-            {
-                (Owner  as Frm_分批盘点).set_input_enable(false);
-            }
+            // The count is no longer edited here, so its lock is released.
+            Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.盘点编辑);
         }
 
         private void dgv_Main_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -107,9 +104,9 @@ namespace Stock
 
         private void btn_打印盘点表_MouseEnter(object sender, EventArgs e)
         {
-            ((FrmBaseFrame)this).balloonTipBase.SetBalloonText(this.btn_打印盘点表, "打印当前盘点批的盘点表！");
-            ((FrmBaseFrame)this).balloonTipBase.Stem = (eBalloonStem.Top);
-            ((FrmBaseFrame)this).balloonTipBase.ShowBalloon(this.btn_打印盘点表);
+            this.balloonTipBase.SetBalloonText(this.btn_打印盘点表, "打印当前盘点批的盘点表！");
+            this.balloonTipBase.Stem = (eBalloonStem.Top);
+            this.balloonTipBase.ShowBalloon(this.btn_打印盘点表);
         }
 
         protected override void Dispose(bool disposing)

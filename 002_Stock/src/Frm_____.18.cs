@@ -253,7 +253,7 @@ namespace Stock
 
 		internal static object DeleteCheckLibPi(object panJallabexPi)
 		{
-			return KuCun.盘点.DelCheckLibPi((o_PanJallabexPi)panJallabexPi);
+			return Parameters.KuCun.盘点.DelCheckLibPi((o_PanJallabexPi)panJallabexPi);
 		}
 
 		internal static void RemoveCountBarItem(object countBar)
@@ -444,7 +444,7 @@ namespace Stock
 
 		internal static System.RuntimeTypeHandle ResolveTypeHandle(int token)
 		{
-			return JIeEb4un8IMKPGyRAi.M3rVYw9C4dON5ByYfI.fNTql8LctAYaW(token);
+			return typeof(Frm_分批盘点).Module.ModuleHandle.GetRuntimeTypeHandleFromMetadataToken(token);
 		}
 
 		internal static Type GetTypeFromHandle(System.RuntimeTypeHandle handle)

@@ -438,11 +438,6 @@ namespace Stock
         /// The name argument must be a string or null; any other object fails the cast before Name
         /// is set.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object control, object name)
-        {
-            ((System.Windows.Forms.Control)control).Name = (string)name;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddFormClosing(object form, object handler)

@@ -22,19 +22,16 @@ namespace Stock
             InitializeComponent();
             _oPanJallabexID = "";
             _WindowState = Res.data(2762);
-            funcs.SetDataGridViewX(this);
         }
 
         // 窗体加载
         private void Frm_简易盘点_Load(object sender, EventArgs e)
         {
-            //样式风格
-            new Frame.CommFun().SetForm(dgv_Main);
             //单据审核权限
-            _IsHave_单据审核权 = RightManage.MyRight.IsHaveRight(My_System.ID_操作员, Res.data(5938), Res.data(11222));
+            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(Res.data(5938), Res.data(11222));
             //
             cb_商品停用.SelectedIndex = 0;
-            tree_Goods.View(); //刷新树
+            tree_Goods.Refresh_Tree(); //刷新树
             //查询出满足条件的盘点，或者新增
             _oCurrentPanJallabex = set_当前盘点();
             // Null means creating or locking the count failed, or the count to open was not found.
@@ -46,14 +43,13 @@ namespace Stock
             // save.
             if (tab_Libs.SelectedTab == null)
             {
-                this.AllowSave = false;
                 panel_Top.Enabled = true;
-                funcs.ShowWarning(Res.data(16438));
+                MessageBox.Show(Res.data(16438));
                 return;
             }
-            _oCurrentLib = (o_Lib)biz_Lib.GetModel(Res.data(16418) + tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentLib = biz_Lib.Query_oByCond(Res.data(16418) + tab_Libs.SelectedTab.Tag.ToString());
             // 设置当前盘点批
-            _oCurrentPanJallabexPi = set_当前盘点批(_oCurrentPanJallabex.ID_盘点, _oCurrentLib.ID_仓库GUID);
+            _oCurrentPanJallabexPi = set_当前盘点批(_oCurrentPanJallabex.盘点ID, _oCurrentLib.仓库ID);
             // Import is hidden whenever stock is split by supplier or by batch number.
             if ((_区分供应商 == 1) || (_区分批号 == 1))
             {
@@ -72,13 +68,13 @@ namespace Stock
                 return;
             }
             //管理员才能拷贝
-            if (My_System.UserName == Res.data(11276))
+            if (Frame.global_Set.sNowOperatorName == Res.data(11276))
             {
                 dgv_Main.Columns.Remove(Res.data(16142));
                 dgv_Main.Columns.Remove(Res.data(16156));
                 dgv_Main.Columns.Remove(Res.data(16170));
             }
-            dgv_Main.Columns[Res.data(16184)].Visible = My_Environment.Is显示供应商;
+            dgv_Main.Columns[Res.data(16184)].Visible = Frame.global_Set.Is_启用库存区分供应商;
             Refresh_盘点商品列表();
 
             //根据状态选择合适的控件
@@ -88,11 +84,11 @@ namespace Stock
                 btn_修正库存.Enabled = false; //审核权限
             }
             if (_oCurrentPanJallabex == null) return;
-            if (_oCurrentPanJallabex.区分供应商_商品库存 == 0)
+            if (_oCurrentPanJallabex.区分供应商 == 0)
             {
                 dgv_Main.Columns[Res.data(16184)].Visible = false;
             }
-            if (_oCurrentPanJallabex.区分批号_商品库存 == 0)
+            if (_oCurrentPanJallabex.区分批号 == 0)
             {
                 dgv_Main.Columns[Res.data(5846)].Visible = false;
             }
@@ -108,29 +104,28 @@ namespace Stock
             if (_WindowState == Res.data(2762))
             {
                 oPanJallabex = new o_PanJallabex();
-                oPanJallabex.时间 = My_Environment.DateNow; // 刷新盘点时间
-                oPanJallabex.ID_盘点状态 = 0;
-                oPanJallabex.盘点单位_面向库存 = Res.data(4778);
-                oPanJallabex.区分供应商_商品库存 = _区分供应商;
-                oPanJallabex.区分批号_商品库存 = _区分批号;
+                oPanJallabex.开始日期 = DateTime.Now; // 刷新盘点时间
+                oPanJallabex.盘点结束 = 0;
+                oPanJallabex.区分供应商 = _区分供应商;
+                oPanJallabex.区分批号 = _区分批号;
                 if (biz_PanJallabex.Add(oPanJallabex, ref iID_盘点) == false)
                 {
                     MessageBox.Show(Res.data(16468), Res.data(16488), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return null;
                 }
                 // The new ID must be stored before locking, because the lock is keyed on it.
-                oPanJallabex.ID_盘点 = iID_盘点;
+                oPanJallabex.盘点ID = iID_盘点;
 
                 //检查锁定
-                if (My_System.db_Lock(My_System.BusyState_功能.简易盘点, oPanJallabex.ID_盘点) == false)
+                if (Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.简易盘点, oPanJallabex.盘点ID) == false)
                 {
-                    funcs.ShowWarning(Res.data(16496));
+                    MessageBox.Show(Res.data(16496));
                     return null;
                 }
             }
             else if (_WindowState == Res.data(2692))
             {
-                oPanJallabex = (o_PanJallabex)biz_PanJallabex.GetModel(_oPanJallabexID);
+                oPanJallabex = biz_PanJallabex.Query_oByID(_oPanJallabexID);
                 if (oPanJallabex == null)
                 {
                     MessageBox.Show(Res.data(16520), Res.data(16488), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -150,7 +145,7 @@ namespace Stock
                         + Res.data(16554)
                         + ID_仓库.ToString()
                         + Res.data(16578);
-            oPanJallabexPi = (o_PanJallabexPi)biz_PanJallabexPi.GetModel(strWhere);
+            oPanJallabexPi = biz_PanJallabexPi.Query_oByCond(strWhere);
             // An existing batch for this count and warehouse is reused, so reopening a tab never
             // adds a second one.
             if ((oPanJallabexPi != null))
@@ -160,14 +155,14 @@ namespace Stock
 
             //查找不到盘点批，则新增一个盘点批
             oPanJallabexPi = new o_PanJallabexPi();
-            oPanJallabexPi.ID_仓库GUID = ID_仓库;
-            oPanJallabexPi.ID_盘点 = ID_盘点;
+            oPanJallabexPi.仓库ID = ID_仓库;
+            oPanJallabexPi.盘点ID = ID_盘点;
             oPanJallabexPi.盘点单位_面向库存 = Res.data(4778);
-            oPanJallabexPi.操作员 = My_System.UserName;
-            string strResult = biz_PanJallabexPi.Add(oPanJallabexPi, _区分供应商, _区分批号, true);
-            if (strResult == "")
+            oPanJallabexPi.操作员 = Frame.global_Set.sNowOperatorName;
+            string strResult = Parameters.KuCun.盘点.New_简易盘点批(oPanJallabexPi, _区分供应商, _区分批号, true);
+            if (strResult != "")
             {
-                funcs.ShowWarning(Res.data(16610) + strResult);
+                MessageBox.Show(Res.data(16610) + strResult);
                 return null;
             }
             _oCurrentPanJallabexPi = oPanJallabexPi;
@@ -188,12 +183,12 @@ namespace Stock
             tab_Libs.Tabs.Clear();
             dgv_Main.AllowUserToAddRows = false;
             strWhere = Res.data(16634);
-            if (My_Lib.HasCurrentLib)
+            if (Frame.global_Set.LimitLibID > 0)
             {
-                strWhere = strWhere + Res.data(16554) + My_Lib.ID_仓库GUID.ToString();
+                strWhere = strWhere + Res.data(16554) + Frame.global_Set.LimitLibID.ToString();
             }
             strWhere = strWhere + Res.data(16644);
-            oos = (os_Lib)biz_Lib.GetModelLst(strWhere);
+            oos = biz_Lib.Query_osByCond(strWhere);
             callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
             if (oos == null) return;
             if (oos.objs == null) return;
@@ -204,10 +199,10 @@ namespace Stock
             {
                 oLib = oLibs[i];
                 ti = new DevComponents.DotNetBar.TabItem();
-                ti.Name = Res.data(16668) + oLib.名称;
-                ti.Text = oLib.名称;
-                ti.Tag = oLib.ID_仓库GUID;
-                img = (Image)Stock.Properties.Resources.ResourceManager.GetObject(oLib.图标);
+                ti.Name = Res.data(16668) + oLib.仓库名称;
+                ti.Text = oLib.仓库名称;
+                ti.Tag = oLib.仓库ID;
+                img = (Image)Stock.Properties.Resources.ResourceManager.GetObject(oLib.图片编号 ?? "");
                 if (img != null)
                     ti.Image = img.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
                 tab_Libs.Tabs.Add(ti);
@@ -216,7 +211,7 @@ namespace Stock
                     // Every warehouse gets a batch while the tabs are built. The return value is
                     // dropped, and the field changes only when a batch is newly created. Load then
                     // sets the current batch for the selected tab.
-                    set_当前盘点批(_oCurrentPanJallabex.ID_盘点, oLib.ID_仓库GUID);
+                    set_当前盘点批(_oCurrentPanJallabex.盘点ID, oLib.仓库ID);
                 }
             }
         }
@@ -226,7 +221,7 @@ namespace Stock
         {
             // Status 4 is an audited batch: quantities are locked, only differing lines are
             // listed, and stock can no longer be corrected.
-            if (_oCurrentPanJallabexPi.ID_盘点批状态 == 4)
+            if (_oCurrentPanJallabexPi.盘点进度 == 4)
             {
                 //表示单据已经审核：灰背景,只读
                 dgv_Main.Columns[Res.data(16206)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
@@ -262,9 +257,9 @@ namespace Stock
             // 保存当前列表
             Save_盘点商品列表(null);
             //
-            _oCurrentLib = (o_Lib)biz_Lib.GetModel(Res.data(16418) + tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentLib = biz_Lib.Query_oByCond(Res.data(16418) + tab_Libs.SelectedTab.Tag.ToString());
             // 切换当前的盘点批
-            _oCurrentPanJallabexPi = set_当前盘点批(_oCurrentPanJallabex.ID_盘点, _oCurrentLib.ID_仓库GUID);
+            _oCurrentPanJallabexPi = set_当前盘点批(_oCurrentPanJallabex.盘点ID, _oCurrentLib.仓库ID);
             // 初始化数据
             Refresh_盘点商品列表();
             // This runs after the refresh so that Rows.Count reflects the new list. Changing the
@@ -278,13 +273,19 @@ namespace Stock
         {
             // 保存当前列表
             Save_盘点商品列表(null);
-            if (this.ParentUIForm != null)
+            if (this.Parent != null)
             {
-                this.ParentUIForm.Visible = false;
+                this.Parent.Visible = false;
             }
         }
 
         //
+        /// <summary>Hidden-string lookup of this form.</summary>
+        private static class Res
+        {
+            internal static string data(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
+        }
+
         public Boolean ThumbnailCallback()
         {
             return false;

@@ -19,50 +19,27 @@ namespace Stock
             Array_明细 = new string[2, 8] ;
         }
 
+        /// <summary>
+        /// The two detail lines (原料, 产品) of the record being shown, eight texts each.
+        /// </summary>
+        private string[,] Array_明细;
+
         private void Frm_工艺管理_Load(object sender, EventArgs e)
         {
-            DateTime dt_当前 = Pub_Class.ReturnServerTime();
+            DateTime dt_当前 = Parameters.Biz_Common.CurrentDate();
 
-            // Go back 7 days, then take the 1st of that month. On the 5th this gives the 1st of
-            // the previous month, and on the 20th the 1st of the current month.
+            // The record page starts at the first day of the month a week ago.
             DateTime dt_起始日期
                 = Convert.ToDateTime(dt_当前.AddDays(-7).ToString("yyyy-MM-01"));
-            dtp_日期.StartDate = dt_起始日期;
-            dtp_日期.EndDate = dt_当前;
+            dtp_日期._BeginDate = dt_起始日期;
+            dtp_日期._EndDate = dt_当前;
 
-            T_Set.t_DataGridViewSet(dgv_加工记录, 2, 8, "dgv_加工记录");
-            T_Set.t_DataGridViewSet(dgv_加工记录, 10, 8, "dgv_加工记录");
-            T_Set.t_DataGridViewSet(dgv_main, 2, 3, "dgv_工艺模板");
-            T_Set.t_DataGridViewSet(dgv_main, 5, 3, "dgv_工艺模板");
-            T_Set.t_DataGridViewSet(dgv_加工前明细, 0, 4, "dgv_加工前明细");
-            T_Set.t_DataGridViewSet(dgv_加工后明细, 0, 4, "dgv_加工后明细");
-
-            dgv_main.Visible = false;
-            dgv_加工记录.Visible = false;
-            dgv_加工后明细.Visible = false;
-            dgv_加工前明细.Visible = false;
             dgv_双窗口.Visible = false;
-            // The two-window grid fills the form whenever it is shown.
             dgv_双窗口.Dock = DockStyle.Fill;
 
-            bool blExists = Pub_Class.ReturnDataQuery().exists_筛选("工艺设置", "启用日期");
-            if (!blExists)
-            {
-                dgv_加工记录.Columns["启用状态"].Visible = false;
-                dgv_加工记录.Columns["启用日期"].Visible = false;
-
-                //限制控件
-                T_Right.t_Control(this.dgvToolButton2, "editRecord");
-            }
-
-            //加载工艺模板
             refreshDgv_工艺模板();
         }
 
-        /// <summary>
-        /// 刷新工艺模板
-        /// </summary>
-        /// <param name="str_编辑工艺ID"></param>
         private void refreshDgv_工艺模板(string str_编辑工艺ID = "")
         {
             dgv_main.Rows.Clear();
@@ -102,19 +79,19 @@ namespace Stock
                         {
                             // Write the finished process's joined lists into its row before a new
                             // row replaces dgvr.
-                            dgvr.Cells["加工前物料"].Value = str_加工前[0];
-                            dgvr.Cells["加工后物料"].Value = str_加工后[0];
-                            dgvr.Cells["加工前数量"].Value = str_加工前[1];
-                            dgvr.Cells["加工后数量"].Value = str_加工后[1];
-                            dgvr.Cells["加工前单位"].Value = str_加工前[2];
-                            dgvr.Cells["加工后单位"].Value = str_加工后[2];
+                            dgvr.Cells["品名_原料"].Value = str_加工前[0];
+                            dgvr.Cells["品名_产品"].Value = str_加工后[0];
+                            dgvr.Cells["数量_原料"].Value = str_加工前[1];
+                            dgvr.Cells["数量_产品"].Value = str_加工后[1];
+                            dgvr.Cells["单位_原料"].Value = str_加工前[2];
+                            dgvr.Cells["单位_产品"].Value = str_加工后[2];
                         }
 
                         dgv_main.Rows.Add();
                         dgvr = dgv_main.Rows[dgv_main.RowCount - 1];
                         dgvr.Cells["工艺ID"].Value = row["工艺ID"];
-                        dgvr.Cells["工艺名称"].Value = row["名称"];
-                        dgvr.Cells["备注"].Value = row["备注"];
+                        dgvr.Cells["名称"].Value = row["工艺名称"];
+                        dgvr.Cells["是否停用"].Value = row["是否停用"];
 
                         // Reset both lists so the previous process's materials do not carry into
                         // the new row.
@@ -123,7 +100,7 @@ namespace Stock
                         i_工艺ID = Convert.ToInt32(row["工艺ID"]);
                     }
 
-                    if (row["类型"].ToString() == "加工前")
+                    if (row["原料或产品"].ToString() == "原料")
                     {
                         // The comma goes only between items. All three lists get one entry per
                         // detail row, so they stay aligned. For example, materials "A x,B y",
@@ -157,12 +134,12 @@ namespace Stock
                 // The loop only flushes when the ID changes, so the last process is written here.
                 if (dgvr != null)
                 {
-                    dgvr.Cells["加工前物料"].Value = str_加工前[0];
-                    dgvr.Cells["加工后物料"].Value = str_加工后[0];
-                    dgvr.Cells["加工前数量"].Value = str_加工前[1];
-                    dgvr.Cells["加工后数量"].Value = str_加工后[1];
-                    dgvr.Cells["加工前单位"].Value = str_加工前[2];
-                    dgvr.Cells["加工后单位"].Value = str_加工后[2];
+                    dgvr.Cells["品名_原料"].Value = str_加工前[0];
+                    dgvr.Cells["品名_产品"].Value = str_加工后[0];
+                    dgvr.Cells["数量_原料"].Value = str_加工前[1];
+                    dgvr.Cells["数量_产品"].Value = str_加工后[1];
+                    dgvr.Cells["单位_原料"].Value = str_加工前[2];
+                    dgvr.Cells["单位_产品"].Value = str_加工后[2];
                 }
 
                 txt_合计.Text = "共" + dgv_main.Rows.Count.ToString() + "条";
@@ -175,7 +152,7 @@ namespace Stock
             //选择
             if (!str_编辑工艺ID.Equals(""))
             {
-                dgv_main.SelectRow("工艺ID", str_编辑工艺ID);
+                CommFun.SelectEditRow(dgv_main, "工艺ID", str_编辑工艺ID);
             }
 
             Control_按钮();
@@ -206,7 +183,7 @@ namespace Stock
             //选择
             if (!str_编辑工艺ID.Equals(""))
             {
-                dgv_双窗口.SelectRow("ID", str_编辑工艺ID);
+                CommFun.SelectEditRow(dgv_双窗口, "ID", str_编辑工艺ID);
             }
 
             Control_按钮();

@@ -57,13 +57,13 @@ namespace Stock
 
                 // The last grid column holds the template ID. It must be an integer string,
                 // because Convert.ToInt32 below throws otherwise.
-                FnxCode_OLD = this.dgv_双窗口.CurrentRow.Cells[this.dgv_双窗口.Columns.Count - 1].Value.ToString();
+                FnxCode_OLD = this.dgv_双窗口.CurrentRow.Cells["ID"].Value.ToString();
             }
             else
             {
                 if (this.dgv_main.CurrentRow == null) { return; }
 
-                FnxCode_OLD = this.dgv_main.CurrentRow.Cells[this.dgv_main.Columns.Count - 1].Value.ToString();
+                FnxCode_OLD = this.dgv_main.CurrentRow.Cells["工艺ID"].Value.ToString();
             }
             FrmD_工艺模板编辑 _FrmBill;
             _FrmBill = new FrmD_工艺模板编辑();
@@ -114,11 +114,11 @@ namespace Stock
             {
                 if (o == true)
                 {
-                    FnxCode_OLD = this.dgv_双窗口.CurrentRow.Cells[this.dgv_双窗口.Columns.Count - 1].Value.ToString();
+                    FnxCode_OLD = this.dgv_双窗口.CurrentRow.Cells["ID"].Value.ToString();
                 }
                 else
                 {
-                    FnxCode_OLD = this.dgv_main.CurrentRow.Cells[this.dgv_main.Columns.Count - 1].Value.ToString();
+                    FnxCode_OLD = this.dgv_main.CurrentRow.Cells["工艺ID"].Value.ToString();
                 }
                 // Confirmation comes after the ID is read and before anything is deleted. Cancel
                 // leaves the data unchanged.
@@ -132,7 +132,7 @@ namespace Stock
                     MessageBox.Show(_str_Sql);
                     return;
                 }
-                SystemErrorMessageBox(Str_000148);
+                MessageBox.Show(Str_000148);
                 if (o)
                 {
                     refreshDgv_工艺模板_双窗口("");
@@ -150,26 +150,26 @@ namespace Stock
             // rows that succeed stay deleted even when others fail.
             _strCode = "";
 
-            for (i = 0; i < this.dgv_main.Rows.Count; i++)
+            for (i = 0; i < (o ? this.dgv_双窗口 : this.dgv_main).Rows.Count; i++)
             {
-                if (!this.dgv_main.Rows[i].Selected)
+                if (!(o ? this.dgv_双窗口 : this.dgv_main).Rows[i].Selected)
                 {
                     continue;
                 }
                 if (o == true)
                 {
-                    FnxCode_OLD = this.dgv_双窗口.Rows[i].Cells[this.dgv_双窗口.Columns.Count - 1].Value.ToString();
+                    FnxCode_OLD = this.dgv_双窗口.Rows[i].Cells["ID"].Value.ToString();
                 }
                 else
                 {
-                    FnxCode_OLD = this.dgv_main.Rows[i].Cells[this.dgv_main.Columns.Count - 1].Value.ToString();
+                    FnxCode_OLD = this.dgv_main.Rows[i].Cells["工艺ID"].Value.ToString();
                 }
                 _str_Sql = Delete_工艺(FnxCode_OLD);
                 if (!_str_Sql.Equals(""))
                 {
                     _arr = new string[5];
                     _arr[0] = _strCode;
-                    _arr[1] = this.dgv_main.Rows[i].Cells[this.dgv_main.Columns.Count - 1].Value.ToString();
+                    _arr[1] = FnxCode_OLD;
                     _arr[2] = Str_000138;
                     _arr[3] = _str_Sql;
                     _arr[4] = Str_000126;
@@ -183,7 +183,7 @@ namespace Stock
                 MessageBox.Show(_strCode);
                 return;
             }
-            SystemErrorMessageBox(Str_000148);
+            MessageBox.Show(Str_000148);
             if (o)
             {
                 refreshDgv_工艺模板_双窗口("");
@@ -199,28 +199,40 @@ namespace Stock
         /// </summary>
         private string Delete_工艺(string _工艺ID)
         {
-            BeginTransaction(GetConnection());
+            // The lines and the template go together or not at all.
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                // A false result from the detail delete is turned into an exception so it takes
-                // the same rollback path as a thrown error.
-                if (DeleteByGongYiID(new db_GongYi_Detail(), _工艺ID))
-                {
-                    if (!Delete_工艺主表(_工艺ID)) throw new Exception(Str_000147);
-                    CommitTransaction(GetConnection());
-                }
-                else
-                {
-                    throw new Exception(Str_000033);
-                }
+                if (!new db_GongYi_Detail().DeleteBy工艺ID(_工艺ID)) throw new Exception(Str_000033);
+                if (!biz_Gongyi.Delete(_工艺ID)) throw new Exception(Str_000147);
+                Frame.Database.base_db.dbFunction.Commit();
                 return "";
             }
             catch (Exception e)
             {
-                RollbackTransaction(GetConnection(), e);
-                return e.ToString();
+                Frame.Database.base_db.dbFunction.RollBack(e);
+                return e.Message;
             }
         }
+
+        /// <summary>
+        /// The 是否停用 cell of a template row: 1 (or true) is a stopped template.
+        /// </summary>
+        private static bool Is_停用(object value)
+        {
+            string str = Convert.ToString(value);
+            return str == "1" || str.Equals("True", StringComparison.OrdinalIgnoreCase);
+        }
+
+        private const string Str_000151 = "确定要删除选中的工艺模板吗？";
+        private const string Str_000150 = "删除工艺模板";
+        private const string Str_000148 = "删除成功！";
+        private const string Str_000147 = "删除工艺模板失败！";
+        private const string Str_000033 = "删除工艺明细失败！";
+        private const string Str_000138 = "：";
+        private const string Str_000126 = "\r\n";
+        private const string Str_000135 = "该工艺模板已停用，不能加工！";
+        private const string Str_000153 = "工艺模板";
 
         private void btn_加工_Click(object sender, EventArgs e)
         {
@@ -236,25 +248,24 @@ namespace Stock
             if (o == true)
             {
                 if (this.dgv_双窗口.CurrentRow == null) { return; }
-                // The second-to-last column holds the status. A row whose status equals Str_000134
-                // is refused with a message, and the dialog does not open.
-                if (this.dgv_双窗口.CurrentRow.Cells[this.dgv_双窗口.Columns.Count - 2].Value.ToString().Equals(Str_000134))
+                // A stopped template is refused with a message, and the dialog does not open.
+                if (Is_停用(this.dgv_双窗口.CurrentRow.Cells["停用_双窗口"].Value))
                 {
                     MessageBox.Show(Str_000135);
                     return;
                 }
                 refreshDgv_工艺模板("");
-                FnxCode_OLD = this.dgv_双窗口.CurrentRow.Cells[this.dgv_双窗口.Columns.Count - 1].Value.ToString();
+                FnxCode_OLD = this.dgv_双窗口.CurrentRow.Cells["ID"].Value.ToString();
             }
             else
             {
                 if (this.dgv_main.CurrentRow == null) { return; }
-                if (this.dgv_main.CurrentRow.Cells[this.dgv_main.Columns.Count - 2].Value.ToString().Equals(Str_000134))
+                if (Is_停用(this.dgv_main.CurrentRow.Cells["是否停用"].Value))
                 {
                     MessageBox.Show(Str_000135);
                     return;
                 }
-                FnxCode_OLD = this.dgv_main.CurrentRow.Cells[this.dgv_main.Columns.Count - 1].Value.ToString();
+                FnxCode_OLD = this.dgv_main.CurrentRow.Cells["工艺ID"].Value.ToString();
             }
             FrmD_加工 _FrmBill;
             _FrmBill = new FrmD_加工();
@@ -302,12 +313,12 @@ namespace Stock
             for (j = 0; j < this.dgv_main.Columns.Count; j++)
             {
                 // A null cell would throw here, because ToString is called on every value.
-                dr_print[this.dgv_main.Columns[j].Name] = this.dgv_main.Rows[n].Cells[j].Value.ToString();
+                dr_print[this.dgv_main.Columns[j].Name] = Convert.ToString(this.dgv_main.Rows[n].Cells[j].Value);
             }
             dt_print.Rows.Add(dr_print);
 
-            _frmPrint = new Common.Frm_PrintBase(Str_000153, "", printType.A4_NOPreview);
-            _frmPrint.SetMasterDataTable(dt_print);
+            _frmPrint = new Common.Frm_PrintBase(Common.global_Pub._fileName_DBReport, Str_000153, printType.A4_NOPreview);
+            _frmPrint.fill_From_DataTable(dt_print);
             _frmPrint.Is_显示工具条 = true;
             _frmPrint.ShowDialog();
         }

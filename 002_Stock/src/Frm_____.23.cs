@@ -25,9 +25,9 @@ namespace Stock
          Color c = SystemColors.ButtonHighlight;
          foreach (DataGridViewRow dgvr in dgv_加工记录.Rows)
          {
-            if (StringEx.ToInt(dgvr.Cells["加工ID"].Value.NullToEmpty()) != int_加工ID)
+            if (Frame.DataType.int_from_obj(dgvr.Cells["转换票ID"].Value) != int_加工ID)
             {
-               int_加工ID = StringEx.ToInt(dgvr.Cells["加工ID"].Value.NullToEmpty());
+               int_加工ID = Frame.DataType.int_from_obj(dgvr.Cells["转换票ID"].Value);
                if (c == SystemColors.ButtonHighlight)
                {
                   c = SystemColors.ButtonFace;
@@ -140,16 +140,16 @@ namespace Stock
                Array_明细[Int_一维, int_二维] = Array_明细[Int_一维, int_二维] + Environment.NewLine;
             }
          }
-         Array_明细[Int_一维, 0] = Array_明细[Int_一维, 0] + dr["物品名"].ToString2() + "(" + dr["物品条码"].ToString2() + ")" + dr["规格型号"].ToString2();
-         Array_明细[Int_一维, 1] = Array_明细[Int_一维, 1] + dr["加工个数"].ToString2();
-         Array_明细[Int_一维, 2] = Array_明细[Int_一维, 2] + dr["加工仓库名"].ToString2();
+         Array_明细[Int_一维, 0] = Array_明细[Int_一维, 0] + Convert.ToString(dr["物品名"]) + "(" + Convert.ToString(dr["物品条码"]) + ")" + Convert.ToString(dr["规格型号"]);
+         Array_明细[Int_一维, 1] = Array_明细[Int_一维, 1] + Convert.ToString(dr["加工个数"]);
+         Array_明细[Int_一维, 2] = Array_明细[Int_一维, 2] + Convert.ToString(dr["加工仓库名"]);
          // Amounts use "n2", e.g. 1234.5 becomes "1,234.50" (separators follow the current
          // culture).
-         Array_明细[Int_一维, 3] = Array_明细[Int_一维, 3] + dr["加工单价"].ToDecimal().ToString("n2");
-         Array_明细[Int_一维, 4] = Array_明细[Int_一维, 4] + dr["加工金额"].ToDecimal().ToString("n2");
-         Array_明细[Int_一维, 5] = Array_明细[Int_一维, 5] + dr["单号"].ToString2();
-         Array_明细[Int_一维, 6] = Array_明细[Int_一维, 6] + dr["完成时间"].ToString2();
-         Array_明细[Int_一维, 7] = Array_明细[Int_一维, 7] + dr["备注"].ToString2();
+         Array_明细[Int_一维, 3] = Array_明细[Int_一维, 3] + Frame.DataType.decimal_from_obj(dr["加工单价"]).ToString("n2");
+         Array_明细[Int_一维, 4] = Array_明细[Int_一维, 4] + Frame.DataType.decimal_from_obj(dr["加工金额"]).ToString("n2");
+         Array_明细[Int_一维, 5] = Array_明细[Int_一维, 5] + Convert.ToString(dr["单号"]);
+         Array_明细[Int_一维, 6] = Array_明细[Int_一维, 6] + Convert.ToString(dr["完成时间"]);
+         Array_明细[Int_一维, 7] = Array_明细[Int_一维, 7] + Convert.ToString(dr["备注"]);
       }
       #endregion
 

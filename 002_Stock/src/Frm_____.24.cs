@@ -36,7 +36,7 @@ namespace Stock
                 {
                     return;
                 }
-                id = dgv_双窗口.CurrentRow.Cells[Parameters.s_工艺.工艺ID].Value.ToString();
+                id = Convert.ToString(dgv_双窗口.CurrentRow.Cells["ID"].Value);
             }
             else
             {
@@ -48,14 +48,14 @@ namespace Stock
                 {
                     return;
                 }
-                id = dgv_main.CurrentRow.Cells[Parameters.s_工艺.工艺ID].Value.ToString();
+                id = Convert.ToString(dgv_main.CurrentRow.Cells["工艺ID"].Value);
             }
             // A blank id stops here, before Convert.ToInt32 below.
             if (id.Trim() == "")
             {
                 return;
             }
-            Parameters.o_Gongyi o = (Parameters.o_Gongyi)SearchValue(id);
+            Parameters.o_Gongyi o = Parameters.biz_Gongyi.Query_oByID(id);
             if (o == null)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("222");

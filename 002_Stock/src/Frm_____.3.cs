@@ -33,49 +33,27 @@ namespace Stock
         /// </summary>
         private void update_差异数量(int rowIndex)
         {
-            // A negative row index or an unbound grid leaves nothing to check.
-            if ((rowIndex < 0) || (this.dgv_Main.DataSource == null))
+            if (rowIndex < 0)
             {
                 return;
             }
 
-            DataGridViewRow r = null;
-            r = (DataGridViewRow)this.dgv_Main.Rows[rowIndex]; ;
+            DataGridViewRow r = this.dgv_Main.Rows[rowIndex];
+            IsNeedSave = true;
 
-            if (null == r.Cells[COL_实盘数量.Name].Value)
+            // An empty or non-numeric count clears the cell, so the row counts as not yet counted.
+            string str_盘点数量 = Convert.ToString(r.Cells["盘点数量"].Value).Trim();
+            if (str_盘点数量 == "" || !IsNumber(str_盘点数量))
             {
-                SetDBValue(r.Cells["实盘数量"], null);
-                IsNeedSave = true;
-
+                r.Cells["盘点数量"].Value = null;
+                r.Cells["差异数量"].Value = null;
+                Refresh_进度条();
+                return;
             }
-            else if ("" == r.Cells[COL_实盘数量.Name].Value)
-            {
-                SetDBValue(r.Cells["实盘数量"], null);
 
-            }
-            else
-            {
-                // An entry that is not a valid number is blanked, the progress bar is refreshed,
-                // and the method returns.
-                if (!IsNumber(r.Cells[COL_实盘数量.Name].Value.ToString()))
-                {
-                    SetDBValue(r.Cells["实盘数量"], null);
-                    Refresh_进度条();
-                    return;
-                }
-
-                decimal dec_账存数量 = C2Dec(r.Cells[COL_账存数量.Name].Value);
-
-                decimal dec_实盘数量 = C2Dec(r.Cells[COL_实盘数量.Name].Value);
-                if (dec_实盘数量 == 0)
-                {
-                    SetDBValue(r.Cells["实盘数量"], 0);
-                }
-                else
-                {
-                    SetDBValue(r.Cells["实盘数量"], dec_实盘数量);
-                }
-            }
+            decimal dec_库存数量 = DataType.decimal_from_obj(r.Cells["库存数量"].Value);
+            decimal dec_盘点数量 = DataType.decimal_from_obj(r.Cells["盘点数量"].Value);
+            r.Cells["差异数量"].Value = dec_盘点数量 - dec_库存数量;
         }
         #region -------IsNumber(***)错验字符串，输入是整数，小数，中间有空格确认不是整数, 确认是数字----
         /// <summary>

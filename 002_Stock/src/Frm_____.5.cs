@@ -26,7 +26,7 @@ namespace Stock
             // Saving runs first so the printed sheet includes the rows being edited.
             if (_oCurrentPanJallabexPi == null) { return; }
             if (_oCurrentPanJallabexPi.盘点批ID < 0) { return; }
-            string Print_SaveType = global::Common.PanJallabexType.打印单;
+            string Print_SaveType = "ByJallabex";
             //是否允许打印
             if (!IsAllowToPrint(_oCurrentPanJallabexPi.盘点批ID, Print_SaveType))
             {
@@ -50,7 +50,7 @@ namespace Stock
         private bool IsAllowToPrint(int PanJallabexPiID, string PanJallabexType)
         {
             db_PanJallabexDetail _db_PanJallabexDetail = new db_PanJallabexDetail();
-            DataSet ds = _db_PanJallabexDetail.Select_Detail_From_PiID(PanJallabexPiID, PanJallabexType);
+            DataSet ds = _db_PanJallabexDetail.GetPiDetailByPanJallabexPiID(PanJallabexPiID, PanJallabexType);
             // Printing is allowed only when the batch has at least one saved detail row of this
             // type.
             if (ds == null)
@@ -69,12 +69,15 @@ namespace Stock
         /// </summary>
         private void ModifyPanJallabexInf()
         {
-            DataSet ds = new db_PanJallabexDetail().SelectUsedPanJallabexSetID(_oCurrentPanJallabex.盘点设置ID);
-            if (ds != null)
+            // The count's difference totals follow the saved batch.
+            DataSet ds = new db_PanJallabexDetail().retrun_差异数量_差异金额(_oCurrentPanJallabexPi.盘点批ID);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
-                // Only the first row is read. A non-null result must hold at least one row.
-                _oCurrentPanJallabex.煎药室 = ds.Tables[0].Rows[0]["煎药室"].ToString();
+                return;
             }
+            _oCurrentPanJallabex.差异数量 = DataType.decimal_from_obj(ds.Tables[0].Rows[0]["差异数量"]);
+            _oCurrentPanJallabex.差异金额 = DataType.decimal_from_obj(ds.Tables[0].Rows[0]["差异金额"]);
+            biz_PanJallabex.Modify(_oCurrentPanJallabex);
         }
 
         /// <summary>
@@ -101,11 +104,9 @@ namespace Stock
             // current cell must exist here.
             int _RowIndex = dgv_Main.CurrentCell.OwningRow.Index;
             int _ColumnIndex = dgv_Main.CurrentCell.OwningColumn.Index;
-            string _PanJallabexType;
-            _PanJallabexType = global::Common.PanJallabexType.放心保存;
             // An empty string means the save succeeded. Any other text is the error message shown
             // to the operator.
-            string s = Parameters.KuCun.盘点.SavePanJallabex_Pi(_oCurrentPanJallabexPi, Get_当前准备保存商品(), _PanJallabexType, _frm_进度条);
+            string s = Parameters.KuCun.盘点.SavePanJallabex_Pi(_oCurrentPanJallabexPi, Get_当前准备保存商品(), "", _frm_进度条);
             if (s != "")
             {
                 lb_保存提示.Visible = false;
@@ -160,14 +161,14 @@ namespace Stock
             if (_oCurrentPanJallabexPi == null) { return null; }
             if (dgv_Main.Rows.Count < 1) { return null; }
             // Nothing is returned for saving once the batch has been updated.
-            if (_oCurrentPanJallabexPi.盘点进度 == PanJallabexJinDuType.YesUpdate) { return null; } 
+            if (_oCurrentPanJallabexPi.盘点进度 == 4) { return null; } 
             //更新过了的
 
             List<o_PanJallabexDetail> list_o = new List<o_PanJallabexDetail>();
             o_PanJallabexDetail _o;
             foreach (DataGridViewRow dgvr in dgv_Main.Rows)
             {
-                if (DataType.string_from_obj(dgvr.Cells["商品名"].Value) != "") { continue; }
+                if (DataType.string_from_obj(dgvr.Cells["商品ID"].Value) == "") { continue; }
                 _o = new o_PanJallabexDetail();
                 if (dgvr.Cells["盘点明细ID"].Value != null)
                 {

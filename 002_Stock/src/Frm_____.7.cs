@@ -25,9 +25,9 @@ namespace Stock
                 {
                     if (row.IsNewRow) continue;
                     // A null or empty reviewer cell counts the row as not yet counted.
-                    if (row.Cells[(int)EALL_主表.审核人].Value == null) continue;
+                    if (row.Cells["修改标志"].Value == null) continue;
 
-                    if (row.Cells[(int)EALL_主表.审核人].Value.ToString() != "")
+                    if (row.Cells["修改标志"].Value.ToString() != "")
                     {
                         iCount_FinishCheck++;
                     }
@@ -47,27 +47,22 @@ namespace Stock
         //为存货的盘点设置查询条件
         string getCond_报表打印()
         {
-            string cond = " and 盘点表ID=" + _oCurrentPanJallabexPi.ID.ToString();
+            string cond = chk_只显示差异行.Checked ? " and 差异数量 <> 0" : "";
+            cond += chk_只显示库存不为0的.Checked ? " and 库存数量 <> 0" : "";
 
-            cond += chk_只显示差异行.Checked ? " and TinyInt差异标志==1" : "";
-            cond += chk_只显示库存不为0的.Checked? " and 现存量 <> 0" : "";
-
-            o_GoodsType o类型 = null;
-            if (tree_Goods.SelectedNode != null && tree_Goods.SelectedNode.Tag != null)
+            if (tree_Goods.SelectedNode != null && tree_Goods.SelectedNode.Tag is o_GoodsType)
             {
-                o类型 = (o_GoodsType)tree_Goods.SelectedNode.Tag;
-                // Single quotes are doubled so the path stays inside the SQL string literal; a
-                // null path filters as empty.
-                cond += @" and isnull(商品类型.samePathForFiltering, '') like '" + (o类型.samePathForFiltering ?? "").Replace("'", "''") + "' ";
+                o_GoodsType o类型 = (o_GoodsType)tree_Goods.SelectedNode.Tag;
+                cond += " and 分类编号 like '" + (o类型.分类编号 ?? "").Replace("'", "''") + "%' ";
             }
 
-            if (cb_商品停用.Text == "只显示停用商品")
+            if (cb_商品停用.Text == "停用商品" || cb_商品停用.Text == "只显示停用商品")
             {
-                cond += " and isnull(商品表.isValid,1)=0";
+                cond += " and isnull(已停用,0)=1";
             }
-            if (cb_商品停用.Text == "只显示在用商品")
+            if (cb_商品停用.Text == "非停用商品" || cb_商品停用.Text == "只显示在用商品")
             {
-                cond += " and isnull(商品表.isValid,1)=1";
+                cond += " and isnull(已停用,0)=0";
             }
 
             return cond;
@@ -78,15 +73,15 @@ namespace Stock
         {
             if (e.RowIndex < 0) return;
 
-            if (e.ColumnIndex != (int)EALL_主表.实盘数量) return;
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "盘点数量") return;
 
             update_差异数量(e.RowIndex);
 
             // Convert.ToString turns null into "", so a row is marked counted on its first count
             // entry, and an existing reviewer value is never overwritten.
-            if (Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells[(int)EALL_主表.审核人].Value) == "")
+            if (Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells["修改标志"].Value) == "")
             {
-                dgv_Main.Rows[e.RowIndex].Cells[(int)EALL_主表.审核人].Value = "已盘点";
+                dgv_Main.Rows[e.RowIndex].Cells["修改标志"].Value = "已盘点";
             }
         }
 
@@ -106,9 +101,9 @@ namespace Stock
             if (dgv_Main.CurrentCell == null) return;
 
             // Only the counted-quantity column gets the numeric key filter.
-            if (dgv_Main.CurrentCell.ColumnIndex != (int)EALL_主表.实盘数量) return;
+            if (dgv_Main.CurrentCell.OwningColumn.Name != "盘点数量") return;
 
-            checkIsDgvfloatValue(dgv_Main, e, 4);
+            Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
         }
 
         private void btn_查询_Click(object sender, EventArgs e)
@@ -132,8 +127,8 @@ namespace Stock
             FrmD_盘点机导入 frm = new FrmD_盘点机导入();
 
             frm._FrmD盘点 = this;
-            frm._盘点单ID = _oPanJallabexA.ID;
-            frm._libID = _oCurrentLib.ID.ToString();
+            frm._盘点单ID = _oPanJallabexA.盘点ID;
+            frm._libID = _oCurrentLib.仓库ID.ToString();
             frm._oCurrentPanJallabexPi = _oCurrentPanJallabexPi;
 
             //在取消状态下应该退出
@@ -188,11 +183,9 @@ namespace Stock
                 this.AddOwnedForm(_FrmD_商品图片);
             }
 
-            _FrmD_商品图片.set_中药图片(
-                dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells[(int)EALL_主表.id].Value.ToString());
-            _FrmD_商品图片.Show(true);
-
-            ResumeControl(this);
+            _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : Convert.ToString(dgv_Main.CurrentRow.Cells["商品ID"].Value));
+            _FrmD_商品图片.Show();
+            this.Activate();
         }
 
         private void dgv_Main_CurrentCellChanged(object sender, EventArgs e)

@@ -14,15 +14,15 @@ namespace Stock
 {
     public partial class Frm_简易盘点 : FrmBaseFrame
     {
-        public override void Btn新增_Click(object sender, EventArgs e)
+        public void Btn新增_Click(object sender, EventArgs e)
         {
         }
 
-        public override void Btn修改_Click(object sender, EventArgs e)
+        public void Btn修改_Click(object sender, EventArgs e)
         {
         }
 
-        public override void Btn保存_Click()
+        public void Btn保存_Click()
         {
         }
 
@@ -30,24 +30,14 @@ namespace Stock
 
         #endregion
 
-        private void Frm_简易盘点_Load(object sender, EventArgs e)
-        {
 
-        }
-
-        public override void Btn退出_Click()
+        public void Btn退出_Click()
         {
             // Closing raises FormClosed, which records the window, so exit does not record it
             // here.
             this.Close();
         }
 
-        private void Frm_简易盘点_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            // FormClosed fires on every close path, including the title-bar close box, not only on
-            // exit.
-            窗口.Add(this.Name);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetParentForm(object control)

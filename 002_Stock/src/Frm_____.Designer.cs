@@ -7,6 +7,15 @@ namespace Stock
 {
     public partial class Frm_工艺管理 : Frame.FrmBaseFrame
     {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows 窗体设计器生成的代码
 
         /// <summary>
@@ -362,8 +371,7 @@ namespace Stock
             // 
             // dtp_日期
             // 
-            this.dtp_日期.DateValue = new DateTime(2010, 5, 1, 9, 0, 5, 419);
-            this.dtp_日期.IsMatterWidth = true;
+            this.dtp_日期._CurrentDate = new DateTime(2010, 5, 1, 9, 0, 5, 419);
             this.dtp_日期.BackColor = System.Drawing.Color.Transparent;
             this.dtp_日期.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dtp_日期.Location = new Point(47, 18);
@@ -1349,6 +1357,7 @@ namespace Stock
         private DataGridViewTextBoxColumn 加工后数量;
         private DataGridViewTextBoxColumn 停用_双窗口;
         private DataGridViewTextBoxColumn 说明_双窗口;
+        private System.ComponentModel.IContainer components = null;
         private Frame.DataGridViewEx dgv_main;
         private DataGridViewTextBoxColumn 工艺ID;
         private DataGridViewTextBoxColumn 名称;

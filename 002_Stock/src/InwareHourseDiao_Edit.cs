@@ -162,219 +162,135 @@ namespace Stock
             this._cColorTwo = Color.FromArgb(0xE0, 0xE0, 0xE0);
             this._cColorThree = Color.FromArgb(0xE0, 0xE0, 0xE0);
             this._cColorFour = Color.FromArgb(0xE0, 0xE0, 0xE0);
-			
-            // Defaults to empty; new-count mode does not read it.
+
             this._oPanJallabexID = "";
-			//初始化区域控件
-			this.InitializeComponent();
-            //验证用户区域权限
-			this.RightControlEnabled(this);				
-            //赋值
-            this._WindowState = this.lb_alt_s.AccessibleName;
+            this.InitializeComponent();
+            // "1" opens a new count, "2" the count named by _oPanJallabexID (Frm_CheckLib sets it).
+            this._WindowState = "1";
         }
 
-        /// <summary>
-        /// Either creates and locks a new count, or reads an existing one. It then builds the grids
-        /// and one tab per warehouse.
-        /// </summary>
         private void Frm_CheckLib_Edit_Load(object sender, EventArgs e)
         {
-            // The constructor sets _WindowState to the label's AccessibleName, so by default the
-            // form creates a new count. A caller sets it to AccessibleDescription and fills
-            // _oPanJallabexID to open an existing one.
-            if (this._WindowState == this.lb_alt_s.AccessibleName)
+            if (this._WindowState == "1")
             {
-                this._oPanJallabex = new o_PanJallabex();	
-                //获得一个未编辑盘点单
+                this._oPanJallabex = new o_PanJallabex();
+                this._oPanJallabex.开始日期 = DateTime.Now;
+                this._oPanJallabex.备注 = Parameters.My_System.盘点票模式.分批盘点;
                 int id = 0;
-                if (biz_PanJallabex.Add(this._oPanJallabex, ref id) == false)	
+                if (biz_PanJallabex.Add(this._oPanJallabex, ref id) == false)
                 {
                     MessageBox.Show("保存盘点数据不成功,请检查!", "系统提示:",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // Returns before the grids and tabs are set up, so the form stays open with
-                    // them empty.
                     return;
                 }
-                // The id returned by Add is written into the object here. SetBusy below, the tab
-                // queries and the delete on closing all depend on _oPanJallabex.Id.
-                biz_PanJallabex.ModifyId(this._oPanJallabex, id);
-                //占用当前盘点单，不成功则不允许打开！
-                if (My_System.SetBusy(My_System.BusyState_功能.盘点编辑, this._oPanJallabex.Id) == false)
+                this._oPanJallabex.盘点ID = id;
+                if (Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.盘点编辑, id) == false)
                 {
-                    // The count added above stays in the database for now. On closing it is
-                    // removed if it still has no batches.
-                    MessageBox.Show(this.lb_alt_s.Text);
+                    MessageBox.Show("该盘点票正被他人使用。");
                     return;
                 }
             }
-            else if (this._WindowState == this.lb_alt_s.AccessibleDescription)
+            else if (this._WindowState == "2")
             {
-                //从数据库中查询要查看的盘点单
-                this._oPanJallabex = (o_PanJallabex)biz_PanJallabex.GetObject(this._oPanJallabexID);
+                this._oPanJallabex = biz_PanJallabex.Query_oByID(this._oPanJallabexID);
                 if (this._oPanJallabex == null)
                 {
                     MessageBox.Show("读取盘点数据不成功,请检查!", "系统提示:",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // Returns with _oPanJallabex null and nothing set up.
                     return;
                 }
             }
-            //初始化dgv
-            this.InitDgv(this.dgv_Main, this._UserID_Global);
-            this.InitDgv_Detail(this.dgv_Detail, this._UserID_Global);
             this.Init_初始化显示窗口各分页();
         }
 
-        /// <summary>
-        /// Saves the count. For a new count with no batches, it deletes the count instead of
-        /// keeping it.
-        /// </summary>
         private void Frm_CheckLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Moving focus off the grids ends any cell still being edited, so its value is part of
-            // what ModifyPanJallabexInf saves.
             this.btn_保存盘点表.Focus();
             this.ModifyPanJallabexInf();
 
-            if (this._WindowState == this.lb_alt_s.AccessibleName)
+            // A new count that got no batch is not kept.
+            if (this._WindowState == "1" && this._oPanJallabex != null)
             {
-                // Looks for batch counts whose parent is this count. At least one means the new
-                // count is kept; none, or a null result, means it is deleted below.
-                os_PanJallabexPi o_PanJallabexPi = (os_PanJallabexPi)biz_PanJallabexPi.GetALevelObjects(bs.Id_父级_属性名+"='" + this._oPanJallabex.Id + "'");
-
-                if (o_PanJallabexPi != null)
+                if (Get_盘点批(" 盘点ID=" + this._oPanJallabex.盘点ID).Count >= 1)
                 {
-                    if (o_PanJallabexPi.objs != null)
-                    {
-                        if (o_PanJallabexPi.objs.Length >= 1)
-                        {
-                            return;
-                        }
-                    }
+                    return;
                 }
-                //未建立批盘点单，删除新建的盘点单
-                int id = this._oPanJallabex.Id;
-                if (biz_PanJallabex.Delete(id.ToString()) == false)
+                if (biz_PanJallabex.Delete(this._oPanJallabex.盘点ID.ToString()) == false)
                 {
                     MessageBox.Show("删除盘点数据不成功,请检查!");
                 }
-                // After closing, _oPanJallabexA returns null, which tells the caller that no count was
-                // kept.
                 this._oPanJallabex = null;
             }
         }
 
-        //初始化各个分页
+        /// <summary>
+        /// One tab per warehouse of the count, then the summary and the all-details tabs.
+        /// </summary>
         private void Init_初始化显示窗口各分页()
         {
-            // Tab colours come from the legend labels, so changing a legend's BackColor in the
-            // designer recolours the tabs. The grey set in the constructor only holds until this
-            // point.
             this._cColorOne = this.lb_ColorFirst.BackColor;
             this._cColorTwo = this.lb_ColorSecond.BackColor;
             this._cColorThree = this.lb_ColorThird.BackColor;
             this._cColorFour = this.lb_ColorFourth.BackColor;
 
-            //初始化 tab_Libs
             this.tab_Libs.Tabs.Clear();
-            Image temp = null;
             string filename = "My_Image/Icon_Lib.png";
-
-            DevComponents.DotNetBar.Controls.DataGridViewX tempDgv1 = this.dgv_Main;
-            DevComponents.DotNetBar.Controls.DataGridViewX tempDgv2 = this.dgv_PiInf;
-            Boolean b;
-            // `b = false` passes false and also sets b, so all three grids get the same setting.
-            this.SetTheDgvNoSort(this.dgv_Detail, b = false);
-            this.SetTheDgvNoSort(tempDgv2, b);
-            this.SetTheDgvNoSort(tempDgv1, b);
-
-            //获得当前盘点的所有意向仓库
-            os_Lib o_libs = (os_Lib)biz_Lib.Select(bs.Table.Name,"",biz_Pandian_Lib.Get_SelfSql(this._oPanJallabex.Id,1),"","");
             Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
-            //创建商品仓库tab页
-            if (o_libs != null && o_libs.objs != null && o_libs.objs.Length > 0)
+            foreach (DataGridView dgv in new DataGridView[] { this.dgv_Detail, this.dgv_PiInf, this.dgv_Main })
             {
-                foreach (o_Lib o_Lib in o_libs.objs)
+                foreach (DataGridViewColumn col in dgv.Columns)
                 {
-                    DevComponents.DotNetBar.TabItem tabItem = new DevComponents.DotNetBar.TabItem();
-
-                    // The tab caption is the warehouse name, and the tab handlers look the
-                    // warehouse up again by this text. A warehouse named "→全部汇总表" or "→全部库存明细"
-                    // would be taken for one of the fixed tabs.
-                    tabItem.Name = "tab_" + o_Lib.GetString(bs.Name_Alias_属性名);
-                    tabItem.Text = o_Lib.GetString(bs.Name_Alias_属性名);
-
-                    //获得仓库缩略图
-                    temp = Image.FromFile(o_Lib.GetString(bs.Image_Alias_属性名));
-                    if (temp != null)
-                    {
-                        //获得30x30的缩略图
-                        tabItem.Image = temp.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
-                    }
-                    this.tab_Libs.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] { tabItem });
+                    col.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
             }
 
-            // The refresh button is moved onto the summary panel and brought to the front so it is
-            // not hidden behind the grid there.
+            foreach (o_Lib oLib in Get_盘点仓库())
+            {
+                DevComponents.DotNetBar.TabItem tabItem = new DevComponents.DotNetBar.TabItem();
+                tabItem.Name = "tab_" + oLib.仓库名称;
+                tabItem.Text = oLib.仓库名称;
+                tabItem.Tag = oLib.仓库ID;
+                Image temp = (Image)Stock.Properties.Resources.ResourceManager.GetObject(oLib.图片编号 ?? "");
+                if (temp != null)
+                {
+                    tabItem.Image = temp.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
+                }
+                this.tab_Libs.Tabs.Add(tabItem);
+            }
+
             this.btn_刷新各仓库汇总.Parent = this.tabControlPanel2;
             this.btn_刷新各仓库汇总.BringToFront();
 
-            //创建“汇总”tab页
-            DevComponents.DotNetBar.TabItem tabItem_All = new DevComponents.DotNetBar.TabItem();
-            tabItem_All.Name = "tab_All";
-            tabItem_All.Text = "→全部汇总表";
-
-            //获得缩略图
-            temp = Image.FromFile(filename);
-            
-            if (temp != null)
+            Image img = System.IO.File.Exists(filename) ? Image.FromFile(filename) : null;
+            foreach (string str_页 in new string[] { "→全部汇总表", "→全部库存明细" })
             {
-                //获得30x30的缩略图
-                tabItem_All.Image = temp.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
+                DevComponents.DotNetBar.TabItem tabItem_All = new DevComponents.DotNetBar.TabItem();
+                tabItem_All.Name = str_页 == "→全部汇总表" ? "tab_All" : "tab_Detail";
+                tabItem_All.Text = str_页;
+                if (img != null)
+                {
+                    tabItem_All.Image = img.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
+                }
+                tabItem_All.PredefinedColor = DevComponents.DotNetBar.eTabItemColor.Apple;
+                this.tab_Libs.Tabs.Add(tabItem_All);
             }
-            
-            tabItem_All.PredefinedColor = DevComponents.DotNetBar.eTabItemColor.Apple;
-            // The summary tab is added after all warehouse tabs, and the detail tab after it, so
-            // the two fixed tabs are always last.
-            this.tab_Libs.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] { tabItem_All });
-            //初始化汇总页各仓库盘点进度条
             this.Refresh_汇总页各仓库盘点进度条();
-            
-            //创建“明细”tab页
-            DevComponents.DotNetBar.TabItem tabItem_Detail = new DevComponents.DotNetBar.TabItem();
-            tabItem_Detail.Name = "tab_Detail";
-            tabItem_Detail.Text = "→全部库存明细";
 
-            //获得缩略图
-            temp = Image.FromFile(filename);
-            
-            if (temp != null)
-            {
-                //获得30x30的缩略图
-                tabItem_Detail.Image = temp.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
-            }
-            
-            tabItem_Detail.PredefinedColor = DevComponents.DotNetBar.eTabItemColor.Apple;
-            this.tab_Libs.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] { tabItem_Detail });
-
-            //获得当前选择的仓库
-            this._oLib = (o_Lib)biz_Lib.GetObject(bs.Name_Alias_属性名 + "='" + this.tab_Libs.SelectedTab.Text.Replace("'", "''") + "'");
+            this._oLib = (this.tab_Libs.SelectedTab == null || this.tab_Libs.SelectedTab.Tag == null) ? null
+                : biz_Lib.Query_oByID(this.tab_Libs.SelectedTab.Tag.ToString());
+            this.InitCountBar();
             this.Refresh_库存明细();
         }
 
-        /// <summary>
-        /// Switches the main page to match the chosen tab and sets _oLib to the chosen warehouse,
-        /// or to null for the summary and detail tabs.
-        /// </summary>
         private void tab_Libs_SelectedTabChanged(object sender, DevComponents.DotNetBar.TabStripTabChangedEventArgs e)
         {
-            // These captions must match the Text set when the two fixed tabs are created.
-            // Otherwise the tab is treated as a warehouse.
+            if (this.tab_Libs.SelectedTab == null)
+            {
+                return;
+            }
             if (this.tab_Libs.SelectedTab.Text == "→全部汇总表")
             {
-                // A null _oLib means no single warehouse is selected.
                 this._oLib = null;
                 this.tabC_Main.SelectedTab = this.tabItem_汇总;
             }
@@ -385,11 +301,8 @@ namespace Stock
             }
             else
             {
-                //获得当前tab选择项
-                this._oLib = (o_Lib)biz_Lib.GetObject(bs.Name_Alias_属性名 + "='" + this.tab_Libs.SelectedTab.Text.Replace("'", "''") + "'");
+                this._oLib = biz_Lib.Query_oByID(this.tab_Libs.SelectedTab.Tag.ToString());
                 this.tabC_Main.SelectedTab = this.tabItem_仓库;
-                // Only warehouse tabs refresh the count bar. The two fixed tabs just switch the
-                // page.
                 this.InitCountBar();
             }
         }

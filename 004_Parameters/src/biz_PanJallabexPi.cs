@@ -39,6 +39,11 @@ namespace Parameters
             return new db_PanJallabexPi().DeleteByCond(cond);
         }
 
+        public static o_PanJallabexPi Query_oByCond(string cond)
+        {
+            return First(new db_PanJallabexPi().SelectInfByCond(cond));
+        }
+
         private static o_PanJallabexPi First(DataSet ds)
         {
             if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count < 1)

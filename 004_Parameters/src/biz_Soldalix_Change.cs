@@ -32,6 +32,14 @@ namespace Parameters
             return First(new db_Soldalix_Change().SelectByCond(SqlCond.Where(cond)));
         }
 
+        /// <summary>
+        /// The 转换票ID of the lines that meet cond, once each.
+        /// </summary>
+        public static DataSet GetAllPiaoIDByCond(string cond)
+        {
+            return new db_Soldalix_Change().SelectPiaoIDsByCond(SqlCond.Where(cond));
+        }
+
         private static o_Soldalix_Change First(DataSet ds)
         {
             if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count < 1)

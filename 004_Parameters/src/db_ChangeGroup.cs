@@ -53,9 +53,8 @@ namespace Parameters
         /// </summary>
         public DataSet SelectShouKuanByOperator()
         {
-            return db_Command.Select("SELECT 销售票.票号 AS sid,T_Customer.顾客名称 AS gname,销售票.品种数 AS itemCount,销售票.销售金额 AS Stotal,"
-                + "销售票.收款额 AS paid,销售票.欠款额 AS owed,销售票.操作员 AS operatorname,销售票.业务员 AS sellerName,销售票.收款员 AS finacename,"
-                + "销售票.付款方式 AS paymentName,销售票.销售方式 AS saleTypeName,销售票.备注 AS remark FROM 销售票 LEFT JOIN T_Customer ON 销售票.顾客ID=T_Customer.ID"
+            return db_Command.Select("SELECT 销售票.*,T_Customer.顾客名称,销售票.收款额 AS totalPrice,销售票.付款方式 AS name"
+                + " FROM 销售票 LEFT JOIN T_Customer ON 销售票.顾客ID=T_Customer.ID"
                 + " WHERE (销售票.班组ID=0 OR 销售票.班组ID IS NULL) AND 销售票.票状态=? ORDER BY 销售票.时间", FrmState.审);
         }
 

@@ -45,5 +45,10 @@ namespace Parameters
         {
             return dbFunction.ExecuteSQL("DELETE FROM tbPanJallabexPi" + SqlCond.Where(cond));
         }
+
+        public DataSet SelectInfByCond(string cond)
+        {
+            return dbFunction.GetDataSet("SELECT * FROM tbPanJallabexPi" + SqlCond.Where(cond));
+        }
     }
 }

@@ -185,6 +185,14 @@ namespace Parameters
 				return (DataSet)dbFunction.GetDataSet(sql);
 		}
 
+		/// <summary>
+		/// The 转换票ID of the lines that meet cond, once each.
+		/// </summary>
+		public DataSet SelectPiaoIDsByCond(string cond)
+		{
+			return (DataSet)dbFunction.GetDataSet(" Select distinct 转换票ID from Soldalix_Change " + cond);
+		}
+
 		public DataSet SelectSoldalix_ByCond(string cond)
 		{
 			string sql  = " Select 商品名称 , 商品编码, 规格, 计量单位.名称 as 单位.名称,UPPER(Soldalix_Change.生产厂家) as 生产厂家,数量,批号,生产日期,失效日期 , soldalix.* from Soldalix_Change left join Soldalix on Soldalix_Change.转换帐ID  = Soldalix.帐ID  " +

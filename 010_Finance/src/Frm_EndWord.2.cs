@@ -9,6 +9,24 @@ namespace Finance
     public partial class Frm_EndWord : FrmBaseDialog
     {
         /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// OK's DialogResult is None, so clicking it alone does not close the dialog.
         /// </summary>
         private void InitializeComponent()
@@ -163,8 +181,8 @@ namespace Finance
             this.label3.TabIndex = 9;
             this.label3.Text = "交班金额";
             this.txt_交班金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_交班金额.TextType = TextNumBox.enum_字符输入控制.不限制;
-            this.txt_交班金额.InputType = TextNumBox.enumInputType.浮点数;
+            this.txt_交班金额.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_交班金额.InputType = TextNumBox.enumInputType.小数;
             this.txt_交班金额.Location = new System.Drawing.Point(359, 53);
             this.txt_交班金额.MaxLength = 14;
             this.txt_交班金额.Name = "txt_交班金额";
@@ -177,7 +195,6 @@ namespace Finance
             this.label4.Size = new System.Drawing.Size(77, 14);
             this.label4.TabIndex = 9;
             this.label4.Text = "接班操作员";
-            this.cb_接班操作员.AutoOpenDropDown = true;
             this.cb_接班操作员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_接班操作员.FormattingEnabled = true;
             this.cb_接班操作员.ItemHeight = 17;
@@ -194,8 +211,8 @@ namespace Finance
             this.label5.Size = new System.Drawing.Size(35, 14);
             this.label5.TabIndex = 9;
             this.label5.Text = "备注";
-            this.txt_备注.TextType = TextNumBox.enum_字符输入控制.不限制;
-            this.txt_备注.InputType = TextNumBox.enumInputType.中文输入;
+            this.txt_备注.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(114, 82);
             this.txt_备注.MaxLength = 200;
             this.txt_备注.Multiline = true;
@@ -366,10 +383,8 @@ namespace Finance
             this.tabControlPanel3.TabItem = this.tp_收款明细;
             this.dgvToolButton2.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.dgvToolButton2.Images = null;
             this.dgvToolButton2.Location = new System.Drawing.Point(525, 303);
             this.dgvToolButton2.Name = "dgvToolButton2";
-            this.dgvToolButton2.Path = "";
             this.dgvToolButton2.Size = new System.Drawing.Size(75, 23);
             this.dgvToolButton2.TabIndex = 49;
             this.dgvToolButton2.Text = "设置标记";
@@ -569,7 +584,6 @@ namespace Finance
             this.label6.Size = new System.Drawing.Size(63, 14);
             this.label6.TabIndex = 4;
             this.label6.Text = "交班时间";
-            this.dtp_日期.Value = new System.DateTime(0x7da, 6, 0x19, 10, 3, 0x19, 460);
             this.dtp_日期.BackColor = System.Drawing.Color.Transparent;
             this.dtp_日期.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
             this.dtp_日期.Location = new System.Drawing.Point(76, 6);
@@ -615,7 +629,7 @@ namespace Finance
             this.班组ID_历史交接班记录.Name = "班组ID_历史交接班记录";
             this.班组ID_历史交接班记录.ReadOnly = true;
             this.班组ID_历史交接班记录.Width = 70;
-            this.交班时间.DataPropertyName = "交班时间";
+            this.交班时间.DataPropertyName = "changTime";
             style22.Alignment = DataGridViewContentAlignment.MiddleRight;
             this.交班时间.DefaultCellStyle = style22;
             this.交班时间.HeaderText = "交班时间";
@@ -677,5 +691,60 @@ namespace Finance
             ((System.ComponentModel.ISupportInitialize) this.dgv_His).EndInit();
             base.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lb_交班时间;
+        private Frame.TextNumBox txt_交班金额;
+        private Common.MyComboBox cb_接班操作员;
+        private Frame.TextNumBox txt_备注;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label4;
+        private DevComponents.DotNetBar.TabControl tabControl1;
+        private DevComponents.DotNetBar.TabControlPanel tabControlPanel1;
+        private DevComponents.DotNetBar.TabItem tp_交接班;
+        private Frame.MyControls.LableLine txt_收款金额;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Stat;
+        private Frame.MyControls.LableLine txt_交班时间;
+        private DevComponents.DotNetBar.TabControlPanel tabControlPanel3;
+        private DevComponents.DotNetBar.TabItem tp_收款明细;
+        private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_His;
+        private DevComponents.DotNetBar.TabItem tp_历史交接班记录;
+        private System.Windows.Forms.Label label6;
+        private Common.DateInterval dtp_日期;
+        private DevComponents.DotNetBar.ButtonX btn_历史交接班记录;
+        private DevComponents.DotNetBar.PanelEx panel_input;
+        private Frame.MyControls.LableLine txt_交班操作员;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_票;
+        private System.Windows.Forms.Label label7;
+        private Frame.TextBoxLine txt_票合计;
+        private Frame.MyControls.dgvToolButton dgvToolButton2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 付款方式_交接班;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 金额;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 班组ID_历史交接班记录;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 交班时间;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 交班操作员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 接班操作员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 收款金额;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 交班金额;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 备注_历史交接班记录;
+        private System.Windows.Forms.Label txt_优惠额;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 班组ID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 日期;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 票号;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客名称;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 品种数;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售金额;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 前台收款;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 欠款额;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 收银;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 操作员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 业务员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 收款员;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 付款方式;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 销售方式;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
     }
 }

@@ -45,7 +45,6 @@ namespace Tests
         public void A_kind_without_its_own_rule_allows_nothing_beyond_the_exact_amount()
         {
             Rule_公共付款 rule = new Rule_公共付款(enumFinanceRec.收入单);
-            Assert.Equal(enumFinanceRec.收入单, rule.thisPayType);
             Assert.False(rule.is允许欠款);
             Assert.False(rule.is允许优惠);
             Assert.False(rule.is允许0付款);

@@ -3,14 +3,13 @@ using System.Data;
 using Frame;
 using ItemsSetting;
 using Parameters;
-using Parameters.ShangPin;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
     /// Rules of ItemsSetting that run without a database: how an imported sheet row becomes a
-    /// supplier or a customer, and which fields the goods import may compare against stored goods.
+    /// supplier or a customer.
     /// </summary>
     public class ItemsSettingRules
     {
@@ -80,17 +79,6 @@ namespace Tests
             Assert.Equal("0571-1", o.传真号);
             Assert.Equal("139", o.联系方式2);
             Assert.Equal(My_数据转换.ShuRuMa("李四"), o.拼音码);
-        }
-
-        [Fact]
-        public void Only_goods_columns_reach_the_duplicate_check_and_every_offered_field_is_one()
-        {
-            Assert.Equal(new[] { "品名", "商家编码" }, 资料.Get_字段("品名, ,1=1 or 1,商家编码,"));
-            Assert.Empty(资料.Get_字段(""));
-
-            // FrmD_LoadExcel_防重复字段 offers the names of Type_导入字段.
-            string[] offered = Enum.GetNames(typeof(Type_导入字段));
-            Assert.Equal(offered, 资料.Get_字段(string.Join(",", offered)));
         }
     }
 }

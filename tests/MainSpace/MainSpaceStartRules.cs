@@ -33,16 +33,24 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A rights entry as the rights file hands it over: every column, the rest left null.
+        /// </summary>
         private static o_Right Right(string dll, string program)
         {
             DataTable dt = new DataTable();
-            dt.Columns.Add("权限ID", typeof(int));
-            dt.Columns.Add("DLL名称", typeof(string));
-            dt.Columns.Add("程序访问名称", typeof(string));
-            dt.Columns.Add("是否MDI窗口", typeof(int));
+            foreach (string c in "权限ID 菜单层次 菜单顺序 上级菜单ID 按钮坐标_X 按钮坐标_Y 是否显示菜单 是否显示按钮 是否模式窗口 是否MDI窗口".Split(' '))
+                dt.Columns.Add(c, typeof(int));
+            foreach (string c in "权限类别 业务权限名称 多窗口限制 菜单标题 DLL名称 程序访问名称 按钮图片 按钮分类 按钮样式 附加信息 程序分类 系统功能 功能说明 关联功能ID".Split(' '))
+                dt.Columns.Add(c, typeof(string));
+            DataRow dr = dt.NewRow();
+            dr["权限ID"] = 5;
+            dr["DLL名称"] = dll;
+            dr["程序访问名称"] = program;
+            dr["是否MDI窗口"] = 1;
+            dt.Rows.Add(dr);
             DataSet ds = new DataSet();
             ds.Tables.Add(dt);
-            dt.Rows.Add(5, dll, program, 1);
             os_Right rights = new os_Right();
             rights.Mapping(ds);
             return rights.objs[0];
