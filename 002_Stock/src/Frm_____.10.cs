@@ -38,8 +38,8 @@ namespace Stock
             str_规格 = str_单位 = str_进价 = str_批号 = str_数量 = str_供应商 = "";
             if (ds_帐信息 == null) return;
             DataView dv_ = new DataView(ds_帐信息.Tables[0]);
-            dv_.Sort = "票ID";
-            dv_.RowFilter = "" + Stock.Frm_合计单.name_t帐信息.票ID + "=" + int_转换票ID;
+            dv_.Sort = "转换票ID";
+            dv_.RowFilter = "转换票ID=" + int_转换票ID;
             if (dv_.Count <= 0) return;
             for (int i = 0; i < dv_.Count; i++) //每条明细
             {
@@ -48,26 +48,34 @@ namespace Stock
                 // Two rows of 5 and 3 give "5.00,3.00".
                 if (str_数量 != "")
                 {
-                    str_进价 = str_进价 + "," + Convert.ToDecimal(dv_[i][Stock.Frm_合计单.name_t帐信息.进价]).ToString("F");//F保留2位小数
-                    str_批号 = str_批号 + "," + dv_[i][Stock.Frm_合计单.name_t帐信息.批号].ToString();
-                    str_数量 = str_数量 + "," + Convert.ToDecimal(dv_[i][Stock.Frm_合计单.name_t帐信息.拆分数量]).ToString("F");
-                    str_供应商 = str_供应商 + "," + dv_[i][Stock.Frm_合计单.name_t帐信息.供应商].ToString();
+                    str_进价 = str_进价 + "," + Frame.DataType.decimal_from_obj(帐列(dv_[i], "单价")).ToString("F");//F保留2位小数
+                    str_批号 = str_批号 + "," + 帐列(dv_[i], "批号");
+                    str_数量 = str_数量 + "," + Frame.DataType.decimal_from_obj(帐列(dv_[i], "数量")).ToString("F");
+                    str_供应商 = str_供应商 + "," + 帐列(dv_[i], "票供应商ID");
                 }
                 else
                 {
-                    str_进价 = str_进价 + Convert.ToDecimal(dv_[i][Stock.Frm_合计单.name_t帐信息.进价]).ToString("F");//F保留2位小数
-                    str_批号 = str_批号 + dv_[i][Stock.Frm_合计单.name_t帐信息.批号].ToString();
-                    str_数量 = str_数量 + Convert.ToDecimal(dv_[i][Stock.Frm_合计单.name_t帐信息.拆分数量]).ToString("F");
-                    str_供应商 = str_供应商 + dv_[i][Stock.Frm_合计单.name_t帐信息.供应商].ToString();
+                    str_进价 = str_进价 + Frame.DataType.decimal_from_obj(帐列(dv_[i], "单价")).ToString("F");//F保留2位小数
+                    str_批号 = str_批号 + 帐列(dv_[i], "批号");
+                    str_数量 = str_数量 + Frame.DataType.decimal_from_obj(帐列(dv_[i], "数量")).ToString("F");
+                    str_供应商 = str_供应商 + 帐列(dv_[i], "票供应商ID");
                 }
             }
             // Spec and unit come from the first matching row only. The count check above ensures
             // that row exists.
-            str_规格 = str_规格 + dv_[0][Stock.Frm_合计单.name_t帐信息.规格].ToString();
-            str_单位 = str_单位 + dv_[0][Stock.Frm_合计单.name_t帐信息.本票单位].ToString();
+            str_规格 = str_规格 + 帐列(dv_[0], "规格");
+            str_单位 = str_单位 + 帐列(dv_[0], "单位");
         }
 
         //只显示有上下级单位
+        /// <summary>
+        /// One column of an account row, "" when the row has no such column.
+        /// </summary>
+        private static string 帐列(DataRowView row, string str_列)
+        {
+            return row.Row.Table.Columns.Contains(str_列) ? Convert.ToString(row[str_列]) : "";
+        }
+
         private void chk_只显示有上下级单位的_CheckedChanged(object sender, EventArgs e)
         {
             // Runs the query button's handler so the filter is applied the same way.

@@ -104,15 +104,15 @@ namespace Stock
 
             // The range starts on the first day of the previous month. A run on the 20th of a
             // month starts it on the 1st of the month before and ends it now.
-            dtp_日期.s_BeginDate = (DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "-01").ToDate();
-            dtp_日期.s_TowDate = DateTime.Now;
+            dtp_日期._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "-01");
+            dtp_日期._EndDate = DateTime.Now;
 
             // The rights are read before the columns and the edit button are adjusted below, since
             // both use these flags.
-            _IsHave_进价利润查看权 = f_OtherRight(f_LoginID(), GetString(5938), GetString(5946));
-            _IsHave_商品资料 = f_OtherRight(f_LoginID(), GetString(6674), GetString(36554));
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(GetString(5938), GetString(5946));
+            _IsHave_商品资料 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(GetString(6674), GetString(36554));
 
-            GoodsTypeTree.BindData();
+            GoodsTypeTree.Refresh_Tree();
 
             RefreshData();
 
@@ -128,7 +128,7 @@ namespace Stock
                 dgv_票明细.Columns[GetString(39046)].Visible = false;
                 dgv_票明细.Columns[GetString(39056)].Visible = false;
 
-                dgvToolButton2.SetPermission(GetString(39066));
+                dgvToolButton2.NoShowColumns = GetString(39066);
             }
 
             if (!_IsHave_商品资料)
@@ -147,17 +147,17 @@ namespace Stock
             if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level != 0 && GoodsTypeTree.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType oGoodsType = (Parameters.o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
-                if (oGoodsType.ID > 0)
+                if (oGoodsType.分类ID > 0)
                 {
-                    strWhere = strWhere + GetString(17718) + oGoodsType.Number + GetString(17774);
+                    strWhere = strWhere + GetString(17718) + oGoodsType.分类编号 + GetString(17774);
                 }
             }
 
-            if (txt_品名或编码.s_Text.Trim() != "")
+            if (txt_品名或编码.Text.Trim() != "")
             {
                 // Single quotes are doubled because the typed text is spliced into the filter
                 // string. An unescaped quote would end the literal and break the query.
-                string strText = txt_品名或编码.s_Text.Trim().Replace("'", "''");
+                string strText = txt_品名或编码.Text.Trim().Replace("'", "''");
 
                 string[] aryPara = new string[6];
                 aryPara[0] = strWhere;
@@ -178,7 +178,7 @@ namespace Stock
 
             DataSet dsGoods;
 
-            dsGoods = new db_Goods().zs_GetGoods(strWhere);
+            dsGoods = new db_Goods().Select_拆分合并信息(strWhere);
 
             // With no result set, the grid and the total are cleared, but the tool button columns
             // are still refreshed so that they match the empty grid.
@@ -187,9 +187,9 @@ namespace Stock
 
                 dgv_Main.DataSource = null;
 
-                txt_合计.s_Text = "";
+                txt_合计.Text = "";
 
-                dgvToolButton1.RefreshColumns();
+                dgvToolButton1.RefreshSort_dgv();
 
                 return;
 
@@ -220,15 +220,15 @@ namespace Stock
                 }
             }
 
-            txt_合计.s_Text = GetString(39400) + dsGoods.Tables[0].Rows.Count.ToString();
-            txt_合计.s_Text = txt_合计.s_Text + GetString(39414) + BaseMethod.GetColumnSum(dgv_Main, GetString(16194), "").ToString();
+            txt_合计.Text = GetString(39400) + dsGoods.Tables[0].Rows.Count.ToString();
+            txt_合计.Text = txt_合计.Text + GetString(39414) + CommFun.GetSumFrom_Dgv(dgv_Main, GetString(16194), "").ToString();
 
             // This reselects the goods last opened for editing, then resets the ID to 0 so that a
             // later refresh from the tree or the search box does not jump back to it.
-            BaseMethod.LocateRow(dgv_Main, GetString(2874), _商品ID.ToString());
+            CommFun.SelectEditRow(dgv_Main, GetString(2874), _商品ID.ToString());
             _商品ID = 0;
 
-            dgvToolButton1.RefreshColumns();
+            dgvToolButton1.RefreshSort_dgv();
 
         }
 
@@ -251,7 +251,7 @@ namespace Stock
             // row again. If the dialog is cancelled, the ID stays set until the next refresh.
             _商品ID = Convert.ToInt32(strValue);
 
-            Parameters.o_Goods par_reckonGoods = db_Goods.GetGoodsByID(strValue);
+            Parameters.o_Goods par_reckonGoods = biz_Goods.Query_oByID(strValue);
 
             if (par_reckonGoods == null)
             {
@@ -298,7 +298,7 @@ namespace Stock
         private void dgv_Main_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // A double-click does the same as pressing the split button.
-            BaseMethod.Dbo(btn_拆分);
+            btn_拆分.PerformClick();
         }
 
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
@@ -307,12 +307,12 @@ namespace Stock
             // F5 splits and F6 merges. Returning true marks the key as handled.
             if (keyData == System.Windows.Forms.Keys.F5)
             {
-                BaseMethod.Dbo(btn_拆分);
+                btn_拆分.PerformClick();
                 return true;
             }
             else if (keyData == System.Windows.Forms.Keys.F6)
             {
-                BaseMethod.Dbo(btn_合并);
+                btn_合并.PerformClick();
                 return true;
              }
 

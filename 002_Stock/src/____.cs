@@ -22,22 +22,22 @@ namespace Stock
             if (dgv_Main.CurrentRow == null) return;
 
             // A null cell converts to 0 and is rejected by the check below.
-            int myGoodsID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["GoodsID"].Value);
+            int myGoodsID = Frame.DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value);
             if (myGoodsID < 1) return;
             // _商品ID is set before the balance check, so it keeps this ID even when the check stops
             // here.
             _商品ID = myGoodsID;
 
-            if (Convert.ToDecimal(dgv_Main.CurrentRow.Cells["余额"].Value) == 0)
+            if (!global_Set.Allow产生负库存 && new db_NowLib().SelectByID_库存数量(myGoodsID.ToString()) <= 0)
             {
-                MessageShow("没有余额，无法拆分！");
+                MessageBox.Show("没有余额，无法拆分！");
                 return;
             }
 
-            Parameters.o_Goods o = (Parameters.o_Goods)new Bll_Stock.db_Goods().SelectInfo(myGoodsID.ToString());
+            Parameters.o_Goods o = biz_Goods.Query_oByID(myGoodsID.ToString());
             if (o == null)
             {
-                MessageShow("没有商品资料信息，请联系管理员！");
+                MessageBox.Show("没有商品资料信息，请联系管理员！");
                 return;
             }
 
@@ -55,20 +55,20 @@ namespace Stock
 
             if (dgv_Main.CurrentRow == null) return;
 
-            int myGoodsID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["GoodsID"].Value);
+            int myGoodsID = Frame.DataType.int_from_obj(dgv_Main.CurrentRow.Cells["商品ID"].Value);
             if (myGoodsID < 1) return;
             _商品ID = myGoodsID;
 
-            if (Convert.ToDecimal(dgv_Main.CurrentRow.Cells["余额"].Value) == 0)
+            if (!global_Set.Allow产生负库存 && new db_NowLib().SelectByID_库存数量(myGoodsID.ToString()) <= 0)
             {
-                MessageShow("没有余额，无法拆分！");
+                MessageBox.Show("没有余额，无法拆分！");
                 return;
             }
 
-            Parameters.o_Goods o = (Parameters.o_Goods)new Bll_Stock.db_Goods().SelectInfo(myGoodsID.ToString());
+            Parameters.o_Goods o = biz_Goods.Query_oByID(myGoodsID.ToString());
             if (o == null)
             {
-                MessageShow("没有商品资料信息，请联系管理员！");
+                MessageBox.Show("没有商品资料信息，请联系管理员！");
                 return;
             }
 
@@ -94,109 +94,59 @@ namespace Stock
         /// Loads split and merge records for the date range and goods filter, then fills each row
         /// with its split and merge totals.
         /// </summary>
+        /// <summary>
+        /// Lists the split/merge tickets of the date range; each ticket's lines going out (前) and
+        /// coming in (后) are shown in its row.
+        /// </summary>
         private void Refresh_Piao()
         {
-            string strCon = "";
-            String myType = "";
-
-            string[] strs = new string[5];
-            strs[0] = "(orc_orderdate >= '";
-            // Dates are formatted as yyyy-MM-dd so the SQL text does not depend on the current
-            // culture.
-            strs[1] = dtp_日期.Date1.ToString("yyyy-MM-dd");
-            strs[2] = "'  and opu_datetime <= '";
-            strs[3] = dtp_日期.Date2.ToString("yyyy-MM-dd");
-            strs[4] = "')";
-
-            strCon = string.Concat(strs);
-
+            string strCon = " 票.日期 >= '" + dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "'"
+                          + " and 票.日期 <= '" + dtp_日期._EndDate.ToString("yyyy-MM-dd") + " 23:59:59'";
             if (txt_品名或拼音码.Text.Trim() != "")
             {
-                // Single quotes are doubled so the typed text stays inside the SQL string literal
-                // it is concatenated into.
                 string myGoodsName = txt_品名或拼音码.Text.Trim().Replace("'", "''");
-                strCon = strCon + " and (cbh LIKE '%" + myGoodsName + "%'";
-                strCon = strCon + " or pdm LIKE '%" + myGoodsName + "%')";
+                strCon = strCon + " and (商品信息.商品名称 LIKE '%" + myGoodsName + "%'";
+                strCon = strCon + " or 商品信息.商品编号 LIKE '%" + myGoodsName + "%')";
             }
+            string str_top = cb_top.Text.Trim();
 
-            myType = "";
-            // myType stays empty unless one of these two options is chosen.
-            if (cb_top.Text == "编码+商品名称")
-                myType = "1";
-            if (cb_top.Text == "票货编码")
-                myType = "2";//票货编码
-
-            strCon = strCon + " order by orc_orderdate desc";
-
-            // myType is passed unchanged to the list query and to both sum queries, so the totals
-            // are filtered the same way as the rows.
-            DataSet myDs_Change = new Parameters.db_Piao_Change().SelectList(strCon, myType);
-            // With no result, the grid and the total are cleared so rows from the previous search
-            // are not left showing.
-            if (myDs_Change == null)
+            DataSet myDs_Change = new Parameters.db_Piao_Change().SelectPiao_票信息(strCon, str_top);
+            if (myDs_Change == null || myDs_Change.Tables.Count == 0)
             {
                 dgv_票明细.DataSource = null;
                 txt_拆分票合计.Text = "";
-                dgvToolButton2.Refresh();
+                dgvToolButton2.RefreshSort_dgv();
                 return;
             }
-            else
+            dgv_票明细.DataSource = myDs_Change.Tables[0];
+
+            DataSet myDs_前 = new Parameters.db_Piao_Change().SelectSoldalix_明细信息(strCon + " and 票.数量 < 0", "");
+            DataSet myDs_后 = new Parameters.db_Piao_Change().SelectSoldalix_明细信息(strCon + " and 票.数量 > 0", "");
+
+            string str_规格 = "", str_单位 = "", str_进价 = "", str_批号 = "", str_数量 = "", str_供应商 = "";
+            foreach (DataGridViewRow row in dgv_票明细.Rows) //刷新界面上的带出信息
             {
-                dgv_票明细.DataSource = myDs_Change.Tables[0];
+                int int_转换票ID = Frame.DataType.int_from_obj(row.Cells["转换票ID"].Value);
+
+                get_帐信息(int_转换票ID, myDs_前, ref str_规格, ref str_单位, ref str_进价, ref str_批号, ref str_数量, ref str_供应商);
+                row.Cells["前规格"].Value = str_规格;
+                row.Cells["前单位"].Value = str_单位;
+                row.Cells["前进价"].Value = str_进价;
+                row.Cells["前批号"].Value = str_批号;
+                row.Cells["前数量"].Value = str_数量;
+                row.Cells["前供应商"].Value = str_供应商;
+
+                get_帐信息(int_转换票ID, myDs_后, ref str_规格, ref str_单位, ref str_进价, ref str_批号, ref str_数量, ref str_供应商);
+                row.Cells["后规格"].Value = str_规格;
+                row.Cells["后单位"].Value = str_单位;
+                row.Cells["后进价"].Value = str_进价;
+                row.Cells["后批号"].Value = str_批号;
+                row.Cells["后数量"].Value = str_数量;
+                row.Cells["后供应商"].Value = str_供应商;
             }
 
-            // The type condition goes in front because strCon already ends with its ORDER BY
-            // clause, which must stay last.
-            string strSum = "opu_type = '拆分' and " + strCon;
-            DataSet myDs_拆分 = new Parameters.db_Piao_Change().SelectList_Sum(strSum, myType);
-            strSum = "opu_type = '合并' and " + strCon;
-            DataSet myDs_合并 = new Parameters.db_Piao_Change().SelectList_Sum(strSum, myType);
-
-            string jfjstr = "";//际方借数量
-            string jfjdsstr = "";//际方借定位数量
-            string jfjjestr = "";//际方借金额
-            string jffjstr = "";//际方贷数量
-            string jffjdsstr = "";//际方贷定位数量
-            string jffjjestr = "";//际方贷金额
-            string jfystr = "";
-            string jfydsstr = "";
-            string jfyjestr = "";
-            string jffystr = "";
-            string jffydsstr = "";
-            string jffyjestr = "";
-
-            for (int i = 0; i < dgv_票明细.Rows.Count; i++) //刷新界面上的带出信息
-            {
-                int myGoodsID = Convert.ToInt32(dgv_票明细.Rows[i].Cells["商品ID"].Value);
-
-                /*********拆分*********/
-                get_帐信息(myGoodsID, myDs_拆分, ref jfjstr, ref jfjdsstr, ref jfjjestr, ref jffjstr, ref jffjdsstr, ref jffjjestr);
-
-                dgv_票明细.Rows[i].Cells["拆分借数"].Value = jfjstr;
-                dgv_票明细.Rows[i].Cells["拆分借定位数"].Value = jfjdsstr;
-                dgv_票明细.Rows[i].Cells["拆分贷数"].Value = jffjstr;
-                dgv_票明细.Rows[i].Cells["拆分借金额"].Value = jfjjestr;
-                dgv_票明细.Rows[i].Cells["拆分贷定位数"].Value = jffjdsstr;
-                dgv_票明细.Rows[i].Cells["拆分贷金额"].Value = jffjjestr;
-
-                /*********合并*********/
-                get_帐信息(myGoodsID, myDs_合并, ref jfystr, ref jfydsstr, ref jfyjestr, ref jffystr, ref jffydsstr, ref jffyjestr);
-
-                dgv_票明细.Rows[i].Cells["合并借数"].Value = jfystr;
-                dgv_票明细.Rows[i].Cells["合并借定位数"].Value = jfydsstr;
-                dgv_票明细.Rows[i].Cells["合并贷数"].Value = jffystr;
-                dgv_票明细.Rows[i].Cells["合并借金额"].Value = jfyjestr;
-                dgv_票明细.Rows[i].Cells["合并贷定位数"].Value = jffydsstr;
-                dgv_票明细.Rows[i].Cells["合并贷金额"].Value = jffyjestr;
-            }
-
-            // The total is the row count, for example 12 rows gives "合计：12".
             txt_拆分票合计.Text = "合计：" + dgv_票明细.Rows.Count;
-            dgvToolButton2.Refresh();
+            dgvToolButton2.RefreshSort_dgv();
         }
-
-
-
-
     }
 }

@@ -2,7 +2,6 @@ namespace Stock
 {
     using Common;
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.TabStrip;
     using Frame;
     using Frame.MyControls;
     using Parameters;
@@ -61,7 +60,7 @@ namespace Stock
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetString(int e)
+        internal static string GetString(int e)
         {
             // The int is passed through unchanged, and the result comes back typed as object.
             // Callers cast it to the type they need.
@@ -543,7 +542,7 @@ namespace Stock
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object e, bool o)
         {
-            ((Frame.FrmBaseFrame)e).Dispose(o);
+            ((Frm_拆分合并)e).Dispose(o);
         }
         
         /// <summary>

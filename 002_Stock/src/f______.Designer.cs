@@ -149,7 +149,7 @@ namespace Stock
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全可输入;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_备注.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_备注.Location = new System.Drawing.Point(112, 92);
             this.txt_备注.MaxLength = 100;
@@ -171,8 +171,8 @@ namespace Stock
             this.txt_调整积分.DecimalPlaces = 2;
             this.txt_调整积分.FocusHighlightEnabled = true;
             this.txt_调整积分.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_调整积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全可输入;
-            this.txt_调整积分.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_调整积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_调整积分.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_调整积分.Location = new System.Drawing.Point(112, 61);
             this.txt_调整积分.MaxLength = 14;
             this.txt_调整积分.Name = "txt_调整积分";

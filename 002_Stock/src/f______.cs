@@ -45,7 +45,7 @@ namespace Stock
 
             decimal decJiFen = DataType.strToDecimal(txt_调整积分.Text);
             int 顾客ID = _oCustomer.顾客ID;
-            string strMsg = XiaoShou.积分.SaveJiFenDuiHuan(顾客ID.ToString(), "", decJiFen, this.txt_备注.Text, "积分调整");
+            string strMsg = Parameters.XiaoShou.积分.SaveJiFenDuiHuan(顾客ID.ToString(), "", decJiFen, this.txt_备注.Text, "积分调整");
             // An empty string means the save succeeded; any other text is the error to show.
             if (strMsg != "")
             {

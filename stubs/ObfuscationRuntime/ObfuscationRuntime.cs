@@ -29,6 +29,8 @@ namespace cJxwT5Abi5ieaPFhYb
         public static void wjZuP1XzLdr2k() { }
 
         public static void bmV7cbWzUL71I() { }
+
+        public static void eWTql8jzVUfrf() { }
     }
 }
 

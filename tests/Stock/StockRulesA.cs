@@ -1,0 +1,86 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using Stock;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Rules of Stock's stock-in half that run without a database: moving through an editor grid,
+    /// the free-text unit column and the number check of the new-goods import.
+    /// </summary>
+    public class StockRulesA
+    {
+        [Fact]
+        public void Arrows_and_Enter_move_to_the_next_typable_cell_and_only_Enter_leaves_the_row()
+        {
+            using (Form frm = new Form())
+            {
+                DataGridView dgv = new DataGridView();
+                frm.Controls.Add(dgv);
+                dgv.AllowUserToAddRows = false;
+                dgv.Columns.Add("品名", "品名");
+                dgv.Columns.Add("商品ID", "商品ID");
+                dgv.Columns.Add("单位", "单位");
+                dgv.Columns.Add("数量", "数量");
+                dgv.Columns["商品ID"].Visible = false;
+                dgv.Columns["单位"].ReadOnly = true;
+                dgv.Rows.Add();
+                dgv.Rows.Add();
+                frm.CreateControl();
+                dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+
+                // Hidden and read-only columns are stepped over.
+                DgvTool.MoveCell(dgv, 1, false);
+                Assert.Equal("数量", dgv.CurrentCell.OwningColumn.Name);
+                // An arrow stops at the row's end; Enter goes on to the next row's first column.
+                DgvTool.MoveCell(dgv, 1, false);
+                Assert.Equal(0, dgv.CurrentCell.RowIndex);
+                DgvTool.MoveCell(dgv, 1, true);
+                Assert.Equal(1, dgv.CurrentCell.RowIndex);
+                Assert.Equal("品名", dgv.CurrentCell.OwningColumn.Name);
+                // Left never leaves the row.
+                DgvTool.MoveCell(dgv, -1, false);
+                Assert.Equal(1, dgv.CurrentCell.RowIndex);
+                Assert.Equal("品名", dgv.CurrentCell.OwningColumn.Name);
+            }
+        }
+
+        [Fact]
+        public void A_unit_cell_keeps_a_typed_value_that_is_not_in_its_list()
+        {
+            using (DataGridView dgv = new DataGridView())
+            {
+                DataGridViewComboEditBoxColumn col = new DataGridViewComboEditBoxColumn();
+                col.Name = "单位";
+                col.Items.Add("个");
+                dgv.Columns.Add(col);
+                dgv.Rows.Add();
+                DataGridViewCell cell = dgv.Rows[0].Cells["单位"];
+
+                cell.Value = "箱";
+                Assert.Equal("箱", cell.FormattedValue);
+                Assert.Equal("桶", cell.ParseFormattedValue("桶", cell.InheritedStyle, null, null));
+            }
+        }
+
+        [Fact]
+        public void The_new_goods_import_takes_signed_decimals_and_refuses_other_text()
+        {
+            using (Frm_LoadExcel_新商品入库 frm = new Frm_LoadExcel_新商品入库())
+            {
+                MethodInfo isNumber = typeof(Frm_LoadExcel_新商品入库).GetMethod("IsNumber", BindingFlags.Instance | BindingFlags.NonPublic);
+                Func<string, bool> check = s => (bool)isNumber.Invoke(frm, new object[] { s });
+
+                Assert.True(check("12"));
+                Assert.True(check("-1.5"));
+                Assert.False(check("1.2.3"));
+                Assert.False(check("1-2"));
+                Assert.False(check("5."));
+                Assert.False(check("abc"));
+            }
+        }
+    }
+}
