@@ -22,19 +22,6 @@ namespace Stock
         private System.Windows.Forms.Label lb_PiaoTitle;
         private System.Windows.Forms.Panel panel_PicTop;
         private Common.MyComboBox cb_经办人;
-        /// <summary>
-        /// 功能：清理所有正在使用的资源
-        /// 创建时间:2009-03-04
-        /// </summary>
-        /// <param name="disposing"> 如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
         private Frame.MyControls.dgvToolButton dgvToolButton_表格设置;
         protected DevComponents.DotNetBar.BalloonTip balloonTip_供应商;
         private System.Windows.Forms.Panel panel14;
@@ -236,18 +223,12 @@ namespace Stock
             this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.Orange;
-            this.dgvToolButton_表格设置.DataGridView = this.dgv_Main;
-            this.dgvToolButton_表格设置.DataGridView2 = null;
-            this.dgvToolButton_表格设置.IsSaveSetting = true;
+            this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(833, 21);
-            this.dgvToolButton_表格设置.MenuDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
-            this.dgvToolButton_表格设置.SaveKey = "dgv_Main";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
             this.dgvToolButton_表格设置.TabIndex = 48;
             this.dgvToolButton_表格设置.Text = "表格设置";
-            this.dgvToolButton_表格设置.TitleText = "";
-            this.dgvToolButton_表格设置.UserKey = "";
             // 
             // dgv_Main
             // 
@@ -698,10 +679,6 @@ namespace Stock
             // 
             // cb_经办人
             // 
-            this.cb_经办人.AllowEdit = false;
-            this.cb_经办人.AutoComplete = true;
-            this.cb_经办人.AutoDropDown = true;
-            this.cb_经办人.AutoSelectAll = true;
             this.cb_经办人.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cb_经办人.ContentType = Common.EnumContentType.经办人;
             this.cb_经办人.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -709,7 +686,6 @@ namespace Stock
             this.cb_经办人.ItemHeight = 17;
             this.cb_经办人.Location = new System.Drawing.Point(526, 35);
             this.cb_经办人.Name = "cb_经办人";
-            this.cb_经办人.PromptText = "经办人：";
             this.cb_经办人.Size = new System.Drawing.Size(73, 23);
             this.cb_经办人.TabIndex = 3;
             this.cb_经办人.TabStop = false;
@@ -719,10 +695,6 @@ namespace Stock
             // 
             // txt_单据号
             // 
-            this.txt_单据号.AllowNull = true;
-            this.txt_单据号.AutoSelect = true;
-            this.txt_单据号.AutoTrim = true;
-            this.txt_单据号.AutoUpper = true;
             this.txt_单据号.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             // 
@@ -732,8 +704,7 @@ namespace Stock
             this.txt_单据号.DecimalPlaces = 0;
             this.txt_单据号.FocusHighlightEnabled = true;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.InputCharControl = Frame.TextNumBox.enum_字符输入控制.大写;
-            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.None;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(372, 36);
             this.txt_单据号.MaxLength = 40;
             this.txt_单据号.Name = "txt_单据号";
@@ -1023,10 +994,6 @@ namespace Stock
             // 
             // cb_仓库
             // 
-            this.cb_仓库.AllowEdit = false;
-            this.cb_仓库.AutoComplete = true;
-            this.cb_仓库.AutoDropDown = true;
-            this.cb_仓库.AutoSelectAll = true;
             this.cb_仓库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cb_仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -1035,7 +1002,6 @@ namespace Stock
             this.cb_仓库.ItemHeight = 17;
             this.cb_仓库.Location = new System.Drawing.Point(838, 35);
             this.cb_仓库.Name = "cb_仓库";
-            this.cb_仓库.PromptText = "仓库";
             this.cb_仓库.Size = new System.Drawing.Size(117, 23);
             this.cb_仓库.TabIndex = 5;
             this.cb_仓库.TabStop = false;
@@ -1192,27 +1158,21 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.Color.Transparent;
             this.btn_小资料.Location = new System.Drawing.Point(489, 5);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.TargetControl = this.cb_备注;
-            this.btn_小资料.SmallClass = Common.Small_Class.备注;
+            this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 34;
             // 
             // cb_备注
             // 
-            this.cb_备注.AllowEdit = false;
-            this.cb_备注.AutoComplete = true;
-            this.cb_备注.AutoDropDown = true;
-            this.cb_备注.AutoSelectAll = true;
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cb_备注.ContentType = Common.EnumContentType.备注;
-            this.cb_备注.DefaultText = "备注";
             this.cb_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_备注.FormattingEnabled = true;
             this.cb_备注.ItemHeight = 17;
             this.cb_备注.Location = new System.Drawing.Point(38, 5);
             this.cb_备注.MaxLength = 160;
             this.cb_备注.Name = "cb_备注";
-            this.cb_备注.PromptText = "";
             this.cb_备注.Size = new System.Drawing.Size(447, 23);
             this.cb_备注.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_备注.TabIndex = 0;

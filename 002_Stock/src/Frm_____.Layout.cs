@@ -446,8 +446,8 @@ namespace Stock
             // Frm_简易盘点
             // 
             this.ClientSize = new System.Drawing.Size(1000, 600);
-            this.Controls.Add(this.splitContainer1);
-            this.Controls.Add(this.tab_Libs);
+            this.panel_Main.Controls.Add(this.splitContainer1);
+            this.panel_Main.Controls.Add(this.tab_Libs);
             this.Name = "Frm_简易盘点";
             this.Text = "简易盘点";
             this.Load += this.Frm_简易盘点_Load;

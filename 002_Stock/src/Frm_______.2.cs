@@ -33,10 +33,10 @@ namespace Stock
                 int index = dgv_单品历史采购.Rows.Add();
                 DataGridViewRow row = dgv_单品历史采购.Rows[index];
 
-                row.Cells["colHisBarCode"].Value = findV[i]["条码"].ToString();
-                row.Cells["colHisDate"].Value = findV[i]["日期"];
-                row.Cells["colHisPrice"].Value = decimal.Parse(findV[i]["数量"].ToString());
-                row.Cells["colHisSupplier"].Value = findV[i]["供应商"].ToString();
+                row.Cells["商品ID_历史价"].Value = findV[i]["商品ID"];
+                row.Cells["日期_历史价"].Value = findV[i]["日期"];
+                row.Cells["历史价_历史价"].Value = Frame.DataType.decimal_from_obj(findV[i]["进价"]);
+                row.Cells["供应商_历史价"].Value = findV[i]["供应商"].ToString();
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -58,7 +58,7 @@ namespace Stock
             if (frmD.ShowDialog() != DialogResult.OK) return;
 
             this._oGoodsType = frmD._oGoodsType;
-            this.txt_商品分类._LableText = frmD._GoodsTypeName;
+            this.txt_商品分类.Text = frmD._GoodsTypeName;
         }
 
         #endregion
@@ -69,11 +69,11 @@ namespace Stock
         private void btn_查询_Click(object sender, EventArgs e)
         {
             DateTime dt_Start;
-            int day_过多少天 = this.txt_够卖多少天._Text.Get_int();
+            int day_过多少天 = Frame.DataType.strToInt(this.txt_够卖多少天.Text);
 
             // 可销天数 may equal 够卖多少天 but must not exceed it; otherwise the query stops and focus
             // moves to that box.
-            if (day_过多少天 < this.txt_可销天数._Text.Get_int())
+            if (day_过多少天 < Frame.DataType.strToInt(this.txt_可销天数.Text))
             {
                 MessageBox.Show("可销天数 应该小于 够卖多少天 数!");
                 this.txt_可销天数.Focus();
@@ -136,7 +136,7 @@ namespace Stock
                     decimal 采购数量, 拟采购进价;
                     string 供应商;
                     DataGridViewRow dr = dgv_Main.Rows[i];
-                    string 条码 = dr.Cells["colBarCode"].Value.ToString();
+                    string 条码 = Convert.ToString(dr.Cells["商品ID"].Value);
                     拟采购进价 = 0;
                     供应商 = "";
                     // Both values are reset for each row, so a miss cannot carry over the previous
@@ -145,11 +145,11 @@ namespace Stock
                     bool hasFind = get_拟采购进价和供应商(ds_商品进价, 条码, Type_价格, ref 拟采购进价, ref 供应商);
                     if (hasFind == false) continue;
 
-                    采购数量 = Convert.ToDecimal(dr.Cells["colNewInNum"].Value);
-                    dr.Cells["colNewInPrice"].Value = 拟采购进价;
+                    采购数量 = Frame.DataType.decimal_from_obj(dr.Cells["拟采购数量"].Value);
+                    dr.Cells["拟采购单价"].Value = 拟采购进价;
                     // Cost is quantity times the new price, e.g. 12 × 3.50 = 42.00.
-                    dr.Cells["colNewInMoney"].Value = 采购数量 * 拟采购进价;
-                    dr.Cells["colSupplier"].Value = 供应商;
+                    dr.Cells["拟采购金额"].Value = 采购数量 * 拟采购进价;
+                    dr.Cells["供应商"].Value = 供应商;
                 }
             // Totals are rebuilt after every row is updated, and also when the data set is null.
             this.refresh_合计();
@@ -159,17 +159,17 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void refresh_合计()
         {
-            this.txt_合计._LableText = "SKU数:" + dgv_Main.RowCount +
-                " 数量:合计 =" + dgv_Main.sumColText("colInNum", "").ToString("0.00") +
-                " 卖价:合计:" + dgv_Main.sumColText("colSalePrice", "").ToString("0.00") +
-                " 采购 数量:" + dgv_Main.sumColText("colNewInNum", "").ToString("0.00") +
-                " 成本金额:" + dgv_Main.sumColText("colNewInMoney", "").ToString("0.00");
+            this.txt_合计.Text = "SKU数:" + dgv_Main.RowCount +
+                " 数量:合计 =" + dgv_Main.sumColText("销售数量", "").ToString("0.00") +
+                " 库存:合计:" + dgv_Main.sumColText("库存数量", "").ToString("0.00") +
+                " 采购 数量:" + dgv_Main.sumColText("拟采购数量", "").ToString("0.00") +
+                " 成本金额:" + dgv_Main.sumColText("拟采购金额", "").ToString("0.00");
 
             int rows = 0;
             foreach (DataGridViewRow dr in dgv_Main.Rows)
-                if (Convert.ToString(dr.Cells["chk_Select"].Value).Get_int() == 1) rows++;
+                if (Convert.ToString(dr.Cells["选择"].Value) == "1" || Convert.ToString(dr.Cells["选择"].Value) == "True") rows++;
 
-            this.txt_合计._LableText += " 共选择 " + rows;
+            this.txt_合计.Text += " 共选择 " + rows;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -87,7 +87,7 @@ namespace Stock
         private void Frm_智能采购计划_Load(object sender, EventArgs e)
         {
             dgv_Main.P_RowChange = false;
-            cb_可销天数.FillCode(0);
+            cb_可销天数.SelectedIndex = 0;
 
             dtp_日期.Value = System.DateTime.Now.AddMonths(-1);
             this.show_说明(true);
@@ -111,7 +111,7 @@ namespace Stock
                     // are included. Single quotes are doubled so the code stays inside the SQL
                     // literal. With the box unchecked or no category chosen, no category condition
                     // is added.
-                    str_L += " and J_GoodsType.LeftCode like '" + (_oGoodsType.LeftCode ?? "").Replace("'", "''") + "%'";
+                    str_L += " and g.分类编号 like '" + (_oGoodsType.分类编号 ?? "").Replace("'", "''") + "%'";
                 }
             }
             return str_L;
@@ -120,23 +120,14 @@ namespace Stock
         void Refresh_Dgv_Main(int days)
         {
             string str_仓库 = "", strCondTime = "", str_Cond = GetCond();
-            string[] strs = new string[6];
-            strs[0] = str_Cond;
-            strs[1] = " and M_StockIODetailedRelation.createTime>('";
-            // Both bounds are dates without a time part, written as yyyy-MM-dd. With days = 7, the
-            // window starts after the date seven days before today.
-            strs[2] = System.DateTime.Now.AddDays(-days).ToString("yyyy-MM-dd");
-            strs[3] = "') and M_StockIODetailedRelation.createTime<=('";
-            strs[4] = System.DateTime.Now.ToString("yyyy-MM-dd");
-            strs[5] = "')";
-            str_Cond = string.Concat(strs);
+            // The sales window (the last days) is applied by db_NowLib.Select.
             if (chk_排除仓库.Checked)
             {
-                if (cb_仓库.btoSelectItem() != null)
+                if (cb_仓库.SelectedValue != null)
                 {
                     // The warehouse condition is added only when the box is checked and a
                     // warehouse is selected. Otherwise str_仓库 stays empty.
-                    str_仓库 = " and J_SelfStockIODetailed.orglib=" + cb_仓库.btoSelectItem().ToString() + "";
+                    str_仓库 = " and 仓库ID=" + Frame.DataType.int_from_obj(cb_仓库.SelectedValue);
                 }
             }
             decimal dec_可销天数;
@@ -145,7 +136,7 @@ namespace Stock
                 // The text is parsed in the user's culture but written back in invariant culture,
                 // so the number always reaches the query with '.' as the decimal separator. The
                 // combo's selected value goes in front of the number.
-                strCondTime = cb_可销天数.SelectedValue.ToString() + dec_可销天数.ToString(CultureInfo.InvariantCulture);
+                strCondTime = cb_可销天数.Text.Trim() + dec_可销天数.ToString(CultureInfo.InvariantCulture);
             }
             else
             {

@@ -891,8 +891,8 @@ namespace Stock
             // Frm_分批盘点
             // 
             this.ClientSize = new System.Drawing.Size(1000, 620);
-            this.Controls.Add(this.tabC_Main);
-            this.Controls.Add(this.tab_Libs);
+            this.panel_Main.Controls.Add(this.tabC_Main);
+            this.panel_Main.Controls.Add(this.tab_Libs);
             this.Name = "Frm_分批盘点";
             this.Text = "分批盘点";
             this.tabC_Main.Tabs.Add(this.tabItem_仓库);

@@ -576,7 +576,7 @@ namespace Stock
             // Frm_拆分合并
             // 
             this.ClientSize = new System.Drawing.Size(1000, 600);
-            this.Controls.Add(this.tabControl_Main);
+            this.panel_Main.Controls.Add(this.tabControl_Main);
             this.Name = "Frm_拆分合并";
             this.Text = "拆分合并";
             this.Load += this.Frm_拆分合并_Load;

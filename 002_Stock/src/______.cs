@@ -23,20 +23,20 @@ namespace Stock
             {
                 return;
             }
-            if (this.dgv_单品历史采购.CurrentRow.Cells["拟采购均价"].Value == null)
+            if (this.dgv_单品历史采购.CurrentRow.Cells["历史价_历史价"].Value == null)
             {
                 return;
             }
-            num = decimal.Parse(this.dgv_单品历史采购.CurrentRow.Cells["拟采购均价"].Value.ToString());
+            num = decimal.Parse(this.dgv_单品历史采购.CurrentRow.Cells["历史价_历史价"].Value.ToString());
             if (this.dgv_Main.CurrentRow != null)
             {
-                num2 = decimal.Parse(this.dgv_Main.CurrentRow.Cells["拟采购数量"].Value.ToString());
+                num2 = Frame.DataType.decimal_from_obj(this.dgv_Main.CurrentRow.Cells["拟采购数量"].Value);
                 this.dgv_Main.CurrentRow.Cells["拟采购单价"].Value = num;
                 // Amount is price times quantity, e.g. 12.5 × 4 = 50.
                 this.dgv_Main.CurrentRow.Cells["拟采购金额"].Value = num * num2;
                 // The supplier goes with the chosen price, so ticking by supplier later matches
                 // this row.
-                this.dgv_Main.CurrentRow.Cells["供应商ID"].Value = this.dgv_单品历史采购.CurrentRow.Cells["供应商ID"].Value;
+                this.dgv_Main.CurrentRow.Cells["供应商"].Value = this.dgv_单品历史采购.CurrentRow.Cells["供应商_历史价"].Value;
             }
         }
         private void dgv_Main_SelectionChanged(object sender, EventArgs e)
@@ -70,7 +70,7 @@ namespace Stock
         {
             if (e.ColumnIndex == this.dgv_Main.Columns["拟采购数量"].Index || e.ColumnIndex == this.dgv_Main.Columns["拟采购单价"].Index)
             {
-                this.dgv_Main.Rows[e.RowIndex].Cells["拟采购金额"].Value = this.dgv_Main.Rows[e.RowIndex].Cells["拟采购单价"].Value.ToDecimal() * this.dgv_Main.Rows[e.RowIndex].Cells["拟采购数量"].Value.ToDecimal();
+                this.dgv_Main.Rows[e.RowIndex].Cells["拟采购金额"].Value = Frame.DataType.decimal_from_obj(this.dgv_Main.Rows[e.RowIndex].Cells["拟采购单价"].Value) * Frame.DataType.decimal_from_obj(this.dgv_Main.Rows[e.RowIndex].Cells["拟采购数量"].Value);
                 this.refresh_合计();
             }
         }
@@ -90,15 +90,15 @@ namespace Stock
                 {
                     o_Soldalix_In_Order o_Soldalix_In_Order = new o_Soldalix_In_Order();
                     o_Soldalix_In_Order.商品ID = int.Parse(this.dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
-                    o_Soldalix_In_Order.数量 = this.dgv_Main.Rows[i].Cells["拟采购数量"].Value.ToDecimal();
-                    o_Soldalix_In_Order.单价 = this.dgv_Main.Rows[i].Cells["拟采购单价"].Value.ToDecimal();
+                    o_Soldalix_In_Order.数量 = Frame.DataType.decimal_from_obj(this.dgv_Main.Rows[i].Cells["拟采购数量"].Value);
+                    o_Soldalix_In_Order.进价 = Frame.DataType.decimal_from_obj(this.dgv_Main.Rows[i].Cells["拟采购单价"].Value);
                     list.Add(o_Soldalix_In_Order);
                 }
             }
             // With nothing ticked, a message is shown and no order form opens.
             if (list.Count == 0)
             {
-                Lib_Frame_DotNetBar.Msg一般("未选择商品生成采购订单");
+                MessageBox.Show("未选择商品生成采购订单");
                 return;
             }
             FrmD_PiaoInOrder_生成 frmD_PiaoInOrder_生成 = new FrmD_PiaoInOrder_生成();
@@ -115,7 +115,7 @@ namespace Stock
             {
                 return;
             }
-            if (this.dgv_Main.Columns[e.ColumnIndex].Name == "选择")
+            if (this.dgv_Main.Columns[e.ColumnIndex].Name == "删除")
             {
                 // Mouse-up on any cell of the 选择 column removes that row instead of ticking it, so
                 // the totals are recomputed to drop its amount.
@@ -131,12 +131,12 @@ namespace Stock
             }
             // The current row's supplier cell must be set; rows without a supplier are never
             // ticked.
-            string text = this.dgv_Main.CurrentRow.Cells["供应商ID"].Value.ToString();
+            string text = Convert.ToString(this.dgv_Main.CurrentRow.Cells["供应商"].Value);
             foreach (DataGridViewRow dataGridViewRow in this.dgv_Main.Rows)
             {
-                if (dataGridViewRow.Cells["供应商ID"].Value != null)
+                if (dataGridViewRow.Cells["供应商"].Value != null)
                 {
-                    if (dataGridViewRow.Cells["供应商ID"].Value.ToString() == text)
+                    if (dataGridViewRow.Cells["供应商"].Value.ToString() == text)
                     {
                         dataGridViewRow.Cells["选择"].Value = true;
                     }

@@ -45,6 +45,15 @@ namespace Parameters
             return All(new db_YingSF_rec().Select_应收应付记录(SqlCond.And(cond)));
         }
 
+        /// <summary>
+        /// The receipt record that the audit of the sale 销售票ID wrote (linked to the sale through
+        /// YingSF_rec_detail_adv), or null when there is none.
+        /// </summary>
+        public static o_YingSF_rec Query_销售审核收款记录(string str_销售票ID)
+        {
+            return First(db_Command.Select("SELECT * FROM YingSF_rec WHERE 付款记录ID IN (SELECT 付款记录ID FROM YingSF_rec_detail_adv WHERE 关联票ID=?)", str_销售票ID));
+        }
+
         private static o_YingSF_rec First(DataSet ds)
         {
             os_YingSF_rec obj = new os_YingSF_rec();

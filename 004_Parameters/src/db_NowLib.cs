@@ -1209,6 +1209,48 @@ namespace Parameters
 
             return dbFunction.GetDataSet(str_sql);
         }
+
+        /// <summary>
+        /// 智能采购计划: per product the quantity sold in the last str_天数 days, the stock and the
+        /// days the stock lasts at that rate (可销天数). cond filters goods (alias g), cond仓库 the
+        /// sales and stock rows (their 仓库ID), cond可销天数 compares 可销天数 (e.g. "&lt;=30").
+        /// </summary>
+        public DataSet Select(string str_天数, string cond, string cond仓库, string cond可销天数)
+        {
+            int int_天数 = Frame.DataType.strToInt(str_天数);
+            string str_可销天数 = "(case when isnull(s.销售数量,0)=0 then 99999 else isnull(k.库存数量,0)*" + int_天数 + "/s.销售数量 end)";
+            string sql = "select g.商品ID, g.品名, g.规格, g.单位, g.条码, g.分类编号, isnull(s.销售数量,0) as 销售数量, isnull(k.库存数量,0) as 库存数量, "
+                + str_可销天数 + " as 可销天数, 0 as 拟采购数量, g.默认进价 as 拟采购单价, 0 as 拟采购金额, '' as 供应商"
+                + " from goods g"
+                + " inner join (select 商品ID, sum(数量) as 销售数量 from Soldalix_Out where 时间>=? " + cond仓库 + " group by 商品ID) s on g.商品ID=s.商品ID"
+                + " left join (select 商品ID, sum(数量) as 库存数量 from 商品库存 where 1=1 " + cond仓库 + " group by 商品ID) k on g.商品ID=k.商品ID"
+                + " where 1=1 " + cond + (cond可销天数 == "" ? "" : " and " + str_可销天数 + cond可销天数)
+                + " order by g.品名";
+            return db_Command.Select(sql, DateTime.Today.AddDays(-int_天数));
+        }
+
+        /// <summary>
+        /// The purchase prices paid in the last int_天数 days: 商品ID, 条码, 日期, 时间, 进价, 供应商.
+        /// 最低进价 lists the lowest first, any other type the latest first.
+        /// </summary>
+        public DataSet where_商品进价历史(int int_天数, string type)
+        {
+            return where_商品进价历史(DateTime.Today.AddDays(-int_天数).ToString("yyyy-MM-dd"), DateTime.Today.ToString("yyyy-MM-dd"), type);
+        }
+
+        /// <summary>
+        /// The purchase prices paid from str_开始 to str_结束 (whole days), as above.
+        /// </summary>
+        public DataSet where_商品进价历史(string str_开始, string str_结束, string type)
+        {
+            string sql = "select Soldalix_In.商品ID, goods.条码, 入库票.日期, Soldalix_In.时间, Soldalix_In.进价, 供应商.名称 as 供应商"
+                + " from ((Soldalix_In inner join 入库票 on Soldalix_In.入库票ID=入库票.入库票ID)"
+                + " left join goods on Soldalix_In.商品ID=goods.商品ID)"
+                + " left join 供应商 on 入库票.供应商ID=供应商.供应商ID"
+                + " where 入库票.日期>=? and 入库票.日期<?"
+                + (type == "最低进价" ? " order by Soldalix_In.进价" : " order by Soldalix_In.时间 desc");
+            return db_Command.Select(sql, DateTime.Parse(str_开始), DateTime.Parse(str_结束).AddDays(1));
+        }
     }
 
 }

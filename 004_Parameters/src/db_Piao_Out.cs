@@ -1110,6 +1110,18 @@ namespace Parameters
 
             return "";
         }
+		/// <summary>
+		/// The date of the first sales ticket (today when there is none).
+		/// </summary>
+		public DateTime GetDate销售时间()
+		{
+			DataSet ds = db_Command.Select("SELECT min(日期) FROM View_销售票");
+			if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0][0] == DBNull.Value)
+			{
+				return DateTime.Today;
+			}
+			return Convert.ToDateTime(ds.Tables[0].Rows[0][0]);
+		}
 		#endregion
 	}
 }

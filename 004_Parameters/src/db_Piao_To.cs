@@ -42,6 +42,15 @@ namespace Parameters
             return db_Command.Select("SELECT * FROM 调库票 WHERE 调库票ID=?", SqlCond.Id(str_调库票ID));
         }
 
+        /// <summary>
+        /// Transfer tickets printed more than once, as db_Piao_In.Select_重复打印 reads them for
+        /// stock-in tickets, narrowed by cond.
+        /// </summary>
+        public DataSet Select_重复打印(string cond)
+        {
+            return dbFunction.GetDataSet("select * from (select count(调库票ID) as 打印次数,调库票ID from 调库票打印表 group by 调库票ID) as wp,调库票 where (wp.调库票ID=调库票.调库票ID) and (wp.打印次数>1) and " + cond);
+        }
+
         public DataSet SelectByCond(string cond)
         {
             return dbFunction.GetDataSet("SELECT * FROM 调库票" + SqlCond.Where(cond));
