@@ -28,11 +28,6 @@ namespace Stock
             ((ISupportInitialize)component).EndInit();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout(object control, bool performLayout)
-        {
-            ((Control)control).ResumeLayout(performLayout);
-        }
 
         /// <summary>
         /// 票状态

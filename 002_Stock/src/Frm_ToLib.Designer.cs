@@ -503,6 +503,7 @@ namespace Stock
 
         }
         #endregion
+        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panel_left;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel4;

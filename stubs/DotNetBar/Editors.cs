@@ -96,7 +96,16 @@ namespace DevComponents.Editors.DateTimeAdv
 
         /// <summary>With AllowEmptyState the input has a check box, and cleared it holds no date.</summary>
         public bool AllowEmptyState { get { return ShowCheckBox; } set { ShowCheckBox = value; } }
-        public bool IsEmpty => ShowCheckBox && !Checked;
+        public bool IsEmpty => cleared || (ShowCheckBox && !Checked);
+        private bool cleared;
+
+        /// <summary>The date. A date before the calendar's first (such as DateTime.MinValue) clears the
+        /// input, which then reads back DateTime.MinValue.</summary>
+        public new DateTime Value
+        {
+            get { return IsEmpty ? DateTime.MinValue : base.Value; }
+            set { cleared = value < MinDate; if (!cleared) base.Value = value; }
+        }
 
         public new eDateTimePickerFormat Format
         {
