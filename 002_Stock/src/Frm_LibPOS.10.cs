@@ -57,11 +57,12 @@ namespace Stock
             }
             // Writing the price cell below raises this event again on the price column, and this
             // return stops that from looping.
-            if (e.ColumnIndex == (int)enum_PiaoMain_Index.单价) return;
+            if (e.ColumnIndex == this.dgv_Main.Columns["单价"].Index) return;
 
-            if (getCellText(this.dgv_Main.Rows[e.RowIndex].Cells[(int)enum_PiaoMain_Index.单价]) == s_DataGridView统一._序号)
+            // An emptied price becomes 0.
+            if (getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["单价"]) == "")
             {
-                this.dgv_Main.Rows[e.RowIndex].Cells[(int)enum_PiaoMain_Index.单价].Value = "0";
+                this.dgv_Main.Rows[e.RowIndex].Cells["单价"].Value = "0";
             }
         }
         #endregion
@@ -76,7 +77,7 @@ namespace Stock
             }
 
             FrmD_ChoosePiaoOut wc = new FrmD_ChoosePiaoOut(true);
-            wc._strPiaoState = It_ConfigValue.PiaoZhuangTai_Save;
+            wc._strPiaoState = FrmState.审;
             // An empty status label means sale mode, so the chooser lists saved slips of the
             // current mode.
             wc._strPiaoType = (lb_状态.Text == "") ? "销售" : "退货";
@@ -85,8 +86,8 @@ namespace Stock
                 return;
             }
 
-            // Slips that already have receipt or payment records cannot be reversed.
-            bool wu = new db_YingSF_rec().SelectBy_OutPiaoID(Convert.ToInt32(wc._strPiaoID));
+            // Slips paid by mobile payment (their receipt records are kept apart) cannot be reversed.
+            bool wu = new db_YingSF_rec().is_移动支付销售票(Convert.ToInt32(wc._strPiaoID));
             if (wu)
             {
                 MessageBox.Show("该票已经有收付款记录，不能反审核");
@@ -107,29 +108,29 @@ namespace Stock
                 return;
             }
 
-            if (wd.票状态 != It_ConfigValue.PiaoZhuangTai_Save)
+            if (wd.票状态 != FrmState.审)
             {
                 MessageBox.Show("票的状态为：" + wd.票状态);
                 return;
             }
 
-            if (wd.结账ID != 0)
+            if (wd.班组ID != 0)
             {
                 MessageBox.Show("该票已经结账，不能反审核");
                 return;
             }
 
             int we = wd.销售票ID;
-            string wt = biz_Piao_Out.反审核(we.ToString());
-            // An empty result means the reversal failed, and any other text is the message to
-            // show.
-            if (wt == "")
+            string wt = Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(we.ToString());
+            // An empty result means the reversal succeeded, and any other text is the reason it
+            // failed.
+            if (wt != "")
             {
-                MessageBox.Show("反审核失败，请查询票的状态，然后稍后重试！");
+                MessageBox.Show("反审核失败，请查询票的状态，然后稍后重试！\r\n" + wt);
                 return;
             }
 
-            MessageBox.Show(wt, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("反审核成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             dgv_Main.Refresh();
         }
         #endregion
@@ -181,13 +182,13 @@ namespace Stock
             int wn = 0;
             if (lb_状态.Text == "退货")
             {
-                wc.Set选择商品类型(Common.enum_选择商品类型.退货);
-                if (_oCustomer != null) wc.Set客户ID(_oCustomer.客户ID);
+                wc.set_窗口功能类型(Common.enum_选择商品类型.退货);
+                if (_oCustomer != null) wc.set_顾客ID(_oCustomer.顾客ID);
             }
             else
             {
-                wc.Set选择商品类型(Common.enum_选择商品类型.销售);
-                if (_oCustomer != null) wc.Set客户ID(_oCustomer.客户ID);
+                wc.set_窗口功能类型(Common.enum_选择商品类型.销售);
+                if (_oCustomer != null) wc.set_顾客ID(_oCustomer.顾客ID);
             }
 
             // With no warehouse selected, Convert.ToInt32(null) gives 0, so no warehouse filter is
@@ -195,7 +196,7 @@ namespace Stock
             wn = Convert.ToInt32(cb_仓库.SelectedValue);
             if (wn > 0)
             {
-                wc.Set仓库ID(wn);
+                wc.set_仓库ID(wn);
             }
 
             if (wc.ShowDialog() != System.Windows.Forms.DialogResult.OK)
@@ -207,10 +208,10 @@ namespace Stock
             int wy;
 
             #region 库存
-            // Goods with no stock record are added with stock 0.
+            // Goods with no stock record are added with stock ID 0.
             if (wc._oNowLib != null)
             {
-                wy = wc._oNowLib.库存;
+                wy = wc._oNowLib.库存ID;
             }
             else
             {

@@ -14,7 +14,7 @@ namespace Stock
             // Once the bill has any lines, the warehouse is locked.
             if (dgv_Main.Rows.Count > 0 && cb_仓库.Text != txt_仓库.Text)
             {
-                Frame.FrmMessageBox.ShowError("你已开单，不能更改仓库！");
+                new Frame.FrmD_CommonDialog().ShowMsg("你已开单，不能更改仓库！");
                 // txt_仓库 holds the last accepted warehouse, so restoring the combo from it undoes
                 // the change; the re-raised event then passes because both texts match.
                 cb_仓库.Text = txt_仓库.Text;
@@ -22,7 +22,7 @@ namespace Stock
             }
             if (dgv_Goods.ReadOnly && cb_仓库.Text != txt_仓库.Text)
             {
-                Frame.FrmMessageBox.ShowError("当前不能更改仓库！");
+                new Frame.FrmD_CommonDialog().ShowMsg("当前不能更改仓库！");
                 cb_仓库.Text = txt_仓库.Text;
                 return;
             }
@@ -42,7 +42,7 @@ namespace Stock
             int int_旧顾客ID;
             if (_oCustomer != null)
             {
-                int_旧顾客ID = _oCustomer.int_ID;
+                int_旧顾客ID = _oCustomer.顾客ID;
             }
             else
             {
@@ -63,7 +63,7 @@ namespace Stock
 
             // Passing true keeps the current salesperson unless the new customer has a default
             // one.
-            if (int_旧顾客ID != _oCustomer.int_ID)
+            if (int_旧顾客ID != _oCustomer.顾客ID)
             {
                 ShowCustomerInf(true);
             }
@@ -74,7 +74,7 @@ namespace Stock
 
             // Prices are recalculated only when the status label is set, the customer actually
             // changed and the bill has lines.
-            if (lb_状态.Text != "" && int_旧顾客ID != _oCustomer.int_ID && dgv_Main.Rows.Count != 0)
+            if (lb_状态.Text != "" && int_旧顾客ID != _oCustomer.顾客ID && dgv_Main.Rows.Count != 0)
             {
                 if (MessageBox.Show("改变顾客后带有折扣的商品将重新计算(原有手动调整价格不改变)，确定继续么？", "询问", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                 {
@@ -99,17 +99,16 @@ namespace Stock
         {
             if (_oCustomer != null)
             {
-                this.txt_顾客.Text = _oCustomer.str_姓名.ToString() + "(" + DataQuery.Select.CustomerType(_oCustomer.int_所属类型ID) + ")";
-                int int_顾客类型 = _oCustomer.int_所属类型ID;
-                Parameters.o_CustomerType oCustomerType
-                       = (Parameters.o_CustomerType)DataQuery.Select.CustomerTypeParameter(int_顾客类型.ToString());
+                int int_顾客类型 = _oCustomer.顾客类型ID;
+                Parameters.o_CustomerType oCustomerType = biz_CustomerType.Query_oByID(int_顾客类型.ToString());
+                this.txt_顾客.Text = _oCustomer.顾客名称 + "(" + (oCustomerType == null ? "" : oCustomerType.类型名称) + ")";
 
                 if (oCustomerType != null)
-                    txt_折扣.Text = (oCustomerType.dec_折扣率 * 100).ToString("0.##") + "%";
+                    txt_折扣.Text = (oCustomerType.折扣 * 100).ToString("0.##") + "%";
 
-                txt_积分.Text = _oCustomer.dec_当前总积分.ToString("0.##");
+                txt_积分.Text = _oCustomer.积分.ToString("0.##");
 
-                if (!is切换顾客 || _oCustomer.int_默认业务员ID != 0)
+                if (!is切换顾客 || _oCustomer.默认业务员ID != 0)
                     Set_默认业务员(_oCustomer);
             }
             else
@@ -129,9 +128,9 @@ namespace Stock
         /// </summary>
         public void Set_默认业务员(o_Customer customer)
         {
-            if (customer != null && customer.int_默认业务员ID > 0)
+            if (customer != null && customer.默认业务员ID > 0)
             {
-                cb_业务员.SelectID(customer.int_默认业务员ID);
+                cb_业务员.SelectedValue = customer.默认业务员ID;
             }
             else if (Frame.global_Set.int_本机默认业务员ID == 0)
             {
@@ -139,7 +138,7 @@ namespace Stock
             }
             else
             {
-                cb_业务员.SelectID(Frame.global_Set.int_本机默认业务员ID);
+                cb_业务员.SelectedValue = Frame.global_Set.int_本机默认业务员ID;
             }
 
         }
@@ -154,7 +153,7 @@ namespace Stock
 
             if (this.cb_仓库.SelectedValue == null)
             {
-                Frame.FrmMessageBox.ShowError("请先选择仓库！");
+                new Frame.FrmD_CommonDialog().ShowMsg("请先选择仓库！");
                 // An empty result means no warehouse is selected; the error has already been
                 // shown.
                 return "";
@@ -167,7 +166,7 @@ namespace Stock
 
             // Quotes are doubled for the SQL literal; this excludes the current line's own
             // "warehouseID-serial" key, where a null serial compares as '0'.
-            string str_序列号 = Convert.ToString(((o_POSBill)dgv_Main.CurrentRow.DataBoundItem).aSerialNum).Replace("'", "''");
+            string str_序列号 = (getCellText(dgv_Main.CurrentRow.Cells["仓库ID"]) + "-" + getCellText(dgv_Main.CurrentRow.Cells["批号"])).Replace("'", "''");
             if (lb_状态.Text != "")
             {
                 // Account bills match from any warehouse; other bills only from the selected one.

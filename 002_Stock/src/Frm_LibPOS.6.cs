@@ -44,7 +44,7 @@ namespace Stock
                 return;
             }
             // An empty cell converts to 0 and counts as a normal sale.
-            bool is_赠品Now = Convert.ToInt32(dgv_Main.CurrentRow.Cells[(int)enum_GoodsIndex.赠品].Value) == 1;
+            bool is_赠品Now = Convert.ToInt32(dgv_Main.CurrentRow.Cells["赠品标志"].Value) == 1;
             goodsPriceFor_赠品设置(!is_赠品Now);
         }
 
@@ -61,9 +61,9 @@ namespace Stock
                 return;
 
             decimal 销售金额 = 0;
-            decimal 零售价 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[(int)enum_GoodsIndex.零售价].Value);
-            decimal 卖价 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[(int)enum_GoodsIndex.卖价].Value);
-            bool is_赠品Now = Convert.ToInt32(dgv_Main.CurrentRow.Cells[(int)enum_GoodsIndex.赠品].Value) == 1;
+            decimal 零售价 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["零售价"].Value);
+            decimal 卖价 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["单价"].Value);
+            bool is_赠品Now = Convert.ToInt32(dgv_Main.CurrentRow.Cells["赠品标志"].Value) == 1;
             // Returns when the row is already in the requested mode, so the row is not rewritten.
             if (Is_赠品 == is_赠品Now)
                 return;
@@ -72,20 +72,20 @@ namespace Stock
             if (Is_赠品)
             {
                 卖价 = 0;
-                数量 = decimal.Parse(dgv_Main.CurrentRow.Cells[(int)enum_GoodsIndex.数量].Value.ToString());
+                数量 = decimal.Parse(dgv_Main.CurrentRow.Cells["数量"].Value.ToString());
             }
             else
             {
-                int intGoodsID = Convert.ToInt32(dgv_Main.CurrentRow.Cells[(int)enum_GoodsIndex.ID].Value);
-                Parameters.o_Goods o_g = (Parameters.o_Goods)Common.Fun_public_Forstock.getGoodsByID(intGoodsID.ToString());
+                int intGoodsID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value);
+                Parameters.o_Goods o_g = biz_Goods.Query_oByID(intGoodsID.ToString());
                 // Without a customer, 卖价 and 零售价 keep the values already in the row.
                 if (_oCustomer != null)
                 {
-                    int vipType = _oCustomer.VIPType;
-                    卖价 = Common.Fun_FormForCustomer.getVipPrice(vipType.ToString(), o_g.ID.ToString());
-                    零售价 = o_g.PricePolicy;
+                    int vipType = _oCustomer.顾客类型ID;
+                    卖价 = biz_Goods.f_获得会员价(vipType.ToString(), o_g.商品ID.ToString());
+                    零售价 = o_g.零售价;
                 }
-                数量 = decimal.Parse(dgv_Main.CurrentRow.Cells[(int)enum_GoodsIndex.数量].Value.ToString());
+                数量 = decimal.Parse(dgv_Main.CurrentRow.Cells["数量"].Value.ToString());
             }
             // Math.Round rounds half to even by default, so 2.665 becomes 2.66, not 2.67.
             销售金额 = Math.Round(卖价 * 数量, 2);
@@ -111,20 +111,19 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool Modify_赠品(bool Is_赠品, int iRowIndex, Decimal Price_卖价, Decimal Price_零售价, Decimal JinE_销售金额)
         {
-            dgv_Main.Rows[iRowIndex].Cells[(int)enum_GoodsIndex.卖价].Value = Price_卖价;
-            dgv_Main.Rows[iRowIndex].Cells[(int)enum_GoodsIndex.零售价].Value = (Price_零售价);
-            dgv_Main.Rows[iRowIndex].Cells[(int)enum_GoodsIndex.销售金额].Value = JinE_销售金额;
+            dgv_Main.Rows[iRowIndex].Cells["单价"].Value = Price_卖价;
+            dgv_Main.Rows[iRowIndex].Cells["零售价"].Value = (Price_零售价);
+            dgv_Main.Rows[iRowIndex].Cells["金额"].Value = JinE_销售金额;
 
-            Decimal 零售金额 = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells[(int)enum_GoodsIndex.零售金额].Value);
-            // 折扣 is the sale amount over the row's retail amount. A gift gives 0, and 卖价 8 × 数量 3
-            // = 24 against 零售金额 30 gives 0.8. A 零售金额 of zero throws DivideByZeroException.
-            Decimal 折扣 = JinE_销售金额 / 零售金额;
-
-            dgv_Main.Rows[iRowIndex].Cells[(int)enum_GoodsIndex.折扣].Value = (折扣);
+            // The discount (sale price over retail price) is worked out when the line is saved;
+            // here the profit follows the new amount: a gift's profit is minus its cost.
+            Decimal 成本金额 = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value);
+            dgv_Main.Rows[iRowIndex].Cells["利润"].Value = JinE_销售金额 - 成本金额;
+            set_要保存(iRowIndex);
 
             // Stored as 1 or 0. The checks in this file compare Convert.ToInt32 of this cell with
             // 1.
-            dgv_Main.Rows[iRowIndex].Cells[(int)enum_GoodsIndex.赠品].Value = (Is_赠品 ? 1 : 0);
+            dgv_Main.Rows[iRowIndex].Cells["赠品标志"].Value = (Is_赠品 ? 1 : 0);
 
             return true;
         }
@@ -141,7 +140,7 @@ namespace Stock
                 if (dgvr.IsNewRow)
                     continue;
 
-                if (Convert.ToInt32(dgv_Main.Rows[dgvr.Index].Cells[(int)enum_GoodsIndex.赠品].Value) != 1)
+                if (Convert.ToInt32(dgv_Main.Rows[dgvr.Index].Cells["赠品标志"].Value) != 1)
                 {
                     dgvr.DefaultCellStyle.BackColor = System.Drawing.Color.White;
                     // The selection colour matches the back colour so a selected row keeps its

@@ -18,7 +18,7 @@ namespace Stock
             if (check_商品列表零售价检查() == false)
                 return;
             SavePiaoSoldalix();
-            if (Parameters.My_System.SetBusyState(Parameters.My_System.BusyState_功能.收银) == false)
+            if (Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.收银) == false)
             {
                 MessageBox.Show("系统正忙,请稍后再试!");
                 return;
@@ -35,7 +35,7 @@ namespace Stock
                 return;
             if (_oCustomer == null)
             {
-                MessageBox.Show("收银台专用的!", str_Pub.GetSystemExtensionValue("MessageBoxWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("收银台专用的!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             string err = check_POS销售不允许使用序列号商品();
@@ -49,24 +49,24 @@ namespace Stock
 
             if (SavePiaoSoldalix() == false)
                 return;
-            if (_oPiaoOut.s_票号 == "")
+            if (_oPiaoOut.票号 == "")
                 return;
 
             // 重新读取单据
-            _oPiaoOut = Parameters.o_Piao_Out.GetModel(" Id = " + _oPiaoOut.Id.ToString());
+            _oPiaoOut = biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
             if (_oPiaoOut == null)
             {
                 MessageBox.Show("请先进入销售页面,操作会话!",
-                      str_Pub.GetSystemExtensionValue("MessageBoxWarning"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                      "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return;
             }
-            // Only a ticket that has no reviewer and no payee is re-dated, so an unfinished sale
+            // Only a ticket that is still a draft and has no payee is re-dated, so an unfinished sale
             // started on an earlier day is dated on the day it is paid.
-            if (_oPiaoOut.s_审核人 == "" && _oPiaoOut.s_收款人 == "" && _oPiaoOut.d_制票日期 != DateTime.Now.Date)
+            if (_oPiaoOut.票状态 == FrmState.新增 && _oPiaoOut.收款员 == "" && _oPiaoOut.日期 != DateTime.Now.Date)
             {
-                _oPiaoOut.d_制票日期 = DateTime.Now.Date;
-                if (_oPiaoOut.Update("制票日期") == false)
+                _oPiaoOut.日期 = DateTime.Now.Date;
+                if (biz_Piao_Out.Modify(_oPiaoOut, "日期") == false)
                 {
                     MessageBox.Show("更新制票日期失败!");
                     return;
@@ -84,25 +84,25 @@ namespace Stock
                 {
                     if (dgvr == null)
                         continue;
-                    if (dgvr.Cells["dgv_数量"].Value == null)
+                    if (dgvr.Cells["数量"].Value == null)
                         continue;
-                    if (dgvr.Cells["dgv_单价"].Value == null)
+                    if (dgvr.Cells["单价"].Value == null)
                         continue;
-                    if (dgvr.Cells["dgv_成本价"].Value == null)
+                    if (dgvr.Cells["进价"].Value == null)
                         continue;
                     // The price, cost and quantity cells must hold numeric text.
-                    decimal 单价 = Convert.ToDecimal(dgvr.Cells["dgv_单价"].Value.ToString());
-                    decimal 成本价 = Convert.ToDecimal(dgvr.Cells["dgv_成本价"].Value.ToString());
-                    decimal 数量 = Convert.ToDecimal(dgvr.Cells["dgv_数量"].Value.ToString());
-                    string 名称 = dgvr.Cells["dgv_名称"].Value.ToString();
-                    if (dgvr.Cells["dgv_规格"].Value.ToString().Trim() != "")
-                        名称 = 名称 + " " + dgvr.Cells["dgv_规格"].Value.ToString().Trim() + " ";
+                    decimal 单价 = Convert.ToDecimal(dgvr.Cells["单价"].Value.ToString());
+                    decimal 成本价 = Convert.ToDecimal(dgvr.Cells["进价"].Value.ToString());
+                    decimal 数量 = Convert.ToDecimal(dgvr.Cells["数量"].Value.ToString());
+                    string 名称 = dgvr.Cells["品名"].Value.ToString();
+                    if (Convert.ToString(dgvr.Cells["规格"].Value).Trim() != "")
+                        名称 = 名称 + " " + dgvr.Cells["规格"].Value.ToString().Trim() + " ";
 
                     if (数量 <= 0)
                         err_num = err_num + 名称 + "数量必须大于零!\r\n";
 
                     // 赠品不检查售价
-                    if (Convert.ToInt32(dgvr.Cells["dgv_是否赠品"].Value) == 0 && 单价 < 成本价 && 单价 > 0)
+                    if (Convert.ToInt32(dgvr.Cells["赠品标志"].Value) == 0 && 单价 < 成本价 && 单价 > 0)
                     {
                         // With the below-cost right the line only needs confirming; without it the
                         // sale is blocked.
@@ -112,12 +112,12 @@ namespace Stock
                             err_num4 = err_num4 + 名称 + "售价低于成本价[" + 成本价.ToString("N2") + "],禁止销售!\r\n";
                     }
 
-                    string err_num1 = Check_指定行数量超过库存(pub.get_商品Id(dgvr));
+                    string err_num1 = Check_指定行数量超过库存(dgvr.Index);
                     if (err_num1 != "")
                     {
                         // When negative stock is allowed, an overdrawn line only needs confirming;
                         // otherwise it blocks the sale.
-                        if (Parameters.My_System._允许负库存销售)
+                        if (Frame.global_Set.Allow产生负库存)
                             err_num2 = err_num2 + err_num1 + "\r\n";//库存超出,可确认后继续
                         else
                             err_num = err_num + err_num1 + "\r\n";//库存超出
@@ -128,15 +128,15 @@ namespace Stock
             // confirm a sale that is then refused.
             if (err_num != "")
             {
-                MessageBox.Show(err_num, str_Pub.GetSystemExtensionValue("MessageBoxWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(err_num, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             if (err_num4 != "")
             {
-                MessageBox.Show(err_num4, str_Pub.GetSystemExtensionValue("MessageBoxWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(err_num4, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            string err_piao = _oPiaoOut.CheckPiao();
+            string err_piao = new db_Piao_Out().Check_票帐数据一致性(_oPiaoOut.销售票ID);
             if (err_piao != "")
             {
                 MessageBox.Show(err_piao);
@@ -145,17 +145,17 @@ namespace Stock
             if (err_num2 != "")
             {
                 // The default button is No, so pressing Enter cancels the sale.
-                if (MessageBox.Show(err_num2, str_Pub.GetSystemExtensionValue("MessageBoxWarning"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                if (MessageBox.Show(err_num2, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     return;
             }
             if (err_num3 != "")
             {
-                if (MessageBox.Show(err_num3, str_Pub.GetSystemExtensionValue("MessageBoxWarning"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                if (MessageBox.Show(err_num3, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     return;
             }
             if (lb_状态.Text != "")
             {
-                System.Data.DataTable dt = _oPiaoOut.GetData_整单提示();
+                System.Data.DataTable dt = Parameters.XiaoShou.销售出库.Check_超期销售退货(_oPiaoOut);
                 if (dt != null && dt.Rows.Count != 0)
                 {
                     // 显示款项应收
@@ -169,10 +169,10 @@ namespace Stock
 
             Finance.FrmD_销售_Pay frm = new Finance.FrmD_销售_Pay();
             frm._PiaoType = (string.IsNullOrEmpty(lb_状态.Text) ? "销售" : "销售+现金");
-            frm._YingShouFuJinE = _oPiaoOut.ShiFuJinE_Decimal;
+            frm._YingShouFuJinE = _oPiaoOut.销售金额;
             frm._oCustomer = _oCustomer;
-            frm._日期 = _oPiaoOut.d_制票日期.Date;
-            frm._票ID = _oPiaoOut.Id;
+            frm._日期 = _oPiaoOut.日期.Date;
+            frm._票ID = _oPiaoOut.销售票ID;
             frm._IS_POS销售 = true;
             if (frm.ShowDialog() == DialogResult.Cancel)
                 return;
@@ -182,10 +182,10 @@ namespace Stock
             string err_pay = frm.stru_销售收款.Save();
             if (err_pay != "")
             {
-                MessageBox.Show(err_pay, str_Pub.GetSystemExtensionValue("MessageBoxWarning"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(err_pay, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            if (Parameters.My_System.SetBusyState(Parameters.My_System.BusyState_功能.收银) == false)
+            if (Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.收银) == false)
             {
                 MessageBox.Show("系统正忙,请稍后再试!");
                 return;
@@ -195,14 +195,14 @@ namespace Stock
             try
             {
                 if (Frame.global_Set.iPrintPiaoWithPay == 1)
-                    Print(_oPiaoOut.Id.ToString(), false);
+                    Print(_oPiaoOut.销售票ID.ToString(), false);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
-            this.txt_总金额.LableLineText = "";
-            this.txt_总数量.LableLineText = "";
+            this.txt_总金额.Text = "";
+            this.txt_总数量.Text = "";
             InitWindowShow();
         }
 

@@ -24,50 +24,50 @@ namespace Stock
             SavePiaoSoldalix();
             //
             FrmD_ChoosePiaoOut f_c = new FrmD_ChoosePiaoOut(false);
-            f_c._strPiaoState = "10";//未付款
-            // An empty lb_状态 selects store sales bills; any other text selects credit bills.
-            f_c._strPiaoType = (lb_状态.Text == "" ? "三联门店销售单" : "赊销单");
+            f_c._strPiaoState = FrmState.新增;//未付款
+            // An empty lb_状态 selects sales bills; any other text (退货) selects return bills.
+            f_c._strPiaoType = (lb_状态.Text == "" ? "销售" : "退货");
             if (f_c.ShowDialog() == DialogResult.Cancel) return false;
 
-            int piaoID = Strings.StrToInt(f_c._strPiaoID);
+            int piaoID = DataType.strToInt(f_c._strPiaoID);
             // A busy bill only raises a warning; loading still goes on.
-            if (!check_IsBusyForm(My_System.BusyState_功能.门店调单, piaoID))
-                FrmMessageBox.ShowDialog("单号：" + piaoID.ToString(), true);
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.门店调单, piaoID))
+                new FrmD_CommonDialog().ShowMsg("单号：" + piaoID.ToString());
 
-            _oPiaoOut = (o_Piao_Out)o_Piao_Out.GetPiaoInfo(f_c._strPiaoID);
+            _oPiaoOut = biz_Piao_Out.Query_oByID(f_c._strPiaoID);
             if (_oPiaoOut == null)
             {
                 MessageBox.Show("未找到该单据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            // The dialog asks for state "10", but the loaded record is checked again and rejected
-            // if it is in state "11".
-            if (_oPiaoOut.sPiaoState == "11")
+            // The dialog asks for drafts, but the loaded record is checked again and rejected
+            // if it has been audited.
+            if (_oPiaoOut.票状态 == FrmState.审)
             {
-                FrmMessageBox.ShowDialog("已经保存的单据不能作废，要修改码单请使用右方菜单中的改单功能！");
+                new FrmD_CommonDialog().ShowMsg("已经保存的单据不能作废，要修改码单请使用右方菜单中的改单功能！");
                 return false;
             }
             //
-            if (_oPiaoOut.iCustomerID > 0)
-                _oCustomer = (o_Customer)o_Customer.GetInfo(_oPiaoOut.iCustomerID.ToString());
+            if (_oPiaoOut.顾客ID > 0)
+                _oCustomer = biz_Customer.Query_oByID(_oPiaoOut.顾客ID.ToString());
             ShowCustomerInf(false);
             //
-            txt_单号.Set_Value(_oPiaoOut.sPiaoHao);
-            cb_业务员.Set_Value(_oPiaoOut.i90028);
+            txt_单号.Text = _oPiaoOut.票号;
+            cb_业务员.Text = _oPiaoOut.业务员;
 
             if (cb_仓库.Items.Count != 0)
                 cb_仓库.SelectedIndex = 0;
-            cb_仓库.SelectedValue = _oPiaoOut.sAdd13;
+            cb_仓库.SelectedValue = _oPiaoOut.仓库ID;
             // The text box copies whatever the combo box ended up showing after the bill's store
             // was applied.
-            txt_仓库.Set_Value(cb_仓库.Text);
-            txt_备注.Set_Value(_oPiaoOut.sPiaoBeiZhu);
+            txt_仓库.Text = cb_仓库.Text;
+            txt_备注.Text = _oPiaoOut.备注;
 
             showDgv(_oPiaoOut);
             setRedColorRow_赠品();
 
             //设置单据状态
-            _WindowState = "调单";
+            _WindowState = Enum_State.已保存.ToString();
             return true;
         }
         #endregion
@@ -88,20 +88,20 @@ namespace Stock
         private void PrintRepeat()
         {
             FrmD_ChoosePiaoOut f_c = new FrmD_ChoosePiaoOut(true);
-            f_c._strPiaoState = "11";//已结清
-            f_c._strPiaoType = (lb_状态.Text == "" ? "三联门店销售单" : "赊销单");
+            f_c._strPiaoState = FrmState.审;//已结清
+            f_c._strPiaoType = (lb_状态.Text == "" ? "销售" : "退货");
 
             if (f_c.ShowDialog() == DialogResult.Cancel)
                 return;
-            o_Piao_Out o_pp = (o_Piao_Out)o_Piao_Out.GetPiaoInfo(f_c._strPiaoID);
-            Print(o_pp.iPiaoID.ToString(), true);
+            o_Piao_Out o_pp = biz_Piao_Out.Query_oByID(f_c._strPiaoID);
+            Print(o_pp.销售票ID.ToString(), true);
         }
 
         #region 打印
         private void Print(string strPiaoID, bool IsRepeat)
         {
-            int i_bh = Strings.StrToInt(strPiaoID);
-            // Zero passes this check, so only negative results from StrToInt skip printing.
+            int i_bh = DataType.strToInt(strPiaoID);
+            // Zero passes this check, so only negative results from strToInt skip printing.
             if (i_bh >= 0)
             {
                 if (global_Set.iAutoUnLockMoneyBox == 1)
@@ -112,7 +112,13 @@ namespace Stock
                         UnLockCash();
                 }
                 if (global_Set.iPrintPiaoWithPay == 1)//收银员打印票时是否打印收银票
-                    FastReport.ReportPrintPayTicket(i_bh, global_Set.sReportTitle1, global_Set.sReportTitle2, global_Set.sReportFootnote1, global_Set.sReportFootnote2, false, global_Set.is_Pos显示打印预览);//打印收银票
+                {
+                    //打印收银票: a reprint goes through the repeat print, which counts it
+                    if (IsRepeat)
+                        ToPrint.print_销售单_重复打印(new List<int> { i_bh });
+                    else
+                        ToPrint.print_销售单(i_bh, "销售");
+                }
             }
         }
         #endregion
@@ -137,7 +143,7 @@ namespace Stock
             }
             catch (Exception ex)
             {
-                AddMsgLine(ex.Message.ToString());
+                MessageBox.Show(ex.Message.ToString());
             }
         }
         #endregion
@@ -157,7 +163,7 @@ namespace Stock
         {
             if (global_Set.sMoneyBoxPort == "无")
             {
-                FrmMessageBox.ShowDialog("未设置钱箱端口！");
+                new FrmD_CommonDialog().ShowMsg("未设置钱箱端口！");
                 return;
             }
             bool _flag = false;
@@ -180,11 +186,11 @@ namespace Stock
                 string str_打印机 = _printDoc.PrinterSettings.PrinterName;
                 // This raw string is sent straight to the printer's queue, so a drawer wired
                 // through the printer or USB opens without a serial port.
-                FastReport.NativeMethods.StreamWriteString(str_打印机, ((char)27).ToString() + "p" + ((char)0).ToString() + ((char)60).ToString() + ((char)255).ToString());             // 打开钱箱
+                NativeMethods.StreamWriteString(str_打印机, ((char)27).ToString() + "p" + ((char)0).ToString() + ((char)60).ToString() + ((char)255).ToString());             // 打开钱箱
             }
             else
             {
-                FastReport.NativeMethods.OpenMoneyBox(global_Set.sMoneyBoxPort);
+                NativeMethods.OpenMoneyBox(global_Set.sMoneyBoxPort);
             }
         }
 
@@ -192,7 +198,7 @@ namespace Stock
         {
             // Configured shortcuts are checked before the default keys below. A matching button is
             // clicked and the key is consumed.
-            string tmp_智能快捷键 = _postKey.get_快捷键_控件Name(keyData.ToString());
+            string tmp_智能快捷键 = _postKey.get按钮名称(keyData.ToString());
             if (tmp_智能快捷键 != "")
             {
                 // A Return shortcut is skipped while the goods list is open or a code is typed.
@@ -208,7 +214,8 @@ namespace Stock
                 List<ButtonX> vButtonList = getButtonXList();
                 foreach (ButtonX button in vButtonList)
                 {
-                    if (string.Equals(button.Name, tmp_智能快捷键))
+                    // The key names the button by its Tag, as initKey labels it.
+                    if (string.Equals(button.Tag.ToString(), tmp_智能快捷键))
                     {
                         button.PerformClick();
                         return true;
@@ -280,13 +287,13 @@ namespace Stock
                     return true;
                 // The new current cell is always the quantity column, and focus goes back to the
                 // code box so scanning can continue.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.CurrentRow.Index + 1].Cells["txt_数量"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.CurrentRow.Index + 1].Cells["数量"];
             }
             else
             {
                 if (dgv_Main.CurrentRow.Index == 0)
                     return true;
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.CurrentRow.Index - 1].Cells["txt_数量"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.CurrentRow.Index - 1].Cells["数量"];
             }
             dgv_Main.CurrentCell.Selected = true;
             txt_商品编码.SelectAll();
@@ -307,9 +314,9 @@ namespace Stock
         {
             // The open bill is saved before the busy state is checked, even when that check fails.
             SavePiaoSoldalix();
-            if (!check_Is_CurrentForm(My_System.BusyState_功能.门店调单))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.门店调单))
             {
-                FrmMessageBox.ShowDialog("窗体打开时异常！");
+                new FrmD_CommonDialog().ShowMsg("窗体打开时异常！");
             }
         }
 
@@ -317,7 +324,7 @@ namespace Stock
         {
             panel_Buttons.Visible = chk_显示提示.Checked;
             // The choice is stored in the registry as 1 or 0.
-            SetReg_Value(RegistrySubKey.全局设置.ToString(), "", RegistryValue.显示功能键.ToString(), chk_显示提示.Checked ? 1 : 0);
+            CommonX.SaveReg("全局设置", "", "显示功能键", chk_显示提示.Checked ? 1 : 0);
         }
 
         private void dgv_Main_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)

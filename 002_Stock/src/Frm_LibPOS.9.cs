@@ -15,11 +15,11 @@ namespace Stock
         private void InitWindowShow()
         {
             _oPiaoOut = null;
-            _WindowState = Frm_Base_Add_Update.iState_添加;
+            _WindowState = Enum_State.未保存.ToString();
             // The customer is set before its details are shown and before any line is priced.
-            _oCustomer = (o_Customer)get_Customer("DefaultCustomer");
+            _oCustomer = biz_Customer.GetDefaultCustomer();
             ShowCustomerInf(false);
-            txt_单号.Text = getNewBillNo("XSCK", DateTime.Now);
+            txt_单号.Text = Biz_Common.SelectMaxNum("Piao_Out", DateTime.Now);
             txt_备注.Text = "";
             showDgv(null);
             ShowLib();
@@ -35,7 +35,7 @@ namespace Stock
             dgv_Main.Rows.Clear();
             if (oPiaoOut != null)
             {
-                Read_Soldalix_To_Dgv(oPiaoOut.ID);
+                Read_Soldalix_To_Dgv(oPiaoOut.销售票ID);
             }
             setRedColorRow_赠品();
         }
@@ -53,8 +53,8 @@ namespace Stock
                 txt_总数量.Text = "0";
                 return;
             }
-            txt_总数量.Text = getColumnSum(dgv_Main, "cell10", "").ToString("#########0.00");
-            txt_总金额.Text = getColumnSum(dgv_Main, "cell11", "").ToString("#########0.00");
+            txt_总数量.Text = CommFun.GetSumFrom_Dgv(dgv_Main, "数量").ToString("#########0.00");
+            txt_总金额.Text = CommFun.GetSumFrom_Dgv(dgv_Main, "金额").ToString("#########0.00");
         }
         private bool ReCompute(int iRowIndex)
         {
@@ -62,36 +62,36 @@ namespace Stock
             {
                 return false;
             }
-            // Rows whose cell7 is 1 keep their entered price and amounts and still count as
-            // success.
-            if (Convert.ToInt32(dgv_Main.Rows[iRowIndex].Cells["cell7"].Value) == 1)
+            // Gift rows keep their entered price and amounts and still count as success.
+            if (Convert.ToInt32(dgv_Main.Rows[iRowIndex].Cells["赠品标志"].Value) == 1)
             {
                 return true;
             }
-            int iGoodsCode = Convert.ToInt32(dgv_Main.Rows[iRowIndex].Cells["jc_GoodsCode"].Value);
+            int iGoodsCode = Convert.ToInt32(dgv_Main.Rows[iRowIndex].Cells["商品ID"].Value);
             if (iGoodsCode < 1)
             {
                 return false;
             }
-            o_Goods oGoods = (o_Goods)get_Goods(iGoodsCode.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(iGoodsCode.ToString());
             decimal dSalesPrice;
             if (_oCustomer == null)
             {
-                // With no customer an empty customer ID is passed, so the price lookup gets no
-                // customer.
-                dSalesPrice = getGoodsPrice("", oGoods.ID.ToString());
+                // With no customer an empty customer type is passed, so the price lookup gives the
+                // plain retail price.
+                dSalesPrice = biz_Goods.f_获得会员价("", oGoods.商品ID.ToString());
             }
             else
             {
-                dSalesPrice = getGoodsPrice(_oCustomer.ID.ToString(), oGoods.ID.ToString());
+                dSalesPrice = biz_Goods.f_获得会员价(_oCustomer.顾客类型ID.ToString(), oGoods.商品ID.ToString());
             }
-            decimal dSalesCount = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells["cell10"].Value);
-            decimal dCostMoney = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells["cell12"].Value);
-            // cell12 holds the line's total cost, not a unit cost. Example: quantity 3 at 2.50
+            decimal dSalesCount = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells["数量"].Value);
+            decimal dCostMoney = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value);
+            // 成本金额 holds the line's total cost, not a unit cost. Example: quantity 3 at 2.50
             // gives amount 7.50; with cost 5.00 the profit is 2.50.
-            dgv_Main.Rows[iRowIndex].Cells["cell8"].Value = dSalesPrice;
-            dgv_Main.Rows[iRowIndex].Cells["cell11"].Value = Math.Round(dSalesCount * dSalesPrice, 2);
-            dgv_Main.Rows[iRowIndex].Cells["cell13"].Value = Math.Round(dSalesCount * dSalesPrice - dCostMoney, 2);
+            dgv_Main.Rows[iRowIndex].Cells["单价"].Value = dSalesPrice;
+            dgv_Main.Rows[iRowIndex].Cells["金额"].Value = Math.Round(dSalesCount * dSalesPrice, 2);
+            dgv_Main.Rows[iRowIndex].Cells["利润"].Value = Math.Round(dSalesCount * dSalesPrice - dCostMoney, 2);
+            set_要保存(iRowIndex);
             return true;
         }
         private string Check_指定行数量超过库存(int iCurrentRowIndex)
@@ -101,13 +101,17 @@ namespace Stock
             {
                 return "";
             }
-            // Rows whose cell0 is 1 skip the stock check.
-            if (Convert.ToInt32(dgv_Main.Rows[iCurrentRowIndex].Cells["cell0"].Value) == 1)
+            // Goods that are not kept in stock skip the stock check.
+            if (Convert.ToInt32(dgv_Main.Rows[iCurrentRowIndex].Cells["不计算库存"].Value) == 1)
             {
                 return "";
             }
             DataGridViewCellCollection cells = dgv_Main.Rows[iCurrentRowIndex].Cells;
-            return (string)_EnumBase_Operate.checkGoods_StockCount(cells["jc_GoodsCode"].Value.ToString(), cb_仓库.SelectedValue.ToString(), cells["cell6"].Value.ToString(), Convert.ToInt32(cells["cell3"].Value).ToString(), Convert.ToDecimal(cells["cell1"].Value.ToString()), Convert.ToDecimal(cells["cell10"].Value.ToString()));
+            // The line's quantity is compared with the goods' stock in the chosen warehouse.
+            decimal deci_库存 = new db_NowLib().SelectByID_库存数量(Convert.ToInt32(cells["商品ID"].Value), Convert.ToInt32(cb_仓库.SelectedValue));
+            if (Convert.ToDecimal(cells["数量"].Value) <= deci_库存)
+                return "";
+            return cells["品名"].Value + "数量超过库存[" + deci_库存.ToString("0.##") + "]";
         }
         private bool SavePiaoSoldalix()
         {
@@ -125,30 +129,23 @@ namespace Stock
             {
                 _oPiaoOut = new o_Piao_Out();
                 // The bill date is set only for a new slip, so a resaved slip keeps its date.
-                _oPiaoOut.BillDate = DateTime.Now.Date;
+                _oPiaoOut.日期 = DateTime.Now.Date;
+                _oPiaoOut.时间 = DateTime.Now;
             }
-            _oPiaoOut.Remark = "";
-            _oPiaoOut.SalesMan = cb_业务员.Text;
-            _oPiaoOut.Operator = o_Public_Var_Value.user_Name;
-            _oPiaoOut.CustomerID = _oCustomer == null ? 0 : _oCustomer.ID;
-            _oPiaoOut.OperatorID = o_Public_Var_Value.user_ID;
-            _oPiaoOut.GoodsCount = count;
-            _oPiaoOut.OutMoney = sumOutJinE;
-            _oPiaoOut.InMoney = sumInJinE;
-            // An empty status label saves as finished ("已完成"), anything else as pending ("待处理").
-            _oPiaoOut.Status = lb_状态.Text == "" ? "已完成" : "待处理";
-            _oPiaoOut.Profit = sumOutJinE - sumInJinE;
-            _oPiaoOut.BillType = "";
-            _oPiaoOut.Remark = txt_备注.Text;
-            if (o_Public_Var_Value.shop_ID != 0 && o_Public_Var_Value.isShop)
-            {
-                _oPiaoOut.ShopID = o_Public_Var_Value.shop_ID;
-            }
-            else
-            {
-                _oPiaoOut.ShopID = Convert.ToInt32(cb_仓库.SelectedValue);
-                _oPiaoOut.StoreID = Convert.ToInt32(cb_仓库.SelectedValue);
-            }
+            _oPiaoOut.备注 = "";
+            _oPiaoOut.业务员 = cb_业务员.Text;
+            _oPiaoOut.操作员 = global_Set.sNowOperatorName;
+            _oPiaoOut.顾客ID = _oCustomer == null ? 0 : _oCustomer.顾客ID;
+            _oPiaoOut.品种数 = count;
+            _oPiaoOut.销售金额 = sumOutJinE;
+            _oPiaoOut.成本金额 = sumInJinE;
+            // The slip stays a draft until payment audits it.
+            _oPiaoOut.票状态 = FrmState.新增;
+            _oPiaoOut.利润 = sumOutJinE - sumInJinE;
+            // An empty status label is a sale, any other text (退货) a return.
+            _oPiaoOut.销售方式 = lb_状态.Text == "" ? "销售" : "退货";
+            _oPiaoOut.备注 = txt_备注.Text;
+            _oPiaoOut.仓库ID = Convert.ToInt32(cb_仓库.SelectedValue);
             // The save works on the ID held in _oPiaoOut; the reload below needs it.
             String sError = Save_PiaoSoldalix_销售出库(_oPiaoOut, _WindowState);
             if (sError != "")
@@ -156,15 +153,15 @@ namespace Stock
                 MessageBox.Show(sError);
                 return false;
             }
-            _WindowState = Frm_Base_Add_Update.iState_浏览;
-            int iPiaoID = _oPiaoOut.ID;
+            _WindowState = Enum_State.已保存.ToString();
+            int iPiaoID = _oPiaoOut.销售票ID;
             // If the reload finds nothing, the in-memory slip stays current.
-            o_Piao_Out oSaved = (o_Piao_Out)get_PiaoOut(iPiaoID.ToString());
+            o_Piao_Out oSaved = biz_Piao_Out.Query_oByID(iPiaoID.ToString());
             if (oSaved != null)
             {
                 _oPiaoOut = oSaved;
             }
-            txt_单号.Text = _oPiaoOut.BillNo;
+            txt_单号.Text = _oPiaoOut.票号;
             return true;
         }
 
@@ -179,14 +176,14 @@ namespace Stock
                 }
                 // Incomplete rows are reported by their 1-based position and left out of the count
                 // and both totals.
-                if (getCellText(r.Cells["jc_GoodsCode"]) == "" || getCellText(r.Cells["cell2"]) == "" || getCellText(r.Cells["cell10"]) == "")
+                if (getCellText(r.Cells["商品ID"]) == "" || getCellText(r.Cells["品名"]) == "" || getCellText(r.Cells["数量"]) == "")
                 {
                     strError = string.Concat(strError, (r.Index + 1).ToString(), "行");
                     continue;
                 }
                 count = count + 1;
-                sumOutJinE += Convert.ToDecimal(r.Cells["cell11"].Value);
-                sumInJinE += Convert.ToDecimal(r.Cells["cell12"].Value);
+                sumOutJinE += Convert.ToDecimal(r.Cells["金额"].Value);
+                sumInJinE += Convert.ToDecimal(r.Cells["成本金额"].Value);
             }
             // With no complete rows the grid is cleared, even if incomplete rows were present.
             if (count == 0)

@@ -129,7 +129,7 @@ namespace Stock
 
         private void Read_Soldalix_To_Dgv(int outPiaoID)
         {
-            DataSet ds = (DataSet)new db_Soldalix_Out().ExecuteScalar_OneHaveTrans(outPiaoID.ToString());
+            DataSet ds = new db_Soldalix_Out().SelectBy_OutPiaoID(outPiaoID.ToString());
             // A null result or an empty DataSet adds nothing. Rows are appended to the grid, not
             // replacing it.
             if (ds == null) return;
@@ -151,25 +151,32 @@ namespace Stock
 
             // The stored line's ID goes into 销售帐ID so that later saves can identify the existing
             // line.
-            dgvRow.Cells["销售帐ID"].Value = DataRow["ID"];
+            dgvRow.Cells["销售帐ID"].Value = DataRow["销售帐ID"];
             dgvRow.Cells["销售票ID"].Value = DataRow["销售票ID"];
-            dgvRow.Cells["条码"].Value = DataRow["条码"];
-            dgvRow.Cells["拼音码"].Value = DataRow["拼音码"];
+            // The stored line holds the goods' ID only; its descriptive fields come from the goods.
+            o_Goods oGoods = biz_Goods.Query_oByID(DataRow["商品ID"].ToString()) ?? new o_Goods();
+            dgvRow.Cells["条码"].Value = oGoods.条码;
+            dgvRow.Cells["拼音码"].Value = oGoods.拼音码;
 
             dgvRow.Cells["商品ID"].Value = DataRow["商品ID"];
             dgvRow.Cells["仓库ID"].Value = DataRow["仓库ID"];
             //费用项目
-            dgvRow.Cells["品名"].Value = DataRow["品名"];
-            dgvRow.Cells["规格"].Value = DataRow["规格"];
-            dgvRow.Cells["单位"].Value = DataRow["单位"];
+            dgvRow.Cells["品名"].Value = oGoods.品名;
+            dgvRow.Cells["规格"].Value = oGoods.规格;
+            dgvRow.Cells["单位"].Value = oGoods.单位;
 
-            dgvRow.Cells["品牌"].Value = DataRow["品牌"];
-            dgvRow.Cells["仓库"].Value = DataRow["仓库"];
+            dgvRow.Cells["品牌"].Value = oGoods.品牌;
+            o_Lib oLib = biz_Lib.Query_oByID(DataRow["仓库ID"].ToString());
+            dgvRow.Cells["仓库"].Value = oLib == null ? "" : oLib.仓库名称;
 
-            dgvRow.Cells["单价"].Value = DataRow["单价"];
+            dgvRow.Cells["单价"].Value = DataRow["卖价"];
             dgvRow.Cells["数量"].Value = DataRow["数量"];
-            dgvRow.Cells["零售价"].Value = DataRow["零售价"];
-            dgvRow.Cells["金额"].Value = DataRow["金额"];
+            dgvRow.Cells["零售价"].Value = DataRow["折前售价"];
+            dgvRow.Cells["金额"].Value = DataRow["销售金额"];
+            dgvRow.Cells["进价"].Value = DataRow["进价"];
+            dgvRow.Cells["成本金额"].Value = DataRow["成本金额"];
+            dgvRow.Cells["利润"].Value = DataRow["利润"];
+            dgvRow.Cells["不计算库存"].Value = oGoods.不计算库存;
 
             dgvRow.Cells["批号"].Value = DataRow["批号"];
             dgvRow.Cells["有效期"].Value = DataRow["有效期"];
@@ -186,51 +193,51 @@ namespace Stock
         {
             // Header insert or update, stock-state sync and line writes share this one
             // transaction, so a failure at any step rolls back all of them.
-            My_System.BeginTransaction();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 // Only 完成新增 inserts a header and only 完成修改 updates one. For any other SaveState
                 // the header is left alone, but the lines are still saved.
-                if (SaveState == Out_SaveState.完成新增.ToString())   //新增销售帐无库存检查
+                if (SaveState == Enum_State.未保存.ToString())   //新增销售帐无库存检查
                 {
                     int OutPiaoID = 0;
                     //以下给单据编码赋值
-                    oPiaoOut.编码 = ((o_Piao_ID_ID)new DataQuery.db_Piao("原始单据").ExecuteScalar_OneHaveTrans(((int)my_BaseConfig._BaseSet.WindowID).ToString())).销售单ID.ToString();
+                    oPiaoOut.票号 = Biz_Common.SelectMaxNum("Piao_Out", DateTime.Now);
                     if (!biz_Piao_Out.Add(oPiaoOut, ref OutPiaoID))
                     {
                         throw new Exception($"Sorry!添加销售出库单失败");
                     }
                     // The new header ID is copied back so the rows stamped below point at the
                     // inserted header.
-                    oPiaoOut.销售出库ID = OutPiaoID;
+                    oPiaoOut.销售票ID = OutPiaoID;
 
                     //挂单不减库存
-                    if (oPiaoOut.状态 == "正常" && !My_System.RefrashBusyState(My_System.BusyState_功能.销售需出库, _oPiaoOut.销售出库ID)) throw new Exception($"Sorry!同步销售出库状态失败");
+                    if (oPiaoOut.票状态 == FrmState.新增 && !Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售需出库, oPiaoOut.销售票ID)) throw new Exception($"Sorry!同步销售出库状态失败");
                 }
 
-                if (SaveState == Out_SaveState.完成修改.ToString())
+                if (SaveState == Enum_State.已保存.ToString())
                 {
                     // An update requires a header that has already been saved, with an ID of at
                     // least 1.
-                    if (oPiaoOut.销售出库ID < 1) throw new Exception($"没有销售出库ID，不能从修改状态转为完成。");//完成修改状态下，出库单ID已经加载了
-                    o_Piao_Out oPiao = (o_Piao_Out)new db_Piao_Out().ReadOne_OneHaveTrans(_oPiaoOut.销售出库ID.ToString());
+                    if (oPiaoOut.销售票ID < 1) throw new Exception($"没有销售出库ID，不能从修改状态转为完成。");//完成修改状态下，出库单ID已经加载了
+                    o_Piao_Out oPiao = biz_Piao_Out.Query_oByID(oPiaoOut.销售票ID.ToString());
                     if (oPiao == null) throw new Exception($"无法读取出库单的单据信息。");
                     // The stored copy is read again inside the transaction, and the update is
-                    // refused while it is still 修改中.
-                    if (oPiao.状态 == "修改中") throw new Exception($"出库单状态不对，不能将[完成修改]的单据更新到数据库。\r\n\r\n");
+                    // refused once the ticket has been audited.
+                    if (oPiao.票状态 == FrmState.审) throw new Exception($"出库单状态不对，不能将[完成修改]的单据更新到数据库。\r\n\r\n");
 
-                    if (!biz_Piao_Out.Edit(oPiaoOut)) throw new Exception($"更新单据失败。");
+                    if (!biz_Piao_Out.Modify(oPiaoOut)) throw new Exception($"更新单据失败。");
                 }
 
                 //必须要这样写 销售帐ID可能造成循环
                 foreach (DataGridViewRow dgvRow in dgv_Main.Rows)
                 {
                     // Blank rows carry no line and are skipped here and in save_all_soldalix.
-                    if (IsBlankRow(dgvRow)) continue;
+                    if (dgvRow.IsNewRow || getCellText(dgvRow.Cells["商品ID"]) == "") continue;
 
                     // Every non-blank row gets the header ID in the grid, but only rows with a
                     // save state are written by save_all_soldalix.
-                    dgvRow.Cells["销售票ID"].Value = oPiaoOut.销售出库ID;
+                    dgvRow.Cells["销售票ID"].Value = oPiaoOut.销售票ID;
                 }
 
                 // This must run after the header branches, because the rows need the 销售出库ID that
@@ -243,14 +250,14 @@ namespace Stock
                 {
                     throw new Exception($"保存明细帐失败。\r\n\r\n因为:{str_result}");
                 }
-                My_System.Commit();
+                Frame.Database.base_db.dbFunction.Commit();
 
                 return "";
             }
             catch (Exception ex)
             {
-                My_System.RollBack(ex);
-                return ex.ToMyString();
+                Frame.Database.base_db.dbFunction.RollBack(ex);
+                return ex.Message;
             }
         }
 
@@ -261,31 +268,31 @@ namespace Stock
             {
                 foreach (DataGridViewRow dgvRow in dgv_Main.Rows)//全部行
                 {
-                    if (IsBlankRow(dgvRow)) continue;
+                    if (dgvRow.IsNewRow || getCellText(dgvRow.Cells["商品ID"]) == "") continue;
 
                     string state = getCellText(dgvRow.Cells["要保存吗"]);
                     // Only rows marked in 要保存吗 are written. Add_NewRow sets it to "", so lines
                     // loaded from the database are not written again unless something marks them.
                     if (state == "") continue;
 
-                    if (state == Soldalix_SaveState.修改.ToString() && !saveRow(dgvRow, Soldalix_SaveState.修改.ToString()))
+                    if (state == "修改" && !saveRow(dgvRow, "修改"))
                     {
                         throw new Exception($"因为:保存方式为[修改]的帐 保存失败。");
                     }
 
-                    if (state == string.Empty && !saveRow(dgvRow, Soldalix_SaveState.新增.ToString()))
+                    if (state == "新增" && !saveRow(dgvRow, "新增"))
                     {
                         throw new Exception($"因为:发现保存方式为[新增]但原始单据ID不为0。\r\n那么可能会保存出两张各自独立的原始单据。");
                     }
                 }
-                // A non-null entry only shows a message and does not fail the save. The list is
+                // A failed delete only shows a message and does not fail the save. The list is
                 // cleared only when no row failed before this point.
                 if (deleted_帐.Count > 0)//用于在新增状态保存被过滤掉的帐
                 {
                     for (int i = 0; i < deleted_帐.Count; i++)
                     {
                         str_result = (string)deleted_帐[i];
-                        if (!str_result.IsNull())
+                        if (!biz_Soldalix_Out.Delete(str_result))
                             MessageBox.Show($"因为:[新增帐时]被移除的帐--保存时 没有成功删除");
                     }
                     deleted_帐.Clear();
@@ -296,7 +303,7 @@ namespace Stock
             {
                 // A failure is returned as text. The caller treats any non-empty text as a failure
                 // and rolls back.
-                return ex.ToMyString();
+                return ex.Message;
             }
         }
     }

@@ -27,28 +27,28 @@ namespace Stock
             decimal deci_称价_本行更换 = 0.00M;
             string str_提示 = "";
 
-            oGoods = (Parameters.o_Goods)dtRepOfGoods.Get对象(int_商品ID.ToString());
+            oGoods = Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {
                 MessageBox.Show(string.Concat("指定商品ID：", int_商品ID));
                 return;
             }
 
-            // Stock details are loaded only when this flag is 0. Otherwise oNowLib stays null and
-            // cost, batch, warehouse and column stay 0/"", so matching and the new row use those
+            // Stock details are loaded only for goods kept in stock. Otherwise oNowLib stays null and
+            // cost, batch, warehouse and supplier stay 0/"", so matching and the new row use those
             // defaults.
-            if (oGoods.int_库存不足报警 == 0)
+            if (oGoods.不计算库存 == 0)
             {
-                oNowLib = (Parameters.o_NowLib)dtRepOfNowLib.Get对象(int_库存ID.ToString());
+                oNowLib = Parameters.biz_NowLib.Query_oByID(int_库存ID.ToString());
                 if (oNowLib == null)
                 {
                     MessageBox.Show("指定库存信息不存在！");
                     return;
                 }
-                deci_进价 = oNowLib.deci_进价;
-                str_批号 = oNowLib.str_批号;
-                int_仓库ID = oNowLib.int_仓库ID;
-                int_列ID = oNowLib.int_列ID;
+                deci_进价 = oNowLib.进价;
+                str_批号 = oNowLib.批号;
+                int_仓库ID = oNowLib.仓库ID;
+                int_列ID = oNowLib.供应商ID;
             }
 
             //如果是称重商品  取出
@@ -62,7 +62,7 @@ namespace Stock
                 }
                 else
                 {
-                    deci_称价_本行更换 = Convert.ToDecimal(Get_客户商品价格(_oCustomer.int_价格级别.ToString(), int_商品ID.ToString()));
+                    deci_称价_本行更换 = Convert.ToDecimal(Parameters.biz_Goods.f_获得会员价(_oCustomer.顾客类型ID.ToString(), int_商品ID.ToString()));
                 }
                 // Rejects a zero or negative price before it is used as the divisor below.
                 if (deci_称价_本行更换 <= 0)
@@ -75,7 +75,7 @@ namespace Stock
                 deci_数量 = _deci_电子称总金额_当前商品 / deci_称价_本行更换;
             }
 
-            int_指定行 = Get_商品所在行(dgv_Main, oGoods.int_商品ID, int_列ID, int_仓库ID, deci_进价, str_批号);
+            int_指定行 = Get_商品所在行(dgv_Main, oGoods.商品ID, int_列ID, int_仓库ID, deci_进价, str_批号);
             // A new line is added when no matching line exists, or when the setting asks for a
             // separate line on every pick.
             if (int_指定行 < 0 || Frame.global_Set.addGoodsType == "新行")
@@ -97,7 +97,7 @@ namespace Stock
                 }
                 // The current quantity is read back from the grid cell, and the step is then added
                 // or taken away.
-                decimal deci_原数量 = decimal.Parse(dgv_Main.Rows[int_指定行].Cells["clm_YouHouShu"].Value.ToString());
+                decimal deci_原数量 = decimal.Parse(dgv_Main.Rows[int_指定行].Cells["数量"].Value.ToString());
                 decimal deci_增减 = lb_状态.Text == "退货" ? -1 : 1;
                 ModifyAmount(int_指定行, deci_原数量 + deci_增减);
             }
@@ -105,7 +105,7 @@ namespace Stock
             str_提示 = "";
             // Stock is checked only when negative stock sales are off. The message only warns, and
             // the line stays.
-            if (!IsAllow_负库存销售())
+            if (!Frame.global_Set.Allow产生负库存)
             {
                 str_提示 = Check_指定行数量超过库存(int_指定行);
                 if (str_提示 != "")
@@ -122,6 +122,26 @@ namespace Stock
         }
 
         #endregion ChooseCurrentGood_AddNewRow 选择当前商品---添加当前行
+
+        /// <summary>
+        /// 商品所在行: the first line of the same goods from the same stock batch (batch, cost,
+        /// supplier, and warehouse when the batch has one); -1 when there is none.
+        /// </summary>
+        int Get_商品所在行(DataGridView dgv, Int32 int_商品ID, Int32 int_供应商ID, Int32 int_仓库ID, decimal deci_进价, string str_批号)
+        {
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if (row.IsNewRow)
+                    continue;
+                if (Frame.DataType.int_from_obj(row.Cells["商品ID"].Value) == int_商品ID
+                    && (int_仓库ID == 0 || Frame.DataType.int_from_obj(row.Cells["仓库ID"].Value) == int_仓库ID)
+                    && Frame.DataType.int_from_obj(row.Cells["帐供应商ID"].Value) == int_供应商ID
+                    && Frame.DataType.decimal_from_obj(row.Cells["进价"].Value) == deci_进价
+                    && getCellText(row.Cells["批号"]).Trim() == (str_批号 ?? "").Trim())
+                    return row.Index;
+            }
+            return -1;
+        }
 
         #region AddNewRow增加商品明细行
         /// <summary>
@@ -171,15 +191,15 @@ namespace Stock
                 MessageBox.Show("请先选择客户！");
                 return;
             }
-            decimal deci_商品卖价 = get_通过计算获取商品卖价(dgv_Goods.CurrentRow.Cells["clm_Goods_ID"].Value.ToString().Trim());
+            decimal deci_商品卖价 = get_通过计算获取商品卖价(Convert.ToInt32(dgv_Goods.CurrentRow.Cells["_商品ID"].Value));
             // A zero price stops the pick only for users without the right to change sale prices.
             if (!_IsHave_修改销售价权 && deci_商品卖价 == 0)
             {
                 MessageBox.Show("零售价不能为0！");
                 return;
             }
-            Int_商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["clm_Goods_ID"].Value);
-            Int_库存ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["clm_NKCP_ID"].Value);
+            Int_商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["_商品ID"].Value);
+            Int_库存ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["_库存ID"].Value);
             ChooseCurrentGood_AddNewRow(Int_商品ID, Int_库存ID);
             // Totals are refreshed after every pick, whether it added or changed a line.
             set_刷新合计();
@@ -204,23 +224,23 @@ namespace Stock
                 }
                 // Returns the message for the first failing line. An empty string means every line
                 // passed.
-                intGoodID = Convert.ToInt32(dgvRow.Cells["clm_SPID"].Value);
-                oGoods = (Parameters.o_Goods)dtRepOfGoods.Get对象(intGoodID.ToString());
+                intGoodID = Convert.ToInt32(dgvRow.Cells["商品ID"].Value);
+                oGoods = Parameters.biz_Goods.Query_oByID(intGoodID.ToString());
                 if ((object)oGoods == null)
                 {
                     str_提示 = string.Concat("指定商品ID：", intGoodID);
                     return str_提示;
                 }
-                if (oGoods.int_是否序列号商品 != 1)
+                if (oGoods.启用序列号 != 1)
                 {
                     continue;
                 }
                 str_提 = new string[6];
-                str_提[0] = oGoods.str_商品名称;
+                str_提[0] = oGoods.品名;
                 str_提[1] = ":";
-                str_提[2] = oGoods.str_商品代码;
+                str_提[2] = oGoods.商家编码;
                 str_提[3] = ":";
-                str_提[4] = oGoods.str_条形码;
+                str_提[4] = oGoods.条码;
                 str_提[5] = ":话费充值商品不允许POS销售！";
                 str_提示 = string.Concat(str_提);
                 return str_提示;
@@ -246,14 +266,15 @@ namespace Stock
                     continue;
                 }
                 // Lines without a valid item ID are skipped.
-                if (Convert.ToInt32(dgvRow.Cells["clm_SPID"].Value) < 1)
+                if (Convert.ToInt32(dgvRow.Cells["商品ID"].Value) < 1)
                 {
                     continue;
                 }
-                deci_优惠后金额 = Convert.ToDecimal(dgvRow.Cells["clm_YouHouJinE"].Value);
-                deci_商品卖价 = Convert.ToDecimal(dgvRow.Cells["clm_JinJia"].Value);
-                str_提示 = Convert.ToString(dgvRow.Cells["clm_SPMC"].Value);
-                str_提示 = str_提示 + (Convert.ToString(dgvRow.Cells["clm_SPMC"].Value).Trim() != "" ? string.Concat("(", Convert.ToString(dgvRow.Cells["clm_SPMC"].Value), ")") : "");
+                // The line's sale price (after discount) is checked against its cost price.
+                deci_优惠后金额 = Convert.ToDecimal(dgvRow.Cells["单价"].Value);
+                deci_商品卖价 = Convert.ToDecimal(dgvRow.Cells["进价"].Value);
+                str_提示 = Convert.ToString(dgvRow.Cells["品名"].Value);
+                str_提示 = str_提示 + (Convert.ToString(dgvRow.Cells["规格"].Value).Trim() != "" ? string.Concat("(", Convert.ToString(dgvRow.Cells["规格"].Value), ")") : "");
 
                 if (!_IsHave_修改销售价权)
                 {
@@ -268,15 +289,15 @@ namespace Stock
                 }
                 else if (deci_优惠后金额 == 0 && dgvRow.DefaultCellStyle.ForeColor == Color.Red)
                 {
-                    dgv_Main.CurrentCell = dgvRow.Cells["clm_SPMC"];
+                    dgv_Main.CurrentCell = dgvRow.Cells["品名"];
                     back_焦点返回编码输入框();
                     MessageBox.Show(str_提示 + "：零售价为0，请修改零售价！");
                     bool_输入有效金额 = false;
                     return bool_输入有效金额;
                 }
 
-                // Lines with a nonzero status in this column skip the below-cost check.
-                if (Convert.ToInt32(dgvRow.Cells["clm_HuaFei_YouHui_ZhuangTai"].Value) != 0)
+                // Gift lines skip the below-cost check.
+                if (Convert.ToInt32(dgvRow.Cells["赠品标志"].Value) != 0)
                 {
                     continue;
                 }
@@ -288,7 +309,7 @@ namespace Stock
                 // are blocked.
                 if (deci_优惠后金额 < deci_商品卖价 && deci_优惠后金额 != 0)
                 {
-                    dgv_Main.CurrentCell = dgvRow.Cells["clm_SPMC"];
+                    dgv_Main.CurrentCell = dgvRow.Cells["品名"];
                     back_焦点返回编码输入框();
                     MessageBox.Show(str_提示 + "：低于进价销售！");
                     bool_输入有效金额 = false;

@@ -1,296 +1,159 @@
 using System;
-using System.Windows.Forms;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
-using Parameters;
-using Frame;
+using System.Drawing;
+using System.Windows.Forms;
 using Common;
-using Finance;
-using RightManage;
+using Frame;
+using Parameters;
 
 namespace Stock
 {
-    public partial class Frm_ToLib_Edit : Frame.FrmBaseSizeFrame
+    public partial class Frm_ToLib_Edit : FrmBaseSizeFrame
     {
         private void btn_选择商品_Click(object sender, EventArgs e)
         {
-            if (dgv_Main.CurrentRow == null || dgv_Main.CurrentRow.Cells[2].Value == null)
-            {
-                SelectGoods("");
-            }
-            else
-            {
-                string str = dgv_Main.CurrentRow.Cells[2].Value.ToString();
-                SelectGoods(str);
-            }
+            SelectGoods(dgv_Main.CurrentRow == null ? "" : Convert.ToString(dgv_Main.CurrentRow.Cells["条码"].Value));
         }
 
         /// <summary>
-        /// 选择商品
+        /// Picks goods from the source warehouse's stock and puts them into the current row.
         /// </summary>
         private void SelectGoods(string strCode)
         {
-            // Without a current row the picker is never opened.
-            if (dgv_Main.CurrentRow == null)
+            if (_oLibFrom == null || _oPiaoTo == null || _oPiaoTo.票状态 != "草稿")
             {
                 return;
             }
-
-            FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX(); //开票商品添加改为批量添加
-
+            FrmD_SelectGoodsX frm = Common.CommonBiz.GetWindows_SelectGoods();
+            frm.set_窗口功能类型(Common.enum_选择商品类型.商品出库);
+            frm.set_仓库ID(_oLibFrom.仓库ID);
             frm._IniCode = strCode;
-            frm.set_批量添加(ref dgv_Main, "调库方式");
-            frm.set_进入模式(Common.enum_选择商品类型.按条形码号进入);
-            frm._IniLib = _oLibFrom.Lib_ID;
-
-            if (frm.ShowDialog() != DialogResult.OK)
+            if (frm.ShowDialog() != DialogResult.OK || frm._oGoods == null)
             {
-                // On cancel, focus returns to the code cell, column 2.
-                if (dgv_Main.CurrentRow.Cells[2].Visible)
-                {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[2];
-                }
+                return;
             }
-            else
+            // Goods kept without stock cannot be transferred.
+            if (frm._oGoods.不计算库存 == 1)
             {
-                Parameters.o_Goods oGoods = frm._oGoods;
-                Parameters.o_NowLib oNowLib = frm._oNowLib;
-
-                // Goods with Code_ID 1 are refused here, after the picker has already closed with
-                // OK.
-                if (oGoods.Code_ID == 1)
-                {
-                    MessageBox.Show("所选商品不能调库");
-                    return;
-                }
-
-                Add_一行商品(oGoods, oNowLib);
-
-                if (dgv_Main.CurrentRow.Cells["出库数量"].Visible)
-                {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["出库数量"];
-                }
+                MessageBox.Show("不计算库存的商品不能调库。");
+                return;
             }
-
-            // Editing restarts and totals refresh whether the picker was confirmed or cancelled.
-            dgv_Main.BeginEdit(true);
-            set_刷新合计(); //选完商品后立刻刷新合计信息
+            Add_一行商品(frm._oGoods, frm._oNowLib);
+            set_刷新合计();
         }
 
         /// <summary>
-        /// 审核单据
+        /// Saves the transfer and books it: a draft is sent out (and, outside chain mode, received
+        /// at once); a transfer that was sent out is received into the target warehouse.
         /// </summary>
         private void btn_审核_Click(object sender, EventArgs e)
         {
-            // A confirmed slip is left alone, so a second click cannot confirm it again.
-            if (_WindowState == "Modify")
-            {
-                return;
-            }
-
-            // With confirmation switched off or its level at zero or below, the slip goes through
-            // as "N" and skips every check in CheckPiaoTo.
-            if (!Frame.global_Set.Is_调库审核 || Frame.global_Set.调库审核级别 <= 0)
-            {
-                CheckPiaoTo("N");
-                return;
-            }
-
             if (_oPiaoTo == null)
             {
-                CheckPiaoTo("F");
                 return;
             }
-
-            // Only the "New" and "Add" states lead anywhere; any other state ignores the click.
-            if (_oPiaoTo.State == "New")
+            if (!DateFun.continue_DateError(dtp_日期.Value))
             {
-                CheckPiaoTo("F");
+                return;
             }
-            else if (_oPiaoTo.State == "Add")
+            if (_oPiaoTo.票状态 == "草稿")
             {
-                CheckPiaoTo("T");
+                string str_保存 = SaveNowPiao();
+                if (str_保存 != "")
+                {
+                    MessageBox.Show(str_保存, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+                string str_超出 = Check_数量是否超出库存();
+                if (str_超出 != "" && !global_Set.Allow产生负库存)
+                {
+                    MessageBox.Show(str_超出, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+                bool is连锁 = global_Set.is_连锁模式 && global_Set.LimitLibID > 0;
+                CheckPiaoTo(is连锁 ? "从本仓库调到目标仓" : "从本仓库调到目标仓,从其他仓库调入本仓库");
+            }
+            else if (_oPiaoTo.票状态 == "已调出")
+            {
+                CheckPiaoTo("从其他仓库调入本仓库");
             }
         }
 
         private void CheckPiaoTo(string s调库方式)
         {
-            // Only mode "F" runs the date, slip, save and stock checks; "N" and "T" go straight to
-            // the confirmation prompt.
-            if (s调库方式 == "F")
-            {
-                if (!Frame.global_Set.Check_日期(dtp_日期.Value))
-                {
-                    return;
-                }
-
-                string strCheck = check_SoldalixInfo();
-                if (strCheck != "OK")
-                {
-                    MessageBox.Show("单据信息检查未通过");
-                    dgv_Main.Focus();
-                    return;
-                }
-
-                // The slip must be saved first, because the stock checks below look it up by
-                // Main_ID.
-                string str = SaveNowPiao();
-                if (str != "")
-                {
-                    MessageBox.Show(str);
-                    return;
-                }
-
-                // Returns false after listing the rows that exceed stock.
-                if (!Check_调库数量超出库存(_oPiaoTo.Main_ID.ToString()))
-                {
-                    return;
-                }
-
-                string strResult = rep_库存.Not_Check_调库数量超出库存(_oPiaoTo.Main_ID, s调库方式, _oPiaoTo.LibFrom_ID, _oPiaoTo.LibTo_ID);
-                if (strResult != "")
-                {
-                    MessageBox.Show(strResult, "调库方式");
-                    dgv_Main.Focus();
-                    return;
-                }
-            }
-
-            decimal de合计 = Common.Dgv_合计.Get_合计(dgv_Main, "出库数量", "");
-            // "0.##" drops trailing zeros, so 12.50 shows as "12.5" and 3 shows as "3".
-            string strMsg = "确定以[" + s调库方式 + "]方式调库,合计数量:" + de合计.ToString("0.##");
-            if (MessageBox.Show(strMsg, "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("确定要审核该调库单吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
             {
                 return;
             }
-
-            string strError = rep_库存.Set_调库审核(_oPiaoTo.Main_ID.ToString(), s调库方式);
+            string strError = Parameters.KuCun.调库管理.AuditingPiaoTo(_oPiaoTo.调库票ID.ToString(), s调库方式);
             if (strError != "")
             {
-                MessageBox.Show(strError, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strError, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-
-            // Only an "F" confirmation under moving weighted average costing rebuilds the grid
-            // from the stored slip.
-            if (s调库方式 == "F" && Frame.global_Set.type_成本核算 == Frame.Type_成本核算.移动加权平均.ToString())
-            {
-                dgv_Main.Rows.Clear();
-                Read_Soldalix_To_Dgv(_oPiaoTo.Main_ID);
-                set_刷新合计();
-            }
-
-            _WindowState = "Modify";
-            Frame.global_Set.Refresh_单据("调库方式");
-            // The slip is reloaded so its State matches what was stored before the form turns
-            // read-only.
-            _oPiaoTo = Parameters.db_Piao_To.GetModel(_oPiaoTo.Main_ID.ToString());
-            setPiaoReadOnly();
-            this.Refresh();
+            _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
+            this.Close();
         }
 
         /// <summary>
-        /// 检查数量是否超出库存
+        /// The lines whose quantity is more than the source warehouse holds, one message line each.
         /// </summary>
         private string Check_数量是否超出库存()
         {
             string str = "";
+            db_NowLib db = new db_NowLib();
             foreach (DataGridViewRow row in dgv_Main.Rows)
             {
-                if (row.IsNewRow)
-                {
+                if (row.IsNewRow || getCellText(row.Cells["商品ID"]) == "")
                     continue;
-                }
-                // Lines are joined with newlines, and a non-empty result also ends with one; a
-                // grid with only the new row gives "".
-                if (str != "")
+                decimal dec_库存 = db.SelectByID_库存数量(DataType.strToInt(getCellText(row.Cells["商品ID"])), _oLibFrom.仓库ID);
+                decimal dec_数量 = DataType.decimal_from_obj(row.Cells["数量"].Value);
+                if (dec_数量 > dec_库存)
                 {
-                    str += Environment.NewLine;
+                    str += getCellText(row.Cells["品名"]) + " 调库数量" + dec_数量.ToString("0.##") + "超出库存" + dec_库存.ToString("0.##") + "\r\n";
                 }
-                str += Common.Str_提示.Get_超出库存提示(row.Cells["商品名称"].Value.ToString(),
-                    row.Cells["编码"].Value.ToString(),
-                    row.Cells["颜色"].Value.ToString(),
-                    row.Cells["款号"].Value.ToString(),
-                    ToDecimal.DeToStr(row.Cells["入库数量"].Value.ToString()),
-                    ToDecimal.DeToStr(row.Cells["出库数量"].Value.ToString()));
-            }
-            if (str != "")
-            {
-                str += Environment.NewLine;
             }
             return str;
         }
+
         /// <summary>
-        /// 检查调库中的产品是否有明细库存不足 使用【明细库】中的数量
+        /// True when some line of the transfer str_票ID asks for more than its source warehouse
+        /// holds.
         /// </summary>
         public static bool Check_调库数量超出库存(string str_票ID)
         {
-            // A null DataSet passes; any returned DataSet is shown as over-stock rows and blocks
-            // the confirmation.
-            DataSet ds = new db_Piao_To().GetDataSet1(str_票ID);
-            if (ds == null)
+            o_Piao_To oPiaoTo = biz_Piao_To.Query_oByID(str_票ID);
+            os_Soldalix_To os = biz_Soldalix_To.Query_osByCond("调库票ID=" + DataType.strToInt(str_票ID));
+            if (oPiaoTo == null || os == null || os.objs == null)
             {
-                return true;
+                return false;
             }
-            Common.FrmD_整单提示 frm_整单提示 = new Common.FrmD_整单提示();
-            frm_整单提示._dt = ds.Tables[0];
-            frm_整单提示._str_提示 = "调库超出库存";
-            frm_整单提示._is_询问 = false;
-            frm_整单提示.ShowDialog();
+            db_NowLib db = new db_NowLib();
+            foreach (o_Soldalix_To o in os.objs)
+            {
+                if (o.数量 > db.SelectByID_库存数量(o.商品ID, oPiaoTo.从仓库ID))
+                {
+                    return true;
+                }
+            }
             return false;
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Left and Right are taken while the grid has focus or is editing, so they move
-            // between cells instead of the caret.
-            if (keyData == Keys.Left)
+            if (keyData == (Keys.Alt | Keys.S))
             {
-                if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
+                string str = SaveNowPiao();
+                if (str != "")
                 {
-                    Common.DgvTool.MoveCell(dgv_Main, -1, false);
-                    return true;
+                    MessageBox.Show(str);
                 }
-                return false;
-            }
-            else if (keyData == Keys.Right)
-            {
-                if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
-                {
-                    Common.DgvTool.MoveCell(dgv_Main, 1, false);
-                    return true;
-                }
-                return false;
-            }
-            else if (keyData == Keys.Escape)
-            {
-                // Escape is swallowed only when the grid itself has focus; while a cell is being
-                // edited it passes through.
-                return dgv_Main.Focused;
-            }
-            else if (keyData == Keys.Return)
-            {
-                if (dgv_Main.CurrentCell == null)
-                {
-                    return false;
-                }
-                if (!dgv_Main.Focused && !dgv_Main.IsCurrentCellInEditMode)
-                {
-                    return false;
-                }
-                // Return in the code column opens the picker with the typed code and switches the
-                // global selection mode to code-based.
-                if (dgv_Main.CurrentCell.OwningColumn.Name == "编码")
-                {
-                    Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.按编码选择.ToString();
-                    SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());
-                    return true;
-                }
-                Common.DgvTool.MoveCell(dgv_Main, 1, true);
                 return true;
             }
-
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
-
     }
 }

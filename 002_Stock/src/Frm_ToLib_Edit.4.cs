@@ -1,326 +1,193 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
+using Frame;
+using Parameters;
 
 namespace Stock
 {
-    public partial class Frm_ToLib_Edit : Frame.FrmBaseSizeFrame
+    public partial class Frm_ToLib_Edit : FrmBaseSizeFrame
     {
         #region  关闭 FormClosing FormClosed
         /// <summary>
-        /// Closing skips all checks and saving when loading failed, there is no document, the
-        /// document is not "Open", the form is view-only, or _isDel is set.
+        /// A draft with unsaved lines is saved on closing (unless it was deleted or only viewed).
         /// </summary>
         private void Frm_ToLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (_Is加载票时发生异常)
+            if (_Is加载票时发生异常 || _oPiaoTo == null || _isDel || _WindowState == "浏览" || _oPiaoTo.票状态 != "草稿")
             {
                 return;
             }
-            if (_oPiaoTo == null)
+            DeleteDgvErrorRows();
+            if (get_帐品种数() == 0)
             {
-                return;
-            }
-            if (ToLay_GetPiState(_oPiaoTo) != "Open")
-            {
-                return;
-            }
-            if (_WindowState == "View")
-            {
-                return;
-            }
-            if (_isDel)
-            {
-                return;
-            }
-            // Commits a cell still being edited so that check_SoldalixInfo sees the typed value;
-            // focus moves off the grid so editing does not resume.
-            if (dgv_Main.IsCurrentCellInEditMode)
-            {
-                dgv_Main.EndEdit();
-                btn_Close.Focus();
-            }
-
-            // Only "Save", "Confirm" and "Restore" act below; any other result lets the form close
-            // with nothing done.
-            string msg = check_SoldalixInfo();
-            if (msg == "Save")
-            {
-                // A non-empty message means the save failed, and the form stays open.
-                string mm = SaveNowPiao();
-                if (mm != "")
+                // An empty new draft is not kept.
+                if (_oPiaoTo.调库票ID > 0)
                 {
-                    MessageBox.Show(mm);
-                    e.Cancel = true;
-                }
-            }
-
-            if (msg == "Confirm")
-            {
-                FrmD_提示选择 frm = new FrmD_提示选择();
-                frm._strInfo = "保存时出错！如果不退出程序将不能保存相关数据,您确定要退出？";
-                frm.init();
-                if (frm.ShowDialog() != DialogResult.OK)
-                {
-                    e.Cancel = true;
-                }
-                else
-                {
-                    // The user chose to close anyway, so incomplete rows are dropped before saving
-                    // the rest.
-                    DeleteDgvErrorRows();
-                    string mm = SaveNowPiao();
-                    if (mm != "")
-                    {
-                        MessageBox.Show(mm);
-                        e.Cancel = true;
-                    }
-                }
-            }
-
-            if (msg == "Restore")
-            {
-                // A new document closes without asking.
-                if (_WindowState == "New")
-                {
-                    return;
-                }
-                FrmD_提示选择 frm = new FrmD_提示选择();
-                frm._strInfo = "是否放弃对本单的修改？";
-                frm.init();
-                if (frm.ShowDialog() != DialogResult.OK)
-                {
-                    e.Cancel = true;
-                    return;
-                }
-
-                int pi = ToLay_GetPiId(_oPiaoTo);
-                string strXml = pi.ToString();
-                // A failure here is only shown; the close still goes ahead and the document
-                // reference is cleared.
-                string mstr = SaveAppointFile(strXml);
-                if (mstr != "")
-                {
-                    MessageBox.Show(mstr);
+                    Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(_oPiaoTo.调库票ID.ToString());
                 }
                 _oPiaoTo = null;
+                return;
+            }
+            string str = SaveNowPiao();
+            if (str != "")
+            {
+                if (MessageBox.Show(str + "\r\n放弃修改并关闭吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                {
+                    e.Cancel = true;
+                }
             }
         }
 
         private void Frm_ToLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
-            dgvToolButton_表格设置.init();
-            if (this.Owner != null)
+            if (_FrmD_商品图片 != null)
             {
-                this.Owner.Enabled = false;
+                _FrmD_商品图片.Close();
+            }
+            // Hiding the container tells Frm_ToLib that the editor has finished.
+            if (this.Parent != null)
+            {
+                this.Parent.Visible = false;
             }
         }
-        #endregion
 
         /// <summary>
-        /// 要删除的行。内容为“”
+        /// Drops the lines without goods.
         /// </summary>
         private void DeleteDgvErrorRows()
         {
-            // Runs backwards because removing a row shifts the indexes of the rows after it.
             for (int i = dgv_Main.Rows.Count - 1; i >= 0; i--)
             {
-                DataGridViewRow dRow = dgv_Main.Rows[i];
-
-                if (dRow.IsNewRow)
-                {
+                DataGridViewRow row = dgv_Main.Rows[i];
+                if (row.IsNewRow)
                     continue;
-                }
-
-                // A row is removed if any one of 函数, 编号, 数量 or 备注 is empty, including a row that
-                // only lacks a remark.
-                if (getCellText(dRow.Cells["函数"]) == "")
+                if (getCellText(row.Cells["商品ID"]) == "")
                 {
-                    dgv_Main.Rows.Remove(dRow);
-                    continue;
+                    dgv_Main.Rows.RemoveAt(i);
                 }
+            }
+        }
+        #endregion
 
-                if (getCellText(dRow.Cells["编号"]) == "")
-                {
-                    dgv_Main.Rows.Remove(dRow);
-                    continue;
-                }
+        private void dtp_日期_MouseEnter(object sender, EventArgs e)
+        {
+        }
 
-                if (getCellText(dRow.Cells["数量"]) == "")
-                {
-                    dgv_Main.Rows.Remove(dRow);
-                    continue;
-                }
+        private void dtp_日期_MouseLeave(object sender, EventArgs e)
+        {
+        }
 
-                if (getCellText(dRow.Cells["备注"]) == "")
-                {
-                    dgv_Main.Rows.Remove(dRow);
-                    continue;
-                }
-
+        private void dtp_日期_Click(object sender, EventArgs e)
+        {
+            if (!_IsHave_日期修改权)
+            {
+                MessageBox.Show("您没有修改日期的权限。");
             }
         }
 
-        #region 日期
-
-        /// <summary>
-        /// 日期输入框#鼠标移进时显示下拉按钮
-        /// </summary>
-        private void dtp_日期_MouseEnter(object sender, EventArgs e)
-        {
-            dtp_日期.ButtonDropDown.Visible = true;
-        }
-        private void dtp_日期_MouseLeave(object sender, EventArgs e)
-        {
-            dtp_日期.ButtonDropDown.Visible = false;
-        }
-        private void dtp_日期_Click(object sender, EventArgs e)
-        {
-            // Hides and shows the drop-down button around a redraw after a click.
-            dtp_日期.ButtonDropDown.Visible = false;
-            dtp_日期.Refresh();
-            dtp_日期.ButtonDropDown.Visible = true;
-        }
-
-
-        #endregion
-
-        #region 备注下拉菜单样式
         private void lb_备注_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState == "View")
+            if (_WindowState == "浏览")
             {
                 return;
             }
-            // The remark combo box is enabled only while hovered, and only when the document is
-            // missing or "Open". It is disabled again on mouse leave, unless its list is open, and
-            // when it loses focus.
-            if (_oPiaoTo == null || ToLay_GetPiState(_oPiaoTo) == "Open")
-            {
-                cb_备注.Enabled = true;
-            }
+            cb_备注.Visible = true;
+            txt_备注.Visible = false;
         }
-        #endregion
 
-        #region 更改lable值
         private void dtp_日期_TextChanged(object sender, EventArgs e)
         {
-            lb_日期.LineText = dtp_日期.Value.ToString("yyyy/MM/dd");
+            lb_日期.Text = dtp_日期.Value.ToString("yyyy/MM/dd");
         }
 
         private void txt_备注_TextChanged(object sender, EventArgs e)
         {
-            txt_备注.LineText = cb_备注.Text;
+            txt_备注.Text = cb_备注.Text;
         }
 
         private void cb_备注_MouseLeave(object sender, EventArgs e)
         {
-            if (cb_备注.DroppedDown == false)
+            if (!cb_备注.Focused)
             {
-                cb_备注.Enabled = false;
+                cb_备注_Leave(sender, e);
             }
         }
 
         private void cb_备注_Leave(object sender, EventArgs e)
         {
-            cb_备注.Enabled = false;
+            txt_备注.Text = cb_备注.Text;
+            cb_备注.Visible = false;
+            txt_备注.Visible = true;
         }
 
-        #endregion
-
-        #region dgv_Main 右击管理菜单
+        /// <summary>
+        /// The delete button of a line moves the line into the recycle bin.
+        /// </summary>
         private void dgv_Main_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex < 0)
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || _WindowState == "浏览" || _oPiaoTo == null || _oPiaoTo.票状态 != "草稿")
             {
                 return;
             }
-            if (e.ColumnIndex < 0)
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "btn_删除行")
             {
                 return;
             }
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "删除")
+            DataGridViewRow row = dgv_Main.Rows[e.RowIndex];
+            if (row.IsNewRow)
             {
                 return;
             }
-            if (dgv_Main.Rows[e.RowIndex].IsNewRow)
+            int int_帐ID = DataType.int_from_obj(row.Cells["调库帐ID"].Value);
+            if (int_帐ID > 0)
             {
-                return;
+                deleted_帐.Add(int_帐ID);
             }
-            dgv_Main.EndEdit();
-            btn_Close.Focus();
-
-            // Only rows with 函数 go to the recycle bin. Other rows are deleted for good. The first
-            // item swaps the bin icon.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["函数"]) != "")
-            {
-                if (lst_回收项.Count == 0)
-                {
-                    btn_回收站.BackgroundImage = Common.Parme.getImage("icoBin1");
-                    btn_回收站.Tooltip = "回收站中有已删除的行，点击可恢复";
-                }
-                // Keeps the removed row object itself, so a restore re-adds that same instance.
-                lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
-                ShowFlyText("已移至回收站", null, btn_回收站, Control.MousePosition.X - 120, Control.MousePosition.Y, 0d, 0d);
-            }
-
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["编号"]) != "")
-            {
-                // Records the 编号 of every deleted row, whether or not it can be restored.
-                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["编号"]));
-            }
-            dgv_Main.Rows.RemoveAt(e.RowIndex);
+            lst_回收项.Add(row);
+            dgv_Main.Rows.Remove(row);
             set_刷新合计();
-            ReSet_btn_选择商品_position();
-            dgv_Main.Focus();
         }
-        #endregion
 
-        #region 回收站
+        /// <summary>
+        /// Lists the recycled lines; picking one puts it back.
+        /// </summary>
         private void btn_回收站_Click(object sender, EventArgs e)
         {
-            if (lst_回收项.Count < 1)
+            contextMenuStrip_回收站.Items.Clear();
+            if (lst_回收项.Count == 0)
             {
                 return;
             }
-            contextMenuStrip_回收站.Items.Clear();
-            int Misc = dgv_Main.Columns["Misc"].Index;
-            int Piqty = dgv_Main.Columns["Piqty"].Index;
-            foreach (DataGridViewRow rr in lst_回收项)
+            for (int i = 0; i < lst_回收项.Count; i++)
             {
-                // The menu text is Misc, then "P", then Piqty, e.g. "A12P3".
-                ToolStripMenuItem menu = new ToolStripMenuItem(rr.Cells[Misc].Value.ToString() + "P" + rr.Cells[Piqty].Value.ToString());
-                menu.Tag = rr; //保存应删除的行
-                menu.Click += new EventHandler(toolStripMenuItem_Click);
-                contextMenuStrip_回收站.Items.Add(menu);
+                ToolStripMenuItem item = new ToolStripMenuItem(getCellText(lst_回收项[i].Cells["品名"]) + " " + getCellText(lst_回收项[i].Cells["数量"]));
+                item.Tag = i;
+                item.Click += new EventHandler(toolStripMenuItem_Click);
+                contextMenuStrip_回收站.Items.Add(item);
             }
-            contextMenuStrip_回收站.Show(btn_回收站, new Point(btn_回收站.Width, 0), ToolStripDropDownDirection.AboveLeft);
+            contextMenuStrip_回收站.Show(btn_回收站, new Point(0, btn_回收站.Height));
         }
 
         private void toolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem menu = (ToolStripMenuItem)sender;
-            if (menu.Tag == null)
+            int i = DataType.int_from_obj(((ToolStripMenuItem)sender).Tag);
+            if (i < 0 || i >= lst_回收项.Count)
             {
-                MessageBox.Show("从回收站获取数据出错！", getParame.strProjectName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            DataGridViewRow rr = (DataGridViewRow)menu.Tag;
-            ShowFlyText("已从回收站恢复", btn_回收站, dgv_Main, 0d, 0d, 0d, 0d);
-            // A restored row is appended at the end, not at its old position.
-            dgv_Main.Rows.Add(rr); //添加至新表(显示用)
-            rr.Cells["标记"].Value = "";
+            DataGridViewRow row = lst_回收项[i];
+            lst_回收项.RemoveAt(i);
+            int int_帐ID = DataType.int_from_obj(row.Cells["调库帐ID"].Value);
+            deleted_帐.Remove(int_帐ID);
+            row.Cells["要保存吗"].Value = "1";
+            dgv_Main.Rows.Add(row);
             set_刷新合计();
-            lst_回收项.Remove(rr); //从集合中删除
-            if (lst_回收项.Count == 0)
-            {
-                btn_回收站.BackgroundImage = Common.Parme.getImage("icoBinOpen1");
-                btn_回收站.Tooltip = "回收站为空";
-            }
         }
-        #endregion
-
     }
 }

@@ -1,96 +1,87 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
+using Common;
 using Frame;
+using Parameters;
+
 namespace Stock
 {
-	public partial class Frm_ToLib_Edit : FrmBaseSizeFrame
-	{
-
+    public partial class Frm_ToLib_Edit : FrmBaseSizeFrame
+    {
+        /// <summary>
+        /// Writes one grid line as a 调库帐 line ("add" or "update").
+        /// </summary>
         private bool saveRow(System.Windows.Forms.DataGridViewRow row, string editType)
-		{
-			Parameters.o_Soldalix_To o_Soldalix_To1= new Parameters.o_Soldalix_To();
-			int myID = 0;
-			int.TryParse(this.getCellText(row.Cells["myID"]),out myID);
-			o_Soldalix_To1.myID = myID;
-			int.TryParse(this.getCellText(row.Cells["序号"]),out o_Soldalix_To1.序号);
-			int.TryParse(this.getCellText(row.Cells["商品ID"]),out o_Soldalix_To1.商品ID);
-			o_Soldalix_To1.出仓数量 = Convert.ToString(row.Cells["出仓数量"].Value);
-			o_Soldalix_To1.出仓件数 = Convert.ToString(row.Cells["出仓件数"].Value);
-			o_Soldalix_To1.出仓日期 = Convert.ToString(row.Cells["出仓日期"].Value);
-			o_Soldalix_To1.层位 = this.getCellText(row.Cells["出仓层位"]);
-			o_Soldalix_To1.重量 = Convert.ToString(row.Cells["出仓重量"].Value);
-			// Convert.ToInt32 gives 0 for a null cell but throws on non-numeric text.
-			o_Soldalix_To1.区ID = Convert.ToInt32(row.Cells["区ID"].Value);
-			o_Soldalix_To1.井位 = this.getCellText(row.Cells["出仓井位"]);
-			o_Soldalix_To1.编码方式 = myGeneral.编码方式标准.使用常用;
-			// 大数 takes the 小数 cell, which Add_一行商品 fills from the stock record's 会计件数.
-			o_Soldalix_To1.大数 = Convert.ToInt32(row.Cells["小数"].Value);
-			bool result = false;
-			if("ADD".Equals(editType))
-			{
-				int txt_myID_new = 0;
-				result = Parameters.biz_Soldalix_To.Add(o_Soldalix_To1, ref txt_myID_new);
-				this.dgv_Main.Rows[row.Index].Cells["myID"].Value = txt_myID_new;
-				if(!result)
-				{
-					return false;
-				}
-			}
-			else if("UPDATE".Equals(editType))
-			{
-				result = Parameters.biz_Soldalix_To.Update(o_Soldalix_To1);
-				if(!result)
-				{
-					return false;
-				}
-			}
-			// Also reached for any editType other than "ADD" or "UPDATE", which saves nothing.
-			row.Cells["保存状态"].Value = "已保存";
-			return true;
-		}
+        {
+            o_Soldalix_To o_Soldalix_To1 = new o_Soldalix_To();
+            o_Soldalix_To1.调库帐ID = DataType.int_from_obj(row.Cells["调库帐ID"].Value);
+            o_Soldalix_To1.调库票ID = _oPiaoTo.调库票ID;
+            o_Soldalix_To1.序号 = DataType.int_from_obj(row.Cells["序号"].Value);
+            o_Soldalix_To1.商品ID = DataType.int_from_obj(row.Cells["商品ID"].Value);
+            o_Soldalix_To1.时间 = DateTime.Now;
+            o_Soldalix_To1.数量 = DataType.decimal_from_obj(row.Cells["数量"].Value);
+            o_Soldalix_To1.进价 = DataType.decimal_from_obj(row.Cells["进价"].Value);
+            o_Soldalix_To1.金额 = DataType.decimal_from_obj(row.Cells["金额"].Value);
+            o_Soldalix_To1.批号 = getCellText(row.Cells["批号"]);
+            o_Soldalix_To1.副数量 = DataType.decimal_from_obj(row.Cells["副数量"].Value);
+            o_Soldalix_To1.序列号 = getCellText(row.Cells["序列号"]);
+            o_Soldalix_To1.帐供应商ID = DataType.int_from_obj(row.Cells["帐供应商ID"].Value);
+
+            if (editType == "add")
+            {
+                int id = 0;
+                if (!biz_Soldalix_To.Add(o_Soldalix_To1, ref id))
+                    return false;
+                row.Cells["调库帐ID"].Value = id;
+                return true;
+            }
+            return biz_Soldalix_To.Modify(o_Soldalix_To1);
+        }
+
+        private string getCellText(DataGridViewCell cell)
+        {
+            return cell == null || cell.Value == null ? "" : cell.Value.ToString().Trim();
+        }
 
         /// <summary>
-        /// Returns "" for a missing cell or empty value, so TryParse on it yields 0.
+        /// Puts the picked goods (and its stock line in the source warehouse) into the current
+        /// row, or a new row.
         /// </summary>
-        private string getCellText(DataGridViewCell cell)
-		{
-			if(cell==null)
-				return "";
-			if(cell.Value==null)
-				return "";
-			return cell.Value.ToString();
-		}
-
-
-		public void Add_一行商品(Parameters.o_Goods oGoods,Parameters.o_NowLib oNowLib)
-		{
-			// Only oGoods is checked; oNowLib must not be null.
-			if(oGoods==null) return;
-			if(this.dgv_Main.CurrentRow.IsNewRow)
-			{
-				this.dgv_Main.Rows.Add();
-				// The last grid row stays the new-row placeholder after Rows.Add, so the row just
-				// added is at RowCount-2.
-				this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount-2].Cells["货号"];
-			}
-			this.dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
-			this.dgv_Main.CurrentRow.Cells["货号"].Value = oGoods.货号;
-			this.dgv_Main.CurrentRow.Cells["商品名称"].Value = oGoods.品种;
-			this.dgv_Main.CurrentRow.Cells["商品规格"].Value = oGoods.规格;
-			this.dgv_Main.CurrentRow.Cells["商品产地"].Value = oGoods.产地;
-			this.dgv_Main.CurrentRow.Cells["商品种类"].Value = oGoods.商品种类;
-			this.dgv_Main.CurrentRow.Cells["计量单位"].Value = oGoods.销售计量单位;
-			this.dgv_Main.CurrentRow.Cells["商品品牌"].Value = oGoods.品牌;
-			this.dgv_Main.CurrentRow.Cells["商品包装"].Value = oGoods.包装;
-			this.dgv_Main.CurrentRow.Cells["商品条码"].Value = oGoods.条码;
-			this.dgv_Main.CurrentRow.Cells["出仓日期"].Value = oNowLib.日期.ToString("yyyy-MM-dd");
-			this.dgv_Main.CurrentRow.Cells["出仓层位"].Value = oNowLib.层位;
-			this.dgv_Main.CurrentRow.Cells["出仓井位"].Value = oNowLib.井位;
-			this.dgv_Main.CurrentRow.Cells["库ID"].Value = oNowLib.库ID;
-			this.dgv_Main.CurrentRow.Cells["库名"].Value = new Parameters.o_Lib(oNowLib.库ID.ToString()).库名;
-			this.dgv_Main.CurrentRow.Cells["小数"].Value = oNowLib.会计件数;
-		}
-
+        public void Add_一行商品(Parameters.o_Goods oGoods, Parameters.o_NowLib oNowLib)
+        {
+            DataGridViewRow row = dgv_Main.CurrentRow;
+            if (row == null || row.IsNewRow || getCellText(row.Cells["商品ID"]) != "")
+            {
+                row = dgv_Main.Rows[dgv_Main.Rows.Add()];
+            }
+            row.Cells["商品ID"].Value = oGoods.商品ID;
+            row.Cells["拼音码"].Value = oGoods.拼音码;
+            row.Cells["商家编码"].Value = oGoods.商家编码;
+            row.Cells["品名"].Value = oGoods.品名;
+            row.Cells["规格"].Value = oGoods.规格;
+            row.Cells["单位"].Value = oGoods.单位;
+            row.Cells["副单位"].Value = oGoods.副单位;
+            row.Cells["品牌"].Value = oGoods.品牌;
+            row.Cells["条码"].Value = oGoods.条码;
+            row.Cells["商品备注"].Value = oGoods.商品备注;
+            row.Cells["仓库"].Value = _oLibFrom == null ? "" : _oLibFrom.仓库名称;
+            row.Cells["仓库ID"].Value = _oLibFrom == null ? 0 : _oLibFrom.仓库ID;
+            row.Cells["进价"].Value = oNowLib == null ? oGoods.默认进价 : oNowLib.进价;
+            row.Cells["批号"].Value = oNowLib == null ? "" : oNowLib.批号;
+            row.Cells["帐供应商ID"].Value = oNowLib == null ? 0 : oNowLib.供应商ID;
+            row.Cells["序列号"].Value = oNowLib == null ? "" : oNowLib.序列号;
+            if (DataType.decimal_from_obj(row.Cells["数量"].Value) == 0)
+            {
+                row.Cells["数量"].Value = 1;
+            }
+            row.Cells["金额"].Value = Math.Round(DataType.decimal_from_obj(row.Cells["数量"].Value) * DataType.decimal_from_obj(row.Cells["进价"].Value), 2);
+            row.Cells["要保存吗"].Value = "1";
+            dgv_Main.CurrentCell = row.Cells["数量"];
+        }
     }
 }

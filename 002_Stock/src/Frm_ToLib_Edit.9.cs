@@ -257,7 +257,7 @@ public partial class Frm_ToLib_Edit : Frame.FrmBaseSizeFrame
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetDoubleBuffer(object form)
     {
-        ((Frame.FrmBaseFrame)form).SetAll_双缓存();
+        ((Frm_ToLib_Edit)form).SetAll_双缓存();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -609,7 +609,7 @@ public partial class Frm_ToLib_Edit : Frame.FrmBaseSizeFrame
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetSelectGoodsType(object window, Common.enum_选择商品类型 value)
     {
-        ((Common.FrmD_SelectGoodsX)window).窗口功能类型 = value;
+        ((Common.FrmD_SelectGoodsX)window).set_窗口功能类型(value);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -621,7 +621,7 @@ public partial class Frm_ToLib_Edit : Frame.FrmBaseSizeFrame
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetSelectGoodsLibId(object window, int value)
     {
-        ((Common.FrmD_SelectGoodsX)window).仓库ID = value;
+        ((Common.FrmD_SelectGoodsX)window).set_仓库ID(value);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -85,8 +85,7 @@ namespace Stock
 
             dgv_Main.Visible = lb_合计.Visible = txt_合计.Visible = btn_工具.Visible = true;
 
-            // The Tag holds the query that loads the batch; without it _oPanJallabexPi keeps its
-            // previous value.
+            // The Tag holds the batch ID; without it _oPanJallabexPi keeps its previous value.
             if (lb.Tag == null)
             {
                 MessageBox.Show("盘点批信息不完整", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -176,7 +175,7 @@ namespace Stock
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The dialog's batch replaces the current one, and the grid and bar are rebuilt
-                // only if it is valid.
+                // only if it could be saved.
                 _oPanJallabexPi = frm._oPanJallabexPi;
 
                 if (biz_PanJallabexPi.Modify(_oPanJallabexPi))

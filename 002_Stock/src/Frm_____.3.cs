@@ -66,7 +66,7 @@ namespace Stock
             // "+", exponents and the empty string are all rejected.
             Regex notNumberRegex = new Regex("[^0-9.-]");
             // Rejects several dotted groups, e.g. "1.2.3".
-            Regex twoDotRegex = new Regex(@"^(-?)\d+(\.\d+)?(\.\d+)+$");
+            Regex twoDotRegex = new Regex(@"^(-?)\d+(\.\d+){2,}$");
             // Accepted forms are an optional leading minus, digits and at most one fraction, e.g.
             // "-5" or "3.14"; ".5" and "5." fail.
             Regex numberRegex = new Regex(@"^(-?)\d+(\.\d+)?$");

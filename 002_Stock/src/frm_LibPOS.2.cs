@@ -21,14 +21,18 @@ namespace Stock
             this.dgv_Main.Rows.Add();
             // Making a cell of the new last row current makes CurrentRow point at that row, so
             // every write below lands in the added line.
-            this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 1].Cells["r_PingMing"];
+            this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 1].Cells["品名"];
 
-            this.dgv_Main.CurrentRow.Cells["r_Bianmah"].Value = oGoods.ID;
-            this.dgv_Main.CurrentRow.Cells["r_TiaoMa"].Value = oGoods.TiaoMa;
-            this.dgv_Main.CurrentRow.Cells["r_PingMing"].Value = oGoods.PingMing;
-            this.dgv_Main.CurrentRow.Cells["r_GuiGe"].Value = oGoods.GuiGe;
-            this.dgv_Main.CurrentRow.Cells["r_DanWei"].Value = oGoods.DanWei;
-            this.dgv_Main.CurrentRow.Cells["r_leibie"].Value = oGoods.LeiBie;
+            this.dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            this.dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            this.dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            this.dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            this.dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            this.dgv_Main.CurrentRow.Cells["拼音码"].Value = oGoods.拼音码;
+            this.dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            // A new line is inserted on the next save; it starts as a sale, not a gift.
+            this.dgv_Main.CurrentRow.Cells["要保存吗"].Value = "新增";
+            this.dgv_Main.CurrentRow.Cells["赠品标志"].Value = 0;
 
             #region 价格计算
 
@@ -42,52 +46,55 @@ namespace Stock
             }
             else
             {
-                int int_会员类别 = _oCustomer.LeiBie;
+                // Without a customer the type is 0, which gives the plain 零售价.
+                int int_会员类别 = _oCustomer == null ? 0 : _oCustomer.顾客类型ID;
                 deci_单价 = Convert.ToDecimal(Parameters.biz_Goods.f_获得会员价(int_会员类别.ToString(),
-                                                                           oGoods.ID.ToString()));
+                                                                           oGoods.商品ID.ToString()));
             }
 
             #endregion
 
-            this.dgv_Main.CurrentRow.Cells["r_LingShouJia"].Value = oGoods.Jia_LingShou.ToString("0.00");
-            this.dgv_Main.CurrentRow.Cells["r_DanJia"].Value = deci_单价;
-            this.dgv_Main.CurrentRow.Cells["r_ShuLiang"].Value = deci_数量;
+            this.dgv_Main.CurrentRow.Cells["零售价"].Value = oGoods.零售价.ToString("0.00");
+            this.dgv_Main.CurrentRow.Cells["单价"].Value = deci_单价;
+            this.dgv_Main.CurrentRow.Cells["数量"].Value = deci_数量;
             // Rounded to two decimals with Math.Round's default to-even rule, so 0.125 becomes
             // 0.12.
-            this.dgv_Main.CurrentRow.Cells["r_JinE"].Value = Math.Round(deci_单价*deci_数量, 2);
-            this.dgv_Main.CurrentRow.Cells["r_BuGuanKuCun"].Value = oGoods.BuGuanKuCun;
+            this.dgv_Main.CurrentRow.Cells["金额"].Value = Math.Round(deci_单价*deci_数量, 2);
+            this.dgv_Main.CurrentRow.Cells["不计算库存"].Value = oGoods.不计算库存;
 
-            // A non-zero BuGuanKuCun marks goods without stock tracking, so they have no cost and
+            // A non-zero 不计算库存 marks goods without stock tracking, so they have no cost and
             // the whole amount counts as profit; oNowLib is read only in the other branch.
-            if (oGoods.BuGuanKuCun != 0)
+            if (oGoods.不计算库存 != 0 || oNowLib == null)
             {
                 //不管库存的商品，没有进货信息。
-                this.dgv_Main.CurrentRow.Cells["r_JinHuoJia"].Value = 0;
-                this.dgv_Main.CurrentRow.Cells["r_BarCode"].Value = "";
-                this.dgv_Main.CurrentRow.Cells["r_GongYingShangID"].Value = 0;
-                this.dgv_Main.CurrentRow.Cells["r_GongYingShang"].Value = "";
-                this.dgv_Main.CurrentRow.Cells["r_NowLibID"].Value = 0;
-                this.dgv_Main.CurrentRow.Cells["r_JinHuoJinE"].Value = 0;
+                this.dgv_Main.CurrentRow.Cells["进价"].Value = 0;
+                this.dgv_Main.CurrentRow.Cells["批号"].Value = "";
+                this.dgv_Main.CurrentRow.Cells["帐供应商ID"].Value = 0;
+                // Goods without stock are sold from the warehouse chosen on the form.
+                this.dgv_Main.CurrentRow.Cells["仓库ID"].Value = Convert.ToInt32(cb_仓库.SelectedValue);
+                this.dgv_Main.CurrentRow.Cells["仓库"].Value = cb_仓库.Text;
+                this.dgv_Main.CurrentRow.Cells["成本金额"].Value = 0;
 
                 decimal deci_毛利 = Math.Round(deci_单价*deci_数量, 2);
-                this.dgv_Main.CurrentRow.Cells["r_MaoLi"].Value = deci_毛利;
+                this.dgv_Main.CurrentRow.Cells["利润"].Value = deci_毛利;
             }
             else
             {
                 // Stored as text with two decimals; saveRow reads it back with Convert.ToDecimal.
-                this.dgv_Main.CurrentRow.Cells["r_JinHuoJia"].Value = oNowLib.Jia_JinHuo.ToString("0.00");
-                this.dgv_Main.CurrentRow.Cells["r_BarCode"].Value = oNowLib.BarCode;
-                this.dgv_Main.CurrentRow.Cells["r_GongYingShangID"].Value = oNowLib.GongYingShangID;
-                this.dgv_Main.CurrentRow.Cells["r_GongYingShang"].Value =
-                    Parameters.biz_GongYingShang.f_获得名称(Convert.ToInt32(oNowLib.GongYingShangID.ToString()));
-                this.dgv_Main.CurrentRow.Cells["r_JinHuoJinE"].Value = Math.Round(oNowLib.Jia_JinHuo*deci_数量, 2);
+                this.dgv_Main.CurrentRow.Cells["进价"].Value = oNowLib.进价.ToString("0.00");
+                this.dgv_Main.CurrentRow.Cells["批号"].Value = oNowLib.批号;
+                this.dgv_Main.CurrentRow.Cells["帐供应商ID"].Value = oNowLib.供应商ID;
+                this.dgv_Main.CurrentRow.Cells["有效期"].Value = oNowLib.有效期;
+                this.dgv_Main.CurrentRow.Cells["成本金额"].Value = Math.Round(oNowLib.进价*deci_数量, 2);
 
                 // Profit is sale amount minus cost for the line, e.g. price 12.50, quantity 2 and
                 // cost 8.00 give 25.00 - 16.00 = 9.00.
-                decimal deci_毛利 = Math.Round(deci_单价*deci_数量 - oNowLib.Jia_JinHuo*deci_数量, 2);
-                this.dgv_Main.CurrentRow.Cells["r_MaoLi"].Value = deci_毛利;
+                decimal deci_毛利 = Math.Round(deci_单价*deci_数量 - oNowLib.进价*deci_数量, 2);
+                this.dgv_Main.CurrentRow.Cells["利润"].Value = deci_毛利;
 
-                this.dgv_Main.CurrentRow.Cells["r_NowLibID"].Value = oNowLib.ID;
+                this.dgv_Main.CurrentRow.Cells["仓库ID"].Value = oNowLib.仓库ID;
+                o_Lib oLib = biz_Lib.Query_oByID(oNowLib.仓库ID.ToString());
+                this.dgv_Main.CurrentRow.Cells["仓库"].Value = oLib == null ? "" : oLib.仓库名称;
             }
         }
 
@@ -109,36 +116,40 @@ namespace Stock
             int int_ID = 0;
 
             oSoldalix = new o_Soldalix_Out();
-            oSoldalix.ID = Convert.ToInt32(getCellText(row.Cells["r_UID"]));
-            oSoldalix.CaoZuoYuan = Convert.ToInt32(getCellText(row.Cells["r_CaoZuoYuanGongHao"]));
+            oSoldalix.销售帐ID = Frame.DataType.int_from_obj(row.Cells["销售帐ID"].Value);
+            oSoldalix.销售票ID = Frame.DataType.int_from_obj(row.Cells["销售票ID"].Value);
 
-            // An operator number below 1 stops the save before anything is written.
-            if (oSoldalix.CaoZuoYuan < 1)
+            // A line without its ticket's ID stops the save before anything is written.
+            if (oSoldalix.销售票ID < 1)
             {
                 return false;
             }
 
-            oSoldalix.GoodsID = Convert.ToInt32(getCellText(row.Cells["r_Bianmah"]));
-            oSoldalix.GongYingShangID = Convert.ToInt32(getCellText(row.Cells["r_GongYingShangID"]));
-            oSoldalix.JinHuoJinE = Convert.ToDecimal(row.Cells["r_JinHuoJinE"].Value);
-            oSoldalix.Jia_JinHuo = Convert.ToDecimal(row.Cells["r_JinHuoJia"].Value);
-            oSoldalix.MaoLi = Convert.ToDecimal(row.Cells["r_MaoLi"].Value);
-            oSoldalix.DanJia = Convert.ToDecimal(row.Cells["r_DanJia"].Value);
-            oSoldalix.BarCode = getCellText(row.Cells["r_BarCode"]);
-            oSoldalix.ShuLiang = Convert.ToDecimal(row.Cells["r_ShuLiang"].Value);
-            oSoldalix.JinE = Convert.ToDecimal(row.Cells["r_JinE"].Value);
-            oSoldalix.ZheKou = Convert.ToInt32(row.Cells["r_ZheKou"].Value);
-            oSoldalix.RiQi = DateTime.Now;
-            oSoldalix.NowLibID = Convert.ToInt32(row.Cells["r_NowLibID"].Value);
+            oSoldalix.商品ID = Frame.DataType.int_from_obj(row.Cells["商品ID"].Value);
+            oSoldalix.帐供应商ID = Frame.DataType.int_from_obj(row.Cells["帐供应商ID"].Value);
+            oSoldalix.成本金额 = Convert.ToDecimal(row.Cells["成本金额"].Value);
+            oSoldalix.进价 = Convert.ToDecimal(row.Cells["进价"].Value);
+            oSoldalix.利润 = Convert.ToDecimal(row.Cells["利润"].Value);
+            oSoldalix.卖价 = Convert.ToDecimal(row.Cells["单价"].Value);
+            oSoldalix.批号 = getCellText(row.Cells["批号"]);
+            oSoldalix.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
+            oSoldalix.销售金额 = Convert.ToDecimal(row.Cells["金额"].Value);
+            oSoldalix.赠品标志 = Frame.DataType.int_from_obj(row.Cells["赠品标志"].Value);
+            oSoldalix.时间 = DateTime.Now;
+            oSoldalix.仓库ID = Frame.DataType.int_from_obj(row.Cells["仓库ID"].Value);
+            if (row.Cells["有效期"].Value is DateTime)
+                oSoldalix.有效期 = (DateTime)row.Cells["有效期"].Value;
 
-            string str_积分 = Convert.ToString(row.Cells["r_JiFen"].Value);
-            // An empty points cell leaves JiFen unset; text that does not parse as a decimal
+            string str_零售价 = Convert.ToString(row.Cells["零售价"].Value);
+            // An empty retail price leaves 折前售价 unset; text that does not parse as a decimal
             // cancels the save.
-            if (str_积分 != "")
+            if (str_零售价 != "")
             {
                 try
                 {
-                    oSoldalix.JiFen = decimal.Parse(str_积分);
+                    oSoldalix.折前售价 = decimal.Parse(str_零售价);
+                    // The discount is the sale price over the retail price (1 when there is none).
+                    oSoldalix.折扣 = oSoldalix.折前售价 == 0 ? 1 : oSoldalix.卖价 / oSoldalix.折前售价;
                 }
                 catch
                 {
@@ -148,26 +159,30 @@ namespace Stock
             }
 
             isSuccess = false;
-            if (editType == "Add")
+            if (editType == "新增")
             {
                 int_ID = 0;
                 isSuccess = Parameters.biz_Soldalix_Out.Add(oSoldalix, ref int_ID);
                 // The returned ID is written to the row before the success check.
-                row.Cells["r_UID"].Value = int_ID;
+                row.Cells["销售帐ID"].Value = int_ID;
                 if (!isSuccess)
                 {
                     return false;
                 }
             }
 
-            if (editType == "Edit_Add")
+            if (editType == "修改")
             {
-                isSuccess = Parameters.biz_Soldalix_Out.Edit(oSoldalix);
+                isSuccess = Parameters.biz_Soldalix_Out.Modify(oSoldalix);
+                if (!isSuccess)
+                {
+                    return false;
+                }
             }
 
             // Reached after every path that did not return false, including an editType other than
-            // "Add" or "Edit_Add".
-            row.Cells["r_ZhuangTai"].Value = "编辑";
+            // "新增" or "修改". The saved line is unchanged until something marks it again.
+            row.Cells["要保存吗"].Value = "";
             return true;
         }
 

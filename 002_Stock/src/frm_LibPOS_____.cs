@@ -37,11 +37,11 @@ namespace Stock
             if (dgv_Main.SelectedRows.Count < 1) return;
 
             decimal _Amount_new;
-            string _goods_code = dgv_Main.CurrentRow.Cells["商品编号"].Value.ToString();
-            string _goods_name = dgv_Main.CurrentRow.Cells["商品名称"].Value.ToString();
-            string _goods_spec = dgv_Main.CurrentRow.Cells["规格型号"].Value.ToString();
-            decimal _Amount_old = StringTool.String_To_Decimal(dgv_Main.CurrentRow.Cells["数量"].Value.ToString());
-            string _s_Amount_old = _Amount_old.ToString(Common.Variable.gc_s_StringFormat_Money);
+            string _goods_code = dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
+            string _goods_name = dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
+            string _goods_spec = dgv_Main.CurrentRow.Cells["规格"].Value.ToString();
+            decimal _Amount_old = DataType.strToDecimal(dgv_Main.CurrentRow.Cells["数量"].Value.ToString());
+            string _s_Amount_old = _Amount_old.ToString("0.00");
 
             FrmD_ModifyInf frmModifyInf = new FrmD_ModifyInf();
             frmModifyInf._strTitle = "修改数量";
@@ -64,13 +64,13 @@ namespace Stock
             // Only Cancel leaves the row untouched; any other dialog result applies the new value.
             if (_D == DialogResult.Cancel) return;
 
-            _Amount_new = StringTool.String_To_Decimal(frmModifyInf._sReturnText);
+            _Amount_new = DataType.strToDecimal(frmModifyInf._sReturnText);
             ModifyAmount(dgv_Main.CurrentRow.Index, _Amount_new);
 
             // The quantity is already written to the row at this point. When AllowModifyAmount
             // returns true the stock check is skipped. Otherwise an over-stock result is only
             // shown as a message and the new quantity stays.
-            if (AllowModifyAmount()) return;
+            if (global_Set.Allow产生负库存) return;
 
             string _CalculateKC = Check_指定行数量超过库存(
                 dgv_Main.CurrentRow.Index
@@ -102,14 +102,15 @@ namespace Stock
             _Amount_new = dModifyAmount;
             _Price = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells["单价"].Value);
             _Amount_TaxPrice = Convert.ToDecimal(
-                dgv_Main.Rows[iRowIndex].Cells["含税单价"].Value
+                dgv_Main.Rows[iRowIndex].Cells["进价"].Value
             );
             dgv_Main.Rows[iRowIndex].Cells["数量"].Value = _Amount_new;
-            dgv_Main.Rows[iRowIndex].Cells["金额"].Value = StringTool.Decimal3(_Amount_new * _Price, 2);
-            dgv_Main.Rows[iRowIndex].Cells["配送费用"].Value = StringTool.Decimal3(_Amount_new * _Amount_TaxPrice, 2);
-            dgv_Main.Rows[iRowIndex].Cells["折扣额"].Value = StringTool.Decimal3(
-                Common.MyMath.Subtract(_Amount_new * _Price, _Amount_new * _Amount_TaxPrice), 2
+            dgv_Main.Rows[iRowIndex].Cells["金额"].Value = Math.Round(_Amount_new * _Price, 2);
+            dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value = Math.Round(_Amount_new * _Amount_TaxPrice, 2);
+            dgv_Main.Rows[iRowIndex].Cells["利润"].Value = Math.Round(
+                _Amount_new * _Price - _Amount_new * _Amount_TaxPrice, 2
             );
+            set_要保存(iRowIndex);
 
             return true;
         }
@@ -137,7 +138,7 @@ namespace Stock
             if (dgv_Main.Rows.Count < 1) return;
             if (dgv_Main.SelectedRows.Count < 1) return;
             // Rows with a zero unit price cannot be repriced.
-            if (StringTool.String_To_Decimal(dgv_Main.CurrentRow.Cells["单价"].Value.ToString()) == 0) return;
+            if (DataType.strToDecimal(dgv_Main.CurrentRow.Cells["单价"].Value.ToString()) == 0) return;
             if (Equals(dgv_Main.CurrentCell.Value, DBNull.Value)) return;
             if (!_IsHave_修改销售价权)
             {
@@ -145,13 +146,12 @@ namespace Stock
                 return;
             }
 
-            // The key comes from the row's iRowIndex cell, not from its position in the grid, and
-            // it must be at least 1.
-            int iRowIndex = Convert.ToInt32(dgv_Main.CurrentRow.Cells["iRowIndex"].Value);
+            // The key is the row's goods ID, not its position in the grid, and it must be at least 1.
+            int iRowIndex = Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value);
             if (iRowIndex < 1) return;
 
             // A null result means the goods record is gone, so the row cannot be repriced.
-            o_Goods _oGoods1 = (o_Goods)GetParameterFromCode(iRowIndex.ToString());
+            o_Goods _oGoods1 = biz_Goods.Query_oByID(iRowIndex.ToString());
             if (_oGoods1 == null)
             {
                 MessageBox.Show("提示：您已作废商品，无法录入！" + iRowIndex.ToString());
@@ -159,14 +159,14 @@ namespace Stock
             }
 
             decimal _Price_new;//新单价
-            string _goods_code = dgv_Main.CurrentRow.Cells["商品编号"].Value.ToString();
-            string _goods_name = dgv_Main.CurrentRow.Cells["商品名称"].Value.ToString();
-            string _goods_spec = dgv_Main.CurrentRow.Cells["规格型号"].Value.ToString();
-            string _s_零售价 = StringTool.String_To_Decimal(
+            string _goods_code = dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
+            string _goods_name = dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
+            string _goods_spec = dgv_Main.CurrentRow.Cells["规格"].Value.ToString();
+            string _s_零售价 = DataType.strToDecimal(
                 dgv_Main.CurrentRow.Cells["零售价"].Value.ToString()
-            ).ToString(Common.Variable.gc_s_StringFormat_Money);
-            decimal _Price_old = StringTool.String_To_Decimal(dgv_Main.CurrentRow.Cells["单价"].Value.ToString());
-            decimal _d_进价 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["含税单价"].Value);
+            ).ToString("0.00");
+            decimal _Price_old = DataType.strToDecimal(dgv_Main.CurrentRow.Cells["单价"].Value.ToString());
+            decimal _d_进价 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["进价"].Value);
 
             FrmD_ModifyInf frmModifyInf = new FrmD_ModifyInf();
             frmModifyInf._strTitle = "修改单价";
@@ -178,31 +178,32 @@ namespace Stock
                 + _s_零售价;
             frmModifyInf._str_ModifyType = "单价";
             frmModifyInf._IsInputDecimal = true;
-            frmModifyInf._sReturnText = _Price_old.ToString(Common.Variable.gc_s_StringFormat_Money);
+            frmModifyInf._sReturnText = _Price_old.ToString("0.00");
             frmModifyInf._is_赠品 = false;
             // The dialog receives the purchase price, the price limits and the seller's
             // permissions, so the new price is checked inside the dialog.
             frmModifyInf._IsHave_低于进价销售权 = this._IsHave_低于进价销售权;
             frmModifyInf._IsHave_低于普通限价销售权 = this._IsHave_低于普通限价销售权;
-            frmModifyInf._str_零售价 = StringTool.String_To_Decimal(_s_零售价);
+            frmModifyInf._str_零售价 = DataType.strToDecimal(_s_零售价);
             frmModifyInf._d_进价 = _d_进价;
-            frmModifyInf._d_普通限价 = _oGoods1.d_普通限价;
-            frmModifyInf._d_最低限价 = _oGoods1._d_最低限价;
-            frmModifyInf._is_不计算库存 = _oGoods1.i_不计算库存 == 1;
+            frmModifyInf._d_普通限价 = _oGoods1.普通限价;
+            frmModifyInf._d_最低限价 = _oGoods1.最低限价;
+            frmModifyInf._is_不计算库存 = _oGoods1.不计算库存 == 1;
 
             DialogResult _D = frmModifyInf.ShowDialog();
             if (_D == DialogResult.Cancel) return;
 
             decimal _Amount = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["数量"].Value);
-            _Price_new = StringTool.String_To_Decimal(frmModifyInf._sReturnText);
-            // 配送费用 is not recalculated on a price change. 折扣额 is recomputed against the stored
-            // value, so only 单价, 金额 and 折扣额 move.
-            decimal _d_配送费用 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["配送费用"].Value);
+            _Price_new = DataType.strToDecimal(frmModifyInf._sReturnText);
+            // 成本金额 is not recalculated on a price change. 利润 is recomputed against the stored
+            // value, so only 单价, 金额 and 利润 move.
+            decimal _d_配送费用 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["成本金额"].Value);
             dgv_Main.CurrentRow.Cells["单价"].Value = _Price_new;
-            dgv_Main.CurrentRow.Cells["金额"].Value = StringTool.Decimal3(_Amount * _Price_new, 2);
-            dgv_Main.CurrentRow.Cells["折扣额"].Value = StringTool.Decimal3(
-                Common.MyMath.Subtract(_Amount * _Price_new, _d_配送费用), 2
+            dgv_Main.CurrentRow.Cells["金额"].Value = Math.Round(_Amount * _Price_new, 2);
+            dgv_Main.CurrentRow.Cells["利润"].Value = Math.Round(
+                _Amount * _Price_new - _d_配送费用, 2
             );
+            set_要保存(dgv_Main.CurrentRow.Index);
         }
         private void btn_改单价_Click(object sender, EventArgs e)
         {
@@ -229,12 +230,13 @@ namespace Stock
 
             //===============================================================
             string _inf;
-            _inf = Common.StringTool.NVLstr(dgv_Main.CurrentRow.Cells["删除权限"].Value);
+            _inf = getCellText(dgv_Main.CurrentRow.Cells["销售帐ID"]);
             //===============================================================
 
-            if (_inf.Trim() != "")
+            // A line already stored is deleted from the database on the next save.
+            if (_inf.Trim() != "" && _inf.Trim() != "0")
             {
-                MessageBox.Show(_inf);
+                deleted_帐.Add(_inf);
             }
 
             // Focus stays at the same index, which now holds the next row. If the deleted row was
@@ -283,18 +285,17 @@ namespace Stock
                 if (MessageBox.Show("确认退出么？", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
             }
 
-            // A stored draft sale exists only when _oPiaoOut is set. Its iid is passed to
-            // ExecuteScalar, and any non-empty text returned is shown as an error. The screen is
-            // reset either way.
+            // A stored draft sale exists only when _oPiaoOut is set. It is deleted with its lines,
+            // and any non-empty text returned is shown as an error. The screen is reset either way.
             if (this._oPiaoOut != null)
             {
-                string _sCode = this._oPiaoOut.iid.ToString();
+                string _sCode = this._oPiaoOut.销售票ID.ToString();
 
-                string _s_IsDelected = (string)sqlHelper.ExecuteScalar(_sCode);
+                string _s_IsDelected = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(_sCode);
 
                 if (_s_IsDelected != "")
                 {
-                    MessageBox.Show(_s_IsDelected, Common.DlgInfo.SystemInf,
+                    MessageBox.Show(_s_IsDelected, "提示",
                                                            MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }

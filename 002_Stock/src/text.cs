@@ -48,7 +48,7 @@ namespace Stock
                 if (int_商品ID < 1)
                     continue;
 
-                o_Goods oGoods = Static_B_Goods.GetModel(int_商品ID.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoods == null)
                     continue;
 
@@ -61,37 +61,16 @@ namespace Stock
                 {
                     oSoldalix_Out.数量 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value), 4);
                 }
-                if (dgv_Main.Rows[i].Cells["编号"].Value != null)
-                {
-                    oSoldalix_Out.编号 = dgv_Main.Rows[i].Cells["编号"].Value.ToString();
-                }
-                oSoldalix_Out.单价 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["单价"].Value), 4);
+                oSoldalix_Out.卖价 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["单价"].Value), 4);
                 // The amount is taken from the already rounded quantity and price, then rounded to
                 // 2 places. For example, 1.2345 × 2.5 = 3.08625, which becomes 3.09.
-                oSoldalix_Out.金额 = Math.Round(oSoldalix_Out.数量 * oSoldalix_Out.单价, 2);
-                oSoldalix_Out.备注 = Convert.ToString(dgv_Main.Rows[i].Cells["备注"].Value);
-
-                // The color is only filled for color matching on goods without a color ID. A blank
-                // spreadsheet color falls back to the stock record for this goods and warehouse.
-                if (_匹配方式 == "颜色" && oGoods.颜色ID == 0)
-                {
-                    string str_颜色 = Convert.ToString(dgv_Main.Rows[i].Cells["颜色"].Value);
-                    if (str_颜色 == "")
-                    {
-                        string str_Where = " 商品ID=" + oSoldalix_Out.商品ID + " and 仓库ID=" + oSoldalix_Out.仓库ID;
-                        o_NowLib oNowLib = Static_B_NowLib.GetModel(str_Where);
-                        if (oNowLib != null)
-                        {
-                            str_颜色 = oNowLib.颜色;
-                        }
-                    }
-                    oSoldalix_Out.颜色 = str_颜色;
-                }
+                oSoldalix_Out.销售金额 = Math.Round(oSoldalix_Out.数量 * oSoldalix_Out.卖价, 2);
+                oSoldalix_Out.帐备注 = Convert.ToString(dgv_Main.Rows[i].Cells["备注"].Value);
 
                 if (_frm_进度条 != null)
                 {
                     // Progress is measured against all grid rows, not only the matched ones.
-                    _frm_进度条.Show(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 }
                 lis_soldalix.Add(oSoldalix_Out);
             }
@@ -139,7 +118,7 @@ namespace Stock
             FrmD_选择商品匹配方式 frmD_选择商品匹配方式 = new FrmD_选择商品匹配方式();
             if (frmD_选择商品匹配方式.ShowDialog() != DialogResult.Cancel)
             {
-                txt_匹配方式.Text = Dialoghelper.ShowInputBox("请选择一种商品匹配模式。", "", "", "");
+                txt_匹配方式.Text = (string)Frame.CommonX.LoadReg("AppSetup", "商品匹配方式", "商品匹配方式", "");
             }
         }
 

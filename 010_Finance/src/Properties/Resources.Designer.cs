@@ -1,7 +1,7 @@
 namespace Finance.Properties {
     /// <summary>
     /// Access to the part's images (Resources.resx), looked up by name through ResourceManager.
-    /// The images themselves are not in the tree: the resx is empty, so every lookup gives null.
+    /// The pictures are plain placeholders (res/); a name the resx doesn't hold gives null.
     /// </summary>
     internal class Resources {
 

@@ -1,7 +1,7 @@
 namespace Common.Properties {
     /// <summary>
-    /// Strongly typed access to the part's images (Resources.resx). The images themselves are not
-    /// in the tree: the resx is empty, so each property gives null.
+    /// Strongly typed access to the part's images (Resources.resx). The pictures are plain
+    /// placeholders (res/); a name the resx doesn't hold gives null.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
