@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Parameters;
-using DataQuery;
-using RightManage;
 using Frame;
 using Common;
 
@@ -18,7 +16,7 @@ namespace Stock
             string nvcCode = "";
             o_Piao_In_Order oin = null;
             int piaozhang = 0;
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标方式)
+            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 // With no item or no selection the slip list is cleared and the view button
                 // hidden. Returning here skips the order lookup.
@@ -29,7 +27,7 @@ namespace Stock
                     return;
                 }
                 oin = (o_Piao_In_Order)this.lstv_已完成.SelectedItems[0].Tag;
-                piaozhang = oin.id;
+                piaozhang = oin.订单票ID;
                 nvcCode = piaozhang.ToString();
             }
             else
@@ -40,15 +38,11 @@ namespace Stock
                     btn_查看入库单.Visible = false;
                     return;
                 }
-                // The selected row must carry a 订单编码 value. In this view that code, not the id,
-                // builds the order.
-                nvcCode = this.dgv_订单完成.SelectedRows[0].Cells["订单编码"].Value.ToString();
+                nvcCode = this.dgv_订单完成.SelectedRows[0].Cells["订单完成_订单票ID"].Value.ToString();
             }
-            // Both views arrive here with only a code string. The order passed on is rebuilt from
-            // nvcCode, not taken from the list item's Tag, and its slips always fill
+            // Both views arrive here with only the order ID, and its slips always fill
             // lstv_入库单_完成订单.
-            oin = new o_Piao_In_Order(nvcCode);
-            refresh_List入库单(oin.id, this.lstv_入库单_完成订单);
+            refresh_List入库单(DataType.strToInt(nvcCode), this.lstv_入库单_完成订单);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -122,7 +116,6 @@ namespace Stock
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tab_订单_SelectedTabChanged(object sender, DevComponents.DotNetBar.TabStripTabChangedEventArgs e)
         {
-            DataSet ds = null;
             if (this.tab_订单.SelectedTab == this.tab_草稿)
             {
                 this.btn_完成.Visible = false;
@@ -177,78 +170,6 @@ namespace Stock
                     this._FrmD_浮窗显示票账信息.Visible = false;
                 }
             }
-
-            // The supplier set is fetched once per tab change and reused for every grid below.
-            // Names come from table 0, matched on its id column and read from its name column.
-            ds = (DataSet)refresh_销售订单(new Parameters.db_Supplier());
-
-            foreach (DataGridViewRow dataGridViewRow in this.dgv_订单草稿.Rows)
-            {
-                try
-                {
-                    // Fills 备注 with the name of the row whose id matches the 仓库 cell. No match
-                    // makes [0] throw, and an empty cell makes the filter "id=" invalid. Either
-                    // way the catch leaves only this row unchanged.
-                    dataGridViewRow.Cells["备注"].Value = ds.Tables[0].Select("id=" + dataGridViewRow.Cells["仓库"].Value.ToString())[0]["name"].ToString();
-                }
-                catch (Exception)
-                {
-                }
-            }
-            foreach (DataGridViewRow dataGridViewRow in this.dgv_订单审核.Rows)
-            {
-                try
-                {
-                    dataGridViewRow.Cells["备注"].Value = ds.Tables[0].Select("id=" + dataGridViewRow.Cells["仓库"].Value.ToString())[0]["name"].ToString();
-                }
-                catch (Exception)
-                {
-                }
-            }
-            foreach (DataGridViewRow dataGridViewRow2 in this.dgv_订单完成.Rows)
-            {
-                try
-                {
-                    dataGridViewRow2.Cells["备注"].Value = ds.Tables[0].Select("id=" + dataGridViewRow2.Cells["仓库"].Value.ToString())[0]["name"].ToString();
-                }
-                catch (Exception)
-                {
-                }
-            }
-            foreach (DataGridViewRow dataGridViewRow3 in this.dgv_订单生成入库单.Rows)
-            {
-                dataGridViewRow3.Cells["订单状态"].Value = "待完成";
-                // This check sits outside the try, so every row needs a non-null owner value or
-                // the whole handler stops here. An empty owner clears the 待完成 status.
-                if (dataGridViewRow3.Cells["owner"].Value.ToString() == "")
-                {
-                    dataGridViewRow3.Cells["订单状态"].Value = "";
-                }
-                try
-                {
-                    dataGridViewRow3.Cells["供应商名称"].Value = ds.Tables[0].Select("id=" + dataGridViewRow3.Cells["供应商"].Value.ToString())[0]["name"].ToString();
-                }
-                catch (Exception)
-                {
-                }
-            }
-            foreach (DataGridViewRow dataGridViewRow2 in this.dgv_订单对应的入库单.Rows)
-            {
-                dataGridViewRow2.Cells["备注"].Value = "待完成";
-                // Same rule for the slip grid: a blank 供应商编号 clears the status, and a null value
-                // ends the method.
-                if (dataGridViewRow2.Cells["供应商编号"].Value.ToString() == "")
-                {
-                    dataGridViewRow2.Cells["备注"].Value = "";
-                }
-                try
-                {
-                    dataGridViewRow2.Cells["供应商名称"].Value = ds.Tables[0].Select("id=" + dataGridViewRow2.Cells["供应商"].Value.ToString())[0]["name"].ToString();
-                }
-                catch (Exception)
-                {
-                }
-            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -295,7 +216,7 @@ namespace Stock
             // below.
             btn_删除草稿入库单.Visible = false;
    
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标方式)
+            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (this.lstv_入库单_审核订单.Items.Count <= 0)
                 {
@@ -334,8 +255,8 @@ namespace Stock
                 {
                     if (this.dgv_订单生成入库单.RowCount > 0)
                     {
-                        // In grid view only a slip with a blank owner can be deleted.
-                        if (this.dgv_订单生成入库单.SelectedRows.Count > 0 && this.dgv_订单生成入库单.SelectedRows[0].Cells["owner"].Value.ToString().Trim() == "")
+                        // In grid view only a slip not yet audited can be deleted.
+                        if (this.dgv_订单生成入库单.SelectedRows.Count > 0 && Convert.ToString(this.dgv_订单生成入库单.SelectedRows[0].Cells["订单生成入库单_票状态"].Value) != "票审核")
                         {
                             this.btn_删除草稿入库单.Visible = true;
                         }

@@ -42,18 +42,18 @@ namespace Stock
         /// </summary>
         private void Frm_InOrder_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!FrmA是否显示.GetIsShow(this.panel_编辑窗口容器))
+            if (!this.panel_编辑窗口容器.Visible)
             { return; }
             if (_FrmInLibEdit != null)
             {
                 this._FrmInLibEdit.Close();
-                if (FrmA是否显示.GetIsShow(this.panel_编辑窗口容器))
+                if (this.panel_编辑窗口容器.Visible)
                 { e.Cancel = true; return; }
             }
             if (_FrmInOrderEdit != null)
             {
                 this._FrmInOrderEdit.Close();
-                if (FrmA是否显示.GetIsShow(this.panel_编辑窗口容器))
+                if (this.panel_编辑窗口容器.Visible)
                 { e.Cancel = true; }
             }
         }
@@ -128,6 +128,8 @@ namespace Stock
         /// <param name="item"></param>
         private void do_切换大图标与详细信息列表(ToolStripMenuItem item)
         {
+            // The choice is saved, so the next opening restores it.
+            CommonX.SaveReg("Frm_InOrder", "窗体样式", "样式", item.Text);
             // The choice rests on the menu item's Text matching the enum name. Any text other than
             // 大图标 selects 详细信息.
             _Global_窗体样式 = item.Text == enum_窗体样式_大图标或列表.大图标.ToString() ? enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.详细信息;
@@ -231,24 +233,24 @@ namespace Stock
         /// </summary>
         private void MenuItem_订单草稿_隐藏列_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单草稿.MenuItem_HideCol);
+            dgvToolButton_订单草稿.MenuItem_HideCol.PerformClick();
         }
 
         private void MenuItem_订单草稿_保存布局_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单草稿.MenuItem_Save);
+            dgvToolButton_订单草稿.MenuItem_Save.PerformClick();
 
         }
         #endregion
         #region 审核订单
         private void MenuItem_订单审核_隐藏列_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单审核.MenuItem_HideCol);
+            dgvToolButton_订单审核.MenuItem_HideCol.PerformClick();
         }
 
         private void MenuItem_订单审核_保存布局_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单审核.MenuItem_Save);
+            dgvToolButton_订单审核.MenuItem_Save.PerformClick();
 
         }
         #endregion
@@ -256,35 +258,35 @@ namespace Stock
         #region 生成销售单订单
         private void MenuItem_订单生成销售单_隐藏列_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单生成销售单.MenuItem_HideCol);
+            dgvToolButton_订单生成销售单.MenuItem_HideCol.PerformClick();
         }
 
         private void MenuItem_订单生成销售单_保存布局_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单生成销售单.MenuItem_Save);
+            dgvToolButton_订单生成销售单.MenuItem_Save.PerformClick();
 
         }
         #endregion
         #region 完成订单
         private void MenuItem_订单完成_隐藏列_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单完成.MenuItem_HideCol);
+            dgvToolButton_订单完成.MenuItem_HideCol.PerformClick();
         }
 
         private void MenuItem_订单完成_保存布局_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单完成.MenuItem_Save);
+            dgvToolButton_订单完成.MenuItem_Save.PerformClick();
         }
         #endregion
         #region 订单对应的入库单
         private void MenuItem_订单对应的销售单_隐藏列_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单对应的销售单.MenuItem_HideCol);
+            dgvToolButton_订单对应的销售单.MenuItem_HideCol.PerformClick();
         }
 
         private void MenuItem_订单对应的销售单_保存布局_Click(object sender, EventArgs e)
         {
-            FrmBaseDGVToolButton_MenuItems_Click(dgvToolButton_订单对应的销售单.MenuItem_Save);
+            dgvToolButton_订单对应的销售单.MenuItem_Save.PerformClick();
 
         }
         #endregion
@@ -329,7 +331,7 @@ namespace Stock
 
             // The floating info window is refreshed only while it is showing, so a hidden window
             // is not reloaded on each selection change.
-            if (FrmA是否显示.GetIsShow(this._FrmD_浮窗显示票账信息))
+            if (this._FrmD_浮窗显示票账信息.Visible)
             {
                 this.do_浮窗显示票账信息();
             }

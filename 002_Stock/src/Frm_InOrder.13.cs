@@ -221,7 +221,7 @@ namespace Stock
                 // coordinates, relative to whichever view is active.
                 this._ClosePoint = this.lstv_已审核.PointToScreen(this._UserMousePostion);
                 order = (o_Piao_In_Order)this.lstv_已审核.SelectedItems[0].Tag;
-                str = order.zhuangChangKaHao.ToString();
+                str = order.订单票ID.ToString();
             }
             else
             {
@@ -234,40 +234,38 @@ namespace Stock
                     return;
                 }
                 this._ClosePoint = this.dgv_订单审核.PointToScreen(this._UserMousePostion);
-                str = this.dgv_订单审核.SelectedRows[0].Cells["ID"].Value.ToString();
+                str = this.dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString();
             }
 
-            order = (o_Piao_In_Order)StockFormula.GetInOrderByID(str);
-            o_Supplier supplier = (o_Supplier)StockFormula.GetSupplierByID(order.供应商ID.ToString());
-            o_Lib lib = (o_Lib)StockFormula.GetLibByID(order.库房ID.ToString());
-            DataSet resultSet = (DataSet)StockFormula.GetObjByID(new db_Soldalix_In_Order(), str, "");
-            // The ledger row is required because the date below is read from row 0. With no ledger
-            // the panel is hidden rather than left showing another order's data.
-            if (resultSet == null || resultSet.Tables[0].Rows.Count < 1)
+            order = biz_Piao_In_Order.Query_oByID(str);
+            DataSet resultSet = new db_Soldalix_In_Order().SelectBy_订单票ID(str);
+            // Without the order or its lines the panel is hidden rather than left showing another
+            // order's data.
+            if (order == null || resultSet == null || resultSet.Tables[0].Rows.Count < 1)
             {
                 this._FrmD_浮窗显示票账信息.Visible = false;
                 return;
             }
+            o_Supplier supplier = biz_Supplier.Query_oByID(order.供应商ID.ToString());
+            o_Lib lib = biz_Lib.Query_oByID(order.仓库ID.ToString());
 
             Common.o_票账信息 info = new Common.o_票账信息();
-            info.票账类型 = Common.enum_浮窗显示票账类型.入库单;
-            info.供应商发票号 = order.zhuangChangKaHao.ToString();
-            info.入库单号 = order.入库单号;
+            info._票账类型 = Common.enum_浮窗显示票账类型.采购;
+            info._票ID = order.订单票ID.ToString();
+            info._票号 = order.票号;
             // All dates use the yyyy-MM-dd format so the panel shows them the same way.
-            info.入库日期 = order.入库日期.ToString("yyyy-MM-dd");
+            info._日期 = order.录入日期.ToString("yyyy-MM-dd");
             // A missing supplier or warehouse gives an empty name instead of stopping the panel.
-            info.供应商名称 = (supplier == null) ? "" : supplier.供应商名称;
-            info.该单合计金额 = order.合计金额;
-            info.发货单号 = order.发货通知单号;
-            info.制单日期 = order.制单日期.ToString("yyyy-MM-dd");
-            info.库房名称 = (lib == null) ? "" : lib.库房名称;
-            info.制单人 = order.制单人;
-            info.订货单号 = order.订货通知单号.ToString();
-            // This unboxing cast throws if the 日期 column holds DBNull or any type other than
-            // DateTime.
-            info.记账日期 = ((DateTime)resultSet.Tables[0].Rows[0]["日期"]).ToString("yyyy-MM-dd");
-            info.审核日期 = order.审核日期.ToString("yyyy-MM-dd");
-            info.票账数据 = resultSet.Tables[0].Rows[0];
+            info._客户或供应商 = (supplier == null) ? "" : supplier.名称;
+            info._单据号 = order.单据号;
+            info._采购员或业务员 = order.经办人;
+            info._交货日期 = order.交货日期.ToString("yyyy-MM-dd");
+            info._仓库信息 = (lib == null) ? "" : lib.仓库名称;
+            info._备注信息 = order.备注;
+            info._合计品种 = order.品种数.ToString();
+            info._合计数量 = resultSet.Tables[0].Compute("sum(数量)", "").ToString();
+            info._合计金额 = order.订单金额.ToString("0.00");
+            info._账明细数据 = resultSet.Tables[0];
 
             // The panel is made visible before it is filled, so a hidden panel is shown and
             // refreshed in one call.
@@ -275,7 +273,7 @@ namespace Stock
             {
                 this._FrmD_浮窗显示票账信息.Visible = true;
             }
-            this._FrmD_浮窗显示票账信息.显示票账信息(info);
+            this._FrmD_浮窗显示票账信息.Show_票账信息(info);
         }
     }
 }

@@ -3,8 +3,6 @@ using DevComponents.DotNetBar;
 using Frame;
 using Parameters;
 using Common;
-using DataQuery;
-using RightManage;
 
 namespace Stock
 {

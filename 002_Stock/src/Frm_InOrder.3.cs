@@ -46,9 +46,9 @@ namespace Stock
                         // The ID from the Tag is used only to fetch the order again, so the checks
                         // below use the stored state rather than the state when the list was
                         // built.
-                        temp_票ID = ((o_Piao_In_Order)item.Tag).票ID;
-                        temp_Val = (o_Piao_In_Order)get_订单票(temp_票ID.ToString());
-                        if (temp_Val == null || temp_Val.票状态 == "00000000-0000-0000-0000-000000000000")
+                        temp_票ID = ((o_Piao_In_Order)item.Tag).订单票ID;
+                        temp_Val = biz_Piao_In_Order.Query_oByID(temp_票ID.ToString());
+                        if (temp_Val == null || temp_Val.状态 != Parameters.CaiGou.采购订单.状态_草稿)
                         {
                             MessageBox.Show("该订单（票）不存在或无法删除");
                             continue;
@@ -56,19 +56,19 @@ namespace Stock
                         temp_非法票ID数量 = 0;
                         // The ref argument receives the occupying number that is shown in the
                         // message. An order in use is skipped, not deleted.
-                        if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.入库单, temp_票ID, ref temp_非法票ID数量))
+                        if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, temp_票ID, ref temp_非法票ID数量))
                         {
                             temp_msg = new object[5];
                             temp_msg[0] = "订单（票）";
-                            temp_msg[1] = temp_Val.品名;
+                            temp_msg[1] = temp_Val.票号;
                             temp_msg[2] = " 被占用，占用号：";
                             temp_msg[3] = temp_非法票ID数量;
                             temp_msg[4] = "，无法删除";
                             MessageBox.Show(string.Concat(temp_msg));
                             continue;
                         }
-                        temp_Msg = (string)del_订单票(temp_票ID.ToString());
-                        if (temp_Msg == "")
+                        temp_Msg = Parameters.CaiGou.采购订单.Delete_采购订单(temp_票ID.ToString());
+                        if (temp_Msg != "")
                             MessageBox.Show(temp_Msg, "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         else
                             temp_推出数量++;
@@ -86,27 +86,27 @@ namespace Stock
 
                     // Only SelectedRows[0] is taken. Convert.ToInt32 throws if the cell text is
                     // not an integer, and a null cell Value throws before that.
-                    temp_票ID = Convert.ToInt32(dgv_订单草稿.SelectedRows[0].Cells["票ID"].Value.ToString());
-                    temp_Val = (o_Piao_In_Order)get_订单票(temp_票ID.ToString());
-                    if (temp_Val == null || temp_Val.票状态 == "00000000-0000-0000-0000-000000000000")
+                    temp_票ID = Convert.ToInt32(dgv_订单草稿.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString());
+                    temp_Val = biz_Piao_In_Order.Query_oByID(temp_票ID.ToString());
+                    if (temp_Val == null || temp_Val.状态 != Parameters.CaiGou.采购订单.状态_草稿)
                     {
                         MessageBox.Show("该订单（票）不存在或无法删除");
                         return;
                     }
                     temp_非法票ID数量 = 0;
-                    if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.入库单, temp_票ID, ref temp_非法票ID数量))
+                    if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, temp_票ID, ref temp_非法票ID数量))
                     {
                         temp_msg = new object[5];
                         temp_msg[0] = "订单（票）";
-                        temp_msg[1] = temp_Val.品名;
+                        temp_msg[1] = temp_Val.票号;
                         temp_msg[2] = " 被占用，占用号：";
                         temp_msg[3] = temp_非法票ID数量;
                         temp_msg[4] = "，无法删除";
                         MessageBox.Show(string.Concat(temp_msg));
                         return;
                     }
-                    temp_Msg = (string)del_订单票(temp_票ID.ToString());
-                    if (temp_Msg == "")
+                    temp_Msg = Parameters.CaiGou.采购订单.Delete_采购订单(temp_票ID.ToString());
+                    if (temp_Msg != "")
                     {
                         MessageBox.Show(temp_Msg, "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -140,9 +140,9 @@ namespace Stock
                     MessageBox.Show("更新失败，\n画面上有\"退回消最\"的票\n请使用单笔删除功能---" + item.Text + "---", "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     continue;
                 }
-                票ID = ((o_Piao_In_Order)item.Tag).票ID;
-                temp_Val = (o_Piao_In_Order)get_订单票(票ID.ToString());
-                if (temp_Val == null || temp_Val.票状态 == "00000000-0000-0000-0000-000000000000")
+                票ID = ((o_Piao_In_Order)item.Tag).订单票ID;
+                temp_Val = biz_Piao_In_Order.Query_oByID(票ID.ToString());
+                if (temp_Val == null || temp_Val.状态 != Parameters.CaiGou.采购订单.状态_草稿)
                 {
                     refresh_List草稿();
                     refresh_List已审核();
@@ -151,10 +151,10 @@ namespace Stock
                 }
                 // Here an order in use is skipped without a message, unlike the single delete,
                 // which reports the occupying number.
-                if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.入库单, 票ID))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, 票ID))
                     continue;
-                temp_Msg = (string)del_订单票(票ID.ToString());
-                if (temp_Msg == "")
+                temp_Msg = Parameters.CaiGou.采购订单.Delete_采购订单(票ID.ToString());
+                if (temp_Msg != "")
                     MessageBox.Show(temp_Msg, "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 else
                     删除票个数++;
@@ -234,20 +234,20 @@ namespace Stock
                     if (lstv_已审核.SelectedItems.Count < 1) return;
                     _ClosePoint = lstv_草稿.PointToScreen(_UserMousePostion);
                     o_temp_Val = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                    票ID = o_temp_Val.票ID;
+                    票ID = o_temp_Val.订单票ID;
                     ID = 票ID.ToString();
                     break;
                 default:
                     if (dgv_订单审核.Rows.Count < 1) return;
                     if (dgv_订单审核.SelectedRows.Count < 1) return;
                     _ClosePoint = dgv_订单审核.PointToScreen(_UserMousePostion);
-                    ID = dgv_订单审核.SelectedRows[0].Cells["票ID"].Value.ToString();
+                    ID = dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString();
                     break;
             }
 
             // The order is fetched again by ID in both views. A null result means it is gone, so
             // all three lists are refreshed.
-            o_temp_Val = (o_Piao_In_Order)get_订单票(ID);
+            o_temp_Val = biz_Piao_In_Order.Query_oByID(ID);
 
             if (o_temp_Val == null)
             {
@@ -258,11 +258,11 @@ namespace Stock
                 return;
             }
 
-            // Orders in this state are not opened, and the lists are refreshed to show the current
-            // status.
-            if (o_temp_Val.票状态 == "审核挂起")
+            // Only an audited order is opened here; any other status means the lists are out of
+            // date, so they are refreshed to show the current status.
+            if (o_temp_Val.状态 != Parameters.CaiGou.采购订单.状态_已审核)
             {
-                MessageBox.Show("该订单状态为：" + o_temp_Val.票状态);
+                MessageBox.Show("该订单状态为：" + o_temp_Val.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -272,7 +272,7 @@ namespace Stock
             temp挂起票 = 0;
             // The ref argument receives the number of the order that is holding this one. The
             // message shows it and the order is not opened.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.入库单, o_temp_Val.票ID, ref temp挂起票))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, o_temp_Val.订单票ID, ref temp挂起票))
             {
                 MessageBox.Show(temp挂起票 + "号单正在进行已审核再造票操作，稍后再试!");
                 return;

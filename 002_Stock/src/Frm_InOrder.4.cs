@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Data.SqlClient;
-using System.Data.OleDb;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
@@ -46,26 +44,25 @@ namespace Stock
             {
                 if (lstv_已审核.Items.Count < 1 || lstv_已审核.SelectedItems.Count < 1)
                 {
-                    MessageRun("请先 选中 需要要欠货原因的订单！");
+                    MessageBox.Show("请先 选中 需要要欠货原因的订单！");
                     return;
                 }
                 oI = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                int nID = oI.nID;
-                ids = nID.ToString();
+                ids = oI.订单票ID.ToString();
             }
             else
             {
                 if (dgv_订单审核.RowCount < 1 || dgv_订单审核.SelectedRows.Count < 1)
                 {
-                    MessageRun("请先 选中 需要要欠货原因的订单！");
+                    MessageBox.Show("请先 选中 需要要欠货原因的订单！");
                     return;
                 }
-                ids = dgv_订单审核.SelectedRows[0].Cells["nID"].Value.ToString();
+                ids = dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString();
             }
             // The order is re-read by id instead of trusting the list's Tag, so a deleted order is
             // caught before a receipt note is generated. In list style this also replaces the Tag
             // object.
-            oI = (o_Piao_In_Order)Mod_订单.Q采购订单_取票(ids);
+            oI = biz_Piao_In_Order.Query_oByID(ids);
             if (oI == null)
             {
                 MessageBox.Show("选中的订单票不存在，请刷新后再试。", "系统提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -106,8 +103,7 @@ namespace Stock
                     return;
                 oI = (o_Piao_In)lstv_入库单_审核订单.SelectedItems[0].Tag;
                 _ClosePoint = lstv_入库单_审核订单.PointToScreen(_UserMousePostion);
-                int nID = oI.nID;
-                sID = nID.ToString();
+                sID = oI.入库票ID.ToString();
             }
             else
             {
@@ -116,13 +112,13 @@ namespace Stock
                 if (dgv_订单生成入库单.SelectedRows.Count < 1)
                     return;
                 _ClosePoint = dgv_订单生成入库单.PointToScreen(_UserMousePostion);
-                sID = dgv_订单生成入库单.SelectedRows[0].Cells["nID"].Value.ToString();
+                sID = dgv_订单生成入库单.SelectedRows[0].Cells["订单生成入库单_入库票ID"].Value.ToString();
             }
 
-            oI = (o_Piao_In)Mod_订单.Q入库单_取票(sID);
+            oI = biz_Piao_In.Query_oByID(sID);
             if (oI == null)
             {
-                MessageRun("选中票 已生成的入库单丢失，请联系系统小组。");
+                MessageBox.Show("选中票 已生成的入库单丢失，请联系系统小组。");
                 ReFresh_list审核订单对应入库单();
                 return;
             }
@@ -130,15 +126,13 @@ namespace Stock
             int iBus = 0;
             // The busy check comes before opening, so a note in use elsewhere is never opened.
             // iBus is shown to the user.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, oI.nID, ref iBus))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, oI.入库票ID, ref iBus))
             {
-                MessageRun("票正忙（" + iBus + "），请稍后再试。");
+                MessageBox.Show("票正忙（" + iBus + "），请稍后再试。");
                 return;
             }
-            // nState holds the enum's integer value as a string, so the enum is cast to int and
-            // then to string before comparing. Only drafts open for editing; every other state
-            // opens read-only.
-            if (oI.nState == ((int)State_单据状态.草稿).ToString())
+            // Only tickets not yet audited open for editing; an audited one opens read-only.
+            if (oI.票状态 != "票审核")
             {
                 Open_入库单(State_窗口票状态.修改, oI);
                 ReFresh_list审核订单对应入库单();
@@ -172,7 +166,7 @@ namespace Stock
             // selection change.
             if (lstv_入库单_审核订单.Items.Count > 0)
             {
-                MessageRun("不能删除 已生成入库单的 订单票，请先下载已生成的入库单后，再来删除。");
+                MessageBox.Show("不能删除 已生成入库单的 订单票，请先下载已生成的入库单后，再来删除。");
                 return;
             }
             if (MessageBox.Show("真的要删除选中的订单票吗？", "系统询问：", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
@@ -185,34 +179,34 @@ namespace Stock
                 MessageBox.Show("票：" + o.Text + " 的数据丢失，请刷新后再试。", "系统提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            int nID = ((o_Piao_In_Order)o.Tag).nID;
+            int nID = ((o_Piao_In_Order)o.Tag).订单票ID;
             // The order is re-read so that deletion or completion since the lists were loaded is
             // detected. In either case all three lists are refreshed.
-            o_Piao_In_Order oS = (o_Piao_In_Order)Mod_订单.Q采购订单_取票(nID.ToString());
+            o_Piao_In_Order oS = biz_Piao_In_Order.Query_oByID(nID.ToString());
             if (oS == null)
             {
-                MessageRun("订单票不存在，可能已被删除。");
+                MessageBox.Show("订单票不存在，可能已被删除。");
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 return;
             }
-            if (oS.nState == ((int)State_单据状态.完成).ToString())
+            if (oS.状态 == Parameters.CaiGou.采购订单.状态_已完成)
             {
-                MessageRun("订单票状态已改变：" + oS.nState);
+                MessageBox.Show("订单票状态已改变：" + oS.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 return;
             }
             int iBus = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单到货票, oS.nID, ref iBus))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, oS.订单票ID, ref iBus))
             {
-                MessageRun("票正忙（" + iBus + "），请稍后再试。");
+                MessageBox.Show("票正忙（" + iBus + "），请稍后再试。");
                 return;
             }
-            string sErr = Mod_订单.Q采购订单_删除(nID.ToString());
-            if (sErr == "")
+            string sErr = Parameters.CaiGou.采购订单.Delete_采购订单(nID.ToString());
+            if (sErr != "")
             {
                 MessageBox.Show(sErr, "系统提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -230,7 +224,7 @@ namespace Stock
                 if (frm.ShowDialog() != DialogResult.OK)
                     return;
                 txt_供应商.Tag = frm.oSupplier;
-                txt_供应商.Text = frm.oSupplier.ToString();
+                txt_供应商.Text = frm.oSupplier.名称;
                 btn_供应商.Text = "清除";
                 this.refresh_List已审核();
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Frame;
-using RightManage;
 namespace Stock
 {
     public partial class Frm_InOrder : Frame.FrmBaseFrame
@@ -31,7 +30,7 @@ namespace Stock
                     return;
                 }
                 s_inorder = s_listviewitem.Tag as Parameters.o_Piao_In;
-                s_id = s_inorder.id.ToString();
+                s_id = s_inorder.入库票ID.ToString();
             }
             else
             {
@@ -43,22 +42,22 @@ namespace Stock
                 {
                     return;
                 }
-                s_id = dgv_订单生成入库单.SelectedRows[0].Cells["编号"].Value.ToString();
+                s_id = dgv_订单生成入库单.SelectedRows[0].Cells["订单生成入库单_入库票ID"].Value.ToString();
             }
             // Both view styles end here with only the id text, and the state check below reads the
             // object this call returns, not the one taken from the list item's Tag.
-            s_inorder = Common.Tools.JsonToObject(s_id) as Parameters.o_Piao_In;
+            s_inorder = Parameters.biz_Piao_In.Query_oByID(s_id);
             if (s_inorder == null)
             {
-                MessageBox.Show("json数据转换为类时出错：" + s_id);
+                MessageBox.Show("没有找到该入库单：" + s_id);
                 ReFresh_list审核订单对应入库单();
                 return;
             }
             // Only draft receipt notes can be deleted. Any other state refreshes the list, because
             // the note has moved on since it was listed.
-            if (s_inorder.状态 != "草稿")
+            if (s_inorder.票状态 == "票审核")
             {
-                MessageBox.Show("编号：" + s_inorder.Number + " " + s_inorder.状态 + "，不能删除。");
+                MessageBox.Show("编号：" + s_inorder.票号 + " " + s_inorder.票状态 + "，不能删除。");
                 ReFresh_list审核订单对应入库单();
                 return;
             }
@@ -66,7 +65,7 @@ namespace Stock
             // Refuses to delete while another user holds the receipt note; s_flag comes back
             // holding the lock holder, shown in the message. This runs before the confirmation
             // prompt.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, s_inorder.id, ref s_flag))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, s_inorder.入库票ID, ref s_flag))
             {
                 MessageBox.Show("该票已被 " + s_flag.ToString() + " 锁定，不能操作。");
                 return;
@@ -77,9 +76,9 @@ namespace Stock
             {
                 return;
             }
-            // Delete_In returns error text, and an empty string counts as success. On failure the
+            // The delete returns error text, and an empty string counts as success. On failure the
             // list is left as it is.
-            string s_error = QueryData.Delete_In(s_inorder.id.ToString());
+            string s_error = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(s_inorder.入库票ID.ToString());
             if (s_error != "")
             {
                 MessageBox.Show(s_error, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -108,7 +107,7 @@ namespace Stock
                 // opens.
                 _ClosePoint = lstv_已完成.PointToScreen(_UserMousePostion);
                 p = lstv_已完成.SelectedItems[0].Tag as Parameters.o_Piao_In_Order;
-                s_id = p.id.ToString();
+                s_id = p.订单票ID.ToString();
             }
             else
             {
@@ -121,11 +120,11 @@ namespace Stock
                     return;
                 }
                 _ClosePoint = dgv_订单完成.PointToScreen(_UserMousePostion);
-                s_id = dgv_订单完成.SelectedRows[0].Cells["编号"].Value.ToString();
+                s_id = dgv_订单完成.SelectedRows[0].Cells["订单完成_订单票ID"].Value.ToString();
             }
             // An order that cannot be rebuilt, or that is no longer completed, leaves all three
             // tabs' lists possibly out of date, so all three are refreshed.
-            p = Common.Tools.JsonToObject(s_id) as Parameters.o_Piao_In_Order;
+            p = Parameters.biz_Piao_In_Order.Query_oByID(s_id);
             if (p == null)
             {
                 MessageBox.Show("没有找到该订单。");
@@ -145,7 +144,7 @@ namespace Stock
 
             int s_flag = 0;
             // Another user's lock on the order blocks even read-only viewing.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单, p.id, ref s_flag))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, p.订单票ID, ref s_flag))
             {
                 MessageBox.Show("该票已被 " + s_flag.ToString() + " 锁定，不能操作。");
                 return;
@@ -215,7 +214,7 @@ namespace Stock
                 }
                 _ClosePoint = lstv_入库单_完成订单.PointToScreen(_UserMousePostion);
                 s_order = lstv_入库单_完成订单.SelectedItems[0].Tag as Parameters.o_Piao_In;
-                s_order_text = s_order.id.ToString();
+                s_order_text = s_order.入库票ID.ToString();
             }
             else
             {
@@ -228,9 +227,9 @@ namespace Stock
                     return;
                 }
                 _ClosePoint = dgv_订单对应的入库单.PointToScreen(_UserMousePostion);
-                s_order_text = dgv_订单对应的入库单.SelectedRows[0].Cells["编号"].Value.ToString();
+                s_order_text = dgv_订单对应的入库单.SelectedRows[0].Cells["订单对应的入库单_入库票ID"].Value.ToString();
             }
-            s_order = Common.Tools.JsonToObject(s_order_text) as Parameters.o_Piao_In;
+            s_order = Parameters.biz_Piao_In.Query_oByID(s_order_text);
             if (s_order == null)
             {
                 MessageBox.Show("没有找到该入库单。");
@@ -240,14 +239,14 @@ namespace Stock
             else
             {
                 int s_flag = 0;
-                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, s_order.id, ref s_flag))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, s_order.入库票ID, ref s_flag))
                 {
                     MessageBox.Show("该票已被 " + s_flag.ToString() + " 锁定，不能操作。");
                     return;
                 }
-                // Only draft receipt notes open for editing; every other state opens read-only and
-                // returns without refreshing.
-                if (s_order.状态 != "草稿")
+                // Only receipt notes not yet audited open for editing; an audited one opens
+                // read-only and returns without refreshing.
+                if (s_order.票状态 == "票审核")
                 {
 
                     Open_入库单(Frm_InOrder.State_窗口票状态.只读, s_order);

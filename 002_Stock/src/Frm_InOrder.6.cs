@@ -2,16 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
 using Parameters;
-using DataQuery;
 
 using System.Linq; 
-using System.Data.SqlClient;
-using System.Drawing.Printing;
 using Common;
 
 using Frame;
@@ -29,58 +25,58 @@ namespace Stock
             // below, after a fresh read.
             if (tab_订单.SelectedTab != tab_草稿)
             {
-                ToolTip_隐藏(EnumMessages.MessageError_操作不可用);
+                MessageBox.Show("当前不能进行该操作");
                 return;
             }
 
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.小图标)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (lstv_草稿.Items.Count < 1 || lstv_草稿.SelectedItems.Count < 1)
                 {
-                    ToolTip_隐藏(EnumMessages.MessageError_无单可用);
+                    MessageBox.Show("请先选择订单");
                     return;
                 }
                 if (lstv_草稿.SelectedItems.Count > 1)
                 {
-                    ToolTip_隐藏(EnumMessages.MessageError_只能选择一单);
+                    MessageBox.Show("只能选择一张订单");
                     return;
                 }
                 var_当前订单 = (o_Piao_In_Order)lstv_草稿.SelectedItems[0].Tag;
-                var_订单ID = var_当前订单.I_订单票ID.ToString();
+                var_订单ID = var_当前订单.订单票ID.ToString();
             }
             else
             {
                 if (dgv_订单草稿.RowCount < 1 || dgv_订单草稿.SelectedRows.Count < 1)
                 {
-                    ToolTip_隐藏(EnumMessages.MessageError_无单可用);
+                    MessageBox.Show("请先选择订单");
                     return;
                 }
                 if (dgv_订单草稿.SelectedRows.Count > 1)
                 {
-                    ToolTip_隐藏(EnumMessages.MessageError_只能选择一单);
+                    MessageBox.Show("只能选择一张订单");
                     return;
                 }
-                var_订单ID = dgv_订单草稿.SelectedRows[0].Cells["I_单据票ID"].Value.ToString();
+                var_订单ID = dgv_订单草稿.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString();
             }
 
             // Re-read the order by ID, replacing any object taken from the list item's Tag. The
             // status, busy and detail checks then run on the stored record rather than on what the
             // screen loaded earlier.
-            var_当前订单 = (o_Piao_In_Order)GetOne_订单(var_订单ID);
+            var_当前订单 = biz_Piao_In_Order.Query_oByID(var_订单ID);
             if (var_当前订单 == null)
             {
-                ToolTip_隐藏("没有找到该订单");
+                MessageBox.Show("没有找到该订单");
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 return;
             }
 
-            // Only 草稿 can move to 审核. Any other status means the lists are out of date, so all
+            // Only 草稿 can move to 已审核. Any other status means the lists are out of date, so all
             // three are reloaded.
-            if (var_当前订单.S_状态 != "草稿")
+            if (var_当前订单.状态 != Parameters.CaiGou.采购订单.状态_草稿)
             {
-                ToolTip_隐藏("订单当前状态为：" + var_当前订单.S_状态);
+                MessageBox.Show("订单当前状态为：" + var_当前订单.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -90,28 +86,20 @@ namespace Stock
             int var_BusyState = 0;
             // Returns true when the order is held elsewhere. var_BusyState is filled with the
             // holder, which the message shows.
-            if (Parameters.My_System.忙状态控制.TestBusy_票((Parameters.My_System.BusyState_功能)(int)EnumBusyStateInOrOutOrder.入库单, var_当前订单.I_订单票ID, ref var_BusyState))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, var_当前订单.订单票ID, ref var_BusyState))
             {
-                ToolTip_隐藏("订单票已被" + var_BusyState + "占用");
+                MessageBox.Show("订单票已被" + var_BusyState + "占用");
                 return;
             }
 
-            DateTime var_审核日期 = getServerNow(var_当前订单);
-            // A MinValue date signals that the server time could not be read. Approval stops here
-            // rather than continuing without it.
-            if (var_审核日期.Date == DateTime.MinValue)
+            if (var_当前订单.品种数 <= 0)
             {
-                ToolTip_隐藏("读取服务器日期失败。操作失败，请重试。");
+                MessageBox.Show("订单没有明细");
                 return;
             }
 
-            if (var_当前订单.I_明细数 <= 0)
-            {
-                ToolTip_隐藏("订单没有明细");
-                return;
-            }
-
-            DataTable var_入库单查询_dt = SaleOrderCheckSqls.SelectSaleDets(var_当前订单.I_订单票ID.ToString());
+            DataSet var_入库单查询_ds = new db_Piao_In().SelectByCond("a.订单票ID=" + var_当前订单.订单票ID);
+            DataTable var_入库单查询_dt = var_入库单查询_ds == null ? null : var_入库单查询_ds.Tables[0];
             // If this query returns any rows, the dialog lists them and approval ends whatever the
             // user does there.
             if (var_入库单查询_dt != null && var_入库单查询_dt.Rows.Count != 0)
@@ -136,10 +124,10 @@ namespace Stock
 
             // The status is changed on the freshly read object. If the save fails, that object is
             // dropped, so the screen keeps its old status.
-            var_当前订单.S_状态 = "审核";
-            if (!Save_订单(var_当前订单, "订单"))
+            var_当前订单.状态 = Parameters.CaiGou.采购订单.状态_已审核;
+            if (!biz_Piao_In_Order.Modify(var_当前订单, "状态"))
             {
-                ToolTip_隐藏(EnumMessages.MessageError_操作失败);
+                MessageBox.Show("审核失败");
                 return;
             }
 
@@ -153,15 +141,15 @@ namespace Stock
             string var_订单ID = "";
             Parameters.o_Piao_In_Order var_当前订单 = null;
 
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.小图标)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (lstv_已审核.Items.Count < 1 || lstv_已审核.SelectedItems.Count < 1)
                 {
                     return;
                 }
-                _ClosePoint = CloseView_坐标适配(lstv_已审核, _UserMousePostion);
+                _ClosePoint = lstv_已审核.PointToScreen(_UserMousePostion);
                 var_当前订单 = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                var_订单ID = var_当前订单.I_订单票ID.ToString();
+                var_订单ID = var_当前订单.订单票ID.ToString();
             }
             else
             {
@@ -169,22 +157,22 @@ namespace Stock
                 {
                     return;
                 }
-                _ClosePoint = CloseView_坐标适配(dgv_订单审核, _UserMousePostion);
-                var_订单ID = dgv_订单审核.SelectedRows[0].Cells["I_单据票ID"].Value.ToString();
+                _ClosePoint = dgv_订单审核.PointToScreen(_UserMousePostion);
+                var_订单ID = dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString();
             }
 
-            var_当前订单 = (o_Piao_In_Order)GetOne_订单(var_订单ID);
+            var_当前订单 = biz_Piao_In_Order.Query_oByID(var_订单ID);
             if (var_当前订单 == null)
             {
-                ToolTip_隐藏("没有找到该订单");
+                MessageBox.Show("没有找到该订单");
                 return;
             }
 
             // Checked before the prompt so the user is not asked for nothing.
-            string str_检查 = checkCode_反审核(var_当前订单.I_订单票ID);
+            string str_检查 = checkCode_反审核(var_当前订单.订单票ID);
             if (str_检查 != "")
             {
-                ToolTip_隐藏(str_检查);
+                MessageBox.Show(str_检查);
                 return;
             }
 
@@ -195,17 +183,17 @@ namespace Stock
 
             // Checked again after the prompt, because another user may have changed or taken the
             // order while the dialog was open.
-            str_检查 = checkCode_反审核(var_当前订单.I_订单票ID);
+            str_检查 = checkCode_反审核(var_当前订单.订单票ID);
             if (str_检查 != "")
             {
-                ToolTip_隐藏(str_检查);
+                MessageBox.Show(str_检查);
                 return;
             }
 
-            var_当前订单.S_状态 = "草稿";
-            if (!Save_订单(var_当前订单, "订单"))
+            var_当前订单.状态 = Parameters.CaiGou.采购订单.状态_草稿;
+            if (!biz_Piao_In_Order.Modify(var_当前订单, "状态"))
             {
-                ToolTip_隐藏(EnumMessages.MessageError_操作失败_反审核);
+                MessageBox.Show("反审核失败");
                 return;
             }
 
@@ -216,11 +204,11 @@ namespace Stock
 
         /// <summary>
         /// Returns "" when reversal is allowed, otherwise the message to show. A missing order or a
-        /// status other than 审核 also reloads every list.
+        /// status other than 已审核 also reloads every list.
         /// </summary>
         private string checkCode_反审核(int int_订单票ID)
         {
-            o_Piao_In_Order var_当前订单 = (o_Piao_In_Order)GetOne_订单(int_订单票ID.ToString());
+            o_Piao_In_Order var_当前订单 = biz_Piao_In_Order.Query_oByID(int_订单票ID.ToString());
             if (var_当前订单 == null)
             {
                 refresh_List草稿();
@@ -230,23 +218,23 @@ namespace Stock
                 return "订单不存在";
             }
 
-            if (var_当前订单.S_状态 != "审核")
+            if (var_当前订单.状态 != Parameters.CaiGou.采购订单.状态_已审核)
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 ReFresh_list审核订单对应入库单();
                 refresh_List已完成();
-                return "订单当前状态为：" + var_当前订单.S_状态;
+                return "订单当前状态为：" + var_当前订单.状态;
             }
 
             int var_BusyState = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票((Parameters.My_System.BusyState_功能)(int)EnumBusyStateInOrOutOrder.入库单, var_当前订单.I_订单票ID, ref var_BusyState))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, var_当前订单.订单票ID, ref var_BusyState))
             {
                 return "订单票已被" + var_BusyState + "占用";
             }
 
-            string var_条件 = "I_订单票ID=" + var_当前订单.I_订单票ID.ToString();
-            Parameters.os_Piao_In var_in_子票 = (Parameters.os_Piao_In)GetOne_入库单(var_条件);
+            string var_条件 = "a.订单票ID=" + var_当前订单.订单票ID.ToString();
+            Parameters.os_Piao_In var_in_子票 = biz_Piao_In.Query_osByCond(var_条件);
             // An order that already has a receipt cannot go back to draft.
             if (var_in_子票 != null)
             {
@@ -262,28 +250,28 @@ namespace Stock
 
             if (tab_订单.SelectedTab != tab_已审核)
             {
-                ToolTip_隐藏(EnumMessages.MessageError_操作不可用);
+                MessageBox.Show("当前不能进行该操作");
                 return;
             }
 
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.小图标)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (lstv_已审核.Items.Count < 1 || lstv_已审核.SelectedItems.Count < 1)
                 {
-                    ToolTip_隐藏(EnumMessages.MessageError_无单可用);
+                    MessageBox.Show("请先选择订单");
                     return;
                 }
                 var_当前订单 = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                var_订单ID = var_当前订单.I_订单票ID.ToString();
+                var_订单ID = var_当前订单.订单票ID.ToString();
             }
             else
             {
                 if (dgv_订单审核.RowCount < 1 || dgv_订单审核.SelectedRows.Count < 1)
                 {
-                    ToolTip_隐藏(EnumMessages.MessageError_无单可用);
+                    MessageBox.Show("请先选择订单");
                     return;
                 }
-                var_订单ID = dgv_订单审核.SelectedRows[0].Cells["I_单据票ID"].Value.ToString();
+                var_订单ID = dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString();
             }
 
             // Here the prompt comes before the read, so the status and busy checks reflect the
@@ -293,20 +281,20 @@ namespace Stock
                 return;
             }
 
-            var_当前订单 = (o_Piao_In_Order)GetOne_订单(var_订单ID);
+            var_当前订单 = biz_Piao_In_Order.Query_oByID(var_订单ID);
             if (var_当前订单 == null)
             {
-                ToolTip_隐藏("没有找到该订单");
+                MessageBox.Show("没有找到该订单");
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 return;
             }
 
-            // Only 审核 can move to 完成.
-            if (var_当前订单.S_状态 != "审核")
+            // Only 已审核 can move to 已完成.
+            if (var_当前订单.状态 != Parameters.CaiGou.采购订单.状态_已审核)
             {
-                ToolTip_隐藏("订单当前状态为：" + var_当前订单.S_状态);
+                MessageBox.Show("订单当前状态为：" + var_当前订单.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -314,16 +302,16 @@ namespace Stock
             }
 
             int var_BusyState = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票((Parameters.My_System.BusyState_功能)(int)EnumBusyStateInOrOutOrder.入库单, var_当前订单.I_订单票ID, ref var_BusyState))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, var_当前订单.订单票ID, ref var_BusyState))
             {
-                ToolTip_隐藏("订单票已被" + var_BusyState + "占用");
+                MessageBox.Show("订单票已被" + var_BusyState + "占用");
                 return;
             }
 
-            var_当前订单.S_状态 = "完成";
-            if (!Save_订单(var_当前订单, "订单"))
+            var_当前订单.状态 = Parameters.CaiGou.采购订单.状态_已完成;
+            if (!biz_Piao_In_Order.Modify(var_当前订单, "状态"))
             {
-                ToolTip_隐藏(EnumMessages.MessageError_操作失败_完成);
+                MessageBox.Show("完成失败");
                 return;
             }
 

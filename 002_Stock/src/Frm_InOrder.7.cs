@@ -1,12 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevComponents.AdvTree;
-using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
 using Parameters;
 
 namespace Stock
@@ -28,7 +24,7 @@ namespace Stock
             _PiaoInOrderID = "";
             oPiaoInOrder = null;
 
-            if (_Global_窗体样式 == 0)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (lstv_已完成.Items.Count < 1 || lstv_已完成.SelectedItems.Count < 1)
                 {
@@ -36,7 +32,7 @@ namespace Stock
                     return;
                 }
                 oPiaoInOrder = (Parameters.o_Piao_In_Order)(lstv_已完成.SelectedItems[0].Tag);
-                _PiaoInOrderID = oPiaoInOrder.ID.ToString();
+                _PiaoInOrderID = oPiaoInOrder.订单票ID.ToString();
             }
             else
             {
@@ -46,7 +42,7 @@ namespace Stock
                     return;
                 }
                 // In grid mode only the ID is read; the order object is loaded later.
-                _PiaoInOrderID = dgv_订单完成.SelectedRows[0].Cells["订单ID"].Value.ToString();
+                _PiaoInOrderID = dgv_订单完成.SelectedRows[0].Cells["订单完成_订单票ID"].Value.ToString();
             }
 
             if (MessageBox.Show("确定反完成订单吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
@@ -56,7 +52,7 @@ namespace Stock
 
             // The order is reloaded by ID after confirmation, so the status check below uses the
             // stored record rather than the list row, which may be stale.
-            oPiaoInOrder = (Parameters.o_Piao_In_Order)Parameters.o_Piao_In_Order.GetByID(_PiaoInOrderID);
+            oPiaoInOrder = Parameters.biz_Piao_In_Order.Query_oByID(_PiaoInOrderID);
             if (oPiaoInOrder == null)
             {
                 MessageBox.Show("订单不存在！");
@@ -66,7 +62,7 @@ namespace Stock
                 return;
             }
 
-            if (oPiaoInOrder.状态 != "已完成")
+            if (oPiaoInOrder.状态 != Parameters.CaiGou.采购订单.状态_已完成)
             {
                 MessageBox.Show("状态:" + oPiaoInOrder.状态);
                 refresh_List草稿();
@@ -79,16 +75,16 @@ namespace Stock
             // TestBusy_票 returns true when another user holds the lock on this order, and fills
             // iBusyUser with that user.
             if (Parameters.My_System.忙状态控制.TestBusy_票(
-                Parameters.My_System.BusyState_功能.功能2_订单入库, oPiaoInOrder.ID, ref iBusyUser))
+                Parameters.My_System.BusyState_功能.功能2_订单入库, oPiaoInOrder.订单票ID, ref iBusyUser))
             {
                 MessageBox.Show("该订单正被 " + iBusyUser + " 占用！");
                 return;
             }
 
-            // Reverting moves the order back to approved and records the change as 反完成. The object
-            // keeps the new status even if Update fails.
-            oPiaoInOrder.状态 = "已审核";
-            if (!oPiaoInOrder.Update("反完成"))
+            // Reverting moves the order back to approved. The object keeps the new status even if
+            // the write fails.
+            oPiaoInOrder.状态 = Parameters.CaiGou.采购订单.状态_已审核;
+            if (!Parameters.biz_Piao_In_Order.Modify(oPiaoInOrder, "状态"))
             {
                 MessageBox.Show("反完成失败！");
                 return;
@@ -128,7 +124,7 @@ namespace Stock
                     // Only edit mode takes the lock. Read-only opens without one, and a new order
                     // with no object opens with an empty ID.
                     if (!Parameters.My_System.忙状态控制.SetBusy_票(
-                        Parameters.My_System.BusyState_功能.功能2_订单入库, oPiaoInOrder.ID))
+                        Parameters.My_System.BusyState_功能.功能2_订单入库, oPiaoInOrder.订单票ID))
                     {
                         MessageBox.Show("该票正在被其他用户编辑！");
                         return;
@@ -154,7 +150,7 @@ namespace Stock
 
             _FrmInOrderEdit._WindowState = state_窗口票状态.ToString();
             _FrmInOrderEdit._PiaoInOrderID = oPiaoInOrder == null ?
-                "" : oPiaoInOrder.ID.ToString();
+                "" : oPiaoInOrder.订单票ID.ToString();
             _FrmInOrderEdit.Show();
 
             panel_编辑窗口容器.Controls.Add(_FrmInOrderEdit);
@@ -162,6 +158,7 @@ namespace Stock
 
             panel_Top.Visible = false;
             panel_编辑窗口容器.Dock = DockStyle.Fill;
+            panel_编辑窗口容器.BringToFront();
 
             this.Cursor = Cursors.Default;
             btn_新票.Enabled = false;
@@ -172,7 +169,7 @@ namespace Stock
         {
             // The lock is released for the whole function, not by order ID. This runs even when no
             // lock was taken, and a failure is only reported.
-            if (!Parameters.My_System.忙状态控制.Release_票(
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(
                 Parameters.My_System.BusyState_功能.功能2_订单入库))
             {
                 MessageBox.Show("释放订单失败！");
@@ -185,23 +182,23 @@ namespace Stock
             {
                 // The editor's copy is used because saving or approving in the editor may have
                 // changed the status.
-                _oPiaoInOrder = (Parameters.o_Piao_In_Order)_FrmInOrderEdit._PiaoInOrder;
+                _oPiaoInOrder = _FrmInOrderEdit._oPiaoInOrderA;
             }
 
-            // An empty supplier or status means the order was never saved, so only the draft list
+            // No ID or an empty status means the order was never saved, so only the draft list
             // needs refreshing.
-            if (_oPiaoInOrder == null || _oPiaoInOrder.供应商信息 == "" || _oPiaoInOrder.状态 == "")
+            if (_oPiaoInOrder == null || _oPiaoInOrder.订单票ID == 0 || _oPiaoInOrder.状态 == "")
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
 
-            if (_oPiaoInOrder.状态 == "草稿")
+            if (_oPiaoInOrder.状态 == Parameters.CaiGou.采购订单.状态_草稿)
             {
                 refresh_List草稿();
             }
-            else if (_oPiaoInOrder.状态 == "已审核")
+            else if (_oPiaoInOrder.状态 == Parameters.CaiGou.采购订单.状态_已审核)
             {
                 if (_state_窗口票状态 == State_窗口票状态.新增)
                 {
@@ -245,11 +242,12 @@ namespace Stock
                     return;
                 }
 
-                // Only drafts opened for editing are locked; other receipts open without a lock.
-                if (_oPiaoIn.状态 == "草稿" && state_窗口票状态 == State_窗口票状态.修改)
+                // Only tickets not yet audited, opened for editing, are locked; other receipts open
+                // without a lock.
+                if (_oPiaoIn.票状态 != "票审核" && state_窗口票状态 == State_窗口票状态.修改)
                 {
                     if (!Parameters.My_System.忙状态控制.SetBusy_票(
-                        Parameters.My_System.BusyState_功能.功能5_普通采购入库种入库单, _oPiaoIn.ID))
+                        Parameters.My_System.BusyState_功能.采购入库, _oPiaoIn.入库票ID))
                     {
                         MessageBox.Show("该票正在被其他用户编辑！");
                         return;
@@ -270,11 +268,12 @@ namespace Stock
 
             _FrmInLibEdit = new Frm_InLib_Edit();
             _FrmInLibEdit.TopLevel = false;
-            _FrmInLibEdit._PiaoType = "手工入库";
+            _FrmInLibEdit._PiaoType = "采购入库";
 
-            _FrmInLibEdit._WindowState = state_窗口票状态.ToString();
+            // The stock-in editor knows its states as 窗口修改 / 窗口只读.
+            _FrmInLibEdit._WindowState = "窗口" + state_窗口票状态.ToString();
             _FrmInLibEdit._PiaoInID = _oPiaoIn == null ?
-                "" : _oPiaoIn.ID.ToString();
+                "" : _oPiaoIn.入库票ID.ToString();
             _FrmInLibEdit.Show();
 
             panel_编辑窗口容器.Controls.Add(_FrmInLibEdit);
@@ -282,6 +281,7 @@ namespace Stock
 
             panel_Top.Visible = false;
             panel_编辑窗口容器.Dock = DockStyle.Fill;
+            panel_编辑窗口容器.BringToFront();
 
             this.Cursor = Cursors.Default;
             panel_编辑窗口容器.Refresh();

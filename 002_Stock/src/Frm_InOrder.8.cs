@@ -2,12 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Parameters;
-using Finance;
-using DataQuery;
 using Frame;
 using DevComponents.DotNetBar.Controls;
 using Common;
-using RightManage;
 using DevComponents.DotNetBar;
 
 namespace Stock
@@ -22,11 +19,7 @@ namespace Stock
         /// </summary>
         private void Close_入库单()
         {            
-            o_Piao_In_Order o = null;
-            ListView list_settled入库票s = null;
-            string ss = "";
-
-            if (!My_System.Check_BusyState(My_System.BusyState_功能.入库单))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.采购入库))
             {
                 MessageBox.Show("当前功能正忙。");
             }
@@ -35,57 +28,21 @@ namespace Stock
             {
                 // The edited receipt must be taken before ClearAll_入库票窗口打开操作所使用的变量 sets
                 // _FrmInLibEdit to null.
-                this._oPiaoIn = (o_Piao_In)this._FrmInLibEdit.提取_编辑票();
+                this._oPiaoIn = this._FrmInLibEdit._oPiaoInA;
             }
 
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标界面)
-            {
-                if (this.tab_订单.SelectedTab == this.tab_已审核)
-                {
-                    list_settled入库票s = lstv_入库单_审核订单;
-                    o = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                }
-                else if (this.tab_订单.SelectedTab == this.tab_完成)
-                {
-                    list_settled入库票s = lstv_入库单_完成订单;
-                    o = (o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
-                }
-                // Both interface styles end with the order key as a string, so the single lookup
-                // below serves either style.
-                ss = o_Piao_In_Order.GetOrder_In_ID(o).ToString();
-            }
-            else
-            {
-                if (this.tab_订单.SelectedTab == this.tab_已审核)
-                {
-                    list_settled入库票s = lstv_入库单_审核订单;
-                    ss = dgv_订单审核.CurrentRow.Cells["审核标志_1"].Value.ToString();
-                }
-                else if (this.tab_订单.SelectedTab == this.tab_完成)
-                {
-                    list_settled入库票s = lstv_入库单_完成订单;
-                    ss = dgv_订单完成.CurrentRow.Cells["审核标志"].Value.ToString();
-                }
-            }
-
-            // o is rebuilt from ss in both styles, replacing any object taken from a list item
-            // Tag.
-            o = o_Piao_In_Order.GetPiao_In_Order(ss);
-
-            // Both paths refresh and clear state. The only difference is that the cursor is
-            // restored only when the receipt has both a receipt number and an order number.
-            if (this._oPiaoIn == null || "".Equals(o_Piao_In.GetPiao_In_No(this._oPiaoIn)) == true || "".Equals(o_Piao_In.GetOrder_In_No(this._oPiaoIn)) == true)
-            {
-                this.panel_Top.Visible = true;
-                this.refresh_List入库单(o_Piao_In_Order.GetOrder_In_ID(o), list_settled入库票s);
-                ClearAll_入库票窗口打开操作所使用的变量();
-                return;
-            }
-
+            // The receipts of the order selected on the current tab are read again.
             this.panel_Top.Visible = true;
-            this.refresh_List入库单(o_Piao_In_Order.GetOrder_In_ID(o), list_settled入库票s);
+            if (this.tab_订单.SelectedTab == this.tab_已审核)
+                ReFresh_list审核订单对应入库单();
+            else if (this.tab_订单.SelectedTab == this.tab_完成)
+                Refresh_list完成订单对应入库单();
+
+            // The cursor is restored only when the receipt was saved (it has a ticket number).
+            bool is_已保存 = this._oPiaoIn != null && this._oPiaoIn.票号 != "";
             ClearAll_入库票窗口打开操作所使用的变量();
-            Cursor.Position = this._ClosePoint;
+            if (is_已保存)
+                Cursor.Position = this._ClosePoint;
         }
 
         /// <summary>
@@ -125,83 +82,34 @@ namespace Stock
 
         private void refresh_List草稿()
         {
-            string state = "";
-            os_Piao_In_Order os = null;
-
             this.btn_审核.Enabled = false;
             this.btn_打开草稿.Enabled = false;
             this.btn_删除草稿.Enabled = false;
             this.btn_清空草稿.Enabled = false;
             this.lstv_草稿.Visible = false;
             this.lstv_草稿.Items.Clear();
-            this.lstv_草稿.Visible = true;
+            this.lstv_草稿.Visible = _Global_窗体样式 == enum_窗体样式_大图标或列表.大图标;
             this.dgv_订单草稿.DataSource = null;
 
-            // A UserID of 0 skips the operator filter.
-            if (MySystemInfo.UserID != 0 && MySystemInfo.OnlySelfBill)
-            {
-                state = state + " AND " + MyDefine.Order_In_Operator + " = " + MySystemInfo.UserID.ToString();
-            }
-            // Each clause begins with " AND ", for example " AND <operator> = 5 AND <status> =
-            // <draft value>".
-            state = state + string.Format(@" AND {0} = {1}", MyDefine.Order_In_Status, (int)os_Piao_In_Order.Status_Enum.草稿);
-            os = os_Piao_In_Order.GetFuzzyList(state);
+            DataSet ds = Query_订单(Parameters.CaiGou.采购订单.状态_草稿, "");
             this.do_订单草稿_选择(false);
             // A null result returns with every button disabled and the grid empty.
-            if (os == null)
+            if (ds == null)
                 return;
 
-            DataSet ds = func.MyDALFunc_GetListAll(new db_Supplier());
-            this.dgv_订单草稿.DataSource = os.objs;
-
-            foreach (DataGridViewRow item in this.dgv_订单草稿.Rows)
-            {
-                try
-                {
-                    // When no supplier matches, the exception is caught and the cell keeps its
-                    // value.
-                    item.Cells["供应商名称_1"].Value = ds.Tables[0].Select(MyDefine.Supplier_ID + "=" + item.Cells["供应商编号_2"].Value.ToString())[0][MyDefine.Supplier_Name].ToString();
-                }
-                catch (Exception) { }
-            }
-
-            this.do_订单草稿_选择(true);
+            this.dgv_订单草稿.DataSource = ds.Tables[0];
             this.btn_清空草稿.Enabled = true;
 
-            DataView dv = null;
-            DataTable dt = null;
-            string supplier_name = null;
-            for (int i = 0; i < os.objs.Length; i++)
+            foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                // The placeholder stays when ds is null or no supplier row matches.
-                supplier_name = "查站中...";
-                if (ds != null)
-                {
-                    dv = new DataView(ds.Tables[0]);
-                    dv.RowFilter = MyDefine.Supplier_ID + "=" + os.objs[i].供应商编号_2.ToString();
-                    dt = dv.ToTable();
-                    if (dt != null && dt.Rows.Count != 0)
-                    {
-                        supplier_name = dt.Rows[0][MyDefine.Supplier_Name].ToString();
-                    }
-                }
-
-                this.Add_草稿票(os.objs[i], supplier_name);
+                o_Piao_In_Order o = new o_Piao_In_Order();
+                o.Mapping(dr);
+                this.Add_草稿票(o, dr["供应商名称"].ToString());
             }
 
-            // 清空 was already enabled; the per-item buttons depend on a selection left by Add_草稿票.
-            if (this.lstv_草稿.SelectedItems.Count >= 1)
-            {
-                this.btn_审核.Enabled = true;
-                this.btn_打开草稿.Enabled = true;
-                this.btn_删除草稿.Enabled = true;
-            }
-            else
-            {
-                this.btn_审核.Enabled = false;
-                this.btn_打开草稿.Enabled = false;
-                this.btn_删除草稿.Enabled = false;
-            }
+            this.btn_审核.Enabled = true;
+            this.btn_打开草稿.Enabled = true;
+            this.btn_删除草稿.Enabled = true;
             // The handler is called with null arguments, so it must not use sender or e.
             this.dgv_订单草稿_SelectionChanged(null, null);
         }

@@ -78,7 +78,7 @@ namespace Stock
 
         internal static object DeletePurchaseOrder(object id)
         {
-            return CaiGou.采购订单.Delete_采购订单((string)id);
+            return Parameters.CaiGou.采购订单.Delete_采购订单((string)id);
         }
 
         internal static DialogResult ShowFormDialog(object form)
@@ -145,7 +145,7 @@ namespace Stock
 
         internal static object CheckPurchaseOrderGoodsUnique(object id)
         {
-            return CaiGou.采购订单.Check_采购订单单品唯一性((string)id);
+            return Parameters.CaiGou.采购订单.Check_采购订单单品唯一性((string)id);
         }
 
         internal static bool ModifyInOrder(object order, object detail)
@@ -172,7 +172,7 @@ namespace Stock
 
         internal static void SetSelectGoodsType(object form, enum_选择商品类型 type)
         {
-            ((FrmD_SelectGoodsX)form).窗口功能类型 = type;
+            ((FrmD_SelectGoodsX)form).set_窗口功能类型(type);
         }
 
         internal static object GetSelectedValue(object listControl)
@@ -473,7 +473,7 @@ namespace Stock
 
         internal static bool SaveColumnWidthSetting(object toolButton)
         {
-            return ((MyControls.dgvToolButton)toolButton).SaveSetting_用户自定义列宽度();
+            return ((Frame.MyControls.dgvToolButton)toolButton).SaveSetting_用户自定义列宽度();
         }
 
         internal static object GetParent(object control)

@@ -1,27 +1,21 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 using Parameters;
-using DataQuery;
-using RWCommon;
-using Util_ExportToExcel;
+using Parameters.CaiGou;
 
 using Frame;
-using Frame.Base;
-using RightManage;
-using Finance;
 
 namespace Stock
 {   
     public partial class Frm_InOrder_Edit : FrmBaseSizeFrame
     {
-        #region//从进货单记录表中读取信息   form_load
+        #region//从订单帐表中读取信息   form_load
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool Read_Soldalix_To_Dgv(int inOrderPiaoID)
         {
+            dgv_Main.Rows.Clear();
             // An ID below 1 means a new order, so nothing is loaded and this counts as success.
             if (inOrderPiaoID < 1)
             {
@@ -30,12 +24,8 @@ namespace Stock
 
             // Only the first table of the result is read. A null result or no tables returns
             // false.
-            DataSet ds = (DataSet)DBSrv.MainOffice.GetComm(new db_Soldalix_In_Order(), inOrderPiaoID.ToString(), "");
-            if (ds == null)
-            {
-                return false;
-            }
-            if (ds.Tables.Count < 1)
+            DataSet ds = new db_Soldalix_In_Order().SelectBy_订单票ID(inOrderPiaoID.ToString());
+            if (ds == null || ds.Tables.Count < 1)
             {
                 return false;
             }
@@ -52,93 +42,61 @@ namespace Stock
         #region// 增加新的记录 ，从表中读取到DataGridview
 
         /// <summary>
-        /// 增加新的进货流水账记录行
+        /// 增加新的订单帐记录行
         /// 从Ds中读取数据
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Add_NewRow(DataRow DataRow)
         {
-            // With the user add-row placeholder kept last, the row just added sits at Count - 2.
-            this.dgv_Main.Rows.Add();
-            //取出控件上已有的最后一行，赋值到此行
-            DataGridViewRow dr = (DataGridViewRow)this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 2];
+            DataGridViewRow dr = this.dgv_Main.Rows[this.dgv_Main.Rows.Add()];
 
-            //ID
-            dr.Cells[Col_帐_ID.Name].Value = DataRow[Col_帐_ID.Name];
-            dr.Cells["dgvcolTxt_MainID"].Value = DataRow["dgvcolTxt_MainID"];
-            //名称
-            dr.Cells[Col_帐_名称.Name].Value = DataRow[Col_帐_名称.Name];
-            //规格
-            dr.Cells[Col_帐_型号.Name].Value = DataRow[Col_帐_型号.Name];
-            //进货数量
-            dr.Cells[Col_帐_数量.Name].Value = DataRow[Col_帐_数量.Name];
-            //单位
-            dr.Cells[Col_帐_单位.Name].Value = DataRow[Col_帐_单位.Name];
-            //价格
-            dr.Cells[Col_帐_价格.Name].Value = DataRow[Col_帐_价格.Name];
-            //金额
-            dr.Cells[Col_帐_金额.Name].Value = DataRow[Col_帐_金额.Name];
-            //厂家
-            dr.Cells[Col_帐_厂家.Name].Value = DataRow[Col_帐_厂家.Name];
-            //备注
-            dr.Cells[Col_帐_备注.Name].Value = DataRow[Col_帐_备注.Name];
-            dr.Cells[Col_帐_总数.Name].Value = DataRow[Col_帐_总数.Name];
-			
-			dr.Cells[Col_帐_价格类别.Name].Value = DataRow[Col_帐_价格类别.Name];
-			dr.Cells[Col_帐_批次.Name].Value = DataRow[Col_帐_批次.Name];
+            // Each grid column takes the field of the same name.
+            foreach (DataGridViewColumn col in dgv_Main.Columns)
+            {
+                if (DataRow.Table.Columns.Contains(col.Name))
+                    dr.Cells[col.Index].Value = DataRow[col.Name];
+            }
 
             //从表中读取的行记录，标记为无编辑
-            dr.Cells["dgvcol_EpType"].Value = m_strEditNon;
+            dr.Cells["要保存吗"].Value = "不变";
         }
         #endregion
 
         #region//保存记录    保存并审核和保存皆可调用
 
         /// <summary>
-        /// 保存进货单
+        /// 保存采购订单
         /// </summary>
         /// <param name="oPiaoInOrder"></param>
-        /// <param name="SaveState">保存的类型，正常的是保存与保存并审核</param>
+        /// <param name="SaveState">窗口状态：新增时先写票，否则修改票</param>
         /// <returns>成功返回空串，否则返回错误信息</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string Save_PiaoSoldalix_采购订单(o_Piao_In_Order oPiaoInOrder, string SaveState)
         {
             // The transaction opens before the try block, so every exception below reaches
-            // ProgramRollBack. The method returns "" on success and the exception text on failure.
-            TransHelper.BeginTransaction(DBSrv.MainOffice);
+            // RollBack. The method returns "" on success and the exception text on failure.
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                // A new order inserts the header first, and its key becomes owner_id before the
-                // order number is built and locked.
-                if (SaveState == m_strEditAdd)
+                // A new order inserts the header first, and its key goes onto the lines before
+                // they are saved; the new order is then held as this window's.
+                if (SaveState == "新增")
                 {
                     //新加的单据，先保存票
-                    oPiaoInOrder.orderPiaoTime = DBSrv.MainOffice.GetSysDate();//生成时间戳
+                    oPiaoInOrder.票号 = Biz_Common.SelectMaxNum("Piao_In_Order", DateTime.Now);
+                    oPiaoInOrder.状态 = 采购订单.状态_草稿;
                     int piaoNo = 0;
                     if (!biz_Piao_In_Order.Add(oPiaoInOrder, out piaoNo))
                     {
                         throw new Exception("生成票表记录时出错！");
                     }
-                    oPiaoInOrder.owner_id = piaoNo;
+                    oPiaoInOrder.订单票ID = piaoNo;
                     // A failed lock throws, which rolls back the header insert.
-                    if (!My_System.Check_BusyState(My_System.BusyState_功能.进货功能, o_Piao_In_Order.s_GetPiaoNo(oPiaoInOrder)))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.功能2_订单入库, piaoNo))
                     {
                         throw new Exception("检查单号加锁时失败。");
                     }
                 }
 
-                
-                if (SaveState == m_strEditMod)
-                {
-                    //修改单据，先行票表并且重设
-                    //必须先删除过去的才能够再次增加
-                    if (!biz_Piao_In_Order.Modify_SetNull(oPiaoInOrder))
-                    {
-                        throw new Exception("过期的单据，已经被其他终端修改？");
-                    }
-                }
-
-                // Every real row, including unchanged ones, gets the order number before the lines
+                // Every real row, including unchanged ones, gets the order's ID before the lines
                 // are saved.
                 foreach (DataGridViewRow dgvR in dgv_Main.Rows)
                 {
@@ -148,7 +106,7 @@ namespace Stock
                     }
 
                     //将该piao号赋值到各行
-                    dgvR.Cells["dgvcolTxt_MainID"].Value = o_Piao_In_Order.s_GetPiaoNo(oPiaoInOrder);
+                    dgvR.Cells["订单票ID"].Value = oPiaoInOrder.订单票ID;
                 }
 
                 // save_all_soldalix catches its own exceptions and returns their text, so any text is
@@ -159,14 +117,22 @@ namespace Stock
                 {
                     throw new Exception("保存帐信息时出错:" + result);
                 }
-                TransHelper.Commit(DBSrv.MainOffice);
+
+                // The header keeps the totals of the lines just written.
+                oPiaoInOrder.品种数 = dgv_Main.Rows.Count - (dgv_Main.AllowUserToAddRows ? 1 : 0);
+                oPiaoInOrder.订单金额 = CommFun.GetSumFrom_Dgv(dgv_Main, "金额");
+                if (!biz_Piao_In_Order.Modify(oPiaoInOrder))
+                {
+                    throw new Exception("过期的单据，已经被其他终端修改？");
+                }
+                Frame.Database.base_db.dbFunction.Commit();
 
                 return "";
             }
             catch (Exception exp)
             {
-                this.ProgramRollBack(DBSrv.MainOffice, exp);
-                return exp.ToString();
+                Frame.Database.base_db.dbFunction.RollBack(exp);
+                return exp.Message;
             }
         }
         #endregion
@@ -174,13 +140,12 @@ namespace Stock
         /// 保存所有的帐表  先添加，再删除，有编辑标志列
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string save_all_soldalix()
         {
             try
             {
-                // Only rows marked with the empty marker are inserted and rows marked modified are
-                // updated. Rows marked unchanged, or with any other marker, are skipped.
+                // Rows flagged "" are inserted and rows flagged "编辑" are updated. Rows flagged
+                // "不变" are skipped.
                 foreach (DataGridViewRow dgvR in dgv_Main.Rows)//这个关系不能调换  因为在"无编辑"时会更新，必须提前
                 {
                     //空白行过滤
@@ -189,39 +154,38 @@ namespace Stock
                         continue;
                     }
 
-                    string op_type = getCellText(dgvR.Cells["dgvcol_EpType"]);
-                    if (op_type == m_strEditNon)
+                    string op_type = getCellText(dgvR.Cells["要保存吗"]);
+                    if (op_type == "不变")
                     {
                         continue;
                     }
-                    else if (op_type == m_strEditMod)
+                    else if (op_type == "编辑")
                     {
-                        if (saveRow(dgvR, m_strEditMod) == false)
+                        if (saveRow(dgvR, "编辑") == false)
                         {
-                            throw new Exception("保存表:db_soldalix_in_purchase_order 时出错:编辑类型为：删除");
+                            throw new Exception("保存表:Soldalix_In_Order 时出错:编辑类型为：修改");
                         }
                     }
                     else if (op_type == "")
                     {
-                        if (saveRow(dgvR, m_strEditAdd) == false)
+                        if (saveRow(dgvR, "添加") == false)
                         {
-                            throw new Exception("保存表:db_soldalix_in_purchase_order 时出错：编辑类型为：增加");
+                            throw new Exception("保存表:Soldalix_In_Order 时出错：编辑类型为：增加");
                         }
                     }
 
                 }
 
-                #region 增加再删除同一Key号时，会导致因为保存的时间戳一致，而后保存的数据不能被取出，因此先增加再删除
+                #region 增加再删除
                 // A failed queued delete only shows a message and does not throw, so the
                 // transaction still commits.
                 if (deleted_帐.Count > 0)
                 {
                     for (int i = 0; i < deleted_帐.Count; i++)
                     {
-                        String cmdstr = (string)deleted_帐[i];
-                        if (!业务基础数据操作.执行命令串(cmdstr))
+                        if (!new db_Soldalix_In_Order().Delete((string)deleted_帐[i]))
                         {
-                            MessageBox.Show("保存前删除表:db_soldalix_in_purchase_order 失败 ：更新为0 失败！");
+                            MessageBox.Show("保存前删除表:Soldalix_In_Order 失败！");
                         }
                     }
                     // The queue is cleared even after a failure, so those commands are never run
@@ -230,17 +194,17 @@ namespace Stock
                 }
                 #endregion
 
-                // Rows in lst_回收项 get the empty marker back, so the next save inserts them as new
-                // lines.
-                int epTypeIndex = this.dgv_Main.Columns["dgvcol_EpType"].Index;
+                // Rows in lst_回收项 get the empty marker and no IDs back, so a restore inserts
+                // them as new lines.
                 foreach (DataGridViewRow dgvR in lst_回收项)
                 {
-                    dgvR.Cells[epTypeIndex].Value = "";
+                    dgvR.Cells["要保存吗"].Value = "";
+                    dgvR.Cells["订单帐ID"].Value = 0;
                 }
             }
             catch (Exception exp)
             {
-                return exp.ToString();
+                return exp.Message;
             }
             return "";
         }
@@ -251,78 +215,40 @@ namespace Stock
         /// 保存一行
         /// </summary>
         /// <param name="row"></param>
-        /// <param name="editType"></param>
+        /// <param name="editType">添加，编辑</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool saveRow(DataGridViewRow row, string editType)
         {
             o_Soldalix_In_Order oRow = new o_Soldalix_In_Order();
-            oRow.soldalix_name = getCellText(row.Cells[this.Col_帐_名称.Name]);
-            oRow.soldalix_goodsCode_or_code = getCellText(row.Cells[this.Col_帐_货物CODE或码.Name]);
-            // Only null counts as missing. A DBNull value still reaches Convert and throws.
-            object temp = row.Cells[this.Col_帐_数量.Name].Value;
-            if (temp != null)
-            {
-                oRow.soldalix_quantity = Convert.ToInt32(temp);
-            }
-            else
-            {
-                return false;
-            }
-
-            oRow.soldalix_type = getCellText(row.Cells[this.Col_帐_型号.Name]);
-            oRow.soldalix_unit = getCellText(row.Cells[this.Col_帐_单位.Name]);
-            // Empty or non-numeric price text throws, and the exception is caught by
-            // save_all_soldalix.
-            oRow.soldalix_price = Convert.ToDecimal(getCellText(row.Cells[this.Col_帐_价格.Name]));
-            // The total is recomputed from price and quantity, and the grid amount is ignored. For
-            // example, 12.50 × 4 gives 50.00.
-            oRow.soldalix_total = oRow.soldalix_price * oRow.soldalix_quantity;
-            oRow.soldalix_remark = getCellText(row.Cells[this.Col_帐_备注.Name]);
-            oRow.soldalix_comp = getCellText(row.Cells[this.Col_帐_厂家.Name]);
-
-
-			oRow.soldalix_priceType = getCellText(row.Cells[Col_帐_价格类别.Name]);
-			oRow.soldalix_batch = getCellText(row.Cells[Col_帐_批次.Name]);
+            oRow.订单帐ID = DataType.strToInt(getCellText(row.Cells["订单帐ID"]));
+            oRow.订单票ID = DataType.strToInt(getCellText(row.Cells["订单票ID"]));
+            oRow.商品ID = DataType.strToInt(getCellText(row.Cells["商品ID"]));
+            oRow.数量 = DataType.strToDecimal(getCellText(row.Cells["数量"]));
+            oRow.进价 = DataType.strToDecimal(getCellText(row.Cells["进价"]));
+            oRow.帐备注 = getCellText(row.Cells["备注"]);
 
             // After an insert, the new key is written to the ID cell so a later save can update
             // this row.
-            if (editType == this.m_strEditAdd)//是编辑已有单据时的增加操作
+            if (editType == "添加")//是编辑已有单据时的增加操作
             {
                 int key;
                 if (!biz_Soldalix_In_Order.Add(oRow, out key))
                 {
                     return false;
                 }
-                else
-                {
-                    //保存一行成功，更新该行的ID到网格;
-                    row.Cells[this.Col_帐_ID.Name].Value = key;
-                }
-
+                //保存一行成功，更新该行的ID到网格;
+                row.Cells["订单帐ID"].Value = key;
             }
-            else if (editType == this.m_strEditMod)//修改已有的记录
+            else if (editType == "编辑")//修改已有的记录
             {
-                // A modify needs the row ID. Without it the row fails.
-                int temp_id = 0;
-                if (row.Cells[this.Col_帐_ID.Name].Value != null)
-                    temp_id = Convert.ToInt32(row.Cells[this.Col_帐_ID.Name].Value);
-                else
-                    return false;
-
-                // soldalix_ownerID carries the line's own ID for the update.
-                oRow.soldalix_ownerID = temp_id;//编辑更新时，该值赋值，方便SQL语句的编写
-                if (!biz_Soldalix_In_Order.Modify_SetNull(oRow))
+                if (!new db_Soldalix_In_Order().Update(oRow))
                 {
                     return false;
                 }
-
-                //保存一行成功，更新该行的ID到网格
-                row.Cells[this.Col_帐_ID.Name].Value = temp_id;
             }
 
             //保存成功后，该行标记为无编辑
-            row.Cells["dgvcol_EpType"].Value = m_strEditNon;
+            row.Cells["要保存吗"].Value = "不变";
             // The row is marked unchanged only on success, so a failed row keeps its marker.
             return true;
         }
@@ -335,7 +261,6 @@ namespace Stock
         /// </summary>
         /// <param name="cell"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string getCellText(DataGridViewCell cell)
         {
             // A null cell or null value gives "". DBNull gives "" through ToString.

@@ -3,9 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Common;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.Editors.DateTimeAdv;
-using DevComponents.Editors;
 using Parameters;
 using Frame;
 
@@ -39,7 +36,7 @@ namespace Stock
                 txt_交货日期.Text = dtp_交货日期.Value.ToString("yyyy年MM月dd日");
             txt_供应商IME.Visible = false;
             dgv_Main.ReadOnly = true;
-            dgv_Main.Columns["编辑"].Visible = false;
+            dgv_Main.Columns["btn_删除行"].Visible = false;
             dgvToolButton_表格设置.Enabled = false;
             dgv_Main.AllowUserToDeleteRows = false;
             lst_回收项.Clear();
@@ -53,21 +50,21 @@ namespace Stock
             dgv_Main.Select();
             this.txt_供应商IME.Select();
             this.txt_供应商IME.Focus();
-            if (_WindowState == "编辑")
+            if (_WindowState == "修改")
             {
                 dgv_Main.Focus();
                 // Puts the cursor on the last row to continue entry. This needs at least one row.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["商品编码"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["品名"];
             }
         }
         /// <summary>
-        /// 打印入库单
+        /// 打印订单
         /// </summary>
         private void btn_打印入库单_Click(object sender, EventArgs e)
         {
-            // An unreviewed order is saved before printing. A non-empty return is an error message
-            // and stops the print.
-            if (_oPiaoInOrder.复核标志 != 1)
+            // A draft is saved before printing. A non-empty return is an error message and stops
+            // the print.
+            if (_WindowState != "只读")
             {
                 string reNum = SavePiaoSoldalixData();
                 if (reNum != "")
@@ -77,7 +74,7 @@ namespace Stock
                 }
             }
             // Reloads from storage. Null means the order was never saved.
-            o_Piao_In_Order oPiaoInOrder = (o_Piao_In_Order)dal收发货管理.GetObject(typeof(o_Piao_In_Order), "ID=" + _oPiaoInOrder.ID.ToString());
+            o_Piao_In_Order oPiaoInOrder = biz_Piao_In_Order.Query_oByID(_oPiaoInOrder.订单票ID.ToString());
             if (oPiaoInOrder == null)
             {
                 MessageBox.Show("请先保存本单据再打印!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -85,28 +82,27 @@ namespace Stock
             }
             // Once the order is saved, the form no longer treats it as new.
             if (_WindowState == "新增")
-                _WindowState = "编辑";
+                _WindowState = "修改";
             _oPiaoInOrder = oPiaoInOrder;
 
-            frm打印_采购入库单 frm = new frm打印_采购入库单(_PiaoInOrderID);
-            frm.ShowDialog();
+            ToPrint.print_采购订单打印(_oPiaoInOrder.订单票ID);
         }
         /// <summary>
         /// 删除单据
         /// </summary>
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
-            if (_oPiaoInOrder.复核标志 == 1)
+            if (_oPiaoInOrder.状态 != "" && _oPiaoInOrder.状态 != Parameters.CaiGou.采购订单.状态_草稿)
             {
-                MessageBox.Show(_oPiaoInOrder.票单号 + "已经复核，不允许删除！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(_oPiaoInOrder.票号 + "已经审核，不允许删除！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            if (ShowForm.MessageBoxShow("确定要删除该采购单吗？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (MessageBox.Show("确定要删除该采购单吗？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                // ID 0 means the order was never saved, so only the form is hidden.
-                if (_oPiaoInOrder.ID != 0)
+                // ID 0 means the order was never saved, so only the form is closed.
+                if (_oPiaoInOrder.订单票ID != 0)
                 {
-                    string reNum = dal收发货管理.DeletePiaoInOrder(_oPiaoInOrder.ID.ToString());
+                    string reNum = Parameters.CaiGou.采购订单.Delete_采购订单(_oPiaoInOrder.订单票ID.ToString());
                     if (reNum != "")
                     {
                         MessageBox.Show(reNum, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -116,7 +112,7 @@ namespace Stock
                 }
                 _isDel = true;
 
-                PublicFuncClass.HiddenForm(this);
+                this.Close();
             }
         }
         private void btn_供应商_Click(object sender, EventArgs e)
@@ -132,8 +128,8 @@ namespace Stock
                 return;
             }
             _oSupplier = frm.oSupplier;
-            this.txt_供应商.Text = _oSupplier.单位名称;
-            this.txt_供应商IME.Text = _oSupplier.IME;
+            this.txt_供应商.Text = _oSupplier.名称;
+            this.txt_供应商IME.Text = _oSupplier.拼音码;
             SetSupplierInfo();
 
             set_重新计算进价();
@@ -164,8 +160,9 @@ namespace Stock
                         continue;
                     // Starts from the product's stored 进价, not the price in the grid, so any price
                     // typed into a row is overwritten.
-                    o_Goods oGoods = (o_Goods)dal商品级别价格维护.GetObject(typeof(o_Goods), "商品id=" + this.dgv_Main.Rows[i].Cells["商品_Id"].Value.ToString());
-                    set_采购折扣核算进价及金额(i, oGoods.进价);
+                    o_Goods oGoods = biz_Goods.Query_oByID(getCellText(this.dgv_Main.Rows[i].Cells["商品ID"]));
+                    if (oGoods != null)
+                        set_采购折扣核算进价及金额(i, Parameters.ShangPin.售价.Compute_入库价格(oGoods));
                 }
                 set_刷新合计();
             }
@@ -176,9 +173,9 @@ namespace Stock
         private void set_采购折扣核算进价及金额(int rowIndex, decimal dec_入库价格)
         {
             decimal jin, jin2;
-            // A 毛利点数 of 0 counts as 1, so the price stays unchanged. Example: 进价 10 with 毛利点数 0.9
+            // A 采购折扣 of 0 counts as 1, so the price stays unchanged. Example: 进价 10 with 采购折扣 0.9
             // gives 9; with 数量 3, 金额 is 27.
-            decimal 折扣 = _oSupplier.毛利点数 != 0 ? _oSupplier.毛利点数 : 1;
+            decimal 折扣 = _oSupplier.采购折扣 != 0 ? _oSupplier.采购折扣 : 1;
             dec_入库价格 = dec_入库价格 * 折扣;
 
             // An empty 数量 cell counts as 0, so the row's 金额 becomes 0.

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using Frame;
 using Common;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {
@@ -14,11 +13,8 @@ namespace Stock
         private void btn_审核入库_Click(object sender, System.EventArgs e)
         {
             string str_err;
-            if (_oPiaoInOrder.f_状态 != c_订单状态.未审核)
-            {
-                return;
-            }
-            if (_WindowState == c_WindowState.Look)
+            // Only a draft (or a new order) is audited; a read-only window has nothing to audit.
+            if (_WindowState == "只读")
             {
                 return;
             }
@@ -30,7 +26,7 @@ namespace Stock
                 this.dgv_Main.Focus();
                 return;
             }
-            if (!tool.IsDate(dtp_日期.Text))
+            if (!DateFun.continue_DateError(dtp_日期.Value))
             {
                 return;
             }
@@ -53,10 +49,10 @@ namespace Stock
             // neither checked nor stored.
             this.DeleteNullRows();
             string o_1 = this.check_SoldalixInfo();                     //核对票帐
-            // Only the Str_NoSoldalixInfo result counts as a match; any other text blocks approval.
-            if (o_1 != tool.Str_NoSoldalixInfo)
+            // Only a grid whose rows are all complete can be audited.
+            if (o_1 != msgConfirmSave)
             {
-                MessageBoxEx.Show("票帐不符,不能审核入库!");
+                MessageBoxEx.Show("票帐不符,不能审核!");
                 this.dgv_Main.Focus();
                 return;
             }
@@ -69,48 +65,53 @@ namespace Stock
                 this.dgv_Main.Focus();
                 return;
             }
-            o_Piao_In_Order o_order = DataQuery.DbPublicSql.GetPiaoInOrder(" ID=" + _oPiaoInOrder.f_ID.ToString());
+            o_Piao_In_Order o_order = biz_Piao_In_Order.Query_oByID(_oPiaoInOrder.订单票ID.ToString());
             if (o_order == null)
             {
                 MessageBoxEx.Show("订单不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            // Keep only the date part of the order date.
-            o_order.f_日期 = o_order.f_日期.Date;
-            if (_WindowState == c_WindowState.Add)
+            if (_WindowState == "新增")
             {
-                _WindowState = c_WindowState.Edit;
+                _WindowState = "修改";
             }
             _oPiaoInOrder = o_order;
-            DataTable dt_Piao = DataQuery.DbPublicSql.GetInSheetByOrderID(_oPiaoInOrder.f_ID.ToString());
+            DataSet ds_Piao = new db_Piao_In().SelectByCond("a.订单票ID=" + _oPiaoInOrder.订单票ID);
             // If stock-in sheets already exist for this order, list them and stop without
             // approving.
-            if (dt_Piao != null && dt_Piao.Rows.Count != 0)
+            if (ds_Piao != null && ds_Piao.Tables[0].Rows.Count != 0)
             {
                 FrmD_整单提示 f = new FrmD_整单提示();
-                f._dt = dt_Piao;
+                f._dt = ds_Piao.Tables[0];
                 f._str_提示 = "关联订单已经生成入库单\r\n";
                 f._is_询问 = false;
                 f.ShowDialog();
                 return;
             }
-            if (MessageBoxEx.Show("确定审核入库吗?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            // One goods goes on one line of an order.
+            str_err = Parameters.CaiGou.采购订单.Check_采购订单单品唯一性(_oPiaoInOrder.订单票ID.ToString());
+            if (str_err != "")
+            {
+                MessageBoxEx.Show(str_err);
+                return;
+            }
+            if (MessageBoxEx.Show("确定审核吗?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
-            _oPiaoInOrder.f_状态 = c_订单状态.已审核;
-            if (!DataQuery.DbPublicSql.UpdatePiaoInOrder(_oPiaoInOrder, "状态"))
+            _oPiaoInOrder.状态 = Parameters.CaiGou.采购订单.状态_已审核;
+            if (!biz_Piao_In_Order.Modify(_oPiaoInOrder, "状态"))
             {
                 MessageBoxEx.Show("订单数据无法写入数据库!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // Put the in-memory status back when the write fails, so the form still treats the
                 // order as unapproved and approval can be tried again.
-                _oPiaoInOrder.f_状态 = c_订单状态.未审核;
+                _oPiaoInOrder.状态 = Parameters.CaiGou.采购订单.状态_草稿;
                 return;
             }
             // Reload the order after the status write so the form shows what the database now
             // holds, not the copy it changed.
-            _oPiaoInOrder = DataQuery.DbPublicSql.GetPiaoInOrderByID(o_order.f_ID.ToString());
-            _WindowState = c_WindowState.Look;
+            _oPiaoInOrder = biz_Piao_In_Order.Query_oByID(o_order.订单票ID.ToString()) ?? _oPiaoInOrder;
+            _WindowState = "只读";
             setControlsReadOnly();
             this.Refresh();
         }
@@ -118,9 +119,9 @@ namespace Stock
         private void btn_选择商品_Click(object sender, System.EventArgs e)
         {
             string str_key = "";
-            if (this.dgv_Main.CurrentRow != null && this.dgv_Main.CurrentRow.Cells["商品ID"].Value != null)
+            if (this.dgv_Main.CurrentRow != null && this.dgv_Main.CurrentRow.Cells["条码"].Value != null)
             {
-                str_key = this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
+                str_key = this.dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
             }
             SelectGoods(str_key);
         }
@@ -133,25 +134,29 @@ namespace Stock
             }
             // Commit any pending cell edit before the lookup dialog takes focus.
             this.dgv_Main.EndEdit();
-            FrmD_SelectGoodsX f = FrmD_SelectGoodsX.GetInstance();
-            f.set_批量添加(ref dgv_Main, c_KeyWord.ContinueAdd);
+            FrmD_SelectGoodsX f = CommonBiz.GetWindows_SelectGoods();
+            f.set_批量添加(ref dgv_Main, FrmD_批量添加商品.en_操作类型.采购订单.ToString());
             f._IniCode = strCode;
-            f._enum_类型 = enum_选择商品类型.进货;
-            if (f.ShowDialog() == DialogResult.OK)
+            f.set_窗口功能类型(enum_选择商品类型.进货);
+            if (_oSupplier != null)
+            {
+                f.dec_折扣 = _oSupplier.采购折扣;
+            }
+            if (f.ShowDialog() == DialogResult.OK && f._oGoods != null)
             {
                 o_Goods o_goods = f._oGoods;
-                decimal d_库存 = new db_NowLib().GetNowLib(o_goods.f_Goods_ID.ToString(), Convert.ToInt32(this.cb_仓库.SelectedValue));
+                decimal d_库存 = new db_NowLib().Query_该商品是否有库存或库存为0(o_goods.商品ID.ToString(), Convert.ToInt32(this.cb_仓库.SelectedValue));
                 Add_一行商品(o_goods, d_库存);
-                if (this.dgv_Main.CurrentRow.Cells["实际数量"].Visible)
+                if (this.dgv_Main.CurrentRow.Cells["数量"].Visible)
                 {
-                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["实际数量"];
+                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["数量"];
                 }
             }
             else
             {
-                if (this.dgv_Main.CurrentRow.Cells["商品ID"].Visible)
+                if (this.dgv_Main.CurrentRow.Cells["条码"].Visible)
                 {
-                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["商品ID"];
+                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["条码"];
                 }
             }
             set_刷新合计();
@@ -170,7 +175,7 @@ namespace Stock
                 {
                     continue;
                 }
-                if (Convert.ToString(dr.Cells["o_Goods.f_Goods_ID"].Value) == str_商品ID)
+                if (Convert.ToString(dr.Cells["商品ID"].Value) == str_商品ID)
                 {
                     return true;
                 }
@@ -186,7 +191,7 @@ namespace Stock
                 DataGridViewRow dr = this.dgv_Main.Rows[i];
                 // An empty goods ID converts to 0, so such rows are removed; the new-entry row is
                 // always kept.
-                if (!dr.IsNewRow && Convert.ToInt32(dr.Cells["o_Goods.f_Goods_ID"].Value) == 0)
+                if (!dr.IsNewRow && DataType.strToInt(getCellText(dr.Cells["商品ID"])) == 0)
                 {
                     this.dgv_Main.Rows.Remove(dr);
                 }
@@ -201,7 +206,7 @@ namespace Stock
                 // never moves the caret inside the editor.
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    Common.clsPublic.DataGridViewMoveCell(dgv_Main, -1, false);
+                    Common.DgvTool.MoveCell(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -209,7 +214,7 @@ namespace Stock
             {
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    Common.clsPublic.DataGridViewMoveCell(dgv_Main, 1, false);
+                    Common.DgvTool.MoveCell(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -232,28 +237,28 @@ namespace Stock
             }
             // Enter in the goods code column opens the lookup, using the typed code as its
             // starting value.
-            if (dgv_Main.CurrentCell.OwningColumn.Name == "商品编号")
+            if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
             {
-                SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());
+                SelectGoods(Convert.ToString(dgv_Main.CurrentCell.EditedFormattedValue).Trim());
                 return true;
             }
-            Common.clsPublic.DataGridViewMoveCell(dgv_Main, 1, true);
+            Common.DgvTool.MoveCell(dgv_Main, 1, true);
             return true;
         }
 
         private void dgv_Main_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             string str_列名 = this.dgv_Main.Columns[e.ColumnIndex].Name;
-            if (str_列名 != "实际数量" && str_列名 != "实时进价")
+            if (str_列名 != "数量" && str_列名 != "进价")
             {
                 return;
             }
-            decimal boxes = Convert.ToDecimal(this.dgv_Main.Rows[e.RowIndex].Cells["实际数量"].Value);
-            decimal rounds = Convert.ToDecimal(this.dgv_Main.Rows[e.RowIndex].Cells["实时进价"].Value);
-            if (!this.dgv_Main.CurrentRow.IsNewRow)
+            decimal boxes = DataType.strToDecimal(getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["数量"]));
+            decimal rounds = DataType.strToDecimal(getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["进价"]));
+            if (!this.dgv_Main.Rows[e.RowIndex].IsNewRow)
             {
-                // Empty cells convert to 0. Example: 3 × 12.50 gives 37.50, rounded to 2 decimals.
-                this.dgv_Main.Rows[e.RowIndex].Cells["实时总价"].Value = Frame.tool.Conversion2_2(decimal.Multiply(boxes, rounds), 2);
+                // Empty cells count as 0. Example: 3 × 12.50 gives 37.50, rounded to 2 decimals.
+                this.dgv_Main.Rows[e.RowIndex].Cells["金额"].Value = CommFun.To_四舍五入(decimal.Multiply(boxes, rounds), 2);
             }
         }
     }

@@ -35,8 +35,8 @@ namespace Stock
             {
                 e.Cancel = true;
                 if (dgv_Main.EditingControl != null)
-                    dgv_Main.EditingControl.Text= "外部é”™è¯¯";
-                msg(@"当前行编辑单元数据"); 
+                    dgv_Main.EditingControl.Text= "0";
+                MessageBox.Show(@"当前行编辑单元数据"); 
             }
         }
 
@@ -49,18 +49,18 @@ namespace Stock
                 txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
                 // "0.##" drops trailing zeros (12.50 shows as 12.5), while the amount always keeps
                 // two decimals.
-                txt_数量.Text = GetColumnSum(dgv_Main, "quantity", "").ToString("0.##");
-                txt_金额.Text = GetColumnSum(dgv_Main, "amount", "").ToString("0.00");
+                txt_数量.Text = CommFun.GetSumFrom_Dgv(dgv_Main, "数量").ToString("0.##");
+                txt_金额.Text = CommFun.GetSumFrom_Dgv(dgv_Main, "金额").ToString("0.00");
             }
             else
             {
-                txt_品种.Text = txt_数量.Text = txt_金额.Text = "外部é”™è¯¯";
+                txt_品种.Text = txt_数量.Text = txt_金额.Text = "0";
             }
         }
 
         private void dgv_Main_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            msg(@"数据格式错误");
+            MessageBox.Show(@"数据格式错误");
             if (dgv_Main.EditingControl != null)
                 dgv_Main.EditingControl.Text = "";
             dgv_Main.Focus();
@@ -105,7 +105,7 @@ namespace Stock
                 return;
 
             string columnName = dgv_Main.CurrentCell.OwningColumn.Name;
-            if (columnName != "goods_name" && columnName != "goods_code")
+            if (columnName != "品名" && columnName != "条码")
             {
                 btn_选择商品.Visible = false;
                 return;
@@ -176,14 +176,14 @@ namespace Stock
             // Only quantity, price and sum are filtered; other columns take any key.
             switch (columnName)
             {
-                case "quantity":
-                    KeyPressLimit(dgv_Main, e, 4);
+                case "数量":
+                    CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
                     break;
-                case "price":
-                    KeyPressLimit(dgv_Main, e, 4);
+                case "进价":
+                    CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
                     break;
-                case "sum":
-                    KeyPressLimit(dgv_Main, e, 4);
+                case "金额":
+                    CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
                     break;
             }
         }
@@ -233,9 +233,9 @@ namespace Stock
             if (e.KeyData != Keys.Down && e.KeyData != Keys.Return)
                 return;
 
-            // When cboxNum() is nonzero and IsAdmin() is true, the warehouse picker is skipped and
-            // focus goes to the grid.
-            if (cboxNum() != 0 && IsAdmin())
+            // When the chain mode fixes the warehouse, the warehouse picker is skipped and focus
+            // goes to the grid.
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
                 dgv_Main.Focus();
                 return ;
@@ -269,8 +269,8 @@ namespace Stock
 
         private void txt_采购员_MouseEnter(object sender, EventArgs e)
         {
-            // Pickers are shown on hover only when _WindowState is not "SHOW".
-            if (_WindowState != "SHOW")
+            // Pickers are shown on hover only when the window is not read-only.
+            if (_WindowState != "只读")
                 cb_经办人.Visible = true;
         }
         private void cb_采购员_SelectedIndexChanged(object sender, EventArgs e)
@@ -289,14 +289,14 @@ namespace Stock
 
         private void txt_仓库_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "SHOW")
+            if (_WindowState != "只读")
                 cb_仓库.Visible = true;
 
             // Under the same condition that skips the warehouse on Enter, the picker just shown is
             // hidden again.
-            if (cboxNum() == 0)
+            if (global_Set.LimitLibID == 0)
                 return;
-            if (!IsAdmin())
+            if (!global_Set.is_连锁模式)
                 return;
             cb_仓库.Visible = false;
         } 

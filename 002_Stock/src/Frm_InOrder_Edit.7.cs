@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
 using Frame;
 using Frame.MyControls;
 using Parameters;
-using RightManage;
 using DataGridViewCell = System.Windows.Forms.DataGridViewCell;
 using DataGridViewRow = System.Windows.Forms.DataGridViewRow;
 namespace Stock
@@ -16,6 +14,10 @@ namespace Stock
     public partial class Frm_InOrder_Edit : FrmBaseSizeFrame
     {
         private const string msgError_NoValidRow = "没有有效的明细";
+        private const string msgConfirmSave = "明细完整";
+        private const string msgError_CheckFalse = "有不完整的明细";
+        private const string msgConfirmQuit = "确定退出吗？";
+        private const string msg新增 = "不完整的明细将被删除。";
 
         #region 相应窗口状态，发生事件
 
@@ -28,9 +30,10 @@ namespace Stock
         {
             string checkResult = "";
             txt_仓库.Text = cb_仓库.Text;
-            if (dgv_Main.Rows.Count == 1)
+            // Setting the warehouse while the form loads is not a change by the user.
+            if (!_Is_InitOk || dgv_Main.Rows.Count == 1)
                 return;
-            if (_WindowState == WindowState_State.windowState_Read.ToString())
+            if (_WindowState == "只读")
                 return;
             // The state is only set to update and the grid only cleared and reloaded from storage
             // after a successful save.
@@ -41,9 +44,10 @@ namespace Stock
                 dgv_Main.Focus();
                 return;
             }
-            _WindowState = WindowState_State.windowState_Update.ToString();
+            _WindowState = "修改";
             dgv_Main.Rows.Clear();
-            Read_Soldalix_To_Dgv(_oPiaoInOrder.Order_NO);
+            Read_Soldalix_To_Dgv(_oPiaoInOrder.订单票ID);
+            set_刷新合计();
         }
 
         private void cb_仓库_MouseLeave(object sender, EventArgs e)
@@ -60,7 +64,7 @@ namespace Stock
         #region MouseEnter
         private void txt_供应商IME_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != WindowState_State.windowState_Read.ToString())
+            if (_WindowState != "只读")
             {
                 btn_供应商.Visible = true;
             }
@@ -91,7 +95,7 @@ namespace Stock
         #endregion
         private void lb_备注_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != WindowState_State.windowState_Read.ToString())
+            if (_WindowState != "只读")
             {
                 cb_备注.Visible = true;
             }
@@ -129,7 +133,7 @@ namespace Stock
         #region 值改变
         private void	lb_单据号_MouseEnter(object	sender,	EventArgs	e)
         {
-            if(	_WindowState!=WindowState_State.windowState_Read.ToString())
+            if(	_WindowState!="只读")
             {
                 this.txt_单据号.Visible = true;
             }
@@ -153,9 +157,9 @@ namespace Stock
                 return;
             if (_Is加载票时发生异常)
                 return;
-            if (_oPiaoInOrder.Order_State != "")
+            if (_oPiaoInOrder.状态 != "" && _oPiaoInOrder.状态 != Parameters.CaiGou.采购订单.状态_草稿)
                 return;
-            if (_WindowState == WindowState_State.windowState_Read.ToString())
+            if (_WindowState == "只读")
                 return;
             if (_isDel)
                 return;
@@ -204,7 +208,7 @@ namespace Stock
             {
                 // A new order with no valid rows just closes. Only an existing order is offered
                 // for deletion.
-                if (_WindowState == WindowState_State.windowState_New.ToString())
+                if (_WindowState == "新增")
                     return;
                 FrmD_提示选择 frmD = new FrmD_提示选择 { _strInfo = msgConfirmQuit };
                 frmD.ShowDialog();
@@ -215,7 +219,7 @@ namespace Stock
                 }
                 // A failed delete is reported but does not stop the close. The order reference is
                 // cleared either way.
-                fanhui = DeletePiaoInOrder(_oPiaoInOrder.Order_NO.ToString());
+                fanhui = Parameters.CaiGou.采购订单.Delete_采购订单(_oPiaoInOrder.订单票ID.ToString());
                 if (fanhui != "")
                     MessageBox.Show(fanhui);
                 _oPiaoInOrder = null;
@@ -223,15 +227,17 @@ namespace Stock
         }
         private void Frm_InLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
-            dgvToolButton_表格设置.Dispose();
-            if (this.Owner != null)
-                this.Owner.Visible = false;
+            dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
+            // The editor sits in the list form's container panel; hiding it tells the list that
+            // the order was closed.
+            if (this.Parent != null)
+                this.Parent.Visible = false;
         }
         #endregion
 
         /// <summary>
-        /// j counts incomplete rows (those missing ID, Code or Aname) and k counts complete ones.
-        /// For example, 3 complete and 1 without Code gives CheckFalse, 3 and 0 gives ConfirmSave,
+        /// j counts incomplete rows (those missing 商品ID, 数量 or 品名) and k counts complete ones.
+        /// For example, 3 complete and 1 without 数量 gives CheckFalse, 3 and 0 gives ConfirmSave,
         /// and 0 and 0 (an empty grid) gives NoValidRow.
         /// </summary>
         private string check_SoldalixInfo()
@@ -243,17 +249,17 @@ namespace Stock
                 if (row.IsNewRow)
                     continue;
 
-                if (getCellText(row.Cells["ID"]) == "")
+                if (getCellText(row.Cells["商品ID"]) == "")
                 {
                     j++;
                     continue;
                 }
-                if (getCellText(row.Cells["Code"]) == "")
+                if (getCellText(row.Cells["数量"]) == "")
                 {
                     j++;
                     continue;
                 }
-                if (getCellText(row.Cells["Aname"]) == "")
+                if (getCellText(row.Cells["品名"]) == "")
                 {
                     j++;
                     continue;
@@ -277,18 +283,18 @@ namespace Stock
                 if (row.IsNewRow)
                     continue;
 
-                if (getCellText(row.Cells["Aname"]) == "")
+                if (getCellText(row.Cells["品名"]) == "")
                 {
                     dgv_Main.Rows.Remove(row);
                     continue;
                 }
 
-                if (getCellText(row.Cells["ID"]) == "")
+                if (getCellText(row.Cells["商品ID"]) == "")
                 {
                     dgv_Main.Rows.Remove(row);
                     continue;
                 }
-                if (getCellText(row.Cells["Code"]) == "")
+                if (getCellText(row.Cells["数量"]) == "")
                 {
                     dgv_Main.Rows.Remove(row);
                     continue;
@@ -301,14 +307,14 @@ namespace Stock
             string fanhui = "";
             // A supplier with an ID below 1 counts as missing. Messages are joined with no
             // separator between them.
-            if (_oSupplier == null || txt_供应商.Text == "" || _oSupplier.ID < 1)
+            if (_oSupplier == null || txt_供应商.Text == "" || _oSupplier.供应商ID < 1)
             {
                 fanhui = string.Concat(fanhui, "供应商信息，不能为空");
             }
 
             if (txt_经办人.Text == "")
             {
-                fanhui = string.Concat(fanhui, "品种型号信息，不能为空");
+                fanhui = string.Concat(fanhui, "经办人信息，不能为空");
             }
 
             return fanhui;

@@ -1,18 +1,14 @@
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using Finance;
 using Frame;
-using RightManage;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Parameters;
-using System.Data.SqlClient;
 using Frame.MyControls;
-using System.Data.Common;
 
 namespace Stock
 {
@@ -39,7 +35,7 @@ namespace Stock
             {
                 return;
             }
-            if( this.dgv_Main.Columns[ e.ColumnIndex ].Name != "删除" )
+            if( this.dgv_Main.Columns[ e.ColumnIndex ].Name != "btn_删除行" )
             {
                 return;
             }
@@ -52,7 +48,7 @@ namespace Stock
             // Commit any pending cell edit and move focus off the grid, so the row is not removed
             // while one of its cells is still being edited.
             this.dgv_Main.EndEdit();
-            ( (FrmBaseFrame)this ).btn_Close.Focus();
+            this.btn_Close.Focus();
 
             // Only rows with a product go to the recycle bin; rows without one are just dropped.
             if( getCellText( this.dgv_Main.Rows[ e.RowIndex ].Cells[ "商品ID" ] ) != "" )
@@ -66,14 +62,14 @@ namespace Stock
                 // The row object itself is kept, so a restore can add the same row back to the
                 // grid.
                 this.lst_回收项.Add( this.dgv_Main.Rows[ e.RowIndex ] );
-                FrmMsgTip.ShowTipMsg( "已移入回收站",null,this.btn_回收站,MousePosition.X - 120,MousePosition.Y,0d,0d );
+                CommonFunction.PlayAction( "闪光",null,this.btn_回收站,MousePosition.X - 120,MousePosition.Y,0d,0d );
             }
 
-            // A row that has a 明细ID was saved before, so its ID is kept in deleted_帐 whether or
+            // A row that has a 订单帐ID was saved before, so its ID is kept in deleted_帐 whether or
             // not the row went to the recycle bin.
-            if( getCellText( this.dgv_Main.Rows[ e.RowIndex ].Cells[ "明细ID" ] ) != "" )
+            if( DataType.strToInt( getCellText( this.dgv_Main.Rows[ e.RowIndex ].Cells[ "订单帐ID" ] ) ) > 0 )
             {
-                this.deleted_帐.Add( getCellText( this.dgv_Main.Rows[ e.RowIndex ].Cells[ "明细ID" ] ) );
+                this.deleted_帐.Add( getCellText( this.dgv_Main.Rows[ e.RowIndex ].Cells[ "订单帐ID" ] ) );
             }
 
             this.dgv_Main.Rows.RemoveAt( e.RowIndex );
@@ -94,22 +90,21 @@ namespace Stock
             string str合计 = "";
 
             // Without a valid supplier, whatever balloon text was set earlier stays in place.
-            if( _oSupplier == null || _oSupplier.Supplier_ID < 1 )
+            if( _oSupplier == null || _oSupplier.供应商ID < 1 )
             {
                 return;
             }
 
             balloonTip_供应商.SetBalloonCaption( txt_供应商, "供应商信息" );
 
-            str合计 += "电话：" + _oSupplier.Tel + "\r\n";
+            str合计 += "分类：" + _oSupplier.供应商分类 + "\r\n";
+            str合计 += "地址：" + _oSupplier.地址 + "\r\n";
             str合计 += "联系人：" + _oSupplier.联系人 + "\r\n";
-            str合计 += "Email：" + _oSupplier.Email + "\r\n";
-            str合计 += "邮箱：" + _oSupplier.Post_Office_Box + "\r\n";
-            str合计 += "邮编：" + _oSupplier.Post_Code + "\r\n";
+            str合计 += "电话：" + _oSupplier.联系电话 + "\r\n";
             // Amounts show two decimals, e.g. 1234.5 becomes "1234.50".
-            str合计 += "上期欠款：" + _oSupplier.上期欠款.ToString( "0.00" ) + "\r\n";
-            str合计 += "累计欠款：" + _oSupplier.累计欠款.ToString( "0.00" ) + "\r\n";
-            str合计 += "备注：" + _oSupplier.备注 + "\r\n";
+            str合计 += "应付款：" + _oSupplier.应付额.ToString( "0.00" ) + "\r\n";
+            str合计 += "预付款：" + _oSupplier.预付款.ToString( "0.00" ) + "\r\n";
+            str合计 += "备注：" + _oSupplier.供应商备注 + "\r\n";
 
             balloonTip_供应商.SetBalloonText( txt_供应商, str合计 );
         }
@@ -124,7 +119,7 @@ namespace Stock
         {
             #region 基本信息
 
-            _oPiaoInOrder.日期=dtp_日期.Value.Date;          //日期
+            _oPiaoInOrder.录入日期=dtp_日期.Value.Date;          //日期
 
             _oPiaoInOrder.备注 = cb_备注.Text;                //备注
             _oPiaoInOrder.经办人 = txt_经办人.Text;          //经办人
@@ -133,14 +128,11 @@ namespace Stock
             _oPiaoInOrder.仓库ID = ( cb_仓库.SelectedValue == null || txt_仓库.Text == "" ) ? 0 : Convert.ToInt32(cb_仓库.SelectedValue);
 
             // With no supplier or empty text, the supplier ID is 0.
-            _oPiaoInOrder.Supplier_ID = ( _oSupplier == null || txt_供应商.Text == "" ) ? 0 : _oSupplier.Supplier_ID;
+            _oPiaoInOrder.供应商ID = ( _oSupplier == null || txt_供应商.Text == "" ) ? 0 : _oSupplier.供应商ID;
             
-            _oPiaoInOrder.交货时间 = dtp_交货日期.Value.Date;
+            _oPiaoInOrder.交货日期 = dtp_交货日期.Value.Date;
+            _oPiaoInOrder.操作员 = global_Set.sNowOperatorName;
             #endregion
-
-            //去掉选定行
-            _oPiaoInOrder.dgv_h = this.dgv_Main.Rows.Count - 1;
-            _oPiaoInOrder.明细表 = this.dgv_Main;
 
             _oPiaoInOrder.单据号 = txt_单据号.Text;
 
@@ -154,7 +146,9 @@ namespace Stock
             }
 
             // The order ID is only taken after a successful save.
-            _PiaoInOrderID = _oPiaoInOrder.PiaoInOrderID.ToString();
+            _PiaoInOrderID = _oPiaoInOrder.订单票ID.ToString();
+            if( _WindowState == "新增" )
+                _WindowState = "修改";
             refresh_票显示();
 
 
@@ -179,13 +173,13 @@ namespace Stock
 
             this.contextMenuStrip_回收站.Items.Clear();
 
-            int int_商品列 = this.dgv_Main.Columns[ "商品" ].Index;
-            int int_仓库列 = this.dgv_Main.Columns[ "仓库" ].Index;
+            int int_商品列 = this.dgv_Main.Columns[ "品名" ].Index;
+            int int_数量列 = this.dgv_Main.Columns[ "数量" ].Index;
 
             ToolStripMenuItem item;
             foreach( DataGridViewRow r in this.lst_回收项 )
             {
-                item = new ToolStripMenuItem( r.Cells[ int_商品列 ].Value.ToString() + "       仓库：" + r.Cells[ int_仓库列 ].Value.ToString() );
+                item = new ToolStripMenuItem( Convert.ToString( r.Cells[ int_商品列 ].Value ) + "       数量：" + Convert.ToString( r.Cells[ int_数量列 ].Value ) );
                 item.Tag = r;
                 item.Click += toolStripMenuItem_Click;
                 this.contextMenuStrip_回收站.Items.Add( item );
@@ -209,12 +203,11 @@ namespace Stock
                 return;
             }
             DataGridViewRow row = (DataGridViewRow)block.Tag;
-            FrmMsgTip.ShowTipMsg( "已从回收站恢复",this.btn_回收站,this.dgv_Main,0d,0d,0d,0d );
+            CommonFunction.PlayAction( "闪光",this.btn_回收站,this.dgv_Main,0d,0d,0d,0d );
             // A restored row is appended at the end, not put back where it was.
             this.dgv_Main.Rows.Add( row );
-            // Clearing the status after the row is added means later edits no longer mark it 修改,
-            // since only 未修改 rows are switched.
-            row.Cells[ "operationRows" ].Value = "";
+            // A restored row is saved again as a new line.
+            row.Cells[ "要保存吗" ].Value = "";
             this.set_刷新合计();
             this.lst_回收项.Remove( row );
             if( this.lst_回收项.Count == 0 )
@@ -257,26 +250,16 @@ namespace Stock
 
             string str列名 = this.dgv_Main.Columns[ e.ColumnIndex ].Name;
 
-            // Edits to 选定, 备注 and operationRows do not count as changes to the line.
-            if( str列名.Equals( "选定" ) )
+            // Edits to 要保存吗 itself do not count as changes to the line.
+            if( str列名.Equals( "要保存吗" ) )
             {
                 return;
             }
 
-            if( str列名.Equals( "备注" ) )
+            // Only rows still 不变 are switched to 编辑, so new rows ("") keep theirs.
+            if( getCellText( this.dgv_Main.Rows[ e.RowIndex ].Cells[ "要保存吗" ] ) == "不变" )
             {
-                return;
-            }
-
-            if( str列名.Equals( "operationRows" ) )
-            {
-                return;
-            }
-
-            // Only rows still 未修改 are switched to 修改, so rows with any other status keep theirs.
-            if( getCellText( this.dgv_Main.Rows[ e.RowIndex ].Cells[ "operationRows" ] ) == "未修改" )
-            {
-                this.dgv_Main.Rows[ e.RowIndex ].Cells[ "operationRows" ].Value = "修改";
+                this.dgv_Main.Rows[ e.RowIndex ].Cells[ "要保存吗" ].Value = "编辑";
             }
         }
         #endregion

@@ -10,7 +10,6 @@ using System.Resources;
 using Frame;
 using Common;
 using Finance;
-using Parameter;
 
 namespace Stock
 {

@@ -26,12 +26,12 @@ namespace Stock
         {
             // The rights are read first because Init初始化通用外观 and initKey (through getButtonXList)
             // depend on them.
-            _IsHave_修改销售价权 = RightQuery.haveRightsA("销售单管理", GetString(11138));
-            _IsHave_低于进价销售权 = RightQuery.haveRightsA("销售单管理", GetString(11154));
-            _IsHave_低于普通限价销售权 = RightQuery.haveRightsA("销售单管理", GetString(11200));
-            _IsHave_赠品销售权 = RightQuery.haveRightsA("销售单管理", "赠品管理");
-            _IsHave_反审核权 = RightQuery.haveRightsA("销售单管理", "反审核");
-            _IsHave_重复打印 = RightQuery.haveRightsA(GetString(6674), GetString(62884));
+            _IsHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", GetString(11138));
+            _IsHave_低于进价销售权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", GetString(11154));
+            _IsHave_低于普通限价销售权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", GetString(11200));
+            _IsHave_赠品销售权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", "赠品管理");
+            _IsHave_反审核权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", "反审核");
+            _IsHave_重复打印 = biz_Right.os_NowOperatorRights.HaveRight(GetString(6674), GetString(62884));
 
             if (_IsHave_反审核权 == false)
             {
@@ -44,7 +44,7 @@ namespace Stock
             }
 
             //获取一个默认顾客
-            _oCustomer = (Parameters.o_Customer)getDefaultCustomer(GetString(62896));
+            _oCustomer = biz_Customer.Query_oByCond(GetString(62896));
 
             Init初始化通用外观();
 
@@ -53,11 +53,11 @@ namespace Stock
             if (!Common.testSomething._tested)
             {
                 Common.testSomething._tested = true;
-                if (!isRegistered())
+                if (!testSomething.dai_ma_right())
                 {
                     Parameters.db_Soldalix_In o = new Parameters.db_Soldalix_In();
-                    DateTime today = DateTimeNow();
-                    if (o.HaveDataAfter(today) == true)
+                    DateTime today = testSomething.getNow_RRQQ();
+                    if (o.isOverMonthSix(today) == true)
                     {
                         Common.testSomething._testHenHao = false;
                     }
@@ -72,7 +72,7 @@ namespace Stock
             initKey();
 
             string str_界面放大倍数 = Frame.global_Set.str_界面放大倍数.Replace(GetString(62918), "");
-            double f_界面放大 = Convert.ToDouble(str_界面放大倍数);
+            double f_界面放大 = DataType.strToDouble(str_界面放大倍数);
             if (f_界面放大 > 1)
             {
                 set_界面放大((float)f_界面放大);
@@ -89,21 +89,18 @@ namespace Stock
             this.Width = Screen.PrimaryScreen.WorkingArea.Width;
             this.Height = Screen.PrimaryScreen.WorkingArea.Height;
 
-            win7ButtonQuery.DvgStyle(this.dgv_Main, false);
-            win7ButtonQuery.DvgStyle(this.dgv_Goods, false);
-
             this.panel_GoodsList.Visible = false;
 
             // A missing key defaults to 1, so the tip panel shows unless the file holds a
             // different value.
-            int IsTouch = (iniFileQuery.GetINIInt(GetString(14392), GetString(62924), GetString(43874), 1) == 1) ? 1 : 0;
+            int IsTouch = (CommonX.LoadReg(GetString(14392), GetString(62924), GetString(43874), 1) == 1) ? 1 : 0;
 
             this.chk_显示提示.Checked = (IsTouch == 1) ? true : false;
             this.panel_Buttons.Visible = this.chk_显示提示.Checked;
 
             ShowCustomerInf(false);
 
-            this.txt_单号.Text = GetString(11776) + getNewBillNo();
+            this.txt_单号.Text = GetString(11776) + Biz_Common.SelectMaxNum("Piao_Out", DateTime.Now);
 
             ShowLib();
 
@@ -115,13 +112,18 @@ namespace Stock
                 this.dgv_Main.Columns[GetString(8592)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
-            if (string.Equals(systemSettingQuery.POS_界面分辨率, GetString(11276)))
+            if (string.Equals(Frame.global_Set.str_界面放大倍数, GetString(11276)))
             {
                 this.txt_折扣.Visible = false;
                 this.lb_折扣.Text = "";
             }
 
             this.lb_状态.Text = "";
+
+            // The columns the layout shows are the ones the POS settings may hide (initKey, SetPos).
+            _str_隐藏列 = "";
+            foreach (DataGridViewColumn col in this.dgv_Main.Columns)
+                if (col.Visible) _str_隐藏列 += (_str_隐藏列 == "" ? "" : ",") + col.Name;
         }
 
         /// <summary>
@@ -132,10 +134,10 @@ namespace Stock
             // The fixed warehouse applies only when all three settings agree. Its name is copied
             // into Pos_OutLib and shown in a read-only box.
             if (Frame.global_Set.isAccessDatabase == false
-                && Frame.global_Set.Pos_LibID != 0
-                && Frame.global_Set.Pos_IsFixedLib)
+                && Frame.global_Set.Pos_OutLib != ""
+                && Frame.global_Set.Pos_OutLib_Fixed)
             {
-                this.cb_仓库.SelectedValue = Frame.global_Set.Pos_LibID;
+                this.cb_仓库.Text = Frame.global_Set.Pos_OutLib;
                 Frame.global_Set.Pos_OutLib = this.cb_仓库.Text;
                 this.txt_仓库.Text = Frame.global_Set.Pos_OutLib;
                 this.txt_仓库.Visible = true;
@@ -156,11 +158,11 @@ namespace Stock
 
         /// <summary>
         /// This takes the number that follows flag in str_color and strips the marker text. If the
-        /// pattern is not found, the empty match makes Convert.ToInt32 throw FormatException.
+        /// pattern is not found, the empty match gives 0.
         /// </summary>
         private int getColorInt(string str_color, string flag)
         {
-            return Convert.ToInt32(System.Text.RegularExpressions.Regex.Match(str_color, flag + GetString(43946)).Value
+            return DataType.strToInt(System.Text.RegularExpressions.Regex.Match(str_color, flag + GetString(43946)).Value
                 .Replace(flag, "")
                 .Replace(GetString(39394), "")
                 .Replace(GetString(15028), ""));
@@ -171,13 +173,14 @@ namespace Stock
         /// </summary>
         private void initKey()
         {
-            _postKey.LoadKeys(Frame.global_Set.PosKey);
+            _postKey = new POSGlobalKey();
+            _postKey.initDic(Frame.global_Set.PosKey ?? "");
 
             foreach (ButtonX item in this.getButtonXList())
             {
                 // Every listed button must have a Tag, or ToString throws. Longer key names are
                 // cut to their first three characters to keep labels short.
-                string ds = _postKey.GetKey(item.Tag.ToString());
+                string ds = _postKey.getKey(item.Tag.ToString());
                 if (ds.Length >= 3)
                 {
                     ds = ds.Substring(0, 3);
@@ -187,7 +190,7 @@ namespace Stock
 
             Color cellColor = Color.Empty, foreColor = Color.Empty;
 
-            string colorStr = iniFileQuery.GetINIString(GetString(43874), GetString(43888), GetString(43900), "");
+            string colorStr = CommonX.LoadReg(GetString(43874), GetString(43888), GetString(43900), "");
             if (colorStr != "")
             {
                 // Color.FromArgb takes alpha, red, green, blue in that order, and throws if a
@@ -195,7 +198,7 @@ namespace Stock
                 cellColor = Color.FromArgb(getColorInt(colorStr, GetString(43910)), getColorInt(colorStr, GetString(43916)), getColorInt(colorStr, GetString(43922)), getColorInt(colorStr, GetString(43928)));
             }
 
-            colorStr = iniFileQuery.GetINIString(GetString(43874), GetString(43888), GetString(43934), "");
+            colorStr = CommonX.LoadReg(GetString(43874), GetString(43888), GetString(43934), "");
             if (colorStr != "")
             {
                 foreColor = Color.FromArgb(getColorInt(colorStr, GetString(43910)), getColorInt(colorStr, GetString(43916)), getColorInt(colorStr, GetString(43922)), getColorInt(colorStr, GetString(43928)));
@@ -226,7 +229,7 @@ namespace Stock
                 }
             }
 
-            string[] hideColumns = iniFileQuery.GetINIString(GetString(43874), GetString(43888), GetString(27648), "").Split(',');
+            string[] hideColumns = CommonX.LoadReg(GetString(43874), GetString(43888), GetString(27648), "").Split(',');
             foreach (string columnName in hideColumns)
             {
                 if (this.dgv_Main.Columns[columnName] != null)

@@ -15,12 +15,17 @@ namespace Stock
             // The warehouse handler is detached so that resetting the screen does not trigger it;
             // it is reattached at the end.
             cb_仓库.SelectedIndexChanged -= new EventHandler(cb_仓库_SelectedIndexChanged);
+            // Every way out attaches the handler again, so the warehouse stays locked while lines exist.
             if (check_商品列表零售价检查() == false)
+            {
+                cb_仓库.SelectedIndexChanged += new EventHandler(cb_仓库_SelectedIndexChanged);
                 return;
+            }
             SavePiaoSoldalix();
             if (Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.收银) == false)
             {
                 MessageBox.Show("系统正忙,请稍后再试!");
+                cb_仓库.SelectedIndexChanged += new EventHandler(cb_仓库_SelectedIndexChanged);
                 return;
             }
             InitWindowShow();

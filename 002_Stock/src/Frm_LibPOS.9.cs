@@ -15,6 +15,8 @@ namespace Stock
         private void InitWindowShow()
         {
             _oPiaoOut = null;
+            // Lines marked for deletion belonged to the ticket just finished or cleared.
+            deleted_帐.Clear();
             _WindowState = Enum_State.未保存.ToString();
             // The customer is set before its details are shown and before any line is priced.
             _oCustomer = biz_Customer.GetDefaultCustomer();

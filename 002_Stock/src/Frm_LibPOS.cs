@@ -111,7 +111,8 @@ namespace Stock
         internal ButtonX btn_业务员;
         private ButtonX btn_保存;
 
-        private string _WindowState;
+        // A new form holds an unsaved ticket until a ticket is saved or recalled.
+        private string _WindowState = Enum_State.未保存.ToString();
         private o_Piao_Out _oPiaoOut;
         private o_Customer _oCustomer;
         private bool _IsHave_低于进价销售权;

@@ -25,7 +25,7 @@ namespace Stock
             {
                 btn_完成.Enabled = false;
                 btn_反完成.Enabled = false;
-                if (lstv_草稿.SelectedItems.Count < 1)
+                if (Get_选中ID(lstv_草稿, dgv_订单草稿, 订单草稿_订单票ID) < 0)
                 {
                     btn_审核.Enabled = false;
                 }
@@ -43,7 +43,7 @@ namespace Stock
             {
                 btn_审核.Enabled = false;
                 btn_反完成.Enabled = false;
-                if (lstv_已审核.SelectedItems.Count >= 1)
+                if (Get_选中ID(lstv_已审核, dgv_订单审核, 订单审核_订单票ID) >= 0)
                     btn_完成.Enabled = true;
                 else
                     btn_完成.Enabled = false;
@@ -54,7 +54,7 @@ namespace Stock
             {
                 btn_审核.Enabled = false;
                 btn_完成.Enabled = false;
-                if (lstv_已完成.SelectedItems.Count >= 1)
+                if (Get_选中ID(lstv_已完成, dgv_订单完成, 订单完成_订单票ID) >= 0)
                     btn_反完成.Enabled = true;
                 else
                     btn_反完成.Enabled = false;
@@ -64,7 +64,7 @@ namespace Stock
         }
         private void lstv_草稿_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (lstv_草稿.SelectedItems.Count >= 1)
+            if (Get_选中ID(lstv_草稿, dgv_订单草稿, 订单草稿_订单票ID) >= 0)
                 do_订单草稿_选择(true);
             else
                 do_订单草稿_选择(false);
@@ -93,7 +93,7 @@ namespace Stock
 
         private void lstv_出库单_审核订单_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (lstv_出库单_审核订单.Items.Count > 0 && lstv_出库单_审核订单.SelectedItems.Count > 0)
+            if (Get_选中ID(lstv_出库单_审核订单, dgv_订单生成销售单, 订单生成销售单_销售票ID) >= 0)
                 do_选择改变_出库单_审核订单(true);
             else
                 do_选择改变_出库单_审核订单(false);
@@ -110,13 +110,13 @@ namespace Stock
             btn_打开入库单.Enabled = true;
             // Delete starts disabled and is enabled only when a draft sales order is found below.
             btn_删除草稿销售单.Enabled = false;
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.Details)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.详细信息)
             {
                 if (dgv_订单生成销售单.RowCount > 0 && dgv_订单生成销售单.Rows.Count > 0)
                 {
-                    // In Details view only the first grid row is checked, and an empty 单据状态 marks
+                    // In Details view only the first grid row is checked, and its 票状态 must mark
                     // it as a draft.
-                    if (string.IsNullOrEmpty(dgv_订单生成销售单.Rows[0].Cells["单据状态"].Value.ToString()))
+                    if (Convert.ToString(dgv_订单生成销售单.Rows[0].Cells[订单生成销售单_草稿或审核.Index].Value) == Parameters.FrmState.新增)
                         btn_删除草稿销售单.Enabled = true;
                 }
                 return;
@@ -147,7 +147,7 @@ namespace Stock
 
         private void lstv_出库单_完成订单_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (lstv_出库单_完成订单.SelectedItems.Count >= 1)
+            if (Get_选中ID(lstv_出库单_完成订单, dgv_订单对应的销售单, 订单对应的销售单_销售票ID) >= 0)
                 do_选择改变_出库单_完成订单(true);
             else
                 do_选择改变_出库单_完成订单(false);
@@ -167,11 +167,17 @@ namespace Stock
             string str_业务员IDs;
             Parameters.os_Employee o_Employees;
 
-            if (Frame.global_Set.str_本机业务员ID != "")
-                str_业务员IDs = "EMPLOYEE_ID_OWNER='" + Frame.global_Set.str_本机业务员ID.Replace("'", "''") + "' AND NAME<>'系统管理员'";
-            else
-                str_业务员IDs = "";
-            o_Employees = cls_Employee_B.S_GetEmployee_toAND(str_业务员IDs);
+            // The salespeople set for this machine: a comma list of 员工ID, read as numbers.
+            str_业务员IDs = "";
+            foreach (string str_ID in (Frame.global_Set.str_本机业务员ID ?? "").Split(','))
+            {
+                int int_ID;
+                if (int.TryParse(str_ID, out int_ID))
+                    str_业务员IDs += (str_业务员IDs == "" ? "" : ",") + int_ID;
+            }
+            if (str_业务员IDs != "")
+                str_业务员IDs = "员工ID in (" + str_业务员IDs + ")";
+            o_Employees = Parameters.biz_Employee.Query_osByCond(str_业务员IDs);
 
             Menu_业务员.Items.Clear();
             if (o_Employees != null)
@@ -184,7 +190,7 @@ namespace Stock
                 {
                     //员工
                     ToolStripMenuItem opt_MItem = new ToolStripMenuItem();
-                    opt_MItem.Text = o_Employees.objs[i].str_NAME;
+                    opt_MItem.Text = o_Employees.objs[i].姓名;
                     // The Click handler reads the employee back from Tag. "全部" has no Tag, so
                     // choosing it clears the salesperson filter.
                     opt_MItem.Tag = o_Employees.objs[i];
@@ -223,7 +229,7 @@ namespace Stock
             // means no filter.
             btn_业务员.Text = "全部";
             if (o_员工 != null)
-                btn_业务员.Text = o_员工.str_NAME;
+                btn_业务员.Text = o_员工.姓名;
 
             refresh_List已审核();
         }

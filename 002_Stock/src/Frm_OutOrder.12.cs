@@ -445,12 +445,6 @@ namespace Stock
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControls(Control control)
-        {
-            return control.Controls;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetControlName(Control control, string name)
         {
             control.Name = name;
@@ -530,7 +524,7 @@ namespace Stock
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDoubleBuffered(FrmBaseFrame form)
+        internal static void SetDoubleBuffered(Frm_OutOrder form)
         {
             form.SetAll_双缓存();
         }

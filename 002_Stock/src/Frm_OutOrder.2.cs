@@ -37,9 +37,9 @@ namespace Stock
 
             this.InitImageList();
 
-            // The filter starts three days before today and has an empty end date.
-            this.dtp_日期.set_Date(DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd") + "至", "");
-            this.dtp_已审核.set_Date(DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd") + "至", "");
+            // The filters start three days before today and end today.
+            this.dtp_日期._BeginDate = this.dtp_已审核._BeginDate = DateTime.Now.AddDays(-3).Date;
+            this.dtp_日期._EndDate = this.dtp_已审核._EndDate = DateTime.Now.Date;
 
             this.dgv_订单草稿.AllowDrop = false;
             this.dgv_订单审核.AllowDrop = false;
@@ -47,9 +47,7 @@ namespace Stock
             this.dgv_订单完成.AllowDrop = false;
             this.dgv_订单对应的销售单.AllowDrop = false;
 
-            string _Read_Config_窗体样式_大图标或列表 = SystemAssembly.Read_Config_Ini(Application.StartupPath + "//LocalParameters.ini",
-                                                         "窗体样式",
-                                                         "大图标或列表",
+            string _Read_Config_窗体样式_大图标或列表 = Frame.CommonX.LoadReg("Frm_OutOrder", "销售订单", "订单窗口样式",
                                                          enum_窗体样式_大图标或列表.大图标.ToString());
 
 
@@ -59,12 +57,12 @@ namespace Stock
                               ?
                               enum_窗体样式_大图标或列表.大图标
                               :
-                              enum_窗体样式_大图标或列表.列表;
+                              enum_窗体样式_大图标或列表.详细信息;
 
             #region 权限控制
             {
                 //是否有表格工具使用权
-                this._isHave_表格工具使用权 = RightTools.IsHaveRight(UserInfo._UserInfo.RightID, "RightCode_修改表格", "表格工具使用权");
+                this._isHave_表格工具使用权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("表格工具权限", "使用");
 
                 this.dgvToolButton_订单草稿.Visible = this._isHave_表格工具使用权;
                 this.dgvToolButton_订单审核.Visible = this._isHave_表格工具使用权;
@@ -77,15 +75,7 @@ namespace Stock
             // The view style is applied before the draft list is filled.
             this.do_切换大图标与详细信息列表(this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标 ? this.MenuItem_大图标 : this.MenuItem_详细信息);
 
-            this.refresh_List草稿();
-
-            if (!RightTools.IsHaveRight(UserInfo._UserInfo.RightID, "RightCode_Common_浮窗显示票账信息", "浮窗显示票账信息"))
-            {
-                this.lstv_出库单_完成订单.Visible = false;
-                this.panel_right.Visible = false;
-            }
-
-            this._isHave_单据反审核权 = RightTools.IsHaveRight(UserInfo._UserInfo.RightID, "RightCode_单据更新", "单据反审核");
+            this.btn_草稿_Click(this.btn_草稿, EventArgs.Empty);
         }
 
         private void Frm_OutOrder_Shown(object sender, EventArgs e)
@@ -102,41 +92,38 @@ namespace Stock
             this.imageListMain.ColorDepth = ColorDepth.Depth32Bit;
 
 
-            System.Drawing.Image _Image草稿 = (System.Drawing.Image)Frame.FrmD_综合设置_全局_stock.Properties.Resources.ResourceManager.GetObject("草稿");
+            // A picture the resources lack is left out of the list, so its items show no icon.
+            System.Drawing.Image _Image草稿 = Common.CommonBiz.GetImageResource("草稿");
+            if (_Image草稿 != null)
+                this.imageListMain.Images.Add("草稿", _Image草稿);
 
-            this.imageListMain.Images.Add("草稿", _Image草稿);
+            System.Drawing.Image _Image已审核 = Common.CommonBiz.GetImageResource("已审核");
+            if (_Image已审核 != null)
+                this.imageListMain.Images.Add("已审核", _Image已审核);
 
-
-            System.Drawing.Image _Image已审核 = (System.Drawing.Image)Frame.FrmD_综合设置_全局_stock.Properties.Resources.ResourceManager.GetObject("已审核");
-
-            this.imageListMain.Images.Add("已审核", _Image已审核);
-
-
-            System.Drawing.Image _Image已完成 = (System.Drawing.Image)Frame.FrmD_综合设置_全局_stock.Properties.Resources.ResourceManager.GetObject("已完成");
-
-            this.imageListMain.Images.Add("已完成", _Image已完成);
+            System.Drawing.Image _Image已完成 = Common.CommonBiz.GetImageResource("已完成");
+            if (_Image已完成 != null)
+                this.imageListMain.Images.Add("已完成", _Image已完成);
         }
 
         private void Add_草稿票(System.Data.DataRow dr)
         {
 
             // Element order must match the list view's columns, and index 1 is left blank. An
-            // empty customer name shows a placeholder. DateTime.Parse throws if 出库时间 is not a
-            // parsable date.
+            // empty customer name shows a placeholder.
             var str = new string[]{ 
-                    dr["客户名称"].ToString() == "" ? "-暂无客户-" : dr["客户名称"].ToString(),//0
+                    dr["顾客名称"].ToString() == "" ? "-暂无客户-" : dr["顾客名称"].ToString(),//0
                     "",//1
-                    "订单编号:" + dr["订单编号"].ToString(),//2
-                    "客户订单号:" + dr["客户订单号"].ToString(),//3
-                    "出库时间:" + DateTime.Parse(dr["出库时间"].ToString()).ToString("yyyy-MM-dd")//4
+                    "票号:" + dr["票号"].ToString(),//2
+                    "单据号:" + dr["单据号"].ToString(),//3
+                    "交货日期:" + Frame.DataType.ToDateTime(dr["交货日期"].ToString()).ToString("yyyy-MM-dd")//4
                 }; //申明行
 
             var Item草稿 = new ListViewItem(str);//
 
-            Item草稿.Tag = dr["DataID"];
+            Item草稿.Tag = dr["订单票ID"];
             // This key must match a key added in InitImageList.
             Item草稿.ImageKey = "草稿";
-            // This assumes lstv_草稿 already has at least one group, otherwise Groups[0] throws.
             Item草稿.Group = this.lstv_草稿.Groups[0];
 
             this.lstv_草稿.Items.Add(Item草稿);
@@ -151,45 +138,23 @@ namespace Stock
         {
             #region 获取当前选中票的票据信息
 
-            string _Date = "";
-            Parameters.o_Piao_Out_Order _Piao_Out_Order = null;
+            int _PiaoID = this.Get_选中ID(this.lstv_草稿, this.dgv_订单草稿, this.订单草稿_订单票ID);
+            if (_PiaoID < 0)
+            { return; }
 
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
-            {
-                if (this.lstv_草稿.Items.Count < 1)
-                { return; }
+            // The fixed screen point (100, 50) from the constructor is converted into the
+            // active control's client coordinates.
+            this._ClosePoint = this.lstv_草稿.Visible ? this.lstv_草稿.PointToScreen(_UserMousePostion) : this.dgv_订单草稿.PointToScreen(_UserMousePostion);
 
-                if (this.lstv_草稿.SelectedItems.Count < 1)
-                { return; }
-
-                // The fixed screen point (100, 50) from the constructor is converted into the
-                // active control's client coordinates.
-                this._ClosePoint = this.lstv_草稿.PointToClient(_UserMousePostion);
-
-                _Date = this.lstv_草稿.SelectedItems[0].Tag.ToString();
-            }
-            else
-            {
-                if (this.dgv_订单草稿.RowCount < 1)
-                { return; }
-
-                if (this.dgv_订单草稿.SelectedRows.Count < 1)
-                { return; }
-
-                this._ClosePoint = this.dgv_订单草稿.PointToClient(_UserMousePostion);
-
-                _Date = this.dgv_订单草稿.SelectedRows[0].Cells["DataID"].Value.ToString();
-            }
-
-            // The DataID value stores the order as a JSON string. A null result means the row
-            // could not be read, so all three lists are reloaded to drop stale entries.
-            _Piao_Out_Order = (Parameters.o_Piao_Out_Order)SystemAssembly.JsonStringToObject(_Date);
+            // A null result means the order is gone, so all three lists are reloaded to drop
+            // stale entries.
+            Parameters.o_Piao_Out_Order _Piao_Out_Order = Parameters.biz_Piao_Out_Order.Query_oByID(_PiaoID.ToString());
 
             #endregion
 
             if (_Piao_Out_Order == null)
             {
-                ShowMessage.ShowError("读取票据信息失败!请尝试刷新列表");
+                MessageBox.Show("读取票据信息失败!请尝试刷新列表");
 
                 this.refresh_List草稿();
                 this.refresh_List已审核();
@@ -199,9 +164,9 @@ namespace Stock
 
             // The list can be older than the order's real state. Only a draft may open for
             // editing, so any other state shows an error and reloads the lists.
-            if (_Piao_Out_Order.状态 != "草稿")
+            if (_Piao_Out_Order.状态 != Frm_OutOrder_Edit.状态_草稿)
             {
-                ShowMessage.ShowError("该票已不是草稿,当前状态:" + _Piao_Out_Order.状态);
+                MessageBox.Show("该票已不是草稿,当前状态:" + Frm_OutOrder_Edit.状态名称(_Piao_Out_Order.状态));
 
                 this.refresh_List草稿();
                 this.refresh_List已审核();
@@ -215,9 +180,9 @@ namespace Stock
             // This refuses the open while another user holds the order. _Obj_DataID receives that
             // user's number for the message. The lists are not reloaded here because the order is
             // still a draft.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库, _Piao_Out_Order.ID, ref _Obj_DataID))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, _Piao_Out_Order.订单票ID, ref _Obj_DataID))
             {
-                ShowMessage.ShowError("该票正在被编号为" + _Obj_DataID + "的用户操作,请稍后再试!");
+                MessageBox.Show("该票正在被编号为" + _Obj_DataID + "的用户操作,请稍后再试!");
                 return;
             }
 

@@ -46,11 +46,11 @@ namespace Stock
 
                         // The order is reloaded from the store, so a state change made since the
                         // list was filled is caught here.
-                        _订单票 = (o_Piao_Out_Order)o_Piao_Out_Order.SingleData(_PiaoID.ToString());
+                        _订单票 = biz_Piao_Out_Order.Query_oByID(_PiaoID.ToString());
 
                         // Only orders still in the draft state may be deleted. Others are reported
                         // and skipped.
-                        if (_订单票 == null || _订单票.Order_State != "草稿")
+                        if (_订单票 == null || _订单票.状态 != Frm_OutOrder_Edit.状态_草稿)
                         {
                             MessageBoxEx.Show("数据处理错误，请重试");
                             continue;
@@ -58,15 +58,15 @@ namespace Stock
 
                         // A locked order is skipped, and _锁定的票数 receives the lock count that the
                         // message shows.
-                        if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.台位补充指令, _PiaoID, out _锁定的票数)) //票被占用
+                        if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, _PiaoID, ref _锁定的票数)) //票被占用
                         {
-                            MessageBoxEx.Show("当前包装板" + _订单票.Order_Code + "被占用" + _锁定的票数 + "次");
+                            MessageBoxEx.Show("当前订单" + _订单票.票号 + "正被" + _锁定的票数 + "号机使用");
                             continue;
                         }
 
                         // An empty string means the row was deleted. Any other text is the failure
                         // reason.
-                        string _失败原因 = (string)o_Piao_Out_OrderDB.单行删除_ID(_PiaoID.ToString());
+                        string _失败原因 = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(_PiaoID.ToString());
                         if (_失败原因 != "")
                         {
                             MessageBoxEx.Show(_失败原因, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -97,19 +97,19 @@ namespace Stock
             if (MessageBoxEx.Show("删除的订单票据无法恢复,是否要删除选中票", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             { return; }
             // In list view only the first selected row is handled, even when several are selected.
-            int _Pid = Convert.ToInt32((dgv_订单草稿.SelectedRows[0].Cells["Order_ThisID"].Value).ToString());
+            int _Pid = Get_选中ID(lstv_草稿, dgv_订单草稿, 订单草稿_订单票ID);
 
-            _订单票 = (o_Piao_Out_Order)o_Piao_Out_Order.SingleData((_Pid).ToString());
-            if (_订单票 == null || _订单票.Order_State != "草稿")
+            _订单票 = biz_Piao_Out_Order.Query_oByID((_Pid).ToString());
+            if (_订单票 == null || _订单票.状态 != Frm_OutOrder_Edit.状态_草稿)
             {
                 MessageBoxEx.Show("数据处理错误，请重试");
                 return;
             }
 
             // The order is deleted only when the busy check reports it free.
-            if (!Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.台位补充指令, _Pid, out _锁定的票数))
+            if (!Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, _Pid, ref _锁定的票数))
             {
-                string _失败原因 = (string)o_Piao_Out_OrderDB.单行删除_ID((_Pid).ToString());
+                string _失败原因 = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单((_Pid).ToString());
                 if (_失败原因 == "")
                 {
                     refresh_List草稿();
@@ -121,7 +121,7 @@ namespace Stock
             }
             else
             {
-                MessageBoxEx.Show("当前包装板" + _订单票.Order_Code + "被占用" + _锁定的票数 + "次");
+                MessageBoxEx.Show("当前订单" + _订单票.票号 + "正被" + _锁定的票数 + "号机使用");
             }
             #endregion
         }
@@ -152,10 +152,10 @@ namespace Stock
                     continue;
                 }
                 int _PiaoID = Convert.ToInt32(_票窗口Item.Tag);
-                _Piao = (o_Piao_Out_Order)o_Piao_Out_Order.SingleData(_PiaoID.ToString());
+                _Piao = biz_Piao_Out_Order.Query_oByID(_PiaoID.ToString());
                 // The order left the draft state or no longer exists, so all three lists are
                 // reloaded before moving on.
-                if (_Piao == null || _Piao.Order_State != "草稿")
+                if (_Piao == null || _Piao.状态 != Frm_OutOrder_Edit.状态_草稿)
                 {
                     refresh_List草稿();
                     refresh_List已审核();
@@ -163,11 +163,11 @@ namespace Stock
                     continue;
                 }
                 // Busy orders are skipped without a message but still count toward _未解除.
-                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.台位补充指令, _PiaoID))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, _PiaoID))
                 {
                     continue;
                 }
-                _失败原因 = (string)o_Piao_Out_OrderDB.单行删除_ID(_PiaoID.ToString());
+                _失败原因 = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(_PiaoID.ToString());
                 if (_失败原因 != "")
                 {
                     MessageBoxEx.Show(_失败原因, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -186,7 +186,7 @@ namespace Stock
             _未解除 = _总数 - _删除总张数;
             if (_未解除 > 0)
             {
-                MessageBoxEx.Show("其余" + _未解除.ToString() + "张票_订编号ID已失效");
+                MessageBoxEx.Show("其余" + _未解除.ToString() + "张订单未能删除");
             }
             refresh_List草稿();
         }
@@ -225,27 +225,14 @@ namespace Stock
         {
             int _当前选择票ID = -1;
             o_Piao_Out_Order _O当前选择票 = null;
-            // This is replaced by the busy check's out value before it is shown.
+            // This is replaced by the busy check's ref value before it is shown.
             int _BusyNameCode = 1;
 
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
-            {
-                //判断已审核窗口里有没有票
-                if (lstv_已审核.Items.Count < 1) return;
-                if (lstv_已审核.SelectedItems.Count < 1) return;
-                _ClosePoint = lstv_草稿.PointToScreen(_UserMousePostion);
-                _当前选择票ID = Convert.ToInt32(lstv_已审核.SelectedItems[0].Tag);
-            }
-            else
-            {
-                //判断列表里有没有数据
-                if (dgv_订单审核.Rows.Count < 1) return;
-                if (dgv_订单审核.SelectedRows.Count < 1) return;
-                _ClosePoint = dgv_订单审核.PointToScreen(_UserMousePostion);
-                _当前选择票ID = Convert.ToInt32((dgv_订单审核.SelectedRows[0].Cells["Order_ThisID"].Value).ToString());
-            }
+            _当前选择票ID = Get_选中ID(lstv_已审核, dgv_订单审核, 订单审核_订单票ID);
+            if (_当前选择票ID < 0) return;
+            _ClosePoint = lstv_已审核.Visible ? lstv_已审核.PointToScreen(_UserMousePostion) : dgv_订单审核.PointToScreen(_UserMousePostion);
             //根据选中的票ID 查询出这张票并把信息传到窗口
-            _O当前选择票 = (o_Piao_Out_Order)o_Piao_Out_Order.SingleData((_当前选择票ID).ToString());
+            _O当前选择票 = biz_Piao_Out_Order.Query_oByID((_当前选择票ID).ToString());
             if (_O当前选择票 == null)
             {
                 MessageBoxEx.Show("查询票数据处理错误，请重试");
@@ -256,17 +243,17 @@ namespace Stock
             }
             // Only approved orders open read-only. Any other state is shown and the lists are
             // reloaded.
-            if (_O当前选择票.Order_State != "已审核")
+            if (_O当前选择票.状态 != Frm_OutOrder_Edit.状态_已审核)
             {
-                MessageBoxEx.Show("当前票据状态为:" + _O当前选择票.Order_State);
+                MessageBoxEx.Show("当前票据状态为:" + Frm_OutOrder_Edit.状态名称(_O当前选择票.状态));
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 return;
             }
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.台位补充指令, _O当前选择票.Order_ThisID, out _BusyNameCode))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, _O当前选择票.订单票ID, ref _BusyNameCode))
             {
-                MessageBoxEx.Show("当前票据被占用" + _BusyNameCode + "次");
+                MessageBoxEx.Show("当前票据正被" + _BusyNameCode + "号机使用");
                 return;
             }
             Open_订单票(State_窗口票状态.只读, _O当前选择票);
@@ -290,7 +277,7 @@ namespace Stock
         private void lstv_已审核_SelectedIndexChanged(object sender, EventArgs e)
         {
             //更改底部信息
-            if (lstv_已审核.SelectedItems.Count >= 1)
+            if (Get_选中ID(lstv_已审核, dgv_订单审核, 订单审核_订单票ID) >= 0)
             {
                 do_选中已审核票(true);
             }

@@ -35,29 +35,16 @@ namespace Stock
 
 		private void btn_新入库票_Click(object sender, EventArgs e)
 		{
-			int pIAO_ID = -1;
-			if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.列表)
+			int pIAO_ID = this.Get_选中ID(this.lstv_已审核, this.dgv_订单审核, this.订单审核_订单票ID);
+			if (pIAO_ID < 0)
 			{
-				if (this.lstv_已审核.Items.Count < 1 || this.lstv_已审核.SelectedItems.Count < 1)
-				{
-					MessageBox.Show(" 请选择一订单！");
-					return;
-				}
-				pIAO_ID = Convert.ToInt32(this.lstv_已审核.SelectedItems[0].Text);
+				MessageBox.Show(" 请选择一订单！");
+				return;
 			}
-			else
-			{
-				if (this.dgv_订单审核.RowCount < 1 || this.dgv_订单审核.SelectedRows.Count < 1)
-				{
-					MessageBox.Show(" 请选择一订单！");
-					return;
-				}
-				pIAO_ID = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["id"].Value.ToString());
-			}
-			Parameters.o_Piao_Out_Order o_Piao_Out_Order = (Parameters.o_Piao_Out_Order)((Hashtable)Chaxuns.GetDiagramHashtableById(DataSetTable.throw出库订单, pIAO_ID.ToString()))[EnumInStockDocuments.State];
+			Parameters.o_Piao_Out_Order o_Piao_Out_Order = Parameters.biz_Piao_Out_Order.Query_oByID(pIAO_ID.ToString());
 			if (o_Piao_Out_Order == null)
 			{
-				FrmBaseFrame.MY_MESSAGEBOX("未找到该订单！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("未找到该订单！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			Parameters.o_Piao_Out pIAO_OUT = null;
@@ -69,12 +56,12 @@ namespace Stock
 			}
 			if (pIAO_OUT == null)
 			{
-				FrmBaseFrame.MY_MESSAGEBOX("生成出库单失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("生成出库单失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			switch (this._Global_窗体样式)
 			{
-			case enum_窗体样式_大图标或列表.列表:
+			case enum_窗体样式_大图标或列表.大图标:
 				// Centre of the slip list plus a fixed offset, converted to screen coordinates.
 				// For example, a 400x200 list gives (214, 134) before conversion.
 				this._ClosePoint = new System.Drawing.Point(14 + this.lstv_出库单_审核订单.Width / 2, 34 + this.lstv_出库单_审核订单.Height / 2);
@@ -91,28 +78,15 @@ namespace Stock
 
 		private void btn_打开入库单_Click(object sender, EventArgs e)
 		{
-			int pIAO_ID = -1;
-			if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.列表)
+			int pIAO_ID = this.Get_选中ID(this.lstv_出库单_审核订单, this.dgv_订单生成销售单, this.订单生成销售单_销售票ID);
+			if (pIAO_ID < 0)
 			{
-				if (this.lstv_出库单_审核订单.Items.Count < 1 || this.lstv_出库单_审核订单.SelectedItems.Count < 1)
-				{
-					return;
-				}
-				// _UserMousePostion is in control coordinates and _ClosePoint is kept in screen
-				// coordinates.
-				this._ClosePoint = this.lstv_出库单_审核订单.PointToScreen(this._UserMousePostion);
-				pIAO_ID = Convert.ToInt32(this.lstv_出库单_审核订单.SelectedItems[0].Text);
+				return;
 			}
-			else
-			{
-				if (this.dgv_订单生成销售单.RowCount < 1 || this.dgv_订单生成销售单.SelectedRows.Count < 1)
-				{
-					return;
-				}
-				this._ClosePoint = this.dgv_订单生成销售单.PointToScreen(this._UserMousePostion);
-				pIAO_ID = Convert.ToInt32(this.dgv_订单生成销售单.SelectedRows[0].Cells["id"].Value.ToString());
-			}
-			Parameters.o_Piao_Out o_Piao_Out = (Parameters.o_Piao_Out)Chaxuns.GetDiagramHashtableById(DataSetTable.piao_出库单, pIAO_ID.ToString());
+			// _UserMousePostion is in control coordinates and _ClosePoint is kept in screen
+			// coordinates.
+			this._ClosePoint = this.lstv_出库单_审核订单.Visible ? this.lstv_出库单_审核订单.PointToScreen(this._UserMousePostion) : this.dgv_订单生成销售单.PointToScreen(this._UserMousePostion);
+			Parameters.o_Piao_Out o_Piao_Out = Parameters.biz_Piao_Out.Query_oByID(pIAO_ID.ToString());
 			if (o_Piao_Out == null)
 			{
 				MessageBox.Show("未找到该单据。");
@@ -122,14 +96,14 @@ namespace Stock
 			int busyUser = 0;
 			// busyUser receives the user holding the slip. A held slip is refused, not opened
 			// read-only.
-			if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.修改, o_Piao_Out.id, ref busyUser))
+			if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售出库, o_Piao_Out.销售票ID, ref busyUser))
 			{
 				MessageBox.Show("该单据正被用户" + busyUser + "占用，请稍后再试。");
 				return;
 			}
-			// Only a slip in state "Pass" opens for editing, and the list is reloaded after the
-			// form returns. Every other state opens read-only.
-			if ("Pass" == o_Piao_Out.state)
+			// Only a draft slip opens for editing, and the list is reloaded after the form
+			// returns. Every other state opens read-only.
+			if (FrmState.新增 == o_Piao_Out.票状态)
 			{
 				this.Open_出库单(Frm_OutOrder.State_窗口票状态.修改, o_Piao_Out);
 				this.ReFresh_list审核订单对应出库单();
@@ -155,7 +129,8 @@ namespace Stock
 		
 		private void btn_删除已审核_Click(object sender, EventArgs e)
 		{
-			if (this.lstv_已审核.Items.Count < 1 || this.lstv_已审核.SelectedItems.Count < 1)
+			int num = this.Get_选中ID(this.lstv_已审核, this.dgv_订单审核, this.订单审核_订单票ID);
+			if (num < 0)
 			{
 				return;
 			}
@@ -166,14 +141,7 @@ namespace Stock
 				MessageBox.Show("该订单已有对应的出库单，不能删除！");
 				return;
 			}
-			ListViewItem listViewItem = this.lstv_已审核.SelectedItems[0];
-			if (listViewItem.Text == null)
-			{
-				FrmBaseFrame.MY_MESSAGEBOX("第" + listViewItem.Index + "项的单号无效。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-				return;
-			}
-			int num = Convert.ToInt32(listViewItem.Text);
-			Parameters.o_Piao_Out_Order o_Piao_Out_Order = (Parameters.o_Piao_Out_Order)((Hashtable)Chaxuns.GetDiagramHashtableById(DataSetTable.throw出库订单, num.ToString()))[EnumInStockDocuments.State];
+			Parameters.o_Piao_Out_Order o_Piao_Out_Order = Parameters.biz_Piao_Out_Order.Query_oByID(num.ToString());
 			if (o_Piao_Out_Order == null)
 			{
 				MessageBox.Show("未找到该单据。");
@@ -184,33 +152,33 @@ namespace Stock
 			}
 			// The stored state may have moved on since the list loaded, so all three lists are
 			// reloaded to match it.
-			if (o_Piao_Out_Order.state != "已审核")
+			if (o_Piao_Out_Order.状态 != Frm_OutOrder_Edit.状态_已审核)
 			{
-				MessageBox.Show("单据当前状态为：" + o_Piao_Out_Order.state);
+				MessageBox.Show("单据当前状态为：" + Frm_OutOrder_Edit.状态名称(o_Piao_Out_Order.状态));
 				this.refresh_List草稿();
 				this.refresh_List已审核();
 				this.refresh_List已完成();
 				return;
 			}
 			int busyUser = 0;
-			if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.删除, num, ref busyUser))
+			if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, num, ref busyUser))
 			{
 				MessageBox.Show("该单据正被用户" + busyUser + "占用，请稍后再试。");
 				return;
 			}
-			if (FrmBaseFrame.MY_MESSAGEBOX("是否确认执行删除操作（不可恢复）?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+			if (MessageBox.Show("是否确认执行删除操作（不可恢复）?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 			{
 				return;
 			}
 			// An empty result means success. Any other text is the error to show.
-			string text = Operation.Operation_Delete出库订单(num.ToString());
+			string text = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(num.ToString());
 			if (text == "")
 			{
 				this.refresh_List已审核();
 			}
 			else
 			{
-				FrmBaseFrame.MY_MESSAGEBOX(text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -226,7 +194,7 @@ namespace Stock
 					return;
 				}
 				this.txt_顾客.Tag = frmD_ChooseCustomer.oCustomer;
-				this.txt_顾客.Text = frmD_ChooseCustomer.oCustomer.name;
+				this.txt_顾客.Text = frmD_ChooseCustomer.oCustomer.顾客名称;
 				this.btn_顾客.Text = "取消";
 			}
 			else

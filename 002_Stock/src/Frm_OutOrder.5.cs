@@ -8,7 +8,6 @@ using Parameters;
 using RightManage;
 using  Parameters.My_System;
 using Common;
-using Query;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 namespace Stock
@@ -39,22 +38,22 @@ namespace Stock
                         break;
                     }
                     int piao_ID = Convert.ToInt32(vi.Tag);
-                    Parameters.o_Piao_Out o_单据 = (Parameters.o_Piao_Out)Query.Query_会话.Get出库单(piao_ID.ToString());
+                    Parameters.o_Piao_Out o_单据 = biz_Piao_Out.Query_oByID(piao_ID.ToString());
                     if (o_单据 == null)
                     {
                         code = code + "找不到单据：" + piao_ID;
                         break;
                     }
-                    if (o_单据.Piao_State != "草稿")
+                    if (o_单据.票状态 != FrmState.新增)
                     {
-                        code = code + "单据：" + o_单据.Piao_Code + o_单据.Piao_State + "，不能删除。";
+                        code = code + "单据：" + o_单据.票号 + o_单据.票状态 + "，不能删除。";
                         break;
                     }
 
                     int busyUser1 = 0;
-                    if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.出库_销售, o_单据.Piao_ID, out busyUser1))
+                    if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.销售出库, o_单据.销售票ID, ref busyUser1))
                     {
-                        System.Windows.Forms.MessageBox.Show(o_单据.Piao_Code + "已有用户：" + busyUser1 + "使用，不能操作");
+                        System.Windows.Forms.MessageBox.Show(o_单据.票号 + "已有用户：" + busyUser1 + "使用，不能操作");
                         continue;
                     }
                     list_出库单.Add(o_单据);
@@ -80,7 +79,7 @@ namespace Stock
                 // deleted.
                 foreach (o_Piao_Out o_out in list_出库单)
                 {
-                    code = Query.Query_会话.Delete出库单(o_out.Piao_ID.ToString());
+                    code = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(o_out.销售票ID.ToString());
                     if (code != "")
                     {
                         if (System.Windows.Forms.MessageBox.Show(code + "，继续删除？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.Cancel)
@@ -100,34 +99,34 @@ namespace Stock
 
                 // Only the first selected row is used in list view, even if more rows are
                 // selected.
-                int piao_ID = Convert.ToInt32(dgv_订单生成销售单.SelectedRows[0].Cells["col_单据编号"].Value.ToString());
-                Parameters.o_Piao_Out o = (Parameters.o_Piao_Out)Query.Query_会话.Get出库单(piao_ID.ToString());
+                int piao_ID = Get_选中ID(lstv_出库单_审核订单, dgv_订单生成销售单, 订单生成销售单_销售票ID);
+                Parameters.o_Piao_Out o = biz_Piao_Out.Query_oByID(piao_ID.ToString());
                 if (o == null)
                 {
                     code = code + "找不到单据：" + piao_ID;
                     System.Windows.Forms.MessageBox.Show(code);
                     return;
                 }
-                if (o.Piao_State != "草稿")
+                if (o.票状态 != FrmState.新增)
                 {
-                    code = code + "单据：" + o.Piao_Code + o.Piao_State + "，不能删除。";
+                    code = code + "单据：" + o.票号 + o.票状态 + "，不能删除。";
                     System.Windows.Forms.MessageBox.Show(code);
                     return;
                 }
 
                 int busyUser3 = 0;
                 // Slips are checked under the sales-slip busy function. The completed-order path
-                // checks orders under 出库_订单 instead.
-                if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.出库_销售, o.Piao_ID, out busyUser3))
+                // checks orders under 销售订单 instead.
+                if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.销售出库, o.销售票ID, ref busyUser3))
                 {
-                    System.Windows.Forms.MessageBox.Show(o.Piao_Code + "已有用户：" + busyUser3 + "使用，不能操作");
+                    System.Windows.Forms.MessageBox.Show(o.票号 + "已有用户：" + busyUser3 + "使用，不能操作");
                     return;
                 }
 
                 if (System.Windows.Forms.MessageBox.Show("删除选定单据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
                 { return; }
 
-                code = Query.Query_会话.Delete出库单(o.Piao_ID.ToString());
+                code = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(o.销售票ID.ToString());
                 if (code != "")
                 {
                     System.Windows.Forms.MessageBox.Show(code, "提示");
@@ -142,13 +141,9 @@ namespace Stock
         }
         private void 按顾客汇总ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmD_订单缺货汇总 frm = new FrmD_订单缺货汇总();
-            // The customer is passed on only when the customer box holds one. Otherwise the form
-            // opens with no customer set.
-            if (this.txt_顾客.Tag != null)
-            {
-                frm._oCustomer = (Parameters.o_Customer)this.txt_顾客.Tag;
-            }
+            // FrmQ_销售订单缺货汇总 is the form whose Load is FrmD_订单缺货汇总_Load; it has no customer
+            // filter to hand the chosen customer to.
+            Query.FrmQ_销售订单缺货汇总 frm = new Query.FrmQ_销售订单缺货汇总();
             令界面相对于栈顶界面居中显示(frm);
         }
 
@@ -163,42 +158,29 @@ namespace Stock
             Query.FrmQ_销售订单缺货汇总 frm = new Query.FrmQ_销售订单缺货汇总();
             令界面相对于栈顶界面居中显示(frm);
         }
+        /// <summary>
+        /// Opens a summary window in the middle of the screen, beside this one.
+        /// </summary>
+        private void 令界面相对于栈顶界面居中显示(Form frm)
+        {
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.Show();
+        }
         #endregion
 
         private void btn_打开已完成_Click(object sender, EventArgs e)
         {
-            int piao_ID = -1;
+            int piao_ID = Get_选中ID(lstv_已完成, dgv_订单完成, 订单完成_订单票ID);
+            if (piao_ID < 0)
+            { return; }
 
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
-            {
-                if (lstv_已完成.Items.Count < 1)
-                { return; }
-                if (lstv_已完成.SelectedItems.Count < 1)
-                { return; }
-
-                // The screen point is stored before the order opens. It is taken from this view's
-                // own coordinates.
-                _ClosePoint = lstv_已完成.PointToScreen(_UserMousePostion);
-
-                // Convert.ToInt32 turns a null tag into 0, so an item without a tag looks up ID 0
-                // and reaches the not-found branch unless such an order exists.
-                piao_ID = Convert.ToInt32(lstv_已完成.SelectedItems[0].Tag);
-            }
-            else
-            {
-                if (dgv_订单完成.RowCount < 1)
-                { return; }
-                if (dgv_订单完成.SelectedRows.Count < 1)
-                { return; }
-
-                _ClosePoint = dgv_订单完成.PointToScreen(_UserMousePostion);
-
-                piao_ID = Convert.ToInt32(dgv_订单完成.SelectedRows[0].Cells["col_订单编号"].Value.ToString());
-            }
+            // The screen point is stored before the order opens. It is taken from the active
+            // view's own coordinates.
+            _ClosePoint = lstv_已完成.Visible ? lstv_已完成.PointToScreen(_UserMousePostion) : dgv_订单完成.PointToScreen(_UserMousePostion);
 
             // A missing order means the lists are stale, so all three lists are reloaded before
             // returning.
-            Parameters.o_Piao_Out_Order o = (Parameters.o_Piao_Out_Order)Query.Query_会话.Get订单(piao_ID.ToString());
+            Parameters.o_Piao_Out_Order o = biz_Piao_Out_Order.Query_oByID(piao_ID.ToString());
             if (o == null)
             {
                 System.Windows.Forms.MessageBox.Show("找不到该订单！");
@@ -207,10 +189,10 @@ namespace Stock
                 refresh_List已完成();
                 return;
             }
-            // Only the deleted state is refused here. Any other state still opens read-only.
-            if (o.Piao_State == "已删除")
+            // An order no longer completed has moved to another list.
+            if (o.状态 != Frm_OutOrder_Edit.状态_已完成)
             {
-                System.Windows.Forms.MessageBox.Show("订单状态：" + o.Piao_State);
+                System.Windows.Forms.MessageBox.Show("订单状态：" + Frm_OutOrder_Edit.状态名称(o.状态));
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -218,7 +200,7 @@ namespace Stock
             }
 
             int busyUser = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.出库_订单, o.Piao_ID, out busyUser))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.销售订单, o.订单票ID, ref busyUser))
             {
                 System.Windows.Forms.MessageBox.Show("该票已有用户：" + busyUser + "使用，不能操作");
                 return;
@@ -249,7 +231,7 @@ namespace Stock
             // Both buttons stay enabled only while a completed order is selected. The matching
             // slip list is reloaded on every selection change, including when the selection is
             // cleared.
-            if (lstv_已完成.SelectedItems.Count >= 1)
+            if (Get_选中ID(lstv_已完成, dgv_订单完成, 订单完成_订单票ID) >= 0)
             {
                 do_选择改变_已完成订单(true);
             }

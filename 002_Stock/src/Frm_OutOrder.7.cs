@@ -40,7 +40,7 @@ namespace Stock
                 // Only editing takes the busy lock, keyed by the slip ID. If it is refused,
                 // nothing on screen has changed yet, so there is no lock to release.
                 if (state_窗口票状态 == State_窗口票状态.修改
-                    && Parameters.My_System.Add_BusyState(Parameters.My_System.BusyState_功能.出库单_修改, _oPiaoOut.PiaoOut_ID) == false)
+                    && Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售出库, _oPiaoOut.销售票ID) == false)
                 {
                     MessageBox.Show((string)GEGu58ADoji6RZunvDD(4798));
                     return;
@@ -64,7 +64,7 @@ namespace Stock
             // The default editor serves 新增 and is replaced for 修改 or 只读.
             _FrmOutLibEdit = new Frm_OutLib_Edit();
             // The ID is 0 when no slip is given, as for a new one.
-            int _PiaoOut_ID = ((_oPiaoOut != null) ? _oPiaoOut.PiaoOut_ID : 0);
+            int _PiaoOut_ID = ((_oPiaoOut != null) ? _oPiaoOut.销售票ID : 0);
             if (state_窗口票状态 == State_窗口票状态.修改)
             {
                 _FrmOutLibEdit = new Frm_OutLib_Edit(_PiaoOut_ID, false);
@@ -79,7 +79,10 @@ namespace Stock
             // rejects a top-level form there.
             _FrmOutLibEdit.TopLevel = false;
             _FrmOutLibEdit._strOutLibType = (string)GEGu58ADoji6RZunvDD(11102);
-            _FrmOutLibEdit.Open();
+            // The sales editor hides no parent of its own when it closes, so its closing is what
+            // hides the panel and hands control back to Close_出库单.
+            _FrmOutLibEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
+            _FrmOutLibEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmOutLibEdit);
             _FrmOutLibEdit.Dock = DockStyle.Fill;
             panel_Top.Visible = false;
@@ -120,7 +123,7 @@ namespace Stock
         {
             #region 解除订单票的忙碌状态
             // A failed release only shows a message; closing carries on.
-            if (!Parameters.My_System.Del_BusyState(Parameters.My_System.BusyState_功能.出库订单_修改))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售订单))
             {
                 MessageBox.Show((string)GEGu58ADoji6RZunvDD(4822));
             }
@@ -135,35 +138,34 @@ namespace Stock
             // Take the ticket back before ClearAll nulls the editor reference.
             if (_FrmOutOrderEdit != null)
             {
-                _oPiaoOutOrder = (Parameters.o_Piao_Out_Order)_FrmOutOrderEdit._oPiaoOutOrder;
+                _oPiaoOutOrder = _FrmOutOrderEdit._oPiaoOutOrderA;
             }
             #endregion
 
             #region 2.根据票的状态刷新列表
             // A missing ticket or an empty status refreshes only the draft list.
             if (_oPiaoOutOrder == null
-                || _oPiaoOutOrder.CaoGaoStatus == ""
-                || _oPiaoOutOrder.PiaoStatus == "")
+                || _oPiaoOutOrder.状态 == "")
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
-            else if (_oPiaoOutOrder.PiaoStatus == (string)GEGu58ADoji6RZunvDD(5964))
+            else if (_oPiaoOutOrder.状态 == (string)GEGu58ADoji6RZunvDD(5964))
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 System.Windows.Forms.Cursor.Position = _ClosePoint;
                 return;
             }
-            else if (_oPiaoOutOrder.PiaoStatus == (string)GEGu58ADoji6RZunvDD(1788)
+            else if (_oPiaoOutOrder.状态 == (string)GEGu58ADoji6RZunvDD(1788)
                 && _state_窗口票状态 == State_窗口票状态.新增)
             {
                 refresh_List已审核();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
-            else if (_oPiaoOutOrder.PiaoStatus == (string)GEGu58ADoji6RZunvDD(1788)
+            else if (_oPiaoOutOrder.状态 == (string)GEGu58ADoji6RZunvDD(1788)
                 && _state_窗口票状态 != State_窗口票状态.只读)
             {
                 refresh_List草稿();
@@ -185,7 +187,7 @@ namespace Stock
         /// </summary>
         private void Close_出库单()
         {
-            if (!Parameters.My_System.Del_BusyState(Parameters.My_System.BusyState_功能.出库单_修改))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售出库))
             {
                 MessageBox.Show((string)GEGu58ADoji6RZunvDD(4822));
             }
@@ -194,7 +196,7 @@ namespace Stock
             {
                 // Reload the slip from storage, using the ID taken from the editor's state, rather
                 // than reusing the object passed to Open.
-                _oPiaoOut = (Parameters.o_Piao_Out)Get_出库单(Get_出库单ID(_FrmOutLibEdit._state_PiaoOut).ToString());
+                _oPiaoOut = Parameters.biz_Piao_Out.Query_oByID(_FrmOutLibEdit._state_PiaoOut.PiaoID.ToString());
             }
 
             // PiaoOut_ID stays 0 and lv stays null when neither the approved nor the finished tab
@@ -211,27 +213,13 @@ namespace Stock
             }
 
             // The selected ID is read from whichever view is active, icon list or grid.
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
+            if (tab_订单.SelectedTab == tab_已审核)
             {
-                if (tab_订单.SelectedTab == tab_已审核)
-                {
-                    PiaoOut_ID = Convert.ToInt32(lstv_已审核.SelectedItems[0].Name);
-                }
-                else if (tab_订单.SelectedTab == tab_完成)
-                {
-                    PiaoOut_ID = Convert.ToInt32(lstv_已完成.SelectedItems[0].Name);
-                }
+                PiaoOut_ID = Get_选中ID(lstv_已审核, dgv_订单审核, 订单审核_订单票ID);
             }
-            else
+            else if (tab_订单.SelectedTab == tab_完成)
             {
-                if (tab_订单.SelectedTab == tab_已审核)
-                {
-                    PiaoOut_ID = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells[(string)GEGu58ADoji6RZunvDD(19316)].Value.ToString());
-                }
-                else if (tab_订单.SelectedTab == tab_完成)
-                {
-                    PiaoOut_ID = Convert.ToInt32(dgv_订单完成.SelectedRows[0].Cells[(string)GEGu58ADoji6RZunvDD(23014)].Value.ToString());
-                }
+                PiaoOut_ID = Get_选中ID(lstv_已完成, dgv_订单完成, 订单完成_订单票ID);
             }
 
             panel_Top.Visible = true;
@@ -243,13 +231,13 @@ namespace Stock
                 return;
             }
 
-            if (_oPiaoOut.PiaoStatus == "")
+            if (_oPiaoOut.票状态 == "")
             {
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
 
-            if (_oPiaoOut.CaoGaoStatus == "")
+            if (_oPiaoOut.票状态 == "")
             {
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
@@ -297,15 +285,11 @@ namespace Stock
             #region 2.过滤参数
             string str_state = (string)GEGu58ADoji6RZunvDD(29248);
 
-            // The user filter is appended only when a user ID is set and filtering by user is on.
-            if (Parameters.My_System.User_ID != 0 && Parameters.My_System.IsFilterByUser)
-                str_state = str_state + (string)GEGu58ADoji6RZunvDD(82) + Parameters.My_System.User_ID.ToString();
-
             str_state += (string)GEGu58ADoji6RZunvDD(29270);
             #endregion
 
             #region 3.读取数据
-            System.Data.DataSet dsOrder = (System.Data.DataSet)new Parameters.db_Piao_Out_Order().GetList(str_state);
+            System.Data.DataSet dsOrder = new Parameters.db_Piao_Out_Order().GetList(str_state);
             #endregion
 
             if (dsOrder == null)

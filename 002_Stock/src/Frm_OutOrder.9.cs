@@ -15,11 +15,11 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void refresh_List已完成()
         {
-            string s = " WHERE 生成日期 BETWEEN '" + this.dtp_日期.txt_date.Text.ToSqlString2() + "' AND '" + this.dtp_日期.txt_date2.Text.ToSqlString2() + "'";
-
             this.lstv_已完成.Items.Clear();
             this.dgv_订单完成.DataSource = null;
-            DataSet dataSet = new db_Piao_Out_Order().GetList(s);
+            // The range runs from the first day's start to the last day's end.
+            DataSet dataSet = new db_Piao_Out_Order().GetList("a.状态=? and a.录入日期>=? and a.录入日期<?",
+                Frm_OutOrder_Edit.状态_已完成, this.dtp_日期._BeginDate.Date, this.dtp_日期._EndDate.Date.AddDays(1));
             this.btn_打开已完成.Enabled = false;
             this.btn_查看入库单.Enabled = false;
             this.btn_反完成.Enabled = false;
@@ -28,37 +28,75 @@ namespace Stock
                 this.dgv_订单完成.DataSource = dataSet.Tables[0];
                 foreach (DataRow dataRow in dataSet.Tables[0].Rows)
                 {
-                    string text;
-                    if (dataRow["单据编号"].ToString() != "")
-                    {
-                        text = dataRow["单据编号"].ToString();
-                    }
-                    else
-                    {
-                        text = "没有订单";
-                    }
-                    ListViewItem listViewItem = new ListViewItem(new string[]
-                    {
-                        text,
-                        "",
-                        dataRow["单据编号"].ToString(),
-                        dataRow["客户名称"].ToString(),
-                        "总单价:" + Convert.ToDecimal(dataRow["总计"]) + "-总数量:" + Convert.ToDecimal(dataRow["总数量"])
-                    });
-                    listViewItem.Tag = dataRow["作废"];
-                    listViewItem.ImageKey = "订单";
-                    this.lstv_已完成.Items.Add(listViewItem);
-                    listViewItem.Group = this.lstv_已完成.Groups[0];
+                    this.lstv_已完成.Items.Add(this.Get_订单项(dataRow, this.lstv_已完成, "已完成"));
                 }
             }
+        }
+
+        /// <summary>
+        /// 已审核的订单，按日期、顾客、业务员（经办人）和票号过滤。
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void refresh_List已审核()
+        {
+            this.lstv_已审核.Items.Clear();
+            this.dgv_订单审核.DataSource = null;
+            this.do_选中已审核票(false);
+
+            string cond = "a.状态=? and a.录入日期>=? and a.录入日期<?";
+            System.Collections.Generic.List<object> values = new System.Collections.Generic.List<object>();
+            values.Add(Frm_OutOrder_Edit.状态_已审核);
+            values.Add(this.dtp_已审核._BeginDate.Date);
+            values.Add(this.dtp_已审核._EndDate.Date.AddDays(1));
+            if (this.txt_顾客.Tag != null)
+            {
+                cond += " and a.顾客ID=?";
+                values.Add(((o_Customer)this.txt_顾客.Tag).顾客ID);
+            }
+            if (this.btn_业务员.Tag != null)
+            {
+                cond += " and a.经办人=?";
+                values.Add(((o_Employee)this.btn_业务员.Tag).姓名);
+            }
+            if (this.txt_票号.Text.Trim() != "")
+            {
+                cond += " and a.票号 like ?";
+                values.Add("%" + this.txt_票号.Text.Trim() + "%");
+            }
+            DataSet dataSet = new db_Piao_Out_Order().GetList(cond, values.ToArray());
+            if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
+            {
+                this.dgv_订单审核.DataSource = dataSet.Tables[0];
+                foreach (DataRow dataRow in dataSet.Tables[0].Rows)
+                {
+                    this.lstv_已审核.Items.Add(this.Get_订单项(dataRow, this.lstv_已审核, "已审核"));
+                }
+            }
+        }
+
+        /// <summary>
+        /// One order as an item of the icon lists: number, customer and amount, its ID in Tag.
+        /// </summary>
+        private ListViewItem Get_订单项(DataRow dataRow, ListView lstv, string imageKey)
+        {
+            string text = dataRow["票号"].ToString() != "" ? dataRow["票号"].ToString() : "没有订单";
+            ListViewItem listViewItem = new ListViewItem(new string[]
+            {
+                text,
+                "",
+                dataRow["单据号"].ToString(),
+                dataRow["顾客名称"].ToString(),
+                "订单金额:" + Frame.DataType.decimal_from_obj(dataRow["订单金额"]).ToString("0.00") + "-品种数:" + dataRow["品种数"].ToString()
+            });
+            listViewItem.Tag = dataRow["订单票ID"];
+            listViewItem.ImageKey = imageKey;
+            listViewItem.Group = lstv.Groups[0];
+            return listViewItem;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void refresh_List出库单(int int_订单票ID, ListView lstv_出库单)
         {
-            string and_piao_orderid = " where " + GlobalVariable.enum_BillTpye.piao_Out.ToString() + ".piao_orderid=" + int_订单票ID.ToString();
-            string text = " Left Join " + GlobalVariable.enum_BillTpye.Piao_Order + "  ON " + GlobalVariable.enum_BillTpye.piao_Out.ToString() + ".piao_orderid = " + GlobalVariable.enum_BillTpye.Piao_Order + ".ID";
-
             if (lstv_出库单 == this.lstv_出库单_审核订单)
             {
                 this.btn_打开入库单.Enabled = false;
@@ -73,7 +111,8 @@ namespace Stock
 
             lstv_出库单.Items.Clear();
 
-            DataSet dataSet = new db_Piao_Out().GetList(and_piao_orderid + text);
+            // The sales tickets made from the order (销售票.订单票ID), oldest first.
+            DataSet dataSet = new db_Piao_Out().SelectPiao_销售单管理(" and 订单票ID=" + int_订单票ID + " order by 销售票ID");
 
             if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
             {
@@ -89,34 +128,26 @@ namespace Stock
 
                 foreach (DataRow dataRow in dataSet.Tables[0].Rows)
                 {
-                    string text2;
-                    if (dataRow["订单票ID"].ToString() != "")
+                    string[] array = new string[]
                     {
-                        text2 = dataRow["订单票ID"].ToString();
+                        dataRow["票号"].ToString(),
+                        "",
+                        dataRow["单据号"].ToString(),
+                        dataRow["顾客名称"].ToString(),
+                        "销售金额:" + Frame.DataType.decimal_from_obj(dataRow["销售金额"]).ToString("0.00") + "-品种数:" + dataRow["品种数"].ToString()
+                    };
+                    ListViewItem listViewItem = new ListViewItem(array);
+                    listViewItem.Tag = dataRow["销售票ID"];
+                    // Drafts go to the first group, which do_选择改变_出库单_审核订单 reads as
+                    // deletable; every other ticket goes to the second.
+                    if (dataRow["票状态"].ToString() == FrmState.新增)
+                    {
+                        listViewItem.ImageKey = "草稿";
+                        listViewItem.Group = lstv_出库单.Groups[0];
                     }
                     else
                     {
-                        text2 = "没有订单";
-                    }
-
-                    string[] array = new string[]
-                    {
-                        text2,
-                        "",
-                        dataRow["单据编号"].ToString(),
-                        dataRow["客户名称"].ToString(),
-                        "总单价:" + dataRow["总计"].ToString() + "-总数量:" + Convert.ToDecimal(dataRow["数量"].ToString())
-                    };
-                    ListViewItem listViewItem = new ListViewItem(array);
-                    listViewItem.Tag = dataRow["作废"];
-                    if (dataRow["单据状态"].ToString() == GlobalVariable.enum_BillState.已审核.ToString())
-                    {
-                        listViewItem.ImageKey = GlobalVariable.enum_BillState.已审核.ToString();
-                        listViewItem.Group = lstv_出库单.Groups[0];
-                    }
-                    else if (dataRow["单据状态"].ToString() == GlobalVariable.enum_BillState.作废.ToString())
-                    {
-                        listViewItem.ImageKey = GlobalVariable.enum_BillState.作废.ToString();
+                        listViewItem.ImageKey = "已审核";
                         listViewItem.Group = lstv_出库单.Groups[1];
                     }
 
@@ -133,21 +164,10 @@ namespace Stock
             this.dgv_订单生成销售单.DataSource = null;
             this.btn_打开入库单.Enabled = false;
             this.btn_删除草稿销售单.Enabled = false;
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
+            int_订单票ID = this.Get_选中ID(this.lstv_已审核, this.dgv_订单审核, this.订单审核_订单票ID);
+            if (int_订单票ID < 0)
             {
-                if (this.lstv_已审核.Items.Count < 1 || this.lstv_已审核.SelectedItems.Count < 1)
-                {
-                    return;
-                }
-                int_订单票ID = Convert.ToInt32(this.lstv_已审核.SelectedItems[0].Text);
-            }
-            else
-            {
-                if (this.dgv_订单审核.Rows.Count < 1 || this.dgv_订单审核.SelectedRows.Count < 1)
-                {
-                    return;
-                }
-                int_订单票ID = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["ID"].Value.ToString());
+                return;
             }
             this.refresh_List出库单(int_订单票ID, this.lstv_出库单_审核订单);
         }
@@ -155,19 +175,9 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Refresh_list完成订单对应出库单()
         {
-            int int_订单票ID = -1;
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
+            int int_订单票ID = this.Get_选中ID(this.lstv_已完成, this.dgv_订单完成, this.订单完成_订单票ID);
+            if (int_订单票ID >= 0)
             {
-                if (this.lstv_已完成.Items.Count > 0 && this.lstv_已完成.SelectedItems.Count > 0)
-                {
-                    int_订单票ID = Convert.ToInt32(this.lstv_已完成.SelectedItems[0].Text);
-                    this.refresh_List出库单(int_订单票ID, this.lstv_出库单_完成订单);
-                    return;
-                }
-            }
-            else if (this.dgv_订单完成.Rows.Count > 0 && this.dgv_订单完成.SelectedRows.Count > 0)
-            {
-                int_订单票ID = Convert.ToInt32(this.dgv_订单完成.SelectedRows[0].Cells["ID"].Value.ToString());
                 this.refresh_List出库单(int_订单票ID, this.lstv_出库单_完成订单);
                 return;
             }

@@ -259,9 +259,8 @@ namespace Stock
 
         private void Frm_OutOrder_Load(object sender, EventArgs e)
         {
-            // Runs before loadPacket, so the platform is set up before the permissions and the
-            // saved style are read.
-            InitStockPlatForm();
+            // Runs before loadPacket, so the platform is set up before the permissions are read.
+            Frm_InOrder_Load(sender, e);
 
             loadPacket();
 
@@ -276,71 +275,15 @@ namespace Stock
             base.Dispose(disposing);
         }
 
-        public override void ToInitState()
-        {
-            base.ToInitState();
-
-            // Module编号 and the access registration are set here, in ToInitState, rather than in
-            // the load handler.
-            base.Module编号 = "2000570";
-            base.IsHaveAllDataRight = true;
-            base.Text = "客户进货订单管理";
-            base.RegisterAutoAccessControl(this, EopBizSystem.Stock);
-
-            this.tab_订单.SelectedTab = this.tab_草稿;
-
-            // The size is fixed before Location is computed, because the centring below reads
-            // this.Width and this.Height.
-            this.Width = ((int)(1033));
-            this.Height = ((int)(592));
-            // Centres the form inside the area given by Stock_D.frm宽度 and frm高度, using integer
-            // division. For example, with frm宽度 = 1920 and a width of 1033, X = 960 - 516 = 444.
-            // If the area is smaller than the form, the result is negative.
-            this.Location = new Point(
-                (int)((Common.Stock_D.frm宽度 / 2) - (this.Width / 2)),
-                (int)((Common.Stock_D.frm高度 / 2) - (this.Height / 2))
-                );
-
-
-
-            this.tab_订单.SelectedTab = this.tab_草稿;
-            // The layouts are reset after the draft tab is selected, so they are built for that
-            // tab.
-            reset布局_Left();
-            reset布局_Right();
-
-            // The form opens in the read-only draft state, so the order editor starts disabled
-            // until a draft is chosen.
-            初始化窗口票状态(Frm_OutOrder.State_窗口票状态.加载报价单草稿);
-
-        }
-
-
         private void loadPacket()
         {
             //--------------------权限
 
-            _isHave_单据反审核权 = Frame.Public.EopAccessControlHelper.GetStockActionAccessPerm(Frame.Public.Enum_Stock_Right.客户订单管理_单据反审核权);
-
-            _isHave_表格工具使用权 = Frame.Public.EopAccessControlHelper.GetStockActionAccessPerm(Frame.Public.Enum_Stock_Right.用于上传和下载时隐藏列的使用权);
-
+            _isHave_单据反审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "反审核");
 
             //直接权限
 
             this.btn_反审核.Visible = _isHave_单据反审核权;
-
-            // The tool button of dgv_订单对应的销售单 is not switched here and keeps its designer
-            // visibility.
-            this.dgvToolButton_订单草稿.Visible = _isHave_表格工具使用权;
-            this.dgvToolButton_订单审核.Visible = _isHave_表格工具使用权;
-            this.dgvToolButton_订单生成销售单.Visible = _isHave_表格工具使用权;
-            this.dgvToolButton_订单完成.Visible = _isHave_表格工具使用权;
-
-
-            //--------------------
-            //样式
-
-            this.数据库操作_读取窗体样式(out _Global_窗体样式, this.FormId);
         }
 
 
@@ -373,9 +316,7 @@ namespace Stock
 
 
         /// <summary>
-        /// One set of states drives two editors. The states from 出库单草稿 onward fill and enable
-        /// _FrmOutLibEdit from _oPiaoOut. All the others work on _FrmOutOrderEdit and
-        /// _oPiaoOutOrder.
+        /// One set of states drives two editors: Open_订单票 and Open_出库单 use 新增, 修改 and 只读.
         /// </summary>
         private enum State_窗口票状态
         {
@@ -406,8 +347,7 @@ namespace Stock
         };
 
         /// <summary>
-        /// Holds the previous state until the end of 初始化窗口票状态. The delete cases compare against it
-        /// before it is replaced.
+        /// The state the open editor was opened in; Close_订单票 reads it.
         /// </summary>
         private State_窗口票状态 _state_窗口票状态;
 
@@ -427,12 +367,11 @@ namespace Stock
         }
 
         /// <summary>
-        /// The order shown in the order editor. 新票 and 空白 set it to null, and both delete states do
-        /// too on their first call. The colour and text of the convert button are read from it.
+        /// The order shown in the order editor; Close_订单票 takes it back from the editor.
         /// </summary>
         private Parameters.o_Piao_Out_Order _oPiaoOutOrder;
         /// <summary>
-        /// The outbound ticket shown in _FrmOutLibEdit. Only 新入库票 sets it to null.
+        /// The sales ticket shown in _FrmOutLibEdit.
         /// </summary>
         private Parameters.o_Piao_Out _oPiaoOut;
 
@@ -443,163 +382,26 @@ namespace Stock
         #region 主函数
 
         /// <summary>
-        ///  专门用于销售单窗体销售单状态的初始化，所有状态的初始化都要在此处进行
+        /// The ID of the selected order or sales ticket: the item's Tag in the icon view, the
+        /// given column of the selected row in the list view; -1 when nothing is selected.
         /// </summary>
-        /// <param name="state"></param>
-        void 初始化窗口票状态(State_窗口票状态 state)
+        private int Get_选中ID(ListView lstv, DataGridView dgv, DataGridViewColumn col_ID)
         {
-            switch (state)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
-                // Loading a draft from the list shows it read-only. The 草稿 state shows the same
-                // draft editable.
-                case State_窗口票状态.加载报价单草稿:
-                    this.FillEditor(this._oPiaoOutOrder);
-                    this._FrmOutOrderEdit.Set是否可用(false);
-                    this._FrmOutOrderEdit.AnalyzeData(this._oPiaoOutOrder);
-                    break;
-                case State_窗口票状态.已完成:
-                    this.FillEditor(this._oPiaoOutOrder);
-                    this._FrmOutOrderEdit.Set是否可用(false);
-                    this._FrmOutOrderEdit.AnalyzeData(this._oPiaoOutOrder);
-                    break;
-                case State_窗口票状态.加载报价单已完成:
-                    this.FillEditor(this._oPiaoOutOrder);
-                    this._FrmOutOrderEdit.Set是否可用(false);
-                    this._FrmOutOrderEdit.AnalyzeData(this._oPiaoOutOrder);
-                    break;
-                case State_窗口票状态.反完成:
-                    this.FillEditor(this._oPiaoOutOrder);
-                    this._FrmOutOrderEdit.Set是否可用(false);
-                    this._FrmOutOrderEdit.AnalyzeData(this._oPiaoOutOrder);
-                    break;
-                case State_窗口票状态.已审核:
-                    this.FillEditor(this._oPiaoOutOrder);
-                    this._FrmOutOrderEdit.Set是否可用(false);
-                    this._FrmOutOrderEdit.AnalyzeData(this._oPiaoOutOrder);
-                    break;
-                case State_窗口票状态.反审核:
-                    this.FillEditor(this._oPiaoOutOrder);
-                    this._FrmOutOrderEdit.Set是否可用(false);
-                    this._FrmOutOrderEdit.AnalyzeData(this._oPiaoOutOrder);
-                    break;
-                // The order is set to null before FillEditor() so the editor is built with no
-                // ticket, then it is cleared for entry.
-                case State_窗口票状态.新票:
-                    this._oPiaoOutOrder = null;
-                    this.FillEditor();
-                    this._FrmOutOrderEdit.Set是否可用(true);
-                    this._FrmOutOrderEdit.ClearData();
-                    break;
-                // Copying keeps the current order as its source and enables the editor, but uses
-                // CopyPiaoOutOrder_Analyze in place of AnalyzeData.
-                case State_窗口票状态.复制单据:
-                    this.FillEditor(this._oPiaoOutOrder);
-                    this._FrmOutOrderEdit.Set是否可用(true);
-                    this._FrmOutOrderEdit.CopyPiaoOutOrder_Analyze();
-                    break;
-                case State_窗口票状态.草稿:
-                    this.FillEditor(this._oPiaoOutOrder);
-                    this._FrmOutOrderEdit.Set是否可用(true);
-                    this._FrmOutOrderEdit.AnalyzeData(this._oPiaoOutOrder);
-                    break;
-
-                case State_窗口票状态.空白:
-                    this._oPiaoOutOrder = null;
-                    this.FillEditor();
-                    this.FillEditor();
-                    this._FrmOutOrderEdit.Set是否可用(false);
-                    break;
-                case State_窗口票状态.删除草稿:
-                    // Runs only on the first delete. Deleting again while already in 删除草稿 leaves
-                    // the editor as it is and keeps _oPiaoOutOrder.
-                    if (!this._state_窗口票状态.Equals(State_窗口票状态.删除草稿))
-                    {
-                        this._oPiaoOutOrder = null;
-                        this.FillEditor();
-                        this._FrmOutOrderEdit.Set是否可用(false);
-                    }
-                    break;
-                case State_窗口票状态.删除已审核:
-                    // Same guard as for drafts: a repeated 删除已审核 does nothing here.
-                    if (!this._state_窗口票状态.Equals(State_窗口票状态.删除已审核))
-                    {
-                        this._oPiaoOutOrder = null;
-                        this.FillEditor();
-                        this._FrmOutOrderEdit.Set是否可用(false);
-                    }
-                    break;
-
-
-                case State_窗口票状态.出库单草稿:
-                    this.FillEditor(this._oPiaoOut);
-                    this._FrmOutLibEdit.Set是否可用(true);
-                    this._FrmOutLibEdit.AnalyzeDatasToControls(this._oPiaoOut);
-                    break;
-                case State_窗口票状态.加载综合查询已完成:
-                    this.FillEditor(this._oPiaoOut);
-                    this._FrmOutLibEdit.Set是否可用(false);
-                    this._FrmOutLibEdit.AnalyzeDatasToControls(this._oPiaoOut);
-                    break;
-                case State_窗口票状态.进行中票:
-                    this.FillEditor(this._oPiaoOut);
-                    this._FrmOutLibEdit.Set是否可用(true);
-                    this._FrmOutLibEdit.AnalyzeDatasToControls(this._oPiaoOut);
-                    break;
-
-                // The outbound ticket is set to null first, so the editor is built empty and then
-                // cleared.
-                case State_窗口票状态.新入库票:
-                    this._oPiaoOut = null;
-                    this.FillEditor();
-                    this._FrmOutLibEdit.Set是否可用(true);
-                    this._FrmOutLibEdit.ClearData();
-                    break;
-
-                // Unhandled states touch neither editor, but the button settings below still run.
-                default:
-                    break;
+                if (lstv.Items.Count < 1 || lstv.SelectedItems.Count < 1)
+                    return -1;
+                return Frame.DataType.int_from_obj(lstv.SelectedItems[0].Tag);
             }
-
-            // This reads _FrmOutOrderEdit for every state, including the outbound ones and the
-            // default, which never call FillEditor for it. So the order editor must already exist
-            // by the time this line runs.
-            this.btn_审核.Visible = this._FrmOutOrderEdit.IsEnable;
-
-            //订单按钮
-            this.btn_草稿.Visible = state == State_窗口票状态.草稿 || state == State_窗口票状态.加载报价单草稿;
-            // Visibility here depends only on the state, not on _isHave_单据反审核权.
-            this.btn_反审核.Visible = state == State_窗口票状态.已审核;
-            this.btn_已审核.Visible = state == State_窗口票状态.已审核;
-            // Conversion is possible only for approved or completed orders, in every other state
-            // the button is disabled.
-            this.btn_生成采购订单.Enabled = state == State_窗口票状态.已审核 || state == State_窗口票状态.已完成;
-            // The status text "订转单结束" marks an order whose lines are all converted. A null order,
-            // or any other status, resets the button to its normal text and colour.
-            if (this._oPiaoOutOrder != null && this._oPiaoOutOrder.status == "订转单结束")
-            {
-                this.btn_生成采购订单.BackColor = Color.Tomato;
-                this.btn_生成采购订单.Text = "已全部转化";
-            }
-            else {  this.btn_生成采购订单.BackColor = Color.Transparent; this.btn_生成采购订单.Text = "转化采购"; }
-
-            //出库按钮
-            this.btn_完成.Visible = state == State_窗口票状态.出库单草稿 || state == State_窗口票状态.进行中票;
-            this.btn_反完成.Visible = state == State_窗口票状态.加载综合查询已完成;
-
-            //修改窗体编辑框的状态
-
-            this.btn_打开已完成.Visible = !(this.tab_订单.SelectedTab == this.tab_完成 && state == State_窗口票状态.已完成);
-            this.btn_打开草稿.Visible = !(this.tab_订单.SelectedTab == this.tab_草稿 && state == State_窗口票状态.草稿);
-
-            // Stored after all the checks above, so those checks use the incoming state and the
-            // delete guards use the previous one.
-            this._state_窗口票状态 = state;
+            if (dgv.RowCount < 1 || dgv.SelectedRows.Count < 1)
+                return -1;
+            return Frame.DataType.int_from_obj(dgv.SelectedRows[0].Cells[col_ID.Index].Value);
         }
-
 
         private void tab_订单_TabItemOpen(object sender, EventArgs e)
         {
-            tab_Changed();
+            // tab_订单_SelectedTabChanged is the form's tab-change handler.
+            tab_订单_SelectedTabChanged(sender, null);
         }
 
         #endregion

@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-using System.Data.SqlClient;
 using Common;
 using Frame;
 using Parameters;
-using Finance;
-using RightManage;
 
 namespace Stock
 {
@@ -21,7 +18,7 @@ namespace Stock
             FrmD_ChooseEmployee frm = new FrmD_ChooseEmployee();
             {
                 // The picker lists only employees of this staff type.
-                frm.str_员工类型 = (EmployeeType.采购员.ToString());
+                frm.str_员工类型 = "业务员";
                 frm.str_标题 = ("选择业务员");
                 frm.is允许管理本机默认业务员 = true;
                 // Cancelling or closing the picker returns here, so the salesperson list keeps its
@@ -30,7 +27,7 @@ namespace Stock
                     return;
                 Parameters.o_Employee em = frm.chooseEmployee;
                 //界面赋值
-                cb_业务员.选择项设置(em.员工姓名);
+                cb_业务员.Text = em.姓名;
             }
         }
         #endregion

@@ -15,7 +15,6 @@ namespace Stock
         public Frm_OutOrder_Edit()
         {
             InitializeComponent();
-            PublicFunction.SetDataGridViewSt(this.dgv_Main);
         }
 
         #region "回调函数和方法"
@@ -23,22 +22,21 @@ namespace Stock
         private bool saveRow(DataGridViewRow row, string editType)
         {
             o_Soldalix_Out_Order oT = new o_Soldalix_Out_Order();
-            // getCellText turns a null cell or value into "", so an empty ID, account or goods
-            // cell makes int.Parse throw.
-            oT._ID = int.Parse(getCellText(row.Cells[dgvtxtID.Name]));
-            oT._账户ID = int.Parse(getCellText(row.Cells[dgvtxt账户ID.Name]));
-            oT._商品ID = int.Parse(getCellText(row.Cells[dgvtxt商品ID.Name]));
-            oT._单价 = Convert.ToDecimal(row.Cells[dgvtxt单价.Name].Value);
-            oT._数量 = Convert.ToDecimal(row.Cells[dgvtxt数量.Name].Value);
-            oT._折扣 = Convert.ToDecimal(row.Cells[dgvtxt折扣.Name].Value);
+            // An empty line ID (a line not saved yet) reads as 0.
+            oT.订单帐ID = Frame.DataType.int_from_obj(getCellText(row.Cells[订单帐ID.Name]));
+            oT.订单票ID = Frame.DataType.int_from_obj(getCellText(row.Cells[订单票ID.Name]));
+            oT.商品ID = Frame.DataType.int_from_obj(getCellText(row.Cells[商品ID.Name]));
+            oT.售价 = Frame.DataType.decimal_from_obj(row.Cells[售价.Name].Value);
+            oT.数量 = Frame.DataType.decimal_from_obj(row.Cells[数量.Name].Value);
+            oT.折扣 = Frame.DataType.decimal_from_obj(row.Cells[折扣.Name].Value);
             // A discount above 9999 is replaced by 1 before saving.
-            if (oT._折扣 > 9999)
+            if (oT.折扣 > 9999)
             {
-                oT._折扣 = 1;
+                oT.折扣 = 1;
             }
-            if (row.Cells[dgvtxt备注.Name].Value != null)
+            if (row.Cells[备注.Name].Value != null)
             {
-                oT._备注 = row.Cells[dgvtxt备注.Name].Value.ToString();
+                oT.帐备注 = row.Cells[备注.Name].Value.ToString();
             }
             bool bl = false;
             int id = 0;
@@ -49,7 +47,7 @@ namespace Stock
                 bl = Parameters.biz_Soldalix_Out_Order.Add(oT, out id);
                 // The returned id is written to the row before the result is checked, so it is set
                 // even when Add fails.
-                row.Cells[dgvtxtID.Name].Value = id;
+                row.Cells[订单帐ID.Name].Value = id;
                 if (bl == false)
                 {
                     return false;
@@ -58,14 +56,14 @@ namespace Stock
             // Any editType other than these two skips both calls and still marks the row saved.
             if (editType == "修改")
             {
-                bl = Parameters.biz_Soldalix_Out_Order.Update(oT);
+                bl = new Parameters.db_Soldalix_Out_Order().Update(oT);
                 if (bl == false)
                 {
                     return false;
                 }
             }
-            // The row is marked saved only after the add or update succeeded.
-            row.Cells[dgvtxt状态.Name].Value = "已保存";
+            // The row is marked saved (unchanged) only after the add or update succeeded.
+            row.Cells[要保存吗.Name].Value = "空白";
             return true;
         }
         private string getCellText(DataGridViewCell cell)
@@ -91,39 +89,38 @@ namespace Stock
                 // Rows.Add() places the new row just above the trailing new-row placeholder, so
                 // the added row is at RowCount - 2; moving the current cell there makes every
                 // later CurrentRow write land on it.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[dgvtxt商品编码.Name];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[商家编码.Name];
             }
-            dgv_Main.CurrentRow.Cells[dgvtxt商品ID.Name].Value = oGoods._ID;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt商品编码.Name].Value = oGoods._商品编码;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt商品名称.Name].Value = oGoods._商品名称;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt容重.Name].Value = oGoods._容重;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt规格.Name].Value = oGoods._规格;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt单位.Name].Value = oGoods._单位;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt产地.Name].Value = oGoods._产地;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt条码.Name].Value = oGoods._条码;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt品牌.Name].Value = oGoods._品牌;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt规格.Name].Value = oGoods._规格;
-            dgv_Main.CurrentRow.Cells[this.dgvtxt零售价.Name].Value = oGoods.uuu单价.ToString("0.000");
-            dgv_Main.CurrentRow.Cells[this.dgvtxt批发价.Name].Value = oGoods._批发价.ToString("0.000");
-            dgv_Main.CurrentRow.Cells[this.dgvtxt进价.Name].Value = oGoods._参考进价.ToString("0.000");
+            dgv_Main.CurrentRow.Cells[商品ID.Name].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells[this.商家编码.Name].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells[this.品名.Name].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells[this.拼音码.Name].Value = oGoods.拼音码;
+            dgv_Main.CurrentRow.Cells[this.规格.Name].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells[this.单位.Name].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells[this.商品备注.Name].Value = oGoods.商品备注;
+            dgv_Main.CurrentRow.Cells[this.条码.Name].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells[this.品牌.Name].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells[this.零售价.Name].Value = oGoods.零售价.ToString("0.000");
+            dgv_Main.CurrentRow.Cells[this.普通限价.Name].Value = oGoods.普通限价.ToString("0.000");
+            dgv_Main.CurrentRow.Cells[this.最低限价.Name].Value = oGoods.最低限价.ToString("0.000");
 
             // Load always leaves _oCustomer non-null, falling back to the default or an empty
-            // customer, so this read does not fail.
-            int i顾客ID = _oCustomer._ID;
-            decimal dm = Parameters.biz_Customer_GoodsPrice.GetSalePrice(i顾客ID.ToString(), oGoods._ID.ToString());
-            dgv_Main.CurrentRow.Cells[dgvtxt单价.Name].Value = Convert.ToDouble(dm);
-            dgv_Main.CurrentRow.Cells[dgvtxt数量.Name].Value = 1;
+            // customer, so this read does not fail. The price is the member price of the
+            // customer's type.
+            int i顾客类型ID = _oCustomer.顾客类型ID;
+            decimal dm = Parameters.biz_Goods.f_获得会员价(i顾客类型ID.ToString(), oGoods.商品ID.ToString());
+            dgv_Main.CurrentRow.Cells[售价.Name].Value = dm;
+            dgv_Main.CurrentRow.Cells[数量.Name].Value = 1;
+            dgv_Main.CurrentRow.Cells[金额.Name].Value = dm;
 
-            // Single quotes in the category name are doubled so the name stays inside the quoted
-            // filter literal.
-            o_GoodsType _oT = (o_GoodsType)Parameters.biz_GoodsType.SelectModel(" 类型='" + Convert.ToString(oGoods._商品大类).Replace("'", "''") + "'");
+            o_GoodsType _oT = Parameters.biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
             if (_oT != null)
             {
-                dgv_Main.CurrentRow.Cells[this.dgvtxt提成.Name].Value = _oT.提成;
+                dgv_Main.CurrentRow.Cells[this.分类.Name].Value = _oT.名称;
             }
 
             decimal d折扣;
-            if (oGoods.uuu单价 == 0)
+            if (oGoods.零售价 == 0)
             {
                 d折扣 = 1;
             }
@@ -132,24 +129,26 @@ namespace Stock
                 // The discount is the customer's price over the retail price, e.g. 8.5 / 10 gives
                 // 0.85. A zero retail price would divide by zero, so the discount is set to 1
                 // instead.
-                d折扣 = dm / oGoods.uuu单价;
+                d折扣 = dm / oGoods.零售价;
             }
-            dgv_Main.CurrentRow.Cells[dgvtxt折扣.Name].Value = d折扣;
+            dgv_Main.CurrentRow.Cells[折扣.Name].Value = d折扣;
 
-            decimal dbb = new Parameters.db_NowLib().GetNowNum(" 商品ID=" + oGoods._ID.ToString());
-            dgv_Main.CurrentRow.Cells[dgvtxt库存.Name].Value = dbb;
+            decimal dbb = new Parameters.db_NowLib().SelectByID_库存数量(oGoods.商品ID.ToString());
+            dgv_Main.CurrentRow.Cells[库存数量.Name].Value = dbb;
+            // An empty marker: a new line, inserted on the next save.
+            dgv_Main.CurrentRow.Cells[要保存吗.Name].Value = "";
         }
         #endregion
 
         #region "方法"
         private void Frm_OutLib_Edit_Load(object sender, EventArgs e)
         {
-            if (_WindowState == "修改" || _WindowState == "显示")
+            if (_WindowState == "修改" || _WindowState == "只读")
             {
-                _oPiaoOutOrder = (o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.SelectModel(_PiaoOutID);
+                _oPiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByID(_PiaoOutID);
                 if (_oPiaoOutOrder == null)
                 {
-                    System.Windows.Forms.MessageBox.Show("未找到该销售单！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show("未找到该销售订单！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     _Is加载票时发生异常 = true;
                 }
             }
@@ -158,27 +157,26 @@ namespace Stock
             if (_WindowState == "新增" || _oPiaoOutOrder == null)
             {
                 _oPiaoOutOrder = new o_Piao_Out_Order();
-                _oPiaoOutOrder._出货方式 = "代客扫描枪出货";
+                _oPiaoOutOrder.票号 = Parameters.Biz_Common.SelectMaxNum("Piao_Out_Order", DateTime.Now);
+                _oPiaoOutOrder.录入日期 = DateTime.Now;
+                _oPiaoOutOrder.交货日期 = DateTime.Now.Date;
+                _oPiaoOutOrder.操作员 = Frame.global_Set.sNowOperatorName;
+                _oPiaoOutOrder.状态 = 状态_草稿;
             }
-            if (_WindowState == "显示" || !RightManage.RightFun.IsHaveRight(Frame.GC.LoginUser, "销售单", "顾客预收款"))
+            if (_WindowState == "只读" || !Parameters.biz_Right.os_NowOperatorRights.HaveRight("销售单", "顾客预收款"))
             {
                 this.btn_顾客预收款.Enabled = false;
             }
-            if (_oPiaoOutOrder._出货方式 == "代客扫描枪出货")
-            {
-                dgv_Main.Columns[dgvtxt库位.Name].Visible = false;
-                dgv_Main.Columns[dgvtxt批号.Name].Visible = false;
-            }
 
             #region "加载销售状态"
-            if (_oPiaoOutOrder._顾客ID > 0)
+            if (_oPiaoOutOrder.顾客ID > 0)
             {
-                _oCustomer = (o_Customer)Parameters.biz_Customer.SelectModel(_oPiaoOutOrder._顾客ID.ToString());
+                _oCustomer = Parameters.biz_Customer.Query_oByID(_oPiaoOutOrder.顾客ID.ToString());
             }
 
             if (_oCustomer == null)
             {
-                o_Customer o = (o_Customer)Parameters.biz_Customer.GetDefaultCustomer();
+                o_Customer o = Parameters.biz_Customer.GetDefaultCustomer();
                 if (o != null)
                 {
                     _oCustomer = o;
@@ -189,9 +187,9 @@ namespace Stock
                 }
             }
             // The customer type is looked up only for a positive type ID; otherwise it stays null.
-            if (_oCustomer._顾客类型ID > 0)
+            if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)Parameters.biz_CustomerType.SelectModel(_oCustomer._顾客类型ID.ToString());
+                _oCustomerType = Parameters.biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
             }
             else
             {
@@ -199,13 +197,13 @@ namespace Stock
             }
             #endregion
 
-            new Frame.CommFun().InitDataGridView(this.dgv_Main);
-            _isHave_修改销售价权 = RightManage.RightFun.IsHaveRight(Frame.GC.LoginUser, "销售单", "修改销售价");
+            new Frame.CommFun().dgv_添加行号(this.dgv_Main);
+            _isHave_修改销售价权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进销存", "修改销售价");
             // Without the price-edit right, the discount column becomes read-only and greyed out.
             if (!_isHave_修改销售价权)
             {
-                dgv_Main.Columns[dgvtxt折扣.Name].ReadOnly = !(_isHave_修改销售价权);
-                dgv_Main.Columns[dgvtxt折扣.Name].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns[折扣.Name].ReadOnly = !(_isHave_修改销售价权);
+                dgv_Main.Columns[折扣.Name].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
             string initStr = Init初始化通用外观();
@@ -215,7 +213,7 @@ namespace Stock
                 System.Windows.Forms.MessageBox.Show(initStr);
                 _Is加载票时发生异常 = true;
             }
-            if (_WindowState == "显示")
+            if (_WindowState == "只读")
             {
                 setControlsReadOnly();
             }
@@ -227,7 +225,7 @@ namespace Stock
         void Frm_OutLib_Edit_Shown(object sender, EventArgs e)
         {
             this.dgv_Main.Focus();
-            if (this._WindowState != "显示")
+            if (this._WindowState != "只读")
             {
                 this.txt_顾客IME.Focus();
                 this.txt_顾客IME.Select();
@@ -235,7 +233,7 @@ namespace Stock
             if (this._WindowState == "修改")
             {
                 this.dgv_Main.Select();
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells[dgvtxt商品编码.Name];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells[商家编码.Name];
             }
             // Errors flagged during Load close the form here, after it has been shown.
             if (this._Is加载票时发生异常)

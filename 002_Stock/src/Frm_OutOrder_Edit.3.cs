@@ -25,34 +25,35 @@ namespace Stock
 
             // Edit and Init reload the order first, so the summary text boxes below copy the
             // freshly read date, salesperson and notes.
-            if (this._WindowState == "Edit" || this._WindowState == "Init")
+            if (this._WindowState == "修改" || this._WindowState == "只读")
             {
                 refresh_票显示();
             }
 
-            if (this._WindowState == "Added")
+            if (this._WindowState == "新增")
             {
-                this.dtp_日期.Value = 登陆时间;
-                this.txt_票号.Text = "第" + 新票号;
+                this.dtp_日期.Value = this._oPiaoOutOrder.录入日期;
+                this.dtp_交货日期.Value = this._oPiaoOutOrder.交货日期;
+                this.txt_票号.Text = this._oPiaoOutOrder.票号;
                 this.cb_备注.Text = "";
                 this.txt_备注.Text = "";
             }
 
             this.txt_业务员.Text = this.cb_业务员.Text;
             this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
-            this.txt_顾客.Text = this._oCustomer.sName + this.GetCustomerZheKou();
-            this.txt_单据号.Text = this._oPiaoOutOrder.s单据号;
+            this.txt_顾客.Text = this._oCustomer.顾客名称 + this.GetCustomerZheKou();
+            this.txt_单据号.Text = this._oPiaoOutOrder.单据号;
 
             // DateTime.MinValue marks an order with no delivery date, so the text box keeps its
             // current text.
-            if (this._oPiaoOutOrder.dt_交货日期 != System.DateTime.MinValue)
+            if (this._oPiaoOutOrder.交货日期 != System.DateTime.MinValue)
             {
                 this.txt_交货日期.Text = this.dtp_交货日期.Value.ToString("yyyy-MM-dd");
             }
 
             // Returns an empty string once the goods lines are loaded into the grid, and
             // "Readonly" otherwise. Totals are refreshed only when loading succeeds.
-            if (this.Read_Soldalix_To_Dgv(this._oPiaoOutOrder.int_ID))
+            if (this.Read_Soldalix_To_Dgv(this._oPiaoOutOrder.订单票ID))
             {
                 this.set_刷新合计();
                 return "";
@@ -68,25 +69,25 @@ namespace Stock
                 return;
             }
 
-            int int_ID = this._oPiaoOutOrder.int_ID;
+            int int_ID = this._oPiaoOutOrder.订单票ID;
             // If the reread returns null, the form keeps its current order object and control
             // values.
-            o_Piao_Out_Order oPiao = (o_Piao_Out_Order)ReadPiaoOutOrder(int_ID.ToString());
+            o_Piao_Out_Order oPiao = biz_Piao_Out_Order.Query_oByID(int_ID.ToString());
             if (oPiao == null)
             {
                 return;
             }
 
             _oPiaoOutOrder = oPiao;
-            this.dtp_日期.Value = this._oPiaoOutOrder.dt_日期;
-            this.txt_票号.Text = this._oPiaoOutOrder.sSoldalixNum;
-            this.cb_业务员.Text = this._oPiaoOutOrder.sSaler;
-            this.cb_备注.Text = this._oPiaoOutOrder.sCustomerPiao;
-            this.txt_备注.Text = this._oPiaoOutOrder.sCustomerPiao;
+            this.dtp_日期.Value = this._oPiaoOutOrder.录入日期;
+            this.txt_票号.Text = this._oPiaoOutOrder.票号;
+            this.cb_业务员.Text = this._oPiaoOutOrder.经办人;
+            this.cb_备注.Text = this._oPiaoOutOrder.备注;
+            this.txt_备注.Text = this._oPiaoOutOrder.备注;
 
-            if (this._oPiaoOutOrder.dt_交货日期 != System.DateTime.MinValue)
+            if (this._oPiaoOutOrder.交货日期 != System.DateTime.MinValue)
             {
-                this.dtp_交货日期.Value = this._oPiaoOutOrder.dt_交货日期;
+                this.dtp_交货日期.Value = this._oPiaoOutOrder.交货日期;
             }
         }
         #endregion
@@ -115,19 +116,19 @@ namespace Stock
 
             this._oCustomer = frmChoose.oCustomer;
 
-            // Customer type is looked up only for positive customer ids. Otherwise it is cleared
-            // so the discount text and pricing do not use a stale type.
-            if (this._oCustomer.iD <= 0)
+            // Customer type is looked up only for positive type ids. Otherwise it is cleared so
+            // the discount text and pricing do not use a stale type.
+            if (this._oCustomer.顾客类型ID <= 0)
             {
                 this._oCustomerType = null;
             }
             else
             {
-                this._oCustomerType = (o_CustomerType)ReadCustomerType(this._oCustomer.iD.ToString());
+                this._oCustomerType = biz_CustomerType.Query_oByID(this._oCustomer.顾客类型ID.ToString());
             }
 
-            this.txt_顾客.Text = this._oCustomer.sName + this.GetCustomerZheKou();
-            this.txt_顾客IME.Text = this._oCustomer.sPIM;
+            this.txt_顾客.Text = this._oCustomer.顾客名称 + this.GetCustomerZheKou();
+            this.txt_顾客IME.Text = this._oCustomer.拼音码;
             // Repricing runs after the customer is replaced, so every line uses the new customer's
             // price list.
             this.ReCompute_Dgv_Main();
@@ -135,9 +136,9 @@ namespace Stock
             this.cb_业务员.Enabled = true;
             // A salesperson id of 0 leaves the current selection, but the combo is enabled in both
             // cases.
-            if (this._oCustomer.int_SalerID != 0)
+            if (this._oCustomer.默认业务员ID != 0)
             {
-                this.cb_业务员.SelectedValue = (object)this._oCustomer.int_SalerID;
+                this.cb_业务员.SelectedValue = (object)this._oCustomer.默认业务员ID;
             }
             this.cb_业务员.Focus();
         }
@@ -156,38 +157,26 @@ namespace Stock
                 {
                     continue;
                 }
-                if (row.Cells["int_编号"].Value == null)
+                if (row.Cells[商品ID.Name].Value == null)
                 {
                     continue;
                 }
-                if (Convert.ToInt32(row.Cells["int_编号"].Value) < 1)
+                if (Frame.DataType.int_from_obj(row.Cells[商品ID.Name].Value) < 1)
                 {
                     continue;
                 }
-                if (Convert.ToDecimal(row.Cells["dec_零售价"].Value) == 0)
+                if (Frame.DataType.decimal_from_obj(row.Cells[零售价.Name].Value) == 0)
                 {
                     continue;
                 }
 
-                Parameters.o_Goods oGoods = (Parameters.o_Goods)ReadGoods(row.Cells["int_编号"].Value.ToString());
+                // The member price of the new customer's type, or the retail price without one.
+                decimal dec_价格 = biz_Goods.f_获得会员价(this._oCustomer == null ? "" : this._oCustomer.顾客类型ID.ToString(), row.Cells[商品ID.Name].Value.ToString());
 
-                decimal dec_价格;
-                if (this._oCustomer == null)
-                {
-                    dec_价格 = Read_商品_折间价("", oGoods.iD.ToString());
-                }
-                else
-                {
-                    int int_ListsPrice = this._oCustomer.int_ListsPrice;
-                    dec_价格 = Read_商品_折间价(int_ListsPrice.ToString(), oGoods.iD.ToString());
-                }
-
-                // The grid's retail price is overwritten with the customer's price, so a second
-                // repricing measures the ratio against that price. Example: old 10, new 8,
-                // quantity 3 gives member value 0.8 and total 24.00.
-                decimal dec_新价格 = ChangeTen2Single(dec_价格);
-                decimal dec_数量 = Convert.ToDecimal(row.Cells["int_数量"].Value);
-                decimal dec_原价格 = Convert.ToDecimal(row.Cells["dec_零售价"].Value);
+                // Example: retail 10, new price 8, quantity 3 gives discount 0.8 and total 24.00.
+                decimal dec_新价格 = dec_价格;
+                decimal dec_数量 = Frame.DataType.decimal_from_obj(row.Cells[数量.Name].Value);
+                decimal dec_原价格 = Frame.DataType.decimal_from_obj(row.Cells[零售价.Name].Value);
 
                 decimal dec_折扣;
                 if (dec_原价格 == 0)
@@ -204,10 +193,10 @@ namespace Stock
                     dec_折扣 = 1;
                 }
 
-                row.Cells["dec_会员价"].Value = (object)dec_折扣;
-                row.Cells["dec_零售价"].Value = (object)dec_新价格;
+                row.Cells[折扣.Name].Value = (object)dec_折扣;
+                row.Cells[售价.Name].Value = (object)dec_新价格;
                 // Math.Round defaults to banker's rounding, so 2.345 becomes 2.34.
-                row.Cells["dec_合计金额"].Value = (object)Math.Round(dec_数量 * dec_新价格, 2);
+                row.Cells[金额.Name].Value = (object)Math.Round(dec_数量 * dec_新价格, 2);
             }
             return true;
         }
@@ -217,9 +206,9 @@ namespace Stock
         private void btn_选择商品_Click(object sender, System.EventArgs e)
         {
             string strCode = "";
-            if (this.dgv_Main.CurrentRow != null && this.dgv_Main.CurrentRow.Cells["int_编号"].Value != null)
+            if (this.dgv_Main.CurrentRow != null && this.dgv_Main.CurrentRow.Cells[商家编码.Name].Value != null)
             {
-                strCode = this.dgv_Main.CurrentRow.Cells["int_编号"].Value.ToString();
+                strCode = this.dgv_Main.CurrentRow.Cells[商家编码.Name].Value.ToString();
             }
             this.SelectGoods(strCode);
             this.set_刷新合计();
@@ -228,10 +217,12 @@ namespace Stock
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SelectGoods(string strCode)
         {
-            // Goods can be added only after a customer with a price list of at least 1 is chosen.
-            if (this._oCustomer.int_ListsPrice < 1)
+            // Goods can be added only after a customer is chosen, because the price is the
+            // customer's.
+            if (this._oCustomer == null || this._oCustomer.顾客ID < 1)
             {
-                MyPubBox_Alert("请先选择顾客。");
+                MessageBox.Show("请先选择顾客。");
+                this.txt_顾客IME.Focus();
                 return;
             }
 
@@ -244,35 +235,35 @@ namespace Stock
             // values.
             this.dgv_Main.EndEdit();
             Common.FrmD_SelectGoodsX frmSelect = new Common.FrmD_SelectGoodsX();
-            frmSelect.set_批量添加(ref this.dgv_Main, "请改选一个商家或者直接进销。");
+            frmSelect.set_批量添加(ref this.dgv_Main, "销售订单");
             frmSelect._IniCode = strCode;
-            frmSelect._InitType = Common.enum_选择商品类型.销售;
+            frmSelect.set_窗口功能类型(Common.enum_选择商品类型.销售);
             if (this._oCustomer != null)
             {
-                frmSelect.CustomerListsPrice = this._oCustomer.int_ListsPrice;
+                frmSelect.set_顾客ID(this._oCustomer.顾客ID);
             }
 
             if (frmSelect.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                if (this.Is_存在商品(frmSelect._oGoods.iD))
+                if (this.Is_存在商品(frmSelect._oGoods.商品ID))
                 {
-                    MyPubBox_Alert("商品输入错误，重新添加。");
+                    MessageBox.Show("商品输入错误，重新添加。");
                     return;
                 }
 
                 Parameters.o_Goods oGoods = frmSelect._oGoods;
                 this.Add_一行商品(oGoods);
 
-                if (this.dgv_Main.CurrentRow.Cells["int_数量"].Visible)
+                if (this.dgv_Main.CurrentRow.Cells[数量.Name].Visible)
                 {
-                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["int_数量"];
+                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells[数量.Name];
                 }
             }
             else
             {
-                if (this.dgv_Main.CurrentRow.Cells["int_编号"].Visible)
+                if (this.dgv_Main.CurrentRow.Cells[商家编码.Name].Visible)
                 {
-                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["int_编号"];
+                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells[商家编码.Name];
                 }
             }
 
@@ -297,7 +288,7 @@ namespace Stock
                 }
                 // Convert.ToInt32 turns a null cell into 0, so rows without a goods id only match
                 // id 0.
-                if (Convert.ToInt32(dataGridViewRow_Temp.Cells["int_编号"].Value) == int_商品ID)
+                if (Convert.ToInt32(dataGridViewRow_Temp.Cells[商品ID.Name].Value) == int_商品ID)
                 {
                     return true;
                 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using System.Data;
 
-using Finance;
 using Parameters;
 using Frame;
 
@@ -35,7 +34,7 @@ namespace Stock
                     continue;
                 }
 
-                if (Convert.ToString(dgvr_行.Cells["os_货号"].Value) != "")
+                if (Convert.ToString(dgvr_行.Cells[商品ID.Name].Value) != "")
                 {
                     continue;
                 }
@@ -58,13 +57,8 @@ namespace Stock
             string str_result = "";
             string str_明细 = "";
 
-            if (Common.testSomething._testHenHao == false)
-            {
-                return;
-            }
-
             //只有未审核的单据才能审核
-            if (_oPiaoOutOrder.os_审核状态 != "未审核")
+            if (_oPiaoOutOrder.状态 != 状态_草稿)
             {
                 return;
             }
@@ -78,7 +72,7 @@ namespace Stock
             // placeholder.
             if (dgv_Main.RowCount <= 1)
             {
-                _Common._Frame.f_提示并等待("没有写入任何货品,出货数量");
+                MessageBox.Show("没有写入任何货品,出货数量");
                 dgv_Main.Focus();
                 return;
             }
@@ -92,7 +86,7 @@ namespace Stock
             str_result = check_PiaoInfo();
             if (str_result != "")
             {
-                _Common._Frame.f_提示并等待(str_result + "请确认.");
+                MessageBox.Show(str_result + "请确认.");
                 // The input to focus is chosen by matching words in the message, so the message
                 // text must keep these words.
                 if (str_result.Contains("交货日期"))
@@ -112,10 +106,10 @@ namespace Stock
 
             //检查单据信息
             str_明细 = check_SoldalixInfo();
-            // Only the exact value "OK" passes. Any other result, including empty, stops approval.
-            if (str_明细 != "OK")
+            // Only the empty result of check_SoldalixInfo passes. Any other text stops approval.
+            if (str_明细 != "")
             {
-                _Common._Frame.f_提示并等待("单据明细信息不完整.");
+                MessageBox.Show("单据明细信息不完整." + str_明细);
                 dgv_Main.Focus();
                 return;
             }
@@ -155,60 +149,41 @@ namespace Stock
             str_result = SavePiaoSoldalixData();
             if (str_result != "")
             {
-                _Common._Frame.f_提示并等待(str_result);
+                MessageBox.Show(str_result);
                 dgv_Main.Focus();
                 return;
             }
 
-            //重新读取出财单
-            Parameters.o_Piao_Out_Order o_出财单 = (Parameters.o_Piao_Out_Order)_Common._Stock.f_Get出财单(
-                "where ID_o_Piao_Out_Order=" + _oPiaoOutOrder.ID_o_Piao_Out_Order.ToString());
+            //重新读取订单
+            Parameters.o_Piao_Out_Order o_出财单 = Parameters.biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
             if (o_出财单 == null)
             {
-                MessageBox.Show("无法读取出财单.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("无法读取销售订单.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            // Drops the time part of the sale date.
-            o_出财单.od_销售日期 = o_出财单.od_销售日期.Date;
+            // Drops the time part of the entry date.
+            o_出财单.录入日期 = o_出财单.录入日期.Date;
 
             // After the first save the record exists, so a new form switches to edit mode.
-            if (_WindowState == "新建")
+            if (_WindowState == "新增")
             {
                 _WindowState = "修改";
             }
             _oPiaoOutOrder = o_出财单;
 
-            //子表信息
-            DataSet ds = (DataSet)_Common._Stock.f_Get出财销售单据_(_oPiaoOutOrder.ID_o_Piao_Out_Order);
-
-            if (ds != null && ds.Tables.Count > 0)
-            {
-                // Any row in the first table is a line that cannot be approved, and approval
-                // stops.
-                if (ds.Tables[0].Rows.Count > 0)
-                {
-                    FrmD_整单提示 frm_明细 = new FrmD_整单提示();
-                    frm_明细._str_提示 = "以下货品无法审核,请确认...";
-                    frm_明细._dt = ds.Tables[0];
-                    frm_明细._is_询问 = false;
-                    frm_明细.ShowDialog();
-                    return;
-                }
-            }
-
-            if (MessageBox.Show("出财单中无数量信息，继续保存该单么?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("确定要审核该订单么?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
 
             //保存审核状态
-            _oPiaoOutOrder.os_审核状态 = "已审核";
+            _oPiaoOutOrder.状态 = 状态_已审核;
             // Only the status field is written. On failure the status is set back so the order can
             // be approved again.
-            if (_oPiaoOutOrder.save("os_审核状态") == false)
+            if (biz_Piao_Out_Order.Modify(_oPiaoOutOrder, "状态") == false)
             {
-                MessageBox.Show("无法保存出财单.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                _oPiaoOutOrder.os_审核状态 = "未审核";
+                MessageBox.Show("无法保存销售订单.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                _oPiaoOutOrder.状态 = 状态_草稿;
                 dgv_Main.Focus();
                 return;
             }
@@ -246,18 +221,18 @@ namespace Stock
                 {
                     continue;
                 }
-                if (dgvr.Cells["os_数量"].Value == null)
+                if (dgvr.Cells[数量.Name].Value == null)
                 {
                     continue;
                 }
 
-                d = Common._testString.zV2toD(dgvr.Cells["os_数量"].Value);
+                d = Frame.DataType.decimal_from_obj(dgvr.Cells[数量.Name].Value);
 
-                str_co货号 = dgvr.Cells["os_货号"].Value.ToString();
-                // The line label is the goods number plus the barcode number in braces when one is
-                // set: "A01" with "6901" gives "A01{6901}", and without a barcode just "A01".
-                str_co货号 = str_co货号 + (dgvr.Cells["os_条码货号"].Value.ToString().Trim() != ""
-                    ? "{" + dgvr.Cells["os_条码货号"].Value.ToString() + "}"
+                str_co货号 = Convert.ToString(dgvr.Cells[品名.Name].Value);
+                // The line label is the goods name plus the barcode in braces when one is set:
+                // "A01" with "6901" gives "A01{6901}", and without a barcode just "A01".
+                str_co货号 = str_co货号 + (Convert.ToString(dgvr.Cells[条码.Name].Value).Trim() != ""
+                    ? "{" + Convert.ToString(dgvr.Cells[条码.Name].Value) + "}"
                     : "");
 
                 if (d < 0)
@@ -294,22 +269,22 @@ namespace Stock
                 {
                     continue;
                 }
-                if (dgvr.Cells["os_数量"].Value == null)
+                if (dgvr.Cells[数量.Name].Value == null)
                 {
                     continue;
                 }
-                if (dgvr.Cells["os_卖价"].Value == null)
+                if (dgvr.Cells[售价.Name].Value == null)
                 {
                     continue;
                 }
 
-                d_卖价 = Common._testString.zV2toD(dgvr.Cells["os_卖价"].Value);
-                d_普通限价 = Common._testString.zV2toD(dgvr.Cells["os_市场价普通限价"].Value);
-                d_最低限价 = Common._testString.zV2toD(dgvr.Cells["os_市场价最低限价"].Value);
+                d_卖价 = Frame.DataType.decimal_from_obj(dgvr.Cells[售价.Name].Value);
+                d_普通限价 = Frame.DataType.decimal_from_obj(dgvr.Cells[普通限价.Name].Value);
+                d_最低限价 = Frame.DataType.decimal_from_obj(dgvr.Cells[最低限价.Name].Value);
 
-                str_chanpin = Convert.ToString(dgvr.Cells["os_货号"].Value);
-                str_chanpin = str_chanpin + (Convert.ToString(dgvr.Cells["os_条码货号"].Value).Trim() != ""
-                    ? "{" + Convert.ToString(dgvr.Cells["os_条码货号"].Value) + "}"
+                str_chanpin = Convert.ToString(dgvr.Cells[品名.Name].Value);
+                str_chanpin = str_chanpin + (Convert.ToString(dgvr.Cells[条码.Name].Value).Trim() != ""
+                    ? "{" + Convert.ToString(dgvr.Cells[条码.Name].Value) + "}"
                     : "");
 
                 str_result += check_商品低价销售检查_可选结论(d_卖价, d_普通限价, d_最低限价, str_chanpin);
@@ -323,7 +298,7 @@ namespace Stock
         {
             string str_result = "";
 
-            if (_oCustomer.f_Customer_Listing_Works_Count() < 1)
+            if (_oCustomer == null || _oCustomer.顾客ID < 1)
             {
                 str_result += "请选择客户.\r\n";
             }

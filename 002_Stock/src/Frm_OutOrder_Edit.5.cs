@@ -21,7 +21,7 @@ namespace Stock
         {
             #region
             // Only editable orders are saved before printing. A failed save stops the print.
-            if (_oPiaoOutOrder.Status == "Y")
+            if (_oPiaoOutOrder.状态 == 状态_草稿)
             {
                 DeleteNullRows();
 
@@ -29,23 +29,23 @@ namespace Stock
 
                 if (errInfo != "")
                 {
-                    Common.Print.showErr(errInfo);
+                    MessageBox.Show(errInfo);
                     return;
                 }
             }
 
             // The order is reloaded after saving, so the form holds the stored copy.
-            Parameters.o_Piao_Out_Order oPiaoOutOrder = (Parameters.o_Piao_Out_Order)LoadModel("30153" + _oPiaoOutOrder.ID.ToString());
+            Parameters.o_Piao_Out_Order oPiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
 
             if (oPiaoOutOrder == null)
             {
-                MessageBox.Show(LangInfo.No_DBInfo, LangInfo.Cap_DataLoseInfo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("数据库中没有该销售订单。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            if (_WindowState == "Add")
+            if (_WindowState == "新增")
             {
-                _WindowState = "Edit";
+                _WindowState = "修改";
             }
 
             _oPiaoOutOrder = oPiaoOutOrder;
@@ -55,7 +55,7 @@ namespace Stock
             if (_PiaoOutID == null || _PiaoOutID == "")
                 return;
 
-            Common.Print.PreViewPiaoSoldalix(Common.DPConvert.ConvertInt(_PiaoOutID));
+            Common.ToPrint.print_销售订单打印(Frame.DataType.strToInt(_PiaoOutID));
         }
 
         /// <summary>
@@ -66,25 +66,25 @@ namespace Stock
             string anable = string.Empty;
             int POID = 0;
 
-            if (_oPiaoOutOrder.Status != "Y")
+            if (_oPiaoOutOrder.状态 != 状态_草稿)
             {
-                MessageBox.Show(_oPiaoOutOrder.Status + LangInfo.PiaoSoldalixOrderIsState, LangInfo.Cap_DataLoseInfo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("该销售订单" + 状态名称(_oPiaoOutOrder.状态) + "，不能删除。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             // An order that was never saved (ID 0) closes without a prompt and without a delete.
-            if (_oPiaoOutOrder.ID != 0)     //保存过单据
+            if (_oPiaoOutOrder.订单票ID != 0)     //保存过单据
             {
-                if (MessageBox.Show(LangInfo.IsToDelete, LangInfo.Cap_Message, MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                if (MessageBox.Show("删除的订单无法恢复，是否删除？", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     return;
 
-                POID = _oPiaoOutOrder.ID;
+                POID = _oPiaoOutOrder.订单票ID;
 
-                anable = DeletePiaoOutOrder(POID.ToString());
+                anable = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(POID.ToString());
 
                 if (anable != "")
                 {
-                    MessageBox.Show(anable, LangInfo.Cap_DataLoseInfo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(anable, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -103,14 +103,14 @@ namespace Stock
         {
             if (keyData == Keys.Left && (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused))
             {
-                dataGridView_MoveToNext(dgv_Main, -1, false);
+                DgvTool.MoveCell(dgv_Main, -1, false);
 
                 return true;
             }
 
             if (keyData == Keys.Right && (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused))
             {
-                dataGridView_MoveToNext(dgv_Main, 1, false);
+                DgvTool.MoveCell(dgv_Main, 1, false);
 
                 return true;
             }
@@ -132,12 +132,12 @@ namespace Stock
 
                 // Enter on the goods code column looks up the goods by the typed code instead of
                 // moving to the next cell.
-                if (dgv_Main.CurrentCell.OwningColumn.HeaderText == "商品编号")
+                if (dgv_Main.CurrentCell.OwningColumn == 商家编码)
                 {
                     SelectGoods(Convert.ToString(dgv_Main.CurrentCell.FormattedValue).Trim());
                 }
                 else
-                    dataGridView_MoveToNext(dgv_Main, 1, true);
+                    DgvTool.MoveCell(dgv_Main, 1, true);
 
                 return true;
             }
@@ -158,14 +158,13 @@ namespace Stock
             if (dgv_Main.CurrentRow == null)
                 return;
 
-            // Rows are recalculated only while the order is new, has an empty status, or has
-            // status "Y".
-            if (_oPiaoOutOrder != null && _oPiaoOutOrder.Status != "" && _oPiaoOutOrder.Status != "Y")
+            // Rows are recalculated only while the order is new or still a draft.
+            if (_oPiaoOutOrder != null && _oPiaoOutOrder.状态 != 状态_草稿)
                 return;
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name == "折扣" && !dgv_Main.CurrentRow.IsNewRow && dgv_Main.Rows[e.RowIndex].Cells["RUI_ID"].Value != null)
+            if (dgv_Main.Columns[e.ColumnIndex].Name == 折扣.Name && !dgv_Main.CurrentRow.IsNewRow && dgv_Main.Rows[e.RowIndex].Cells[商品ID.Name].Value != null)
             {
-                string disCountText = Convert.ToString(dgv_Main.CurrentRow.Cells["折扣"].Value);
+                string disCountText = Convert.ToString(dgv_Main.CurrentRow.Cells[折扣.Name].Value);
 
                 if (disCountText == "")
                     return;
@@ -179,18 +178,18 @@ namespace Stock
                     // cleared first so the value is rewritten once per entry.
                     disCountText = "0." + disCountText.Replace(".", "");
 
-                    decimal inputDisCount = Common.DPConvert.ConvertDecimal(disCountText);
+                    decimal inputDisCount = Frame.DataType.decimal_from_obj(disCountText);
 
                     // A result of zero falls back to 1, which means no discount.
                     if (inputDisCount == 0)
                         inputDisCount = 1;
 
-                    dgv_Main.Rows[e.RowIndex].Cells["折扣"].Value = inputDisCount;
+                    dgv_Main.Rows[e.RowIndex].Cells[折扣.Name].Value = inputDisCount;
                 }
 
-                decimal basePrice = Common.DPConvert.ConvertDecimal(dgv_Main.Rows[e.RowIndex].Cells["不含税价1"].Value);
-                decimal rowDisCount = Common.DPConvert.ConvertDecimal(dgv_Main.Rows[e.RowIndex].Cells["折扣"].Value);
-                decimal rowQuantity = Common.DPConvert.ConvertDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
+                decimal basePrice = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[零售价.Name].Value);
+                decimal rowDisCount = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[折扣.Name].Value);
+                decimal rowQuantity = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[数量.Name].Value);
 
                 if (basePrice != 0)
                 {
@@ -198,24 +197,24 @@ namespace Stock
                     // units give a line amount of 255.00.
                     decimal rowUnitPrice = basePrice * rowDisCount;
 
-                    dgv_Main.CurrentRow.Cells["单价"].Value = rowUnitPrice;
+                    dgv_Main.CurrentRow.Cells[售价.Name].Value = rowUnitPrice;
 
-                    dgv_Main.Rows[e.RowIndex].Cells["冻结金额"].Value = Decimal.Round(rowQuantity * rowUnitPrice, 2);
+                    dgv_Main.Rows[e.RowIndex].Cells[金额.Name].Value = Decimal.Round(rowQuantity * rowUnitPrice, 2);
                 }
             }
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name == "数量" || dgv_Main.Columns[e.ColumnIndex].Name == "单价")
+            if (dgv_Main.Columns[e.ColumnIndex].Name == 数量.Name || dgv_Main.Columns[e.ColumnIndex].Name == 售价.Name)
             {
-                decimal quantity = Common.DPConvert.ConvertDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
-                decimal unitPrice = Common.DPConvert.ConvertDecimal(dgv_Main.Rows[e.RowIndex].Cells["单价"].Value);
+                decimal quantity = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[数量.Name].Value);
+                decimal unitPrice = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[售价.Name].Value);
 
                 if (!dgv_Main.CurrentRow.IsNewRow)
-                    dgv_Main.Rows[e.RowIndex].Cells["冻结金额"].Value = Decimal.Round(quantity * unitPrice, 2);
+                    dgv_Main.Rows[e.RowIndex].Cells[金额.Name].Value = Decimal.Round(quantity * unitPrice, 2);
             }
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name == "数量" || dgv_Main.Columns[e.ColumnIndex].Name == "单价" || dgv_Main.Columns[e.ColumnIndex].Name == "折扣")
+            if (dgv_Main.Columns[e.ColumnIndex].Name == 数量.Name || dgv_Main.Columns[e.ColumnIndex].Name == 售价.Name || dgv_Main.Columns[e.ColumnIndex].Name == 折扣.Name)
             {
-                // The overload acts only on the 单价 column. It derives the discount back from the
+                // The overload acts only on the 售价 column. It derives the discount back from the
                 // price that was just set.
                 dgv_Main_CellValidated(e.RowIndex, e.ColumnIndex);
             }
@@ -229,15 +228,15 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
                 return;
 
-            if (dgv_Main.Columns[ColumnIndex].Name != "单价")
+            if (dgv_Main.Columns[ColumnIndex].Name != 售价.Name)
                 return;
 
             decimal UnitPrice = 0;        //单价
             decimal BasePrice = 0;        //原价
             decimal DisCount = 0;         //折扣
 
-            UnitPrice = Common.DPConvert.ConvertDecimal(dgv_Main.Rows[RowIndex].Cells["单价"].Value);
-            BasePrice = Common.DPConvert.ConvertDecimal(dgv_Main.Rows[RowIndex].Cells["不含税价1"].Value);
+            UnitPrice = Frame.DataType.decimal_from_obj(dgv_Main.Rows[RowIndex].Cells[售价.Name].Value);
+            BasePrice = Frame.DataType.decimal_from_obj(dgv_Main.Rows[RowIndex].Cells[零售价.Name].Value);
 
             // Discount is unit price divided by base price, so 85 / 100 gives 0.85. A zero base
             // price gives a discount of 0 instead of dividing by zero.
@@ -250,7 +249,7 @@ namespace Stock
             if (DisCount > 9999)
                 DisCount = 1;
 
-            dgv_Main.Rows[RowIndex].Cells["折扣"].Value = DisCount;
+            dgv_Main.Rows[RowIndex].Cells[折扣.Name].Value = DisCount;
         }
         #endregion
     }

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using System.Data;
 using Frame;
-using RightManage;
 using Common;
 using Parameters;
 
@@ -19,7 +18,7 @@ namespace Stock
         {
             // Validation is skipped entirely while the form is in the "显示" state, so nothing typed
             // in that state is checked.
-            if (_WindowState == "显示") return;
+            if (_WindowState == "只读") return;
             if (dgv_Main.Rows.Count < 1) return;
             if (dgv_Main.CurrentRow == null) return;
             if (dgv_Main.CurrentRow.IsNewRow) return;
@@ -40,21 +39,20 @@ namespace Stock
                     e.Cancel = true;
                     if (dgv_Main.EditingControl != null)
                         dgv_Main.EditingControl.Text = "";
-                    ShowDialog("表格异常,请刷新后重新录入该行");
+                    MessageBox.Show("表格异常,请刷新后重新录入该行");
                     return;
                 }
             }
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "goods_amount") return;
+            if (dgv_Main.Columns[e.ColumnIndex].Name != 数量.Name) return;
 
-            // This is the cell's committed value, not the text being entered. The low-price check
-            // below uses it.
-            decimal goods_amount = Common.Convert.GetDecimal(dgv_Main.Rows[e.RowIndex].Cells["goods_amount"].Value);
-            decimal input_amount = Common.Convert.GetDecimal(e.FormattedValue);
-            decimal trade_price = Common.Convert.GetDecimal(dgv_Main.Rows[e.RowIndex].Cells["trade_price"].Value);
-            decimal type_trade_lowest_price = Common.Convert.GetDecimal(dgv_Main.Rows[e.RowIndex].Cells["type_trade_lowest_price"].Value);
-            int goods_id = Common.Convert.GetInt(dgv_Main.Rows[e.RowIndex].Cells["goods_id"].Value);
-            bool bReadOnly = dgv_Main.Rows[e.RowIndex].Cells["goods_amount"].ReadOnly;
+            // The row's sale price, checked against its two price limits below.
+            decimal goods_amount = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[售价.Name].Value);
+            decimal input_amount = Frame.DataType.decimal_from_obj(e.FormattedValue);
+            decimal trade_price = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[普通限价.Name].Value);
+            decimal type_trade_lowest_price = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[最低限价.Name].Value);
+            int goods_id = Frame.DataType.int_from_obj(dgv_Main.Rows[e.RowIndex].Cells[商品ID.Name].Value);
+            bool bReadOnly = dgv_Main.Rows[e.RowIndex].Cells[数量.Name].ReadOnly;
             string result;
 
             if (bReadOnly) return;
@@ -64,7 +62,7 @@ namespace Stock
             // cancelled, and other editor types let the value through.
             if (input_amount <= 0)
             {
-                ShowDialog("数量必须大于0");
+                MessageBox.Show("数量必须大于0");
                 if (dgv_Main.EditingControl == null)
                 {
                     e.Cancel = true;
@@ -74,11 +72,11 @@ namespace Stock
                     return;
 
                 DataGridViewTextBoxEditingControl dgv_textbox = dgv_Main.EditingControl as DataGridViewTextBoxEditingControl;
-                decimal money = Common.Convert.GetDecimal(dgv_Main.Rows[e.RowIndex].Cells["money"].Value);
-                // The editor is refilled from the row's money cell to six decimals, or left blank
+                decimal money = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[数量.Name].Value);
+                // The editor is refilled from the row's quantity to six decimals, or left blank
                 // when that is zero. Selecting it all lets the next keystroke overwrite it.
                 dgv_textbox.Text = money.ToString("0.000000");
-                if (Common.Convert.GetDecimal(dgv_textbox.Text) == 0)
+                if (Frame.DataType.decimal_from_obj(dgv_textbox.Text) == 0)
                     dgv_textbox.Text = "";
                 dgv_textbox.SelectAll();
                 e.Cancel = true;
@@ -104,7 +102,7 @@ namespace Stock
         /// </summary>
         private void dgv_Main_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            ShowDialog("请输入数字");
+            MessageBox.Show("请输入数字");
             if (dgv_Main.EditingControl != null)
                 dgv_Main.EditingControl.Text = "";
             dgv_Main.CancelEdit();
@@ -165,8 +163,8 @@ namespace Stock
                 return;
             }
 
-            string sColumnName = Common.Convert.GetStr(dgv_Main.CurrentCell.OwningColumn.Name);
-            if (sColumnName != "goods_encode" && sColumnName != "goods_name")
+            string sColumnName = Convert.ToString(dgv_Main.CurrentCell.OwningColumn.Name);
+            if (sColumnName != 商家编码.Name && sColumnName != 品名.Name)
             {
                 btn_选择商品.Visible = false;
                 return;
@@ -247,14 +245,14 @@ namespace Stock
 
             // The handler is attached to every text-box editor, so the column is checked on each
             // key.
-            string sColumnName = Common.Convert.GetStr(dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name);
+            string sColumnName = Convert.ToString(dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name);
 
-            if ("discount".Equals(sColumnName))
+            if (折扣.Name.Equals(sColumnName))
                 isDGV折扣输入 = true;
 
-            if ("apply_amount".Equals(sColumnName) || "goods_amount".Equals(sColumnName))
+            if (售价.Name.Equals(sColumnName) || 数量.Name.Equals(sColumnName))
             {
-                CQ.set_数字输入(dgv_Main, e, 4);
+                Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
             }
         }
         #endregion

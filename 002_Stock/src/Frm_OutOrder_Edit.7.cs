@@ -6,10 +6,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
-using Finance;
 using Frame.MyControls;
 using Parameters;
-using RightManage;
 using Frame;
 using DevComponents.DotNetBar;
 
@@ -23,9 +21,10 @@ namespace Stock
                 return;
             if (_Is加载票时发生异常)
                 return;
-            if (_oPiaoOutOrder.Piao_No != "<unreadable 5964>")
+            // Only a draft is saved on closing.
+            if (_oPiaoOutOrder.状态 != GetResText(5964))
                 return;
-            if (this._WindowState == "看")
+            if (this._WindowState == "只读")
                 return;
             if (_isDel)
                 return;
@@ -38,9 +37,9 @@ namespace Stock
             }
             DeleteNullRows();
             string 帐 = check_SoldalixInfo();
-            // On this result the order is saved without asking. If the save returns a message, the
-            // close is cancelled so nothing is lost.
-            if (帐 == "<unreadable 12150>")
+            // Complete lines: the order is saved without asking. If the save returns a message,
+            // the close is cancelled so nothing is lost.
+            if (帐 == "")
             {
                 string 保存结果 = SavePiaoSoldalixData();
                 if (保存结果 != "")
@@ -49,8 +48,9 @@ namespace Stock
                     e.Cancel = true;
                 }
             }
-            // Declining the prompt cancels the close rather than discarding the edits.
-            if (帐 == "<unreadable 13204>")
+            // Incomplete lines: declining the prompt cancels the close rather than discarding the
+            // edits.
+            if (帐 == "明细信息中，请填写数量")
             {
                 FrmD_提示选择 tt保存 = new FrmD_提示选择();
                 tt保存._strInfo = "当前票未保存，是否要保存后关闭？";
@@ -72,10 +72,10 @@ namespace Stock
                     e.Cancel = true;
                 }
             }
-            // Only this result of check_SoldalixInfo leads on to the void prompt.
-            if (帐 != "<unreadable 13274>")
+            // Only an order without lines leads on to the void prompt, and only one already saved.
+            if (帐 != "请输入明细。")
                 return;
-            if (this._WindowState == "<unreadable 2762>")
+            if (_oPiaoOutOrder.订单票ID == 0)
                 return;
             string q = "销售订单信息尚未保存。\r\n\r\n" +
                 "请完善信息再保存。\r\n\r\n" +
@@ -90,7 +90,7 @@ namespace Stock
                 return;
             }
             // If the delete returns a message it is shown, but the close still goes ahead.
-            string 删除结果 = o_Piao_Out_Order.Delete(_oPiaoOutOrder.Id.ToString());
+            string 删除结果 = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(_oPiaoOutOrder.订单票ID.ToString());
             if (删除结果 != "")
             {
                 MessageBoxEx.Show(删除结果);
@@ -102,9 +102,10 @@ namespace Stock
         private void Frm_OutLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
             dgvToolButton_表格设置.Dispose(); //没有dispose掉，关闭当前窗口后再打开其他窗口时，表格偶尔变得很小。
-            if (UtilDrawingAndFrmBaseFrame.GetData(this) != null)
+            // Hiding the panel that holds the editor tells the list form that the editor closed.
+            if (this.Parent != null)
             {
-                UtilDrawingAndFrmBaseFrame.GetData(this).Visible = false;
+                this.Parent.Visible = false;
             }
         }
 
@@ -124,9 +125,9 @@ namespace Stock
                 if (!dgv1.IsNewRow)
                 {
                     if (
-                        (Convert.ToString(dgv1.Cells["<unreadable 2874>"].Value) == "") ||
-                        (Convert.ToString(dgv1.Cells["<unreadable 2968>"].Value) == "") ||
-                        (Convert.ToString(dgv1.Cells["<unreadable 8576>"].Value) == "")
+                        (Convert.ToString(dgv1.Cells[品名.Name].Value) == "") ||
+                        (Convert.ToString(dgv1.Cells[数量.Name].Value) == "") ||
+                        (Convert.ToString(dgv1.Cells[售价.Name].Value) == "")
                         )
                     {
                         dgv_Main.Rows.Remove(dgv1);
@@ -139,10 +140,10 @@ namespace Stock
 
         private void txt_顾客_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "看")
+            if (_WindowState != "只读")
                 btn_顾客.Visible = true;
-            // The balloon appears only when a customer is linked, meaning num_cid is 1 or more.
-            if (_oCustomer != null && _oCustomer.num_cid >= 1)
+            // The balloon appears only when a customer is linked, meaning 顾客ID is 1 or more.
+            if (_oCustomer != null && _oCustomer.顾客ID >= 1)
             {
                 balloonTip_顾客.SetBalloonCaption(txt_顾客, "关联系统已有的顾客信息");
                 balloonTip_顾客.SetBalloonText(txt_顾客, GetCustomerInfo());
@@ -156,20 +157,20 @@ namespace Stock
             // With no customer the balloon text is empty.
             if (_oCustomer == null)
                 return s;
-            s = s + "<unreadable 13402>" + _oCustomer.Code + "\r\n";
+            s = s + GetResText(13402) + _oCustomer.条码 + "\r\n";
             if (_oCustomerType != null)
-                s = s + "<unreadable 13424>" + _oCustomerType.Name + "\r\n";
+                s = s + GetResText(13424) + _oCustomerType.类型名称 + "\r\n";
             else
-                s = s + "<unreadable 13438>";
-            s = s + "<unreadable 13456>" + _oCustomer.Integral.ToString() + "\r\n";
-            s = s + "<unreadable 13474>" + _oCustomer.Balance.ToString() + "\r\n";
-            s = s + "<unreadable 13490>" + _oCustomer.CreditState.ToString("f2") + "\r\n";
-            s = s + "<unreadable 13506>" + _oCustomer.Name + "\r\n";
-            s = s + "<unreadable 13520>" + _oCustomer.RegisterDate.ToString("<unreadable 4216>") + "\r\n";
-            s = s + "<unreadable 13534>" + _oCustomer.Name1 + "\r\n";
-            s = s + "<unreadable 13552>" + _oCustomer.Alias + "\r\n";
-            s = s + "<unreadable 13570>" + _oCustomer.Tel + "\r\n";
-            s = s + "<unreadable 13584>" + _oCustomer.Address + "\r\n";
+                s = s + GetResText(13438);
+            s = s + GetResText(13456) + _oCustomer.积分.ToString() + "\r\n";
+            s = s + GetResText(13474) + _oCustomer.预收款.ToString() + "\r\n";
+            s = s + GetResText(13490) + _oCustomer.欠款限额.ToString("f2") + "\r\n";
+            s = s + GetResText(13506) + _oCustomer.顾客名称 + "\r\n";
+            s = s + GetResText(13520) + _oCustomer.开户日期.ToString(GetResText(4216)) + "\r\n";
+            s = s + GetResText(13534) + _oCustomer.联系人 + "\r\n";
+            s = s + GetResText(13552) + _oCustomer.拼音码 + "\r\n";
+            s = s + GetResText(13570) + _oCustomer.联系电话 + "\r\n";
+            s = s + GetResText(13584) + _oCustomer.顾客地址 + "\r\n";
             return s;
         }
 
@@ -180,7 +181,7 @@ namespace Stock
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "<unreadable 8796>")
+            if (dgv_Main.Columns[e.ColumnIndex].Name != btn_删除行.Name)
                 return;
             if (dgv_Main.Rows[e.RowIndex].IsNewRow)
                 return;
@@ -189,30 +190,47 @@ namespace Stock
             btn_Close.Focus();
             // Only rows with this value go to the recycle bin. The first entry also restyles the
             // button.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["<unreadable 2874>"]) != "")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells[品名.Name]) != "")
             {
                 if (_lst_回收项.Count == 0)
                 {
-                    btn_回收站.TextColor = Color.FromName("<unreadable 13616>");
+                    btn_回收站.TextColor = Color.FromName(GetResText(13616));
                     btn_回收站.Text = "回收站";
                 }
                 _lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
-                UtilDrawingAndToolTip.Show("<unreadable 8902>", null, btn_回收站, Cursor.Position.X - 120, Cursor.Position.Y, 0d, 0d);
             }
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["<unreadable 31324>"]) != "")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells[订单帐ID.Name]) != "")
             {
-                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["<unreadable 31324>"]));
+                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells[订单帐ID.Name]));
             }
             dgv_Main.Rows.RemoveAt(e.RowIndex);
             set_刷新合计();
             ReSet_btn_选择商品_position();
             dgv_Main.Focus();
-            Values.SetChanged("<unreadable 13656>", true);
         }
 
 
 
 
+
+        /// <summary>
+        /// The recycle button reads "回收站" while it holds removed lines; an emptied bin goes back
+        /// to how Init初始化通用外观 shows it.
+        /// </summary>
+        private void RecycleTypeBtnSet(ButtonX btn, bool is_有回收项)
+        {
+            btn.Text = is_有回收项 ? "回收站" : "作废";
+            if (!is_有回收项)
+                btn.TextColor = Color.Empty;
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string GetResText(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
 
         private void btn_回收站_Click(object sender, EventArgs e)
         {
@@ -220,8 +238,8 @@ namespace Stock
             if (_lst_回收项.Count() < 1)
                 return;
             contextMenuStrip_回收站.Items.Clear();
-            int index1 = dgv_Main.Columns["dgvCol_商品编码"].Index;
-            int index2 = dgv_Main.Columns["dgvCol_商品名称"].Index;
+            int index1 = dgv_Main.Columns[商家编码.Name].Index;
+            int index2 = dgv_Main.Columns[品名.Name].Index;
             foreach (var item in _lst_回收项)
             {
                 ToolStripMenuItem menuItem = new ToolStripMenuItem(

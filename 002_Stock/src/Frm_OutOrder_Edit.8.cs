@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using RightManage;
 using Frame.MyControls;
 using System.Collections.Generic;
 
@@ -30,7 +29,8 @@ namespace Stock
             }
             DataGridViewRow temp_Row = (DataGridViewRow)_ToolStripMen.Tag;
             dgv_Main.Rows.Add(temp_Row);
-            temp_Row.Cells[DtlName.FixColumnCount - 1].Value = "";
+            // An empty marker: the restored line is inserted again on the next save.
+            temp_Row.Cells[要保存吗.Name].Value = "";
             // Totals are refreshed after Rows.Add so they include the restored row.
             this.set_刷新合计();
             // The row leaves the bin list only after it is back in the grid. Once the list is
@@ -39,7 +39,6 @@ namespace Stock
             if (_lst_回收项.Count == 0)
             {
                 RecycleTypeBtnSet(btn_回收站, false);
-                btn_回收站.RecycleCleanUp();
             }
         }
 
@@ -63,9 +62,9 @@ namespace Stock
         //由datagridview右击事件触发，判断当前datagridview对象是否有选择行，没有返回true，无法触发contextmenu的Popup事件
         private void contextMenuStrip_设置赠品_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // The menu opens only when at least one row is selected and the order is being added,
-            // so browse mode never shows it.
-            if (this.dgv_Main.RowCount < 1 || this.dgv_Main.SelectedRows == null || this.dgv_Main.SelectedRows.Count == 0 || this._WindowState != "Adding")
+            // The menu opens only when at least one row is selected and the order is being added
+            // or edited, so browse mode never shows it.
+            if (this.dgv_Main.RowCount < 1 || this.dgv_Main.SelectedRows == null || this.dgv_Main.SelectedRows.Count == 0 || !this.IsEnable)
             {
                 e.Cancel = true;
             }
@@ -153,9 +152,8 @@ namespace Stock
 
         private void txt_顾客IME_MouseEnter(object sender, EventArgs e)
         {
-            // Hover editors appear only while _WindowState equals "Adding" exactly. The string
-            // comparison is case-sensitive.
-            if (this._WindowState == "Adding")
+            // Hover editors appear only while the order is being added or edited.
+            if (this.IsEnable)
             {
                 this.btn_顾客.Visible = true;
             }
@@ -178,7 +176,7 @@ namespace Stock
 
         private void txt_日期_MouseEnter(object sender, EventArgs e)
         {
-            if (this._WindowState == "Adding")
+            if (this.IsEnable)
             {
                 this.dtp_日期.Visible = true;
             }
@@ -186,7 +184,7 @@ namespace Stock
 
         private void lb_业务员_MouseEnter(object sender, EventArgs e)
         {
-            if (this._WindowState == "Adding")
+            if (this.IsEnable)
             {
                 this.cb_业务员.Visible = true;
             }
@@ -219,7 +217,7 @@ namespace Stock
 
         private void txt_备注_MouseEnter(object sender, EventArgs e)
         {
-            if (this._WindowState == "Adding")
+            if (this.IsEnable)
             {
                 this.cb_备注.Visible = true;
             }
@@ -256,7 +254,7 @@ namespace Stock
 
         private void lb_单据号_MouseEnter(object sender, EventArgs e)
         {
-            if (this._WindowState == "Adding")
+            if (this.IsEnable)
             {
                 this.txt_单据号.Visible = true;
             }

@@ -11,21 +11,21 @@ namespace Stock
         private string SavePiaoSoldalixData()
         {
             var _Result = "";
-            _oPiaoOutOrder.日期 = dtp_日期.Value.Date;
+            _oPiaoOutOrder.录入日期 = dtp_日期.Value.Date;
             _oPiaoOutOrder.备注 = cb_备注.Text;
-            _oPiaoOutOrder.业务员 = cb_业务员.Text;
-            _oPiaoOutOrder.创建人ID = ThisAddIn._user_id;
-            _oPiaoOutOrder.客户ID = _oCustomer.顾客_供应商ID;
+            _oPiaoOutOrder.经办人 = cb_业务员.Text;
+            _oPiaoOutOrder.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoOutOrder.顾客ID = _oCustomer.顾客ID;
             // Assumes the last grid row is the blank new-entry row, so 4 grid rows give 3 items.
-            _oPiaoOutOrder.品种 = dgv_Main.Rows.Count - 1;
-            _oPiaoOutOrder.金额 = Data.方法.汇总子表(dgv_Main, "金额", "");
+            _oPiaoOutOrder.品种数 = dgv_Main.Rows.Count - 1;
+            _oPiaoOutOrder.订单金额 = 汇总子表(金额.Name);
             _oPiaoOutOrder.交货日期 = dtp_交货日期.Value.Date;
             _oPiaoOutOrder.单据号 = txt_单据号.Text;
-            // 分店ID is written only for a branch with a non-zero ID. Otherwise it keeps its earlier
-            // value.
-            if (ThisAddIn._分店ID != 0 && ThisAddIn._IsBranch)
+            // The warehouse is written only in chain mode with a non-zero limit warehouse.
+            // Otherwise it keeps its earlier value.
+            if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
             {
-                _oPiaoOutOrder.分店ID = ThisAddIn._分店ID;
+                _oPiaoOutOrder.强制仓库ID = Frame.global_Set.LimitLibID;
             }
 
             _Result = Save_PiaoSoldalix_销售订单(_oPiaoOutOrder, _WindowState);
@@ -35,8 +35,12 @@ namespace Stock
             }
 
             // The ID is read only after a successful save. On failure, _PiaoOutID and the display
-            // stay unchanged.
-            _PiaoOutID = _oPiaoOutOrder.ID.ToString();
+            // stay unchanged. A new order is saved once; later saves modify it.
+            _PiaoOutID = _oPiaoOutOrder.订单票ID.ToString();
+            if (_WindowState == "新增")
+            {
+                _WindowState = "修改";
+            }
             refresh_票显示();
             return "";
         }
@@ -45,7 +49,7 @@ namespace Stock
         {
             // An ID below 1 means no customer is chosen. Either that or a missing type yields an
             // empty string.
-            if (_oCustomer.顾客_供应商ID < 1)
+            if (_oCustomer.顾客ID < 1)
             {
                 return "";
             }
@@ -55,9 +59,23 @@ namespace Stock
                 return "";
             }
 
-            // A discount of 0.85 gives 85, formatted with no decimals.
-            decimal _ZheKou = _oCustomerType.Int_折扣 * 100;
-            return "如意" + _ZheKou.ToString("f0") + "%)";
+            // The type's discount is in tenths (折), so 8.5 gives 85, formatted with no decimals.
+            decimal _ZheKou = _oCustomerType.折扣 * 10;
+            return "(" + _ZheKou.ToString("f0") + "%)";
+        }
+
+        /// <summary>
+        /// The sum of one column over the grid's lines.
+        /// </summary>
+        private decimal 汇总子表(string str_列名)
+        {
+            decimal sum = 0;
+            foreach (DataGridViewRow row in dgv_Main.Rows)
+            {
+                if (!row.IsNewRow)
+                    sum += Frame.DataType.decimal_from_obj(row.Cells[str_列名].Value);
+            }
+            return sum;
         }
 
         private void set_刷新合计()
@@ -65,8 +83,8 @@ namespace Stock
             if (dgv_Main.Rows.Count > 1)
             {
                 txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
-                txt_数量.Text = Data.方法.汇总子表(dgv_Main, "数量", "").ToString("f2");
-                txt_销售金额.Text = Data.方法.汇总子表(dgv_Main, "金额", "").ToString("f2");
+                txt_数量.Text = 汇总子表(数量.Name).ToString("f2");
+                txt_销售金额.Text = 汇总子表(金额.Name).ToString("f2");
             }
             else
             {
@@ -85,9 +103,9 @@ namespace Stock
                     continue;
                 }
 
-                if (getCellText(_row.Cells["商品名称"]) == ""
-                    || getCellText(_row.Cells["数量"]) == ""
-                    || getCellText(_row.Cells["价格"]) == "")
+                if (getCellText(_row.Cells[品名.Name]) == ""
+                    || getCellText(_row.Cells[数量.Name]) == ""
+                    || getCellText(_row.Cells[售价.Name]) == "")
                 {
                     _QueShaoCount = _QueShaoCount + 1;
                 }
@@ -120,14 +138,21 @@ namespace Stock
             }
 
             string _ColumnName = dgv_Main.Columns[e.ColumnIndex].Name;
-            if (_ColumnName == "商品编码" || _ColumnName == "批准文号" || _ColumnName == "规格")
+            // A changed quantity, price, discount or note on a loaded line has it updated on the
+            // next save.
+            if ((_ColumnName == 数量.Name || _ColumnName == 售价.Name || _ColumnName == 折扣.Name || _ColumnName == 备注.Name)
+                && getCellText(dgv_Main.Rows[e.RowIndex].Cells[要保存吗.Name]) == "空白")
+            {
+                dgv_Main.Rows[e.RowIndex].Cells[要保存吗.Name].Value = "更改";
+            }
+            if (_ColumnName == 商家编码.Name || _ColumnName == "批准文号" || _ColumnName == 规格.Name)
             {
                 return;
             }
 
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["规格"]) == "无")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells[规格.Name]) == "无")
             {
-                dgv_Main.Rows[e.RowIndex].Cells["规格"].Value = "/";
+                dgv_Main.Rows[e.RowIndex].Cells[规格.Name].Value = "/";
             }
         }
 
@@ -169,30 +194,27 @@ namespace Stock
             Parameters.o_Soldalix_Out_Order[] _oSoldalixOutOrders = _oFrm_LoadExcel_订单商品导入._oSoldalixOutOrders;
             foreach (Parameters.o_Soldalix_Out_Order _oSoldalixOutOrder in _oSoldalixOutOrders)
             {
-                Parameters.o_Goods _oGood = (Parameters.o_Goods)Data.方法.filterGoods(_oSoldalixOutOrder.商品编码.ToString());
+                Parameters.o_Goods _oGood = Parameters.biz_Goods.Query_oByID(_oSoldalixOutOrder.商品ID.ToString());
                 Add_一行商品(_oGood);
 
-                dgv_Main.CurrentRow.Cells["数量"].Value = _oSoldalixOutOrder.数量;
-                dgv_Main.CurrentRow.Cells["价格"].Value = _oSoldalixOutOrder.价格;
+                dgv_Main.CurrentRow.Cells[数量.Name].Value = _oSoldalixOutOrder.数量;
+                dgv_Main.CurrentRow.Cells[售价.Name].Value = _oSoldalixOutOrder.售价;
                 // Math.Round on decimal rounds half to even, so 3 × 1.335 = 4.005 is stored as
                 // 4.00, not 4.01.
-                dgv_Main.CurrentRow.Cells["金额"].Value = Math.Round(_oSoldalixOutOrder.数量 * _oSoldalixOutOrder.价格, 2);
-                // Price per piece. A price of 24 with 12 per case gives 2. When 每件数 is 0 the value
-                // is 1, which avoids dividing by zero.
-                dgv_Main.CurrentRow.Cells["柜台价"].Value = (_oGood.Int_每件数 == 0) ? 1m : (_oSoldalixOutOrder.价格 / _oGood.Int_每件数);
+                dgv_Main.CurrentRow.Cells[金额.Name].Value = Math.Round(_oSoldalixOutOrder.数量 * _oSoldalixOutOrder.售价, 2);
 
                 // Every item except the last gets a new row. The current cell moves to that row
                 // (the one above the blank new-entry row), so the next item fills it.
                 if (_ExiftCount != _oSoldalixOutOrders.Length - 1)
                 {
                     dgv_Main.Rows.Add();
-                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商品编码"];
+                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[商家编码.Name];
                 }
 
                 _ExiftCount = _ExiftCount + 1;
                 if (_oProcessBar != null)
                 {
-                    _oProcessBar.SetProgress(_oSoldalixOutOrders.Length, _ExiftCount);
+                    _oProcessBar.AddValue(_oSoldalixOutOrders.Length, _ExiftCount);
                 }
             }
 
@@ -213,16 +235,16 @@ namespace Stock
                 return;
             }
 
-            int ID = _oCustomer.顾客_供应商ID;
-            Parameters.o_Customer _oNowCustomer = (Parameters.o_Customer)Data.方法.getCustomer(ID.ToString());
+            int ID = _oCustomer.顾客ID;
+            Parameters.o_Customer _oNowCustomer = Parameters.biz_Customer.Query_oByID(ID.ToString());
             if (_oNowCustomer == null)
             {
                 MessageBox.Show("未找到该客户。");
                 return;
             }
 
-            Finance.FrmD_公共付款对话框 _oFrmD_公共付款对话框 = new Finance.FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客预收款, (Parameters.o_Supplier)null, _oNowCustomer, 0);
-            _oFrmD_公共付款对话框._日期 = ThisAddIn._server_datetime.Date;
+            Finance.FrmD_公共付款对话框 _oFrmD_公共付款对话框 = new Finance.FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_预收, (Parameters.o_Supplier)null, _oNowCustomer, 0);
+            _oFrmD_公共付款对话框._日期 = Parameters.Biz_Common.CurrentDate().Date;
             try
             {
                 if (_oFrmD_公共付款对话框.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
@@ -230,20 +252,9 @@ namespace Stock
                     return;
                 }
 
+                // The balance update and the payment record are saved in one transaction.
                 Parameters.stru_付款参数集 _stru_付款参数 = _oFrmD_公共付款对话框._stru_返回参数;
-                if (_stru_付款参数.金额 > 0)
-                {
-                    // The amount is passed negated, so 500 becomes -500. A zero amount skips the
-                    // balance update but still saves a payment record.
-                    string _Result = Finance.方法.更新顾客预收款(_stru_付款参数.顾客或供应商ID.ToString(), _stru_付款参数.金额 * -1);
-                    if (_Result != "")
-                    {
-                        MessageBox.Show(_Result);
-                        return;
-                    }
-                }
-
-                Parameters.stru_付款返回 _stru_返回 = (Parameters.stru_付款返回)Finance.方法.保存付款记录(_oFrmD_公共付款对话框._stru_返回参数);
+                Parameters.stru_付款返回 _stru_返回 = Parameters.CaiWu.预收预付.Save_Transact_顾客_预收款(_stru_付款参数);
                 if (_stru_返回.strMsg.Trim() != "")
                 {
                     MessageBox.Show("保存付款记录失败。");
@@ -255,7 +266,7 @@ namespace Stock
                 cb_备注.Text = cb_备注.Text + ("(金额:" + _stru_付款参数.金额 + ",付款方式:" + _stru_付款参数.付款方式 + ")");
                 if (_oFrmD_公共付款对话框._IsPrint)
                 {
-                    Finance.方法.打印付款单(Finance.方法.get付款记录(_stru_返回.Int_付款记录ID.ToString()), Common.printType.直接打印);
+                    Common.ToPrint.print_收付款(Parameters.biz_YingSF_rec.Query_oByID(_stru_返回.Int_付款记录ID.ToString()), Common.printType.直接打印);
                 }
             }
             catch (System.Exception _e)

@@ -22,6 +22,22 @@ namespace Stock
         ArrayList deleted_帐 = new ArrayList();   //被删除的账ID
 
         /// <summary>
+        /// 订单票的状态，取 Parameters.XiaoShou.销售订单 所用的值："1" 已审核（不能再删除、修改），
+        /// "2" 已完成（已转成销售单）；其余（新订单的空值）都是草稿。
+        /// </summary>
+        public const string 状态_草稿 = "", 状态_已审核 = "1", 状态_已完成 = "2";
+
+        /// <summary>
+        /// The status as the lists and messages name it.
+        /// </summary>
+        public static string 状态名称(string 状态)
+        {
+            if (状态 == 状态_已审核) return "已审核";
+            if (状态 == 状态_已完成) return "已完成";
+            return 状态 == 状态_草稿 ? "草稿" : 状态;
+        }
+
+        /// <summary>
         /// 窗体状态
         /// </summary>
         public string _WindowState;
@@ -33,6 +49,11 @@ namespace Stock
         /// 出库票
         /// </summary>
         o_Piao_Out_Order _oPiaoOutOrder = null;
+
+        /// <summary>
+        /// True while the order is being added or edited, not only viewed.
+        /// </summary>
+        public bool IsEnable { get { return _WindowState == "新增" || _WindowState == "修改"; } }
 
         o_Customer _oCustomer = null;  //关系单位 
         bool _isDel = false;
@@ -151,8 +172,9 @@ namespace Stock
         /// <param name="outOrderPiaoID"></param>
         private bool Read_Soldalix_To_Dgv(int outOrderPiaoID)
         {
-            // IDs below 1 are never looked up, and the grid is left untouched.
-            if (outOrderPiaoID < 1) { return false; }
+            // IDs below 1 (a new order) have nothing to load. This counts as success and leaves
+            // the grid untouched.
+            if (outOrderPiaoID < 1) { return true; }
             DataSet ds = new db_Soldalix_Out_Order().Get_Soldalix_Infos_By_Out_Order_Piao_ID(outOrderPiaoID.ToString(), "");
             if (ds == null) { return false; }
             if (ds.Tables.Count <= 0){ return false; }
@@ -179,7 +201,6 @@ namespace Stock
 
             //复制值
             row.Cells[拼音码.Name].Value = DataRow[拼音码.Name];
-            o_Goods oGoods = (o_Goods)biz_Goods.GetModel(DataRow[商品ID.Name].ToString());  //商品
             row.Cells[订单票ID.Name].Value = DataRow[订单票ID.Name];
             row.Cells[订单帐ID.Name].Value = DataRow[订单帐ID.Name];
             row.Cells[商品ID.Name].Value = DataRow[商品ID.Name];
@@ -188,11 +209,14 @@ namespace Stock
             row.Cells[规格.Name].Value = DataRow[规格.Name];
             row.Cells[单位.Name].Value = DataRow[单位.Name];
             row.Cells[条码.Name].Value = DataRow[条码.Name];
-            o_GoodsType oGoodsType = (o_GoodsType)JObject.GetGoodsTypeByGoodsID(oGoods.ID, "");
+            o_GoodsType oGoodsType = biz_GoodsType.Query_oByID(DataRow["分类1ID"].ToString());
             if (oGoodsType != null)
             {
-                row.Cells[分类.Name].Value = oGoodsType.Name; 
+                row.Cells[分类.Name].Value = oGoodsType.名称; 
             }
+            row.Cells[零售价.Name].Value = DataRow[零售价.Name];
+            row.Cells[最低限价.Name].Value = DataRow[最低限价.Name];
+            row.Cells[普通限价.Name].Value = DataRow[普通限价.Name];
             row.Cells[数量.Name].Value = DataRow[数量.Name];
             row.Cells[出库数量.Name].Value = DataRow[出库数量.Name];
             row.Cells[未出库数量.Name].Value = DataRow[未出库数量.Name];
@@ -205,8 +229,8 @@ namespace Stock
             row.Cells[备注.Name].Value = DataRow[备注.Name];
             row.Cells[商品备注.Name].Value = DataRow["商品备注"];
             // "空白" marks a row loaded from the database as unchanged, so save_all_soldalix skips it.
-            // An empty marker means insert as a new line, and SaveState_更改 means update the
-            // existing line.
+            // An empty marker means insert as a new line, and "更改" means update the existing
+            // line.
             row.Cells[要保存吗.Name].Value = "空白";
         }
 
@@ -218,45 +242,41 @@ namespace Stock
         /// <returns></returns>
         public string Save_PiaoSoldalix_销售订单(o_Piao_Out_Order oPiaoOutOrder,string SaveState)
         {
-            this.LogOperLogical();
-            
             try
             {
-                // Only the new-order path sets the modification time, inserts the header and
-                // registers it with UpdateBusyState. A SaveState other than 存储 or 更改 skips the
-                // header and saves only the lines.
-                if (SaveState == My_System.SaveState_存储)
+                // Only the new-order path inserts the header and claims it as busy. A SaveState
+                // other than 新增 or 修改 skips the header and saves only the lines.
+                if (SaveState == "新增")
                 {
-                    oPiaoOutOrder.修改日期 = DateTime.Now.ToString();
                     int T_票ID = 0;
                     if (biz_Piao_Out_Order.Add(oPiaoOutOrder, out T_票ID) == false)
                     {
-                        throw new Exception(Err.Biz_Add_Fail);
+                        throw new Exception("增加销售订单的票信息出错。");
                     }
                     else
                     {
-                        oPiaoOutOrder.ID = T_票ID;
+                        oPiaoOutOrder.订单票ID = T_票ID;
                     }
-                    if (JObject.UpdateBusyState((int)My_System.BusyState_功能.销售订单中心, oPiaoOutOrder.ID) == false)
+                    if (Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.订单票ID) == false)
                     {
-                        throw new Exception(Err.Function_Add_Fail);
+                        throw new Exception("未能设置销售订单的占用状态。");
                     }
                 }
-                else if (SaveState == My_System.SaveState_更改)
+                else if (SaveState == "修改")
                 {
-                    if (biz_Piao_Out_Order.Edit(oPiaoOutOrder) == false)
+                    if (biz_Piao_Out_Order.Modify(oPiaoOutOrder, "") == false)
                     {
-                        throw new Exception(Err.Biz_Update_Fail);
+                        throw new Exception("修改销售订单的票信息出错。");
                     }
                 }
 
                 // Every real row is stamped with the header ID before the lines are saved. This is
-                // how lines of a just-created order get the ID assigned at 228, so that assignment
+                // how lines of a just-created order get the ID assigned above, so that assignment
                 // must come first.
                 foreach (DataGridViewRow row in dgv_Main.Rows)
                 {
-                    if (bl_row_is_NewRow_or_iseditState(row)) { continue; }
-                    row.Cells[订单票ID.Name].Value = oPiaoOutOrder.ID; 
+                    if (row.IsNewRow) { continue; }
+                    row.Cells[订单票ID.Name].Value = oPiaoOutOrder.订单票ID; 
                 }
 
                 // By this point the header is already written. A failure in the lines returns an
@@ -267,15 +287,10 @@ namespace Stock
                     throw new Exception(this.Name + ":" + Result);
                 }
 
-                // Reached only when the header and all lines succeed. On any exception the end
-                // marker is not logged.
-                this.LogOperLogicalEnd();
-
                 return "";
             }
             catch (Exception e)
             {
-                this.LogError(e);
                 // Callers read an empty string as success and any other text as the full exception
                 // description.
                 return e.ToString();
@@ -294,21 +309,21 @@ namespace Stock
                 {
                     // Rows the check reports as the new-row placeholder or as being edited are not
                     // saved.
-                    if (bl_row_is_NewRow_or_iseditState(row)){ continue; }
+                    if (row.IsNewRow){ continue; }
                     string i_要保存吗 = getCellText(row.Cells[要保存吗.Name]);
                     if (i_要保存吗 == "空白") { continue; }
-                    // A marker that is neither SaveState_更改 nor empty nor "空白" falls through both
+                    // A marker that is neither "更改" nor empty nor "空白" falls through both
                     // branches, and that row is not saved.
-                    if (i_要保存吗 == My_System.SaveState_更改)
+                    if (i_要保存吗 == "更改")
                     {
-                        if (saveRow(row, My_System.SaveState_更改) == false)
+                        if (saveRow(row, "修改") == false)
                         {
                             throw new Exception("更改帐失败！");
                         }
                     }
                     if (i_要保存吗 == "")
                     {
-                        if (saveRow(row, My_System.SaveState_存储) == false)
+                        if (saveRow(row, "新增") == false)
                         {
                             throw new Exception("保存帐失败！");
                         }
@@ -323,7 +338,7 @@ namespace Stock
                     {
                         // Entries must be strings holding line IDs, or this cast throws.
                         string del_soldalix_id = (string)deleted_帐[i];
-                        if (o_Soldalix_Out_Order.Delete_By_Soldalix_Id(del_soldalix_id)==false)
+                        if (new db_Soldalix_Out_Order().Delete(del_soldalix_id)==false)
                         {
                             MessageBoxEx.Show("删除失败");
                         }

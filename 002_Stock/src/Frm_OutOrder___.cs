@@ -21,47 +21,15 @@ namespace Stock
         /// </summary>
         private void btn_生成采购订单_Click(object sender, EventArgs e)
         {
-            int piaoid = -1;
-            // In icon view an item must be both checked and selected. The ID is then taken from
-            // the selected item's Tag.
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
+            int piaoid = Get_选中ID(this.lstv_已审核, this.dgv_订单审核, this.订单审核_订单票ID);
+            if (piaoid < 0)
             {
-                if (this.lstv_已审核.CheckedItems.Count < 1)
-                {
-                    return;
-                }
-                if (this.lstv_已审核.SelectedItems.Count < 1)
-                {
-                    return;
-                }
-
-                ListViewItem li = this.lstv_已审核.SelectedItems[0];
-                if (li.Tag == null)
-                {
-                    MessageBox.Show("销售订单 “" + li.Text + "” 信息不完整", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return;
-                }
-                // Throws InvalidCastException if the Tag is not an o_Piao_Out_Order.
-                piaoid = Convert.ToInt32(((Parameters.o_Piao_Out_Order)li.Tag).ID.ToString());
-            }
-            else
-            {
-                if (this.dgv_订单审核.RowCount < 1)
-                {
-                    return;
-                }
-                if (this.dgv_订单审核.SelectedRows.Count < 1)
-                {
-                    return;
-                }
-                // The first cell of the first selected row must hold the order ID. A null value
-                // throws NullReferenceException, and non-numeric text throws FormatException.
-                piaoid = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells[0].Value.ToString());
+                return;
             }
 
             // The order is reread by ID rather than trusted from the view. If it is not found, all
             // three lists are refreshed so the stale entry goes away.
-            Parameters.o_Piao_Out_Order op = Parameters.XiaoShou.销售订单.Get_SaleOrder_ByID(piaoid.ToString());
+            Parameters.o_Piao_Out_Order op = Parameters.biz_Piao_Out_Order.Query_oByID(piaoid.ToString());
             if (op == null)
             {
                 MessageBox.Show("未找到该销售订单");
@@ -73,9 +41,9 @@ namespace Stock
 
             #region 忙判断
             int fun_id = -1;
-            // Returns true while another function holds this order. fun_id then reports the ID of
-            // that holder.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.生成采购订单, piaoid, out fun_id))
+            // Returns true while another machine holds this order. fun_id then reports that
+            // machine's number.
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, piaoid, ref fun_id))
             {
                 MessageBox.Show("当前ID：" + fun_id + " 正在操作其他功能因此不能生成采购订单");
                 return;
@@ -88,9 +56,9 @@ namespace Stock
             }
 
             string errInfo = "";
-            // A non-empty msg means failure and stops here. Otherwise, a non-empty errInfo is put
-            // into the success message.
-            string msg = Parameters.XiaoShou.销售订单.Create_PiaoSoldalix_采购订单(piaoid.ToString(), out errInfo);
+            // A non-empty msg means failure and stops here. Otherwise errInfo holds the number of
+            // the purchase order made, for the success message.
+            string msg = Parameters.XiaoShou.销售订单.Create_PiaoSoldalix_采购订单(piaoid.ToString(), ref errInfo);
             if (msg != "")
             {
                 MessageBox.Show(msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -131,39 +99,38 @@ namespace Stock
             }
             else
             {
-                Parameters.o_Piao_Out_Order sop = XiaoShou.销售订单.Get_SaleOrder_ByID(fcp._strPiaoID);
+                Parameters.o_Piao_Out_Order sop = Parameters.biz_Piao_Out_Order.Query_oByID(fcp._strPiaoID);
                 if (sop == null)
                 {
                     MessageBox.Show("未找到所选销售订单！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
-                // Header fields come from the source order. Order_No is the current draft number
-                // instead, so the copy opens as a new draft.
+                // Header fields come from the source order. The number, date, operator and state
+                // are new, so the copy opens as a new draft.
                 o_Piao_Out_Order nop = new o_Piao_Out_Order();
 
-                nop.BillPiaoID = sop.BillPiaoID;
-                nop.Bill_Type = sop.Bill_Type;
-                nop.Order_No = Program.gs.OrderDraftNo;
-                nop.ListItem = sop.ListItem;
-                nop.Order_State = sop.Order_State;
-                nop.Piao_Classify = sop.Piao_Classify;
-                nop.Piao_Over = sop.Piao_Over;
-                nop.Remark = sop.Remark;
-                nop.Shui = sop.Shui;
-                nop.Stock_Code = sop.Stock_Code;
+                nop.顾客ID = sop.顾客ID;
+                nop.经办人 = sop.经办人;
+                nop.强制仓库ID = sop.强制仓库ID;
+                nop.品种数 = sop.品种数;
+                nop.订单金额 = sop.订单金额;
+                nop.备注 = sop.备注;
+                nop.单据号 = sop.单据号;
+                nop.交货日期 = sop.交货日期;
+                nop.票号 = Biz_Common.SelectMaxNum("Piao_Out_Order", DateTime.Now);
+                nop.录入日期 = DateTime.Now;
+                nop.操作员 = Frame.global_Set.sNowOperatorName;
+                nop.状态 = Frm_OutOrder_Edit.状态_草稿;
 
-                // With account set name A and draft number N this gives “帐套_A”_“单号_销售订单草稿单_N”.
-                nop._title = "“帐套_" + gc.getCurrent帐套_Name() + "”_“单号_销售订单草稿单_" + nop.Order_No + "”";
-
-                string errInfo = XiaoShou.销售订单.Copy_SaleOrder(sop, nop);
+                string errInfo = Parameters.XiaoShou.销售订单.Trans_复制销售订单(sop, nop);
                 if (errInfo != "")
                 {
                     MessageBox.Show(errInfo, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
-                // Reached only when Copy_SaleOrder returned an empty string. The copy is opened in
+                // Reached only when Trans_复制销售订单 returned an empty string. The copy is opened in
                 // edit state.
                 Open_订单票(State_窗口票状态.修改, nop);
                 return;
@@ -194,7 +161,7 @@ namespace Stock
         {
             // The chosen text is saved as the window style before switching. Only text equal to
             // the name 大图标 selects icon view; any other text selects the detail grid.
-            Program.gs.Set_Mydefinestyle("Frm_OutOrder", "销售订单", "订单窗口样式", item.Text);
+            Frame.CommonX.SaveReg("Frm_OutOrder", "销售订单", "订单窗口样式", item.Text);
             _Global_窗体样式 = (item.Text == enum_窗体样式_大图标或列表.大图标.ToString() ? enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.详细信息);
             显示隐藏控件_样式();
             refresh_List草稿();

@@ -49,15 +49,17 @@ namespace Stock
             oPiaoInNew.日期 = DateTime.Now.Date;
             oPiaoInNew.票号 = Biz_Common.SelectMaxNum("97012", DateTime.Now);
             oPiaoInNew.单据号 = oPiaoInOrder.单据号;
-            oPiaoInNew.票状态 = "仓库收货";
+            // A new receipt waits for audit, which (like the stock-in list) knows a purchase as
+            // "普通采购入库".
+            oPiaoInNew.票状态 = "票待审核";
             oPiaoInNew.品种数 =oPiaoInOrder.品种数;
             oPiaoInNew.时间 = DateTime.Now;
-            oPiaoInNew.入库方式 = "正常入库";
+            oPiaoInNew.入库方式 = "普通采购入库";
             oPiaoInNew.入库金额 = oPiaoInOrder.订单金额;
             oPiaoInNew.订单票ID = oPiaoInOrder.订单票ID;
             oPiaoInNew.采购员 = oPiaoInOrder.经办人;
 
-            ds = new Parameters.db_Soldalix_In_Order().SelectBy_InPiaoID2(oPiaoInOrder.订单票ID.ToString(), "表1");
+            ds = new Parameters.db_Soldalix_In_Order().SelectBy_订单票ID(oPiaoInOrder.订单票ID.ToString());
 
             if (ds ==null || ds.Tables[0].Rows.Count == 0)
             {
@@ -68,7 +70,7 @@ namespace Stock
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 oSoldalix = new o_Soldalix_In();
-                oSoldalix.进价 = Frame.DataType.decimal_from_obj(dr["采购价"]);
+                oSoldalix.进价 = Frame.DataType.decimal_from_obj(dr["进价"]);
                 oSoldalix.批号 = "";
                 oSoldalix.商品ID = Frame.DataType.int_from_obj(dr["商品ID"]);
                 oSoldalix.时间 = DateTime.Now;

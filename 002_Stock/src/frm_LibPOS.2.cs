@@ -186,6 +186,17 @@ namespace Stock
             return true;
         }
 
+        /// <summary>
+        /// Marks a stored line as changed, so that the next save updates it; a line not stored yet
+        /// stays 新增.
+        /// </summary>
+        private void set_要保存(int iRowIndex)
+        {
+            DataGridViewCell cell = dgv_Main.Rows[iRowIndex].Cells["要保存吗"];
+            if (getCellText(cell) != "新增")
+                cell.Value = "修改";
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string getCellText(DataGridViewCell cell)
         {

@@ -274,6 +274,14 @@ where a.品种数=0  and CONVERT(varchar(100),a.订货日期,23)=CONVERT(varchar
         }
 
         /// <summary>
+        /// 带有条件的订单查询，条件中的值以 "?" 参数传入
+        /// </summary>
+        public DataSet SelectByCond(string cond, params object[] values)
+        {
+            return db_Command.Select("select * from v_Piao_In_Order where " + cond, values);
+        }
+
+        /// <summary>
         /// 带有条件的订单查询
         /// </summary>
         /// <param name="cond"></param>

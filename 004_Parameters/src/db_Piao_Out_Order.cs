@@ -363,6 +363,17 @@ namespace Parameters
             string cmdText = "select * from t_data_Piao_Out_Order" + cond;
             return dbFunction.GetDataSet(cmdText);
         }
+
+        /// <summary>
+        /// 销售订单列表（销售订单管理）：订单票连同顾客名称，新的在前。
+        /// cond 以 a. 指订单票，其中的值用 ? 占位，依次由 values 给出。
+        /// </summary>
+        public DataSet GetList(string cond, params object[] values)
+        {
+            string sql = "select a.*,b.顾客名称 from t_data_Piao_Out_Order a left join T_Customer b on a.顾客ID=b.顾客ID"
+                + SqlCond.Where(cond) + " order by a.录入日期 desc,a.订单票ID desc";
+            return db_Command.Select(sql, values);
+        }
         #endregion
     }
 }

@@ -139,6 +139,19 @@ where p.订单帐ID=a.订单帐ID and p.订单票ID={0}
             return dbFunction.GetDataSet(sql);
         }
 
+        /// <summary>
+        /// 一张采购订单的帐，带商品资料、金额、已入库数量（由该订单生成的入库单中同一商品的数量合计）与未入库数量。
+        /// </summary>
+        public DataSet SelectBy_订单票ID(string str_订单票ID)
+        {
+            return db_Command.Select_KeepEmpty("select t.*,t.数量-t.入库数量 as 未入库数量 from (select l.*,l.帐备注 as 备注,l.数量*l.进价 as 金额,"
+                + "goods.拼音码,goods.商家编码,goods.品名,goods.规格,goods.单位,goods.品牌,goods.条码,goods.商品备注,"
+                + "(select isnull(sum(s.数量),0) from Soldalix_In as s inner join 入库票 as p on s.入库票ID=p.入库票ID"
+                + " where p.订单票ID=l.订单票ID and s.商品ID=l.商品ID) as 入库数量"
+                + " from Soldalix_In_Order as l left join goods on l.商品ID=goods.商品ID where l.订单票ID=?) as t order by t.订单帐ID",
+                SqlCond.Id(str_订单票ID));
+        }
+
         public db_Soldalix_In_Order()
             : base()
         {

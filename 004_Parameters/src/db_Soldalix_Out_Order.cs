@@ -358,6 +358,24 @@ namespace Parameters
             return dbFunction.GetDataSet(sql);
         }
 
+        /// <summary>
+        /// 销售订单的帐（销售订单编辑窗口）：连同商品资料、已由销售票出库的数量和库存数量。
+        /// </summary>
+        public System.Data.DataSet Get_Soldalix_Infos_By_Out_Order_Piao_ID(string str_订单票ID, string cond)
+        {
+            int int_订单票ID;
+            int.TryParse(str_订单票ID, out int_订单票ID);
+            string sql = "select a.订单帐ID,a.订单票ID,a.商品ID,a.数量,a.售价,a.折扣,a.帐备注 as 备注,a.数量*a.售价 as 金额"
+                + ",g.拼音码,g.商家编码,g.品名,g.规格,g.单位,g.条码,g.品牌,g.零售价,g.最低限价,g.普通限价,g.商品备注,g.分类1ID"
+                + ",isnull(c.数量,0) as 出库数量,a.数量-isnull(c.数量,0) as 未出库数量"
+                + ",(select isnull(sum(k.数量),0) from 商品库存 k where k.商品ID=a.商品ID) as 库存数量"
+                + " from (Soldalix_Out_Order a left join goods g on a.商品ID=g.商品ID)"
+                + " left join (select s.商品ID,sum(s.数量) as 数量 from Soldalix_Out s inner join 销售票 p on s.销售票ID=p.销售票ID"
+                + " where p.订单票ID=? group by s.商品ID) c on a.商品ID=c.商品ID"
+                + " where a.订单票ID=?" + SqlCond.And(cond) + " order by a.订单帐ID";
+            return db_Command.Select_KeepEmpty(sql, int_订单票ID, int_订单票ID);
+        }
+
         public System.Data.DataSet Query_Soldalix_Out_Order(string cond)
         {
             string sql = "Select * from Soldalix_Out_Order where 1=1 {0}";

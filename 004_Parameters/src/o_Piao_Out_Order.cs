@@ -166,64 +166,63 @@ namespace Parameters
         /// <param name="dr">数据行</param>
         public void Mapping(DataRow dr)
         {
-            // The row must contain every column named below, or the DataRow indexer throws
-            // ArgumentException. Column names differ from property names: 票据id fills 订单票ID, 通讯录id
-            // fills 顾客ID, 数量 fills 品种数, and so on. A DBNull column keeps the field's previous
+            // The row must contain every column named below (the columns Insert writes), or the
+            // DataRow indexer throws ArgumentException. A DBNull column keeps the field's previous
             // value, so on a fresh object a zero or empty value means either a stored zero or no
             // value at all.
-            if (dr["票据id"] != DBNull.Value)
+            if (dr["订单票ID"] != DBNull.Value)
             {
                 // Numeric columns pass through their text form, so that text must parse as a whole
                 // number under the current culture; text such as "3.5" throws FormatException.
-                _订单票ID = Convert.ToInt32(dr["票据id"].ToString());
+                _订单票ID = Convert.ToInt32(dr["订单票ID"].ToString());
             }
-            if (dr["通讯录id"] != DBNull.Value)
+            if (dr["顾客ID"] != DBNull.Value)
             {
-                _顾客ID = Convert.ToInt32(dr["通讯录id"].ToString());
+                _顾客ID = Convert.ToInt32(dr["顾客ID"].ToString());
             }
-            if (dr["批次号"] != DBNull.Value)
+            if (dr["票号"] != DBNull.Value)
             {
-                _票号 = dr["批次号"].ToString();
+                _票号 = dr["票号"].ToString();
             }
-            if (dr["交货日日"] != DBNull.Value)
+            if (dr["交货日期"] != DBNull.Value)
             {
                 // The date is printed to text and parsed back, both under the current culture, so
                 // both steps must run under the same culture settings.
-                _交货日期 = Convert.ToDateTime(dr["交货日日"].ToString());
+                _交货日期 = Convert.ToDateTime(dr["交货日期"].ToString());
             }
-            if (dr["发生日期"] != DBNull.Value)
+            if (dr["录入日期"] != DBNull.Value)
             {
-                _录入日期 = Convert.ToDateTime(dr["发生日期"].ToString());
+                _录入日期 = Convert.ToDateTime(dr["录入日期"].ToString());
             }
             if (dr["经办人"] != DBNull.Value)
             {
                 _经办人 = dr["经办人"].ToString();
             }
-            if (dr["仓库id"] != DBNull.Value)
+            if (dr["强制仓库ID"] != DBNull.Value)
             {
-                _强制仓库ID = Convert.ToInt32(dr["仓库id"].ToString());
+                _强制仓库ID = Convert.ToInt32(dr["强制仓库ID"].ToString());
             }
-            if (dr["数量"] != DBNull.Value)
+            if (dr["品种数"] != DBNull.Value)
             {
-                _品种数 = Convert.ToInt32(dr["数量"].ToString());
+                _品种数 = Convert.ToInt32(dr["品种数"].ToString());
             }
-            if (dr["发生金额"] != DBNull.Value)
+            if (dr["订单金额"] != DBNull.Value)
             {
                 // The amount is parsed as decimal, so a value such as 12.50 keeps its fractional
                 // digits.
-                _订单金额 = Convert.ToDecimal(dr["发生金额"].ToString());
+                _订单金额 = Convert.ToDecimal(dr["订单金额"].ToString());
             }
             if (dr["操作员"] != DBNull.Value)
             {
                 _操作员 = dr["操作员"].ToString();
             }
-            if (dr["备注之间"] != DBNull.Value)
+            if (dr["备注"] != DBNull.Value)
             {
-                _备注 = dr["备注之间"].ToString();
+                _备注 = dr["备注"].ToString();
             }
-            if (dr["单据状态"] != DBNull.Value)
+            if (dr["状态"] != DBNull.Value)
             {
-                _状态 = dr["单据状态"].ToString();
+                _状态 = dr["状态"].ToString();
             }
             if (dr["单据号"] != DBNull.Value)
             {

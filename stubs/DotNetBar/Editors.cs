@@ -94,6 +94,12 @@ namespace DevComponents.Editors.DateTimeAdv
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
+        /// <summary>Designers give the input a transparent back colour.</summary>
+        public DateTimeInput()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         /// <summary>With AllowEmptyState the input has a check box, and cleared it holds no date.</summary>
         public bool AllowEmptyState { get { return ShowCheckBox; } set { ShowCheckBox = value; } }
         public bool IsEmpty => cleared || (ShowCheckBox && !Checked);
