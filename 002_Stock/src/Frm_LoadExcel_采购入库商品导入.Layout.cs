@@ -24,6 +24,10 @@ namespace Stock
             this.btn_上一步 = new DevComponents.DotNetBar.ButtonX();
             this.btn_下一步 = new DevComponents.DotNetBar.ButtonX();
             this.tabControl1 = new DevComponents.DotNetBar.TabControl();
+            this.tabControlPanel2 = new DevComponents.DotNetBar.TabControlPanel();
+            this.tabControlPanel3 = new DevComponents.DotNetBar.TabControlPanel();
+            this.tabItem_第一步 = new DevComponents.DotNetBar.TabItem(this.components);
+            this.tabItem_第二步 = new DevComponents.DotNetBar.TabItem(this.components);
             this.labelX6 = new DevComponents.DotNetBar.LabelX();
             this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
             this.dgv_Main = new DevComponents.DotNetBar.Controls.DataGridViewX();
