@@ -148,7 +148,7 @@ namespace Stock
 
         #region 窗口
         /// <summary>
-        /// The guards come first: missing or failed orders, orders with a state, read-only windows
+        /// The guards come first: missing or failed orders, orders no longer drafts, read-only windows
         /// and deleted orders close without any checks.
         /// </summary>
         private void Frm_InLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
