@@ -131,6 +131,12 @@ namespace Stock
             _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权");
             _IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("财务", "日期修改");
             _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "审核");
+            // The opener hands in only the ticket's ID; the ticket and its supplier are read here.
+            if (!string.IsNullOrEmpty(_PiaoInID) && _oPiaoIn == null)
+            {
+                _oPiaoIn = Parameters.biz_Piao_In.Query_oByID(_PiaoInID);
+                _oSupplier = _oPiaoIn == null ? null : Parameters.biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
+            }
             ReLoad();
         }
 
