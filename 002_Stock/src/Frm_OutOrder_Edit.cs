@@ -22,8 +22,8 @@ namespace Stock
         ArrayList deleted_帐 = new ArrayList();   //被删除的账ID
 
         /// <summary>
-        /// 订单票的状态，取 Parameters.XiaoShou.销售订单 所用的值："1" 已审核（不能再删除、修改），
-        /// "2" 已完成（已转成销售单）；其余（新订单的空值）都是草稿。
+        /// 订单票的状态，取 Parameters.XiaoShou.销售订单 所用的值："1" 已审核（没有销售票时才能删除），
+        /// "2" 已完成（已转成销售单，不能再删除）；其余（新订单的空值）都是草稿。
         /// </summary>
         public const string 状态_草稿 = "", 状态_已审核 = "1", 状态_已完成 = "2";
 

@@ -143,7 +143,7 @@ namespace Stock
             oPiaoOutNew.顾客ID = oPiaoOutOrder.顾客ID;
             oPiaoOutNew.票号 = Biz_Common.SelectMaxNum("97013", DateTime.Now);
             oPiaoOutNew.单据号 = oPiaoOutOrder.单据号;
-            oPiaoOutNew.票状态 = "仓库收货";
+            oPiaoOutNew.票状态 = FrmState.新增;
             oPiaoOutNew.品种数 = 0;
             oPiaoOutNew.日期 = DateTime.Now.Date;
             oPiaoOutNew.销售方式 = "正常销售";
@@ -167,7 +167,7 @@ namespace Stock
             }
 
             List<o_Soldalix_Out> dtSoldalix = new List<o_Soldalix_Out>();
-            DataSet ds = new Parameters.db_Soldalix_Out_Order().SelectBy_OutPiaoID2(oPiaoOutOrder.订单票ID.ToString(), "表1");
+            DataSet ds = new Parameters.db_Soldalix_Out_Order().SelectBy_OutPiaoID2(oPiaoOutOrder.订单票ID.ToString(), "");
             // When ok is 0, every order line is a goods that does not count stock, so finding no
             // stock rows is not an error.
             int ok = new db_Soldalix_Out_Order().Select_非不计库存商品种数(oPiaoOutOrder.订单票ID);
@@ -183,7 +183,7 @@ namespace Stock
                 strLibID = strLibID.TrimEnd(',');
                 // Reads stock for all order goods in the chosen warehouses at once. Rows are split
                 // per goods and warehouse in memory below.
-                dsLib = new db_NowLib().SelectByCond("商品ID in(select 商品ID from Soldalix_Out_Order where 订单票ID=" + oPiaoOutOrder.订单票ID + ") and 仓库ID in(" + strLibID + ")");
+                dsLib = new db_NowLib().SelectByCond(" where 商品ID in(select 商品ID from Soldalix_Out_Order where 订单票ID=" + oPiaoOutOrder.订单票ID + ") and 仓库ID in(" + strLibID + ")");
 
                 if (ok != 0 && (dsLib == null || dsLib.Tables.Count == 0 || dsLib.Tables[0].Rows.Count == 0))
                 {
@@ -202,10 +202,9 @@ namespace Stock
             {
                 decimal Num1 = Frame.DataType.decimal_from_obj(dr["数量"]);
                 int goodsID = Frame.DataType.int_from_obj(dr["商品ID"].ToString());
-                decimal xsPrice = Frame.DataType.decimal_from_obj(dr["单价"]);
+                decimal xsPrice = Frame.DataType.decimal_from_obj(dr["售价"]);
                 decimal discount = Frame.DataType.decimal_from_obj(dr["折扣"]);
-                string remark = dr["备注"].ToString();
-                string batchNum = dr["批号"].ToString();
+                string remark = dr["帐备注"].ToString();
                 o_Goods oGoods = biz_Goods.Query_oByID(goodsID.ToString());
                 if (oGoods == null)
                 {
@@ -324,7 +323,7 @@ namespace Stock
                     //判断库存数是否足够
                     if (actCount > 0)
                     {
-                        resultMessage += batchNum + ",";
+                        resultMessage += oGoods.品名 + ",";
                     }
                 }
             }

@@ -292,7 +292,7 @@ namespace Parameters
         public static o_Supplier Query_oByCond(string cond)
         {
             db_Supplier db = new db_Supplier();
-            DataSet ds = db.SelectByCond(cond);
+            DataSet ds = db.SelectByCond(SqlCond.And(cond));
             if (ds == null)
             {
                 return null;

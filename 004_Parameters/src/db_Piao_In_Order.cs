@@ -40,7 +40,7 @@ namespace Parameters
             string appSql;
             appSql = "select * from v_t_piao where 1=1 ";
 
-            appSql = appSql.Replace("and ", cond);
+            appSql = appSql + SqlCond.And(cond);
             DataSet dataset = dbFunction.GetDataSet(appSql);
             //返回数据集
             return dataset;
@@ -56,7 +56,7 @@ namespace Parameters
             string appSql;
             appSql = "select * from v_t_soldalix where 1=1 ";
 
-            appSql = appSql.Replace("and ", cond);
+            appSql = appSql + SqlCond.And(cond);
             DataSet dataset = dbFunction.GetDataSet(appSql);
             //返回数据集
             return dataset;

@@ -36,7 +36,7 @@ namespace Parameters
             string sql;
             sql = string.Concat(new string[] {
                 @"select l.操作员名称,l.帐摘要,l.帐备注,ZSL=sum(l.数量) from Soldalix_In_Order as l,Piao_In_Order as r 
-                    where l.订单帐ID = r.订单帐ID and r.订单票ID = ",
+                    where l.订单票ID = r.订单票ID and r.订单票ID = ",
                 InPiaoID,
                 " and (l.ParentPiaoID not like '%,502,%' or l.ParentPiaoID is null) and r.订单票ID = ",
                 InPiaoID,
@@ -56,7 +56,7 @@ namespace Parameters
             string sql;
             sql = string.Concat(new string[] {
                 @" select l.订单帐ID,l.数量,l.操作员名称,l.帐摘要,l.帐备注 from Soldalix_In_Order as l,Piao_In_Order as r 
-                    where l.订单帐ID = r.订单帐ID and r.订单票ID = ",
+                    where l.订单票ID = r.订单票ID and r.订单票ID = ",
                 InPiaoID,
                 " and (l.ParentPiaoID not like '%,502,%' or l.ParentPiaoID is null) and r.订单票ID = ",
                 InPiaoID,
@@ -75,7 +75,7 @@ namespace Parameters
             string sql;
             sql = string.Concat(new string[] {
                 @"select l.操作员名称,l.帐摘要,l.帐备注,ZSL=sum(l.数量),l.修改时间 from Soldalix_In_Order as l,Piao_In_Order as r 
-                        where l.订单帐ID = r.订单帐ID and r.订单票ID = ",
+                        where l.订单票ID = r.订单票ID and r.订单票ID = ",
                 InPiaoID,
                 " and (l.ParentPiaoID not like '%,502,%' or l.ParentPiaoID is null) and r.订单票ID = ",
                 InPiaoID,
@@ -92,9 +92,9 @@ namespace Parameters
         public DataSet SelectSoldalixInfoByPiaoID(string p)
         {
             string sql = @"
-select p.订单帐ID, p.订单票ID, p.客户ID, p.入库日期,a.商品ID,a.数量
+select a.订单帐ID, p.订单票ID, p.供应商ID, p.录入日期,a.商品ID,a.数量
 from Piao_In_Order as p,Soldalix_In_Order as a 
-where p.订单帐ID=a.订单帐ID and p.订单票ID={0}
+where p.订单票ID=a.订单票ID and p.订单票ID={0}
 ";
             sql = sql.Replace("{0}", p);
             return dbFunction.GetDataSet(sql);
@@ -134,7 +134,7 @@ where p.订单帐ID=a.订单帐ID and p.订单票ID={0}
         /// <returns>得到的数据结果集</returns>
         public DataSet Select_重复商品(int 订单票ID)
         {
-            string sql = @"select a.订单帐ID,a.ParentPiaoID from Soldalix_In_Order as a,Piao_In_Order as b where a.订单帐ID = b.订单帐ID and b.订单票ID = {0}";
+            string sql = @"select a.订单帐ID,a.ParentPiaoID from Soldalix_In_Order as a,Piao_In_Order as b where a.订单票ID = b.订单票ID and b.订单票ID = {0}";
             sql = sql.Replace("{0}", 订单票ID.ToString());
             return dbFunction.GetDataSet(sql);
         }

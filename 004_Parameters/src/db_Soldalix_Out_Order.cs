@@ -199,7 +199,7 @@ namespace Parameters
 
         public System.Data.DataSet SelectBy_OutPiaoID(string OutPiaoID, string cond)
         {
-            string sql = "select * from Soldalix2_Out_Order where 1=1" + " and 订单票ID=" + OutPiaoID + " and 订单票ID=" + OutPiaoID + cond + " and 数量>0";
+            string sql = "select * from Soldalix_Out_Order where 1=1" + " and 订单票ID=" + OutPiaoID + " and 订单票ID=" + OutPiaoID + cond + " and 数量>0";
             return dbFunction.GetDataSet(sql, "Soldalix_Out_Order", false);
         }
         public System.Data.DataSet SelectBy_OutPiaoID2(string OutPiaoID, string cond)
@@ -316,7 +316,7 @@ namespace Parameters
         public System.Data.DataSet SelectSoldalixInfoByPiaoID(string InPiaoID)
         {
             string sql;
-            sql = "select * from Soldalix2_Out_Order where 1=1";
+            sql = "select * from Soldalix_Out_Order where 1=1";
             sql += " and 订单票ID = " + InPiaoID;
             sql += " order by 订单帐ID";
 
@@ -347,7 +347,7 @@ namespace Parameters
 
         public int Select_非不计库存商品种数(int 订单票ID)
         {
-            string sql = "select count(Soldalix_Out_Order.商品ID)as 种数  from Soldalix_Out_Order,商品表 where Soldalix_Out_Order.商品ID = 商品表.商品ID and 商品表.不计库存<>1 and 订单票ID = " + 订单票ID;
+            string sql = "select count(Soldalix_Out_Order.商品ID)as 种数  from Soldalix_Out_Order,goods where Soldalix_Out_Order.商品ID = goods.商品ID and goods.不计算库存<>1 and 订单票ID = " + 订单票ID;
             return dbFunction.GetIntValue(sql);
         }
 

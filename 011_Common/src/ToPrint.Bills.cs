@@ -152,7 +152,7 @@ namespace Common
             SetParameter(frm, "状态", oOrder.状态);
             SetParameter(frm, "备注", oOrder.备注);
 
-            ShowBill(frm, new db_Soldalix_In_Order().SelectSoldalixInfoByPiaoID(PiaoInOrderID.ToString()));
+            ShowBill(frm, new db_Soldalix_In_Order().SelectBy_订单票ID(PiaoInOrderID.ToString()));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

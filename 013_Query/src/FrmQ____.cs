@@ -420,7 +420,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object SelectSoldalixInfoByPiaoID(object soldalix, object piaoID)
         {
-            return ((Parameters.db_Soldalix_In_Order)soldalix).SelectSoldalixInfoByPiaoID((string)piaoID);
+            return ((Parameters.db_Soldalix_In_Order)soldalix).SelectBy_订单票ID((string)piaoID);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

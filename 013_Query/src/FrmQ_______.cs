@@ -185,7 +185,7 @@ namespace Query
             string condition = "";
 
             if ( cb_票状态.SelectedItem.ToString() != "全部" )
-                condition = " 审单=" + cb_票状态.SelectedItem.ToString() + " and ";
+                condition = " 状态='" + cb_票状态.SelectedItem.ToString() + "' and ";
 
             string[] c = new string[ 6 ];
             c[ 0 ] = condition;
@@ -193,7 +193,7 @@ namespace Query
             c[ 2 ] = GetBeginDate( dtp_日期_采购单 ).ToString( "yyyy-MM-dd" );
             c[ 3 ] = "' and CONVERT(VARCHAR(10),录入日期,120)<='";
             c[ 4 ] = GetEndDate( dtp_日期_采购单 ).ToString( "yyyy-MM-dd" );
-            c[ 5 ] = "' and 草单=0 ";
+            c[ 5 ] = "' ";
 
             condition = string.Concat( c );
 
@@ -217,7 +217,7 @@ namespace Query
             string condition = "";
 
             if ( cb_票状态明细.SelectedItem.ToString() != "全部" )
-                condition = " and 审单=" + cb_票状态明细.SelectedItem.ToString() + " ";
+                condition = " and 状态='" + cb_票状态明细.SelectedItem.ToString() + "' ";
 
             string[] c = new string[ 6 ];
             c[ 0 ] = condition;
@@ -225,7 +225,7 @@ namespace Query
             c[ 2 ] = GetBeginDate( dtp_日期_采购明细 ).ToString( "yyyy-MM-dd" );
             c[ 3 ] = "' and CONVERT(VARCHAR(10),录入日期,120)<='";
             c[ 4 ] = GetEndDate( dtp_日期_采购明细 ).ToString( "yyyy-MM-dd" );
-            c[ 5 ] = "' and 草单=0 ";
+            c[ 5 ] = "' ";
             condition = string.Concat( c );
 
             if ( cb_供应商_采购明细.Checked == true && txt_供应商_采购明细.Text.Trim() != "" )

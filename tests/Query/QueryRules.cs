@@ -10,7 +10,7 @@ namespace Tests
 {
     /// <summary>
     /// Rules of Query that run without a database: the serial list a line's serials are shown in,
-    /// and the month table the expense chart (FrmQ_费用曲线图) draws from.
+    /// the month table the expense chart (FrmQ_费用曲线图) draws from, and the purchase-order query's status filter.
     /// </summary>
     public class QueryRules
     {
@@ -63,6 +63,24 @@ namespace Tests
                 Assert.Equal("2024-02", dt.Rows[1]["日期"]);
                 Assert.Equal(DBNull.Value, dt.Rows[1]["房租"]);
                 Assert.Equal("30.00", dt.Rows[1]["水电"]);
+            }
+        }
+
+        [Fact]
+        public void The_purchase_order_query_filters_on_the_orders_status_and_keeps_drafts_choosable()
+        {
+            using (FrmQ_采购订单查询 frm = new FrmQ_采购订单查询())
+            {
+                // The combos hold 全部, 已审核, 已完成, 草稿: the values Stock writes to 状态.
+                ((ComboBox)frm.Controls.Find("cb_票状态", true)[0]).SelectedIndex = 1;
+                ((ComboBox)frm.Controls.Find("cb_票状态明细", true)[0]).SelectedIndex = 3;
+
+                string piao = (string)Call(frm, "getPiaoCond");
+                string lines = (string)Call(frm, "getMingXiCond");
+
+                Assert.StartsWith(" 状态='已审核' and ", piao);
+                Assert.StartsWith(" and 状态='草稿' ", lines);
+                Assert.DoesNotContain("草单", piao + lines);
             }
         }
     }

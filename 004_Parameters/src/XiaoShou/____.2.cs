@@ -30,7 +30,7 @@ namespace Parameters.XiaoShou
                 if (oPiaoOutOrder == null)
                     throw new Exception("没有查询出对应的订单项(str_订单票ID = '" + str_订单票ID + "'，对应的订单没有找到)。");
 
-                os_Soldalix_Out_Order os销售订单 = (os_Soldalix_Out_Order)biz_Soldalix_Out_Order.Query_osByCond("销售票ID = " + str_订单票ID);
+                os_Soldalix_Out_Order os销售订单 = (os_Soldalix_Out_Order)biz_Soldalix_Out_Order.Query_osByCond("订单票ID = " + str_订单票ID);
                 if (os销售订单 == null || os销售订单.objs == null)
                     throw new Exception("没有查询出对应订单的帐数据。");
 
@@ -41,7 +41,7 @@ namespace Parameters.XiaoShou
 
                 // The supplier is looked up by a fixed name. If no such supplier exists, 供应商ID is
                 // left at its default and the order is still created.
-                o_Supplier got_供应商 = (o_Supplier)biz_Supplier.Query_oByCond("供应商名称 = '销售订单自动生成'");
+                o_Supplier got_供应商 = (o_Supplier)biz_Supplier.Query_oByCond("名称 = '销售订单自动生成'");
                 if (got_供应商 != null)
                     oPiaoInOrder.供应商ID = got_供应商.供应商ID;
                 oPiaoInOrder.备注 = oPiaoOutOrder.备注 + (string.IsNullOrEmpty(oPiaoOutOrder.备注) ? "" : "；") + "转入票号:" + oPiaoOutOrder.票号 + "；经办人:" + oPiaoOutOrder.经办人;
@@ -52,7 +52,7 @@ namespace Parameters.XiaoShou
                 // This is provisional. The header is added first only to get an ID for the lines,
                 // and 品种数 is overwritten below with the count of lines actually created.
                 oPiaoInOrder.品种数 = oPiaoOutOrder.品种数;
-                oPiaoInOrder.状态 = "1";
+                oPiaoInOrder.状态 = "草稿";//采购订单：草稿 → 已审核 → 已完成
                 oPiaoInOrder.操作员 = oPiaoOutOrder.操作员;
                 oPiaoInOrder.录入日期 = System.DateTime.Now;
                 oPiaoInOrder.票号 = Biz_Common.SelectMaxNum("Piao_In_Order", System.DateTime.Now);
@@ -174,14 +174,14 @@ namespace Parameters.XiaoShou
                 o_Piao_Out_Order o销售订单票 = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(oPiaoOutOrderID);
                 if (o销售订单票 == null)
                     throw new Exception("在修改销售订单时，表示您是否已审核的票不存在(ID = " + oPiaoOutOrderID + ")。");
-                // Status "1" always blocks deletion. Status "2" blocks it only when a delivery
-                // note refers to this order through 源单票ID. Any other status is deleted.
-                if (o销售订单票.状态 == "1")
-                    throw new Exception("修改的销售订单票状态已经为已审核(票号 = " + o销售订单票.票号 + ")，无法修改。");
-
+                // Status "2" (已完成) always blocks deletion. Status "1" (已审核) blocks it only when a
+                // sales ticket refers to this order through 订单票ID. A draft ("") is deleted.
                 if (o销售订单票.状态 == "2")
+                    throw new Exception("修改的销售订单票状态已经为已完成(票号 = " + o销售订单票.票号 + ")，无法修改。");
+
+                if (o销售订单票.状态 == "1")
                 {
-                    os_Piao_Out os_销售出库票 = (os_Piao_Out)biz_Piao_Out.Query_osByCond("源单票ID = " + o销售订单票.订单票ID.ToString());
+                    os_Piao_Out os_销售出库票 = (os_Piao_Out)biz_Piao_Out.Query_osByCond("订单票ID = " + o销售订单票.订单票ID.ToString());
                     // A null result or an empty objs both mean that no delivery note exists.
                     if (os_销售出库票 != null)
                     {
