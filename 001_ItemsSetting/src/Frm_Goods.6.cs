@@ -152,7 +152,7 @@ namespace ItemsSetting
                     continue;
                 // The stored record is reloaded so that the other fields in the save come from the
                 // database, with only 积分金额 changed.
-                o_Goods _o = (o_Goods)Parameters.biz_Goods.get商品By商品ID(id.ToString());
+                o_Goods _o = (o_Goods)Parameters.biz_Goods.Query_oByID(id.ToString());
                 if (_o == null)
                     continue;
                 _o.积分金额 = dec;

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Common
@@ -47,6 +49,21 @@ namespace Common
 
             dgv.EndEdit();
             dgv.CurrentCell = dgv.Rows[row].Cells[target.Index];
+        }
+
+        /// <summary>
+        /// 把一条记录写进表格的一行：每列取 dr 中与列同名的字段（给了 fieldOf 时取 fieldOf(列名) 字段），
+        /// 记录中没有该字段的列不动；返回这一行。
+        /// </summary>
+        public static DataGridViewRow FillRow(DataGridViewRow row, DataRow dr, Func<string, string> fieldOf = null)
+        {
+            foreach (DataGridViewCell cell in row.Cells)
+            {
+                string field = fieldOf == null ? cell.OwningColumn.Name : fieldOf(cell.OwningColumn.Name);
+                if (dr.Table.Columns.Contains(field))
+                    cell.Value = dr[field];
+            }
+            return row;
         }
     }
 }

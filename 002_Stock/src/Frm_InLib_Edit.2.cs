@@ -42,12 +42,7 @@ namespace Stock
             #endregion
             #region 基本数据
             // Each grid column takes the field of the same name (帐备注 fills 备注).
-            foreach (DataGridViewColumn col in dgv_Main.Columns)
-            {
-                string field = col.Name == "备注" ? "帐备注" : col.Name;
-                if (DataRow.Table.Columns.Contains(field))
-                    dr.Cells[col.Index].Value = DataRow[field];
-            }
+            DgvTool.FillRow(dr, DataRow, col => col == "备注" ? "帐备注" : col);
             #endregion
             #region 标志改变
             // Loaded rows start as "不变", so save_all_soldalix skips them unless renumbering or

@@ -47,14 +47,8 @@ namespace Stock
         /// </summary>
         private void Add_NewRow(DataRow DataRow)
         {
-            DataGridViewRow dr = this.dgv_Main.Rows[this.dgv_Main.Rows.Add()];
-
             // Each grid column takes the field of the same name.
-            foreach (DataGridViewColumn col in dgv_Main.Columns)
-            {
-                if (DataRow.Table.Columns.Contains(col.Name))
-                    dr.Cells[col.Index].Value = DataRow[col.Name];
-            }
+            DataGridViewRow dr = Common.DgvTool.FillRow(this.dgv_Main.Rows[this.dgv_Main.Rows.Add()], DataRow);
 
             //从表中读取的行记录，标记为无编辑
             dr.Cells["要保存吗"].Value = "不变";

@@ -330,14 +330,7 @@ namespace Stock
         /// </summary>
         private void Add_NewRow(DataRow dr)
         {
-            DataGridViewRow row = dgv_Main.Rows[dgv_Main.Rows.Add()];
-            foreach (DataGridViewColumn col in dgv_Main.Columns)
-            {
-                if (dr.Table.Columns.Contains(col.Name))
-                {
-                    row.Cells[col.Index].Value = dr[col.Name];
-                }
-            }
+            DgvTool.FillRow(dgv_Main.Rows[dgv_Main.Rows.Add()], dr);
         }
     }
     #endregion

@@ -18,7 +18,7 @@ namespace Stock
             _oPiaoOutOrder.顾客ID = _oCustomer.顾客ID;
             // Assumes the last grid row is the blank new-entry row, so 4 grid rows give 3 items.
             _oPiaoOutOrder.品种数 = dgv_Main.Rows.Count - 1;
-            _oPiaoOutOrder.订单金额 = 汇总子表(金额.Name);
+            _oPiaoOutOrder.订单金额 = CommFun.GetSumFrom_Dgv(dgv_Main, 金额.Name);
             _oPiaoOutOrder.交货日期 = dtp_交货日期.Value.Date;
             _oPiaoOutOrder.单据号 = txt_单据号.Text;
             // The warehouse is written only in chain mode with a non-zero limit warehouse.
@@ -64,27 +64,13 @@ namespace Stock
             return "(" + _ZheKou.ToString("f0") + "%)";
         }
 
-        /// <summary>
-        /// The sum of one column over the grid's lines.
-        /// </summary>
-        private decimal 汇总子表(string str_列名)
-        {
-            decimal sum = 0;
-            foreach (DataGridViewRow row in dgv_Main.Rows)
-            {
-                if (!row.IsNewRow)
-                    sum += Frame.DataType.decimal_from_obj(row.Cells[str_列名].Value);
-            }
-            return sum;
-        }
-
         private void set_刷新合计()
         {
             if (dgv_Main.Rows.Count > 1)
             {
                 txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
-                txt_数量.Text = 汇总子表(数量.Name).ToString("f2");
-                txt_销售金额.Text = 汇总子表(金额.Name).ToString("f2");
+                txt_数量.Text = CommFun.GetSumFrom_Dgv(dgv_Main, 数量.Name).ToString("f2");
+                txt_销售金额.Text = CommFun.GetSumFrom_Dgv(dgv_Main, 金额.Name).ToString("f2");
             }
             else
             {

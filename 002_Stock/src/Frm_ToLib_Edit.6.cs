@@ -61,14 +61,7 @@ namespace Stock
 
         private void Add_NewRow(DataRow DataRow)
         {
-            DataGridViewRow row = dgv_Main.Rows[dgv_Main.Rows.Add()];
-            foreach (DataGridViewColumn col in dgv_Main.Columns)
-            {
-                if (DataRow.Table.Columns.Contains(col.Name))
-                {
-                    row.Cells[col.Name].Value = DataRow[col.Name];
-                }
-            }
+            DataGridViewRow row = DgvTool.FillRow(dgv_Main.Rows[dgv_Main.Rows.Add()], DataRow);
             row.Cells["要保存吗"].Value = "0";
         }
 

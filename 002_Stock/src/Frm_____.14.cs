@@ -52,16 +52,9 @@ namespace Stock
                 DataTable table = ds.Tables[0];
                 foreach (DataRow row in table.Rows)
                 {
-                    DataGridViewRow r = dgv_Detail.Rows[dgv_Detail.Rows.Add()];
-                    foreach (DataGridViewColumn col in dgv_Detail.Columns)
-                    {
-                        // The columns are the view's names with the page prefix 全部 (条码: 全部盘点_条码).
-                        string str列 = col.Name.Replace("全部盘点_", "").Replace("全部", "").Replace("_全部", "");
-                        if (table.Columns.Contains(str列))
-                        {
-                            r.Cells[col.Name].Value = row[str列];
-                        }
-                    }
+                    // The columns are the view's names with the page prefix 全部 (条码: 全部盘点_条码).
+                    DgvTool.FillRow(dgv_Detail.Rows[dgv_Detail.Rows.Add()], row,
+                        col => col.Replace("全部盘点_", "").Replace("全部", "").Replace("_全部", ""));
                 }
             }
 

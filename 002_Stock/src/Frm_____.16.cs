@@ -120,14 +120,7 @@ namespace Stock
                 DataTable dtDetail = dataSetCPD.Tables[0];
                 foreach (DataRow dr in dtDetail.Rows)
                 {
-                    DataGridViewRow r = dgv_Main.Rows[dgv_Main.Rows.Add()];
-                    foreach (DataGridViewColumn col in dgv_Main.Columns)
-                    {
-                        if (dtDetail.Columns.Contains(col.Name))
-                        {
-                            r.Cells[col.Name].Value = dr[col.Name];
-                        }
-                    }
+                    DgvTool.FillRow(dgv_Main.Rows[dgv_Main.Rows.Add()], dr);
                 }
             }
 

@@ -50,14 +50,7 @@ namespace Stock
                 DataTable dt_T = ds_T.Tables[0];
                 foreach (DataRow dr_T in dt_T.Rows)
                 {
-                    DataGridViewRow row = dgv_Main.Rows[dgv_Main.Rows.Add()];
-                    foreach (DataGridViewColumn col in dgv_Main.Columns)
-                    {
-                        if (dt_T.Columns.Contains(col.Name))
-                        {
-                            row.Cells[col.Name].Value = dr_T[col.Name];
-                        }
-                    }
+                    DataGridViewRow row = DgvTool.FillRow(dgv_Main.Rows[dgv_Main.Rows.Add()], dr_T);
                     // A saved non-zero count marks the row as counted for the progress bar.
                     row.Cells["修改标志"].Value = DataType.decimal_from_obj(row.Cells["盘点数量"].Value) != 0 ? "已盘点" : "";
                 }

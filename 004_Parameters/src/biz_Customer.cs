@@ -38,14 +38,6 @@ namespace Parameters
         }
 
         /// <summary>
-        /// As Modify(obj1, fieldList).
-        /// </summary>
-        public static bool Update(o_Customer obj1, string fieldList)
-        {
-            return Modify(obj1, fieldList);
-        }
-
-        /// <summary>
         /// Runs "Update T_Customer set cond_修改赋值 where 顾客ID=..." (e.g. "欠款额=欠款额+5").
         /// </summary>
         public static bool Update_顾客(string cond_修改赋值, string str_顾客ID)
@@ -97,14 +89,6 @@ namespace Parameters
             if (os1.Mapping(db1.SelectByID(str_顾客ID)))
                 return os1.objs[0];
             return null;
-        }
-
-        /// <summary>
-        /// As Query_oByID.
-        /// </summary>
-        public static o_Customer SelectModel(string str_顾客ID)
-        {
-            return Query_oByID(str_顾客ID);
         }
 
         public static o_Customer Query_oByCond(string cond)

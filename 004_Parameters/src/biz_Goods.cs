@@ -38,40 +38,10 @@ namespace Parameters
             return Modify(obj1);
         }
 
-        public static os_Goods QueryAll()
-        {
-            db_Goods db1 = new db_Goods();
-            return ToOs(db1.SelectAll());
-        }
-
         public static o_Goods Query_oByID(string str_商品ID)
         {
             db_Goods db1 = new db_Goods();
             return First(db1.SelectByID(str_商品ID));
-        }
-
-        /// <summary>
-        /// As Query_oByID.
-        /// </summary>
-        public static o_Goods GetModel(string str_商品ID)
-        {
-            return Query_oByID(str_商品ID);
-        }
-
-        /// <summary>
-        /// As Query_oByID.
-        /// </summary>
-        public static o_Goods Get(string str_商品ID)
-        {
-            return Query_oByID(str_商品ID);
-        }
-
-        /// <summary>
-        /// As Query_oByID.
-        /// </summary>
-        public static o_Goods get商品By商品ID(string str_商品ID)
-        {
-            return Query_oByID(str_商品ID);
         }
 
         public static o_Goods Query_oByCond(string cond)

@@ -8,11 +8,6 @@ namespace Parameters
     /// </summary>
     public class biz_NowLib
     {
-        public static bool Add(o_NowLib obj1)
-        {
-            return new db_NowLib().Insert(obj1);
-        }
-
         public static bool Add(o_NowLib obj1, ref int autoID)
         {
             return new db_NowLib().Insert(obj1, ref autoID);

@@ -44,14 +44,6 @@ namespace Parameters
         }
 
         /// <summary>
-        /// The values of cond's "?" marks go in as parameters.
-        /// </summary>
-        public static os_Piao_In_Order Query_osByCond(string cond, params object[] values)
-        {
-            return All(new db_Piao_In_Order().SelectByCond(cond, values));
-        }
-
-        /// <summary>
         /// Saves an order ticket with its lines (db_Piao_In_Order.save).
         /// </summary>
         public static bool save(o_Piao_In_Order piao, System.Collections.Generic.List<o_Soldalix_In_Order> list)

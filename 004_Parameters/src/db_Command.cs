@@ -19,14 +19,6 @@ namespace Parameters
         }
 
         /// <summary>
-        /// Runs an INSERT and writes the identity it generated into autoID.
-        /// </summary>
-        public static bool Execute(string sql, ref int autoID, params object[] values)
-        {
-            return Run(sql, values, true, ref autoID);
-        }
-
-        /// <summary>
         /// As DBConnect.GetDataSet: a result without rows comes back as null.
         /// </summary>
         public static DataSet Select(string sql, params object[] values)

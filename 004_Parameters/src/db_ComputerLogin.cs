@@ -22,11 +22,6 @@ namespace Parameters
             return db_Command.Insert(Table, Fields, Values(obj1));
         }
 
-        public bool Insert(o_ComputerLogin obj1, ref int autoID)
-        {
-            return db_Command.Insert(Table, Fields, Values(obj1), ref autoID);
-        }
-
         public bool Update(o_ComputerLogin obj1)
         {
             return db_Command.Update(Table, Fields, Values(obj1), "本机号=?", obj1.本机号);
@@ -39,9 +34,7 @@ namespace Parameters
 
         public bool Delete(string str_本机号)
         {
-            int id;
-            int.TryParse(str_本机号, out id);
-            return db_Command.Execute("DELETE FROM " + Table + " WHERE 本机号=?", id);
+            return db_Command.Execute("DELETE FROM " + Table + " WHERE 本机号=?", SqlCond.Id(str_本机号));
         }
 
         public DataSet SelectAll()
@@ -51,9 +44,7 @@ namespace Parameters
 
         public DataSet SelectByID(string str_本机号)
         {
-            int id;
-            int.TryParse(str_本机号, out id);
-            return db_Command.Select("SELECT * FROM " + Table + " WHERE 本机号=?", id);
+            return db_Command.Select("SELECT * FROM " + Table + " WHERE 本机号=?", SqlCond.Id(str_本机号));
         }
 
         public DataSet SelectByCond(string cond)

@@ -60,9 +60,7 @@ namespace Parameters
 
         public DataSet SelectByID(string str_分类ID)
         {
-            int id;
-            int.TryParse(str_分类ID, out id);
-            return db_Command.Select("SELECT * FROM " + Table + " WHERE 分类ID=?", id);
+            return db_Command.Select("SELECT * FROM " + Table + " WHERE 分类ID=?", SqlCond.Id(str_分类ID));
         }
 
         public DataSet SelectByCond(string cond)

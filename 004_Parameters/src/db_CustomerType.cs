@@ -22,26 +22,14 @@ namespace Parameters
             return db_Command.Insert(Table, Fields, Values(obj1));
         }
 
-        public bool Insert(o_CustomerType obj1, ref int autoID)
-        {
-            return db_Command.Insert(Table, Fields, Values(obj1), ref autoID);
-        }
-
         public bool Update(o_CustomerType obj1)
         {
             return db_Command.Update(Table, Fields, Values(obj1), "顾客类型ID=?", obj1.顾客类型ID);
         }
 
-        public bool Update(o_CustomerType obj1, string fieldList)
-        {
-            return db_Command.Update(Table, obj1, fieldList, "顾客类型ID=?", obj1.顾客类型ID);
-        }
-
         public bool Delete(string str_顾客类型ID)
         {
-            int id;
-            int.TryParse(str_顾客类型ID, out id);
-            return db_Command.Execute("DELETE FROM " + Table + " WHERE 顾客类型ID=?", id);
+            return db_Command.Execute("DELETE FROM " + Table + " WHERE 顾客类型ID=?", SqlCond.Id(str_顾客类型ID));
         }
 
         public DataSet SelectAll()
@@ -51,9 +39,7 @@ namespace Parameters
 
         public DataSet SelectByID(string str_顾客类型ID)
         {
-            int id;
-            int.TryParse(str_顾客类型ID, out id);
-            return db_Command.Select("SELECT * FROM " + Table + " WHERE 顾客类型ID=?", id);
+            return db_Command.Select("SELECT * FROM " + Table + " WHERE 顾客类型ID=?", SqlCond.Id(str_顾客类型ID));
         }
 
         public DataSet SelectByCond(string cond)

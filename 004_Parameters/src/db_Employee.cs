@@ -39,9 +39,7 @@ namespace Parameters
 
         public bool Delete(string str_员工ID)
         {
-            int id;
-            int.TryParse(str_员工ID, out id);
-            return db_Command.Execute("DELETE FROM " + Table + " WHERE 员工ID=?", id);
+            return db_Command.Execute("DELETE FROM " + Table + " WHERE 员工ID=?", SqlCond.Id(str_员工ID));
         }
 
         public DataSet SelectAll()
@@ -51,9 +49,7 @@ namespace Parameters
 
         public DataSet SelectByID(string str_员工ID)
         {
-            int id;
-            int.TryParse(str_员工ID, out id);
-            return db_Command.Select("SELECT * FROM " + Table + " WHERE 员工ID=?", id);
+            return db_Command.Select("SELECT * FROM " + Table + " WHERE 员工ID=?", SqlCond.Id(str_员工ID));
         }
 
         public DataSet SelectByCond(string cond)

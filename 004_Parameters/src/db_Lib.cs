@@ -39,9 +39,7 @@ namespace Parameters
 
         public bool Delete(string str_仓库ID)
         {
-            int id;
-            int.TryParse(str_仓库ID, out id);
-            return db_Command.Execute("DELETE FROM " + Table + " WHERE 仓库ID=?", id);
+            return db_Command.Execute("DELETE FROM " + Table + " WHERE 仓库ID=?", SqlCond.Id(str_仓库ID));
         }
 
         public DataSet SelectAll()
@@ -51,9 +49,7 @@ namespace Parameters
 
         public DataSet SelectByID(string str_仓库ID)
         {
-            int id;
-            int.TryParse(str_仓库ID, out id);
-            return db_Command.Select("SELECT * FROM " + Table + " WHERE 仓库ID=?", id);
+            return db_Command.Select("SELECT * FROM " + Table + " WHERE 仓库ID=?", SqlCond.Id(str_仓库ID));
         }
 
         public DataSet SelectByCond(string cond)

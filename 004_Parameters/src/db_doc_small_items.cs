@@ -22,26 +22,14 @@ namespace Parameters
             return db_Command.Insert(Table, Fields, Values(obj1));
         }
 
-        public bool Insert(o_doc_small_items obj1, ref int autoID)
-        {
-            return db_Command.Insert(Table, Fields, Values(obj1), ref autoID);
-        }
-
         public bool Update(o_doc_small_items obj1)
         {
             return db_Command.Update(Table, Fields, Values(obj1), "MainID=?", obj1.MainID);
         }
 
-        public bool Update(o_doc_small_items obj1, string fieldList)
-        {
-            return db_Command.Update(Table, obj1, fieldList, "MainID=?", obj1.MainID);
-        }
-
         public bool Delete(string str_MainID)
         {
-            int id;
-            int.TryParse(str_MainID, out id);
-            return db_Command.Execute("DELETE FROM " + Table + " WHERE MainID=?", id);
+            return db_Command.Execute("DELETE FROM " + Table + " WHERE MainID=?", SqlCond.Id(str_MainID));
         }
 
         public DataSet SelectAll()
@@ -51,9 +39,7 @@ namespace Parameters
 
         public DataSet SelectByID(string str_MainID)
         {
-            int id;
-            int.TryParse(str_MainID, out id);
-            return db_Command.Select("SELECT * FROM " + Table + " WHERE MainID=?", id);
+            return db_Command.Select("SELECT * FROM " + Table + " WHERE MainID=?", SqlCond.Id(str_MainID));
         }
 
         public DataSet SelectByClass(string className)

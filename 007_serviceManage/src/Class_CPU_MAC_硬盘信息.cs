@@ -22,20 +22,5 @@ namespace service_Manage
                 return false;
             }
         }
-
-        public static string Get_系统注册表值(string root, string key, string name, string defaultValue)
-        {
-            try
-            {
-                using (RegistryKey reg = Registry.LocalMachine.OpenSubKey(root + "\\" + key))
-                {
-                    return reg == null ? defaultValue : reg.GetValue(name, defaultValue).ToString();
-                }
-            }
-            catch
-            {
-                return defaultValue;
-            }
-        }
     }
 }

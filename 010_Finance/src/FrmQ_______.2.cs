@@ -42,7 +42,7 @@ namespace Finance
                     progressBar2.Value = inx;
                 }
 
-                lb_检索位置2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6716) + Convert.ToString(_dt_顾客应收2.Rows[inx]["顾客ID"]);
+                lb_检索位置2.Text = TextMsg(6716) + Convert.ToString(_dt_顾客应收2.Rows[inx]["顾客ID"]);
 
                 // Whatever the check writes into deci_统计应付额 becomes the mismatch row's diff.
                 if (!Common.CheckData.Check_应收_By票(Convert.ToString(_dt_顾客应收2.Rows[inx]["顾客ID"]),
@@ -63,8 +63,8 @@ namespace Finance
             // when Maximum equals that count.
             if (progressBar2.Value == progressBar2.Maximum)
             {
-                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6736);
-                lb_检索位置2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6748);
+                btn_控制进度条2.Text = TextMsg(6736);
+                lb_检索位置2.Text = TextMsg(6748);
             }
         }
  
@@ -84,7 +84,7 @@ namespace Finance
         {
             // The button text is the state: start, then running, paused or finished. Each branch
             // sets the next text and returns.
-            if (btn_控制进度条2.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5666))
+            if (btn_控制进度条2.Text == TextMsg(5666))
             {
                 Star_搜素异常应付2();
                 // If the bar is already full after the search starts, nothing is checked.
@@ -93,30 +93,30 @@ namespace Finance
                     return;
                 }
                 _bl_执行2 = true;
-                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6760);
+                btn_控制进度条2.Text = TextMsg(6760);
                 Check_应付与统计应付2();
                 return;
             }
 
-            if (btn_控制进度条2.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6760))
+            if (btn_控制进度条2.Text == TextMsg(6760))
             {
                 _bl_执行2 = false;
-                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6768);
+                btn_控制进度条2.Text = TextMsg(6768);
                 return;
             }
 
-            if (btn_控制进度条2.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6768))
+            if (btn_控制进度条2.Text == TextMsg(6768))
             {
                 _bl_执行2 = true;
-                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6760);
+                btn_控制进度条2.Text = TextMsg(6760);
                 Check_应付与统计应付2();
                 return;
             }
 
-            if (btn_控制进度条2.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6736))
+            if (btn_控制进度条2.Text == TextMsg(6736))
             {
                 Clear_变量2();
-                btn_控制进度条2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5666);
+                btn_控制进度条2.Text = TextMsg(5666);
                 return;
             }
         }
@@ -210,7 +210,7 @@ namespace Finance
             // A null result only shows a message and opens no dialog.
             if (dst == null)
             {
-                MessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(7068));
+                MessageBox.Show(TextMsg(7068));
                 return;
             }
 
@@ -220,6 +220,14 @@ namespace Finance
             frmD_提示._is_询问 = false;
 
             frmD_提示.ShowDialog();
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string TextMsg(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

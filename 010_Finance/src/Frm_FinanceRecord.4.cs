@@ -60,7 +60,7 @@ namespace Finance
 
             lb_预付款.Text = hj_预付款.ToString("N2");
 
-            hj_库存 = DataType.decimal_from_obj(base_db.dbFunction.GetDecimalValue("select sum(库存金额) from goodsstock"));
+            hj_库存 = base_db.dbFunction.GetDecimalValue("select sum(库存金额) from goodsstock");
 
             // Receivables and prepayments count as assets; payables and advance receipts are
             // subtracted. Example: cash 100, bank 200, fixed 300, receivable 50, payable 30, stock

@@ -17,21 +17,21 @@ namespace Finance
         {
             decimal deci_现金 = 0;
 
-            if (cb_收款方式1.Text == (string)DecodeString(2076))
+            if (cb_收款方式1.Text == ResText(2076))
             {
                 deci_现金 = Convert.ToDecimal(txt_收款1.Text);
             }
-            else if (cb_收款方式2.Text == (string)DecodeString(2076))
+            else if (cb_收款方式2.Text == ResText(2076))
             {
                 deci_现金 = Convert.ToDecimal(txt_收款2.Text);
             }
-            else if (cb_收款方式3.Text == (string)DecodeString(2076))
+            else if (cb_收款方式3.Text == ResText(2076))
             {
                 deci_现金 = Convert.ToDecimal(txt_收款3.Text);
             }
 
             // Absolute values are compared so the rule also holds for return slips, where amounts
-            // are negative. Only the first row whose method is (string)DecodeString(2076), in the order 1, 2,
+            // are negative. Only the first row whose method is ResText(2076), in the order 1, 2,
             // 3, counts as cash.
             if (Math.Abs(deci_现金) >= Math.Abs(deci_找零))
             {
@@ -42,11 +42,11 @@ namespace Finance
             // when there is no positive cash amount.
             if (deci_现金 > 0)
             {
-                MessageBox.Show((string)DecodeString(10744), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(ResText(10744), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
             {
-                MessageBox.Show((string)DecodeString(10708), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(ResText(10708), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             return false;
         }
@@ -61,14 +61,14 @@ namespace Finance
             // visible.
             if (cb_收款方式1.Text == "")
             {
-                MessageBox.Show((string)DecodeString(10776),
-                                (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(ResText(10776),
+                                ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             if (txt_收款1.Text == "")
             {
-                MessageBox.Show((string)DecodeString(10802),
-                                (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(ResText(10802),
+                                ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txt_收款1.Focus();
                 return false;
             }
@@ -77,23 +77,23 @@ namespace Finance
             {
                 if (cb_收款方式2.Text == "")
                 {
-                    MessageBox.Show((string)DecodeString(10776),
-                                    (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ResText(10776),
+                                    ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     cb_收款方式2.Focus();
                     return false;
                 }
                 // Duplicates are detected by the method id in Tag, not by the shown text.
                 if (Convert.ToInt32(cb_收款方式1.Tag) == Convert.ToInt32(cb_收款方式2.Tag))
                 {
-                    MessageBox.Show((string)DecodeString(10820),
-                                    (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ResText(10820),
+                                    ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     cb_收款方式2.Focus();
                     return false;
                 }
                 if (txt_收款2.Text == "")
                 {
-                    MessageBox.Show((string)DecodeString(10802),
-                                    (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ResText(10802),
+                                    ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txt_收款2.Focus();
                     return false;
                 }
@@ -103,29 +103,29 @@ namespace Finance
             {
                 if (cb_收款方式3.Text == "")
                 {
-                    MessageBox.Show((string)DecodeString(10776),
-                                    (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ResText(10776),
+                                    ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     cb_收款方式3.Focus();
                     return false;
                 }
                 if (Convert.ToInt32(cb_收款方式1.Tag) == Convert.ToInt32(cb_收款方式3.Tag))
                 {
-                    MessageBox.Show((string)DecodeString(10820),
-                                    (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ResText(10820),
+                                    ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     cb_收款方式3.Focus();
                     return false;
                 }
                 if (Convert.ToInt32(cb_收款方式2.Tag) == Convert.ToInt32(cb_收款方式3.Tag))
                 {
-                    MessageBox.Show((string)DecodeString(10820),
-                                    (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ResText(10820),
+                                    ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     cb_收款方式3.Focus();
                     return false;
                 }
                 if (txt_收款3.Text == "")
                 {
-                    MessageBox.Show((string)DecodeString(10802),
-                                    (string)DecodeString(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ResText(10802),
+                                    ResText(10794), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txt_收款3.Focus();
                     return false;
                 }
@@ -153,20 +153,20 @@ namespace Finance
 
             bool isOk = true;
 
-            if (cb_收款方式1.Text == (string)DecodeString(10848))
+            if (cb_收款方式1.Text == ResText(10848))
             {
                 isOk = false;
             }
             if (pl_2种付款.Visible)
             {
-                if (cb_收款方式2.Text == (string)DecodeString(10848))
+                if (cb_收款方式2.Text == ResText(10848))
                 {
                     isOk = false;
                 }
             }
             if (pl_3种付款.Visible)
             {
-                if (cb_收款方式3.Text == (string)DecodeString(10848))
+                if (cb_收款方式3.Text == ResText(10848))
                 {
                     isOk = false;
                 }
@@ -174,7 +174,7 @@ namespace Finance
 
             if (!isOk)
             {
-                MessageBox.Show((string)DecodeString(10860));
+                MessageBox.Show(ResText(10860));
             }
 
             return isOk;
@@ -222,7 +222,7 @@ namespace Finance
                 decimal deci_所需积分 = _积分折现金额 * Frame.global_Set.JiFen_ZheXian;
                 if (deci_所需积分 > _oCustomer.积分)
                 {
-                    MessageBox.Show((string)DecodeString(10910));
+                    MessageBox.Show(ResText(10910));
                     return;
                 }
             }
@@ -232,15 +232,15 @@ namespace Finance
                 return;
             }
 
-            string str_msg = (string)DecodeString(10936);
+            string str_msg = ResText(10936);
             // The discount is named in the prompt only when its text is neither empty nor
-            // (string)DecodeString(2932).
-            if (txt_优惠.Text.Trim() != (string)DecodeString(2932)
+            // ResText(2932).
+            if (txt_优惠.Text.Trim() != ResText(2932)
                 && txt_优惠.Text.Trim() != "")
             {
-                str_msg = (string)DecodeString(10954) + txt_优惠.Text + (string)DecodeString(10964);
+                str_msg = ResText(10954) + txt_优惠.Text + ResText(10964);
             }
-            if (MessageBox.Show(str_msg, (string)DecodeString(10794),
+            if (MessageBox.Show(str_msg, ResText(10794),
                                 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) ==
                 DialogResult.Cancel)
             {
@@ -269,7 +269,7 @@ namespace Finance
 
             // These two slip types are recorded as return payments. Every other type is recorded
             // as sales receipts.
-            if (_PiaoType == (string)DecodeString(2886) || _PiaoType == (string)DecodeString(10142))
+            if (_PiaoType == ResText(2886) || _PiaoType == ResText(10142))
             {
                 stru_销售收款.财务记录类型 = enumFinanceRec.退货付款;
             }
@@ -311,7 +311,7 @@ namespace Finance
         private decimal return_积分折现金额()
         {
             // If more than one visible row uses points, the last one wins.
-            string str_积分折现文本 = (string)DecodeString(10982);
+            string str_积分折现文本 = ResText(10982);
             decimal deci_积分折现的金额 = 0;
             if (cb_收款方式1.Text == str_积分折现文本)
             {
@@ -371,6 +371,14 @@ namespace Finance
             }
 
             return deci_欠款;
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string ResText(int id)
+        {
+            return (string)DecodeString(id);
         }
     }
 }

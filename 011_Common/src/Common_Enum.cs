@@ -12,7 +12,6 @@ namespace Common
         prType_直接打印,
 
         预览 = prType_预览_打印,
-        Preview = prType_预览_打印,
         需要预览 = prType_预览_打印,
         直接打印 = prType_直接打印,
         打印 = prType_直接打印,
@@ -25,12 +24,10 @@ namespace Common
         重复打印,
         用友通用表头打印,
         横向,
-        收款凭证,
         收付款_对外单位,
         所见所得,
         审核小票,
         固定表头和底部,
-        公共付款对话框,
     }
 
     /// <summary>
@@ -78,14 +75,12 @@ namespace Common
         职员 = EmployeeName,
 
         // Names for a free-text combo: no list is filled, as with none.
-        所有 = none,
         没有限制 = none,
         String = none,
         Str = none,
         Text = none,
         字符串 = none,
         字符 = none,
-        汉字 = none,
         中文和英文和数字 = none,
         备注 = none,
         option = none,
@@ -111,12 +106,9 @@ namespace Common
         退货单,
         进货,
         入库,
-        成本,
-        供应商,
         生产加工,
         全部,
         所有商品,
-        按条形码号进入,
     }
 
     /// <summary>

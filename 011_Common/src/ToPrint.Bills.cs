@@ -235,8 +235,7 @@ namespace Common
 
             Frm_PrintBase frm = new Frm_PrintBase("销售重复打印单", "收款收据", printtype);
             SetPrintData(frm, dt);
-            frm.ShowDialog();
-            frm.Dispose();
+            ShowBill(frm, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

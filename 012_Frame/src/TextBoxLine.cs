@@ -69,12 +69,6 @@ namespace Frame
             set { this.WatermarkText = value; }
         }
 
-        public string s_Text
-        {
-            get { return this.Text; }
-            set { this.Text = value; }
-        }
-
         /// <summary>
         /// Puts text in the box without raising TextChanged, so handlers that react to typing don't
         /// run.

@@ -237,7 +237,7 @@ namespace Query
                 {
                     lb_提示信息.Text = GetString(40504);
                 }
-                else if (is_商品设置不符())
+                else if (is_商品设置不符(_oG))
                 {
                     lb_提示信息.Text = GetString(40566);
                 };
@@ -300,13 +300,13 @@ namespace Query
         }
 
         /// <summary>
-        /// True when the goods record now stored counts stock differently from the one the query
-        /// was made for: stock counting or serial numbers switched since it was selected.
+        /// True when the goods record now stored (current, as refresh_合计 has just reloaded it)
+        /// counts stock differently from the one the query was made for: stock counting or serial
+        /// numbers switched since it was selected.
         /// </summary>
-        private bool is_商品设置不符()
+        private bool is_商品设置不符(Parameters.o_Goods current)
         {
-            Parameters.o_Goods current = Parameters.biz_Goods.Query_oByID(_oGoods.商品ID.ToString());
-            return current != null && (current.不计算库存 != _oGoods.不计算库存 || current.启用序列号 != _oGoods.启用序列号);
+            return current.不计算库存 != _oGoods.不计算库存 || current.启用序列号 != _oGoods.启用序列号;
         }
 
         /// <summary>

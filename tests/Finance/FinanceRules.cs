@@ -10,7 +10,7 @@ namespace Tests
     public class FinanceRules
     {
         [Fact]
-        public void Only_purchases_and_settlements_may_leave_a_debt_and_pay_nothing_now()
+        public void Only_purchases_and_settlements_may_leave_a_debt_and_only_sales_and_receipts_take_a_typed_discount()
         {
             Rule_公共付款 purchase = new Rule_公共付款(enumFinanceRec.配件采购);
             Assert.True(purchase.is允许欠款);
@@ -30,11 +30,8 @@ namespace Tests
                 Assert.False(rule.is允许优惠);
                 Assert.False(rule.is允许0付款);
             }
-        }
 
-        [Fact]
-        public void Sales_and_other_receipts_take_a_typed_discount_and_returns_none()
-        {
+            // A typed discount: sales and other receipts, not returns.
             Assert.True(new Rule_公共付款(enumFinanceRec.配件销售).Is优惠手输入);
             Assert.True(new Rule_公共付款(enumFinanceRec.其他收款).Is优惠手输入);
             Assert.False(new Rule_公共付款(enumFinanceRec.配件退货).Is优惠手输入);

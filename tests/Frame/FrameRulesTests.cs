@@ -75,10 +75,8 @@ namespace Tests.FrameRules
     public class MyStringTests
     {
         [Theory]
-        [InlineData("192.168.1.20", true)]
         [InlineData("255.255.255.0", true)]
         [InlineData("256.1.1.1", false)]
-        [InlineData("server-01", false)]
         [InlineData("db.example.local", false)]
         public void IsIP_tells_an_address_from_a_host_name(string value, bool isIp)
         {

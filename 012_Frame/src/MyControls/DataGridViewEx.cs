@@ -194,7 +194,7 @@ namespace Frame
             {
                 foreach (DataRow row in table.Select(filter))
                 {
-                    sum += ToDecimal(row[columnName]);
+                    sum += DataType.decimal_from_obj(row[columnName]);
                 }
                 return sum;
             }
@@ -206,7 +206,7 @@ namespace Frame
             {
                 if (!row.IsNewRow)
                 {
-                    sum += ToDecimal(row.Cells[columnName].Value);
+                    sum += DataType.decimal_from_obj(row.Cells[columnName].Value);
                 }
             }
             return sum;
@@ -218,12 +218,6 @@ namespace Frame
         public decimal sumColText(string columnName, string filter)
         {
             return SumColumn(columnName, filter);
-        }
-
-        private static decimal ToDecimal(object value)
-        {
-            decimal number;
-            return value != null && value != DBNull.Value && decimal.TryParse(value.ToString(), out number) ? number : 0;
         }
     }
 }
