@@ -19,7 +19,7 @@ namespace service_Manage
 
             str_压缩文件 = Application.StartupPath + @"\压缩\";
 
-            if (File.Exists(str_压缩文件))
+            if (Directory.Exists(str_压缩文件))
             {
                 try
                 {

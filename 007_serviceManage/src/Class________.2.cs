@@ -64,20 +64,20 @@ namespace service_Manage
                         if (list2.Count >= 4)
                         {
                             DataRow row = table.NewRow();
-                            row["ServerID"] = int_备份服务器ID;
+                            row["备份服务器ID"] = int_备份服务器ID;
                             DateTime time = DataType.strToDatetime(Biz_Common.Convert_日期格式(list2[0]) + " " + list2[1]);
-                            row["BackupTime"] = time;
+                            row["备份日期"] = time;
                             try
                             {
                                 // Bytes to megabytes: 1048576 = 1024 × 1024, so 5242880 bytes
                                 // gives 5. If parsing fails, the exception is swallowed and
-                                // FileSize stays DBNull.
-                                row["FileSize"] = DataType.strToDecimal(list2[2]) / 1048576M;
+                                // 文件大小 stays DBNull.
+                                row["文件大小"] = DataType.strToDecimal(list2[2]) / 1048576M;
                             }
                             catch
                             {
                             }
-                            row["FileName"] = list2[3];
+                            row["文件名"] = list2[3];
                             table.Rows.Add(row);
                         }
                     }
@@ -97,25 +97,25 @@ namespace service_Manage
 
             DataColumn column = new DataColumn();
             column.DataType = typeof(int);
-            column.ColumnName = "ServerID";
+            column.ColumnName = "备份服务器ID";
             column.ReadOnly = true;
             table.Columns.Add(column);
 
             column = new DataColumn();
             column.DataType = typeof(DateTime);
-            column.ColumnName = "BackupTime";
+            column.ColumnName = "备份日期";
             column.ReadOnly = true;
             table.Columns.Add(column);
 
             column = new DataColumn();
             column.DataType = typeof(string);
-            column.ColumnName = "FileName";
+            column.ColumnName = "文件名";
             column.ReadOnly = true;
             table.Columns.Add(column);
 
             column = new DataColumn();
             column.DataType = typeof(decimal);
-            column.ColumnName = "FileSize";
+            column.ColumnName = "文件大小";
             column.ReadOnly = true;
             table.Columns.Add(column);
 

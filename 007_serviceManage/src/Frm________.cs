@@ -652,15 +652,13 @@ namespace service_Manage
             // effect.
             if (cb_日期条件.Text != enum_日期条件.全部.ToString())
             {
-                // The filter uses the column 日期, so the listed table must have it besides the 备份日期
-                // shown in the grid.
-                str_Filter = "[日期] >= #" + dt左日期.ToString("yyyy-MM-dd") + "#";
-                str_Filter = str_Filter + " and [日期] < #" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd") + "#";
+                str_Filter = "[备份日期] >= #" + dt左日期.ToString("yyyy-MM-dd") + "#";
+                str_Filter = str_Filter + " and [备份日期] < #" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd") + "#";
 
                 dv.RowFilter = str_Filter;
             }
 
-            dv.Sort = "[日期] Desc";
+            dv.Sort = "[备份日期] Desc";
 
 
             if (dv.Count < 1)

@@ -78,7 +78,7 @@ namespace service_Manage
                         ls_str[2] = "-ep"; //命令选项,压缩所有文件（不包含路径名）。
                         ls_str[3] = sourceFileOrPath;
                         ls_str[4] = " -y";
-                        String parameter = String.Concat(ls_str);
+                        String parameter = String.Join(" ", ls_str);
                         // An empty password means no -p switch is added.
                         if (password != "") //如果有密码
                             parameter += " -p" + formatargs(password);
@@ -159,7 +159,7 @@ namespace service_Manage
                     ls_str[2] = "";
                     ls_str[3] = unRarFiles_Path;// 解压路径  
                     ls_str[4] = " -y";  //命令选项:'-y' 表示解压时忽略提示信息；
-                    String parameter = String.Concat(ls_str);
+                    String parameter = String.Join(" ", ls_str);
 
                     if (password != "")
                         parameter += " -p" + formatargs(password);    //有密码添加密码

@@ -1,13 +1,17 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 using SM = service_Manage;
 
 namespace Tests
 {
     /// <summary>
-    /// Rules of service_Manage that run without a database or a server: its settings cipher and the
-    /// once-a-day cloud backup bookkeeping.
+    /// Rules of service_Manage that run without a database or a server: its settings cipher, the
+    /// once-a-day cloud backup bookkeeping, and the backup windows' file list.
     /// </summary>
     public class ServiceManageRules : IDisposable
     {
@@ -110,6 +114,39 @@ namespace Tests
             SM.global_Set.Cloud_卡号 = ",,";
             SM.global_Set.Cloud_密码 = ",,";
             Assert.Equal("", SM.Class_云备份参数管理.Check_检查必备参数_云备份());
+        }
+
+        [Fact]
+        public void The_backup_windows_open_and_show_the_cloud_file_list_newest_first()
+        {
+            DataTable list = (DataTable)typeof(SM.Class_云还原功能函数)
+                .GetMethod("newDataTable_备份列表", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            using (var frm = new SM.Frm_管理互联网备份())
+            using (var rented = new SM.Frm_备份管理_租用服务器())
+            {
+                // Both windows' grids read the columns the cloud listing builds.
+                foreach (Form f in new Form[] { frm, rented })
+                {
+                    var grid = (DataGridView)f.GetType().GetField("dgv_云文件列表", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    foreach (DataGridViewColumn c in grid.Columns)
+                    {
+                        Assert.True(list.Columns.Contains(c.DataPropertyName), c.DataPropertyName);
+                    }
+                }
+                foreach (int days in new[] { -3, 2, -1 })
+                {
+                    DataRow row = list.NewRow();
+                    row["备份服务器ID"] = 1;
+                    row["备份日期"] = DateTime.Today.AddDays(days);
+                    row["文件名"] = "f" + days;
+                    list.Rows.Add(row);
+                }
+
+                // The window's date filter keeps what is up to today, newest first.
+                var shown = (DataTable)typeof(SM.Frm_管理互联网备份).GetMethod("retrun_过滤云文件列表", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { list });
+                Assert.Equal(new[] { "f-1", "f-3" }, shown.Rows.Cast<DataRow>().Select(r => (string)r["文件名"]));
+            }
         }
     }
 }

@@ -26,5 +26,14 @@ namespace service_Manage
             }
             base.OnFormClosing(e);
         }
+
+        /// <summary>
+        /// Lets go of the owner once closed, as FrmD_基础对话框 does.
+        /// </summary>
+        protected override void OnClosed(System.EventArgs e)
+        {
+            base.OnClosed(e);
+            this.Owner = null;
+        }
     }
 }
