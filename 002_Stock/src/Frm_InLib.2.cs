@@ -72,7 +72,7 @@ namespace Stock
                 if (!testSomething.dai_ma_right())
                 {
                     db_Soldalix_In p = new db_Soldalix_In();
-                    DateTime dt = DateTime.Now;
+                    DateTime dt = testSomething.getNow_RRQQ();
                     if (p.isOverMonthSix(dt))
                         testSomething._testHenHao = false;
                 }

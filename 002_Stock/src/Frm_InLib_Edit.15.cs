@@ -135,13 +135,13 @@ namespace Stock
             }
 
             // Any non-empty message from the reversal stops here.
-            if (oPiaoIn.入库方式 != "报损单" && oPiaoIn.入库方式 != "报溢单")
+            if (_oPiaoIn.入库方式.ToString() == GetString(32860) || _oPiaoIn.入库方式.ToString() == GetString(32956))
             {
-                str = Parameters.CaiGou.采购入库.UnAuditing_采购入库_采购退货(oPiaoIn.入库票ID.ToString());
+                str = (string)UnAuditPurchaseInOrReturn(_oPiaoIn.入库票ID.ToString());
             }
             else
             {
-                str = Parameters.CaiGou.采购入库.UnAuditing_报损_报溢(oPiaoIn.入库票ID.ToString());
+                str = (string)UnAuditLossOrOverflow(_oPiaoIn.入库票ID.ToString());
             }
             if (str != "")
             {

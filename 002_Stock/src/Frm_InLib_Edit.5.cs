@@ -60,6 +60,9 @@ namespace Stock
                     dgv_Main.Columns[GetString(5260)].Visible = false;
                     dgv_Main.Columns[GetString(8634)].Visible = false;
                     lb_金额.Visible = txt_金额.Visible = false;
+                    // The grid-settings scheme name is extended with a suffix, so each rights or
+                    // type combination keeps its own layout.
+                    this.dgvToolButton_表格设置.txt_FenAn = this.dgvToolButton_表格设置.txt_FenAn + GetString(33056);
                 }
 
                 btn_小资料.Set_资料分类 = Small_Class.进货;
@@ -113,10 +116,16 @@ namespace Stock
                 dgv_Main.Columns[GetString(5260)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
+            this.dgvToolButton_表格设置.txt_FenAn = this.dgvToolButton_表格设置.txt_FenAn + GetString(33072);
+
             if (!global_Set.Is_启用有效期)
             {
                 dgv_Main.Columns[GetString(8680)].Visible = false;
+                this.dgvToolButton_表格设置.txt_FenAn = this.dgvToolButton_表格设置.txt_FenAn + GetString(11476);
             }
+
+            if (global_Set.en_版本名称.ToString() == GetString(3164))
+                this.dgvToolButton_表格设置.txt_FenAn = this.dgvToolButton_表格设置.txt_FenAn + GetString(11488);
             #endregion 
             return "";
         }

@@ -12,8 +12,7 @@ namespace Stock
         private bool saveRow(DataGridViewRow row, string editType)
         {
             o_Soldalix_InNew oSoldalix_InNew = new o_Soldalix_InNew();    //数据表 库存帐
-            // These integer cells must hold digits. An empty cell gives "" here, and Int32.Parse
-            // throws on it.
+            // strToInt reads an empty or non-numeric cell as 0, as a new line with no ID yet has.
             oSoldalix_InNew.入库帐ID = Frame.DataType.strToInt(getCellText(row.Cells[入库帐ID.Name]));
             oSoldalix_InNew.入库票ID = Frame.DataType.strToInt(getCellText(row.Cells[入库票ID.Name]));
             oSoldalix_InNew.商品ID = Frame.DataType.strToInt(getCellText(row.Cells[商品ID.Name]));

@@ -425,6 +425,9 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)] internal static int GetPiaoID(object state) {
             return ((State_PiaoOut)state).PiaoID;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)] internal static object LoadPiao(object cond) {
+            return Parameters.biz_Piao_Out.Query_oByCond((string)cond);
+        }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static Enum_State GetState(object state) {
             return ((State_PiaoOut)state).State;
         }

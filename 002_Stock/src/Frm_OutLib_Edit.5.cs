@@ -40,7 +40,7 @@ namespace Stock
                 }
                 // The ticket is reloaded after saving so the form holds the stored state,
                 // including any ID assigned by the save.
-                _oPiaoOut = biz_Piao_Out.Query_oByID(_state_PiaoOut.PiaoID.ToString());
+                _oPiaoOut = (o_Piao_Out)LoadPiao(GetString(12846) + GetPiaoID(_state_PiaoOut).ToString());
                 if (_oPiaoOut == null)
                 {
                     System.Windows.Forms.MessageBox.Show(GetString(12864), GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -84,7 +84,7 @@ namespace Stock
         {
             if (dgv_Main.Rows.Count < 1) return;
             if (dgv_Main.CurrentRow == null) return;
-            if (_oPiaoOut != null && _oPiaoOut.票状态 == FrmState.审) return;
+            if (_oPiaoOut != null && _oPiaoOut.票状态 == GetString(12986)) return;
             string colName = dgv_Main.Columns[e.ColumnIndex].Name;
             DataGridViewRow row = dgv_Main.Rows[e.RowIndex];
             if (colName == GetString(8600) && !dgv_Main.CurrentRow.IsNewRow && row.Cells[GetString(2874)].Value != null)

@@ -213,13 +213,27 @@ namespace Stock
             }
 
             // The selected ID is read from whichever view is active, icon list or grid.
-            if (tab_订单.SelectedTab == tab_已审核)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
-                PiaoOut_ID = Get_选中ID(lstv_已审核, dgv_订单审核, 订单审核_订单票ID);
+                if (tab_订单.SelectedTab == tab_已审核)
+                {
+                    PiaoOut_ID = Convert.ToInt32(lstv_已审核.SelectedItems[0].Name);
+                }
+                else if (tab_订单.SelectedTab == tab_完成)
+                {
+                    PiaoOut_ID = Convert.ToInt32(lstv_已完成.SelectedItems[0].Name);
+                }
             }
-            else if (tab_订单.SelectedTab == tab_完成)
+            else
             {
-                PiaoOut_ID = Get_选中ID(lstv_已完成, dgv_订单完成, 订单完成_订单票ID);
+                if (tab_订单.SelectedTab == tab_已审核)
+                {
+                    PiaoOut_ID = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells[(string)GEGu58ADoji6RZunvDD(19316)].Value.ToString());
+                }
+                else if (tab_订单.SelectedTab == tab_完成)
+                {
+                    PiaoOut_ID = Convert.ToInt32(dgv_订单完成.SelectedRows[0].Cells[(string)GEGu58ADoji6RZunvDD(23014)].Value.ToString());
+                }
             }
 
             panel_Top.Visible = true;
@@ -284,6 +298,11 @@ namespace Stock
 
             #region 2.过滤参数
             string str_state = (string)GEGu58ADoji6RZunvDD(29248);
+
+            // The user filter is appended only when a user ID is set and filtering by user is on:
+            // an operator without the right to see every department's slips sees only his own.
+            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("单据类", "都可查询所有部门全仓库"))
+                str_state = str_state + (string)GEGu58ADoji6RZunvDD(82) + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
 
             str_state += (string)GEGu58ADoji6RZunvDD(29270);
             #endregion

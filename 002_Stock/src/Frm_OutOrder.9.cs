@@ -75,7 +75,8 @@ namespace Stock
         }
 
         /// <summary>
-        /// One order as an item of the icon lists: number, customer and amount, its ID in Tag.
+        /// One order as an item of the icon lists: number, customer and amount, its ID in Tag and
+        /// Name (Close_出库单 reads the Name).
         /// </summary>
         private ListViewItem Get_订单项(DataRow dataRow, ListView lstv, string imageKey)
         {
@@ -89,6 +90,7 @@ namespace Stock
                 "订单金额:" + Frame.DataType.decimal_from_obj(dataRow["订单金额"]).ToString("0.00") + "-品种数:" + dataRow["品种数"].ToString()
             });
             listViewItem.Tag = dataRow["订单票ID"];
+            listViewItem.Name = dataRow["订单票ID"].ToString();
             listViewItem.ImageKey = imageKey;
             listViewItem.Group = lstv.Groups[0];
             return listViewItem;

@@ -281,9 +281,18 @@ namespace Stock
 
             _isHave_单据反审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "反审核");
 
+            _isHave_表格工具使用权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("表格工具权限", "使用");
+
             //直接权限
 
             this.btn_反审核.Visible = _isHave_单据反审核权;
+
+            // The tool button of dgv_订单对应的销售单 is not switched here; Frm_InOrder_Load has
+            // switched it with the other four.
+            this.dgvToolButton_订单草稿.Visible = _isHave_表格工具使用权;
+            this.dgvToolButton_订单审核.Visible = _isHave_表格工具使用权;
+            this.dgvToolButton_订单生成销售单.Visible = _isHave_表格工具使用权;
+            this.dgvToolButton_订单完成.Visible = _isHave_表格工具使用权;
         }
 
 

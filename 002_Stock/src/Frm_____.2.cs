@@ -106,8 +106,8 @@ namespace Stock
                 oPanJallabex = new o_PanJallabex();
                 oPanJallabex.开始日期 = DateTime.Now; // 刷新盘点时间
                 oPanJallabex.盘点结束 = 0;
-                // Frm_CheckLib tells a simple count from a batch count by this remark.
-                oPanJallabex.备注 = Parameters.My_System.盘点票模式.简易盘点;
+                // 盘点单位_面向库存 is kept in 备注, where Frm_CheckLib looks for the simple-count mark.
+                oPanJallabex.备注 = Res.data(4778);
                 oPanJallabex.区分供应商 = _区分供应商;
                 oPanJallabex.区分批号 = _区分批号;
                 if (biz_PanJallabex.Add(oPanJallabex, ref iID_盘点) == false)

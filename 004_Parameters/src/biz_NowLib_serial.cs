@@ -28,11 +28,12 @@ namespace Parameters
         }
 
         /// <summary>
-        /// Deletes the stored serial; the goods record is left as it is.
+        /// Deletes the stored serial; once its goods has no serial left, the goods record's
+        /// 启用序列号 is cleared.
         /// </summary>
         public static bool delete_删除列号并更新商品资料状态(string str_序列号)
         {
-            return Delete(str_序列号);
+            return new db_NowLib_serial().Delete_并更新商品(str_序列号);
         }
 
         public static o_NowLib_serial Query_oByCond(string cond)

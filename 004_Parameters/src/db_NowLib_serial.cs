@@ -35,6 +35,20 @@ namespace Parameters
             return db_Command.Execute("DELETE FROM " + Table + " WHERE 序列号=?", str_序列号);
         }
 
+        /// <summary>
+        /// Deletes the serial, then clears goods.启用序列号 of its goods when no serial of that goods
+        /// is stored any more.
+        /// </summary>
+        public bool Delete_并更新商品(string str_序列号)
+        {
+            DataSet ds = db_Command.Select("SELECT 商品ID FROM " + Table + " WHERE 序列号=?", str_序列号);
+            if (!Delete(str_序列号))
+                return false;
+            if (ds == null || Select_商品序列号数(ds.Tables[0].Rows[0][0].ToString()) > 0)
+                return true;
+            return db_Command.Execute("UPDATE goods SET 启用序列号=0 WHERE 商品ID=?", ds.Tables[0].Rows[0][0]);
+        }
+
         public DataSet SelectByCond(string cond)
         {
             return db_Command.Select("SELECT * FROM " + Table + SqlCond.Where(cond));

@@ -22,20 +22,25 @@ namespace Parameters
             + " from Soldalix_In left join goods on Soldalix_In.商品ID=goods.商品ID";
 
         /// <summary>
-        /// Trial check: true once the first stock-in line is at least 180 days old and stock was
-        /// taken in on more than 120 days.
+        /// Trial check: true once a stock-in line lies at least 180 calendar days before dtNow and
+        /// stock was taken in on more than 120 days. The SQL runs on SQL Server and Access alike.
         /// </summary>
         public bool isOverMonthSix(DateTime dtNow)
         {
             int num600180 = 180;
             int num600200 = 120;
-            int compareDate = dbFunction.GetIntValue("select datediff(day,min(时间),getdate()) from Soldalix_In");
-            if (compareDate < num600180)
+            int compareDate = Count("select count(*) from Soldalix_In where 时间<?", dtNow.Date.AddDays(1 - num600180));
+            if (compareDate < 1)
                 return false;
-            int todayDate = dbFunction.GetIntValue("select count(distinct convert(varchar(10),时间,120)) from Soldalix_In");
+            int todayDate = Count("select count(*) from (select distinct year(时间) as y,month(时间) as m,day(时间) as d from Soldalix_In) as t");
             if (todayDate > num600200)
                 return true;
             return false;
+        }
+        private static int Count(string sql, params object[] values)
+        {
+            DataSet ds = db_Command.Select(sql, values);
+            return ds == null ? 0 : Frame.DataType.int_from_obj(ds.Tables[0].Rows[0][0]);
         }
         public DataSet SelectBy_InPiaoID(string InPiaoID)
         {

@@ -48,6 +48,8 @@ namespace MainSpace
 
             if (os != null && os.objs != null)
                 _operators = os.objs;
+            // A stopped operator (是否停用 "1", as the operator editor writes it) is not offered.
+            _operators = Array.FindAll(_operators, op => op.是否停用 != "1");
 
             cb_操作员.Items.Clear();
             foreach (o_Operator op in _operators)

@@ -51,6 +51,13 @@ namespace MainSpace
 
         public Frm_TestDog()
         {
+            // Without the right the user is alerted and the constructor returns before
+            // InitializeComponent, so the form has no controls.
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("Frm_TestDog", "TestDog"))
+            {
+                MessageBox.Show("没有此权限！");
+                return;
+            }
             InitializeComponent();
         }
 

@@ -23,7 +23,7 @@ namespace Query
         {
             // Remove detail columns by user rights. Removing a column by name throws if it is not
             // there, so this must run only once per form.
-            if (Frame.global_Set.en_版本名称.ToString() != mGlZR1K5NHp95FD7f5r(24450))
+            if (Parameters.biz_Right.os_NowOperatorRights.GetIndex(mGlZR1K5NHp95FD7f5r(24450)) >= 0)
             {
                 this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(11462));
                 this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(9352));

@@ -1,6 +1,6 @@
 // Stand-in for the obfuscation runtime that the shipped assemblies carried: the hidden-string
-// lookups and the start-up call that the parts name. It decodes nothing: every lookup returns an
-// empty string, and the start-up call does nothing.
+// lookups and the start-up and instance hooks that the parts name. It decodes nothing: every lookup
+// returns an empty string, and the hooks do nothing.
 namespace btFy13pd5uf4WC4h18
 {
     public static class kgbOBx7BanbFa22Hp9
@@ -44,4 +44,13 @@ public static class obfuscator
 public static class Cryptography
 {
     public static string GetString(int id) => "";
+}
+
+// RightManage's db_Right hands each new instance to this hook.
+namespace Parameters
+{
+    public static class db_Right_reg
+    {
+        public static void sToString(object instance) { }
+    }
 }

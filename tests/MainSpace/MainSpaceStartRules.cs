@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Frame;
 using MainSpace;
@@ -11,8 +13,9 @@ namespace Tests
 {
     /// <summary>
     /// Rules of MainSpace's main window that the start rests on and that run without a database:
-    /// a rights entry opens its function through global_Set.CreateObject, and 关闭全部窗口 keeps
-    /// the button window.
+    /// a rights entry opens its function through global_Set.CreateObject, 关闭全部窗口 keeps
+    /// the button window, the login offers no stopped operator, and a form guarded
+    /// by a right stays empty without it.
     /// </summary>
     public class MainSpaceStartRules
     {
@@ -99,6 +102,92 @@ namespace Tests
                 buttons.DeleteMDIViewsALONE();
 
                 Assert.Equal(new Form[] { buttons }, main.MdiChildren);
+            }
+        }
+
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// Runs the action, closing each message box it shows; returns how many it showed.
+        /// </summary>
+        private static int ClosingMessages(Action action)
+        {
+            int shown = 0;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        shown++;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        private static o_Operator Operator(int id, string name, string stopped)
+        {
+            o_Operator op = new o_Operator();
+            op.操作员ID = id;
+            op.姓名 = name;
+            op.密码 = SymmetryCrypt.MD5_Encrypt("1");
+            op.是否停用 = stopped;
+            return op;
+        }
+
+        [Fact]
+        public void The_login_offers_no_stopped_operator()
+        {
+            string savedID = global_Set.sNowOperatorID, savedName = global_Set.sNowOperatorName, savedOffice = global_Set.sNowOfficeID;
+            try
+            {
+                using (FrmLogin frm = new FrmLogin())
+                {
+                    // The operators as biz_Operator hands them over; with no database here, Load keeps them.
+                    typeof(FrmLogin).GetField("_operators", Any).SetValue(frm, new[] {
+                        Operator(1, "停", "1"),
+                        Operator(3, "新", "0") });
+                    typeof(FrmLogin).GetMethod("FrmLogin_Load", Any).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                    ComboBox names = (ComboBox)typeof(FrmLogin).GetField("cb_操作员", Any).GetValue(frm);
+                    ((TextBox)typeof(FrmLogin).GetField("txt_密码", Any).GetValue(frm)).Text = "1";
+                    MethodInfo ok = typeof(FrmLogin).GetMethod("btn_Ok_Click", Any);
+
+                    Assert.Equal(new object[] { "新" }, names.Items.Cast<object>().ToArray());
+
+                    names.SelectedIndex = 0;
+                    Assert.Equal(0, ClosingMessages(() => ok.Invoke(frm, new object[] { frm, EventArgs.Empty })));
+                    Assert.Equal("3", global_Set.sNowOperatorID);
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            }
+            finally
+            {
+                global_Set.sNowOperatorID = savedID;
+                global_Set.sNowOperatorName = savedName;
+                global_Set.sNowOfficeID = savedOffice;
+            }
+        }
+
+        [Fact]
+        public void The_dongle_test_window_without_its_right_alerts_and_stays_empty()
+        {
+            os_Right saved = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right();
+            try
+            {
+                Frm_TestDog frm = null;
+                Assert.Equal(1, ClosingMessages(() => frm = new Frm_TestDog()));
+                Assert.Empty(frm.Controls);
+                frm.Dispose();
+            }
+            finally
+            {
+                biz_Right.os_NowOperatorRights = saved;
             }
         }
     }

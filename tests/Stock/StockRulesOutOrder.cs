@@ -8,7 +8,8 @@ namespace Tests
 {
     /// <summary>
     /// Rules of the sales-order editor that run without a database: pricing a line from its
-    /// discount or price, the check of the lines before a save and the low-price warning.
+    /// discount or price, the check of the lines before a save and the low-price warning; and the
+    /// order list's buttons that the operator's rights show.
     /// </summary>
     public class StockRulesOutOrder
     {
@@ -78,6 +79,39 @@ namespace Tests
                 Assert.Contains("最低限价", both);
                 Assert.DoesNotContain("最低限价", (string)Call(frm, "check_商品低价销售检查_可选结论", 9.5m, 10m, 9m, "A"));
                 Assert.Equal("", Call(frm, "check_商品低价销售检查_可选结论", 10m, 10m, 9m, "A"));
+            }
+        }
+
+        [Fact]
+        public void Without_the_rights_the_order_list_hides_the_unaudit_button_and_the_table_tools()
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
+            Parameters.os_Right before = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right();
+            try
+            {
+                using (Frm_OutOrder frm = new Frm_OutOrder())
+                {
+                    string[] names = { "btn_反审核", "dgvToolButton_订单草稿", "dgvToolButton_订单审核", "dgvToolButton_订单生成销售单", "dgvToolButton_订单完成" };
+                    Control[] controls = Array.ConvertAll(names, n => (Control)typeof(Frm_OutOrder).GetField(n, Any).GetValue(frm));
+                    typeof(Frm_OutOrder).GetField("_isHave_单据反审核权", Any).SetValue(frm, true);
+                    typeof(Frm_OutOrder).GetField("_isHave_表格工具使用权", Any).SetValue(frm, true);
+
+                    typeof(Frm_OutOrder).GetMethod("loadPacket", Any).Invoke(frm, null);
+
+                    Assert.False((bool)typeof(Frm_OutOrder).GetField("_isHave_单据反审核权", Any).GetValue(frm));
+                    Assert.False((bool)typeof(Frm_OutOrder).GetField("_isHave_表格工具使用权", Any).GetValue(frm));
+                    // Out of its panel, a control's Visible is its own setting, not the unshown form's.
+                    foreach (Control c in controls)
+                    {
+                        c.Parent = null;
+                        Assert.False(c.Visible, c.Name);
+                    }
+                }
+            }
+            finally
+            {
+                Parameters.biz_Right.os_NowOperatorRights = before;
             }
         }
     }

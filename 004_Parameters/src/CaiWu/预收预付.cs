@@ -20,7 +20,7 @@ namespace Parameters.CaiWu
             {
                 return "保存预收款记录失败";
             }
-            if (!biz_Customer.Update_顾客("预收款=预收款+" + stru_预收.金额.ToString(), stru_预收.顾客或供应商ID.ToString()))
+            if (!db_Command.Execute("UPDATE T_Customer SET 预收款=预收款+? WHERE 顾客ID=?", stru_预收.金额, stru_预收.顾客或供应商ID))
             {
                 return "保存顾客预收款失败";
             }
@@ -37,7 +37,7 @@ namespace Parameters.CaiWu
             {
                 return "保存预付款记录失败";
             }
-            if (!biz_Supplier.Update_供应商("预付款=预付款+" + stru_预付.金额.ToString(), stru_预付.顾客或供应商ID.ToString()))
+            if (!db_Command.Execute("UPDATE 供应商 SET 预付款=预付款+? WHERE 供应商ID=?", stru_预付.金额, stru_预付.顾客或供应商ID))
             {
                 return "保存供应商预付款失败";
             }

@@ -28,6 +28,11 @@ namespace Frame.MyControls
         private int _int_表格字号;
         private int _int_标题字号;
         public bool is_保存;
+        /// <summary>
+        /// The layout scheme's suffix: it ends the settings key after the function name, so that a
+        /// form keeps one layout for each scheme it sets.
+        /// </summary>
+        public string txt_FenAn = "";
         private bool _is_刚刚点击了取消dgv布局按钮;
         private IContainer components;
         private ContextMenuStrip MenuMain;
@@ -265,7 +270,7 @@ namespace Frame.MyControls
             {
                 // This fails when the form is not a FrmBaseFrame or there is no form. The catch
                 // then gives an empty tag, and the key has no suffix.
-                SaveSetting_选择表 = ((FrmBaseFrame)this.FindForm()).InParameters.FunctionName;
+                SaveSetting_选择表 = ((FrmBaseFrame)this.FindForm()).InParameters.FunctionName + this.txt_FenAn;
             }
             catch (Exception)
             {
