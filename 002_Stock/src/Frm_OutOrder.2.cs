@@ -76,6 +76,12 @@ namespace Stock
             this.do_切换大图标与详细信息列表(this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标 ? this.MenuItem_大图标 : this.MenuItem_详细信息);
 
             this.btn_草稿_Click(this.btn_草稿, EventArgs.Empty);
+
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("浮窗显示票账信息", "浮窗显示票账信息"))
+            {
+                this.lstv_出库单_完成订单.Visible = false;
+                this.panel_right.Visible = false;
+            }
         }
 
         private void Frm_OutOrder_Shown(object sender, EventArgs e)

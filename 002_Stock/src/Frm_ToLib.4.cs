@@ -138,6 +138,12 @@ namespace Stock
         #region 其它事件
         private void btn_详细查询_Click(object sender, EventArgs e)
         {
+            // The query window opens only for users who hold the transfer-query right.
+            if (!biz_Right.os_NowOperatorRights.HaveRight("库存管理", "调库查询"))
+            {
+                MessageBox.Show("没有调库查询权限");
+                return;
+            }
             Query.FrmQ_调库查询 frmCheck = new Query.FrmQ_调库查询();
             frmCheck.ShowDialog();
         }

@@ -326,8 +326,8 @@ namespace Common
                     Parameters.os_CustomerType os4 = biz_CustomerType.QueryAll();
                     this.DataSource = os4.objs;
 
-                    this.DisplayMember = "类型代码";
-                    this.ValueMember = "类型ID";
+                    this.DisplayMember = "类型名称";
+                    this.ValueMember = "顾客类型ID";
 
                     break;
 

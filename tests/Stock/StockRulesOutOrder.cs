@@ -83,7 +83,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Without_the_rights_the_order_list_hides_the_unaudit_button_and_the_table_tools()
+        public void Without_the_rights_the_order_list_hides_the_unaudit_button_the_table_tools_and_the_ticket_panes()
         {
             const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
             Parameters.os_Right before = Parameters.biz_Right.os_NowOperatorRights;
@@ -92,12 +92,12 @@ namespace Tests
             {
                 using (Frm_OutOrder frm = new Frm_OutOrder())
                 {
-                    string[] names = { "btn_反审核", "dgvToolButton_订单草稿", "dgvToolButton_订单审核", "dgvToolButton_订单生成销售单", "dgvToolButton_订单完成" };
+                    string[] names = { "btn_反审核", "dgvToolButton_订单草稿", "dgvToolButton_订单审核", "dgvToolButton_订单生成销售单", "dgvToolButton_订单完成", "lstv_出库单_完成订单", "panel_right" };
                     Control[] controls = Array.ConvertAll(names, n => (Control)typeof(Frm_OutOrder).GetField(n, Any).GetValue(frm));
                     typeof(Frm_OutOrder).GetField("_isHave_单据反审核权", Any).SetValue(frm, true);
                     typeof(Frm_OutOrder).GetField("_isHave_表格工具使用权", Any).SetValue(frm, true);
 
-                    typeof(Frm_OutOrder).GetMethod("loadPacket", Any).Invoke(frm, null);
+                    typeof(Frm_OutOrder).GetMethod("Frm_OutOrder_Load", Any).Invoke(frm, new object[] { frm, EventArgs.Empty });
 
                     Assert.False((bool)typeof(Frm_OutOrder).GetField("_isHave_单据反审核权", Any).GetValue(frm));
                     Assert.False((bool)typeof(Frm_OutOrder).GetField("_isHave_表格工具使用权", Any).GetValue(frm));
