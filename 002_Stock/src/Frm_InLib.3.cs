@@ -121,8 +121,9 @@ namespace Stock
             if (rb_指定日期.Checked)
                 sql1 += " and CONVERT(varchar(10),日期,120)='" + dtp_日期.Value.ToString("yyyy-MM-dd") + "'";
             // Operator ID 0 means no operator filter, even when 只看本人单据 is set.
-            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !Parameters.biz_Right.os_NowOperatorRights.HaveRight("单据类", "都可查询所有部门全仓库"))
-                sql1 += " and 操作员ID=" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
+            int int_本人ID = 本人单据.过滤操作员ID();
+            if (int_本人ID != 0)
+                sql1 += " and 操作员ID=" + int_本人ID.ToString();
             sql1 += " ORDER BY 日期 DESC ";
 
             ds = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).GetDataSet(sql1);

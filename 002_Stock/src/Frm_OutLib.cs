@@ -94,9 +94,10 @@ namespace Stock
             // The data right: without 全仓库查询权, only the machine's own warehouse (as the queries limit it).
             strWhere += string.Format(" and ({0})", biz_Right.os_NowOperatorRights.HaveRight("全仓库查询权", "全仓库查询权") || Frame.global_Set.LimitLibID == 0 ? "1=1" : "仓库ID=" + Frame.global_Set.LimitLibID.ToString());
             // The own-tickets-only filter is added only when a current user ID is set.
-            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("单据类", "都可查询所有部门全仓库"))
+            int int_本人ID = 本人单据.过滤操作员ID();
+            if (int_本人ID != 0)
             {
-                strWhere += " and 用户ID=" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
+                strWhere += " and 用户ID=" + int_本人ID.ToString();
             }
 
             // If none of the three day options is checked, no date filter is added.

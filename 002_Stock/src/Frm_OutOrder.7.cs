@@ -301,8 +301,9 @@ namespace Stock
 
             // The user filter is appended only when a user ID is set and filtering by user is on:
             // an operator without the right to see every department's slips sees only his own.
-            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("单据类", "都可查询所有部门全仓库"))
-                str_state = str_state + (string)GEGu58ADoji6RZunvDD(82) + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
+            int int_本人ID = 本人单据.过滤操作员ID();
+            if (int_本人ID != 0)
+                str_state = str_state + (string)GEGu58ADoji6RZunvDD(82) + int_本人ID.ToString();
 
             str_state += (string)GEGu58ADoji6RZunvDD(29270);
             #endregion
