@@ -65,8 +65,8 @@ namespace ItemsSetting
             _dicCheckTableComp.Add("供应商", "");
             _dicCheckTableComp.Add("商品分类", "商品");
             _dicCheckTableComp.Add("顾客类型", "");
-            _dicCheckTableComp.Add("商品", "基本资料,店铺,地区,快递公司,网店订单,出货单");
-            _dicCheckTableComp.Add("仓库", "付款记录_付款记录明细,调库票_调库帐,基本资料,商品,商品分类,库存,商品历史价,部门出入库记录,盘点_盘点批次_盘点明细");
+            _dicCheckTableComp.Add("商品", "基本资料_店铺_地区_快递公司_网店订单_出货单");
+            _dicCheckTableComp.Add("仓库", "付款记录_付款记录明细_调库票_调库帐_基本资料_商品_商品分类_库存_商品历史价_部门出入库记录_盘点_盘点批次_盘点明细");
             _dicCheckTableComp.Add("经营分类", "费用记录");
             _dicCheckTableComp.Add("银行设置", "费用记录");
 
