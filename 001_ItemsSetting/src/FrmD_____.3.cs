@@ -29,20 +29,20 @@ namespace ItemsSetting
                 dTime = 7;
             }
             DateTime dt = DateTime.Now;
-            // The day becomes an eight-digit yyyyMMdd number, so numeric order matches date order
-            // and it can be compared with the first eight characters of birthday.
-            int iStart = int.Parse(dt.ToString("yyyyMMdd"));
+            // The day becomes a four-digit MMdd value, so its order matches the order of days in a year
+            // and it can be compared with the month and day characters (5 to 8) of birthday.
+            int iStart = int.Parse(dt.ToString("MMdd"));
             DateTime dt2 = DateTime.Now.AddDays(dTime);
-            int iEnd = int.Parse(dt2.ToString("yyyyMMdd"));
+            int iEnd = int.Parse(dt2.ToString("MMdd"));
 
             string strQuery = "";
             if (iStart <= iEnd)
             {
-                strQuery = "select * from customer where substr(birthday,1,8)>=" + iStart + " and substr(birthday,1,8)<=" + iEnd;
+                strQuery = "select * from customer where substr(birthday,5,4)>='" + iStart.ToString("D4") + "' and substr(birthday,5,4)<='" + iEnd.ToString("D4") + "'";
             }
             else
             {
-                strQuery = "select * from customer where substr(birthday,1,8)>=" + iStart + " or substr(birthday,1,8)<=" + iEnd;
+                strQuery = "select * from customer where substr(birthday,5,4)>='" + iStart.ToString("D4") + "' or substr(birthday,5,4)<='" + iEnd.ToString("D4") + "'";
             }
 
             db_Customer db_Customer = new db_Customer();
