@@ -126,13 +126,13 @@ namespace ItemsSetting
             }
             if (txt_拼音码.Text.Trim() != "")
             {
-                sqlstr += " and 拼音简码 like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
+                sqlstr += (sqlstr == "" ? " where" : " and") + " 拼音简码 like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
             }
             if (chk_顾客类型.Checked)
             {
                 if (cb_顾客类型.SelectedValue != null)
                 {
-                    sqlstr += " and 顾客类型 like '%" + cb_顾客类型.SelectedValue.ToString();
+                    sqlstr += (sqlstr == "" ? " where" : " and") + " 顾客类型 like '%" + cb_顾客类型.SelectedValue.ToString() + "%'";
                 }
             }
 
