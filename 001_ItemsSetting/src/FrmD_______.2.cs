@@ -185,7 +185,7 @@ namespace ItemsSetting
             // 
             this.txt_浮动比例.allowDown = true;
             this.txt_浮动比例.allowEnter = true;
-            this.txt_浮动比例.AllowNegative = false;
+            this.txt_浮动比例.AllowNegative = true;
             this.txt_浮动比例.allowUp = true;
             this.txt_浮动比例.Border.Class = "TextBoxBorder";
             this.txt_浮动比例.DecimalPlaces = 2;
