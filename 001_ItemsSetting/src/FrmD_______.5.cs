@@ -240,6 +240,10 @@ namespace ItemsSetting
 			{
 				foreach (string text in dictionary.Keys)
 				{
+					if (this._failedPhoneReport.ContainsKey(text))
+					{
+						continue;
+					}
 					this._failedPhoneReport.Add(text, dictionary[text]);
 					this.showErrorMessage(text, dictionary[text]);
 				}
