@@ -66,10 +66,11 @@ namespace ItemsSetting
                 tabItem4.Visible = true;                                                      //显示修改项目
                 this.MinimumSize = tabControl1.Size;                                          //保持窗体大小
                 tabControl1.SelectedTab = tabItem4;                                           //标签切换到修改
-                // Any record other than the signed-in user's own is read-only, and its verify box
-                // is emptied.
+                // Any record other than the signed-in user's own is read-only, and its password and
+                // verify boxes are emptied.
                 if (!textBoxIDs.Text.Trim().Equals(PubVar.public_ID))                              //如果用户不是本人，不让修改
                 {
+                    textBox密码.Text = "";
                     textBox验证密码.Text = "";
                     textBox密码.Enabled = false;
                     checkBoxIsUsing.Enabled = false;
