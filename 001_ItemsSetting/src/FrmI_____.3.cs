@@ -110,7 +110,7 @@ namespace ItemsSetting
                 }
 
             }
-            else if (btn_人员信息.Checked)
+            else if (!btn_人员信息.Checked)
             {
 
                 if (!ctr_Fun.frmIsOpen(typeof(FrmApplication.FrmNewData)))
@@ -129,13 +129,24 @@ namespace ItemsSetting
         #region treeView
 
         //treeview中checkst改变后引发程序将树形结构的改变保存进数据库
+        private bool _updatingChecks = false;
+
         private void tvShowAll_AfterCheck(object sender, TreeViewEventArgs e)
         {
-            //处理子节点
-            SetChildNodesCheckedState(e.Node, e.Node.Checked);
-            // Children are updated before ancestors, so each parent's check reads its children's
-            // final states.
-            SetParentNodeCheckedState(e.Node, e.Node.Checked);
+            if (_updatingChecks) return;
+            _updatingChecks = true;
+            try
+            {
+                //处理子节点
+                SetChildNodesCheckedState(e.Node, e.Node.Checked);
+                // Children are updated before ancestors, so each parent's check reads its children's
+                // final states.
+                SetParentNodeCheckedState(e.Node, e.Node.Checked);
+            }
+            finally
+            {
+                _updatingChecks = false;
+            }
         }
 
         /// <summary>
