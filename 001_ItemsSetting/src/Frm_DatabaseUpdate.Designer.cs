@@ -32,9 +32,22 @@ namespace ItemsSetting
         {
             // With no stored version the program's own version counts as the current one.
             string old_version = Frame.IniSetting.LoadGlobalSet("软件配置", "软件版本", Frame.global_Set.sSoftVersion);
-            txt_目标版本.Text = Frame.global_Set.sSoftVersion.Substring(0, Frame.global_Set.sSoftVersion.IndexOf('.') + 2);
+            txt_目标版本.Text = major_minor(Frame.global_Set.sSoftVersion);
 
-            txt_当前版本.Text = old_version.Substring(0, old_version.IndexOf('.') + 2);
+            txt_当前版本.Text = major_minor(old_version);
+        }
+
+        private static string major_minor(string v)
+        {
+            string[] parts = v.Split('.');
+            return parts.Length > 1 ? parts[0] + "." + parts[1] : v;
+        }
+
+        private static bool version_greater(string a, string b)
+        {
+            Version va, vb;
+            if (Version.TryParse(a, out va) && Version.TryParse(b, out vb)) return va > vb;
+            return decimal.Parse(a) > decimal.Parse(b);
         }
 
         private void btn_升级_Click(object sender, EventArgs e)
@@ -59,14 +72,15 @@ namespace ItemsSetting
 
             try
             {
-                if (decimal.Parse(txt_当前版本.Text) > decimal.Parse(txt_目标版本.Text))
+                if (version_greater(txt_当前版本.Text, txt_目标版本.Text))
                 {
                     MessageBox.Show("当前版本" + txt_当前版本.Text + "大于目标版本" + txt_目标版本.Text + ",不能升级");
                     return;
                 }
 
                 decimal version = decimal.Parse(txt_当前版本.Text);
-                string version_new = (version + 0.1m).ToString();
+                string[] ver_parts = txt_当前版本.Text.Split('.');
+                string version_new = ver_parts.Length > 1 ? ver_parts[0] + "." + (int.Parse(ver_parts[1]) + 1).ToString() : (version + 0.1m).ToString();
                 string version_old = version.ToString();
 
                 string sql = getUpdateSql(version_new);
