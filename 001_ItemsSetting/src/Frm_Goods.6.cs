@@ -132,9 +132,9 @@ namespace ItemsSetting
             };
             if (o.ShowDialog() != DialogResult.OK)
                 return;
-            decimal dec = Convert.ToDecimal(o.returnText);
+            decimal dec;
             // Zero and negative amounts are rejected before anything is written.
-            if (dec <= 0)
+            if (!decimal.TryParse(o.returnText, out dec) || dec <= 0)
             {
                 MessageBox.Show("请输入正确的积分金额！");
                 return;
