@@ -385,7 +385,7 @@ namespace ItemsSetting
             Common.FrmD_InputJingYing frm2 = new Common.FrmD_InputJingYing();
             // A plain add passes a null record. A copy passes the selected record as the template.
             frm2._oJingYing = o_JingYing;
-            frm2._strOperatorType = "复制新增";
+            frm2._strOperatorType = IsCopyNew ? "复制新增" : "新增";
             
             // The dialog gets the type shown in the window, not the type stored on the record.
             frm2._ShouRuZhiChu = (radioButton_收入.Checked) ? "收入" : "支出";
