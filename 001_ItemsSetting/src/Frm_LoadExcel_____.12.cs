@@ -313,7 +313,7 @@ namespace ItemsSetting
 				string text6 = dataTable.Rows[j][3].ToString();
 				// Cells are grouped by the row index in Column1. A group is flushed when the index
 				// changes.
-				if (num != Convert.ToInt32(text5) || j == dataTable.Rows.Count - 1)
+				if (num != Convert.ToInt32(text5))
 				{
 					// The group flushed while num is 0 becomes the column names, and each later
 					// group becomes one data row.
@@ -332,6 +332,20 @@ namespace ItemsSetting
 					num++;
 				}
 				arrayList.Add(text6);
+			}
+			if (arrayList.Count > 0)
+			{
+				if (num == 0)
+				{
+					for (int k = 0; k < arrayList.Count; k++)
+					{
+						dataTable2.Columns.Add(arrayList[k].ToString());
+					}
+				}
+				else
+				{
+					dataTable2.Rows.Add(arrayList.ToArray());
+				}
 			}
 			return dataTable2;
 		}
