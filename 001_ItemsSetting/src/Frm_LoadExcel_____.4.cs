@@ -154,7 +154,14 @@ namespace ItemsSetting
                 else if (Check_字段长度(_goods))
                     _ld_Goods.Add(_goods);
                 else
+                {
+                    if (_frm_进度条 != null)
+                    {
+                        _frm_进度条.Close();
+                        _frm_进度条 = null;
+                    }
                     return;
+                }
             }
 
             if (_int_重复数 != 0 || _int_货号重复数 != 0)
