@@ -131,11 +131,12 @@ namespace ItemsSetting
                 string TStr_3 = ClassMask.Rows[i][3].ToString();
 
                 // Rows are grouped by the value in column 1, read as an integer line number. The
-                // group is flushed when that number changes, or on the last row. The flush happens
-                // before the current cell is added, so a changed number starts a new group.
+                // group is flushed when that number changes; the last group is flushed after the
+                // loop. The flush happens before the current cell is added, so a changed number
+                // starts a new group.
                 // Excel_Line only steps by one, so line numbers must run 0, 1, 2… in order. For
                 // example, line values 0,0,1,1 give two column names and then one data row.
-                if (Excel_Line != int.Parse(TStr_1) || i == ClassMask.Rows.Count - 1)
+                if (Excel_Line != int.Parse(TStr_1))
                 {
                     // Group 0 supplies the column headers. Every later group becomes one data row,
                     // so its cell count must not exceed the header count.
@@ -156,6 +157,22 @@ namespace ItemsSetting
                 }
                 //添加数据到集合中
                 COM_RECORDS_TStr.Add(TStr_3);
+            }
+
+            //写入最后一组
+            if (COM_RECORDS_TStr.Count > 0)
+            {
+                if (Excel_Line == 0)
+                {
+                    for (int s = 0; s < COM_RECORDS_TStr.Count; s++)
+                    {
+                        result.Columns.Add(COM_RECORDS_TStr[s].ToString());
+                    }
+                }
+                else
+                {
+                    result.Rows.Add(COM_RECORDS_TStr.ToArray());
+                }
             }
 
             return result;
