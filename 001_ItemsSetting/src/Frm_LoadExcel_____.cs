@@ -76,6 +76,7 @@ namespace ItemsSetting
                     // Any failure while listing worksheets is taken to mean the file is not a
                     // readable workbook, and it is then parsed as XML.
                     cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
+                    this._dt_XmlDataTable = null;
                 }
                 catch (Exception)
                 {
