@@ -178,6 +178,8 @@ namespace ItemsSetting
         }
         #endregion
 
+        private bool importAllSaved;
+
         #region 生成供应商资料
         /// <summary>
         /// 生成供应商资料
@@ -206,7 +208,7 @@ namespace ItemsSetting
                 o_客户资料.账号 = dataGridView1.Rows[j].Cells["账号"].Value == null ? o_客户资料.账号 : Convert.ToString(dataGridView1.Rows[j].Cells["账号"].Value);
                 o_客户资料.税号 = dataGridView1.Rows[j].Cells["税号"].Value == null ? o_客户资料.税号 : Convert.ToString(dataGridView1.Rows[j].Cells["税号"].Value);
                 o_客户资料.联系电话2 = dataGridView1.Rows[j].Cells["联系电话2"].Value == null ? o_客户资料.联系电话2 : Convert.ToString(dataGridView1.Rows[j].Cells["联系电话2"].Value);
-                o_客户资料.已停用 = dataGridView1.Rows[j].Cells["已停用"].Value == null ? o_客户资料.已停用 : Convert.ToInt32(dataGridView1.Rows[j].Cells["已停用"].Value);
+                o_客户资料.已停用 = dataGridView1.Rows[j].Cells["已停用"].Value == null || dataGridView1.Rows[j].Cells["已停用"].Value == DBNull.Value ? o_客户资料.已停用 : Convert.ToInt32(dataGridView1.Rows[j].Cells["已停用"].Value);
                 // One 期初应付额 cell feeds three fields. A sheet value of 500 sets 期初欠款额, 期初应付额 and
                 // 应付额 all to 500.
                 if (dataGridView1.Rows[j].Cells["期初应付额"].Value != null)
@@ -254,8 +256,12 @@ namespace ItemsSetting
                 }
 
             }
-            // After the loop the form closes and allClub is cleared before GetNewClub runs.
-            this.Close();
+            // After the loop the form closes only when every row was saved, and allClub is cleared before GetNewClub runs.
+            importAllSaved = successSum == dataGridView1.Rows.Count;
+            if (importAllSaved)
+            {
+                this.Close();
+            }
             define_club.allClub = null;
             define_club.GetNewClub();
             Info(false, dataGridView1.Rows.Count);
@@ -385,7 +391,7 @@ namespace ItemsSetting
                 return;
             }
             Expt_GoodsItem();
-            MessageBox.Show("导入成功！");
+            MessageBox.Show(importAllSaved ? "导入成功！" : "部分行导入失败，请查看错误内容！");
 
         }
         #endregion
