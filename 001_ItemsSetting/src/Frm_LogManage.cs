@@ -603,11 +603,18 @@ namespace ItemsSetting
                 // Reset before each load so that a stop pressed during the previous load does not
                 // cancel this one.
                 is_停止 = false;
-                show_日志();
+                try
+                {
+                    show_日志();
+                }
+                finally
+                {
+                    txt_日志内容.Visible = true;
 
-                is_切换日志文件 = true;
+                    is_切换日志文件 = true;
 
-                btn_停止.Visible = false;
+                    btn_停止.Visible = false;
+                }
             }
             else
             {
