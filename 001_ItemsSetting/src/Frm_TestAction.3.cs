@@ -179,7 +179,7 @@ namespace ItemsSetting
             cb_分类.Items.Add("查存货[" + num1 + "]");
             cb_分类.Items.Add("客户管理[" + num111 + "]");
             cb_分类.Items.Add("存货管理[" + num2 + "]");
-            cb_分类.Items.Add("客户辅助 信息[" + num3 + "]");
+            cb_分类.Items.Add("客户辅助信息[" + num3 + "]");
             cb_分类.Items.Add("只列库存变化[" + nu4 + "]");
             cb_分类.Items.Add("客户调出单[" + num5 + "]");
             cb_分类.Items.Add("其他单据[" + num6 + "]");
