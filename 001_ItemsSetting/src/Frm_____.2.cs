@@ -20,8 +20,8 @@ namespace ItemsSetting
             string sql = biz_Goods.get巡检售价(this.get商品树Selected状态值String(),this.magicQuery1.getWhere());
             DataSet ds = new Parameters.db_Goods().Select_商品售价ByCond(sql);
 
-            // With no matching rows the grid keeps its previous data.
-            if (ds.Tables[0].Rows.Count > 0)
+            // With no matching rows the grid is bound to the empty result and shows no rows.
+            if (ds.Tables.Count > 0)
             {
                 dgv.DataSource = ds.Tables[0];
             }
