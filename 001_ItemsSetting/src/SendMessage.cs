@@ -314,6 +314,7 @@ namespace ItemsSetting
 				return text;
 			case "-3":
 			case "-66":
+				text = "发送失败";
 				return text;
 			case "-51":
 				text = "短信内容过长或为空";
