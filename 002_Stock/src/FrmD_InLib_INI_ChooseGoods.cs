@@ -48,7 +48,6 @@ namespace Stock
             {
                 sql物品条件 += " 分类ID IS NULL";
             }
-            sql物品条件 += " OR 名称 like '%a%'";
             return sql物品条件;
         }
 
