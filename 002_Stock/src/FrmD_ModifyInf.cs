@@ -178,10 +178,10 @@ namespace Stock
                 // In stock mode with the state set, an entry is turned into a fraction, so "5"
                 // becomes ".5". The new text contains a dot, so the event that fires again does
                 // not prefix a second one.
-                if (_状态 == "True" && txt_Input.Text.Trim() != "" && !txt_Input.Text.Contains("."))
+                if (_状态 == "True" && txt_Input.Text.Trim() != "" && txt_Input.Text.Trim() != "-" && !txt_Input.Text.Contains("."))
                 {
                     //格式转换
-                    txt_Input.Text = "." + txt_Input.Text;
+                    txt_Input.Text = txt_Input.Text.StartsWith("-") ? "-." + txt_Input.Text.Substring(1) : "." + txt_Input.Text;
                     // Setting Text resets the caret, so it is moved back to the end to let typing
                     // continue.
                     txt_Input.Select(txt_Input.Text.Length, 0);
