@@ -49,6 +49,13 @@ namespace Stock
                 // The unit-price field is optional and is validated only when either box has text.
                 if (txt_单价_开始.Text != "" || txt_单价_结束.Text != "")
                 {
+                    if (txt_单价_开始.Text == "" || txt_单价_结束.Text == "")
+                    {
+                        MessageBox.Show("单价开始位和结束位必须同时填写");
+                        (txt_单价_开始.Text == "" ? txt_单价_开始 : txt_单价_结束).Focus();
+                        this.DialogResult = DialogResult.None;
+                        return;
+                    }
                     if (Convert.ToInt32(txt_单价_开始.Text) >= Convert.ToInt32(txt_单价_结束.Text))
                     {
                         MessageBox.Show("单价开始位必须小于结束位");
