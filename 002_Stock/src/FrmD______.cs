@@ -158,6 +158,7 @@ namespace Stock
                     dgv_列表.Rows[rowindex].Cells["数量"].Value = "";
                 }
             }
+            sr.Close();
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)
@@ -190,8 +191,8 @@ namespace Stock
                     dr.Cells[2].Value = "条码对应多个商品！";
                     continue;
                 }
-                // This check matches the 条码 column exactly, even when multi-barcode lookup is on.
-                string str_条件 = " 条码='" + dr.Cells[0].Value.ToString().Replace("'", "''") + "' and 商品ID in (select 商品ID from 盘点批明细 where 盘点批ID=" + _oCurrentPanJallabexPi.盘点批ID + ")";
+                // This check uses the same barcode condition as the lookup above.
+                string str_条件 = Get_条码条件(dr.Cells[0].Value.ToString()) + " and 商品ID in (select 商品ID from 盘点批明细 where 盘点批ID=" + _oCurrentPanJallabexPi.盘点批ID + ")";
                 if (biz_Goods.Query_oByCond(str_条件) == null)
                 {
                     error++;
@@ -323,7 +324,7 @@ namespace Stock
             if (cb_码列.SelectedIndex == cb_数量列.SelectedIndex)
             {
                 MessageBox.Show("选择的列数不能相同！");
-                cb_数量列.SelectedIndex = 0;
+                cb_数量列.SelectedIndex = cb_码列.SelectedIndex == 0 ? 1 : 0;
             }
         }
 
@@ -332,7 +333,7 @@ namespace Stock
             if (cb_码列.SelectedIndex == cb_数量列.SelectedIndex)
             {
                 MessageBox.Show("选择的列数不能相同！");
-                cb_码列.SelectedIndex = 0;
+                cb_码列.SelectedIndex = cb_数量列.SelectedIndex == 0 ? 1 : 0;
             }
         }
     }
