@@ -169,6 +169,7 @@ namespace Stock
         private void txt_序列号_TextChanged(object sender, EventArgs e)
         {
             _is可以添加 = false;
+            dgv_库存信息.DataSource = null;
         }
 
         #region 按序列号查询库存
