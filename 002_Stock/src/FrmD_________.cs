@@ -155,7 +155,7 @@ namespace Stock
             list.Add("材料名称+料件特征+采购批号+收货批号+批次");
             if (this.is使用批号)
             {
-                list.Add("材料名称+料件特征+采购批号+收货批号+批次+保稿地点");
+                list.Add("材料名称+料件特征+采购批号+收货批号+批次+保税地点");
             }
             for (int i = 0; i < list.Count; i++)
             {
@@ -163,14 +163,14 @@ namespace Stock
                 // Row i matches list[i] only because the grid starts empty and has no new-row
                 // line.
                 DataGridViewRow row = this.dgv_main.Rows[i];
-                // This is a substring test, so a saved "材料名称+料件特征" also ticks the "材料名称" row.
-                if (str.Contains(list[i]))
+                // This is an exact match, so a saved "材料名称+料件特征" does not tick the "材料名称" row.
+                if (str == list[i])
                 {
-                    row.Cells["选择"].Value = 1;
+                    row.Cells["选择"].Value = "True";
                 }
                 else
                 {
-                    row.Cells["选择"].Value = 0;
+                    row.Cells["选择"].Value = "";
                 }
                 row.Cells["匹配字段"].Value = list[i];
             }
