@@ -658,11 +658,12 @@ namespace Stock
         {
             if (keyData == Keys.Return)
             {
-                // Enter triggers OK whatever control has focus. Returning false lets the key go on
-                // to normal handling.
+                // Enter triggers OK whatever control has focus. Returning true stops the key from
+                // reaching normal handling.
                 this.btn_Ok.PerformClick();
+                return true;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
