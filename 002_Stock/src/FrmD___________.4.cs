@@ -271,13 +271,14 @@ namespace Stock
         #region ProcessCmdKey和输入框口令代用
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter anywhere in the dialog acts as OK. Returning false still passes the key on to
+            // Enter anywhere in the dialog acts as OK and is consumed here. Other keys go on to
             // normal handling.
             if (keyData == Keys.Return)
             {
                 btn_Ok.PerformClick();
+                return true;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 
