@@ -473,7 +473,7 @@ namespace Stock
             // Only a new ticket or a reopened draft that became finished in this session moves the
             // close animation. The target becomes the first tile of the finished group, Groups[1].
             // The flag is cleared so the move happens only once.
-            if (_oPanJallabex != null && _oPanJallabex.盘点结束 == 1 && Is_新增或打开草稿单操作)
+            if (_oPanJallabex != null && _oPanJallabex.盘点结束 == 1 && Is_新增或打开草稿单操作 && this.lstv_历史盘点.Groups[1].Items.Count > 0)
             {
                 _ClosePoint = new Point(this.lstv_历史盘点.Groups[1].Items[0].Position.X + this.lstv_历史盘点.TileSize.Width / 2, this.lstv_历史盘点.Groups[1].Items[0].Position.Y + this.lstv_历史盘点.TileSize.Height / 2);
                 _ClosePoint = this.lstv_历史盘点.PointToScreen(_ClosePoint);
