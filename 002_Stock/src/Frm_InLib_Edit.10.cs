@@ -164,7 +164,7 @@ namespace Stock
         void dgv_Main_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             DataGridViewTextBoxEditingControl tb = null;
-            if (e.Control.GetType().Name == "DataGridViewTextBoxEditingControl")
+            if (e.Control.GetType().Name != "DataGridViewTextBoxEditingControl")
             {
                 return;
             }
