@@ -301,7 +301,7 @@ namespace Stock
 				}
 				if (getCellText(oRow.Cells["仓库"]) != "")
 				{
-					if (getCellText(oRow.Cells["商品条码"]) != "")
+					if (getCellText(oRow.Cells["商品条码"]) != "" || (_PiaoType == "国内物流" && getCellText(oRow.Cells["往来单位"]) != ""))
 					{
 						if (getCellText(oRow.Cells["帐类码"]) != "")
 						{
