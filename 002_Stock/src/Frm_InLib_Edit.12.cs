@@ -122,7 +122,8 @@ namespace Stock
             dgv_Main.EndEdit();
             btn_Close.Focus();
 
-            Convert.ToInt32(dgv_Main.Rows[e.RowIndex].Cells["商品ID"].Value);
+            int int_商品ID;
+            int.TryParse(Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells["商品ID"].Value), out int_商品ID);
 
             // Only rows with a product go to the recycle bin. Other rows are simply dropped. The
             // icon changes only when the first item goes in.
