@@ -178,8 +178,9 @@ namespace Stock
                     r_o.参考售价3 = DataType.decimal_from_obj(r["参考售价3"]);
                     r_o.最低限价 = DataType.decimal_from_obj(r["最低限价"]);
                     r_o.备注 = DataType.string_from_obj(r["备注"]);
-                    // A blank 有效期 throws here in the same way.
-                    r_o.有效期 = DateTime.Parse(r["有效期"].ToString());
+                    // A blank 有效期 keeps the object's default value.
+                    DateTime dt_有效期;
+                    if (DateTime.TryParse(r["有效期"].ToString(), out dt_有效期)) r_o.有效期 = dt_有效期;
                     if (!biz_Soldalix_InNew.Modify(r_o)) { MessageBox.Show(s_InLib); return; }
                     this.m_ProcessBar1.AddValue(j + 1, ls_Modified.Count);
                 }
