@@ -13,7 +13,7 @@ namespace Stock
     {
         public Frm_LibPOS()
         {
-            
+            InitializeComponent();
         }
         #region 主界面事件
         /// <summary>
