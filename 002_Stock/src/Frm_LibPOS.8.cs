@@ -21,7 +21,8 @@ namespace Stock
             if (!check_商品列表零售价检查())
                 return false;
             //
-            SavePiaoSoldalix();
+            if (!SavePiaoSoldalix() && dgv_Main.Rows.Count > 0)
+                return false;
             //
             FrmD_ChoosePiaoOut f_c = new FrmD_ChoosePiaoOut(false);
             f_c._strPiaoState = FrmState.新增;//未付款
