@@ -53,7 +53,7 @@ namespace Stock
                             // as the decimal separator in the SQL text.
                             String str_值 = decimal.TryParse(_dt.Rows[i][j].ToString().Trim(), out dec_值)
                                 ? dec_值.ToString(System.Globalization.CultureInfo.InvariantCulture) : "NULL";
-                            str_条件 = str_条件 + " (convert(decimal,exc_price))= " +
+                            str_条件 = str_条件 + " (convert(float,exc_price))= " +
                                 str_值 + " and ";
                         }
                         else
@@ -143,6 +143,7 @@ namespace Stock
                     // A date that does not parse throws here and ends the import through the catch
                     // below.
                     if (_dt.Columns.Contains("失效日期") &&
+                        _dt.Rows[i]["失效日期"].ToString().Trim() != "" &&
                         Convert.ToDateTime(_dt.Rows[i]["失效日期"].ToString()) > DateTime.MinValue)
                     {
                         dgr.Cells["有效期"].Value =
