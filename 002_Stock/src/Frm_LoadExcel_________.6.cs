@@ -17,7 +17,7 @@ namespace Stock
             // Any close other than Cancel counts as accepting the dialog.
             if (frm.ShowDialog() != DialogResult.Cancel)
             {
-                txt_匹配方式.Text = "|商品全名|商品简称|";
+                txt_匹配方式.Text = "商品全名,商品简称";
             }
         }
 
