@@ -49,6 +49,19 @@ namespace Stock
             if (this.cb_仓库.DroppedDown)
                 return;
             this.cb_仓库.DroppedDown = false;
+            if (this.cb_仓库.Text == this.txt_仓库.Text)
+                return;
+            //已有明细行时（盘点单除外），不允许变更仓库
+            if (this.dgv_Main.RowCount > 1 && this._strOutLibType != "11114")
+            {
+                this.cb_仓库.Text = this.txt_仓库.Text;
+                MessageBox.Show("已有出库明细，不能更改仓库！");
+                return;
+            }
+            int index = Convert.ToInt32(this.cb_仓库.SelectedValue);
+            CommonX.SaveReg("Frm_OutLib_Edit", "cb_仓库", "CangKuID", index);
+            //窗体左下角写入操作日志
+            Write_用户操作("更换盘点表仓库" + index);
             this.txt_仓库.Text = this.cb_仓库.Text;
         }
 
