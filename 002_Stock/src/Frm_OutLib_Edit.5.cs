@@ -159,7 +159,7 @@ namespace Stock
                 if (dgv_Main.CurrentCell.OwningColumn.Name == GetString(8506))
                 {
                     Frame.global_Set.type_商品选择模式 = Type_商品选择方式.手工选择.ToString();
-                    SelectGoods(dgv_Main.CurrentCell.Value.ToString().Trim());
+                    SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());
                     return true;
                 }
                 DgvTool.MoveCell(dgv_Main, 1, true);
