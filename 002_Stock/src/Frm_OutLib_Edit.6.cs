@@ -115,7 +115,9 @@ namespace Stock
 				return;
 
 			DataGridViewCellCollection cells = dgv_Main.Rows[e.RowIndex].Cells;
-			decimal decPrice = Convert.ToDecimal(e.FormattedValue);
+			decimal decPrice;
+			if (!decimal.TryParse(Convert.ToString(e.FormattedValue), out decPrice))
+				return;
 			decimal decPurchasePrice = Convert.ToDecimal(cells["purchaseprice"].Value);
 			decimal decLimitPrice = Convert.ToDecimal(cells["limitprice"].Value);
 			decimal decMinPrice = Convert.ToDecimal(cells["minprice"].Value);
@@ -153,6 +155,7 @@ namespace Stock
 			if (strErrMsg != "")
 			{
 				MessageBox.Show(strErrMsg);
+				e.Cancel = true;
 				return;
 			}
 
