@@ -146,7 +146,7 @@ namespace Stock
              
                 if (dgvColum.HeaderText.Equals("数量"))
                 {
-                    decimal 数量 = DataType.strToDecimal(dgv_销售清单.Rows[e.RowIndex].Cells[3].Value.ToString());
+                    decimal 数量 = DataType.strToDecimal(Convert.ToString(e.FormattedValue));
                     int 最小商品ID=this.c_banding数据.mod_销售明细.do_获取商品ID(最小单位GoodsID转换, e.RowIndex);
                     // The quantity is converted to the smallest unit, then summed over every
                     // unit's 底数. For example, quantity 24 with unit 12 gives 2. With 底数 1 and 12,
@@ -176,8 +176,8 @@ namespace Stock
                         // The (int) cast drops any fractional part of the unit total.
                         if (Parameters.XiaoShou.销售出库.LimitLibset依据明细(c_banding数据.mod_销售明细.do_获取订单票ID(), strGoodsList, (int)所有单位数量) ==false)
                         {                           
-                            // This early return skips the total recalculation below. It does not
-                            // set e.Cancel.
+                            // The edit is cancelled and the total recalculation below is skipped.
+                            e.Cancel = true;
                             return;
                         }                        
                     }
@@ -288,7 +288,7 @@ namespace Stock
                 ((TextBox)e.Control).KeyUp -= new KeyEventHandler(this.txt_编辑框_dgv_KeyUp);
                 ((TextBox)e.Control).KeyUp += new KeyEventHandler(this.txt_编辑框_dgv_KeyUp);
 
-                ((TextBox)this.txt_编辑框_dgv).ReadOnly = true;
+                ((TextBox)this.txt_编辑框_dgv).ReadOnly = false;
                 return;
             }
             catch (Exception) { }
