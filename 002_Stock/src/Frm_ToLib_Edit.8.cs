@@ -38,7 +38,8 @@ namespace Stock
             DataGridViewCellStyle dataGridViewCellStyle5 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle7 = new DataGridViewCellStyle();
-            this.dgvMain = new DataGridView();
+            if (this.dgvMain == null)
+                this.dgvMain = new DataGridView();
             dataGridViewCellStyle1.BackColor = Color.White;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             dataGridViewCellStyle1.ForeColor = SystemColors.WindowText;
