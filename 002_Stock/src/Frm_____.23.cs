@@ -171,7 +171,7 @@ namespace Stock
          dgvr.Cells["材料成本"].Value = Array_明细[1, 3];
          dgvr.Cells["加工成本"].Value = Array_明细[1, 4];
          dgvr.Cells["采购单号"].Value = Array_明细[1, 5];
-         dgvr.Cells["完成时间1"].Value = Array_明细[0, 6];
+         dgvr.Cells["完成时间2"].Value = Array_明细[1, 6];
          dgvr.Cells["备注2"].Value = Array_明细[1, 7];
       }
       #endregion
