@@ -152,7 +152,7 @@ namespace Stock.OutLib
         private void btn_反审核_Click(object sender, EventArgs e)
         {
             int numL;
-            // The detail view reads the ID from the grid's "票号" cell. The list view reads it from
+            // The detail view reads the ID from the grid's "FID" cell. The list view reads it from
             // the selected item's Tag.
             if (str_样式 == 详细信息ToolStripMenuItem.Text)
             {
@@ -160,7 +160,7 @@ namespace Stock.OutLib
                 {
                     return;
                 }
-                numL = Convert.ToInt32(dgv_审核.CurrentRow.Cells["票号"].Value);
+                numL = Convert.ToInt32(dgv_审核.CurrentRow.Cells["FID"].Value);
             }
             else
             {
