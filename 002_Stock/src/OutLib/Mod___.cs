@@ -65,6 +65,7 @@ namespace Stock.OutLib
                 }
                 else //根据客户的顾客类型找到顾客类型对象
                 {
+                    frm._o数据层.oCustomerType = null;
                     if (frm._o数据层.oCustomer.顾客类型ID > 0)
                     {
                         frm._o数据层.oCustomerType = (o_CustomerType)ComRefresh_小资料仓库.Get_顾客类型(frm._o数据层.oCustomer.顾客类型ID);
