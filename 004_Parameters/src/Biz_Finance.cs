@@ -44,7 +44,7 @@ namespace Parameters
             //此时，日期带时分秒
             string sql = String.Concat(new string[] { "\r\nselect 余额 from Finance_记录 where 日期<='",
                 ((o_FinanceRecord)oFinanceRecord).日期.ToString(dbConst.const_db日期格式), "' and 资产分类ID='",
-                ((o_FinanceRecord)oFinanceRecord).资产分类ID.ToString(), "' order by 日期 desc, 财务记录ID desc limit 1" });
+                ((o_FinanceRecord)oFinanceRecord).资产分类ID.ToString(), "' and (已作废 is null or 已作废<>1) order by 日期 desc, 财务记录ID desc limit 1" });
 
             decimal dec余额 = base_db.dbFunction.GetDecimalValue(sql);
 
@@ -71,7 +71,7 @@ namespace Parameters
             string str日期 = ((o_FinanceRecord)oFinanceRecord).日期.ToString(dbConst.const_db日期格式);
             string str资产分类ID = ((o_FinanceRecord)oFinanceRecord).资产分类ID.ToString();
 
-            DataSet ds = new db_FinanceRecord().SelectByCond(String.Concat(new string[] { "日期>'", str日期, "' and 资产分类ID='", str资产分类ID, "'" }));
+            DataSet ds = new db_FinanceRecord().SelectByCond(SqlCond.Where(String.Concat(new string[] { "日期>'", str日期, "' and 资产分类ID='", str资产分类ID, "'" })));
             if (ds == null)
                 return;
 
