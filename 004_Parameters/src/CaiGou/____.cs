@@ -766,7 +766,7 @@ where  a.品名 = b.品名 and a.规格 = b.规格 and a.单位 = b.单位 and a
                 }
 
                 oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(str票ID);
-                if (oPiaoIn.票状态 != "票审核") return "票未审核";
+                if (oPiaoIn.票状态 != "票审核") throw new Exception("票未审核");
 
                 oPiaoIn.票状态 = "票待审核";
                 if (biz_Piao_In.Modify(oPiaoIn, "票状态") == false) throw new Exception("错误－002");
