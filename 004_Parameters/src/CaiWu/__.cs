@@ -30,9 +30,9 @@ namespace Parameters.CaiWu
                 // throw below.
                 if (biz_YingSF_rec.Add(o期初, ref i付款记录ID))
                 {
-                    string[] strs = new string[12] { "UPDATE YingSF_rec SET 优惠额=", o期初.金额.ToString(), ",预付款使用金额=", o期初.优惠额.ToString(),
+                    string[] strs = new string[10] { "UPDATE YingSF_rec SET 优惠额=", o期初.优惠额.ToString(), ",预付款使用金额=", o期初.金额.ToString(),
                     ",已收金额=", o期初.金额.ToString(),",应收金额=",o期初.优惠额.ToString()," WHERE 付款记录ID=",
-                    o期初.金额.ToString(), ",应收金额=", o期初.优惠额.ToString()};
+                    i付款记录ID.ToString()};
                     string strEB = string.Concat(strs);
                     if (stru_期初信息.使用预付款)
                     {
@@ -88,10 +88,10 @@ namespace Parameters.CaiWu
                 int i付款记录ID = 0;
                 if (biz_YingSF_rec.Add(o期初, ref i付款记录ID))
                 {
-                    string[] strs = new string[12] { "UPDATE YingSF_rec SET 优惠额=",
-                        o期初.金额.ToString(),",预付款使用金额=",o期初.优惠额.ToString(),
+                    string[] strs = new string[10] { "UPDATE YingSF_rec SET 优惠额=",
+                        o期初.优惠额.ToString(),",预付款使用金额=",o期初.金额.ToString(),
                     ",已付金额=", o期初.金额.ToString(), ",应付金额=", o期初.优惠额.ToString(), " WHERE 付款记录ID=",
-                    o期初.金额.ToString(), ",应付金额=", o期初.优惠额.ToString()};
+                    i付款记录ID.ToString()};
                     string strEB = string.Concat(strs);
                     if (stru_期初信息.使用预付款)
                     {
