@@ -78,8 +78,7 @@ namespace Parameters.CaiWu {
                     o_Piao_In o_Pi = (o_Piao_In)biz_Piao_In.Query_oByID(pID.ToString());
                     if (o_Pi == null)
                     {
-                        str_Message = "找不到关联的票据！";
-                        return str_Message;
+                        throw new Exception("找不到关联的票据！");
                     }
                     // Undoes what this detail applied. For example, 修改金额 100 and 修改优惠额 5 move 付款额
                     // from 300 to 200, 优惠额 from 10 to 5, and 欠款额 from 0 to 105.
@@ -88,8 +87,7 @@ namespace Parameters.CaiWu {
                     o_Pi.欠款额 = o_Pi.欠款额 + (o.修改金额 + o.修改优惠额);
                     if (!biz_Piao_In.Modify(o_Pi, "付款额"))
                     {
-                        str_Message = "修改单据失败！";
-                        return str_Message;
+                        throw new Exception("修改单据失败！");
                     }
                 }
 
@@ -146,6 +144,12 @@ namespace Parameters.CaiWu {
             base_db.dbFunction.BeginTransaction();
             try
             {
+                o_YingSF_rec o_YongJP = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
+                if (o_YongJP.已红冲 == 1)
+                {
+                    throw new Exception("该收付记录已作废！");
+                }
+
                 //修改供应商余额
                 string[] sArray = new string[12];
 
@@ -304,8 +308,7 @@ namespace Parameters.CaiWu {
                     o_Piao_Out o_Piao_outLocal = (o_Piao_Out)biz_Piao_Out.Query_oByID(pID.ToString());
                     if (o_Piao_outLocal == null)
                     {
-                        str_Message = "找不到关联的票据！";
-                        return str_Message;
+                        throw new Exception("找不到关联的票据！");
                     }
                     //改收款记录
                     o_Piao_outLocal.收款额 = o_Piao_outLocal.收款额 - o.修改金额;
@@ -369,6 +372,12 @@ namespace Parameters.CaiWu {
             base_db.dbFunction.BeginTransaction();
             try
             {
+                o_YingSF_rec o_YongJP = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
+                if (o_YongJP.已红冲 == 1)
+                {
+                    throw new Exception("该收付记录已作废！");
+                }
+
                 //更改顾客余额
                 object[] sArray = new object[12];
                 sArray[0] = "-";
@@ -393,8 +402,7 @@ namespace Parameters.CaiWu {
                 }
                 if (!biz_Customer.Update_顾客(incomeIDMon, oRecord.单位ID.ToString()))
                 {
-                    str_Message = "修改顾客预付款失败！";
-                    return str_Message;
+                    throw new Exception("修改顾客预付款失败！");
                 }
 
                 //修改收付记录
@@ -403,8 +411,7 @@ namespace Parameters.CaiWu {
                 oRecord.作废时间 = DateTime.Now;
                 if (!biz_YingSF_rec.Modify(oRecord, "付款记录"))
                 {
-                    str_Message = "更改收付记录失败！";
-                    return str_Message;
+                    throw new Exception("更改收付记录失败！");
                 }
 
                 string st = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
