@@ -200,16 +200,19 @@ namespace Parameters.KuCun
                 }
                 else
                 {
-                    lib = new o_NowLib();
-                    lib.商品ID = 商品ID;
-                    lib.仓库ID = 仓库ID;
-                    lib.供应商ID = 供应商ID;
-                    lib.批号 = 批号;
-                    lib.数量 = deci_增减数量;
-                    // Merged rows copy only the key fields, 数量 and 进价. Fields such as 副数量 and 入库日期
-                    // are not carried over.
-                    lib.进价 = Frame.CommFun.To_四舍五入(deci_进价 / deci_增减数量, 4);
-                    list_库存.Add(lib);
+                    if (deci_增减数量 != 0)
+                    {
+                        lib = new o_NowLib();
+                        lib.商品ID = 商品ID;
+                        lib.仓库ID = 仓库ID;
+                        lib.供应商ID = 供应商ID;
+                        lib.批号 = 批号;
+                        lib.数量 = deci_增减数量;
+                        // Merged rows copy only the key fields, 数量 and 进价. Fields such as 副数量 and 入库日期
+                        // are not carried over.
+                        lib.进价 = Frame.CommFun.To_四舍五入(deci_进价 / deci_增减数量, 4);
+                        list_库存.Add(lib);
+                    }
 
                     商品ID = o.商品ID;
                     仓库ID = o.仓库ID;
@@ -221,14 +224,17 @@ namespace Parameters.KuCun
             }
 
             // The last group has no following row to close it, so it is added here.
-            lib = new o_NowLib();
-            lib.商品ID = 商品ID;
-            lib.仓库ID = 仓库ID;
-            lib.供应商ID = 供应商ID;
-            lib.批号 = 批号;
-            lib.数量 = deci_增减数量;
-            lib.进价 = Frame.CommFun.To_四舍五入(deci_进价 / deci_增减数量, 4);
-            list_库存.Add(lib);
+            if (商品ID != 0 && deci_增减数量 != 0)
+            {
+                lib = new o_NowLib();
+                lib.商品ID = 商品ID;
+                lib.仓库ID = 仓库ID;
+                lib.供应商ID = 供应商ID;
+                lib.批号 = 批号;
+                lib.数量 = deci_增减数量;
+                lib.进价 = Frame.CommFun.To_四舍五入(deci_进价 / deci_增减数量, 4);
+                list_库存.Add(lib);
+            }
 
             return list_库存;
         }
