@@ -222,7 +222,7 @@ namespace Parameters.KuCun
             oNowLib.入库日期 = Biz_Common.CurrentDate().Date;
 
             // Failures throw, so this method either returns "" or throws.
-            string str_更改库存结果 = (string)库存管理.SaveNowLib(oNowLib, 库存管理.Enum是否允许新增库存.允许新增库存, false);
+            string str_更改库存结果 = (string)库存管理.SaveNowLib(oNowLib, Enum_是否允许新增库存, false);
 
             if (str_更改库存结果.Trim() != "")
             {
@@ -268,7 +268,7 @@ namespace Parameters.KuCun
             oNowLib.供应商ID = oPiao.票供应商ID;
             oNowLib.入库日期 = Biz_Common.CurrentDate().Date;
 
-            string str_更改库存结果 = (string)库存管理.SaveNowLib(oNowLib, 库存管理.Enum是否允许新增库存.允许新增库存, false);
+            string str_更改库存结果 = (string)库存管理.SaveNowLib(oNowLib, Enum_是否允许新增库存, false);
 
             if (str_更改库存结果.Trim() != "")
             {
