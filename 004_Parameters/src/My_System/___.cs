@@ -20,7 +20,7 @@ namespace Parameters.My_System
             {
                 // Rows with 0 ≤ 金额 < 0.05 are tidied before any table is cleared. This first step
                 // takes 优惠额 off 金额 unless 优惠额 is 0.
-                string strSql = "update 销售票 set 金额=(case 优惠额 when null then 金额 when 0 then 金额 else 金额-优惠额 end) where 金额<0.05 and 金额>=0";
+                string strSql = "update 销售票 set 金额=(case when 优惠额 is null then 金额 when 优惠额=0 then 金额 else 金额-优惠额 end) where 金额<0.05 and 金额>=0";
                 if (!base_db.dbFunction.ExecuteSQL(strSql))
                 {
                     throw new Exception("销售票金额处理失败");
