@@ -59,8 +59,7 @@ namespace Parameters.My_System
             o_BusyState oo;
             try
             {
-                string tem = "Service_BusyState" + busyState_功能.ToString() + "PiaoID" + Frame.global_Set.ComputerNum.ToString();
-                oo = return_准确的忙状态_直接抛出异常(tem);
+                oo = biz_BusyState.Query_oByID(Frame.global_Set.ComputerNum.ToString(), busyState_功能.ToString()) as o_BusyState;
             }
             catch
             {
