@@ -174,9 +174,9 @@ namespace Parameters.ShangPin
             {
                 int_折扣_会员ID = ((o_Customer)oCustomer).顾客类型ID;
                 oCustomerType = (o_CustomerType)biz_CustomerType.Query_oByID(int_折扣_会员ID.ToString());
-                // Any customer type that is found counts as a member discount, whatever its
-                // factor.
-                if (oCustomerType != null)
+                // A customer type that is found counts as a member discount when its factor is
+                // not 0.
+                if (oCustomerType != null && oCustomerType.折扣 != 0)
                 {
                     d_售价_会员 = goods.零售价 * oCustomerType.折扣;
                     bool_有_会员折扣 = true;
