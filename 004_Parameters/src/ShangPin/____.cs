@@ -67,7 +67,7 @@ namespace Parameters.ShangPin
             decimal oldGoodsJinE = 0;//原商品的金额
             decimal oldGoodsCost = 0;//原商品的成本价
             oldGoodsJinE = oGoods.库存总金额 + deci_增减金额;
-            string strSql = " 库存总金额 = " + deci_增减金额.ToString();
+            string strSql = " 库存总金额 = " + oldGoodsJinE.ToString();
             if (!new db_Goods().Update_字段值(strSql, str_商品Id))
             {
                 return "";
