@@ -67,7 +67,7 @@ namespace Parameters.XiaoShou
             int_票ID = stru_销售收款.Int_票ID;
             // Built once before the transaction, so WeChat, Alipay and both finance records share
             // the same merchant order number.
-            str_移动支付商户订单号 = DateTime.Now.ToString("SDYM") + new Random().Next(1, 10000).ToString();
+            str_移动支付商户订单号 = "SD" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + new Random().Next(1000, 10000).ToString();
             base_db.dbFunction.BeginTransaction();
             try
             {
