@@ -370,7 +370,7 @@ namespace Parameters
 
 
 
-            sb.SetUpdateWhere("ID",obj1.顾客ID);
+            sb.SetUpdateWhere("顾客ID",obj1.顾客ID);
 
             string strSQL = (string)sb.GetSql_Update();
 
@@ -465,7 +465,7 @@ namespace Parameters
 
 
 
-            sb.SetUpdateWhere("ID",obj1.顾客ID);
+            sb.SetUpdateWhere("顾客ID",obj1.顾客ID);
 
             return (string)sb.GetSql_Update();
 
@@ -486,7 +486,7 @@ namespace Parameters
 			{	if (!sb.AddField(fieldItems[i].Trim(), CommonX.ReturnPropertyResult(obj1, fieldItems[i].Trim()))) { return false; }
 	        }
 
-            sb.SetUpdateWhere("ID",obj1.顾客ID);
+            sb.SetUpdateWhere("顾客ID",obj1.顾客ID);
 
             string strSQL = (string)sb.GetSql_Update();
 
@@ -608,7 +608,7 @@ namespace Parameters
         
         public int SelectAllCount(string tableName)
         {
-            string strSQL = "SELECT DISTINCT SUM(ROW_COUNT(*) OVER (PARTITION BY 顾客ID)) OVER () AS 行号 FROM " + tableName;
+            string strSQL = "SELECT COUNT(*) FROM " + tableName;
             return (int)dbFunction.GetIntValue(strSQL);
 
 		}
@@ -617,7 +617,7 @@ namespace Parameters
         public int SelectAllCount(string tableName,string str_where)
         {
             string strSQL;
-            strSQL = "SELECT DISTINCT SUM(ROW_COUNT(*) OVER (PARTITION BY 顾客ID)) OVER () AS 行号 FROM {tableName} {where}";
+            strSQL = "SELECT COUNT(*) FROM {tableName} {where}";
             strSQL = strSQL.Replace("{tableName}", tableName);
             strSQL = strSQL.Replace("{where}", str_where);
 
@@ -630,9 +630,9 @@ namespace Parameters
         public DataSet Select_销售排行(string cond_票,string cond_顾客,bool is_利润是否考虑优惠额)
         { string strSQL = "";
             if (!is_利润是否考虑优惠额)
-            { strSQL = "select DISTINCT 商品条码,商品,数量,case when SUM(销售价)=0 then 0 else SUM(价格*数量)/SUM(销售价) end as 平均折扣,SUM(价格*数量) as 总销售金额,SUM(进价*数量) as 总成本 ,case when SUM(销售价*数量)=0 then 0 else (SUM(销售价*数量)-SUM(进价*数量))/SUM(销售价*数量) end as 平均毛利,SUM(价格*数量)-SUM(进价*数量) as 毛利 from V_Ticket where 票种ID<>32 and ticket_status='S' {cond_票} {cond_顾客} group by 商品条码,商品,案例,数量"; }
+            { strSQL = "select DISTINCT 商品条码,商品,SUM(数量) as 数量,case when SUM(销售价)=0 then 0 else SUM(价格*数量)/SUM(销售价) end as 平均折扣,SUM(价格*数量) as 总销售金额,SUM(进价*数量) as 总成本 ,case when SUM(销售价*数量)=0 then 0 else (SUM(销售价*数量)-SUM(进价*数量))/SUM(销售价*数量) end as 平均毛利,SUM(价格*数量)-SUM(进价*数量) as 毛利 from V_Ticket where 票种ID<>32 and ticket_status='S' {cond_票} {cond_顾客} group by 商品条码,商品"; }
             else
-            { strSQL = "select DISTINCT 商品条码,商品,数量,case when SUM(销售价)=0 then 0 else SUM(价格*数量)/SUM(销售价) end as 平均折扣,SUM(价格*数量) as 总销售金额,SUM(进价*数量) as 总成本 ,case when SUM(销售价)=0 then 0 else (SUM(价格*数量)-SUM(进价*数量))/SUM(销售价) end as 平均毛利,SUM(价格*数量)-SUM(进价*数量) as 毛利 from V_Ticket where 票种ID<>32 and ticket_status='S' {cond_票} {cond_顾客} group by 商品条码,商品,案例,数量"; }
+            { strSQL = "select DISTINCT 商品条码,商品,SUM(数量) as 数量,case when SUM(销售价)=0 then 0 else SUM(价格*数量)/SUM(销售价) end as 平均折扣,SUM(价格*数量) as 总销售金额,SUM(进价*数量) as 总成本 ,case when SUM(销售价)=0 then 0 else (SUM(价格*数量)-SUM(进价*数量))/SUM(销售价) end as 平均毛利,SUM(价格*数量)-SUM(进价*数量) as 毛利 from V_Ticket where 票种ID<>32 and ticket_status='S' {cond_票} {cond_顾客} group by 商品条码,商品"; }
             strSQL = strSQL.Replace("{cond_票}", cond_票);
             strSQL = strSQL.Replace("{cond_顾客}", cond_顾客);
 
