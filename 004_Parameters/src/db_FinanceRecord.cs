@@ -20,9 +20,9 @@ namespace Parameters
         /// <returns>记录集的数据集。</returns>
         public DataSet SelectFinanceRecordByCond(string cond, int topCount = 0)
         {
-            string sql = @"select * from v_finance_record{top}";
-            sql = sql.Replace("{top}", topCount == 0 ? "" : " limit " + topCount);
+            string sql = @"select * from v_finance_record";
             sql += cond;
+            sql += topCount == 0 ? "" : " limit " + topCount;
             //查询返回数据集
             return dbFunction.GetDataSet(sql);
         }
