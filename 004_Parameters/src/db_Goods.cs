@@ -574,17 +574,17 @@ Where 1=1 {cond}) t";
             sql += " Sum(Case when 数量 >= 0 Then 0 Else 基准成本 End) As bill_out_基准成本";
             sql += " From 本期成本结余";
             sql += " Left Join Goods On 本期成本结余.货品ID = Goods.商品ID Group By Year(本期成本结余.结余日期), Month(本期成本结余.结余日期)";
-            sql += " ) N on month.`月份`=Cast((Cast(Year(结余日期) As Char(4)) + '-' + lpad(Cast(Month(结余日期) As Char(2)),2,'0')) As date)";
+            sql += " ) N on Year(month.`月份`)=N.年份 And Month(month.`月份`)=N.月份";
             sql += " Left Join";
             sql += " (Select date_format(bill.`签收日期`,'%Y-%m') As 月份, Sum(billin_goods.金额) As bill_in";
             sql += " From billin_goods Left Join billin bill On billin_goods.单据ID = bill.单据ID Left Join goods On billin_goods.商品ID = goods.商品ID";
             sql += " Where  bill.`仓库` <> '000' {cond} Group By date_format(bill.`签收日期`,'%Y-%m')";
-            sql += " ) bill_in on month.`月份`=Cast((Cast(Year(bill_in.月份) As Char(4)) + '-' + lpad(Cast(Month(bill_in.月份) As Char(2)),2,'0')) As date)";
+            sql += " ) bill_in on date_format(month.`月份`,'%Y-%m')=bill_in.月份";
             sql += " Left Join";
             sql += " (Select date_format(debill.`签收日期`,'%Y-%m') As 月份, Sum(tmpxiaoshoudan_goods.金额) As bill_out";
             sql += " From tmpxiaoshoudan_goods Left Join tmpxiaoshoudan debill On tmpxiaoshoudan_goods.单据ID = debill.单据ID Left Join goods On tmpxiaoshoudan_goods.商品ID = goods.商品ID";
             sql += " Where debill.`仓库` <> '000' {cond} Group By date_format(debill.`签收日期`,'%Y-%m')";
-            sql += " ) bill_out on month.`月份`=Cast((Cast(Year(bill_out.月份) As Char(4)) + '-' + lpad(Cast(Month(bill_out.月份) As Char(2)),2,'0')) As date)";
+            sql += " ) bill_out on date_format(month.`月份`,'%Y-%m')=bill_out.月份";
             sql += " Where 1=1 {cond} And year(month.月份)=Year(Now())";
             sql += " Group By year(month.月份),month(month.月份) ";
             sql = sql.Replace("{cond}", cond);
@@ -846,7 +846,10 @@ Where Is商品服务费=0 And Abs(库存)<0.001 And Abs(库存金额)>0.001";
                 foreach (o_Goods goodsInfo in listGoods)
                 {
                     sqlStr = " update goods set 分类编号='" + toSqlText(goodsInfo.分类编号) + "' where 商品ID= " + goodsInfo.商品ID.ToString();
-                    dbFunction.ExecuteSQL(sqlStr);
+                    if (!dbFunction.ExecuteSQL(sqlStr))
+                    {
+                        throw new Exception("更新分类编号失败");
+                    }
                 }
 
                 dbFunction.Commit();
@@ -872,7 +875,10 @@ Where Is商品服务费=0 And Abs(库存)<0.001 And Abs(库存金额)>0.001";
                 foreach (o_Goods goodsInfo in listGoods)
                 {
                     sqlStr = " update goods set 预警下限='" + toSqlText(goodsInfo.预警下限) + "' where 商品ID= " + goodsInfo.商品ID.ToString();
-                    dbFunction.ExecuteSQL(sqlStr);
+                    if (!dbFunction.ExecuteSQL(sqlStr))
+                    {
+                        throw new Exception("更新预警下限失败");
+                    }
                 }
 
                 dbFunction.Commit();
