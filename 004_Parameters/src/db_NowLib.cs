@@ -39,7 +39,7 @@ namespace Parameters
         }
         public DataSet Get_有库存商品及不计库存商品(string cond) 
         {
-            string str_sql = "select * from 商品资料列表 ";
+            string str_sql = "select * from 商品资料列表 [条件]";
             str_sql = str_sql.Replace("[条件]", cond);
             return dbFunction.GetDataSet(str_sql);
         }
@@ -106,10 +106,11 @@ namespace Parameters
                 _sqlstr = _sqlstr.Replace("[topN]", "");
             }
 
-            _sqlstr = _sqlstr.Replace("[条件]", str_cond);
+            _sqlstr = _sqlstr.Replace("[ccond:str_cond]", str_cond);
 
             _sqlstr = _sqlstr.Replace("[ccond:str_Having]", str_Having);
 
+            _sqlstr = _sqlstr.Replace("[ccond:str_cond2 ]", "[ccond:str_cond2]");
             _sqlstr = _sqlstr.Replace("[ccond:str_cond2]", (str_cond2 == "") ? " " : str_cond2);
 
             return dbFunction.GetDataSet(_sqlstr);
@@ -358,7 +359,7 @@ namespace Parameters
         public DataSet Select_分库详细统计_日(string strCond)
         {
             string _sqlstr = "";
-            _sqlstr = "select count(商品ID) as 商品个数,sum(isnull(数量,0)) as 库存数量,sum(isnull(副数量,0)) as 库存副数量, 数量2 as 日期,单据Id,商品ID,批号  from 活动列表!!where 数量<>0 [日期条件1] [运算符:单据状态:where] [条件][运算符:单据状态1?: and] [条件:单据状态] group by 数量2,单据Id ";
+            _sqlstr = "select count(商品ID) as 商品个数,sum(isnull(数量,0)) as 库存数量,sum(isnull(副数量,0)) as 库存副数量, 数量2 as 日期,单据Id,商品ID,批号  from 活动列表!!where 数量<>0 [日期条件1] [运算符:单据状态:where] [条件][运算符:单据状态1?: and] [条件:单据状态] group by 数量2,单据Id,商品ID,批号 ";
             _sqlstr = _sqlstr.Replace("[条件]", strCond);
             _sqlstr = _sqlstr.Replace("[条件:单据状态]", Biz_Common.get_采购入库过滤条件());
 
@@ -368,7 +369,7 @@ namespace Parameters
         public DataSet Select_分库详细统计_月(string strCond)
         {
             string _sqlstr = "";
-            _sqlstr = " select count(单据ID) as 单据张数,sum(isnull(数量,0)) as 库存数量,sum(isnull(副数量,0)) as 库存副数量, left(数量2,7) as 日期,单据Id,商品ID,批号, 数量2 as 数量  from 活动列表!! where 数量<>0 [日期条件1] [运算符:单据状态:where] [条件][运算符:单据状态1：and] [条件:单据状态] group by left(数量2,7), 单据Id ";
+            _sqlstr = " select count(单据ID) as 单据张数,sum(isnull(数量,0)) as 库存数量,sum(isnull(副数量,0)) as 库存副数量, left(数量2,7) as 日期,单据Id,商品ID,批号, 数量2 as 数量  from 活动列表!! where 数量<>0 [日期条件1] [运算符:单据状态:where] [条件][运算符:单据状态1：and] [条件:单据状态] group by left(数量2,7), 单据Id, 商品ID, 批号, 数量2 ";
             _sqlstr = _sqlstr.Replace("[条件]", strCond);
             _sqlstr = _sqlstr.Replace("[条件:单据状态]", Biz_Common.get_采购入库过滤条件());
 
@@ -385,7 +386,7 @@ namespace Parameters
             string _sqlstr = "";
             _sqlstr = "select count(商品ID) as 商品个数,sum(isnull(数量,0)) as 库存数量,sum(isnull(副数量,0)) as 库存副数量, 数量2 as 日期  from 活动列表!! where 数量<>0  [日期条件1] [运算符:单据状态:where] [条件][运算符:单据状态1：and] [条件:单据状态] group by 数量2 ";
             _sqlstr += " union ";
-            _sqlstr += " select count(商品ID)  as  商品个数,sum(isnull(数量,0)) as 库存数量,case when副数量 is null then 0 else sum(isnull(副数量,0)) end as 库存副数量, 数量 as 自定义日期  from 活动列表 where 商品ID not in ( select 商品ID from 活动列表 [条件]) [运算符:单据状态1:where] [条件1:单据状态] and 数量2 <>0 [日期条件1] group by  数量 ";
+            _sqlstr += " select count(商品ID)  as  商品个数,sum(isnull(数量,0)) as 库存数量,case when sum(副数量) is null then 0 else sum(isnull(副数量,0)) end as 库存副数量, 数量 as 自定义日期  from 活动列表 where 商品ID not in ( select 商品ID from 活动列表 [条件]) [运算符:单据状态1:where] [条件1:单据状态] and 数量2 <>0 [日期条件1] group by  数量 ";
             _sqlstr = _sqlstr.Replace("[条件]", strCond);
             _sqlstr = _sqlstr.Replace("[条件:单据状态]", Biz_Common.get_采购入库过滤条件());
 
@@ -398,7 +399,7 @@ namespace Parameters
 
             _sqlstr = " select count(单据ID) as 单据张数,sum(isnull(数量,0)) as 库存数量,sum(isnull(副数量,0)) as 库存副数量, left(数量2,7) as 日期 from 活动列表!! where 数量<>0 [日期条件1] [运算符:单据状态:where] [条件][运算符:单据状态1：and] [条件:单据状态] group by left(数量2,7) ";
             _sqlstr += " union ";
-            _sqlstr += " select count(商品ID)  as  商品个数,sum(isnull(数量,0)) as 库存数量,case when副数量 is null then 0 else sum(isnull(副数量,0)) end as 库存副数量, 数量 as 自定义日期  from 活动列表 where 商品ID not in ( select 商品ID from 活动列表 [条件]) [运算符:单据状态1:where] [条件1:单据状态] and 数量2 <> 0  [日期条件1] group by  数量 ";
+            _sqlstr += " select count(商品ID)  as  商品个数,sum(isnull(数量,0)) as 库存数量,case when sum(副数量) is null then 0 else sum(isnull(副数量,0)) end as 库存副数量, 数量 as 自定义日期  from 活动列表 where 商品ID not in ( select 商品ID from 活动列表 [条件]) [运算符:单据状态1:where] [条件1:单据状态] and 数量2 <> 0  [日期条件1] group by  数量 ";
             _sqlstr = _sqlstr.Replace("[条件]", strCond);
             _sqlstr = _sqlstr.Replace("[条件:单据状态]", Biz_Common.get_采购入库过滤条件());
 
@@ -454,13 +455,13 @@ namespace Parameters
             string str_后台条件 = "";
 
             strSql = strSql + " Select * from (";
-            strSql = strSql + "Select left(入账日期,7) as 日期, sum(退款) as 退款,sum(退款+现金) as 现金,sum(退款+刷卡) as 刷卡,sum(退款+微信) as 微信,sum(退款+支付宝) as 支付宝,sum(退款+抵买) as 抵买,sum(退款+卡金) as 卡金,sum(退款+积分) as 积分,sum(退款+钱包) as 钱包,sum(退款+扫码) as 扫码,sum(预收) as 预收 ,sum(赊账) as 赊账,sum(银行) as 银行 ";
+            strSql = strSql + "Select 入账日期 as 日期, sum(退款) as 退款,sum(退款+现金) as 现金,sum(退款+刷卡) as 刷卡,sum(退款+微信) as 微信,sum(退款+支付宝) as 支付宝,sum(退款+抵买) as 抵买,sum(退款+卡金) as 卡金,sum(退款+积分) as 积分,sum(退款+钱包) as 钱包,sum(退款+扫码) as 扫码,sum(预收) as 预收 ,sum(赊账) as 赊账,sum(银行) as 银行 ";
             strSql = strSql + " from 前台收款合计列表! where 1=1 [ccond:前台优惠欠款统计] [ccond:前台条件] [ccond:str_cond2] ";
-            strSql = strSql + "  group by left(入账日期,7) ";
+            strSql = strSql + "  group by 入账日期 ";
             strSql = strSql + " union ";
             strSql = strSql + "Select 日期,  sum(退款) as 退款,sum(退款 - 现金) as 现金,sum(退款 - 刷卡) as 刷卡,sum(退款 - 微信) as 微信,sum(退款 - 支付宝) as 支付宝,sum(退款 - 抵买) as 抵买,sum(退款 - 卡金) as 卡金,sum(退款 - 积分) as 积分,sum(退款 - 钱包) as 钱包,sum(退款 - 扫码) as 扫码,sum(预收)  as 预收 ,sum(赊账) as 赊账, sum(银行) as 银行";
             strSql = strSql + " from 后台收款合计列表! where 1=1 [ccond:后台条件] ";
-            strSql = strSql + "  group by left(日期,7) ";
+            strSql = strSql + "  group by 日期 ";
             strSql = strSql + " ) a ";
             str_优惠欠款条件 = " and (赊账<>0 or 预收<>0)";
 
@@ -715,7 +716,7 @@ namespace Parameters
         /// <returns></returns>
         public decimal Select商品库存总值()
         {
-            string _sqlstr = "select *,abc from 活动当前库存 where 有无库存='1' ";
+            string _sqlstr = "select sum(isnull(数量,0)) from 活动当前库存 where 有无库存='1' ";
             return dbFunction.GetDecimalValue(_sqlstr);
         }
 
@@ -753,9 +754,10 @@ namespace Parameters
             _sqlstr += " select 商品明细列表集成表!.Id as 商品, 商品明细列表集成表!.CateId as CateId, 商品明细列表集成表!.CateName as CateName, 商品明细列表集成表!.Brand as Brand,sum(出数量-入数量-盘盈数) as 销售数量 from 活动列表集成表!!,商品明细列表集成表! ";
             _sqlstr += " where 单据类别 !='采退单' ";
             _sqlstr += " and 活动列表集成表!.批号=商品明细列表集成表!.Id and 数量2 >='[开始日期7]' and 数量2 <'[结束日期]' [condi:str:]  group by 商品明细列表集成表!.Id,商品明细列表集成表!.CateId,商品明细列表集成表!.CateName,商品明细列表集成表!.Brand ";
+            _sqlstr += " ) as t1 group by 商品,CateId,CateName,Brand ";
             _sqlstr += " union ";
-            _sqlstr += " select 商品  as ID, CateId as 分类Id, CateName as 分类, Brand as 品牌, sum(销售数量2) as 销售数量 from ( ";
-            _sqlstr += " select 商品明细列表集成表!.Id as 商品, 商品明细列表集成表!.CateId as CateId, 商品明细列表集成表!.CateName as CateName, 商品明细列表集成表!.Brand as Brand, sum(出数量-入数量-盘盈数) as 销售数量, date(数量2)- day(数量2)+1 as 销售日期,avg(sum(出数量-入数量-盘盈数)) as 销售数量2 from 活动列表集成表!!,商品明细列表集成表! ";
+            _sqlstr += " select 商品  as ID, CateId as 分类Id, CateName as 分类, Brand as 品牌, avg(销售数量2) as 销售数量 from ( ";
+            _sqlstr += " select 商品明细列表集成表!.Id as 商品, 商品明细列表集成表!.CateId as CateId, 商品明细列表集成表!.CateName as CateName, 商品明细列表集成表!.Brand as Brand, sum(出数量-入数量-盘盈数) as 销售数量, date(数量2)- day(数量2)+1 as 销售日期,sum(出数量-入数量-盘盈数) as 销售数量2 from 活动列表集成表!!,商品明细列表集成表! ";
             _sqlstr += " where 单据类别 !='采退单' ";
             _sqlstr += " and 活动列表集成表!.批号=商品明细列表集成表!.Id and 数量2 >='[开始日期30]' and 数量2 <'[结束日期]' [condi:str:] group by 商品明细列表集成表!.Id,商品明细列表集成表!.CateId,商品明细列表集成表!.CateName,商品明细列表集成表!.Brand ,date(数量2)- day(数量2)+1 ";
             _sqlstr += " ) as t group by 商品,CateId,CateName,Brand  ";
@@ -855,7 +857,7 @@ namespace Parameters
         /// <returns></returns>
         public decimal SelectByID_库存数量(string str_商品Id)
         {
-            string strSql = "select isnull(数量,0) as 库存数量 from 商品库存";
+            string strSql = "select isnull(sum(数量),0) as 库存数量 from 商品库存";
             strSql = strSql + " where 商品ID = " + sql_整数ID(str_商品Id);
 
             return dbFunction.GetDecimalValue(strSql);
@@ -870,7 +872,7 @@ namespace Parameters
         /// <returns></returns>
         public decimal SelectByID_库存数量(int int_商品ID,int int_仓库ID)
         {
-            string strSql = "select 数量 from 商品库存 where 商品ID = [商品ID] and 仓库ID = [仓库ID]";
+            string strSql = "select isnull(sum(数量),0) from 商品库存 where 商品ID = [商品ID] and 仓库ID = [仓库ID]";
             strSql = strSql.Replace("[商品ID]", int_商品ID.ToString());
             strSql = strSql.Replace("[仓库ID]", int_仓库ID.ToString());
 
