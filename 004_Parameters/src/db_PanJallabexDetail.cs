@@ -193,7 +193,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectByCond(string cond)
         {
-            string strSQL = "select * from tb_PanJallabex_Detail"+cond;
+            string strSQL = "select * from tb_PanJallabex_Detail "+cond;
             return (DataSet)(dbFunction.GetDataSet(strSQL));
         }
         
