@@ -333,7 +333,7 @@ namespace Parameters
         {
             string strSql;
             strSql="Select a.日期 as 入库票日期,a.票号 as 票号,a.入库方式 as 入库方式,buyDtl.*,供应商.供应商名称 as 供应商名称,commodity.商品名称 as 商品名称,cutableProdunct.规格 as 规格";
-            strSql = strSql + " from 入库票 as a,入库票明细 as buyDtl,供应商,供应商 As2,商品资料 as commodity,品种统计表 withProd,商品资料 as cutableProdunct";
+            strSql = strSql + " from 入库票 as a,入库票明细 as buyDtl,供应商,供应商 As 供应商2,商品资料 as commodity,品种统计表 withProd,商品资料 as cutableProdunct";
             strSql=strSql+" where a.入库票ID=buyDtl.入库票ID And a.供应商ID = 供应商.供应商ID And commodity.供应商ID = 供应商2.供应商ID And buyDtl.单据明细ID=withProd.入库票明细ID And commodity.商品ID=withProd.商品ID And buyDtl.商品ID=cutableProdunct.商品ID";
             strSql=strSql+" And "+cond;
             return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
