@@ -1037,7 +1037,7 @@ namespace Parameters
 			string strMsg = "票帐数据有误";
 			string strSql = "SELECT * FROM View_商品销售 WHERE 销售票ID =" + ID_销售票.ToString() + " GROUP BY 销售票ID";
 			DataSet dts = (DataSet)dbFunction.GetDataSet(strSql);
-			if (dts == null)
+			if (dts == null || dts.Tables[0].Rows.Count <= 0)
 			{
 				return strMsg;
 			}
@@ -1065,17 +1065,7 @@ namespace Parameters
 				return strMsg + "。票：" + deci_票销售金额 + "，明细：" + deci_明细销售金额 + "（销售金额）";
 			}
 
-			strSql = "SELECT * FROM View_销售票 WHERE 销售票ID =" + ID_销售票.ToString();
-			dts = (DataSet)dbFunction.GetDataSet(strSql);
-			if (dts == null || dts.Tables[0].Rows.Count <= 0)
-			{
-				return "";
-			}
-
-			string str_实收额 = dts.Tables[0].Rows[0]["实收额"].ToString();
-			string str_销售金额 = dts.Tables[0].Rows[0]["销售金额"].ToString();
-
-			return strMsg + "。实收额：" + str_实收额 + "，销售金额：" + str_销售金额;
+			return "";
 		}
 
         public string do_更新销售票_品种数_成本金额_销售金额(int int_销售票ID)
@@ -1090,7 +1080,7 @@ namespace Parameters
             strMsg = "票帐数据有误";
             string strSql = "SELECT * FROM View_商品销售 WHERE 销售票ID =" + int_销售票ID.ToString() + " GROUP BY 销售票ID";
             DataSet ds_L = (DataSet)dbFunction.GetDataSet(strSql);
-            if (null == ds_L)
+            if (null == ds_L || ds_L.Tables[0].Rows.Count <= 0)
             {
                 return strMsg;
             }
