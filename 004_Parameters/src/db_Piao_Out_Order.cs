@@ -17,7 +17,7 @@ namespace Parameters
             string str = "select a.*,a.是否计票 as 计票,b.*,b.状态 as 票状态,b.备注 as 票备注,b.类型 as 票类型,b.是否计票 as 票是否计票,c.货号,c.信息说明 as 票信息说明 ";
             str = str + "from t_data_Piao_Out_Order a left join t_data_Piao_Out_Order_Mingxi b on a.订单票ID=b.订单票ID left join t_pub_Piao c on b.票ID=c.票ID";
             str = str + cond;
-            str = str + " order by 日期 DESC ";
+            str = str + " order by a.日期 DESC ";
             return dbFunction.GetDataSet(str);
         }
 
@@ -45,7 +45,7 @@ namespace Parameters
                 + "from t_data_Piao_Out_Order a left join t_data_Piao_Out_Order_Mingxi b on a.订单票ID=b.订单票ID left join t_pub_Piao c on b.票ID=c.票ID"
                 + "\n where 客户ID>0 and b.商品ID=" + 商品ID.ToString() + ""
                 + str_经办人
-                + " order by 日期 DESC ";
+                + " order by a.日期 DESC ";
 
             return dbFunction.GetDataSet(str);
         }
@@ -108,7 +108,7 @@ namespace Parameters
             left join t_pub_emp on t_pub_emp.员工ID = t_data_Piao_Out_Order.经办人
             left join 
             (select row_number() over(partition by 聊天旺旺帐户 order by 消息日期 desc ) as NoRowNumber,[消息主题],[消息日期],[消息接收方],聊天旺旺帐户 from [t_data_Sheji_Info_DD]) dd on dd.聊天旺旺帐户 = [t_data_Piao_Out_Order].聊天旺旺帐户
-            where (dd.NoRowNumber <= 15 and dd.消息接收方 like '%小明%') or dd.消息主题 is null  ";
+            where ((dd.NoRowNumber <= 15 and dd.消息接收方 like '%小明%') or dd.消息主题 is null)  ";
 
             sql += cond;
 
