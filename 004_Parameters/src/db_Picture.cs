@@ -298,7 +298,7 @@ namespace Parameters
             sqlCmd = "SELECT * FROM Picture";
 
             var para = new string[] {sqlCmd, " WHERE 分组='", (group ?? "").Replace("'", "''"),
-                "' AND 名称='", (name ?? "").Replace("'", "''"), "' GROUP BY 状态 ORDER BY 状态"};
+                "' AND 名称='", (name ?? "").Replace("'", "''"), "' ORDER BY 状态"};
 
             sqlCmd = string.Concat(para);
             return dbFunction.GetDataSet(sqlCmd);
