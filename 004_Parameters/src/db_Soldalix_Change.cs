@@ -195,7 +195,7 @@ namespace Parameters
 
 		public DataSet SelectSoldalix_ByCond(string cond)
 		{
-			string sql  = " Select 商品名称 , 商品编码, 规格, 计量单位.名称 as 单位.名称,UPPER(Soldalix_Change.生产厂家) as 生产厂家,数量,批号,生产日期,失效日期 , soldalix.* from Soldalix_Change left join Soldalix on Soldalix_Change.转换帐ID  = Soldalix.帐ID  " +
+			string sql  = " Select 商品名称 , 商品编码, 规格, 计量单位.名称 as [单位.名称],UPPER(Soldalix_Change.生产厂家) as 生产厂家,数量,批号,生产日期,失效日期 , soldalix.* from Soldalix_Change left join Soldalix on Soldalix_Change.转换帐ID  = Soldalix.帐ID  " +
 				" left join 商品基本 on Soldalix_Change.商品ID = 商品基本.商品ID left join  计量单位 on 商品基本.P1计量单位ID = 计量单位.计量单位ID  " + cond;
 
 			
