@@ -136,7 +136,7 @@ namespace Parameters
         /// </summary>
         public DataSet Query_销售商品数量(string str_销售票ID)
         {
-            string mysql = "select 商品ID,sum(数量*副数量) as 数量 from Soldalix_Out where 销售票ID='[销售票ID]' and 商品ID is not null group by 商品ID";
+            string mysql = "select 商品ID,sum(数量) as 数量 from Soldalix_Out where 销售票ID='[销售票ID]' and 商品ID is not null group by 商品ID";
             mysql = mysql.Replace("[销售票ID]", EscapeSqlText(str_销售票ID));
             return (DataSet)dbFunction.GetDataSet(mysql);
         }
