@@ -353,7 +353,7 @@ namespace Parameters
 
         public System.Data.DataSet Query_重复商品(int int_销售订单ID)
         {
-            string sql = "Select * from V_Soldalix_Out_Order";
+            string sql = "Select * from V_Soldalix_Out_Order where 订单号=0";
             sql = sql.Replace("订单号=0", "订单号=" + int_销售订单ID.ToString());
             return dbFunction.GetDataSet(sql);
         }
