@@ -19,7 +19,7 @@ namespace Parameters
 		{
 			string strSQL = "";
 			DataSet ds_Temp;
-			strSQL = " SELECT * FROM 供应商 WITH(NOLOCK) WHERE > 0 ";
+			strSQL = " SELECT * FROM 供应商 WITH(NOLOCK) WHERE 供应商ID > 0 BaseFuelActualSales ";
 			strSQL = strSQL.Replace("BaseFuelActualSales", cond);
 			ds_Temp = (DataSet)dbFunction.GetDataSet(strSQL);
 			if(null != ds_Temp)
