@@ -184,7 +184,7 @@ namespace  Parameters
 
 		public decimal Select_顾客应收额2(string str_顾客ID)
 		{
-			string strSQL = "select isnull(余额,0) as 余额 from " + db.v_xiaoshou_ysyf+" where 类别='应收' and 顾客ID=" + str_顾客ID;
+			string strSQL = "select isnull(sum(余额),0) as 余额 from " + db.v_xiaoshou_ysyf+" where 类别='应收' and 顾客ID=" + str_顾客ID;
 			DataSet ds = dbFunction.GetDataSet(strSQL);
 			if (ds != null)
 				return Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0]["余额"]);
@@ -205,7 +205,7 @@ namespace  Parameters
 
 		public decimal Select_供应商应付额2(string str_供应商ID)
 		{
-			string strSQL = "select isnull(余额,0) as 余额 from " + db.v_injifu_ysyf+" where 类别='应付'";
+			string strSQL = "select isnull(sum(余额),0) as 余额 from " + db.v_injifu_ysyf+" where 类别='应付'";
 			strSQL += " and 供应商ID=" + str_供应商ID;
 			DataSet ds = dbFunction.GetDataSet(strSQL);
 			if (ds != null)
