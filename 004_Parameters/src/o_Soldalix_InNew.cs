@@ -231,10 +231,10 @@ namespace Parameters
         /// </summary>
         public void Mapping(DataRow dr)
         {
-            if (dr.Table.Columns.IndexOf("订货帐ID") >= 0)
+            if (dr.Table.Columns.IndexOf("入库帐ID") >= 0)
             {
-                if (dr["订货帐ID"] != DBNull.Value)
-                    this.入库帐ID = int.Parse(dr["订货帐ID"].ToString());
+                if (dr["入库帐ID"] != DBNull.Value)
+                    this.入库帐ID = int.Parse(dr["入库帐ID"].ToString());
             }
             // Integer fields go through ToString and int.Parse, so a stored value such as 3.00 or
             // 3.5 throws FormatException instead of being truncated. These columns must hold whole
