@@ -81,7 +81,7 @@ namespace alipay
 
            builder.scene = "bar_code";
            //订单编号
-           if (string.IsNullOrEmpty(orderInfo.string_订单编号.Trim()))
+           if (string.IsNullOrWhiteSpace(orderInfo.string_订单编号))
            {
                var now=DateTime.Now;
                // Fallback order number: 14 digits of local time plus a random 1 to 9999, so it is
