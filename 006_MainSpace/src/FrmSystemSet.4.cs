@@ -457,6 +457,7 @@ namespace MainSpace
             }
             catch (System.Exception ex)
             {
+                link.RollBack(ex);
                 System.Windows.Forms.MessageBox.Show("保存服务器设置时出现错误,修改失败！\n原始错误信息：" + ex.Message);
                 withError = 1;
             }
