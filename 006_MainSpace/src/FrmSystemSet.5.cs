@@ -185,7 +185,7 @@ namespace MainSpace
             fm.strFileUpload = db_工具.Local_整体数据小库路径;//进度条提示文件名
             fm.ShowDialog();
             // A form shown with ShowDialog is not disposed when it closes, so it is disposed here.
-            fm.Dispose(true);
+            fm.Dispose();
         }
 
         /// <summary>
