@@ -126,6 +126,7 @@ namespace MainSpace
                 try
                 {
                     bw_Main.RunWorkerAsync();
+                    return;
                 }
                 catch (Exception ex)
                 {
