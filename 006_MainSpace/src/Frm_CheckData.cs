@@ -182,6 +182,7 @@ namespace MainSpace
             {
                 //执行检测全部序列号
                 Check_序列号();
+                if (_Dt != null && _Int_当前数组下标 < _Dt.Rows.Count) return;
                 if (_Dt == null)
                     progressBar_序列号.Value = progressBar_序列号.Maximum;
                 // From here the button is disabled and the state is final, so later calls to
