@@ -54,7 +54,7 @@ namespace MainSpace
                     Process.Start(processStartInfo);
                     return;
                 }
-                Process.Start("/im " + tag + " /chat");
+                Process.Start("QQ", "/im " + tag + " /chat");
             }
             catch (Exception)
             {
