@@ -241,14 +241,15 @@ namespace MainSpace
             }
 
             string ss = this.dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
-            Frame.global_Set.sIniDataBase = ss;
-            Frame.global_Set.SaveAll_LocalSetting();
         
             this._conMsg.sIniDataBase = ss;
             if (!Check_Connect())
             {
                 this.DialogResult = DialogResult.Cancel;
+                return;
             }
+            Frame.global_Set.sIniDataBase = ss;
+            Frame.global_Set.SaveAll_LocalSetting();
           
         }
 
