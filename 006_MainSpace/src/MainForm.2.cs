@@ -156,8 +156,8 @@ namespace MainSpace
         private void MenuItem_Close_Click(object sender, EventArgs e)
         {
             // ActiveMdiChild is null when no child is open, so it is tested before reading Name.
-            // Only the child named "Frm_Desktop" is closed.
-            if (this.ActiveMdiChild != null && this.ActiveMdiChild.Name == "Frm_Desktop")
+            // The child named "Frm_Desktop" and the button window are never closed.
+            if (this.ActiveMdiChild != null && this.ActiveMdiChild.Name != "Frm_Desktop" && this.ActiveMdiChild != FrmButtons)
             {
                 this.ActiveMdiChild.Close();
             }
@@ -202,19 +202,19 @@ namespace MainSpace
                 //最后一个
                 if (i == menus.DropDownItems.Count - 1)
                 {
-                    if (menus.DropDownItems[i].GetType() == Type.GetType("System.Windows.Forms.ToolStripMenuItem"))
+                    if (menus.DropDownItems[i].GetType() == typeof(ToolStripSeparator))
                     {
-                        // When the last entry is a ToolStripMenuItem it is removed, and the scan
+                        // When the last entry is a ToolStripSeparator it is removed, and the scan
                         // restarts from the top.
                         menus.DropDownItems.RemoveAt(i);
                         i = -1;
                         continue;
                     }
                 }
-                else if (menus.DropDownItems[i].GetType() == Type.GetType("System.Windows.Forms.ToolStripMenuItem")
-                    && menus.DropDownItems[i + 1].GetType() == Type.GetType("System.Windows.Forms.ToolStripMenuItem"))
+                else if (menus.DropDownItems[i].GetType() == typeof(ToolStripSeparator)
+                    && menus.DropDownItems[i + 1].GetType() == typeof(ToolStripSeparator))
                 {
-                    // Of two adjacent ToolStripMenuItem entries, the first is removed, and the
+                    // Of two adjacent ToolStripSeparator entries, the first is removed, and the
                     // scan restarts from the top.
                     menus.DropDownItems.RemoveAt(i);
                     i = -1;
