@@ -60,6 +60,7 @@ namespace MainSpace
                     // A tab whose title matches no function button is dropped, so every remaining
                     // tab maps to a button.
                     tabStrip_Nav.Tabs.RemoveAt(i);
+                    i--;
                 }
             }
 
@@ -385,6 +386,28 @@ namespace MainSpace
         private void menu_Windows3_Click(object sender, System.EventArgs e)
         {
             this.LayoutMdi(MdiLayout.TileHorizontal);
+        }
+
+        /// <summary>
+        /// 关闭全部: closes every window but the button window.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void menu_CloseAll_Click(object sender, System.EventArgs e)
+        {
+            FrmButtons.DeleteMDIViewsALONE();
+        }
+
+        /// <summary>
+        /// 关闭其他: closes every window but the active one and the button window.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void menu_CloseOthers_Click(object sender, System.EventArgs e)
+        {
+            foreach (Form child in this.MdiChildren)
+            {
+                if (child != this.ActiveMdiChild && child != FrmButtons)
+                    child.Close();
+            }
         }
 
         #endregion
