@@ -129,14 +129,14 @@ namespace MainSpace
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(124, 22);
             this.toolStripMenuItem2.Text = "关闭全部(&A)";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.menu_Windows1_Click);
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.menu_CloseAll_Click);
             // 
             // toolStripMenuItem3
             // 
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new System.Drawing.Size(124, 22);
             this.toolStripMenuItem3.Text = "关闭其他(&E)";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.menu_Windows2_Click);
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.menu_CloseOthers_Click);
             // 
             // toolStripMenuItem4
             // 
