@@ -106,8 +106,10 @@ namespace MainSpace
                 // they open inside that client area.
                 if (cc.GetType() == typeof(MdiClient))
                 {
+                    cc.ControlAdded -= new ControlEventHandler(MDIClient_ControlAdded);
                     cc.ControlAdded += new ControlEventHandler(MDIClient_ControlAdded);//mdi窗体子窗体打开
 
+                    cc.ControlRemoved -= new ControlEventHandler(MDIClient_ControlRemoved);
                     cc.ControlRemoved += new ControlEventHandler(MDIClient_ControlRemoved);//mdi窗体子窗体关闭
                     break;
                 }
