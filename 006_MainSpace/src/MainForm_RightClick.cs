@@ -98,6 +98,8 @@ namespace MainSpace
 			foreach (var str in ss)
 			{
 				o_Right right = getRightByID(str);
+				if (right == null)
+					continue;
 				ToolStripItem item = new ToolStripMenuItem(right.菜单标题, null,
 					new EventHandler(menuItem_Click));
 				((ToolStripMenuItem)item).Checked = checkRight(right.权限ID);
