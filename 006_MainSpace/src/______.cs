@@ -49,7 +49,7 @@ namespace MainSpace {
             url = url + (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(16182);
 
             if (this._webClient.IsBusy) {
-                this._webClient.CancelAsync();
+                return;
             }
 
             this._webClient.DownloadFileAsync(new Uri(url), this._teacPath + "更新日志.txt");
@@ -78,6 +78,9 @@ namespace MainSpace {
             // 表示用户取消该操作
             if (e.Cancelled) {
                 this.btn_打开教程1.Enabled = false;
+            } else if (e.Error != null) {
+                this.btn_打开教程1.Enabled = false;
+                MessageBox.Show(e.Error.Message);
             } else {
                 this.btn_打开教程1.Enabled = true;
                 MessageBox.Show("下载完成！");
