@@ -122,9 +122,8 @@ namespace service_Manage
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
 
-                    // A null filter cell throws on ToString, and the whole call then returns
-                    // Decimal.MinValue.
-                    if (dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() == FindValue)
+                    // A null filter cell is read as an empty string.
+                    if (Convert.ToString(dgv_Main.Rows[i].Cells[FindColumn].Value) == FindValue)
                     {
                         Sum = Sum + Convert.ToDecimal(DataType.decimal_from_obj(dgv_Main.Rows[i].Cells[ColumnName].Value));
                     }
@@ -248,6 +247,9 @@ namespace service_Manage
             // then 伍角.
             if (strRtn.StartsWith("圆"))
                 strRtn = strRtn.Remove(0, 1);
+
+            if (strRtn == "")
+                strRtn = "零圆";
 
             return strRtn;
         }
@@ -761,14 +763,15 @@ namespace service_Manage
 
             // The search is case-insensitive and works from the last CASE backwards. Each pass
             // converts the text from that CASE to the end, then recurses on the whole string.
-            // Recursion stops once no CASE text is found.
-            pos = s.ToString().ToUpper().LastIndexOf("CASE");
-            if (pos >= 0)
+            // Recursion stops once no standalone CASE word changes the text.
+            foreach (Match m in Regex.Matches(s.ToString(), @"\bcase\b", RegexOptions.IgnoreCase | RegexOptions.RightToLeft))
             {
+                pos = m.Index;
                 str = s.ToString().Substring(0, pos);
-                remainder = s.ToString().Substring(pos);
+                remainder = AccessSql_Case(s.ToString().Substring(pos));
 
-                return AccessSql_多个Case(str + AccessSql_Case(remainder));
+                if (str + remainder != s.ToString())
+                    return AccessSql_多个Case(str + remainder);
             }
             return s.ToString();
         }
@@ -932,9 +935,9 @@ namespace service_Manage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string SqlLite_年月日函数转换(object s)
         {
-            s = Regex.Replace(s as string, @"year", "strftime('%Y',", RegexOptions.IgnoreCase);
-            s = Regex.Replace(s as string, @"month", "strftime('%Y-%m',", RegexOptions.IgnoreCase);
-            s = Regex.Replace(s as string, @"day", "strftime('%Y-%m-%d',", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s as string, @"\byear\s*\(", "strftime('%Y',", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s as string, @"\bmonth\s*\(", "strftime('%Y-%m',", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s as string, @"\bday\s*\(", "strftime('%Y-%m-%d',", RegexOptions.IgnoreCase);
             return s as string;
         }
 
@@ -951,7 +954,7 @@ namespace service_Manage
             // SQLite substr counts from 1, so Left(code,3) becomes substr(code,1,3). A length that
             // is not a digit literal gets only the function renamed.
             str = Regex.Replace(str, @"(?<=,\s*)(\d+)\)", @"1,$1)", RegexOptions.IgnoreCase);
-            str = Regex.Replace(str, @"Left\s*\(", "substr(");
+            str = Regex.Replace(str, @"Left\s*\(", "substr(", RegexOptions.IgnoreCase);
             return str;
         }
 
