@@ -398,6 +398,7 @@ namespace service_Manage
         {
             System.Diagnostics.Process netstat = new System.Diagnostics.Process();
             netstat.StartInfo.FileName = "netstat.exe";   //监测端口任务管理器 netstat 功能
+            netstat.StartInfo.Arguments = "-an";
             netstat.StartInfo.UseShellExecute = false;
             netstat.StartInfo.RedirectStandardInput = true;
             netstat.StartInfo.RedirectStandardOutput = true;
@@ -407,8 +408,7 @@ namespace service_Manage
             {
                 netstat.Start();  //开始监测
                 System.IO.StreamWriter input = netstat.StandardInput;
-                input.WriteLine("netstat -an");
-                input.WriteLine("exit");
+
                 System.IO.StreamReader output = netstat.StandardOutput;
 
                 System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"\s+", System.Text.RegularExpressions.RegexOptions.Compiled);
@@ -697,10 +697,9 @@ namespace service_Manage
         public static int LoadRegInt(string itemName)
         {
             RegistryKey oAppName = null;//只读类型的注册表
-            // This key is opened directly under LocalMachine, not under SOFTWARE as in SaveReg and
-            // LoadReg, so it reads a different location. Missing keys, missing values and
-            // non-DWORD values all return 0, which cannot be told apart from a stored 0.
-            oAppName = Registry.LocalMachine.OpenSubKey(Regist_AppName);
+            // This key is opened under SOFTWARE, as in SaveReg and LoadReg. Missing keys, missing
+            // values and non-DWORD values all return 0, which cannot be told apart from a stored 0.
+            oAppName = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\" + Regist_AppName);
             if (oAppName == null)
                 return 0;
 
@@ -1058,7 +1057,7 @@ namespace service_Manage
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Do_还原数据库(string sServerName, string sLoginName, string sPassword, string DBName, string FullBackFileName)
         {
-            string str_ConnectionString = "password=" + sPassword + ";user id=" + sLoginName + ";data source=" + sServerName + ";initial catalog=" + DBName + ";";
+            string str_ConnectionString = "password=" + sPassword + ";user id=" + sLoginName + ";data source=" + sServerName + ";initial catalog=master;";
 
             // RESTORE needs exclusive use of the database. Sessions on it can be ended first with
             // Do_终止所有的数据库连接.
@@ -1107,13 +1106,13 @@ namespace service_Manage
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Do_终止所有的数据库连接(string sServerName, string sLoginName, string sPassword, string DBName)
         {
-            string str_ConnectionString = "password=" + sPassword + ";user id=" + sLoginName + ";data source=" + sServerName + ";initial catalog=" + DBName + ";";
+            string str_ConnectionString = "password=" + sPassword + ";user id=" + sLoginName + ";data source=" + sServerName + ";initial catalog=master;";
 
             // The database name goes into a string literal for db_id, not a bracketed identifier,
             // so only apostrophes are doubled. An unknown name makes db_id return NULL, no rows
             // match, and nothing is killed. The spid is held in @s and run through exec because
             // KILL takes no variable.
-            string str_SqlCase = "declare @s nvarchar(10) declare tb cursor for select spid from master..sysprocesses where dbid=db_id('" + return_SQL字符串(DBName) + "')";  //终止指定数据库连接
+            string str_SqlCase = "declare @s nvarchar(10) declare tb cursor for select spid from master..sysprocesses where dbid=db_id('" + return_SQL字符串(DBName) + "') and spid<>@@spid";  //终止指定数据库连接
             str_SqlCase += " open tb \n fetch next from  tb into @s  \nwhile @@fetch_status=0 begin exec('kill '+@s) fetch next from  tb into @s end close tb deallocate tb";
             return ExecuteNonQuery(str_SqlCase, str_ConnectionString);
 
