@@ -237,7 +237,7 @@ namespace service_Manage
             }
             else
             {
-                return ToDouble(obj1, "yyyy-MM-dd");
+                return ToDouble(obj1, "yyyyMMdd");
             }
         }
 
@@ -287,7 +287,7 @@ namespace service_Manage
             }
             else
             {
-                return ToInt(obj1, "yyyy-MM-dd");
+                return ToInt(obj1, "yyyyMMdd");
             }
         }
         public static string ToStr(Object obj1)
