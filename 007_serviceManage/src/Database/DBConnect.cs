@@ -97,8 +97,8 @@ namespace service_Manage.Database
             if (_isDoing_事务)
                 return;
 
-            // Only an Access connection is closed. A SQL Server connection is left open.
-            if (global_Set.isAccessDatabase)
+            // The connection is closed for both database types.
+            if (dbConnectBase != null)
             {
                 try
                 {
@@ -281,6 +281,15 @@ namespace service_Manage.Database
                 }
                 else
                 {
+                    if (global_Set.isAccessDatabase)
+                    {
+                        // Access runs one statement per command, so the identity is read separately.
+                        effectLine = dbCommandBase.ExecuteNonQuery();
+                        dbCommandBase.CommandText = "SELECT @@IDENTITY";
+                        AutoID = Convert.ToInt32(dbCommandBase.ExecuteScalar());
+                    }
+                    else
+                    {
                     // Appends an identity query so that ExecuteScalar returns the new key. The
                     // affected row count is then unknown, so one row is assumed.
                     dbCommandBase.CommandText = dbCommandBase.CommandText + "; SELECT @@IDENTITY;";
@@ -289,6 +298,7 @@ namespace service_Manage.Database
                     // on DBNull and the call takes the failure path.
                     AutoID = Convert.ToInt32(dbCommandBase.ExecuteScalar());
                     effectLine = 1;
+                    }
 
 
                 }
@@ -411,7 +421,7 @@ namespace service_Manage.Database
 
         public DataSet GetDataSet(string strSql, string strTableName)
         {
-            return GetDataSet(strSql, "", true);
+            return GetDataSet(strSql, strTableName ?? "", true);
         }
 
 
@@ -443,7 +453,10 @@ namespace service_Manage.Database
                     dbCommandBase.Connection.Open();
 
                 if (strTableName.Trim() != "")
+                {
+                    myDaacc.TableMappings.Add("Table", strTableName);
                     myDaacc.Fill(myDaSet);
+                }
                 else
                     myDaacc.Fill(myDaSet);
                 // With SpaceIsNull, an empty result returns null just like a failure, so callers
