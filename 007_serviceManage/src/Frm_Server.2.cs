@@ -310,16 +310,16 @@ namespace service_Manage
             // trimmed.
             string[] strs = path.Split(',');
             int k, deleteCount = 0;  //deleteCount, 当前计数器 
-            string s_dir;
+            string s_dir, strErr = "";
             DirectoryInfo strDirInfo;
             FileInfo[] fsfs;
             FileInfo fsfs1;
             DirectoryInfo[] strDirInfoKids;
             DirectoryInfo strDirInfoKid;
-            try
-            {
                 //for n个根路径判断
                 for (k = 0; k < strs.Length; k++)
+                {
+                try
                 {
                     s_dir = strs[k];
                     strDirInfo = new DirectoryInfo(s_dir);
@@ -393,16 +393,16 @@ namespace service_Manage
                     }
                     #endregion
                 }
-
-            }
-            catch (Exception e1)
-            {
-                txt_显示.Text = "删除的文件名: " + e1.Message;
-            }
+                catch (Exception e1)
+                {
+                    strErr += " 删除的文件名: " + e1.Message;
+                    txt_显示.Text = strErr;
+                }
+                }
 
             if (!isCount)
             {
-                txt_显示.Text = deleteCount.ToString() + " 已删数";//删除数
+                txt_显示.Text = deleteCount.ToString() + " 已删数" + strErr;//删除数
             }
             return deleteCount;
         }
