@@ -295,7 +295,7 @@ namespace service_Manage
                     string[] strArr_密码_多 = global_Set.Cloud_密码.Split(',');
                     for (int i = 0; i < strArr_卡号_多.Length - 1; i++)
                     {
-                        str_返回值 = Check_新海账号填写(strArr_卡号_多[i + 1], strArr_密码_多[i + 1]);
+                        str_返回值 = Check_卡号填写(strArr_卡号_多[i + 1], strArr_密码_多[i + 1]);
                         if (str_返回值 != "")
                         {
                             break;
