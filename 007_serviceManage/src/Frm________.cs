@@ -138,6 +138,9 @@ namespace service_Manage
 
         private void backgroundWorker_刷新云备份_DoWork(object sender, DoWorkEventArgs e)
         {
+            _Err_刷新备份文件列表 = "";
+            _Dt_备份列表 = null;
+
             if (global_Set.Cloud_卡号 == null || global_Set.Cloud_卡号 == ""
                 || global_Set.Cloud_密码 == null || global_Set.Cloud_密码 == "")
             {
@@ -327,6 +330,14 @@ namespace service_Manage
             do
                 Application.DoEvents();//每停留很短时间,执行一次windows消息机制,防止视觉上死机
             while (_backWorker_还原.IsBusy);
+
+            if (!string.IsNullOrEmpty(_err_下载))
+            {
+                MessageBox.Show(_err_下载);
+                btn_从互联网还原.Enabled = true;
+                panel_下载进度.Visible = false;
+                return;
+            }
 
             _err_下载 = Class_云还原功能函数.Cloud_还原(sID, ftp信息, int_备份服务器ID, FileName,
                 global_Set.Cloud_用户安全密码,
