@@ -118,8 +118,10 @@ namespace service_Manage
             str_卡号 = get_卡号(cb_卡号列表_还原.Text);
             cloud_str_备份方案ID = get_备份方案ID(cb_卡号列表_还原.Text);
             str_Err = "";
+            this._Err_刷新备份文件列表 = "";
+            _Dt_备份列表 = null;
 
-            // On error, _Dt_备份列表 is left as it was, and the completed handler shows the message.
+            // On error, _Dt_备份列表 stays null, and the completed handler shows the message.
             cloud = Class_云备份功能函数.GetFtp信息By_备份方案ID(cloud_str_备份方案ID, ref str_Err);
             if (str_Err != "")
             {
@@ -218,6 +220,7 @@ namespace service_Manage
             if (str_Err != "")
             {
                 MessageBox.Show(str_Err);
+                this.btn_手工下载备份.Enabled = true;
                 return;
             }
 
@@ -303,6 +306,8 @@ namespace service_Manage
             if (err != "")
             {
                 MessageBox.Show(err);
+                this.btn_从互联网还原.Enabled = true;
+                this.panel_下载进度.Visible = false;
                 return;
             }
 
@@ -318,6 +323,14 @@ namespace service_Manage
                 Application.DoEvents();
             }
             while (_backWorker_还原.IsBusy);
+
+            if (_err_下载 != "")
+            {
+                MessageBox.Show(_err_下载);
+                this.btn_从互联网还原.Enabled = true;
+                this.panel_下载进度.Visible = false;
+                return;
+            }
 
             _err_下载 = Class_云还原功能函数.Cloud_还原(
                     str_卡号
