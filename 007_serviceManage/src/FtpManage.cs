@@ -87,8 +87,8 @@ namespace service_Manage
             {
                 return ("线程没有创建对象！");
             }
-            // DoWork reads these fields on the worker thread, so they must be set before
-            // RunWorkerAsync.
+            // DoWork receives a copy of these values through RunWorkerAsync, so later calls on
+            // this object do not change the running transfer.
             this._localPath = localPath;
             this._localFileName = localFileName;
             this._ftpPath = ftpPath;
@@ -103,18 +103,19 @@ namespace service_Manage
             _backgroundWorker_上传.DoWork += new DoWorkEventHandler(_backgroundWorker_上传_DoWork);
             // The "" returned only means the worker started. The transfer result arrives later in
             // _return_Err.
-            _backgroundWorker_上传.RunWorkerAsync();//启动线程开始执行
+            _backgroundWorker_上传.RunWorkerAsync(new string[] { localPath, localFileName, ftpPath, ftpFileName });//启动线程开始执行
             return "";
         }
 
         private void _backgroundWorker_上传_DoWork(object sender, DoWorkEventArgs e)
         {
+            string[] args = (string[])e.Argument;
             client_上传 = new FtpClient(this._ftpIP, this._ftpUser, this._ftpPassWord);
             //进度：新加入的处理
-            client_上传.Set_BackgroundWorker(_backgroundWorker_上传);//调用重新设置以后的BackgroundWorker
+            client_上传.Set_BackgroundWorker((BackgroundWorker)sender);//调用重新设置以后的BackgroundWorker
             // The result goes to _return_Err, not e.Result, so RunWorkerCompleted handlers must
             // read it from this object.
-            this._return_Err = (string)client_上传.fileUpload((string)(this._localPath + this._localFileName), (string)(this._ftpPath), (string)(this._ftpFileName));
+            this._return_Err = (string)client_上传.fileUpload((string)(args[0] + args[1]), (string)(args[2]), (string)(args[3]));
         }
 
         /// <summary>
@@ -171,7 +172,7 @@ namespace service_Manage
             _backgroundWorker_下载.DoWork -= new DoWorkEventHandler(_backgroundWorker_下载_DoWork);
             // Removing before adding keeps a reused worker from running the download twice.
             _backgroundWorker_下载.DoWork += new DoWorkEventHandler(_backgroundWorker_下载_DoWork);
-            _backgroundWorker_下载.RunWorkerAsync();//启动线程开始执行
+            _backgroundWorker_下载.RunWorkerAsync(new string[] { localPath, localFileName, ftpPath, ftpFileName });//启动线程开始执行
             return "";
         }
         /// <summary>
@@ -181,10 +182,11 @@ namespace service_Manage
         /// <param name="e"></param>
         private void _backgroundWorker_下载_DoWork(object sender, DoWorkEventArgs e)
         {
+            string[] args = (string[])e.Argument;
             client_下载 = new FtpClient(this._ftpIP, this._ftpUser, this._ftpPassWord);
             //进度：新加入的处理
-            client_下载.Set_BackgroundWorker(_backgroundWorker_下载);//调用重新设置以后的BackgroundWorker
-            this._return_Err = (string)client_下载.fileDownload(_localPath, _localFileName, this._ftpPath, this._ftpFileName);
+            client_下载.Set_BackgroundWorker((BackgroundWorker)sender);//调用重新设置以后的BackgroundWorker
+            this._return_Err = (string)client_下载.fileDownload(args[0], args[1], args[2], args[3]);
         }
 
         /// <summary>
