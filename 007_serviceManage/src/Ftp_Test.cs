@@ -46,6 +46,8 @@ namespace service_Manage
         }
 
         FtpManage ftpManage;
+        FtpManage ftpManage_上传;
+        FtpManage ftpManage_下载;
         private void btn_选择文件_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDlg = new OpenFileDialog();
@@ -70,9 +72,10 @@ namespace service_Manage
             }
 
             string ftpPathStr = txt_服务器IP.Text.Trim();
-            // The completion handlers read _return_Err from this field, so it always refers to the
-            // FtpManage created by the latest button click.
+            // The upload completion handler reads _return_Err from ftpManage_上传, which keeps the
+            // FtpManage created for this upload even if another button replaces ftpManage.
             ftpManage = new FtpManage(ftpPathStr, txt_user.Text, txt_password.Text);
+            ftpManage_上传 = ftpManage;
 
             // Splits at the last backslash: "d:\backup\a.jpg" gives file_name "a.jpg" and filePath
             // "d:\backup". The remote file keeps the local name.
@@ -91,9 +94,9 @@ namespace service_Manage
         private void backgroundWorker_上传_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // An empty string means success; any other text is the error to show.
-            if (ftpManage._return_Err != "")
+            if (ftpManage_上传._return_Err != "")
             {
-                MessageBox.Show(ftpManage._return_Err);
+                MessageBox.Show(ftpManage_上传._return_Err);
             }
             else
             {
@@ -142,6 +145,7 @@ namespace service_Manage
             }
             string ftpPathStr = txt_服务器IP.Text.Trim();
             ftpManage = new FtpManage(ftpPathStr, txt_user.Text, txt_password.Text);
+            ftpManage_下载 = ftpManage;
             // The selected remote name is also used as the local file name inside the folder from
             // the text box.
             ftpManage.Do_下载(_下载后文件的全路径, _selected_file, this.txt_ftpPath.Text, _selected_file, ref backgroundWorker_下载);
@@ -157,9 +161,9 @@ namespace service_Manage
 
         private void backgroundWorker_下载_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (ftpManage._return_Err != "")
+            if (ftpManage_下载._return_Err != "")
             {
-                MessageBox.Show(ftpManage._return_Err);
+                MessageBox.Show(ftpManage_下载._return_Err);
             }
             else
             {
