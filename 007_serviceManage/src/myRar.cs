@@ -168,7 +168,7 @@ namespace service_Manage
                     p.StartInfo.Arguments = parameter;//操作命令
                     p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//隐藏运行框              
                     if (unRarFiles_Path != "")
-                        p.StartInfo.WorkingDirectory = unRarFiles_Path;
+                        p.StartInfo.WorkingDirectory = unRarFiles_Path.Replace(@"""", "");
                     p.Start();
                     p.WaitForExit();
                     if (p.HasExited)
