@@ -325,9 +325,13 @@ namespace Parameters
         {
             int iNum = 0;
             // Reads the non-public instance property "num" by reflection. If the exception type
-            // has no such property, ObjProp is null and the next line throws. If the value is not
+            // has no such property, ObjProp is null and 0 is returned. If the value is not
             // an int, the cast throws InvalidCastException.
             PropertyInfo ObjProp = e.GetType().GetProperty("num", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (ObjProp == null)
+            {
+                return iNum;
+            }
             iNum = (int)ObjProp.GetValue(e, new object[0]);
             return iNum;
         }
