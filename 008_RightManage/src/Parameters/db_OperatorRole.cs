@@ -43,6 +43,7 @@ string sqlCmd=null;
 	sb.AddField("权限值",obj1.权限值);
 
 sb.SetUpdateWhere("角色ID",obj1.角色ID);
+sb.SetUpdateWhere("操作员ID",obj1.操作员ID);
 		sqlCmd=sb.GetSql_Update();
 		return dbFunction.ExecuteSQL(sqlCmd);
 }
