@@ -29,6 +29,7 @@ namespace Parameters
             sqlb.AddField("权限ID", obj1.权限ID);
             sqlb.AddField("权限值", obj1.权限值);
             sqlb.SetUpdateWhere("权限ID",obj1.权限ID);
+            sqlb.SetUpdateWhere("角色ID",obj1.角色ID);
             string strSql=sqlb.GetSql_Update();
             return dbFunction.ExecuteSQL(strSql);
         }
@@ -46,7 +47,7 @@ namespace Parameters
             strSql+="left join rightoperateobj s1 on s.权限ID= s1.权限ID ";
             string[] strArray={strSql,
                 "where s.角色ID=",strRole,
-                " and 权限ID = ",strRight};
+                " and s.权限ID = ",strRight};
             strSql=string.Concat(strArray);
             bool blnResult=dbFunction.ExecuteSQL(strSql);
             // If dbFunction.isModiZero is set after the delete, false is returned even when
@@ -60,7 +61,7 @@ namespace Parameters
         public DataSet SelectAll()
         {
             // 录入序号 joins the two ids as text, permission first: 权限ID 12 with 角色ID 3 gives "123".
-            string strSql="select 录入序号=cast(s1.权限ID as varchar(5))+cast(s.角色ID as varchar(5)) ";
+            string strSql="select 录入序号=cast(s.权限ID as varchar(5))+cast(s.角色ID as varchar(5)) ";
             strSql+="from rightroleright s left join rightrole s1 on s.角色ID=s1.角色ID ";
             strSql+="left join rightoperateobj s2 on s.权限ID=s2.权限ID ";
             return dbFunction.GetDataSet(strSql); //返回读取的记录
