@@ -149,6 +149,11 @@ namespace Parameters
         public o_Right getRight(string strType, string strName)
         {
             // Same matching as HaveRight, but returns the first matching entry, or null.
+            if (this.objs == null)
+            {
+                return null;
+            }
+
             for (int i = 0; i < this.objs.Length; i++)
             {
                 o_Right obj = this.objs[i];
