@@ -103,7 +103,7 @@ namespace RightManage
                 if (row.Cells["选择"].Value == null) continue;
 
 
-                if (row.Cells["选择"].Value.ToString() == "True")
+                if (row.Cells["选择"].Value.ToString() == "True" || row.Cells["选择"].Value.ToString() == "1")
                 {
                     i++;
 
