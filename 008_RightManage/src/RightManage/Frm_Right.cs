@@ -203,9 +203,9 @@ namespace RightManage
 
             dv = (DataView)(ds.Tables[0]).DefaultView;
 
-            // FindRows matches against the Sort column. So every lookup in this view is by 排序ID:
+            // FindRows matches against the Sort column. So every lookup in this view is by 上级菜单ID:
             // value 0 picks the first level, and a node's 权限ID tag picks its children.
-            dv.Sort = "排序ID DESC";
+            dv.Sort = "上级菜单ID";
 
             DataRowView[] rowView = dv.FindRows(0);
 
@@ -279,7 +279,7 @@ namespace RightManage
 
             dv = (DataView)(ds.Tables[0]).DefaultView;
 
-            dv.Sort = "排序ID DESC";
+            dv.Sort = "上级菜单ID";
 
             DataRowView[] rowView = dv.FindRows(tnParent.Tag);
 
@@ -367,6 +367,9 @@ namespace RightManage
             if (o == null) { return; }
 
             if (targetNode_o == null) { return; }
+
+            // An item cannot become its own parent.
+            if (o.权限ID == targetNode_o.权限ID) { return; }
 
             // Already under this parent; nothing to move.
             if (o.上级菜单ID == targetNode_o.权限ID) { return; }
@@ -577,6 +580,11 @@ namespace RightManage
                 // refreshes the grid.
                 Refresh_Data((oOld == null || oOld.权限类别 == "菜单权限") ? false : true);
             }
+            else if (str_Operate == "新增菜单")
+            {
+                // Reload so the cached record gets its stored ID back.
+                Load_AllData(iNowPoint_base);
+            }
         }
 
         /// <summary>
@@ -681,7 +689,10 @@ namespace RightManage
 
             dgv_业务.Rows[e.RowIndex].Selected = true;
 
-            dgv_业务.CurrentCell = dgv_业务.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (e.ColumnIndex >= 0)
+            {
+                dgv_业务.CurrentCell = dgv_业务.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            }
 
             dgv_业务.Focus();
 
@@ -703,7 +714,10 @@ namespace RightManage
 
             dgv_业务.Rows[e.RowIndex].Selected = true;
 
-            dgv_业务.CurrentCell = dgv_业务.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (e.ColumnIndex >= 0)
+            {
+                dgv_业务.CurrentCell = dgv_业务.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            }
 
             dgv_业务.Focus();
 
