@@ -323,9 +323,9 @@ namespace RightManage
 				{
 					biz_Right.Modify(oR);
 				}
-				catch (Exception v)
+				catch (Exception)
 				{
-					System.Windows.Forms.MessageBox.Show(v.Message) ;
+					throw;
 				}
 			}
 			else
@@ -334,9 +334,9 @@ namespace RightManage
 				{
 					biz_Right.Add(oR) ;
 				}
-				catch (Exception v)
+				catch (Exception)
 				{
-					System.Windows.Forms.MessageBox.Show(v.Message) ;
+					throw;
 				}
 			}
 		}
@@ -393,7 +393,7 @@ namespace RightManage
 			// Single quotes are doubled so each value stays inside its SQL string literal: a'b
 			// becomes 'a''b'.
 			aSql[1] = this.cb_权限类别.Text.Replace("'", "''") ;
-			aSql[2] = "' or 业务权限名称='";
+			aSql[2] = "' and 业务权限名称='";
 			aSql[3] = this.txt_业务权限名称.Text.Replace("'", "''") ;
 			aSql[4] = "')";
 
