@@ -425,6 +425,7 @@ namespace RightManage
             this.tab_Right.Tabs.Add(this.tp_角色拥有的权限);
             this.tab_Right.Tabs.Add(this.tp_角色包含的操作员);
             this.tab_Right.Text = "tab_Right";
+            this.tab_Right.SelectedTabChanged += this.tab_Right_SelectedIndexChanged;
             this.tabControlPanel1.Controls.Add(this.dg_BizRight);
             this.tabControlPanel1.Controls.Add(this.label1);
             this.tabControlPanel1.Controls.Add(this.cb_BizRight);
