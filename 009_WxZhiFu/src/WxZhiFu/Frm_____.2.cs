@@ -14,7 +14,7 @@ namespace WxZhiFu
         private void Frm_微信支付_Load(object sender, EventArgs e)
         {
             // Fills in an order number before the cashier can pay.
-            this.btn_生成商户订单号.PerformClick();
+            this.btn_生成商户订单号_Click(this.btn_生成商户订单号, EventArgs.Empty);
         }
 
         private void btn_支付_Click(object sender, EventArgs e)
@@ -22,8 +22,13 @@ namespace WxZhiFu
             Frame.API_WxPay _wxpay = new Frame.API_WxPay(Frm_Main._AppID, Frm_Main._MCHID, Frm_Main._KEY,Frm_Main._SUBMCHID);
             string _authcode = this.txt_支付码.Text;
 
-            // Throws FormatException on empty or non-numeric text, before any gateway call.
-            decimal money = decimal.Parse(this.txt_付款金额.Text);
+            // Rejects empty or non-numeric text, before any gateway call.
+            decimal money;
+            if (!decimal.TryParse(this.txt_付款金额.Text, out money))
+            {
+                MessageBox.Show("付款金额格式不正确");
+                return;
+            }
 
             string pay_no = this.txt_商户订单号.Text;          
             
