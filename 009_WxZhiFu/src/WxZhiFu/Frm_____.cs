@@ -141,8 +141,13 @@ namespace WxZhiFu
 		private void btn_退款_Click(object sender, EventArgs e)
 		{
 			Frame.API_WxPay api = new Frame.API_WxPay(Frm_Main._AppID, Frm_Main._MCHID, Frm_Main._KEY, Frm_Main._SUBMCHID);
-			// int.Parse throws on empty or non-integer text, before any request is built.
-			int amount = int.Parse(txt_退款金额.Text);
+			// Empty or non-integer text is rejected before any request is built.
+			int amount;
+			if (!int.TryParse(txt_退款金额.Text, out amount))
+			{
+				MessageBox.Show("退款金额格式不正确");
+				return;
+			}
 			string transactionId = txt_微信订单号.Text;
 			string outTradeNo = txt_商户订单号.Text;
 			string outRefundNo = txt_商户退款单号.Text;
