@@ -73,9 +73,11 @@ namespace Finance
         {
             #region 验证是否可操作
             DataTable dt;
-            if (dgv_票 == null && dgv_票.Rows.Count > 0)
+            if (dgv_票 == null || dgv_票.Rows.Count == 0)
                 return;
-            dt = (DataTable)dgv_票.DataSource;
+            dt = dgv_票.DataSource as DataTable;
+            if (dt == null)
+                return;
             #endregion
 
             string str = "";
