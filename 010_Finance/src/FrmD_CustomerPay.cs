@@ -211,9 +211,9 @@ namespace Finance
             foreach (DataGridViewRow dr in this.dgv_票.Rows)
             {
                 _stru_FukuanInfo = new stru_单票付款信息();
-                decimal myQianKuan = Convert.ToDecimal(dr.Cells["欠款额"].Value.ToString());
-                decimal myJinE = Convert.ToDecimal(dr.Cells["收款额"].Value.ToString());
-                decimal myYouHui = Convert.ToDecimal(dr.Cells["优惠额"].Value.ToString());
+                decimal myQianKuan = Convert.ToDecimal(dr.Cells["欠款额"].Value);
+                decimal myJinE = Convert.ToDecimal(dr.Cells["收款额"].Value);
+                decimal myYouHui = Convert.ToDecimal(dr.Cells["优惠额"].Value);
                 // The message names the row by its 1-based position and shows its amount owed.
                 string[] ss = { "序号：", "", ",优惠额输入异常", "", "请确认！请确认无误后，放心点击【确认】/g①. Op.Msg=^_^" };
                 ss[1] = (dr.Index + 1).ToString();
