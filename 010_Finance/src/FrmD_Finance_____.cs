@@ -646,12 +646,13 @@ namespace Finance
          if( _oJingYing != null ) {
             decimal JinE = Frame.DataType.strToDecimal( this.txt_金额.Text );
             // Setting Text here raises TextChanged again, but the sign is already right on that
-            // pass, so it stops after one flip. For example, typing 5 in a 支出 entry gives "-5.00",
-            // with the caret moved to the end.
+            // pass, so it stops after one flip. For example, typing 5 in a 支出 entry gives "-5",
+            // with the caret kept after the typed digits.
             if( ( _oJingYing.收入或支出 == "收入" && JinE < 0 ) || ( _oJingYing.收入或支出 == "支出" && JinE > 0 ) ) {
                JinE = -JinE;
-               this.txt_金额.Text = JinE.ToString("f2");
-               this.txt_金额.Select( this.txt_金额.Text.Length , 0 );
+               int fromEnd = this.txt_金额.Text.Length - this.txt_金额.SelectionStart;
+               this.txt_金额.Text = JinE > 0 ? this.txt_金额.Text.TrimStart( '-' ) : "-" + this.txt_金额.Text;
+               this.txt_金额.Select( Math.Max( 0 , this.txt_金额.Text.Length - fromEnd ) , 0 );
             }
          }
       }
