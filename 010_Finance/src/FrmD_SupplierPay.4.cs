@@ -86,7 +86,7 @@ namespace Finance
             string str = "";
             decimal decPayMoney, decOff, decPaid;
             DataTable dt, dtSort;
-            if (dgv_Main == null && dgv_Main.Rows.Count > 0)
+            if (dgv_Main == null || dgv_Main.Rows.Count == 0)
                 return;
 
             dt = (DataTable)dgv_Main.DataSource;
@@ -110,7 +110,7 @@ namespace Finance
                 decPayMoney = 0;
                 for (int i = 0; i < dtSort.Rows.Count; i++)
                 {
-                    if (dtSort.Rows[i]["金额"] == null && dtSort.Rows[i]["金额"].ToString() == "")
+                    if (dtSort.Rows[i]["金额"] == null || dtSort.Rows[i]["金额"].ToString() == "")
                         continue;
                     decPaid = 0;
                     if (dtSort.Rows[i]["已付金额"] != null && dtSort.Rows[i]["已付金额"].ToString() != "")
