@@ -41,7 +41,12 @@ namespace Finance
                 return;
             }
 
-            _payMoney = decimal.Parse(txt_付款金额.Text.ToString());
+            decimal money;
+            if (!decimal.TryParse(txt_付款金额.Text.ToString(), out money))
+            {
+                return;
+            }
+            _payMoney = money;
 
             if (rb_优先付旧票据.Checked == false)
                 _payType = 1;
