@@ -11,9 +11,9 @@ namespace Finance
     {
         private void Check_应付与统计应付2()
         {
-            // The field must hold an integer; empty or non-numeric text makes int.Parse throw
-            // before any row is read.
-            int int_应付数量 = int.Parse(txt_顾客ID2.Text.Trim());
+            // Empty text leaves 0, which turns off the start ID filter below.
+            int int_应付数量;
+            int.TryParse(txt_顾客ID2.Text.Trim(), out int_应付数量);
             decimal deci_统计应付额 = 0;
             if (_dt_顾客应收2 == null)
             {
@@ -37,6 +37,7 @@ namespace Finance
                 {
                     if (Convert.ToInt32(_dt_顾客应收2.Rows[inx]["顾客ID"]) < int_应付数量)
                     {
+                        progressBar2.Value = inx + 1;
                         continue;
                     }
                     progressBar2.Value = inx;
@@ -54,9 +55,8 @@ namespace Finance
                 }
 
                 progressBar2.Value = inx + 1;
-                // This saves inx rather than inx + 1, so a resume begins at this same row and
-                // checks it again.
-                _当前数组下标2 = inx;
+                // A resume begins at the next row.
+                _当前数组下标2 = inx + 1;
             }
 
             // Only a full pass leaves the bar at Rows.Count, so the finished texts appear only
@@ -88,7 +88,7 @@ namespace Finance
             {
                 Star_搜素异常应付2();
                 // If the bar is already full after the search starts, nothing is checked.
-                if (progressBar2.Value == progressBar2.Maximum)
+                if (_dt_顾客应收2 == null || progressBar2.Value == progressBar2.Maximum)
                 {
                     return;
                 }
@@ -184,26 +184,26 @@ namespace Finance
                          "op01 已开票号码,"+
                          "type AS 类别,"+
                          "'请检查对应记录是否入账1，序列是否存在下列号码' as 检查要点"+
-                         " from VAA1"+
+                         " from VAA1 "+
                          "where align(type,5) not in ('AR001','AR002','AR003','AR004','AR005') "+
                          "and  op01 not in (SELECT "+
-                         "case when stype in ('AR001','AR003','AR004','AR005')  then jl3.unumber"+
-                         "when stype='AR002' then ref5"+
+                         "case when stype in ('AR001','AR003','AR004','AR005')  then jl3.unumber "+
+                         "when stype='AR002' then ref5 "+
                          "end FROM "+
-                         "dbo.YingSF_Detail de WITH(NOLOCK)"+
-                         "inner join JLStock jl3 WITH(NOLOCK) on de.unumber=jl3.id and de.entry=jl3.entry where jl3.unumber is not null)"+
-                         "--  group by  VAA1.ID, VAA1.OneCode, VAA1.Name, VAA1.op01, VAA1.type "+
-                         "--having(sum(VAA1.NUM)>1)"+
-                         "UNION"+
+                         "dbo.YingSF_Detail de WITH(NOLOCK) "+
+                         "inner join JLStock jl3 WITH(NOLOCK) on de.unumber=jl3.id and de.entry=jl3.entry where jl3.unumber is not null) "+
+                         "--  group by  VAA1.ID, VAA1.OneCode, VAA1.Name, VAA1.op01, VAA1.type \n"+
+                         "--having(sum(VAA1.NUM)>1)\n"+
+                         "UNION "+
                          "SELECT VAA1.ID AS 账套编号,"+
                          "VAA1.OneCode AS 往来编号,"+
                          "VAA1.Name AS 公司名称,"+
                          "VAA1.op01 已开票号码,"+
                          "VAA1.[type] AS 类别,"+
-                         "'存在重复的号码标识符' 检查要点"+
-                         "FROM dbo.VAA1 WITH(NOLOCK)"+
-                         "where align(type,5) not in ('AR001','AR002','AR003','AR004','AR005')"+
-                         "GROUP BY VAA1.ID, VAA1.OneCode, VAA1.Name, VAA1.op01, VAA1.[type]"+
+                         "'存在重复的号码标识符' 检查要点 "+
+                         "FROM dbo.VAA1 WITH(NOLOCK) "+
+                         "where align(type,5) not in ('AR001','AR002','AR003','AR004','AR005') "+
+                         "GROUP BY VAA1.ID, VAA1.OneCode, VAA1.Name, VAA1.op01, VAA1.[type] "+
                          "HAVING (SUM(VAA1.NUM) > 1)";
 
             DataSet dst = Frame.Database.base_db.dbFunction.GetDataSet(sql);
