@@ -123,7 +123,10 @@ namespace Finance
                 if (i_顾客数 > 0 && this._当前数组下标 < 1)
                 {
                     if (DataType.int_from_obj(_dt_供应商预付.Rows[i]["供应商ID"]) < i_顾客数)
+                    {
+                        this.progressBar.Value = i + 1;
                         continue;
+                    }
                     this.progressBar.Value = i;
                 }
                 #endregion
@@ -143,8 +146,8 @@ namespace Finance
                 // After the last row, Value equals Maximum, which the completion check below
                 // relies on.
                 this.progressBar.Value = i + 1;
-                // Stores the row just checked; a resumed run starts its loop from this index.
-                this._当前数组下标 = i;
+                // Stores the next row to check; a resumed run starts its loop from this index.
+                this._当前数组下标 = i + 1;
                 # endregion
             }
 
@@ -230,6 +233,11 @@ namespace Finance
             {
                 // The button text is the state: start, running, paused, finished.
                 this.Star_搜素异常应付();
+                if (this._dt_供应商预付 == null)
+                {
+                    this.Clear_变量();
+                    return;
+                }
                 // With no suppliers, Maximum and Value are both 0, so no run starts.
                 if (this.progressBar.Value == this.progressBar.Maximum)
                     return;
