@@ -154,6 +154,7 @@ namespace Finance
             //检查供应商应付是否为空
             if (_dt_供应商应付 == null)
             {
+                this.txt_供应商ID.Enabled = true;
                 return;
             }
 
@@ -211,6 +212,7 @@ namespace Finance
                     // Every row from the first one not below id onward is then checked.
                     if (Convert.ToInt32(this._dt_供应商应付.Rows[i]["供应商ID"]) < id)
                     {
+                        this.progressBar.Value = i + 1;
                         continue;
                     }
 
@@ -292,7 +294,7 @@ namespace Finance
 
                 // An empty supplier table sets Maximum to 0. That equals Value, so no check starts
                 // and the button keeps reading 检查应付.
-                if (this.progressBar.Value != this.progressBar.Maximum)
+                if (this._dt_供应商应付 != null && this.progressBar.Value != this.progressBar.Maximum)
                 {
                     //执行检索
                     this._bl_执行 = true;
