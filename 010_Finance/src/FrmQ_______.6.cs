@@ -83,7 +83,7 @@ namespace Finance
                 if (i_起始ID > 0 && _当前数组下标2 < 1)
                 {
                     if (Convert.ToInt32(_dt_供应商应付2.Rows[i]["供应商ID"]) < i_起始ID)
-                    { continue; }
+                    { progressBar2.Value = i + 1; continue; }
 
                     progressBar2.Value = i;
                 }
@@ -100,8 +100,8 @@ namespace Finance
 
                 progressBar2.Value = i + 1;
 
-                // Saved so that a resume restarts the loop from this index.
-                _当前数组下标2 = i;
+                // Saved so that a resume restarts the loop from the next index.
+                _当前数组下标2 = i + 1;
             }
 
             // Only a full pass leaves the bar at Maximum. A paused scan falls short, so the button
@@ -136,7 +136,7 @@ namespace Finance
                 Star_搜素异常应付2();
 
                 // With zero rows, Maximum is 0 and equals Value, so the scan is skipped.
-                if (progressBar2.Value == progressBar2.Maximum)
+                if (_dt_供应商应付2 == null || progressBar2.Value == progressBar2.Maximum)
                 {
                     return;
                 }
