@@ -517,6 +517,7 @@ namespace Finance
                 {
                     if (Frame.DataType.int_from_obj(this._dt_顾客预收.Rows[i]["顾客ID"]) < int_行数)
                     {
+                        this.progressBar.Value = i + 1;
                         continue;
                     }
                     this.progressBar.Value = i;
@@ -533,7 +534,7 @@ namespace Finance
                 // Value is i + 1, so it reaches Maximum only after the last row is checked; the
                 // finished captions below depend on this.
                 this.progressBar.Value = i + 1;
-                _当前数组下标 = i;
+                _当前数组下标 = i + 1;
             }
             if (progressBar.Value == progressBar.Maximum)
             {
@@ -638,7 +639,7 @@ namespace Finance
                 return;
             }
             Parameters.db_YingSF_rec db_YingSF_REC = new Parameters.db_YingSF_rec();
-            DataSet _ds = (System.Data.DataSet)db_YingSF_REC.Select_预收往来记录("sup='" + int_顾客ID.ToString());
+            DataSet _ds = (System.Data.DataSet)db_YingSF_REC.Select_预收往来记录(" and 来往单位ID='" + int_顾客ID.ToString() + "'");
             if (_ds != null)
             {
                 DataTable dt = (DataTable)_ds.Tables[0];
