@@ -29,9 +29,10 @@ namespace Finance
 
             if (!txt_顾客ID.Text.Trim().Equals(""))
             {
-                // Convert.ToInt32 throws on non-numeric text. A zero or negative ID is refused
+                // Non-numeric text is refused here. A zero or negative ID is refused
                 // here.
-                if (Convert.ToInt32(txt_顾客ID.Text.Trim()) <= 0)
+                int int_起始ID;
+                if (!int.TryParse(txt_顾客ID.Text.Trim(), out int_起始ID) || int_起始ID <= 0)
                 {
                     MessageBox.Show("权限不足，请联系管理员!!！");
                     return;
@@ -88,6 +89,7 @@ namespace Finance
                 {
                     if (Convert.ToInt32(this._dt_顾客应收.Rows[i]["顾客ID"]) < Int32_Count)
                     {
+                        progressBar.Value = i + 1;
                         continue;
                     }
                     progressBar.Value = i;
@@ -99,9 +101,9 @@ namespace Finance
                     this.Add_异常应付(i, deci_统计应付额);
                 }
                 progressBar.Value = i + 1;
-                // This stores the index of the row just processed, not the next one. A resumed
+                // This stores the index of the next row to process. A resumed
                 // loop starts from it.
-                this._当前数组下标 = i;
+                this._当前数组下标 = i + 1;
             }
             // A full pass only completes once the bar reaches Maximum. A pause leaves the button
             // on 继续.
@@ -131,7 +133,7 @@ namespace Finance
                 this.Star_搜素异常应付();
                 // An empty customer table gives Maximum 0 and Value 0, so no scan starts and the
                 // button stays on 执行.
-                if (progressBar.Value == progressBar.Maximum)
+                if (this._dt_顾客应收 == null || progressBar.Value == progressBar.Maximum)
                 {
                     return;
                 }
@@ -230,7 +232,8 @@ namespace Finance
 
             if (!txt_顾客ID2.Text.Trim().Equals(""))
             {
-                if (Convert.ToInt32(txt_顾客ID2.Text.Trim()) <= 0)
+                int int_起始ID;
+                if (!int.TryParse(txt_顾客ID2.Text.Trim(), out int_起始ID) || int_起始ID <= 0)
                 {
                     MessageBox.Show("权限不足，请联系管理员!!！");
                     return;
