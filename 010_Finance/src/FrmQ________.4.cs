@@ -672,9 +672,9 @@ namespace Finance
 
                  decimal decTotolXiao = CommFun.GetSumFrom_Dgv(this.dgv_往来, "销售金额_借", "已红冲", "1");
                  decimal decTotolShou = CommFun.GetSumFrom_Dgv(this.dgv_往来, "付款金额_贷", "已红冲", "1");
-                 // The prepayment balance is sales minus receipts, so it goes negative when
-                 // receipts exceed sales. For example, 500.00 - 800.00 = -300.00.
-                 decimal decTotalYu = decTotolXiao - decTotolShou;
+                 // The prepayment balance is receipts minus sales, so it is positive when
+                 // receipts exceed sales. For example, 800.00 - 500.00 = 300.00.
+                 decimal decTotalYu = decTotolShou - decTotolXiao;
                  txt_往来.Text = "[本期发生销售]" + decTotolXiao.ToString("f2") + " [本期发生收款]" + decTotolShou.ToString("f2") + " [总预收款]" + decTotalYu.ToString("f2");
             }
             else
