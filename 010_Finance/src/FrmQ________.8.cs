@@ -183,7 +183,7 @@ namespace Finance
         {
             foreach (DataGridViewRow dgvr in dgv.Rows)
             {
-                if (dgvr.Cells[strColumnName].Value.ToString() != "0")
+                if (dgvr.Cells[strColumnName].Value.ToString() == "0")
                 {
                     continue;
                 }
