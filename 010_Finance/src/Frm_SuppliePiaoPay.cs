@@ -221,7 +221,7 @@ namespace Finance
         {
             if (this.ParentForm != null)
             {
-                this.ParentForm.Enabled = false;
+                this.ParentForm.Enabled = true;
             }
         }
 
