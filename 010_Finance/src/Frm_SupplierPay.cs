@@ -80,15 +80,15 @@ namespace Finance
                 if (this.txt_名称.Text.Trim() != "")
                 {
                     // Prefix match: the typed text must be the start of the value.
-                    sql += " and 顾客名称 like '" + this.txt_名称.Text.Trim().Replace("'", "''") + "%'";
+                    sql += " and 名称 like '" + this.txt_名称.Text.Trim().Replace("'", "''") + "%'";
                 }
                 if (this.txt_拼音码.Text.Trim() != "")
                     sql += " and 拼音码 like '" + this.txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
 
-                // Must match the combo item text exactly. A row with 应收额 500 and 预收款 200 is kept
+                // Must match the combo item text exactly. A row with 应付额 500 and 预付款 200 is kept
                 // (300 > 0); with 200 and 200 it is dropped.
                 if (this.cb_应付额条件.Text == "可用应付额")
-                    sql += " and (应收额 - 预收款) > 0";
+                    sql += " and (应付额 - 预付款) > 0";
 
                 ds = new db_Supplier().SelectByCond(sql);
 
