@@ -131,6 +131,8 @@ namespace Finance
             if (_custID.Trim() == "")
                 return;
             _obj = Parameters.biz_Customer.Query_oByID(_custID);
+            if (_obj == null)
+                return;
             if (_obj != null)
             {
                 // Test first, then claim, both keyed on this customer. The returns below leave
