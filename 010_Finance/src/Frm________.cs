@@ -708,7 +708,7 @@ namespace Finance
             {
                 dgv_Main.DataSource = ds.Tables[0];
                 // The 预付款 sum is read from the grid, so it must come after DataSource is set.
-                txt_合计.Text = "应付额合计：" + ds.Tables[0].Rows.Count
+                txt_合计.Text = "应付额合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "应付额", "")
                     + "      预付额合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "预付款", "");
             }
             
