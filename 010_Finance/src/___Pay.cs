@@ -140,8 +140,8 @@ namespace Finance
         /// <returns></returns>
         private bool Check_有欠款_其他付款方式不能再欠款()
         {
-            // Positive change means the payment is not short, so debt rows are allowed.
-            if (Convert.ToDecimal(txt_找零.Text) > 0)
+            // Zero in the change box means nothing is owed, so debt rows are allowed.
+            if (Convert.ToDecimal(txt_找零.Text) == 0)
             {
                 return true;
             }
