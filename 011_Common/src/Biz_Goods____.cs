@@ -42,7 +42,7 @@ namespace Common
             // as "True"/"False", which bool.Parse reads back.
             string[] s = new string[10]
             {
-                @"条码规则=",
+                @"日期=",
                 str_日期,
                 @";固定文字=",
                 str_固定文字,
@@ -50,7 +50,7 @@ namespace Common
                 str_长度,
                 @";日期文字=",
                 bool_日期文字选中.ToString(),
-                @";固定文字=",
+                @";固定文字选中=",
                 bool_固定文字选中.ToString()
             };
 
@@ -117,7 +117,7 @@ namespace Common
             // The two on/off flags come from the stored rule, not from the caller.
             Dictionary<string, string> dictonary = get_商品规则();
             bool is日期文字个体 = bool.Parse(dictonary["日期文字"]);
-            bool is固定文字个体 = bool.Parse(dictonary["固定文字"]);
+            bool is固定文字个体 = bool.Parse(dictonary["固定文字选中"]);
 
             // Order is date, then fixed text, then the padded number; getSqlWhere builds its
             // pattern in the same order.
@@ -168,7 +168,7 @@ namespace Common
             string where = "";
 
             bool 是日期文字个体 = bool.Parse(dictonary["日期文字"]);
-            bool 是固定文字个体 = bool.Parse(dictonary["固定文字"]);
+            bool 是固定文字个体 = bool.Parse(dictonary["固定文字选中"]);
 
             if (dictonary["日期"] != "")
             {
@@ -212,7 +212,7 @@ namespace Common
             string where = "";
 
             bool 是日期文字个体 = bool.Parse(dictonary["日期文字"]);
-            bool 是固定文字个体 = bool.Parse(dictonary["固定文字"]);
+            bool 是固定文字个体 = bool.Parse(dictonary["固定文字选中"]);
 
             if (dictonary["日期"] != "")
             {
