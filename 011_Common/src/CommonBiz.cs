@@ -76,9 +76,9 @@ namespace Common
             // is sent as 'O''Neil'. A null name stays null.
             string str_条件品名 = str_商品品名 == null ? null : str_商品品名.Replace("'", "''");
             ds_商品 = new Parameters.db_Goods().Query_商品及分类("品名='" + str_条件品名 + "'");
-            // When there is no data set or only one row, the result holds only the ID-0 "新增商品"
+            // When there is no data set or no row, the result holds only the ID-0 "新增商品"
             // entry.
-            if (ds_商品 == null || ds_商品.Tables[0].Rows.Count == 1)
+            if (ds_商品 == null || ds_商品.Tables[0].Rows.Count == 0)
             {
                 o_Goods_Array = new Parameters.o_Goods[1];
                 o_Goods_Array[0] = new Parameters.o_Goods();
@@ -89,7 +89,7 @@ namespace Common
             {
                 DataTable dt_基本档案 = ds_商品.Tables[0];
 
-                o_Goods_Array = new Parameters.o_Goods[dt_基本档案.Rows.Count];
+                o_Goods_Array = new Parameters.o_Goods[dt_基本档案.Rows.Count + 1];
 
                 // This counter advances only for rows that are kept, so skipping the current goods
                 // leaves no gap in the array.
@@ -113,9 +113,10 @@ namespace Common
                     int_序号++;
                 }
 
-                // The last slot always holds the ID-0 "新增商品" entry. When the current goods ID is
-                // among the rows, its skipped slot leaves the last place free for it.
-                int int_末项 = dt_基本档案.Rows.Count - 1;
+                // The last slot always holds the ID-0 "新增商品" entry. The array is trimmed so that
+                // it follows the last kept row directly.
+                Array.Resize(ref o_Goods_Array, int_序号 + 1);
+                int int_末项 = int_序号;
                 o_Goods_Array[int_末项] = new Parameters.o_Goods();
                 o_Goods_Array[int_末项].商品ID = 0;
                 o_Goods_Array[int_末项].品名 = "新增商品";
