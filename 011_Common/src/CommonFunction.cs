@@ -413,11 +413,15 @@ namespace Common
                 if (Parameters.biz_GoodsType.Modify(FrmD_GoodType._oGoodsType) == false)
                 {
                     System.Windows.Forms.MessageBox.Show(Frame.global_Set.programName, Frame.global_Set.s_请确认提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return false;
                 }
             }
 
             tree_Main.SelectedNode.Tag = Parameters.biz_GoodsType.Query_oByID(o_GoodsType.分类ID.ToString());
-            tree_Main.SelectedNode.Text = FrmD_GoodType._oGoodsType.名称;
+            if (FrmD_GoodType._oGoodsType != null)
+            {
+                tree_Main.SelectedNode.Text = FrmD_GoodType._oGoodsType.名称;
+            }
 
             return true;
         }
@@ -791,7 +795,7 @@ namespace Common
                 return;
             }
             DataGridViewX dgv = (DataGridViewX)sender;
-            str_Value = dgv.Rows[e.RowIndex].Cells["条码"].Value.ToString();
+            str_Value = dgv.Rows[e.RowIndex].Cells["条码"].Value == null ? "" : dgv.Rows[e.RowIndex].Cells["条码"].Value.ToString();
 
             if (e.RowIndex == ((DataGridViewX)sender).CurrentRow.Index)
             {
