@@ -304,9 +304,9 @@ namespace Common
             Int32 i;
             string str = "";
 
-            // The root is skipped when filtering by check marks, but isAllType takes every node,
-            // root included.
-            if ((node.Checked && node.Level > 0) || isAllType)
+            // The root is always skipped, and isAllType takes every other node regardless of check
+            // marks.
+            if ((node.Checked || isAllType) && node.Level > 0)
             {
                 // Only these two keys produce output, and any other key yields an empty list.
                 // "修改人" adds the quoted, escaped 分类编号, while "密码" adds the 名称 as it is, without
@@ -577,9 +577,12 @@ namespace Common
             //如果是取消则退出。
             if (winForm.ShowDialog() == DialogResult.Cancel) return false;
 
-            if (winForm._oCustomerTree != null && !Parameters.biz_CustomerTree.Modify(winForm._oCustomerTree))
+            if (winForm._oCustomerTree == null) return false;
+
+            if (!Parameters.biz_CustomerTree.Modify(winForm._oCustomerTree))
             {
                 MessageBox.Show("分类修改失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
             }
 
             //界面刷新
