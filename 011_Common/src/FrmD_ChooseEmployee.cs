@@ -253,7 +253,7 @@ namespace Common
             }
 
             lb_默认业务员.Text = "";
-            btn_清空默认业务员.Visible = (true);
+            btn_清空默认业务员.Visible = (is允许管理本机默认业务员);
             lb_默认业务员.Visible = (true);
 
             o_Employee o = biz_Employee.Query_oByID(global_Set.int_本机默认业务员ID.ToString());
