@@ -631,10 +631,10 @@ namespace Common
             this.lb_Caption.Text = this._strPiaoType + "单" + this._strPiaoState;
             this.dgv_票.AutoGenerateColumns = false;
             this.dtp_日期._BeginDate = System.DateTime.Now.Date;
-            this.dtp_日期._EndDate = System.DateTime.Now.Date;
+            this.dtp_日期._EndDate = System.DateTime.Now.Date.AddDays(1).AddSeconds(-1);
             this.dgvToolButton_Goods.set_精简模式();
-            // This must run before RefreshData_Piao. Hiding panel_已收款 is what drops the date
-            // filter in getSelectCond, so draft slips are listed regardless of date. 销售票ID is kept
+            // This must run before RefreshData_Piao. In draft mode getSelectCond drops the date
+            // filter, so draft slips are listed regardless of date. 销售票ID is kept
             // because selection and deletion read it by name.
             if (this._strPiaoState == "草稿")
             {
@@ -706,7 +706,7 @@ namespace Common
             }
 
             //根据日期获取查询票条件信息
-            if (this.panel_已收款.Visible)
+            if (this._strPiaoState != "草稿")
             {
                 // Dates are wrapped in # as date literals. This filter applies only while the
                 // non-draft panel is showing.
