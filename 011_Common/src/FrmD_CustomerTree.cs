@@ -61,7 +61,7 @@ namespace Common
                 }
                 // Single quotes are doubled so the name stays inside the quoted condition. The
                 // root node 总分类 is never matched.
-                if (biz_CustomerTree.Query_oByCond("分类名称 ='" + txt_名称.Text.Replace("'", "''") + "' and 分类名称<>'总分类' and Type2ID ='" + parentCode + "'") != null)
+                if (biz_CustomerTree.Query_oByCond("分类名称 ='" + txt_名称.Text.Replace("'", "''") + "' and 分类名称<>'总分类' and Type2ID like '" + parentCode + "'") != null)
                 {
                     MessageBox.Show("重复！在该分类中已经有该名称了，请更换名称！", "提示",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
