@@ -148,10 +148,9 @@ namespace Common
             {
                 if (this.txt_商品折扣.Text.Length != 0)
                 {
-                    ZheKou = Convert.ToDecimal(this.txt_商品折扣.Text);
                     // The accepted range is 0 to 1 inclusive, e.g. 0.85 passes and 1.2 is
                     // rejected.
-                    if (ZheKou < 0 || ZheKou > 1)
+                    if (!decimal.TryParse(this.txt_商品折扣.Text, out ZheKou) || ZheKou < 0 || ZheKou > 1)
                     {
                         MessageBox.Show("");
                         return false;
