@@ -511,7 +511,7 @@ namespace Common
                 //获取当前副单位的ID
                 long lgl_ID_Unit2;
                 //判单内容是否合法
-                if (!long.TryParse(cb_副单位.SelectedValue.ToString(), out lgl_ID_Unit2) && cb_副单位.Text != "")
+                if (!long.TryParse(Convert.ToString(cb_副单位.SelectedValue), out lgl_ID_Unit2) && cb_副单位.Text != "")
                 {
                     SetMsg_Show("副单位不合法!请重新选择副单位");
                     RMMsgBox.Show("副单位信息不合法!请重新选择副单位", v_提示类型.Exception);
@@ -580,7 +580,7 @@ namespace Common
                 DataSet ds商家编码 = o_Goods.Is设置商品条码(v_设置打印条码方式.按固定长度自动生成条形码);
                 if (ds商家编码.Tables[0].Rows[0]["值"].ToString() == "是")
                 {
-                    if (ds商家编码.Tables[0].Rows[0]["Int1"] != null)
+                    if (ds商家编码.Tables[0].Rows[0]["Int1"].ToString() != "")
                     {
                         txt_商家编码.Text = Lib_Public.Get商家编码(int.Parse(ds商家编码.Tables[0].Rows[0]["Int1"].ToString()));
                     }   
@@ -618,7 +618,7 @@ namespace Common
 
                     txt_参考售价.Text == "" ? "0" : txt_参考售价.Text,
                     txt_规格.Text,
-                    cb_品牌.SelectedValue.ToString() == "" ? "0" : cb_品牌.SelectedValue.ToString(),
+                    Convert.ToString(cb_品牌.SelectedValue) == "" ? "0" : Convert.ToString(cb_品牌.SelectedValue),
                     chk_不计算库存.Checked ? "1" : "0",
 
                     chk_是否特价商品.Checked.ToString(),                  
