@@ -233,9 +233,9 @@ namespace Common
 
             this.cb_默认付款方式.SelectedValue = _oSupplier.默认资产分类ID;
 
-            // The discount is stored as a whole percent and divided by 100 because the "P" format
-            // multiplies by 100, so a stored 95 becomes 0.95 and shows as 95 percent.
-            d = ((_oSupplier.采购折扣 == 0) ? new decimal(1.00) : _oSupplier.采购折扣) / 100;
+            // The discount is stored as a fraction and the "P" format multiplies by 100,
+            // so a stored 0.95 shows as 95 percent.
+            d = (_oSupplier.采购折扣 == 0) ? new decimal(1.00) : _oSupplier.采购折扣;
             this.txt_采购折扣.Text = d.ToString("P");
         }
 
