@@ -643,9 +643,10 @@ namespace Common
 
                 String strTemp = _oFinance_ZiChan.图片编号;
 
+                // The prefix is 银行_ as in the icon resource names, or 银行 as Save writes it.
                 if (strTemp.StartsWith("银行"))
                 {
-                    strTemp = strTemp.Remove(0, 3);
+                    strTemp = strTemp.Remove(0, strTemp.StartsWith("银行_") ? 3 : 2);
                 }
 
                 // If no item text matches, the first item is selected.
