@@ -73,6 +73,7 @@ namespace Common
         private void combobxEx_下级_Validated(object sender, EventArgs e)
         {
             DataRowView item = combobxEx_上级.SelectedItem as DataRowView;
+            if (item == null) return;
             int i_上级ID = int.Parse(item["商品ID"].ToString());
             o_GoodsBili o = Parameters.biz_GoodsBili.Query_oByCond
                 ("上级ID=" + i_上级ID.ToString() + " and " + "下级ID=" + this.o_拆分.商品ID.ToString());
@@ -154,9 +155,9 @@ namespace Common
             {
                 this.o_拆分.规格 = txtBx_规格.Text;
             }
-            // The price is taken from the box only when it differs from the stored one;
-            // decimal.Parse throws on non-numeric text.
-            if (Frame.DataType.decimal_from_obj(txtBx_零售价.Text) != this.o_拆分.零售价)
+            // The price is taken from the box only when it is not empty and differs from the
+            // stored one; decimal.Parse throws on non-numeric text.
+            if (txtBx_零售价.Text.Trim() != "" && Frame.DataType.decimal_from_obj(txtBx_零售价.Text) != this.o_拆分.零售价)
             {
                 o_Price p = new o_Price();
                 p.商品ID = this.o_拆分.商品ID;
@@ -195,10 +196,10 @@ namespace Common
             // With negative stock allowed, a shortfall only shows a note and Ok stays enabled;
             // otherwise Ok is disabled and focus goes back to the quantity box. While 拆分比例 is
             // null, the product is null and the comparison is false, so it counts as a shortfall.
-            // decimal.Parse throws on empty text before the empty check below is reached.
+            // Empty text reads as zero.
             if (Frame.global_Set.Allow产生负库存)
             {
-                if ((decimal.Parse(this.txtBx_上级数量.Text) *  拆分比例 >= this.o_拆分.数量))
+                if ((Frame.DataType.decimal_from_obj(this.txtBx_上级数量.Text) *  拆分比例 >= this.o_拆分.数量))
                 {
                     this.txtBx_上级数量.BackColor = Color.White;
                 }
@@ -215,7 +216,7 @@ namespace Common
             }
             else
             {
-                if (decimal.Parse(this.txtBx_上级数量.Text) * 拆分比例 >= this.o_拆分.数量)
+                if (Frame.DataType.decimal_from_obj(this.txtBx_上级数量.Text) * 拆分比例 >= this.o_拆分.数量)
                 {
                     this.txtBx_上级数量.BackColor = Color.White;
                 }
@@ -341,6 +342,11 @@ namespace Common
             o_下级.拼音码 = Frame.My_数据转换.ShuRuMa(Frame.My_数据转换.str_转换全角为半角(this.combobxEx_分类.Text));
             o_下级.拼音码 = "";
             string ret = Parameters.Goods.Do_Add(o_下级);
+            if (ret != "")
+            {
+                MessageBox.Show(ret);
+                return;
+            }
             if (遍历等级表.Count > 0)
             {
                 for (int n = 0; n < 遍历等级表.Count; n++)
