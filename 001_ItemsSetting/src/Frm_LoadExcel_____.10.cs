@@ -46,6 +46,7 @@ namespace ItemsSetting
                     // The file is first opened as a workbook; any exception from listing its
                     // sheets falls back to reading it as XML.
                     this.cb_ExcelWorkSheet.DataSource = this.LoadExcelTableName();
+                    this._dt_XmlDataTable = null;
                 }
                 catch (Exception)
                 {
