@@ -122,7 +122,7 @@ namespace Stock
             }
             if (col.Name == "进价")
             {
-                d进价 = Convert.ToDecimal(e.FormattedValue);
+                d进价 = Frame.DataType.strToDecimal(Convert.ToString(e.FormattedValue));
                 if (d进价 < 0)
                 {
                     MessageBox.Show("单价不能为负数。");

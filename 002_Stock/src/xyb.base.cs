@@ -169,11 +169,11 @@ namespace Stock
             if (keyData == Keys.Return)
             {
                 btn_Ok.PerformClick();
+                return true;
             }
 
-            // Returns false without calling the base, so Enter is not marked handled and still
-            // reaches the focused control after triggering generation.
-            return false;
+            // Enter is consumed after triggering generation; other keys go on to normal handling.
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         protected override void Dispose(bool disposing)
