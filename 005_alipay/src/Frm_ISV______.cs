@@ -15,10 +15,10 @@ namespace alipay
 
         private void Frm_ISV服务商代付款_Load(object sender, EventArgs e)
         {
-            // Clicking the instantiate button on load builds _apd_Client before any other button
+            // Running the instantiate button's handler on load builds _apd_Client before any button
             // can be used. The pay, refund, query and token handlers all use it with no null
             // check.
-            btn_实例化对象.PerformClick(); 
+            btn_实例化对象_Click(btn_实例化对象, EventArgs.Empty);
         }
 
      
@@ -44,9 +44,13 @@ namespace alipay
         private void btn_付款_Click(object sender, EventArgs e)
         {            
             var apd_Order_pay = new Parameter_Order_支付();
-            // The amount box must hold a decimal number in the current culture, or decimal.Parse
-            // throws before any request is sent.
-            apd_Order_pay.decimal_订单金额 = decimal.Parse(txt_付款金额.Text);
+            // The amount box must hold a decimal number in the current culture, or nothing is
+            // sent.
+            if (!decimal.TryParse(txt_付款金额.Text, out apd_Order_pay.decimal_订单金额))
+            {
+                MessageBox.Show("付款金额格式不正确");
+                return;
+            }
             apd_Order_pay.string_手机授权码 = txt_手机支付授权码.Text;
             apd_Order_pay.string_订单名 = txt_订单名称.Text;
             // The order number is 14 time digits followed by 1 to 4 digits from Next(1, 10000),
@@ -72,7 +76,11 @@ namespace alipay
         {
           
             var apd_退款Info = new Parameter_Order_退款();
-            apd_退款Info.decimal_退款金额 = decimal.Parse(txt_退款金额.Text);
+            if (!decimal.TryParse(txt_退款金额.Text, out apd_退款Info.decimal_退款金额))
+            {
+                MessageBox.Show("退款金额格式不正确");
+                return;
+            }
             apd_退款Info.string_退款原因 = "";
             string tmp = "";
             apd_退款Info.string_退款订单编号 = DateTime.Now.ToString("yyyyMMddhhmmss") + new Random().Next(1, 10000).ToString();
