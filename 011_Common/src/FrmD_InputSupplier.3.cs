@@ -75,9 +75,9 @@ namespace Common
                 strErr = "默认付款方式";
                 _oSupplier.默认资产分类ID = Convert.ToInt32(cb_默认付款方式.SelectedValue);
                 strErr = "采购折扣";
-                // The discount is typed as a percentage and stored as a fraction, so 15 becomes
-                // 0.15.
-                _oSupplier.采购折扣 = DataType.strToDecimal(txt_采购折扣.Text) / 100;
+                // The discount is typed as a percentage, or shown as "15.00 %", and stored as a
+                // fraction, so 15 becomes 0.15.
+                _oSupplier.采购折扣 = DataType.strToDecimal(txt_采购折扣.Text.Replace("%", "")) / 100;
             }
             catch
             {

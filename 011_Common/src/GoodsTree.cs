@@ -414,9 +414,9 @@ namespace Common
 
             int i = 0;
 
-            // The root never adds a value unless isAllType is set. Only "编号" or "名称" add anything:
+            // The root (no Tag) never adds a value. Only "编号" or "名称" add anything:
             // codes are quoted and names are not. Any other string gives an empty result.
-            if ((node.Checked && node.Level > 0) || isAllType)
+            if ((node.Checked || isAllType) && node.Level > 0)
             {
                 if (str编号或名称 == "编号")
                 {
