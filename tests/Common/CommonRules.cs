@@ -8,7 +8,7 @@ namespace Tests
 {
     /// <summary>
     /// Rules of Common that run without a database: the extra-information rows and the points-goods
-    /// save checks.
+    /// save checks, and barcode rules.
     /// </summary>
     public class CommonRules
     {
@@ -44,6 +44,23 @@ namespace Tests
             Assert.NotEqual("", biz_SetJiFen.保存设置积分商品(null));
             // FrmD_InputJiFen moves the focus to the title box when the message names it.
             Assert.Contains("标题", biz_SetJiFen.保存设置积分商品(new o_SetJiFen { 兑现商品 = "  ", 消耗积分 = 10 }));
+        }
+
+        [Fact]
+        public void A_barcode_rule_made_by_create_is_read_back_and_builds_codes()
+        {
+            string saved = Frame.global_Set.str_商品条码生成规则;
+            try
+            {
+                Frame.global_Set.str_商品条码生成规则 = Biz_Goods条码规则.create_商品条码规则("yyMMdd", "AB", "4", false, true);
+                var rule = Biz_Goods条码规则.get_商品规则();
+                Assert.Equal("AB0042", Biz_Goods条码规则.get_条码(rule, 42));
+                Assert.Equal(" where code like 'AB____'", Biz_Goods条码规则.getSqlWhere(rule));
+            }
+            finally
+            {
+                Frame.global_Set.str_商品条码生成规则 = saved;
+            }
         }
     }
 }

@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using Frame;
 using ItemsSetting;
 using Parameters;
@@ -9,7 +12,7 @@ namespace Tests
 {
     /// <summary>
     /// Rules of ItemsSetting that run without a database: how an imported sheet row becomes a
-    /// supplier or a customer.
+    /// supplier or a customer, and how an XML sheet becomes a table.
     /// </summary>
     public class ItemsSettingRules
     {
@@ -79,6 +82,37 @@ namespace Tests
             Assert.Equal("0571-1", o.传真号);
             Assert.Equal("139", o.联系方式2);
             Assert.Equal(My_数据转换.ShuRuMa("李四"), o.拼音码);
+        }
+
+        private static DataTable ReadXml(Type form, string method, string rows)
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "<Sheet>" + rows + "</Sheet>");
+            try
+            {
+                return (DataTable)form.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(FormatterServices.GetUninitializedObject(form), new object[] { path });
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void An_xml_sheet_keeps_the_last_field_of_its_last_row()
+        {
+            // Line 0 holds the column names and line 1 the one data row.
+            string[][] cells = { new[] { "0", "名称" }, new[] { "0", "电话" }, new[] { "1", "李四" }, new[] { "1", "139" } };
+            string customers = "", goods = "";
+            foreach (string[] c in cells)
+            {
+                customers += "<Row><Name>A</Name><Line>" + c[0] + "</Line><Cell><Name>A</Name><Text>" + c[1] + "</Text></Cell></Row>";
+                goods += "<DataValue><Name>A</Name><Text>" + c[1] + "</Text><PageData><Name>A</Name><Line>" + c[0] + "</Line></PageData></DataValue>";
+            }
+
+            Assert.Equal("139", ReadXml(typeof(Frm_LoadExcel_顾客资料), "ReadXml_顾客资料", customers).Rows[0]["电话"]);
+            Assert.Equal("139", ReadXml(typeof(Frm_LoadExcel_商品资料), "ReadXml_商品资料", goods).Rows[0]["电话"]);
         }
     }
 }

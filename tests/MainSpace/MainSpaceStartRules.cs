@@ -107,6 +107,41 @@ namespace Tests
 
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
+        [Fact]
+        public void The_tab_menu_close_all_keeps_only_the_button_window()
+        {
+            using (MainForm main = new MainForm())
+            {
+                Frm_AllButtons buttons = (Frm_AllButtons)typeof(MainForm).GetField("FrmButtons", Any).GetValue(main);
+                buttons.Father = main;
+                Form other = new Form();
+                other.MdiParent = main;
+
+                ((ToolStripMenuItem)typeof(MainForm).GetField("toolStripMenuItem2", Any).GetValue(main)).PerformClick();
+
+                Assert.Equal(new Form[] { buttons }, main.MdiChildren);
+            }
+        }
+
+        [Fact]
+        public void Tabs_of_no_function_button_are_all_dropped()
+        {
+            using (MainForm main = new MainForm())
+            {
+                DevComponents.DotNetBar.TabStrip tabs = (DevComponents.DotNetBar.TabStrip)typeof(MainForm).GetField("tabStrip_Nav", Any).GetValue(main);
+                foreach (string title in new[] { "甲", "乙" })
+                {
+                    DevComponents.DotNetBar.TabItem item = new DevComponents.DotNetBar.TabItem();
+                    item.Tag = title;
+                    tabs.Tabs.Add(item);
+                }
+
+                typeof(MainForm).GetMethod("SetToolButtons", Any).Invoke(main, null);
+
+                Assert.Equal(0, tabs.Tabs.Count);
+            }
+        }
+
         /// <summary>
         /// Runs the action, closing each message box it shows; returns how many it showed.
         /// </summary>

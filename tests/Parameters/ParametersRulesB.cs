@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Data;
 using Parameters;
+using Parameters.KuCun;
 using Xunit;
 
 namespace Tests
@@ -20,6 +23,36 @@ namespace Tests
             Assert.Equal(direction, rule.收入或支出);
             Assert.Equal(negated, rule.is资产金额取反);
             Assert.Equal(source, rule.付款记录来源);
+        }
+
+        [Fact]
+        public void Merging_stock_changes_leaves_out_groups_that_net_to_nothing()
+        {
+            Assert.Empty(库存管理.Do_处理进价相同的变更库存(new List<o_NowLib>()));
+            List<o_NowLib> changes = new List<o_NowLib>();
+            foreach (decimal[] c in new[] { new[] { 5m, 2m }, new[] { 5m, -2m }, new[] { 6m, 3m } })
+            {
+                o_NowLib lib = new o_NowLib();
+                lib.商品ID = (int)c[0];
+                lib.数量 = c[1];
+                lib.进价 = 4m;
+                changes.Add(lib);
+            }
+            List<o_NowLib> merged = 库存管理.Do_处理进价相同的变更库存(changes);
+            Assert.Single(merged);
+            Assert.Equal(6, merged[0].商品ID);
+            Assert.Equal(4m, merged[0].进价);
+        }
+
+        [Fact]
+        public void An_inbound_ledger_row_maps_its_own_key()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("入库帐ID", typeof(int));
+            table.Rows.Add(7);
+            o_Soldalix_InNew row = new o_Soldalix_InNew();
+            row.Mapping(table.Rows[0]);
+            Assert.Equal(7, row.入库帐ID);
         }
     }
 }

@@ -78,6 +78,13 @@ namespace Tests
         public void No_right_is_granted_before_rights_are_loaded()
         {
             Assert.False(new os_Right().HaveRight("菜单", "销售"));
+            Assert.Null(new os_Right().getRight("菜单", "销售"));
+        }
+
+        [Fact]
+        public void An_error_without_a_number_reads_as_number_zero()
+        {
+            Assert.Equal(0, biz_Right.GetExceptionNum(new InvalidOperationException("connection failed")));
         }
 
         /// <summary>

@@ -9,7 +9,8 @@ namespace Tests
 {
     /// <summary>
     /// Rules of Stock's stock-in half that run without a database: moving through an editor grid,
-    /// the free-text unit column and the number check of the new-goods import.
+    /// the free-text unit column, the number check of the new-goods import and the goods a stock
+    /// initialisation takes.
     /// </summary>
     public class StockRulesA
     {
@@ -80,6 +81,22 @@ namespace Tests
                 Assert.False(check("1-2"));
                 Assert.False(check("5."));
                 Assert.False(check("abc"));
+            }
+        }
+
+        [Fact]
+        public void The_stock_initialisation_takes_only_the_goods_of_the_ticked_categories()
+        {
+            using (FrmD_InLib_INI_ChooseGoods frm = new FrmD_InLib_INI_ChooseGoods())
+            {
+                BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic;
+                GoodsTree tree = (GoodsTree)typeof(FrmD_InLib_INI_ChooseGoods).GetField("tree_分类", any).GetValue(frm);
+                TreeNode node = new TreeNode("食品");
+                node.Tag = new Parameters.o_GoodsType { 分类编号 = "01" };
+                tree.Nodes[0].Nodes.Add(node);
+                node.Checked = true;
+
+                Assert.Equal(" (1=0 OR 分类编号 = '01')", typeof(FrmD_InLib_INI_ChooseGoods).GetMethod("GetCond", any).Invoke(frm, null));
             }
         }
     }

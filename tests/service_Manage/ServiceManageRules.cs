@@ -148,5 +148,48 @@ namespace Tests
                 Assert.Equal(new[] { "f-1", "f-3" }, shown.Rows.Cast<DataRow>().Select(r => (string)r["文件名"]));
             }
         }
+
+        [Fact]
+        public void Money_text_date_numbers_and_SQLite_date_functions_convert()
+        {
+            Assert.Equal("零圆", SM.CommFun.ToChineseMoney(0m));
+            using (var dtp = new DateTimePicker { Value = new DateTime(2024, 3, 5) })
+            {
+                Assert.Equal(20240305, SM.DataType.ToInt(dtp));
+            }
+            string sql = (string)typeof(SM.CommFun).GetMethod("SqlLite_年月日函数转换", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { "select year(InputDay) from t" });
+            Assert.Equal("select strftime('%Y',InputDay) from t", sql);
+        }
+
+        [Fact]
+        public void A_deletion_pass_goes_on_past_a_missing_folder()
+        {
+            string old = Path.Combine(_dir, "old.bak");
+            File.WriteAllText(old, "x");
+            File.SetLastWriteTime(old, DateTime.Today.AddDays(-30));
+            using (var frm = new SM.Frm_Server())
+            using (var box = new TextBox())
+            {
+                int deleted = (int)typeof(SM.Frm_Server).GetMethod("DeleteFiles", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { Path.Combine(_dir, "missing") + "," + _dir, 3, 10, 5, box, false });
+                Assert.Equal(1, deleted);
+                Assert.False(File.Exists(old));
+            }
+        }
+
+        [Fact]
+        public void A_failed_refresh_of_the_cloud_list_drops_the_list_shown_before()
+        {
+            SM.global_Set.Cloud_卡号 = "";
+            using (var frm = new SM.Frm_管理互联网备份())
+            {
+                FieldInfo list = typeof(SM.Frm_管理互联网备份).GetField("_Dt_备份列表", BindingFlags.NonPublic | BindingFlags.Instance);
+                list.SetValue(frm, new DataTable());
+                typeof(SM.Frm_管理互联网备份).GetMethod("backgroundWorker_刷新云备份_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { null, null });
+                Assert.Null(list.GetValue(frm));
+            }
+        }
     }
 }
