@@ -315,25 +315,21 @@ namespace ItemsSetting
 				// changes.
 				if (num != Convert.ToInt32(text5))
 				{
-					// The group flushed while num is 0 becomes the column names, and each later
-					// group becomes one data row.
-					if (num == 0)
-					{
-						for (int k = 0; k < arrayList.Count; k++)
-						{
-							dataTable2.Columns.Add(arrayList[k].ToString());
-						}
-					}
-					else
-					{
-						dataTable2.Rows.Add(arrayList.ToArray());
-					}
+					写入一组();
 					arrayList.Clear();
 					num++;
 				}
 				arrayList.Add(text6);
 			}
 			if (arrayList.Count > 0)
+			{
+				写入一组();
+			}
+			return dataTable2;
+
+			// The group flushed while num is 0 becomes the column names, and each later
+			// group becomes one data row.
+			void 写入一组()
 			{
 				if (num == 0)
 				{
@@ -347,7 +343,6 @@ namespace ItemsSetting
 					dataTable2.Rows.Add(arrayList.ToArray());
 				}
 			}
-			return dataTable2;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btn_查看模板_Click(object sender, EventArgs e)

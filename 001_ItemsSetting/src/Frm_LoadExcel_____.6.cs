@@ -138,20 +138,7 @@ namespace ItemsSetting
                 // example, line values 0,0,1,1 give two column names and then one data row.
                 if (Excel_Line != int.Parse(TStr_1))
                 {
-                    // Group 0 supplies the column headers. Every later group becomes one data row,
-                    // so its cell count must not exceed the header count.
-                    if (Excel_Line == 0)
-                    {
-                        //第一行作为列名
-                        for (int s = 0; s < COM_RECORDS_TStr.Count; s++)
-                        {
-                            result.Columns.Add(COM_RECORDS_TStr[s].ToString());
-                        }
-                    }
-                    else
-                    {
-                        result.Rows.Add(COM_RECORDS_TStr.ToArray());
-                    }
+                    写入一组();
                     COM_RECORDS_TStr.Clear();
                     Excel_Line++;
                 }
@@ -162,8 +149,18 @@ namespace ItemsSetting
             //写入最后一组
             if (COM_RECORDS_TStr.Count > 0)
             {
+                写入一组();
+            }
+
+            return result;
+
+            // Group 0 supplies the column headers. Every later group becomes one data row,
+            // so its cell count must not exceed the header count.
+            void 写入一组()
+            {
                 if (Excel_Line == 0)
                 {
+                    //第一行作为列名
                     for (int s = 0; s < COM_RECORDS_TStr.Count; s++)
                     {
                         result.Columns.Add(COM_RECORDS_TStr[s].ToString());
@@ -174,8 +171,6 @@ namespace ItemsSetting
                     result.Rows.Add(COM_RECORDS_TStr.ToArray());
                 }
             }
-
-            return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

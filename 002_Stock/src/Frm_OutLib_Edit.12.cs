@@ -26,9 +26,17 @@ namespace Stock
         private void cb_仓库_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The check and the log run only while the list is open. The text set on the next
-            // lines therefore does not re-enter this handler.
+            // lines (in 更换仓库) therefore does not re-enter this handler.
             if (!this.cb_仓库.DroppedDown)
                 return;
+            更换仓库();
+        }
+
+        /// <summary>
+        /// Takes the warehouse chosen in cb_仓库, unless detail rows already exist; saves and logs it.
+        /// </summary>
+        private void 更换仓库()
+        {
             //已有明细行时（盘点单除外），不允许变更仓库
             if (this.dgv_Main.RowCount > 1 && this._strOutLibType != "11114" && this.cb_仓库.Text != this.txt_仓库.Text)
             {
@@ -51,18 +59,7 @@ namespace Stock
             this.cb_仓库.DroppedDown = false;
             if (this.cb_仓库.Text == this.txt_仓库.Text)
                 return;
-            //已有明细行时（盘点单除外），不允许变更仓库
-            if (this.dgv_Main.RowCount > 1 && this._strOutLibType != "11114")
-            {
-                this.cb_仓库.Text = this.txt_仓库.Text;
-                MessageBox.Show("已有出库明细，不能更改仓库！");
-                return;
-            }
-            int index = Convert.ToInt32(this.cb_仓库.SelectedValue);
-            CommonX.SaveReg("Frm_OutLib_Edit", "cb_仓库", "CangKuID", index);
-            //窗体左下角写入操作日志
-            Write_用户操作("更换盘点表仓库" + index);
-            this.txt_仓库.Text = this.cb_仓库.Text;
+            更换仓库();
         }
 
         private void txt_仓库_MouseEnter(object sender, EventArgs e)
