@@ -202,7 +202,7 @@ namespace Common
                 return;
             }
 
-            bili = Convert.ToDecimal(txt_拆分比例.Text);
+            bili = DataType.strToDecimal(txt_拆分比例.Text.Trim());
 
             if (bili == 0) 
             {
