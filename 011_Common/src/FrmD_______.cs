@@ -62,7 +62,7 @@ namespace Common
                 return;
             }
 
-            if (chk_启用条码包含功能.Checked)
+            if (!chk_启用条码包含功能.Checked)
             {
                 if (Frame.global_Set.is启用条码部分匹配)
                 {
