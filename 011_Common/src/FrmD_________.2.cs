@@ -175,10 +175,13 @@ namespace Common
                 tmpPicture.ClickEvent += new MyImage.ClickEventHander(tmpPicture_ClickEvent);
 
                 this.panel_图片容器.Controls.Add(tmpPicture);
-                // Size is taken from the decoded picture after the control is added, so 图片内容 must
-                // be non-null here.
-                tmpPicture.Width = tmpPicture.image.Width  + 3;
-                tmpPicture.Height = tmpPicture.image.Height+3 ;
+                // Size is taken from the decoded picture after the control is added, when there is
+                // one.
+                if (tmpPicture.image != null)
+                {
+                    tmpPicture.Width = tmpPicture.image.Width  + 3;
+                    tmpPicture.Height = tmpPicture.image.Height+3 ;
+                }
             }
 
             // A new 1x1 button is added after the thumbnails on every rebuild as the focus target.
