@@ -96,7 +96,7 @@ namespace Common
             str = str.Replace("@BeginDate", dtp_日期._BeginDate.ToString("yyyy-MM-dd"));
             str = str.Replace("@EndDate", dtp_日期._EndDate.ToString("yyyy-MM-dd"));
 
-            if (!Frame.global_Set.isAccessDatabase)
+            if (Frame.global_Set.isAccessDatabase)
             {
                 str = str.Replace("isnull", "iif(IsNull");
             }
@@ -163,10 +163,10 @@ namespace Common
                         for (k = 0; k < seriesCount; k++)
                         {
                             var value = DS.Tables[0].Rows[j][k].ToString();
-                            // An empty or DBNull cell plots as 0. Values are rounded to whole
-                            // numbers with Math.Round's default to-even rule (2.5 becomes 2), so
-                            // the "0.00" formats show .00.
-                            var w = Math.Round(Convert.ToDouble(value == "" ? "0" : value), 0);
+                            // An empty or DBNull cell plots as 0. Values are rounded to two
+                            // decimals with Math.Round's default to-even rule, matching the
+                            // "0.00" formats.
+                            var w = Math.Round(Convert.ToDouble(value == "" ? "0" : value), 2);
 
                             gReport.ControlByName("Chart1").AsChart.set_Value(k, j, w);
                         }
