@@ -242,6 +242,7 @@ namespace Common
             Frame.global_Set.IInteraction.ShowAction(_ActionKind);
             _CurNum = 0;
             _Play = true;
+            tim_Trans.Start();
             tim_Action.Start();
         }
 
