@@ -409,7 +409,7 @@ namespace Common
             {
                 foreach (System.Collections.Generic.KeyValuePair<string, string> item in _ColumnTexts)
                 {
-                    try { _GridppReport.ControlByName(item.Key).AsStaticBox.Text = item.Value; }
+                    try { _GridppReport.ColumnByName(item.Key).TitleCell.Text = item.Value; }
                     catch { }
                 }
             }

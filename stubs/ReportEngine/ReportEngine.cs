@@ -45,6 +45,12 @@ namespace grproLib
         string Name { get; }
         bool Visible { get; set; }
         object Tag { get; set; }
+        IGRColumnTitleCell TitleCell { get; }
+    }
+
+    public interface IGRColumnTitleCell
+    {
+        string Text { get; set; }
     }
 
     public interface IGRField
@@ -310,7 +316,7 @@ namespace grproLib
         internal IGRColumn ByName(string name) => _list.GetOrAdd(name, c => c.Name, () => new GRColumn(name));
     }
 
-    internal class GRColumn : IGRColumn
+    internal class GRColumn : IGRColumn, IGRColumnTitleCell
     {
         public GRColumn(string name)
         {
@@ -320,6 +326,8 @@ namespace grproLib
         public string Name { get; }
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
+        public IGRColumnTitleCell TitleCell => this;
+        public string Text { get; set; } = "";
     }
 
     public class GRRecordset
