@@ -606,7 +606,7 @@ namespace Common
                 else
                 {
                     //弹出选择窗口
-                    do_弹出选择窗口(reports, _type);
+                    this.Invoke(new MethodInvoker(delegate { do_弹出选择窗口(reports, _type); }));
                 }
 
                 #endregion
@@ -617,7 +617,8 @@ namespace Common
             }
             finally
             {
-                btn_网络下载报表样式.Enabled = true;
+                if (!this.IsDisposed)
+                    this.Invoke(new MethodInvoker(delegate { btn_网络下载报表样式.Enabled = true; }));
             }
         }
 
