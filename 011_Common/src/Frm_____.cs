@@ -104,11 +104,11 @@ namespace Common
             {
                 try
                 {
-                    string strRegula = @" ^ [-\+]?\d+$";
+                    string strRegula = @"^[1-9]\d{3}-\d{1,2}";
                     //default
                     if (format == "SString" || format == "SString1" || format == "SString2")
                     {
-                        strRegula = @"^[0-9]+$";
+                        strRegula = @"^[0-9.]+$";
                     }
 
                     if (!System.Text.RegularExpressions.Regex.IsMatch(txt_条件值.Text, strRegula))
@@ -120,8 +120,6 @@ namespace Common
                         if (!txt_条件值.Text.Contains("."))
                             throw new Exception("请重新输入条件值  !");
                     }
-                    else if (!txt_条件值.Text.Contains(".") || txt_条件值.Text.Contains(" "))
-                        throw new Exception("请重新输入条件值  !");
                 }
                 catch
                 {
