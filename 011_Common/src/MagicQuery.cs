@@ -251,7 +251,7 @@ namespace Common
                 //“或”分隔
                 if (query条件面板.is_OR)
                 {
-                    if (!str_where.EndsWith(" or "))
+                    if (!str_where.EndsWith(" or ") && str_where != "1=1")
                     {
                         str_where = str_where + " or ";
                     }
@@ -341,7 +341,7 @@ namespace Common
         private bool get验证数据结果(System.Type dataType, string value, string format)
         {
             //若是数值类型.验证格式是否正确
-            if (dataType == typeof(System.Decimal) || dataType == typeof(System.Int64))
+            if (dataType == typeof(System.Decimal) || dataType == typeof(System.Int64) || dataType == typeof(System.Int32) || dataType == typeof(System.Double))
             {
                 try
                 {
@@ -714,7 +714,7 @@ namespace Common
             if (_Frm_新条件.DataType == typeof(System.Decimal) && _Frm_新条件.format != "")
             {
                 aa = Frame.DataType.decimal_from_obj(str_弹出值);
-                str_弹出值 = aa.ToString(_Frm_新条件.format);
+                str_弹出值 = aa.ToString(_Frm_新条件.format).Replace(System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
             }
             _Frm_新条件.txt_条件值.Text = str_弹出值;
 
@@ -725,7 +725,7 @@ namespace Common
                     str_日期格式 = "yyyy-MM-dd";
                     if (_Frm_新条件.format != "" && _Frm_新条件.format != "yyyy-MM-dd")
                     {
-                        str_日期格式 = "yyyy-MM-dd hh:mm:ss";
+                        str_日期格式 = "yyyy-MM-dd HH:mm:ss";
                     }
                     _Frm_新条件.txt_条件值.Text = ((DateTime)(dgv_Using.Rows[iDgv当前行].Cells[iDgv当前列].Value)).ToString(str_日期格式);
                 }
