@@ -166,7 +166,7 @@ namespace Common
                 // a single OR. The next condition then skips its " AND ".
                 if (myCond.is_OR)
                 {
-                    if (!where.EndsWith(" OR "))
+                    if (where != "" && !where.EndsWith(" OR "))
                     {
                         where += " OR ";
                     }
@@ -219,7 +219,7 @@ namespace Common
                     continue;
                 }
 
-                if (!where.EndsWith(" OR "))
+                if (where != "" && !where.EndsWith(" OR "))
                 {
                     where += " AND ";
                 }
@@ -343,7 +343,7 @@ namespace Common
         public void refresh_Dgv所有列()
         {
             if (_GridppReport_Using == null) return;
-            btn_查询.SubItems.Clear();
+            menu_增加条件.Items.Clear();
 
             // The report's column collection is indexed from 1.
             for (int i = 1; i <= _GridppReport_Using.DetailGrid.Columns.Count; i++)
@@ -570,6 +570,7 @@ namespace Common
             grproLib.IGRColumn dgvColumn;
 
             dgvColumn = (grproLib.IGRColumn)_GridppReport_Using.ColumnByName(_DisplayViewer_Using.SelColumnName);
+            if (dgvColumn == null) return;
             grproLib.IGRField myField;
 
             myField = (grproLib.IGRField)_GridppReport_Using.FieldByName(_DisplayViewer_Using.SelColumnName);
@@ -597,13 +598,13 @@ namespace Common
             else
                 _Frm_新条件.txt_条件值.Text = Frame.DataType.string_from_obj(myField.Value);
 
-            // A date default is set to midnight of that day. If the cast fails, the string form
+            // A date default is set to that day without a time part. If the cast fails, the string form
             // set above is kept.
             if (_Frm_新条件.DataType == grproLib.GRFieldType.grftDateTime)
             {
                 try
                 {
-                    _Frm_新条件.txt_条件值.Text = ((DateTime)myField.Value).ToString("yyyy-MM-dd 00:00:00");
+                    _Frm_新条件.txt_条件值.Text = ((DateTime)myField.Value).ToString("yyyy-MM-dd");
                 }
                 catch
                 {
