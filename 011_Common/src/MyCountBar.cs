@@ -464,16 +464,17 @@ namespace Common
             // while its share is recomputed.
             panel_Main.ColumnCount = panel_Main.ColumnCount - 1;
             panel_Main.ColumnStyles[panel_Main.ColumnCount - 1].Width =
-                (1f - GetSumWidth());
+                Math.Max(0f, 1f - GetSumWidth());
 
             // Move each later label one column left to close the gap.
             for (int i = lstIndex; i < _lst_Items.Count; i++)
             {
                 panel_Main.Controls.Add(_lst_Items[i], i, 0);
             }
+            panel_Main.Controls.Add(lb_Remain, panel_Main.ColumnCount - 1, 0);
 
             // The previous item takes the selection. When the first item was removed, the filler
-            // takes it only if filler events are enabled.
+            // takes it if filler events are enabled, otherwise the next remaining item does.
             if (lstIndex-1<0)
             {
                 if (_lb_RemainEnable)
@@ -484,6 +485,16 @@ namespace Common
                                 GraphicsUnit.Point, ((byte)(134)));
                     lb_Remain.Refresh();
                     _lb_Cur = lb_Remain;
+                    SelectedItemChangedImp(_lb_Cur);
+                }
+                else if (_lst_Items.Count > 0)
+                {
+                    _lst_Items[0].BorderStyle = BorderStyle.FixedSingle;
+                    _lst_Items[0].ForeColor = Color.Red;
+                    _lst_Items[0].Font = new System.Drawing.Font("宋体", 9F, FontStyle.Bold,
+                                GraphicsUnit.Point, ((byte)(134)));
+                    _lst_Items[0].Refresh();
+                    _lb_Cur = _lst_Items[0];
                     SelectedItemChangedImp(_lb_Cur);
                 }
             }
