@@ -61,7 +61,7 @@ namespace Common
 
             if ((PanJallabexType == "盘点") || (PanJallabexType == "盘点报表") || (PanJallabexType == "一线盘点") || (PanJallabexType == "三线盘点") || (PanJallabexType == "现场盘点"))
             {
-                Where = " where PanJallabexPiID=" + PanJallabexPiID;
+                Where = " where PanJallabexPiID=" + Math.Abs(PanJallabexPiID);
                 if (PanJallabexPiID < 0)
                 {
                     Where = Where + " and LibPanJallabexPi.RepositoryID=" + rep;
@@ -70,6 +70,7 @@ namespace Common
             }
             else if ((PanJallabexType == "查账") || (PanJallabexType == "查账报表"))
             {
+                if (PanJallabexPiID >= 0)
                 Select_DateTime = Dal.Dao.Session.Query<o_PanJallabexPi>((q) => q.iD == PanJallabexPiID).Single()
                        .PanJallabexTime;
 
