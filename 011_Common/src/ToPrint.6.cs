@@ -35,6 +35,7 @@ namespace Common
             if (oYingsf == null) return;
             s往来账户 = "";
             oCustomer = (o_Customer)CommonDbSource.dbC_Customer.pub_GetRec(i客户ID.ToString());
+            if (oCustomer == null) return;
             s往来账户 = oCustomer.C_Account;
 
             Frm_PrintBase frm = new Frm_PrintBase("outmny", PrmName.Program_Print, printtype);
