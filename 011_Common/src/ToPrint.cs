@@ -146,7 +146,7 @@ namespace Common
                 }
 
                 //箱数，双数，合计双数
-                decimal Qty_Num = Convert.ToInt32(Num_Text) / Convert.ToInt32(vwg.Packing);
+                decimal Qty_Num = Convert.ToInt32(vwg.Packing) == 0 ? 0 : Convert.ToDecimal(Num_Text) / Convert.ToInt32(vwg.Packing);
 
                 // This is set again after the loop with the format "#0.0#", and that later value
                 // is the one kept.
@@ -232,8 +232,8 @@ namespace Common
             decimal AmeDec = Common.bll_Piao_In.Get_SumTotal("PiaoInID=" + PiaoInID);
             // The amount is padded to a width of 12 before "[]". For example, 1234.5 formats as
             // "1,234.50" (8 characters), so "[]" is padded to 4 and the result is "1,234.50  []".
-            // Text longer than 12 characters makes the width negative, and PadLeft then throws.
-            string AmeTextSpaces = AmeDec.ToString("N2") + "[]".PadLeft(12 - AmeDec.ToString("N2").Length, ' ');
+            // Text longer than 12 characters makes the width negative, so the width is held at zero.
+            string AmeTextSpaces = AmeDec.ToString("N2") + "[]".PadLeft(Math.Max(0, 12 - AmeDec.ToString("N2").Length), ' ');
 
             printForm.SetPropertyValue("AmeMax", "¥" + AmeTextSpaces);
 
