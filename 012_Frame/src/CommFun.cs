@@ -282,9 +282,8 @@ namespace Frame
             {
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
-                    // A null FindColumn cell in any row, the new row included, throws, and the
-                    // whole sum returns -1.
-                    if (dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() == FindValue)
+                    // Rows whose FindColumn cell is null, such as the new row, are skipped.
+                    if (dgv_Main.Rows[i].Cells[FindColumn].Value != null && dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() == FindValue)
                     {
                         ss = ss + DataType.decimal_from_obj(dgv_Main.Rows[i].Cells[ColumnName].Value);
                     }
