@@ -129,7 +129,7 @@ namespace Frame.Database
                 // "*" is not a DateTime format character, so it is copied as is, giving a pattern
                 // like name_yyyyMMdd*.BAK that matches any backup taken today; if one exists, the
                 // method returns "" without backing up.
-                if (Directory.GetFiles(sPath, global_Set.sIniDataBase + "_" + DateTime.Now.ToString("yyyyMMdd*") + ".BAK").Length > 0)
+                if (Directory.Exists(sPath) && Directory.GetFiles(sPath, global_Set.sIniDataBase + "_" + DateTime.Now.ToString("yyyyMMdd*") + ".BAK").Length > 0)
                 {
                     ReturnValue = "";
                 }
