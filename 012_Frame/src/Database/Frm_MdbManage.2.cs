@@ -199,7 +199,7 @@ namespace Frame.Database
                 return;
             }
 
-            string destPath = global_Set.AppStartPath + "\\Data\\Recovery\\" + dgv_帐套.SelectedRows[0].Cells[0].Value.ToString() + "\\";
+            string destPath = _DBPath + dgv_帐套.SelectedRows[0].Cells[0].Value.ToString() + "\\";
 
             #region 先关闭所有连接
 
