@@ -222,7 +222,7 @@ namespace Frame.Database
                 return;
             }
             //还原到的数据库文件
-            string _还原目标路径 = _DBPath + cb_数据库_备份还原.SelectedItem + ".rar";
+            string _还原目标路径 = _DBPath + cb_数据库_备份还原.SelectedItem + ".mdb";
             //下载的压缩包
             string _压缩包名字 = Application.StartupPath + "\\CloudBackup.rar";
             //解压后的文件
