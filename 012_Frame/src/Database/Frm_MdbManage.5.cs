@@ -64,7 +64,7 @@ namespace Frame.Database
                     SaveLog.Write_App(string.Concat("", global_Set.str_新海账号, "", str_项), true);
                     continue;
                 }
-                if (!string.IsNullOrEmpty(str_用户))
+                if (string.IsNullOrEmpty(str_用户))
                 {
                     continue;
                 }
@@ -80,6 +80,7 @@ namespace Frame.Database
                 // The first entry that reaches here wins; later entries are ignored.
                 return;
             }
+            global_Set.Cloud_Enable_云备份 = false;
         }
         #endregion
         #region 重写
