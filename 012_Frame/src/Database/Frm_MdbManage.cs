@@ -165,7 +165,7 @@ namespace Frame.Database
             DirectoryInfo di = new System.IO.DirectoryInfo(_BackUpPath);
 
             //所有备份文件 yyy-dd-mm hh-mm-ss
-            FileInfo[] fil = di.GetFiles(global_Set.sIniDataBase + "*." + global_Set.sIniMDBFileType);//获取目录下（不包含子目录）的文件
+            FileInfo[] fil = di.GetFiles(global_Set.sIniDataBase + "_*." + global_Set.sIniMDBFileType);//获取目录下（不包含子目录）的文件
 
             //只备份35天之内的
             if (fil.Length >= 35)
@@ -179,6 +179,7 @@ namespace Frame.Database
                     // Each backup name is cut to the cutoff's length, leaving name and day only.
                     // The time part is ignored, so every copy of one day is kept or deleted
                     // together.
+                    if (fil[i].Name.Length < _SqlLastTime.Length) continue;
                     _FileName = fil[i].Name.Substring(0, _SqlLastTime.Length);
                     // Only days strictly older than the cutoff are deleted. A copy from exactly 35
                     // days ago survives.
