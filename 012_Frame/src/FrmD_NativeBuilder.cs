@@ -54,7 +54,7 @@ namespace Frame
         static FrmD_NativeBuilder frmD_NativeBuilder;
         public static FrmD_NativeBuilder getInstance(string formTitle, string type, Control formControl)
         {
-            if (formControl.GetType() == typeof(FrmBaseFrame))
+            if (formControl is FrmBaseFrame)
             {
                 ((FrmBaseFrame)formControl).KeyPreview = true;
             }
