@@ -545,7 +545,7 @@ namespace Frame
                 // Example: "select * from t_a where x=1" gives l = 14 and "where" at 18, so the
                 // name is "t_a " with the space before where included. Without a where clause,
                 // IndexOf returns -1 and no name is set.
-                l = sql.IndexOf(" ", sql.IndexOf("from")) + 1;
+                l = sql.IndexOf("from") < 0 ? sql.Length + 1 : sql.IndexOf(" ", sql.IndexOf("from")) + 1;
                 i = sql.IndexOf("where");
                 if (i >= l)
                 {
