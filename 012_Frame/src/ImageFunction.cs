@@ -43,7 +43,8 @@ namespace Frame
                     return ValidateImageResult.InvalidFileSize;
                 }
                 //文件宽度、高度是否超标
-                System.Drawing.Image img = System.Drawing.Image.FromFile(file);
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(file))
+                {
                 // Both limits are inclusive, so a side equal to its limit passes.
                 if (img.Width > MAX_WIDTH)
                 {
@@ -56,6 +57,7 @@ namespace Frame
                 
                 //验证通过
                 return ValidateImageResult.OK;
+                }
             }
             //文件尺寸不合规
             return ValidateImageResult.InvalidImageSize;
@@ -250,8 +252,10 @@ namespace Frame
         /// <returns>图片的字节流</returns>
         public static byte[] GetImageBytes(string imageFileName)
         {
-            System.Drawing.Image image = System.Drawing.Image.FromFile(imageFileName);
-            return GetImageBytes(image);
+            using (System.Drawing.Image image = System.Drawing.Image.FromFile(imageFileName))
+            {
+                return GetImageBytes(image);
+            }
         }
 
         /// <summary>
@@ -302,8 +306,8 @@ namespace Frame
             try
             {
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(bs);
+                // The stream stays open: GDI+ reads it for the image's lifetime.
                 image = System.Drawing.Image.FromStream(ms);
-                ms.Close();
             }
             catch
             {
@@ -327,6 +331,7 @@ namespace Frame
             ms = new System.IO.MemoryStream();
             // The result is a JPEG decode, so it is lossy and has no alpha channel.
             b.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+            ms.Position = 0;
             return System.Drawing.Image.FromStream(ms);
         }
 
