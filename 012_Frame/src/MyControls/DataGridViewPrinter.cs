@@ -564,18 +564,19 @@ namespace Frame.MyControls
             _表头信息.Columns.Add("列", typeof(int));
             _表头信息.Columns.Add("长度", typeof(int));
 
-            // Hidden columns are skipped without counting. Untagged visible columns still advance
-            // the position, so 列 counts visible columns only.
+            // Columns are walked in display order. Hidden columns are skipped but still counted,
+            // so 列 is the display position, as used when drawing.
             int _列号 = 0;
-            for (int i = 0; i < TheDataGridView.Columns.Count; i++)
+            for (int i = 0; i < orderColumnsName.Count; i++)
             {
-                if (TheDataGridView.Columns[i].Visible == false) continue;
-                if (TheDataGridView.Columns[i].Tag == null)
+                _列号 = i;
+                if (TheDataGridView.Columns[orderColumnsName[i]].Visible == false) continue;
+                if (TheDataGridView.Columns[orderColumnsName[i]].Tag == null)
                 {
                     _列号++;
                     continue;
                 }
-                string _tagStr = TheDataGridView.Columns[i].Tag.ToString();
+                string _tagStr = TheDataGridView.Columns[orderColumnsName[i]].Tag.ToString();
 
                 bool _noSame = true;
                 foreach (DataRow o in _表头信息.Rows)
