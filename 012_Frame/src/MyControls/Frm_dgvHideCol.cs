@@ -93,8 +93,8 @@ namespace Frame.MyControls
 				string text = dgv_Main.Columns[num].Name;
 				if (IsCanEditColumn(text))
 				{
-					// A box starts ticked when its column is hidden, not when it is visible.
-					bool flag = !dgv_Main.Columns[num].Visible;
+					// A box starts ticked when its column is visible.
+					bool flag = dgv_Main.Columns[num].Visible;
 					clst_columns.Items.Add(text, flag);
 				}
 			}

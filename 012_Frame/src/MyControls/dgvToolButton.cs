@@ -424,9 +424,9 @@ namespace Frame.MyControls
                 for (i = 0; i < frm.clst_columns.Items.Count; i++)
                 {
                     item = frm.clst_columns.Items[i].ToString();
-                    // Checked list items become hidden columns. Columns are found by the item
+                    // Checked list items become shown columns. Columns are found by the item
                     // text, so the items must be column names.
-                    Checked = !frm.clst_columns.CheckedItems.Contains(item);
+                    Checked = frm.clst_columns.CheckedItems.Contains(item);
                     this._dgv_Using.Columns[item].Visible = Checked;
                 }
                 // Visibility is saved as soon as the dialog closes, while widths and order wait
