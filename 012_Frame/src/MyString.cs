@@ -21,13 +21,13 @@ namespace Frame {
       string strSecondPattern = @"^\d+$";
 
       string[] patternValidation = new string[5];
-      patternValidation[0] = "^[-]";
+      patternValidation[0] = @"^[-]?[0-9]*[.]?[0-9]+$";
       patternValidation[1] = strFirstPattern;
-      patternValidation[2] = @"^[0-9]*$";
+      patternValidation[2] = @"^[0-9]+$";
       patternValidation[3] = strSecondPattern;
       patternValidation[4] = @"^((-\d+)|(0+))$";
 
-      Regex objRegExp = new Regex(string.Concat(patternValidation));
+      Regex objRegExp = new Regex(string.Join("|", patternValidation));
 
       // Rejects any character other than digits, '.' and '-', and any text holding two dots or two
       // minus signs.
