@@ -166,7 +166,13 @@ namespace Frame
             this.nativeVoList = NativeConfig.getInstance().getNativeVoList(key, title);
             this.control_dictionary.Clear();
             this.load_AllControl(control);
+            if (this.timer != null)
+            {
+                this.timer.Stop();
+                this.timer.Dispose();
+            }
             this.timer = this.getTimer();
+            this.isStop = false;
             this.stepCount = this.nativeVoList.Count;
             this.stepIndex = 0;
             this.timer.Start();
