@@ -234,17 +234,6 @@ namespace Frame {
         public bool addStep(string type, string formTitle, string title, NativeVo nv) {
 
             XmlNode node = getXmlNode(getkey(type, formTitle), title);
-            XmlNodeList xmlList = node.SelectNodes("Step");
-            XmlNode step;
-            if (xmlList.Count == 0)
-            {
-                step = configXml.CreateElement("Step");
-                node.AppendChild(step);
-            }
-            else
-            {
-                step = xmlList[0];
-            }
             XmlNode xmlNode_Step = configXml.CreateElement("Step");
             xmlNode_Step.Attributes.Append(CreateAttribute(xmlNode_Step, "contrlName", nv.contrlName));
             xmlNode_Step.Attributes.Append(CreateAttribute(xmlNode_Step, "type", nv.type));
@@ -283,7 +272,7 @@ namespace Frame {
                 return false;
             }
             xmlNode_Step.AppendChild(xml_data);
-            step.AppendChild(xmlNode_Step);
+            node.AppendChild(xmlNode_Step);
             configXml.Save(configPath);
             loadConfig();
             return true;
