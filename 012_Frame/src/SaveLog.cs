@@ -345,7 +345,7 @@ namespace Frame
             foreach (StackFrame sf in sfs)
             {
                 System.Type type = sf.GetMethod().DeclaringType;
-                if (type.FullName.IndexOf("Frame.") > 0
+                if (type.FullName.IndexOf("Frame.") >= 0
                     || type.FullName.IndexOf("Base.SaveLog") > 0
                     || type.FullName.IndexOf("Base.system") > 0
                     || type.FullName.IndexOf("Form") > 0
