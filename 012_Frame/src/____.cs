@@ -469,17 +469,9 @@ namespace Frame
                 {
                     continue;
                 }
-                for (int j = 0; j < strChineseCharList.Length; j++)
-                {
-                    string str = strChineseCharList[j];
-                    // Only a match after an entry's first char counts, and the entry's first char
-                    // is what gets appended. A hanzi found in no entry adds nothing.
-                    if (str.IndexOf(c) > 0)
-                    {
-                        strBuilder.Append(str[0]);
-                        break;
-                    }
-                }
+                // The initial comes from the GB2312 code range. A hanzi outside every range adds
+                // nothing.
+                strBuilder.Append(GetPinYin_B(c));
             }
             if (strBuilder.Length < 1)
             {
@@ -569,14 +561,14 @@ namespace Frame
             // since no pinyin syllable starts with them. The input is meant to be a single char,
             // because a longer string is compared as a whole.
             if (str.CompareTo("吖") < 0) return str;
-            if (str.CompareTo("丌") < 0) return "A";
-            if (str.CompareTo("邝") < 0) return "B";
-            if (str.CompareTo("当") < 0) return "C";
-            if (str.CompareTo("噩") < 0) return "D";
-            if (str.CompareTo("耷") < 0) return "E";
-            if (str.CompareTo("发") < 0) return "F";
-            if (str.CompareTo("旮") < 0) return "G";
-            if (str.CompareTo("哈") < 0) return "H";
+            if (str.CompareTo("八") < 0) return "A";
+            if (str.CompareTo("擦") < 0) return "B";
+            if (str.CompareTo("搭") < 0) return "C";
+            if (str.CompareTo("蛾") < 0) return "D";
+            if (str.CompareTo("发") < 0) return "E";
+            if (str.CompareTo("噶") < 0) return "F";
+            if (str.CompareTo("哈") < 0) return "G";
+            if (str.CompareTo("击") < 0) return "H";
             if (str.CompareTo("丌") < 0) return "J";
             if (str.CompareTo("卡") < 0) return "K";
             if (str.CompareTo("垃") < 0) return "L";
