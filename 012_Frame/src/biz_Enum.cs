@@ -100,14 +100,14 @@ namespace Frame
                 // entry.
                 if (osItem != null)
                 {
-                    ((ComboBoxEx)obj).DataSource = osItem.objs;
-                    ((ComboBoxEx)obj).DisplayMember = "DisplayMember";
-                    ((ComboBoxEx)obj).ValueMember = "SelectedValue";
-                    ((ComboBoxEx)obj).SelectedIndex = 0;
+                    ((System.Windows.Forms.ComboBox)obj).DataSource = osItem.objs;
+                    ((System.Windows.Forms.ComboBox)obj).DisplayMember = "DisplayMember";
+                    ((System.Windows.Forms.ComboBox)obj).ValueMember = "SelectedValue";
+                    ((System.Windows.Forms.ComboBox)obj).SelectedIndex = 0;
                 }
                 else
                 {
-                    ((ComboBoxEx)obj).DataSource = null;
+                    ((System.Windows.Forms.ComboBox)obj).DataSource = null;
                 }
             }
         }
