@@ -103,15 +103,16 @@ namespace Frame
                 dt_tag.Columns.Add("Count", typeof(int));
                 strTagHtml = "<tr>";
                 visibleIndex = 0;
-                // Group positions are counted over visible columns in Columns collection order.
+                // Group positions are counted over visible columns in display order.
                 // Columns that share a Tag form one group even when they are not adjacent.
-                for (i = 0; i < dgv_Main.Columns.Count; i++)
+                col_list = get_列(dgv_Main);
+                for (i = 0; i < col_list.Count; i++)
                 {
-                    if (dgv_Main.Columns[i].Visible == false)
+                    if (col_list[i].Visible == false)
                         continue;
-                    if (dgv_Main.Columns[i].Tag != null)
+                    if (col_list[i].Tag != null)
                     {
-                        tag = dgv_Main.Columns[i].Tag.ToString();
+                        tag = col_list[i].Tag.ToString();
                         exist = false;//判断分组是否已经存在于dt_tag里头
                         foreach (DataRow tmpRow in dt_tag.Rows)
                         {
@@ -142,7 +143,7 @@ namespace Frame
                     // ss:Index is 1-based and MergeAcross counts the extra cells. For example,
                     // with visible columns A (no Tag), B ("X") and C ("X"), Start=1 and Count=2
                     // give ss:Index="2" ss:MergeAcross="1", so the heading spans B and C.
-                    strTagHtml = strTagHtml + "<Cell ss:Index=\"" + (DataType.strToInt(tmpRow["Start"].ToString()) + 1) + "\" ss:MergeAcross=\"" + (DataType.strToInt(tmpRow["Count"].ToString()) - 1) + "\" ss:StyleID=\"s62\"><Data ss:Type=\"String\">" + tmpRow["Tag"].ToString() + "</Data></Cell>";
+                    strTagHtml = strTagHtml + "<Cell ss:Index=\"" + (DataType.strToInt(tmpRow["Start"].ToString()) + 1) + "\" ss:MergeAcross=\"" + (DataType.strToInt(tmpRow["Count"].ToString()) - 1) + "\" ss:StyleID=\"s62\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(tmpRow["Tag"].ToString()) + "</Data></Cell>";
                 }
                 // If no column has a Tag, this still writes an empty row.
                 strTagHtml = strTagHtml + "</tr>";
@@ -154,7 +155,7 @@ namespace Frame
                 strHtml = strHtml + "<Row></Row>";
                 // The caption is merged across a fixed 9 cells, whatever the number of columns,
                 // with a blank row above and below it.
-                strHtml = strHtml + "<Row ss:Height=\"20\"><Cell ss:MergeAcross=\"8\" ss:StyleID=\"s62\"><Data ss:Type=\"String\">" + caption + "</Data></Cell></Row>";
+                strHtml = strHtml + "<Row ss:Height=\"20\"><Cell ss:MergeAcross=\"8\" ss:StyleID=\"s62\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(caption) + "</Data></Cell></Row>";
                 strHtml = strHtml + "<Row></Row>";
             }
             // Every write goes through ConvertHTMLToExcelXML, which turns the <tr>/<td> markup
@@ -173,7 +174,7 @@ namespace Frame
                     continue;
                 // Each <td> becomes a bold, centred String cell (style s62) when it is written.
                 strHtml = strHtml + "<td>";
-                strHtml = strHtml + item.HeaderText;
+                strHtml = strHtml + System.Security.SecurityElement.Escape(item.HeaderText ?? "");
                 strHtml = strHtml + "</td>";
             }
             strHtml = strHtml + "</tr>";
@@ -215,7 +216,7 @@ namespace Frame
                         // Line breaks are removed so each cell's text stays on one line.
                         cell_text = cell_text.Replace("&#10;", "");
                         cell_text = cell_text.Replace("\n", "");
-                        strCellHtml = strCellHtml + cell_text;
+                        strCellHtml = strCellHtml + System.Security.SecurityElement.Escape(cell_text);
                     }
                     strCellHtml = strCellHtml + "</Data>";
                     strCellHtml = strCellHtml + "</Cell>";
