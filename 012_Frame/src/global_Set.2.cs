@@ -133,10 +133,16 @@ namespace Frame
             }
             set
             {
-                // Only the in-memory field is written, even when isApp is on; in that mode the
-                // getter keeps reading the config file, so a later read does not return this
-                // value.
-                _i商品近效期天数 = value;
+                // With isApp on the value goes to the config file, otherwise to the in-memory field.
+                if (global_Set.isApp)
+                {
+                    Method.UpDateAppConfig("i商品近效期天数", value);
+                    return;
+                }
+                else
+                {
+                    _i商品近效期天数 = value;
+                }
             }
         }
         #endregion
@@ -161,8 +167,16 @@ namespace Frame
             }
             set
             {
-                // Writes only the field; with isApp on, reads still come from the config file.
-                _is_显示期初建账页 = value;
+                // With isApp on the value goes to the config file, otherwise to the field.
+                if (global_Set.isApp)
+                {
+                    Method.UpDateAppConfig("is_显示期初建账页", value);
+                    return;
+                }
+                else
+                {
+                    _is_显示期初建账页 = value;
+                }
             }
         }
         #endregion
