@@ -102,6 +102,7 @@ namespace Frame
                         //如果是今天没有备份的则备份
                         File.Delete(tmpfileName);
                         File.Copy(xmlFileName, tmpfileName, true);
+                        File.SetCreationTime(tmpfileName, DateTime.Now);
                     }
                     msginfo = "";
                 }
