@@ -80,7 +80,7 @@ namespace Frame
         /// 小票打印前必须先保存
         /// </summary>
         private static bool _isPrintMustCheck;
-        public static bool isPrintMustCheck { get { if (!isApp) return _isPrintMustCheck; else return global_Set.Getbool_变量("isPrintMustCheck"); } set { _isPrintMustCheck = value; } }
+        public static bool isPrintMustCheck { get { if (!isApp) return _isPrintMustCheck; else return global_Set.Getbool_变量("isPrintMustCheck"); } set { if (isApp) global_Set.Add_变量("isPrintMustCheck", value); else _isPrintMustCheck = value; } }
         /// <summary>
         /// 开单时，从列表中曾选择过的销售价格选择
         /// </summary>
@@ -89,7 +89,7 @@ namespace Frame
 
         //是否启用副单位，"启用", "禁用"
         private static String _Is_启用副单位;
-        public static String Is_启用副单位 { get { if (!isApp) return _Is_启用副单位; else return (String)global_Set.Get变量("st_" + "Is_启用副单位"); } set { _Is_启用副单位 = value; } }
+        public static String Is_启用副单位 { get { if (!isApp) return _Is_启用副单位; else return (String)global_Set.Get变量("st_" + "Is_启用副单位"); } set { if (isApp) global_Set.Add_变量("st_" + "Is_启用副单位", value); else _Is_启用副单位 = value; } }
         //是否自动计算主单位数量
         private static Boolean _Is_自动计算主单位数量;
         public static Boolean Is_自动计算主单位数量 { get { if (!isApp) return _Is_自动计算主单位数量; else return global_Set.Getbool_变量("Is_自动计算主单位数量"); } set { _Is_自动计算主单位数量 = value; } }
