@@ -215,7 +215,7 @@ namespace Query
             {
                 DateTime ReportTime = this.dtp_报表日期.Value;
 
-                cond = " and (Date>='" + ReportTime.ToString("s") + "' and Date<'" + ReportTime.ToString("s") + "')";
+                cond = " and (Date>='" + ReportTime.Date.ToString("s") + "' and Date<'" + ReportTime.Date.AddDays(1).ToString("s") + "')";
             }
             return cond;
         }
