@@ -85,7 +85,7 @@ namespace Query
             for (Int16 j = 0; j < dt.Rows.Count; j++)
             {
                 string value = dt.Rows[j][""].ToString();
-                gReport.ControlByName("图表报表").AsChart.set_Value(0, j, Math.Round(Convert.ToDouble(value == "" ? "无" : value), 2));
+                gReport.ControlByName("图表报表").AsChart.set_Value(0, j, Math.Round(Convert.ToDouble(value == "" ? "0" : value), 2));
             }
             gReport.ControlByName("图表报表").AsChart.XAxisTextFormat = ("");
         }
