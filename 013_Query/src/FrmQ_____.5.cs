@@ -333,7 +333,7 @@ namespace Query
         private void print_收付款(DataTable dt)
         {
             // One output row per ticked receipt, using the column set that the "销售重复打印单" layout is
-            // filled from. Kind "收款" reads a receipt record, and any other kind treats the ID as a
+            // filled from. Kind "收款" or "付款" reads a receipt record, and any other kind treats the ID as a
             // sales ticket.
             DataTable dtp = new DataTable();
             dtp.Columns.Add("单位名称", typeof(string));
@@ -354,7 +354,7 @@ namespace Query
                 string type = dr["收款或付款"].ToString();
                 string ID = dr["ID"].ToString();
 
-                if (type == "收款")
+                if (type == "收款" || type == "付款")
                 {
                     o_YingSF_rec o = (o_YingSF_rec)biz_YingSF_rec.Query_oByCond("票ID=" + ID);
                     string s单位名称 = "";
