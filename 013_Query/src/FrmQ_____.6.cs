@@ -81,7 +81,7 @@ namespace Query
 			text = string.Concat(array);
 			if (Frame.global_Set.isAccessDatabase)
 			{
-				text += "and p.Jsbz its '='+''";
+				text += "and p.Jsbz= '' ";
 			}
 			else
 			{
