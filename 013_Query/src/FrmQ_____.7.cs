@@ -60,7 +60,9 @@ namespace Query
         {
             // Assigning Text raises this handler again. The second pass finds the text already
             // uppercase, which ends the loop.
+            int pos = this.txt_拼音码_明细.SelectionStart;
             this.txt_拼音码_明细.Text = this.txt_拼音码_明细.Text.ToUpper();
+            this.txt_拼音码_明细.SelectionStart = pos;
         }
 
 
