@@ -84,19 +84,20 @@ namespace Query
         //参数库存
         private decimal getParameter_decimal(string parameter_txt)
         {
-            // "~" reads as 0. Any other text, including empty, must parse as a decimal or a
-            // FormatException is thrown.
-            return parameter_txt == "~" ? 0 : Convert.ToDecimal(parameter_txt);
+            // "~" reads as 0, and so does any other text, including empty, that does not parse
+            // as a decimal.
+            decimal value;
+            return (parameter_txt == "~" || !decimal.TryParse(parameter_txt, out value)) ? 0 : value;
         }
         //使用的库房 被改变，参数联动
         private void refreshCanShuKu()
         {
             // Keeps the right list off the end warehouse: when left and end share an index, the
             // entry just before end is picked. With both at 3, right becomes 2.
-            this.dgridbox_right_decanshu.SelectedIndex = (this.dgridbox_right_decanshu.Items.Count < dgridbox_left_decanshu.SelectedIndex) ? 0
+            this.dgridbox_right_decanshu.SelectedIndex = (this.dgridbox_right_decanshu.Items.Count <= dgridbox_left_decanshu.SelectedIndex) ? 0
                 :(dgridbox_left_decanshu.SelectedIndex == dgridbox_end_decanshu.SelectedIndex ? (dgridbox_end_decanshu.SelectedIndex - 1) : dgridbox_left_decanshu.SelectedIndex);
-            // A left index beyond the right list's count falls back to its first entry.
-            if (dgridbox_right_decanshu.Items.Count < dgridbox_left_decanshu.SelectedIndex)
+            // A left index at or beyond the right list's count falls back to its first entry.
+            if (dgridbox_right_decanshu.Items.Count <= dgridbox_left_decanshu.SelectedIndex)
             { dgridbox_right_decanshu.SelectedIndex = 0; return; }
             dgridbox_right_decanshu.SelectedIndex = 
                 (dgridbox_left_decanshu.SelectedIndex == dgridbox_end_decanshu.SelectedIndex ? (dgridbox_end_decanshu.SelectedIndex - 1) : dgridbox_left_decanshu.SelectedIndex);
