@@ -224,7 +224,7 @@ namespace Query
                         Parameters.o_GoodsType gt = (Parameters.o_GoodsType)tree_Menu.SelectedNode.Tag;
                         // Prefix match, so a category also takes in every code that starts with
                         // it. Quotes are doubled to keep the literal intact.
-                        sCond = " and View_R_采购曲线图.分类编号 like '" + (gt.分类编号 ?? "").Replace("'", "''") + "%'";
+                        sCond = " and 分类编号 like '" + (gt.分类编号 ?? "").Replace("'", "''") + "%'";
                     }
                     else
                         sCond = "";
@@ -264,13 +264,13 @@ namespace Query
             // Selection events are ignored until _IsInitOk is set.
             if( _IsInitOk )
             {
-                // Index 0 (采购统计) shows yuan. The other statistic type switches to 万元.
+                // Index 0 (采购统计) shows yuan. The other statistic type switches to 万元 unless quantity mode is on.
                 if( cb_统计类型.SelectedIndex == 0 )
                 {
                     _Show_万元 = false;
                     cb_金额显示.Text = "元";
                 }
-                else
+                else if( cb_显示金额及数量.Text != "显示数量" )
                 {
                     _Show_万元 = true;
                     cb_金额显示.Text = "万元";
