@@ -96,9 +96,9 @@ namespace Query
                 }
 
                 this.progressBar.Value = i + 1;
-                // The index stored is the row just handled, so a resumed pass starts from that row
-                // again.
-                this._当前数组下标 = i;
+                // The index stored is the next row to handle, so a resumed pass starts after the
+                // row just handled.
+                this._当前数组下标 = i + 1;
             }
             // The run is marked done only when the bar reaches Maximum. Breaking out on Pause
             // leaves the button as "继续".
@@ -144,6 +144,7 @@ namespace Query
             if (btn_控制进度条.Text == "开始")
             {
                 Star_搜素异常库存();
+                if (this.txt_商品ID.Text.Trim() == "" || this._dt_单品库存 == null) { return; }
                 // If the bar is already at Maximum, the loop is not run again.
                 if (this.progressBar.Value == this.progressBar.Maximum) { return; }
 
