@@ -139,7 +139,7 @@ namespace Query
 
             #region 设置能够使用的查询条件
             string[] sa_销售排行 = new string[5];
-            sa_销售排行[0] = "日期>='";
+            sa_销售排行[0] = "采购时间>='";
             sa_销售排行[1] = this.dtp_分类排行._BeginDate.ToString("yyyyMMdd");
             sa_销售排行[2] = "' and 采购时间<='";
             sa_销售排行[3] = this.dtp_分类排行._EndDate.ToString("yyyyMMdd");
