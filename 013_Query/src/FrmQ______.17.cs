@@ -149,7 +149,10 @@ namespace Query
         {
             foreach (DataGridViewRow dgvRow in dgv_顾客排行.Rows)
             {
-                decimal d2 = Convert.ToDecimal(dgvRow.Cells[aKNiTQD4rmYwVi22DyB(42884)].Value.ToString());
+                string s2 = Convert.ToString(dgvRow.Cells[aKNiTQD4rmYwVi22DyB(42884)].Value);
+                if (s2 == "")
+                    continue;
+                decimal d2 = Convert.ToDecimal(s2);
                 if (d2 > 0)
                     dgvRow.Cells[aKNiTQD4rmYwVi22DyB(42860)].Style.BackColor = Color.Red;
                 if (d2 < 0)
