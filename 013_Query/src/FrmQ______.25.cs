@@ -184,7 +184,7 @@ namespace Query
                 dgvToolButton_明细.Visible = false;
                 // Both views share txt_合计票, so when the grid already holds this supplier only the
                 // summary text is rebuilt.
-                if (_str_供应商ID_票 != dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString())
+                if (dgv_供应商排行.CurrentRow != null && _str_供应商ID_票 != dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString())
                 {
                     Refresh_DGV票();
                     _str_供应商ID_票 = dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString();
@@ -218,7 +218,7 @@ namespace Query
                 dgvToolButton_明细.Visible = true;
                 // Same caching rule as the 票 view: reload only when the cached supplier differs,
                 // otherwise just restore this view's totals.
-                if (_str_供应商ID_明细 != dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString())
+                if (dgv_供应商排行.CurrentRow != null && _str_供应商ID_明细 != dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString())
                 {
                     Refresh_DGV明细();
                     _str_供应商ID_明细 = dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString();
