@@ -176,7 +176,7 @@ namespace Query
             textArray[5] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             textArray[6] = "' and '";
             textArray[7] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
-            textArray[8] = "' and customerid='";
+            textArray[8] = "' and 职员编号='";
             textArray[9] = this.dgv_销售提成.CurrentRow.Cells["职员编号"].Value.ToString().Replace("'", "''");
             textArray[10] = "'";
             string cmdText = string.Concat(textArray);
