@@ -117,7 +117,7 @@ namespace Query
             {
                 strLib_ID_Exp += "{0}".Repl(Frame.global_Set.InlandLibID);
             }
-            dt产品统计 = Parameters.db_Count_Good.db按条件查询("{0},{1},{2}".Repl(strLib_ID_Exp, "str_good_page_up='{0}'".Repl(""), " and " + comboBoxEx_appType.SelectedItem + " < -0.5 "));
+            dt产品统计 = Parameters.db_Count_Good.db按条件查询("{0} and {1}{2}".Repl(strLib_ID_Exp, "str_good_page_up='{0}'".Repl(""), " and " + comboBoxEx_appType.SelectedItem + " < -0.5 "));
 
             Dictionary<string, DataTable> dic_统计 = new Dictionary<string, DataTable>();
             foreach (DataRow dr in dt产品统计.Rows)
@@ -187,6 +187,10 @@ namespace Query
             DataTable dt_统计 = db_Piao.Create();
             foreach (string key in dic_统计.Keys)
             {
+                    if (dic_统计[key].Rows.Count == 0)
+                    {
+                        continue;
+                    }
                     dt_统计.Rows.Add(dic_统计[key].Rows[0].ItemArray);
             }
             this.dgv表格1.DataSource = dt_统计;
