@@ -95,7 +95,7 @@ namespace Query
                     if (ds != null)
                     {
                         dv = new DataView(ds.Tables[0]);
-                        dv.RowFilter = "商品编码=" + _barcode;
+                        dv.RowFilter = "商品编码='" + _barcode.Replace("'", "''") + "'";
                         dv.Sort = "商品编码";
                         // Opening figures are the inward totals minus the outward totals for dates
                         // before the start date. For example, 10 in and 3 out gives 7; a row with
