@@ -9,6 +9,11 @@ namespace Query
     public partial class FrmQ_商品进销情况报表 : FrmBaseFrame
     {
         /// <summary>
+        /// 后台计算开始时界面上的表，用于判断计算结果是否仍属于当前商品
+        /// </summary>
+        private System.Data.DataTable _dt_计算来源表;
+
+        /// <summary>
         /// 刷新查询数据
         /// </summary>
         private void dgv_商品列表_CurrentCellChanged(object sender, EventArgs e)
@@ -123,13 +128,17 @@ namespace Query
             if (cb_显示行数.Text.Trim() != "0")
                 _s_查询行数 = cb_显示行数.Text;
 
-            // The worker gets a snapshot; completion copies it back into _dt and rebinds the grid.
+            // The worker gets a snapshot; completion copies it back into _dt and rebinds the grid,
+            // unless the run failed or _dt was replaced by another load meanwhile.
             this._dt_临时数据 = _dt.Copy();
+            this._dt_计算来源表 = _dt;
             backWork_计算结余数据.RunWorkerAsync();
         }
 
         private void backWork_计算结余数据_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            this.Invoke(new MethodInvoker(() =>
+            {
             this.progressBar.Visible = true;
             this.lb_正在计算.Visible = true;
             // The bar runs from 1 to row count + 1, e.g. 10 rows give 1..11. ProgressPercentage is
@@ -138,6 +147,7 @@ namespace Query
             this.progressBar.Maximum = this._dt.Rows.Count + 1;
             this.progressBar.Minimum = 1;
             this.progressBar.Value = 1;
+            }));
 
             do_计算结余数据(_Is_计算全部行);
         }
@@ -162,6 +172,14 @@ namespace Query
         {
             this.progressBar.Visible = false;
             this.lb_正在计算.Visible = false;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
+            if (this._dt != this._dt_计算来源表)
+                return;
 
             this._dt = this._dt_临时数据.Copy();//把计算转出的结余库存赋给界面上的表格
             this.dgv_Main.DataSource = this._dt;
