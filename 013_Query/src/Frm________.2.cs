@@ -127,7 +127,7 @@ namespace Query
             if (dqtj <= dqtj2)
                 cond = " and RIGHT(SUBSTRING(c_birthday,1,6),4) between " + dqtj + " and " + dqtj2;
             else
-                cond = " and RIGHT(SUBSTRING(c_birthday,1,6),4)>=" + dqtj + " or RIGHT(SUBSTRING(c_birthday,1,6),4)<=" + dqtj2;
+                cond = " and (RIGHT(SUBSTRING(c_birthday,1,6),4)>=" + dqtj + " or RIGHT(SUBSTRING(c_birthday,1,6),4)<=" + dqtj2 + ")";
             DataSet ds = C.SelectCustomerByCond(" where 1=1" + cond);
             if (ds != null)
             {
