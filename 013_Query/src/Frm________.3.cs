@@ -42,7 +42,7 @@ namespace Query
             // The cutoff is wrapped in single quotes for use as a SQL date literal. For example,
             // "最近1月" gives today's date minus one month, formatted yyyy-MM-dd.
             string 截止日期 = "'" + t.ToString("yyyy-MM-dd") + "'";
-            decimal yue = Convert.ToDecimal(txt_欠款金额大于.Text);
+            decimal yue = Frame.DataType.strToDecimal(txt_欠款金额大于.Text);
             DataSet ds = new db_Piao_Out().Select_顾客欠款信息(截止日期, yue);
             if (ds == null)
             {
@@ -90,9 +90,9 @@ namespace Query
             // Doubling single quotes keeps the key inside the quoted like patterns below.
             string key = txt_顾客上次进货查询_拼音码或条码.Text.Replace("'", "''");
             string sql;
-            sql = @"select b.往来单位名称, a.拼音助记码, a.条码
+            sql = @"select a.往来单位名称, a.拼音助记码, a.条码
 from 往来单位 as a inner join (select fld000001,fld000002,fld000003,max(fld000004) as fld000004 from fld24000021 group by fld000001,fld000002,fld000003) as b
-on a.往来单位名称=b.往来单位名称 and a.拼音助记码=b.fld000002 and a.条码=b.fld000003
+on a.往来单位名称=b.fld000001 and a.拼音助记码=b.fld000002 and a.条码=b.fld000003
 where a.拼音助记码 like '%" + key + "%' or a.条码 like '%" + key + "%' or a.往来单位名称 like '%" + key + "%'";
 
             // Convert.ToInt32 throws when the days box is not a whole number.
