@@ -61,7 +61,8 @@ namespace Query
             if (dt != null && dt.Rows.Count > 0)
             {
                 gys = dt.Rows[0]["cValue"].ToString();
-                gysmc = dt.Rows[1]["cValue"].ToString();
+                if (dt.Rows.Count > 1)
+                    gysmc = dt.Rows[1]["cValue"].ToString();
             }
 
             //选取所属部门
