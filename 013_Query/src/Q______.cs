@@ -66,6 +66,18 @@ namespace Query
                         this.dgv_销售票.Columns["优惠后利润"].Visible = false;
                     if (this.dgv_销售票.Columns.Contains("提成"))
                         this.dgv_销售票.Columns["提成"].Visible = false;
+                    if (dgv_销售提成.Columns.Contains("总金额"))
+                        dgv_销售提成.Columns["总金额"].Visible = true;
+                    if (dgv_销售提成.Columns.Contains("利润"))
+                        dgv_销售提成.Columns["利润"].Visible = true;
+                    if (dgv_销售提成.Columns.Contains("收款后利润"))
+                        dgv_销售提成.Columns["收款后利润"].Visible = false;
+                    if (dgv_销售提成.Columns.Contains("收款后提成"))
+                        dgv_销售提成.Columns["收款后提成"].Visible = false;
+                    if (dgv_销售提成.Columns.Contains("总收款"))
+                        dgv_销售提成.Columns["总收款"].Visible = false;
+                    if (dgv_销售提成.Columns.Contains("收款提成"))
+                        dgv_销售提成.Columns["收款提成"].Visible = false;
                 }
                 else
                 {
