@@ -257,7 +257,7 @@ namespace Query
                 strArr = new string[5];
                 strArr[0] = " where FDate >= '";
                 strArr[1] = dtFirstDay.ToString("yyyy-MM-dd");
-                strArr[2] = "' and FDate <= '";
+                strArr[2] = "' and FDate < '";
                 // The upper bound is the first day of the month after the end month. AddMonths
                 // carries over into the next year, so an end month of 12 gives month 1 of the
                 // following year.
