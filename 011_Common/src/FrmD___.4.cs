@@ -136,7 +136,7 @@ namespace Common
             {
                 return;
             }
-            比例 = Convert.ToDecimal(txt_拆分比例.Text);
+            比例 = DataType.strToDecimal(txt_拆分比例.Text.Trim());
             if (比例 == 0.0m)
             {
                 return ;

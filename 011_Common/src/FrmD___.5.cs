@@ -95,7 +95,7 @@ namespace Common
             {
                 return "请选择从哪个库存合并";
             }
-            if (txt_拆分比例.Text.Trim() == "" || Convert.ToDecimal(txt_拆分比例.Text) <= 0)
+            if (txt_拆分比例.Text.Trim() == "" || DataType.strToDecimal(txt_拆分比例.Text) <= 0)
             {
                 txt_拆分比例.Focus();
                 return "拆分比例不能为空或0";

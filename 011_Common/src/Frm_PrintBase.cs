@@ -372,11 +372,7 @@ namespace Common
                     {
                         try
                         {
-                            // Titles are looked up with ControlByName, not ColumnByName, so a key
-                            // must name the header's static box. This loop runs after the
-                            // static-field loop, so for a name in both lists the title is the text
-                            // that stays.
-                            _GridppReport.ControlByName(keyValue.Key).AsStaticBox.Text = keyValue.Value;
+                            _GridppReport.ColumnByName(keyValue.Key).TitleCell.Text = keyValue.Value;
                         }
                         catch
                         {

@@ -396,7 +396,7 @@ namespace Common
                 return;
             }
 
-            btn_查询.SubItems.Clear();
+            menu_增加条件.Items.Clear();
 
             for (i = 0; i < _dgv_Using.ColumnCount; i++)
             {
