@@ -239,7 +239,9 @@ namespace Query
         {
             // Assigning Text raises TextChanged again. This stops once the converted text equals
             // the current text.
+            int pos = this.txt_拼音码.SelectionStart;
             this.txt_拼音码.Text = this.txt_拼音码.Text.ToUpper();
+            this.txt_拼音码.SelectionStart = pos;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -26,12 +26,16 @@ namespace Query
         {
             // Assigning Text raises this event again; the second pass finds the text already upper
             // case, so it stops there.
+            int pos = txt_拼音码.SelectionStart;
             txt_拼音码.Text = txt_拼音码.Text.ToUpper();
+            txt_拼音码.SelectionStart = pos;
         }
 
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
+            int pos = txt_拼音码_销售明细.SelectionStart;
             txt_拼音码_销售明细.Text = txt_拼音码_销售明细.Text.ToUpper();
+            txt_拼音码_销售明细.SelectionStart = pos;
         }
 
         private void Query_销售单_MagicQuery查询事件()
