@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using Common;
 using Parameters;
 using Xunit;
@@ -60,6 +62,40 @@ namespace Tests
             finally
             {
                 Frame.global_Set.str_商品条码生成规则 = saved;
+            }
+        }
+
+        [Fact]
+        public void A_partial_ratio_typed_into_the_split_or_merge_form_does_not_throw()
+        {
+            foreach (Form frm in new Form[] { new FrmD_拆分(), new FrmD_合并() })
+                using (frm)
+                {
+                    Control ratio = (Control)frm.GetType().GetField("txt_拆分比例", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                    ratio.Text = ".";
+                    ratio.Text = "-";
+                }
+        }
+
+        [Fact]
+        public void Query_conditions_build_a_clause_that_filters()
+        {
+            // An OR separator added before any condition must not make the clause always true.
+            using (MagicQuery query = new MagicQuery())
+            {
+                MagicCond or = new MagicCond { is_OR = true };
+                MagicCond cond = new MagicCond { columnMsg = new columnMsg { db_name = "品名", other_name = "", data_Type = typeof(string), format = "" } };
+                cond.txt_条件值.Text = "鞋";
+                foreach (Control c in new Control[] { or, cond }) { query.Panel_Conds.Controls.Add(c); c.BringToFront(); }
+                Assert.StartsWith("(1=1 and 品名", query.getWhere());
+            }
+            // The first condition of a report query starts the clause without a bare AND.
+            using (MagicQuery_Report query = new MagicQuery_Report())
+            {
+                MagicCond_Report cond = new MagicCond_Report { columnMsg = new columnMsg_Report { db_name = "数量", other_name = "", data_Type = grproLib.GRFieldType.grftInteger } };
+                cond.txt_条件值.Text = "5";
+                query.Panel_Conds.Controls.Add(cond);
+                Assert.Equal("(数量 = 5)", query.getWhere());
             }
         }
     }

@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Frame;
 using Xunit;
 
@@ -81,6 +85,53 @@ namespace Tests.FrameRules
         public void IsIP_tells_an_address_from_a_host_name(string value, bool isIp)
         {
             Assert.Equal(isIp, MyString.IsIP(value));
+        }
+    }
+
+    public class CommFunTests
+    {
+        [Fact]
+        public void Filtered_grid_sum_skips_the_blank_new_row()
+        {
+            var grid = new DataGridView();
+            grid.Columns.Add("类别", "类别");
+            grid.Columns.Add("金额", "金额");
+            grid.Rows.Add("a", "2");
+            grid.Rows.Add("b", "5");
+            grid.Rows.Add("a", "3");
+            Assert.Equal(5m, CommFun.GetSumFrom_Dgv(grid, "金额", "类别", "a"));
+        }
+    }
+
+    [Collection("global_Set")]
+    public class MdbManageTests
+    {
+        [Fact]
+        public void Old_backup_cleanup_gets_past_a_short_file_name()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                global_Set.sIniDataBase = "Db";
+                global_Set.DB_备份路径 = dir;
+                string old = DateTime.Now.AddDays(-40).ToString("yyyy_MM_dd");
+                for (int i = 0; i < 35; i++)
+                {
+                    File.WriteAllText(Path.Combine(dir, "Db_" + old + "-00-00-" + i.ToString("00") + ".mdb"), "");
+                }
+                File.WriteAllText(Path.Combine(dir, "Db.mdb"), "");
+                using (var frm = new Frame.Database.Frm_MdbManage())
+                {
+                    typeof(Frame.Database.Frm_MdbManage).GetField("_BackUpPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, dir);
+                    frm.delOld_删除旧数据库备份();
+                }
+                Assert.Equal(new[] { Path.Combine(dir, "Db.mdb") }, Directory.GetFiles(dir));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -10,7 +10,8 @@ namespace Tests
 {
     /// <summary>
     /// Rules of Query that run without a database: the serial list a line's serials are shown in,
-    /// the month table the expense chart (FrmQ_费用曲线图) draws from, and the purchase-order query's status filter.
+    /// the month table the expense chart (FrmQ_费用曲线图) draws from, the purchase-order query's status filter,
+    /// the daily report's day range and the caret of an uppercased code box.
     /// </summary>
     public class QueryRules
     {
@@ -81,6 +82,34 @@ namespace Tests
                 Assert.StartsWith(" 状态='已审核' and ", piao);
                 Assert.StartsWith(" and 状态='草稿' ", lines);
                 Assert.DoesNotContain("草单", piao + lines);
+            }
+        }
+
+        [Fact]
+        public void The_daily_report_covers_the_whole_chosen_day()
+        {
+            using (FrmQ_日报表 frm = new FrmQ_日报表())
+            {
+                typeof(FrmQ_日报表).GetField("CurrentReportType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, "其他报表_汇总统计");
+                ((DateTimePicker)frm.Controls.Find("dtp_报表日期", true)[0]).Value = new DateTime(2024, 3, 5, 14, 30, 0);
+
+                Assert.Equal(" and (Date>='2024-03-05T00:00:00' and Date<'2024-03-06T00:00:00')", Call(frm, "getSQLCond_报表_日期"));
+            }
+        }
+
+        [Fact]
+        public void Typing_lowercase_into_the_transfer_lines_code_box_keeps_the_caret_after_the_new_letter()
+        {
+            using (FrmQ_调库查询 frm = new FrmQ_调库查询())
+            {
+                TextBox box = (TextBox)frm.Controls.Find("txt_拼音码_明细", true)[0];
+                box.Text = "AB";
+                box.SelectionStart = 2;
+                box.SelectedText = "c";
+                box.SelectedText = "d";
+
+                Assert.Equal("ABCD", box.Text);
+                Assert.Equal(4, box.SelectionStart);
             }
         }
     }
