@@ -477,24 +477,15 @@ namespace Common
             // takes it if filler events are enabled, otherwise the next remaining item does.
             if (lstIndex-1<0)
             {
-                if (_lb_RemainEnable)
+                Label lb_首项 = _lb_RemainEnable ? lb_Remain : (_lst_Items.Count > 0 ? _lst_Items[0] : null);
+                if (lb_首项 != null)
                 {
-                    lb_Remain.BorderStyle = BorderStyle.FixedSingle;
-                    lb_Remain.ForeColor = Color.Red;
-                    lb_Remain.Font = new System.Drawing.Font("宋体", 9F, FontStyle.Bold,
+                    lb_首项.BorderStyle = BorderStyle.FixedSingle;
+                    lb_首项.ForeColor = Color.Red;
+                    lb_首项.Font = new System.Drawing.Font("宋体", 9F, FontStyle.Bold,
                                 GraphicsUnit.Point, ((byte)(134)));
-                    lb_Remain.Refresh();
-                    _lb_Cur = lb_Remain;
-                    SelectedItemChangedImp(_lb_Cur);
-                }
-                else if (_lst_Items.Count > 0)
-                {
-                    _lst_Items[0].BorderStyle = BorderStyle.FixedSingle;
-                    _lst_Items[0].ForeColor = Color.Red;
-                    _lst_Items[0].Font = new System.Drawing.Font("宋体", 9F, FontStyle.Bold,
-                                GraphicsUnit.Point, ((byte)(134)));
-                    _lst_Items[0].Refresh();
-                    _lb_Cur = _lst_Items[0];
+                    lb_首项.Refresh();
+                    _lb_Cur = lb_首项;
                     SelectedItemChangedImp(_lb_Cur);
                 }
             }
