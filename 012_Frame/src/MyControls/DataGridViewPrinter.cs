@@ -566,16 +566,10 @@ namespace Frame.MyControls
 
             // Columns are walked in display order. Hidden columns are skipped but still counted,
             // so 列 is the display position, as used when drawing.
-            int _列号 = 0;
             for (int i = 0; i < orderColumnsName.Count; i++)
             {
-                _列号 = i;
                 if (TheDataGridView.Columns[orderColumnsName[i]].Visible == false) continue;
-                if (TheDataGridView.Columns[orderColumnsName[i]].Tag == null)
-                {
-                    _列号++;
-                    continue;
-                }
+                if (TheDataGridView.Columns[orderColumnsName[i]].Tag == null) continue;
                 string _tagStr = TheDataGridView.Columns[orderColumnsName[i]].Tag.ToString();
 
                 bool _noSame = true;
@@ -594,12 +588,10 @@ namespace Frame.MyControls
                 {
                     DataRow dr = _表头信息.NewRow();
                     dr["字幕名"] = _tagStr;
-                    dr["列"] = _列号;
+                    dr["列"] = i;
                     dr["长度"] = 1;
                     _表头信息.Rows.Add(dr);
                 }
-
-                _列号++;
             }
             return _表头信息;
         }
