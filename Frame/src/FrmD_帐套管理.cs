@@ -424,14 +424,14 @@ namespace Frame
             strDatabaseName = DataType.string_from_obj(dgv_帐套_服务器.CurrentRow.Cells["帐套名称"].Value);
             if (strDatabaseName.Trim() == "") return;
 
-            ((DBConnect)base_db.dbFunction).conMsg.sIniDataBase = strDatabaseName;
+            base_db.dbFunction.conMsg.sIniDataBase = strDatabaseName;
             bool Connected;
-            Connected = ((DBConnect)base_db.dbFunction).IniConnect(((DBConnect)base_db.dbFunction).conMsg);
+            Connected = base_db.dbFunction.IniConnect(base_db.dbFunction.conMsg);
             // global_Set is only updated once both the set connection and the switch to CONSOLE
             // succeed.
             if (!base_db.changeDatabase("CONSOLE") || Connected == false)
             {
-                MessageBox.Show("连接帐套失败：" + ((DBConnect)base_db.dbFunction).sErrMsg);
+                MessageBox.Show("连接帐套失败：" + base_db.dbFunction.sErrMsg);
                 return;
             }
 
@@ -448,8 +448,8 @@ namespace Frame
         {
             fun_升级();
 
-            ((DBConnect)base_db.dbFunction).conMsg.sIniDataBase = "CONSOLE";
-            if (!((DBConnect)base_db.dbFunction).IniConnect(((DBConnect)base_db.dbFunction).conMsg))
+            base_db.dbFunction.conMsg.sIniDataBase = "CONSOLE";
+            if (!base_db.dbFunction.IniConnect(base_db.dbFunction.conMsg))
                 MessageBox.Show("连接数据库失败，请重试！");
         }
 
@@ -467,10 +467,10 @@ namespace Frame
             当前数据库 = dgv_帐套_服务器.CurrentRow.Cells["帐套名称"].Value.ToString();
             _conMsg.sIniDataBase = 当前数据库;
 
-            ((DBConnect)base_db.dbFunction).DbConnect1.Close();
-            if (!((DBConnect)base_db.dbFunction).IniConnect(this._conMsg))
+            base_db.dbFunction.DbConnect1.Close();
+            if (!base_db.dbFunction.IniConnect(this._conMsg))
             {
-                MessageBox.Show("连接帐套失败：" + ((DBConnect)base_db.dbFunction).sErrMsg);
+                MessageBox.Show("连接帐套失败：" + base_db.dbFunction.sErrMsg);
                 // The grid is cleared so that no stale list stays shown while the connection
                 // points nowhere useful.
                 dgv_帐套_服务器.DataSource = null;
@@ -513,7 +513,7 @@ namespace Frame
                 str_msg = string.Concat(new string[] { "是否将数据库版本", str_db_ver, "升级到程序版本", str_soft_ver, "？" });
                 if (MessageBox.Show(str_msg, "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
-                if (((DBConnect)base_db.dbFunction).ExecuteUpdateSQL(str_sql, str_old_ver, str_new_ver))
+                if (base_db.dbFunction.ExecuteUpdateSQL(str_sql, str_old_ver, str_new_ver))
                     MessageBox.Show("升级成功！");
                 else
                     MessageBox.Show("升级失败！");
@@ -656,13 +656,13 @@ namespace Frame
 
             // check_只有本机在线登录 points the shared connection at the target set. Switching to CONSOLE
             // moves it off the set before the restore.
-            if (((DBConnect)base_db.dbFunction).DbConnect1.State == ConnectionState.Closed)
+            if (base_db.dbFunction.DbConnect1.State == ConnectionState.Closed)
             {
-                ((DBConnect)base_db.dbFunction).DbConnect1.Open();
+                base_db.dbFunction.DbConnect1.Open();
             }
 
-            ((DBConnect)base_db.dbFunction).conMsg.sIniDataBase = "CONSOLE";
-            if (!((DBConnect)base_db.dbFunction).IniConnect(((DBConnect)base_db.dbFunction).conMsg))
+            base_db.dbFunction.conMsg.sIniDataBase = "CONSOLE";
+            if (!base_db.dbFunction.IniConnect(base_db.dbFunction.conMsg))
             {
                 MessageBox.Show("连接数据库失败，请重试！"); return;
             }
@@ -783,13 +783,13 @@ namespace Frame
                 if (str_在线错误 != "") { MessageBox.Show(str_在线错误); return; }
             }
 
-            if (((DBConnect)base_db.dbFunction).DbConnect1.State == ConnectionState.Closed)
+            if (base_db.dbFunction.DbConnect1.State == ConnectionState.Closed)
             {
-                ((DBConnect)base_db.dbFunction).DbConnect1.Open();
+                base_db.dbFunction.DbConnect1.Open();
             }
 
-            ((DBConnect)base_db.dbFunction).conMsg.sIniDataBase = "CONSOLE";
-            if (!((DBConnect)base_db.dbFunction).IniConnect(((DBConnect)base_db.dbFunction).conMsg))
+            base_db.dbFunction.conMsg.sIniDataBase = "CONSOLE";
+            if (!base_db.dbFunction.IniConnect(base_db.dbFunction.conMsg))
             {
                 MessageBox.Show("连接数据库失败，请重试！"); return;
             }
@@ -847,14 +847,14 @@ namespace Frame
                     // Single quotes are doubled to keep the account name inside the literal. % and
                     // _ in the name still act as LIKE wildcards.
                     str_sql = "select * from master..sysdatabases Where name like '%T2009%' And name like '%" + (connectMsg.str_新海账号 ?? "").Replace("'", "''") + "%'";
-                    ds = ((DBConnect)base_db.dbFunction).GetDataSet(str_sql);
+                    ds = base_db.dbFunction.GetDataSet(str_sql);
                     // If no set matches the account, this falls through to listing every "T2009"
                     // set.
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                         return ds;
                 }
                 str_sql2 = "select * from master..sysdatabases Where name like '%T2009%' And name<>'tempdb'";
-                ds1 = ((DBConnect)base_db.dbFunction).GetDataSet(str_sql2);
+                ds1 = base_db.dbFunction.GetDataSet(str_sql2);
             }
             catch (Exception)
             {
@@ -880,14 +880,14 @@ namespace Frame
             conMsg.sIniDataBase = strDBName;
             bool Connected;
 
-            Connected = ((DBConnect)base_db.dbFunction).IniConnect(conMsg);
+            Connected = base_db.dbFunction.IniConnect(conMsg);
             if (Connected == false) return "数据库连接失败";
 
             // Login rows from any other machine count as use; this machine's own rows are ignored.
             sqlx = "select * from userLoginDataBASE where machine_name<>'" + global_Set.ComputerNum.ToString() + "'";
             try
             {
-                ds = ((DBConnect)base_db.dbFunction).GetDataSet_throw(sqlx);
+                ds = base_db.dbFunction.GetDataSet_throw(sqlx);
                 if (ds == null)
                     str_result = "";
                 else str_result = "此帐套已经有人在使用，为确保帐套数据的安全，请等该帐套无人使用后，再试【备份、还原】操作。";

@@ -28,7 +28,7 @@ namespace Frame
             try
             {
                 string sSql = "SELECT * FROM [F1201] AS F1201 ORDER BY F1201.F1201001,F1201.F1201002 ASC";
-                dataSet = ((DBConnect)base_db.dbFunction).GetDataSet(sSql);
+                dataSet = base_db.dbFunction.GetDataSet(sSql);
                 if (dataSet != null && dataSet.Tables.Count > 0)
                 {
                     dataTable = dataSet.Tables[0];
@@ -107,7 +107,7 @@ namespace Frame
             try
             {
                 sSql = "SELECT F1201005 FROM [F1201] WHERE F1201001='" + EscapeSql(sGroup) + "' and F1201002='" + EscapeSql(sName) + "'";
-                bds = ((DBConnect)base_db.dbFunction).GetDataSet_throw(sSql);
+                bds = base_db.dbFunction.GetDataSet_throw(sSql);
                 if (bds != null)
                 {
                     // Values are compared as text. An unchanged value returns true without
@@ -132,7 +132,7 @@ namespace Frame
                     sSql = string.Concat(strTmp);
                 }
 
-                return ((DBConnect)base_db.dbFunction).ExecuteSQL(sSql);
+                return base_db.dbFunction.ExecuteSQL(sSql);
             }
             catch
             {
@@ -149,7 +149,7 @@ namespace Frame
             try
             {
                 sSql = "SELECT F1201005 FROM [F1201] WHERE F1201001='" + EscapeSql(sGroup) + "' and F1201002='" + EscapeSql(sName) + "'";
-                bds = ((DBConnect)base_db.dbFunction).GetDataSet_throw(sSql);
+                bds = base_db.dbFunction.GetDataSet_throw(sSql);
                 if (bds != null)
                 {
                     // The comparison is numeric, so a stored "1.50" equals 1.5m and nothing is
@@ -171,7 +171,7 @@ namespace Frame
                     sSql = string.Concat(strTmp);
                 }
 
-                return ((DBConnect)base_db.dbFunction).ExecuteSQL(sSql);
+                return base_db.dbFunction.ExecuteSQL(sSql);
             }
             catch
             {
@@ -186,7 +186,7 @@ namespace Frame
             {
                 string sVal = null;
                 string sSql = "SELECT F1201005 FROM [F1201] WHERE F1201001='" + EscapeSql(sGroup) + "' and F1201002='" + EscapeSql(sName) + "'";
-                sVal = ((DBConnect)base_db.dbFunction).GetStringValue(sSql, false);
+                sVal = base_db.dbFunction.GetStringValue(sSql, false);
                 // An empty result counts as missing, so a stored empty value also returns the
                 // default.
                 if (sVal == "") return sDefault;
@@ -206,9 +206,9 @@ namespace Frame
                 string sSql = "SELECT F1201005 FROM [F1201] WHERE F1201001='" + EscapeSql(sGroup) + "' and F1201002='" + EscapeSql(sName) + "'";
                 // The rows are counted first so that a missing setting returns dDefault. This
                 // costs a second query.
-                if (((DBConnect)base_db.dbFunction).GetRecordCount(sSql) < 1)
+                if (base_db.dbFunction.GetRecordCount(sSql) < 1)
                     return dDefault;
-                decimal dVal = ((DBConnect)base_db.dbFunction).GetDecimalValue(sSql);
+                decimal dVal = base_db.dbFunction.GetDecimalValue(sSql);
                 return dVal;
             }
             catch
