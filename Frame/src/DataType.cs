@@ -320,7 +320,7 @@ namespace Frame
             else
             if (t == "System.Windows.Forms.DateTimePicker")
             {
-                DateTime dateTime = (DateTime)((DateTimePicker)obj1).Value;
+                DateTime dateTime = ((DateTimePicker)obj1).Value;
                 // An empty dateFormat formats the date with the general pattern, whose separators
                 // make the parse fail, so the one-argument overload yields 0 for a DateTimePicker.
                 // With "yyyyMMdd", 5 March 2024 gives 20240305.
@@ -377,7 +377,7 @@ namespace Frame
             else
             if (t == "System.Windows.Forms.DateTimePicker")
             {
-                DateTime dateTime = (DateTime)((DateTimePicker)obj1).Value;
+                DateTime dateTime = ((DateTimePicker)obj1).Value;
                 // The formatted date must fit in an int. "yyyyMMdd" gives 20240305, which fits. A
                 // pattern such as "yyyyMMddHHmm" overflows, and strToInt then returns 0.
                 return strToInt(dateTime.ToString(dateFormat));

@@ -183,7 +183,7 @@ namespace Frame
                 // DataGridView, which is used instead.
                 if (currentControl.Name == "" && currentControl.GetType() == typeof(DataGridViewTextBoxEditingControl))
                 {
-                    currentControl = (Control)control.Parent.Parent;
+                    currentControl = control.Parent.Parent;
                 }
 
                 if (currentControl.Name != "")
@@ -210,7 +210,7 @@ namespace Frame
             this.lb_统计.Text = "共0项";
             if (cb_menu.SelectedItem != null)
             {
-                string cb_value = (string)this.cb_menu.Text;
+                string cb_value = this.cb_menu.Text;
                 System.Collections.Generic.List<NativeVo> nativeVos = NativeConfig.getInstance().getNativeVoList(getKey(), cb_value);
                 this.dgv_step.DataSource = new BindingList<NativeVo>(nativeVos);
                 // AllowUserToAddRows is off, so the row count equals the number of steps.
@@ -245,7 +245,7 @@ namespace Frame
                 return;
             }
 
-            if (NativeConfig.getInstance().delStep(this.moudle_type, this.moudle_formTitle, (string)this.cb_menu.Text, nativeVo))
+            if (NativeConfig.getInstance().delStep(this.moudle_type, this.moudle_formTitle, this.cb_menu.Text, nativeVo))
             {
 
                 this.refresh_step();
@@ -313,7 +313,7 @@ namespace Frame
         string getKey()
         {
             // The menu and step lists are looked up by this key, built from type and form title.
-            return (string)NativeConfig.getInstance().getkey(this.moudle_type, this.moudle_formTitle);
+            return NativeConfig.getInstance().getkey(this.moudle_type, this.moudle_formTitle);
         }
 
         protected override void Dispose(Boolean disposing)

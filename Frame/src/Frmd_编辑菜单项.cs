@@ -251,7 +251,7 @@ namespace Frame
             this.dgv_Main.Rows.Clear();
             // The list is read by key alone, while add, rename and delete address menus by type
             // and form title.
-            List<string> enumerator = ((NativeConfig) NativeConfig.getInstance()).getMenutItems(this.key);
+            List<string> enumerator = NativeConfig.getInstance().getMenutItems(this.key);
             // A null list leaves the grid empty.
             if (enumerator == null)
             {

@@ -45,7 +45,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("微信支付_开发者AppID");
+                    return global_Set.GetString_变量("微信支付_开发者AppID");
                 else
                     return _wx_开发者AppID;
             }
@@ -59,7 +59,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("微信支付_开发者商户号");
+                    return global_Set.GetString_变量("微信支付_开发者商户号");
                 else
                     return _wx_开发者商户号;
             }
@@ -73,7 +73,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("微信支付_开发者支付秘钥");
+                    return global_Set.GetString_变量("微信支付_开发者支付秘钥");
                 else
                     return _wx_开发者支付秘钥;
             }
@@ -87,7 +87,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("微信支付_子商户商户号");
+                    return global_Set.GetString_变量("微信支付_子商户商户号");
                 else
                     return _wx_子商户商户号;
             }
@@ -115,7 +115,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("支付宝支付_支付宝公钥");
+                    return global_Set.GetString_变量("支付宝支付_支付宝公钥");
                 else
                     return _ali_支付宝公钥;
             }
@@ -129,7 +129,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("支付宝支付_开发者私钥");
+                    return global_Set.GetString_变量("支付宝支付_开发者私钥");
                 else
                     return _ali_开发者私钥;
             }
@@ -143,7 +143,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("支付宝支付_开发者AppID");
+                    return global_Set.GetString_变量("支付宝支付_开发者AppID");
                 else
                     return _ali_开发者AppID;
             }
@@ -157,7 +157,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("支付宝支付_开发者PID");
+                    return global_Set.GetString_变量("支付宝支付_开发者PID");
                 else
                     return _ali_开发者PID;
             }
@@ -171,7 +171,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("支付宝支付_子商户PID");
+                    return global_Set.GetString_变量("支付宝支付_子商户PID");
                 else
                     return _ali_子商户PID;
             }
@@ -185,7 +185,7 @@ namespace Frame
             get
             {
                 if (global_Set.isApp)
-                    return (string)global_Set.GetString_变量("支付宝支付_应用授权令牌");
+                    return global_Set.GetString_变量("支付宝支付_应用授权令牌");
                 else
                     return _ali_应用授权令牌;
             }

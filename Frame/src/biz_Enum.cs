@@ -95,7 +95,7 @@ namespace Frame
             if (strType == "ComboBox" || strType == typeof(ComboBoxEx).Name)
             {
                 //绑定
-                osItem = (os_Enum)QueryAll(myType);
+                osItem = QueryAll(myType);
                 // SelectedIndex 0 is safe here because a non-null result always has at least one
                 // entry.
                 if (osItem != null)

@@ -150,12 +150,12 @@ namespace Frame
             // AppStartPath must be assigned before the xml, report and log paths below, because
             // each of them is built from it.
             AppStartPath = Concat2(GetStartupPath(), GetText(6380)).ToString();
-            xmlFileName = Concat2((string)AppStartPath, GetText(6386)).ToString();
+            xmlFileName = Concat2(AppStartPath, GetText(6386)).ToString();
             _xml_RightFile = "";
             ConnectString = "";
             isRegistered = false;
             willThrowSqlError = true;
-            ReportPath = Concat2((string)AppStartPath, GetText(6436)).ToString();
+            ReportPath = Concat2(AppStartPath, GetText(6436)).ToString();
             DateTime c = GetNow();
             // Drops the time of day, so 14:35 on a given day becomes 00:00 of that day. It is
             // captured once, when the type initializes.
@@ -171,7 +171,7 @@ namespace Frame
             sNowOfficeID = GetText(6466).ToString();
             sNowOfficeName = "";
             sCurrentWindowName = "";
-            save_log_Path = Concat2((string)AppStartPath, GetText(6484)).ToString();
+            save_log_Path = Concat2(AppStartPath, GetText(6484)).ToString();
             // An all-zero rectangle: origin at 0,0 with zero width and height.
             MainFormContent = default(System.Drawing.Rectangle);
             IInteraction = null;

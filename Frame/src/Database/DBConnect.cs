@@ -79,7 +79,7 @@ namespace Frame.Database
             if (_isDoing_事务 && dbConnectBase.State == ConnectionState.Open)
             { return true; }
 
-            conMsg = (ConnectMsg)conMsg1.Copy(conMsg1);
+            conMsg = conMsg1.Copy(conMsg1);
 
             string s错误 = "";
 
@@ -118,7 +118,7 @@ namespace Frame.Database
                 dbCommandBase = iMakeCommand();
                 dbCommandBase.Connection = dbConnectBase;
                 sErrMsg = "";
-                global_Set.ConnectString = (string)conMsg.getConnectString();
+                global_Set.ConnectString = conMsg.getConnectString();
                 // Set after Open; statements may run up to 300 seconds before the provider times
                 // them out.
                 dbCommandBase.CommandTimeout = 300;

@@ -47,7 +47,7 @@ namespace Frame.Database
 
 		public static bool changeDatabase(string databaseName)
 		{
-			var conn = (IDbConnection)dbFunction.DbConnect1;
+			var conn = dbFunction.DbConnect1;
 			// Close first, then swap the database name and rerun IniConnect with the updated
 			// conMsg.
 			conn.Close();

@@ -254,7 +254,7 @@ namespace Frame.MyControls {
 			// Cancelling the dialog returns true so no failure message is shown.
 			if (dialog_SaveExcel.ShowDialog() == DialogResult.Cancel)
 				return true;
-			string savePath = (string)( dialog_SaveExcel.FileName );
+			string savePath = dialog_SaveExcel.FileName;
 			return dgvToExcel.writeExcelFile(dgv_统计结果, savePath, null, ""); //导出xls文件
 
 

@@ -162,7 +162,7 @@ namespace Frame.MyControls
         private void keyUpEvent(object sender, KeyEventArgs e)
         {
             int t = SelectionStart;
-            StringBuilder s = new StringBuilder((string)this.Text);
+            StringBuilder s = new StringBuilder(this.Text);
             if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete)
             {
                 // Backspace or Delete removed a digit, so a '0' goes back in at the caret to keep
