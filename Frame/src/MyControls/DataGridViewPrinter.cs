@@ -617,9 +617,9 @@ namespace Frame.MyControls
                 {
                     _lines = (int)(_textWidth / _widthAddEnd) + 1;
                 }
-                float _fontHeight2222 = g.MeasureString(this.TheEndText, this.TheTitleFont).Height * _lines;
+                float _textHeight = g.MeasureString(this.TheEndText, this.TheTitleFont).Height * _lines;
 
-                g.DrawString(this.TheEndText, this.TheTitleFont, new SolidBrush(TheTitleColor), new RectangleF(LeftMargin + 10, this.CurrentY, _widthAddEnd, _fontHeight2222), _formatt);
+                g.DrawString(this.TheEndText, this.TheTitleFont, new SolidBrush(TheTitleColor), new RectangleF(LeftMargin + 10, this.CurrentY, _widthAddEnd, _textHeight), _formatt);
 
                 this.CurrentY += g.MeasureString(this.TheEndText, this.TheTitleFont).Height;
             }
