@@ -237,10 +237,8 @@ namespace Frame
         /// <returns></returns>
         public static System.Drawing.Image Get_缩略图(System.Drawing.Image imgSource, System.Drawing.Size outSize)
         {
-            System.Drawing.Image thumbnailImg;
             // outSize is used as given, with no aspect-ratio or minimum-size check.
-            thumbnailImg = imgSource.GetThumbnailImage(outSize.Width, outSize.Height, null, new IntPtr());
-            return thumbnailImg;
+            return imgSource.GetThumbnailImage(outSize.Width, outSize.Height, null, new IntPtr());
         }
 
         //C# 图片格式转换

@@ -208,8 +208,7 @@ namespace Frame
                 // costs a second query.
                 if (base_db.dbFunction.GetRecordCount(sSql) < 1)
                     return dDefault;
-                decimal dVal = base_db.dbFunction.GetDecimalValue(sSql);
-                return dVal;
+                return base_db.dbFunction.GetDecimalValue(sSql);
             }
             catch
             {

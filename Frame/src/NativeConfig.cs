@@ -554,8 +554,7 @@ namespace Frame {
 
             // Returns null when the file was absent at load time, since the document then has no
             // Frame root. Every caller then fails on its first use of the node.
-            XmlNode node = configXml.SelectNodes("Frame")[0];
-            return node;
+            return configXml.SelectNodes("Frame")[0];
         }
         /// <summary>
         /// 根据key以及title获取掉xml节点
@@ -684,8 +683,7 @@ namespace Frame {
             if (xmlNode.SelectNodes("Event").Count <= 0)
                 return "";
             // Throws when the Event node has no eventType attribute.
-            string str = xmlNode.SelectNodes("Event")[0].Attributes["eventType"].Value;
-            return str;
+            return xmlNode.SelectNodes("Event")[0].Attributes["eventType"].Value;
         }
         public bool getIsEndEvent(XmlNode xmlNode) {
 
@@ -709,8 +707,7 @@ namespace Frame {
             if (xmlNode.SelectNodes("setValue").Count <= 0)
                 return "";
             // The setValue node must carry a property attribute, or this throws.
-            string str = xmlNode.SelectNodes("setValue")[0].Attributes["property"].Value;
-            return str;
+            return xmlNode.SelectNodes("setValue")[0].Attributes["property"].Value;
         }
 
         /// <summary>
@@ -722,8 +719,7 @@ namespace Frame {
             if (xmlNode.SelectNodes("setValue").Count <= 0)
                 return "";
             // The setValue node must carry a value attribute, or this throws.
-            string str = xmlNode.SelectNodes("setValue")[0].Attributes["value"].Value;
-            return str;
+            return xmlNode.SelectNodes("setValue")[0].Attributes["value"].Value;
         }
         #region 获取当前窗口
         /// <summary>

@@ -54,8 +54,7 @@ namespace Frame
         public static int GetCount(Type myType)
         {
             Array array = Enum.GetValues(myType);
-            int count = array.Length;
-            return count;
+            return array.Length;
         }
 
         /// <summary>
