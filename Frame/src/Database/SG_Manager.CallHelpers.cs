@@ -18,97 +18,97 @@ namespace Frame.Database
         internal static bool ReturnFalse() => false;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Point GetLocation(object c) => ((Control)c).Location;
+        internal static Point GetLocation(object target) => ((Control)target).Location;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetLocation(object c, Point e) => ((Control)c).Location = e;
+        internal static void SetLocation(object target, Point value) => ((Control)target).Location = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool StringEquals(object c, object e) => (string)c == (string)e;
+        internal static bool StringEquals(object first, object second) => (string)first == (string)second;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool FocusControl(object c) => ((Control)c).Focus();
+        internal static bool FocusControl(object target) => ((Control)target).Focus();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetRadioChecked(object c, bool e) => ((RadioButton)c).Checked = e;
+        internal static void SetRadioChecked(object target, bool value) => ((RadioButton)target).Checked = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlText(object c, object e) => ((Control)c).Text = (string)e;
+        internal static void SetControlText(object target, object value) => ((Control)target).Text = (string)value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ReadXmlFile(object c) => ((ConnectMsg)c).Read_XML_File();
+        internal static bool ReadXmlFile(object target) => ((ConnectMsg)target).Read_XML_File();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDbFunction() => base_db.dbFunction;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DecodeString(int c) => btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(c);
+        internal static object DecodeString(int id) => btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessage(object c) => MessageBox.Show((string)c);
+        internal static DialogResult ShowMessage(object text) => MessageBox.Show((string)text);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetExitCode() => Environment.ExitCode;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ExitProcess(int c) => Environment.Exit(c);
+        internal static void ExitProcess(int exitCode) => Environment.Exit(exitCode);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool InitConnect(object c, object e) => ((DBConnect)c).IniConnect((ConnectMsg)e);
+        internal static bool InitConnect(object connect, object connectMsg) => ((DBConnect)connect).IniConnect((ConnectMsg)connectMsg);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsFocused(object c) => ((Control)c).Focused;
+        internal static bool IsFocused(object target) => ((Control)target).Focused;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsRadioChecked(object c) => ((RadioButton)c).Checked;
+        internal static bool IsRadioChecked(object target) => ((RadioButton)target).Checked;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetVisible(object c, bool e) => ((Control)c).Visible = e;
+        internal static void SetVisible(object target, bool value) => ((Control)target).Visible = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControlText(object c) => ((Control)c).Text;
+        internal static object GetControlText(object target) => ((Control)target).Text;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool SaveAllLocalSetting() => global_Set.SaveAll_LocalSetting();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int StrToInt(object c) => DataType.strToInt((string)c);
+        internal static int StrToInt(object text) => DataType.strToInt((string)text);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool InitConnectWithIp(object c, object e, bool is_强制获取IP) => ((DBConnect)c).IniConnect((ConnectMsg)e, is_强制获取IP);
+        internal static bool InitConnectWithIp(object connect, object connectMsg, bool is_强制获取IP) => ((DBConnect)connect).IniConnect((ConnectMsg)connectMsg, is_强制获取IP);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Concat2(object c, object e) => string.Concat((string)c, (string)e);
+        internal static object Concat2(object first, object second) => string.Concat((string)first, (string)second);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowDialogForm(object c) => ((Form)c).ShowDialog();
+        internal static DialogResult ShowDialogForm(object target) => ((Form)target).ShowDialog();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool StringNotEquals(object c, object e) => (string)c != (string)e;
+        internal static bool StringNotEquals(object first, object second) => (string)first != (string)second;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessageWithCaption(object c, object e) => MessageBox.Show((string)c, (string)e);
+        internal static DialogResult ShowMessageWithCaption(object text, object caption) => MessageBox.Show((string)text, (string)caption);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Concat3(object c, object e, object g) => string.Concat((string)c, (string)e, (string)g);
+        internal static object Concat3(object first, object second, object third) => string.Concat((string)first, (string)second, (string)third);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessageWithButtons(object c, object e, MessageBoxButtons g) => MessageBox.Show((string)c, (string)e, g);
+        internal static DialogResult ShowMessageWithButtons(object text, object caption, MessageBoxButtons buttons) => MessageBox.Show((string)text, (string)caption, buttons);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static IntPtr ToIntPtr(int c) => new IntPtr(c);
+        internal static IntPtr ToIntPtr(int value) => new IntPtr(value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ReplaceString(object c, object e, object g) => ((string)c).Replace((string)e, (string)g);
+        internal static object ReplaceString(object text, object oldValue, object newValue) => ((string)text).Replace((string)oldValue, (string)newValue);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDbAccountSet(object c) => ((Frame.ServerRent.Web1.o_WEBJxcInfo)c).数据库帐套;
+        internal static object GetDbAccountSet(object target) => ((Frame.ServerRent.Web1.o_WEBJxcInfo)target).数据库帐套;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToLowerString(object c) => ((string)c).ToLower();
+        internal static object ToLowerString(object text) => ((string)text).ToLower();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool StringContains(object c, object e) => ((string)c).Contains((string)e);
+        internal static bool StringContains(object text, object part) => ((string)text).Contains((string)part);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDbUser(object c) => ((Frame.ServerRent.Web1.o_WEBJxcInfo)c).数据库帐号;
+        internal static object GetDbUser(object target) => ((Frame.ServerRent.Web1.o_WEBJxcInfo)target).数据库帐号;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDbPassword(object c) => ((Frame.ServerRent.Web1.o_WEBJxcInfo)c).数据库密码;
+        internal static object GetDbPassword(object target) => ((Frame.ServerRent.Web1.o_WEBJxcInfo)target).数据库密码;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDbPort(object c) => ((Frame.ServerRent.Web1.o_WEBJxcInfo)c).数据库端口;
+        internal static object GetDbPort(object target) => ((Frame.ServerRent.Web1.o_WEBJxcInfo)target).数据库端口;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object SplitString(object c, object e) => ((string)c).Split((char[])e);
+        internal static object SplitString(object text, object separators) => ((string)text).Split((char[])separators);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool OpenFirewall() => CommonX.run_开启防火墙();
@@ -120,179 +120,179 @@ namespace Frame.Database
         internal static bool CloseFirewall() => CommonX.run_关闭防火墙();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DisposeObject(object c) => ((IDisposable)c).Dispose();
+        internal static void DisposeObject(object target) => ((IDisposable)target).Dispose();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static RuntimeTypeHandle ResolveTypeHandle(int token) => typeof(SG_Manager).Module.ModuleHandle.ResolveTypeHandle(token);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Type GetTypeFromHandle(RuntimeTypeHandle c) => Type.GetTypeFromHandle(c);
+        internal static Type GetTypeFromHandle(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SuspendControlLayout(object c) => ((Control)c).SuspendLayout();
+        internal static void SuspendControlLayout(object target) => ((Control)target).SuspendLayout();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BeginInitComponent(object c) => ((ISupportInitialize)c).BeginInit();
+        internal static void BeginInitComponent(object target) => ((ISupportInitialize)target).BeginInit();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SuspendPanelLayout(object c) => ((Control)c).SuspendLayout();
+        internal static void SuspendPanelLayout(object target) => ((Control)target).SuspendLayout();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetSize(object c, Size e) => ((Control)c).Size = e;
+        internal static void SetSize(object target, Size value) => ((Control)target).Size = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPanelStyle(object c) => ((PanelEx)c).Style;
+        internal static object GetPanelStyle(object target) => ((PanelEx)target).Style;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetStyleAlignment(object c, StringAlignment e) => ((ItemStyle)c).Alignment = e;
+        internal static void SetStyleAlignment(object target, StringAlignment value) => ((ItemStyle)target).Alignment = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStyleBackColor1(object c) => ((ItemStyle)c).BackColor1;
+        internal static object GetStyleBackColor1(object target) => ((ItemStyle)target).BackColor1;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Color GetWhiteColor() => Color.White;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetColorExColor(object c, Color e) => ((ColorEx)c).Color = e;
+        internal static void SetColorExColor(object target, Color value) => ((ColorEx)target).Color = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStyleBackColor2(object c) => ((ItemStyle)c).BackColor2;
+        internal static object GetStyleBackColor2(object target) => ((ItemStyle)target).BackColor2;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Color ColorFromRgb(int c, int e, int g) => Color.FromArgb(c, e, g);
+        internal static Color ColorFromRgb(int red, int green, int blue) => Color.FromArgb(red, green, blue);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStyleBorderColor(object c) => ((ItemStyle)c).BorderColor;
+        internal static object GetStyleBorderColor(object target) => ((ItemStyle)target).BorderColor;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetColorSchemePart(object c, eColorSchemePart e) => ((ColorEx)c).ColorSchemePart = e;
+        internal static void SetColorSchemePart(object target, eColorSchemePart value) => ((ColorEx)target).ColorSchemePart = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStyleForeColor(object c) => ((ItemStyle)c).ForeColor;
+        internal static object GetStyleForeColor(object target) => ((ItemStyle)target).ForeColor;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetGradientAngle(object c, int e) => ((ItemStyle)c).GradientAngle = e;
+        internal static void SetGradientAngle(object target, int value) => ((ItemStyle)target).GradientAngle = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControls(object c) => ((Control)c).Controls;
+        internal static object GetControls(object target) => ((Control)target).Controls;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddControl(object c, object e) => ((Control.ControlCollection)c).Add((Control)e);
+        internal static void AddControl(object controls, object control) => ((Control.ControlCollection)controls).Add((Control)control);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDock(object c, DockStyle e) => ((Control)c).Dock = e;
+        internal static void SetDock(object target, DockStyle value) => ((Control)target).Dock = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPadding(object c, Padding e) => ((Control)c).Padding = e;
+        internal static void SetPadding(object target, Padding value) => ((Control)target).Padding = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetStyleBorder(object c, eBorderType e) => ((ItemStyle)c).Border = e;
+        internal static void SetStyleBorder(object target, eBorderType value) => ((ItemStyle)target).Border = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetStyleBorderSide(object c, eBorderSide e) => ((ItemStyle)c).BorderSide = e;
+        internal static void SetStyleBorderSide(object target, eBorderSide value) => ((ItemStyle)target).BorderSide = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabIndex(object c, int e) => ((Control)c).TabIndex = e;
+        internal static void SetTabIndex(object target, int value) => ((Control)target).TabIndex = value;
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAutoSize(object c, bool e) => ((Control)c).AutoSize = e;
+        internal static void SetAutoSize(object target, bool value) => ((Control)target).AutoSize = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Color GetTransparentColor() => Color.Transparent;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBackColor(object c, Color e) => ((Control)c).BackColor = e;
+        internal static void SetBackColor(object target, Color value) => ((Control)target).BackColor = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAccessibleRole(object c, AccessibleRole e) => ((Control)c).AccessibleRole = e;
+        internal static void SetAccessibleRole(object target, AccessibleRole value) => ((Control)target).AccessibleRole = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetCanReorderTabs(object c, bool e) => ((DevComponents.DotNetBar.TabControl)c).CanReorderTabs = e;
+        internal static void SetCanReorderTabs(object target, bool value) => ((DevComponents.DotNetBar.TabControl)target).CanReorderTabs = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetSelectedTabFont(object c, object e) => ((DevComponents.DotNetBar.TabControl)c).SelectedTabFont = (Font)e;
+        internal static void SetSelectedTabFont(object target, object value) => ((DevComponents.DotNetBar.TabControl)target).SelectedTabFont = (Font)value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetSelectedTabIndex(object c, int e) => ((DevComponents.DotNetBar.TabControl)c).SelectedTabIndex = e;
+        internal static void SetSelectedTabIndex(object target, int value) => ((DevComponents.DotNetBar.TabControl)target).SelectedTabIndex = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabStyle(object c, eTabStripStyle e) => ((DevComponents.DotNetBar.TabControl)c).Style = e;
+        internal static void SetTabStyle(object target, eTabStripStyle value) => ((DevComponents.DotNetBar.TabControl)target).Style = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabLayoutType(object c, eTabLayoutType e) => ((DevComponents.DotNetBar.TabControl)c).TabLayoutType = e;
+        internal static void SetTabLayoutType(object target, eTabLayoutType value) => ((DevComponents.DotNetBar.TabControl)target).TabLayoutType = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTabs(object c) => ((DevComponents.DotNetBar.TabControl)c).Tabs;
+        internal static object GetTabs(object target) => ((DevComponents.DotNetBar.TabControl)target).Tabs;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int AddTab(object c, object e) => ((TabsCollection)c).Add((TabItem)e);
+        internal static int AddTab(object tabs, object tab) => ((TabsCollection)tabs).Add((TabItem)tab);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPanelTabItem(object c, object e) => ((TabControlPanel)c).TabItem = (TabItem)e;
+        internal static void SetPanelTabItem(object target, object value) => ((TabControlPanel)target).TabItem = (TabItem)value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetFont(object c, object e) => ((Control)c).Font = (Font)e;
+        internal static void SetFont(object target, object value) => ((Control)target).Font = (Font)value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddClickHandler(object c, object e) => ((Control)c).Click += (EventHandler)e;
+        internal static void AddClickHandler(object target, object value) => ((Control)target).Click += (EventHandler)value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAnchor(object c, AnchorStyles e) => ((Control)c).Anchor = e;
+        internal static void SetAnchor(object target, AnchorStyles value) => ((Control)target).Anchor = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAttachedControl(object c, object e) => ((TabItem)c).AttachedControl = (Control)e;
+        internal static void SetAttachedControl(object target, object value) => ((TabItem)target).AttachedControl = (Control)value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabItemName(object c, object e) => ((TabItem)c).Name = (string)e;
+        internal static void SetTabItemName(object target, object value) => ((TabItem)target).Name = (string)value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabItemText(object c, object e) => ((TabItem)c).Text = (string)e;
+        internal static void SetTabItemText(object target, object value) => ((TabItem)target).Text = (string)value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Color GetControlColor() => SystemColors.Control;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetCanvasColor(object c, Color e) => ((PanelEx)c).CanvasColor = e;
+        internal static void SetCanvasColor(object target, Color value) => ((PanelEx)target).CanvasColor = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetColorSchemeStyle(object c, eDotNetBarStyle e) => ((PanelEx)c).ColorSchemeStyle = e;
+        internal static void SetColorSchemeStyle(object target, eDotNetBarStyle value) => ((PanelEx)target).ColorSchemeStyle = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAllowDown(object c, bool value) => ((TextNumBox)c).allowDown = value;
+        internal static void SetAllowDown(object target, bool value) => ((TextNumBox)target).allowDown = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAllowEnter(object c, bool value) => ((TextNumBox)c).allowEnter = value;
+        internal static void SetAllowEnter(object target, bool value) => ((TextNumBox)target).allowEnter = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAllowNegative(object c, bool value) => ((TextNumBox)c).AllowNegative = value;
+        internal static void SetAllowNegative(object target, bool value) => ((TextNumBox)target).AllowNegative = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAllowUp(object c, bool value) => ((TextNumBox)c).allowUp = value;
+        internal static void SetAllowUp(object target, bool value) => ((TextNumBox)target).allowUp = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTextBoxBorder(object c) => ((DevComponents.DotNetBar.Controls.TextBoxX)c).Border;
+        internal static object GetTextBoxBorder(object target) => ((DevComponents.DotNetBar.Controls.TextBoxX)target).Border;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetStyleClass(object c, object e) => ((ElementStyle)c).Class = (string)e;
+        internal static void SetStyleClass(object target, object value) => ((ElementStyle)target).Class = (string)value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDecimalPlaces(object c, int value) => ((TextNumBox)c).DecimalPlaces = value;
+        internal static void SetDecimalPlaces(object target, int value) => ((TextNumBox)target).DecimalPlaces = value;
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetFocusHighlightEnabled(object c, bool e) => ((DevComponents.DotNetBar.Controls.TextBoxX)c).FocusHighlightEnabled = e;
+        internal static void SetFocusHighlightEnabled(object target, bool value) => ((DevComponents.DotNetBar.Controls.TextBoxX)target).FocusHighlightEnabled = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetImeMode(object c, ImeMode e) => ((Control)c).ImeMode = e;
+        internal static void SetImeMode(object target, ImeMode value) => ((Control)target).ImeMode = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetInputCharControl(object c, TextNumBox.enum_字符输入控制 value) => ((TextNumBox)c).Input_字符输入控制 = value;
+        internal static void SetInputCharControl(object target, TextNumBox.enum_字符输入控制 value) => ((TextNumBox)target).Input_字符输入控制 = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetInputType(object c, TextNumBox.enumInputType value) => ((TextNumBox)c).InputType = value;
+        internal static void SetInputType(object target, TextNumBox.enumInputType value) => ((TextNumBox)target).InputType = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPasswordChar(object c, char e) => ((System.Windows.Forms.TextBox)c).PasswordChar = e;
+        internal static void SetPasswordChar(object target, char value) => ((System.Windows.Forms.TextBox)target).PasswordChar = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStyleMouseDown(object c) => ((PanelEx)c).StyleMouseDown;
+        internal static object GetStyleMouseDown(object target) => ((PanelEx)target).StyleMouseDown;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetButtonColorTable(object c, eButtonColor e) => ((ButtonX)c).ColorTable = e;
+        internal static void SetButtonColorTable(object target, eButtonColor value) => ((ButtonX)target).ColorTable = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetRadioTabStop(object c, bool e) => ((RadioButton)c).TabStop = e;
+        internal static void SetRadioTabStop(object target, bool value) => ((RadioButton)target).TabStop = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetUseVisualStyleBackColor(object c, bool e) => ((ButtonBase)c).UseVisualStyleBackColor = e;
+        internal static void SetUseVisualStyleBackColor(object target, bool value) => ((ButtonBase)target).UseVisualStyleBackColor = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddCheckedChangedHandler(object c, object e) => ((RadioButton)c).CheckedChanged += (EventHandler)e;
+        internal static void AddCheckedChangedHandler(object target, object value) => ((RadioButton)target).CheckedChanged += (EventHandler)value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Color GetWindowColor() => SystemColors.Window;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddTextChangedHandler(object c, object e) => ((Control)c).TextChanged += (EventHandler)e;
+        internal static void AddTextChangedHandler(object target, object value) => ((Control)target).TextChanged += (EventHandler)value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetLabelTextAlign(object c, ContentAlignment e) => ((System.Windows.Forms.Label)c).TextAlign = e;
+        internal static void SetLabelTextAlign(object target, ContentAlignment value) => ((System.Windows.Forms.Label)target).TextAlign = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetComboItemText(object c, object e) => ((DevComponents.Editors.ComboItem)c).Text = (string)e;
+        internal static void SetComboItemText(object target, object value) => ((DevComponents.Editors.ComboItem)target).Text = (string)value;
     }
 }
