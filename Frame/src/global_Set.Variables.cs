@@ -42,19 +42,19 @@ namespace Frame
         /// A stored int is boxed to object; it must come back through GetInt_变量 with the same key,
         /// not the "st_" form.
         /// </summary>
-        public static int JiFen_JinE { get { if (!isApp) return _JiFen_JinE; else return global_Set.GetInt_变量("JiFen_JinE"); } set { if (isApp) global_Set.Add_变量("JiFen_JinE", (object)value); else _JiFen_JinE = value; } }
+        public static int JiFen_JinE { get { if (!isApp) return _JiFen_JinE; else return global_Set.GetInt_变量("JiFen_JinE"); } set { if (isApp) global_Set.Add_变量("JiFen_JinE", value); else _JiFen_JinE = value; } }
 
 
         /// <summary>
         /// //比如9:2,9表示0-9消费不获得积分，2表示10-19消费1积分,19-29消费2积分
         /// </summary>
         private static int _JiFen_ZheXian;
-        public static int JiFen_ZheXian { get { if (!isApp) return _JiFen_ZheXian; else return global_Set.GetInt_变量("JiFen_ZheXian"); } set { if (isApp) global_Set.Add_变量("JiFen_ZheXian", (object)value); else _JiFen_ZheXian = value; } }
+        public static int JiFen_ZheXian { get { if (!isApp) return _JiFen_ZheXian; else return global_Set.GetInt_变量("JiFen_ZheXian"); } set { if (isApp) global_Set.Add_变量("JiFen_ZheXian", value); else _JiFen_ZheXian = value; } }
         /// <summary>
         /// 积分几位小数,例如选择1，9元得到90积分，选择0，9元得到9积分
         /// </summary>
         private static int _JiFen_XiaoShu;
-        public static int JiFen_XiaoShu { get { if (!isApp) return _JiFen_XiaoShu; else return global_Set.GetInt_变量("JiFen_XiaoShu"); } set { if (isApp) global_Set.Add_变量("JiFen_XiaoShu", (object)value); else _JiFen_XiaoShu = value; } }
+        public static int JiFen_XiaoShu { get { if (!isApp) return _JiFen_XiaoShu; else return global_Set.GetInt_变量("JiFen_XiaoShu"); } set { if (isApp) global_Set.Add_变量("JiFen_XiaoShu", value); else _JiFen_XiaoShu = value; } }
 
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace Frame
         public static String date已处理日期 { get { if (!isApp) return _date已处理日期; else return (String)global_Set.Get变量("st_" + "date已处理日期"); } set { _date已处理日期 = value; } }
         //几天没有进货，并且零库存禁止清除零库存商品资料
         private static int _i几天后清空0库存;
-        public static int i几天后清空0库存 { get { if (!isApp) return _i几天后清空0库存; else return global_Set.GetInt_变量("i几天后清空0库存"); } set { if (isApp) global_Set.Add_变量("i几天后清空0库存", (object)value); else _i几天后清空0库存 = value; } }
+        public static int i几天后清空0库存 { get { if (!isApp) return _i几天后清空0库存; else return global_Set.GetInt_变量("i几天后清空0库存"); } set { if (isApp) global_Set.Add_变量("i几天后清空0库存", value); else _i几天后清空0库存 = value; } }
 
         private static Boolean _Is_使用商品属性;
         public static Boolean Is_使用商品属性 { get { if (!isApp) return _Is_使用商品属性; else return global_Set.Getbool_变量("Is_使用商品属性"); } set { _Is_使用商品属性 = value; } }
@@ -117,7 +117,7 @@ namespace Frame
         public static String DB_备份路径 { get { if (!isApp) return _DB_备份路径; else return (String)global_Set.Get变量("st_" + "DB_备份路径"); } set { _DB_备份路径 = value; } }
         //是否启用连锁模式，是和否选择
         private static Boolean _is_连锁模式 = false;
-        public static Boolean is_连锁模式 { get { if (!isApp) return _is_连锁模式; else return global_Set.Getbool_变量("is_连锁模式"); } set { if (isApp) global_Set.Add_变量("is_连锁模式", (object)value); else _is_连锁模式 = value; } }
+        public static Boolean is_连锁模式 { get { if (!isApp) return _is_连锁模式; else return global_Set.Getbool_变量("is_连锁模式"); } set { if (isApp) global_Set.Add_变量("is_连锁模式", value); else _is_连锁模式 = value; } }
 
 
         //启用条码包含功能：设置N位条码前缀、后缀。例如：售价条码等
