@@ -30,7 +30,7 @@ namespace Frame
         private System.Windows.Forms.Label label6;
 
         #region 初始化
-        private void Frm_InputDialog_Load(object sender, EventArgs e)
+        private void FrmD_打印设置_Load(object sender, EventArgs e)
         {
             txt_窗口标题.Text = TheTitleText;
             txt_表格前文字.Text = TheHeaderText;
@@ -318,7 +318,7 @@ namespace Frame
             this.ClientSize = new System.Drawing.Size(402, 261);
             this.Name = "FrmD_打印设置";
             this.Text = "打印设置 -- WinFaxPro";
-            this.Load += new System.EventHandler(this.Frm_InputDialog_Load);
+            this.Load += new System.EventHandler(this.FrmD_打印设置_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);

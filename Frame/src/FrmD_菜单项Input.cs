@@ -18,7 +18,7 @@ namespace Frame
         /// <summary>
         /// 字符串输入框
         /// </summary>
-        private void Frm_InputDialog_Load(object sender, EventArgs e)
+        private void FrmD_菜单项Input_Load(object sender, EventArgs e)
         {
             this.Text = CaptionText;
             lb_Caption.Text = CaptionText;
@@ -168,7 +168,7 @@ namespace Frame
             // 
             this.ClientSize = new System.Drawing.Size(402, 184);
             this.Name = "Frm_菜单项Input";
-            this.Load += new System.EventHandler(this.Frm_InputDialog_Load);
+            this.Load += new System.EventHandler(this.FrmD_菜单项Input_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);

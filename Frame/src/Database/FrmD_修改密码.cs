@@ -9,7 +9,7 @@ namespace Frame.Database
         public string _strName1;
         private System.ComponentModel.IContainer components = null;
 
-        private void FrmD_InputPath_Load(object sender, EventArgs e)
+        private void FrmD_修改密码_Load(object sender, EventArgs e)
         {
             // Clears the designer's placeholder text.
             lb_提示信息.Text = "";
@@ -155,7 +155,7 @@ namespace Frame.Database
             this.Name = "FrmD_修改密码";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_InputPath_Load);
+            this.Load += new System.EventHandler(this.FrmD_修改密码_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
