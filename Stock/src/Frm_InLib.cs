@@ -1,167 +1,220 @@
-using System.Data.SqlClient;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.Editors;
-using Frame;
-using Common;
-using Parameters;
-using RightManage;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using System.Windows.Forms;
+using System;
+using System.Data;
 using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.Editors;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors.DateTimeAdv;
+using Parameters;
+using Parameters.My_System;
+using Common;
+using Finance;
+using RightManage;
+using Frame;
+using Frame.MyControls;
+
 namespace Stock
 {
     public partial class Frm_InLib : FrmBaseFrame
     {
         /// <summary>
-        /// The form begins in the 功能_停泊态 busy state.
+        /// 构造函数
         /// </summary>
-        Parameters.My_System.BusyState_功能 _myBusyState = Parameters.My_System.BusyState_功能.功能_停泊态;
-        /// <summary>
-        /// Starts false, so reversing a posted voucher counts as not permitted until this flag is
-        /// set to true.
-        /// </summary>
-        bool _IsHave单据反审核权 = false; 
-        /// <summary>
-        /// Starts false, so the grid tool rights count as absent until they are granted.
-        /// </summary>
-        bool _isHave_表格工具使用权 = false; 
-        /// <summary>
-        /// Created together with the form, so it is non-null from construction on.
-        /// </summary>
-        o_Piao_In _oPiaoIn=new o_Piao_In();
-        /// <summary>
-        /// Both edit windows start as null, and code that reaches them has to handle the case where
-        /// none has been created yet.
-        /// </summary>
-        Frm_InLib_Edit _FrmInLibEdit=null;
-        Frm_InLib_EditNew _FrmInLibEditNew = null;
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.TableLayoutPanel tabPanel_框架;
-        private System.Windows.Forms.Panel panel_left;
-        private System.Windows.Forms.Panel panel_right;
-        private DevComponents.DotNetBar.ButtonX btn_新票;
-        private System.Windows.Forms.Panel panel_A2;
-        private DevComponents.DotNetBar.ButtonX btn_删除;
-        private DevComponents.DotNetBar.ButtonX btn_打开;
-        private System.Windows.Forms.Panel panel_A1;
-        private System.Windows.Forms.Panel panel_A3;
-        private System.Windows.Forms.Panel panel_A4;
-        private DevComponents.DotNetBar.ButtonX btn_查看;
-        private System.Windows.Forms.ListView lstv_草稿;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
-        private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.ColumnHeader columnHeader3;
-        private System.Windows.Forms.ColumnHeader columnHeader4;
-        private System.Windows.Forms.ColumnHeader columnHeader5;
-        private System.Windows.Forms.ColumnHeader columnHeader6;
-        private System.Windows.Forms.ColumnHeader columnHeader7;
-        private System.Windows.Forms.ListView lstv_已入库;
-        private System.Windows.Forms.ColumnHeader columnHeader8;
-        private System.Windows.Forms.ColumnHeader columnHeader9;
-        private System.Windows.Forms.ColumnHeader columnHeader10;
-        private System.Windows.Forms.ColumnHeader columnHeader11;
-        private System.Windows.Forms.ColumnHeader columnHeader12;
-        private System.Windows.Forms.ColumnHeader columnHeader13;
-        private System.Windows.Forms.ColumnHeader columnHeader14;
-        private System.Windows.Forms.ImageList imageListMain;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
-        private System.Windows.Forms.RadioButton rb_指定日期;
-        private System.Windows.Forms.RadioButton rb_昨天;
-        private System.Windows.Forms.RadioButton rb_今天;
-        private DevComponents.DotNetBar.ButtonX btn_整单退货;
-        private DevComponents.DotNetBar.ButtonX btn_新商品入库;
-        private System.Windows.Forms.Panel panel_编辑窗口容器;
-        private DevComponents.DotNetBar.ButtonX btn_复制采购票;
-        private DevComponents.DotNetBar.ButtonX btn_指定日期加;
-        private DevComponents.DotNetBar.ButtonX btn_指定日期减;
-        private DevComponents.DotNetBar.ButtonX btn_反审核;
-        private DevComponents.DotNetBar.ButtonX btn_入库查询;
-        private DevComponents.DotNetBar.ButtonX btn_清空;
-        private DevComponents.DotNetBar.ButtonX btn_刷新;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_草稿;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_已入库;
-        private Frame.MyControls.dgvToolButton dgvToolButton_草稿;
-        private Frame.MyControls.dgvToolButton dgvToolButton_已入库;
-        private DevComponents.DotNetBar.ButtonX btn_样式;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip_样式;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_样式;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_大图标;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_详细信息;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_草稿;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_订单生成销售单_隐藏列;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_订单生成销售单_保存布局;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_已入库;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_订单对应的销售单_隐藏列;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_订单对应的销售单_保存布局;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_草稿或审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_日期;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_票号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_供应商名称;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_品种数;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_入库金额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_仓库名称;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_单据号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_操作员;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_采购员;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_入库票ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_供应商ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_仓库ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_备注;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 草稿_时间;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款方式;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 欠款额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 优惠额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_草稿或审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_日期;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_票号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_供应商名称;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_品种数;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_入库金额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_仓库名称;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_操作员;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_采购员;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_单据号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_备注;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_时间;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_付款方式;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_付款额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_欠款额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_优惠额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_供应商ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_入库票ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 已审核_仓库ID;
-        private DevComponents.DotNetBar.ButtonX btn_从采购订单生成入库单;
-        /// <summary>
-        /// Starts at (0, 0) until it is assigned; the same holds for _UserMousePostion.
-        /// </summary>
-        Point _ClosePoint;        
-        /// <summary>
-        /// A new form begins with no window state (未设置).
-        /// </summary>
-        State_窗口票状态 _state_窗口票状态 = State_窗口票状态.未设置;
-        Point _UserMousePostion;
-        
-        /// <summary>
-        /// Given no initial value here, so it holds the enum's zero value until it is assigned.
-        /// </summary>
-        enum_窗体样式_大图标或列表 _Global_窗体样式;
-        /// <summary>
-        /// Releases the components owned by this form. When disposing is false the call comes from
-        /// finalization, so only the base class runs and the managed components are left alone.
-        /// </summary>
-        protected override void Dispose(bool disposing)
+        public Frm_InLib()
         {
-            // The container stays null when the form holds no container-managed components, so it
-            // is checked before use.
-            if (disposing && (components != null))
+            InitializeComponent();
+
+            this.SetAll_双缓存();
+        }
+
+        /// <summary>
+        /// 初始化工作窗体参数
+        /// </summary>
+        private void Frm_InLib_Load(object sender, EventArgs e)
+        {
+            //列表的属性
+            dgv_草稿.VirtualMode = false;
+            dgv_已入库.VirtualMode = false;
+
+            InitGroupName();//初始化组
+
+            InitImageList();//初始化图片
+
+            _IsHave单据反审核权 = biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "反审核");
+
+            // The date defaults to two days before the system date.
+            dtp_日期.Value = DateTime.Now.AddDays(-2);
+
+            refresh_List草稿();
+            refresh_List已入库();
+
+            lb_Caption.Text = FunctionName + "列表";
+
+            // The flag is set before the check, so the draft count runs at most once per process
+            // and only on an unregistered copy; more than 120 records clears _testOk.
+            if (!fenverel_Code._曾经测试)
             {
-                components.Dispose();
+                fenverel_Code._曾经测试 = true;
+                if (!fenverel_Code.fenverelCode())
+                {
+                    db_Piao_In o = new db_Piao_In();
+                    if (o.GetCount() > 120)
+                        fenverel_Code._testOk = false;
+                }
             }
-            // The base form is disposed last, after the components it hosts have been released,
-            // and it runs on both the disposing and the finalizer path.
-            base.Dispose(disposing);
+
+            // This runs at most once per process and is skipped in debug mode; an expired date
+            // clears _testHenHao.
+            if (!testSomething._tested)
+            {
+                testSomething._tested = true;
+                if (!testSomething.dai_ma_right())
+                {
+                    db_Soldalix_In p = new db_Soldalix_In();
+                    DateTime dt = testSomething.getNow_RRQQ();
+                    if (p.isOverMonthSix(dt))
+                        testSomething._testHenHao = false;
+                }
+            }
+
+            //窗体主要状态设置
+            if (FunctionName == "采购退货")
+                _myBusyState = BusyState_功能.采购退货;
+            // A function name outside these four leaves _myBusyState unchanged.
+            if (FunctionName == "采购入库")
+                _myBusyState = BusyState_功能.采购入库;
+            if (FunctionName == "报溢单")
+                _myBusyState = BusyState_功能.入库单;
+            if (FunctionName == "报损单")
+                _myBusyState = BusyState_功能.入库;
+
+            btn_复制采购票.Size = btn_从采购订单生成入库单.Size;
+
+            btn_整单退货.Visible = FunctionName == "采购退货";
+            btn_新商品入库.Visible = FunctionName == "采购入库";
+            btn_复制采购票.Visible = FunctionName == "采购入库";
+            btn_从采购订单生成入库单.Visible = FunctionName == "采购入库";
+
+            dgv_草稿.VirtualMode = false;
+            dgv_已入库.VirtualMode = false;
+
+            // Any stored value other than 大图标 falls back to 详细信息.
+            string style = CommonX.LoadReg("Frm_InLib", "窗体样式", "样式", "详细信息");
+            _Global_窗体样式 = style == enum_窗体样式_大图标或列表.大图标.ToString()
+                ? enum_窗体样式_大图标或列表.大图标
+                : enum_窗体样式_大图标或列表.详细信息;
+
+            _isHave_表格工具使用权 = global_Set.IsHave_表格工具使用权;
+            dgvToolButton_草稿.Enabled = _isHave_表格工具使用权;
+            dgvToolButton_已入库.Enabled = _isHave_表格工具使用权;
+
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
+                do_切换大图标与详细信息列表(MenuItem_大图标);
+            else
+                do_切换大图标与详细信息列表(MenuItem_详细信息);
+
+            // Reversal and clearing both follow the reversal right read at load.
+            btn_反审核.Enabled = _IsHave单据反审核权;
+            btn_清空.Enabled = _IsHave单据反审核权;
+
+            // The handler is attached last, so setting the date during load does not trigger a
+            // refresh.
+            dtp_日期.ValueChanged += new EventHandler(dtp_日期_ValueChanged);
+        }
+
+        #region 自定义方法
+        /// <summary>
+        /// 初始化list的组合
+        /// </summary>
+        private void InitGroupName()
+        {
+            //草稿票
+            lstv_草稿.Groups["草稿"].Header = FunctionName + "草稿";
+
+            //【已入库】列表
+            if (FunctionName == "采购入库")
+                lstv_已入库.Groups["已入库"].Header = FunctionName + "已入库";
+
+            if (FunctionName == "采购退货")
+                lstv_已入库.Groups["已入库"].Header = FunctionName + "已出库";
+
+            if (FunctionName == "报溢单")
+                lstv_已入库.Groups["已入库"].Header = FunctionName + "已入库";
+            else if (FunctionName == "报损单")
+                lstv_已入库.Groups["已入库"].Header = FunctionName + "已入库";
+        }
+        /// <summary>
+        /// 获得表格的图标列表
+        /// </summary>
+        private void InitImageList()
+        {
+            Image myImage;
+
+            imageListMain.ColorDepth = ColorDepth.Depth32Bit;
+
+            myImage = (Image)Properties.Resources.ResourceManager.GetObject("Btn_del");
+            imageListMain.Images.Add("Btn_del", myImage);
+
+            myImage = (Image)Properties.Resources.ResourceManager.GetObject("Btn_Blue_ok");
+            imageListMain.Images.Add("Btn_Blue_ok", myImage);
+        }
+        /// <summary>
+        /// 刷新草稿列表
+        /// </summary>
+        private void refresh_List草稿()
+        {
+            // The list stays hidden while it is refilled, so it is not redrawn once per added
+            // item.
+            lstv_草稿.Visible = false;
+            lstv_草稿.Items.Clear();
+            // The list is shown again before the query so that an early return with no rows still
+            // leaves the empty list visible in large-icon mode.
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
+                lstv_草稿.Visible = true;
+            dgv_草稿.DataSource = null;
+
+            // Single quotes are doubled so the function name cannot end the SQL literal early; a
+            // null name matches an empty 功能.
+            string s = string.Concat(" where 功能='", (FunctionName ?? "").Replace("'", "''"), "'");
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+                s = string.Concat(s, " and 仓库ID=", global_Set.LimitLibID.ToString());
+            // 状态 0 with 草稿 1 selects unposted drafts only, and they are listed newest first.
+            s = string.Concat(new object[] { s, " and 状态=", 0, " and 草稿=", 1, " " });
+            s = s + " order by 日期 desc";
+
+            DataSet ds = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).GetDataSet("select * from 入库票" + s);
+            if (ds == null) return;
+            if (ds.Tables.Count < 1) return;
+            if (ds.Tables[0].Rows.Count < 1) return;
+
+            dgv_草稿.DataSource = ds.Tables[0];
+
+            DataRow dr_票子 = null;
+            o_Piao_In o = null;
+            string label = "";
+            string label_code = "";
+            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            {
+                dr_票子 = ds.Tables[0].Rows[i];
+                o = new o_Piao_In();
+                o.Mapping(dr_票子);
+
+                // A blank 单据号 or 备注 is shown as "无".
+                label = String.IsNullOrEmpty(dr_票子["单据号"].ToString().Trim()) ? "无" : dr_票子["单据号"].ToString().Trim();
+                label_code = String.IsNullOrEmpty(dr_票子["备注"].ToString().Trim()) ? "无" : dr_票子["备注"].ToString().Trim();
+
+                this.Add_草稿票(o, label, label_code);
+            }
+
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
+                lstv_草稿.Visible = true;
+        }
+        #endregion
+        
+        private void Frm_InLib_Shown(object sender, EventArgs e)
+        {
+            btn_新票.Focus();
         }
     }
 }

@@ -1,306 +1,257 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using Frame;
-using Frame.MyControls;
 using Parameters;
-using System.Collections.Generic;
-
+using Common;
+using RightManage;
 
 namespace Stock
 {
-    public partial class Frm_InLib_EditNew : FrmBaseSizeFrame
+    public partial class Frm_InLib_EditNew : Frame.FrmBaseSizeFrame
     {
-        private ArrayList deleted_帐;
-        private IContainer components;
+        public o_Piao_In _oPiaoInA { get { return _oPiaoIn; } }
 
-        private Panel panel_Bottom;
-        private ContextMenuStrip contextMenuStrip_回收站;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private ToolStripMenuItem toolStripMenuItem2;
-        private Panel panel2;
-        private Panel ImgPanel_Center;
-        private  Panel panel_PicTop;
-        private Panel panel10;
-        private Panel ImgPanel_Left2;
-        private Panel ImgPanel_Left1;
-        private Panel panel7;
-        private Panel ImgPanel_Right2;
-        private Panel ImgPanel_Right1;
-        private Panel panel14;
-        private Panel ImgPanel_Bottom;
-        private Panel ImgPanel_LeftBottom;
-        private Panel ImgPanel_RightBottom;
-        private Panel panel13;
-        private Panel ImgPanel_Top;
-        private Label lb_PiaoTitle;
-        private LableLine lableLine2;
-        private LableLine lableLine1;
-        private Panel ImgPanel_LeftTop;
-        private Panel ImgPanel_RightTop;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_供应商IME;
-        private Label label4;
-        private LableLine txt_票号;
-        private Label lb_采购员;
-        private LableLine txt_供应商;
-        private Label lb_供应商;
-        private Label label1;
-        private DevComponents.DotNetBar.ButtonX btn_供应商;
-        private Label label2;
-        private Common.MyComboBox cb_仓库;
-        private Common.MyComboBox cb_采购员;
-        private LableLine txt_采购员;
-        private LableLine txt_仓库;
-        private DataGridView dgv_Main;
-        private DevComponents.DotNetBar.ButtonX btn_回收站;
-        private DevComponents.DotNetBar.ButtonX btn_删除单据;
-        private DevComponents.DotNetBar.ButtonX btn_打印入库单;
-        private DevComponents.DotNetBar.ButtonX btn_审核入库;
-        private DevComponents.DotNetBar.ButtonX btn_选择商品;
-        private LableLine txt_金额;
-        private Label label6;
-        private Label label7;
-        private LableLine txt_数量;
-        private Label lb_金额;
-        private LableLine txt_品种;
-        private Label lb_备注;
-        private Common.MyComboBox cb_备注;
-        private LableLine txt_备注;
-        private LableLine txt_日期;
-        private DevComponents.DotNetBar.BalloonTip balloonTip_供应商;
-        private Common.btn_SmallDoc btn_小资料;
-        private TextNumBox txt_单据号;
-        private Label lb_单据号标示;
-        private LableLine lb_单据号;
-        private DevComponents.DotNetBar.ButtonX btn_从Excel导入;
-        private Label label5;
-        private dgvToolButton dgvToolButton_表格设置;
-        private DevComponents.DotNetBar.ButtonX btn_商品菜单;
-        private ContextMenuStrip contextMenuStrip_设置序列号;
-        private ToolStripMenuItem 填充分类ToolStripMenuItem;
-        private Label label3;
-        private DevComponents.DotNetBar.ButtonX btn_打印价签;
-        private DevComponents.DotNetBar.ButtonX btn_选择已有商品;
-        private Label label8;
-        private LableLine txt_重复检测;
-        private DataGridViewTextBoxColumn 分类;
-        private DataGridViewTextBoxColumn 品名;
-        private DataGridViewTextBoxColumn 规格;
-        private DataGridViewComboEditBoxColumn 单位;
-        private DataGridViewTextBoxColumn 数量;
-        private DataGridViewTextBoxColumn 进价;
-        private DataGridViewTextBoxColumn 金额;
-        private DataGridViewTextBoxColumn 副数量;
-        private DataGridViewComboEditBoxColumn 副单位;
-        private DataGridViewTextBoxColumn 零售价;
-        private DataGridViewComboEditBoxColumn 品牌;
-        private DataGridViewTextBoxColumn 批号;
-        private DataGridViewTextBoxColumn 序列号;
-        private DataGridViewTextBoxColumn 条码;
-        private DataGridViewTextBoxColumn 商家编码;
-        private DataGridViewTextBoxColumn 商品资料;
-        private DataGridViewTextBoxColumn 有效期;
-        private DataGridViewTextBoxColumn 商品备注;
-        private DataGridViewTextBoxColumn 预警下限;
-        private DataGridViewTextBoxColumn 默认进价;
-        private DataGridViewTextBoxColumn 参考售价1;
-        private DataGridViewTextBoxColumn 参考售价2;
-        private DataGridViewTextBoxColumn 参考售价3;
-        private DataGridViewTextBoxColumn 最低限价;
-        private DataGridViewTextBoxColumn 备注;
-        private DataGridViewTextBoxColumn 空白;
-        private DataGridViewButtonColumn btn_删除行;
-        private DataGridViewTextBoxColumn 分类编号;
-        private DataGridViewTextBoxColumn 商品ID;
-        private DataGridViewTextBoxColumn 入库票ID;
-        private DataGridViewTextBoxColumn 入库帐ID;
-        private DataGridViewTextBoxColumn 序号;
-        private DataGridViewTextBoxColumn 要保存吗;
-        public string _PiaoType;
-        public string _WindowState;
-        public string _PiaoInID;
+        public Frm_InLib_EditNew()
+        {
+            deleted_帐 = new System.Collections.ArrayList();
+            _PiaoType = ""; // 单据类别
+            _WindowState = "";
+            _PiaoInID = "";
+            _enum_库存初始化方式 = Enum_库存初始化方式.非初始化入库;
+            InitializeComponent();
+            // 回收项
+            lst_回收项 = new List<DataGridViewRow>();
+        }
 
-        public Enum_库存初始化方式 _enum_库存初始化方式;
-        private o_Piao_In _oPiaoIn;
-        private o_Supplier _oSupplier;
+        private void Frm_InLib_EditNew_Load(object sender, EventArgs e)
+        {
+            #region 控件通用处理 和 网格初始化
+            // 通用处理控件
+            new CommFun().dgv_添加行号(this.dgv_Main);
+            #endregion
 
-        private bool _isDel;
-        private bool _IsHave_进价利润查看权;
-        private bool _IsHave_日期修改权;
-        private bool _IsHave_单据审核权;
+            #region 初始化单据数据
+            // If the bill cannot be found, the message is shown and execution falls through to the
+            // block below, which replaces it with a new blank purchase bill.
+            if (_WindowState == "窗口修改" || _WindowState == "窗口只读")
+            {
+                this._oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
+                if (this._oPiaoIn == null)
+                {
+                    MessageBox.Show("单据不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
 
-        private int _iCurrentEditRowIndex;
+            if (_WindowState == "窗口新增" || this._oPiaoIn == null)
+            {
+                this._oPiaoIn = new o_Piao_In();
+                this._oPiaoIn.入库方式 = "普通采购入库";
+                // A new-goods receipt (新商品标志 1) stays a draft until it is audited.
+                this._oPiaoIn.新商品标志 = 1;
+                this._oPiaoIn.票状态 = "票待审核";
+            }
+            #endregion
 
-        private List<DataGridViewRow> lst_回收项;
+            Init_DanWei_Data();
 
+            #region 启动部分界面控件权限
+            if (global_Set.en_版本名称 != en_软件版本.专业版)
+            {
+                this.dgv_Main.Columns[进价.Name].Visible = this.dgv_Main.Columns[默认进价.Name].Visible = false;
+            }
+
+            this._IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("进销存管理-库存及进出存管理", "进价利润查看权");
+            this._IsHave_日期修改权 = biz_Right.os_NowOperatorRights.HaveRight("进销存管理-库存及进出存管理", "单据日期修改权");
+            this._IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("进销存管理-库存及进出存管理", "单据审核权");
+
+            if (!this._IsHave_单据审核权)
+            {
+                this.btn_审核入库.Enabled = false;
+            }
+            #endregion
+
+            #region 初始化供应商
+            if (this._enum_库存初始化方式 == Enum_库存初始化方式.非初始化入库)
+            {
+                if (_oPiaoIn.供应商ID > 0)
+                {
+                    this._oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
+                }
+
+                // After this block _oSupplier is never null in non-initialisation mode: it falls
+                // back to the default supplier, then to an empty one. Init初始化通用外观 reads its name
+                // whenever the supplier box is visible.
+                if (_oSupplier == null)
+                {
+                    o_Supplier oSupplier = biz_Supplier.GetDefaultSupplier();
+                    if (oSupplier != null)
+                    {
+                        _oSupplier = oSupplier;
+                    }
+                    else
+                    {
+                        _oSupplier = new o_Supplier();
+                    }
+                }
+                this.txt_供应商.Text = _oSupplier.名称;
+            }
+            else
+            {
+                this.lb_PiaoTitle.Text = this._enum_库存初始化方式.ToString();
+                this.lb_供应商.Visible = this.txt_供应商IME.Visible = this.btn_供应商.Visible = this.txt_供应商.Visible = false;
+                this.lb_采购员.Visible = this.cb_采购员.Visible = this.txt_采购员.Visible = false;
+            }
+            #endregion
+
+            if (!Frame.fenverel_Code._testOk)
+            {
+                this.dgv_Main.Columns[金额.Name].ReadOnly = this.dgv_Main.Columns[零售价.Name].ReadOnly = true;
+            }
+
+            if (!testSomething._testHenHao)
+            {
+                btn_供应商.Enabled = false;
+                txt_供应商IME.ImeMode = ImeMode.On;
+            }
+
+            #region 判断是否为 浏览状态
+            // Set before the grid is filled. The delete column is removed only after the
+            // appearance setup has run.
+            if (_WindowState == "窗口只读")
+            {
+                this.dgv_Main.ReadOnly = true;
+            }
+
+            #region 初始化通用外观
+            Init初始化通用外观();
+            #endregion
+
+            if (_WindowState == "窗口只读")
+            {
+                setControlsReadOnly();
+                this.dgv_Main.Columns.Remove(btn_删除行.Name);
+            }
+            #endregion
+        }
+
+        private void Frm_InLib_EditNew_Shown(object sender, EventArgs e)
+        {
+            this.dgv_Main.Select();
+            this.txt_供应商IME.Select();
+            this.txt_供应商IME.Focus();
+            if (_WindowState == "窗口修改")
+            {
+                this.dgv_Main.Focus();
+                if (this.dgv_Main.Rows.Count > 0)
+                {
+                    // AllowUserToAddRows is off, so the last row is a real data row. The count
+                    // check avoids indexing -1 on an empty grid.
+                    this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells[条码.Name];
+                }
+            }
+        }
+
+        private void Init初始化通用外观()
+        {
+            if (this.txt_供应商.Visible)
+            {
+                this.txt_供应商.Text = _oSupplier == null ? "" : _oSupplier.名称;
+            }
+
+            this.btn_回收站.Image = CommonBiz.GetImageResource("回收站");
+            this.btn_回收站.Tooltip = "回收站";
+            this.dtp_日期.Enabled = this._IsHave_日期修改权;
+            // Turned off before the rows are loaded so that Rows.Count holds only bill lines.
+            this.dgv_Main.AllowUserToAddRows = false;
+            this.dgv_Main.AllowUserToDeleteRows = false;
+
+            // Rows must be loaded before the totals are recomputed.
+            Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);
+            set_刷新合计();
+
+            this.dgv_Main.Columns[数量.Name].DefaultCellStyle.Format = "0.####";
+            this.dgv_Main.Columns[进价.Name].DefaultCellStyle.Format = "0.####";
+            this.dgv_Main.Columns[金额.Name].DefaultCellStyle.Format = "0.00";
+            this.dgv_Main.Columns[零售价.Name].DefaultCellStyle.Format = "0.00";
+
+            this.cb_备注.option = "入库备注";
+
+            // An empty or unknown window state matches neither branch, so no date, number or
+            // warehouse default is set.
+            if (_WindowState == "窗口修改" || _WindowState == "窗口只读")
+            {
+                refresh_票显示();
+            }
+            else if (_WindowState == "窗口新增")
+            {
+                this.dtp_日期.Value = DateTime.Now;
+                this.txt_票号.Text = "新增单据";
+
+                // In chain mode the warehouse is the one the chain fixes, when it fixes one.
+                if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+                {
+                    this.cb_仓库.SelectedValue = global_Set.LimitLibID;
+                }
+                this.txt_仓库.Text = this.cb_仓库.Text;
+                this.txt_采购员.Text = this.cb_采购员.Text;
+                this.cb_备注.Text = "";
+                this.txt_备注.Text = "";
+            }
+
+            this.dgv_Main.Columns[批号.Name].Visible = false;
+
+            if (!global_Set.Is_启用有效期)
+            {
+                this.dgv_Main.Columns[有效期.Name].Visible = false;
+            }
+
+            this.txt_重复检测.Text = global_Set.str_商品重复检测;
+        }
 
         /// <summary>
-        /// 读取入库单帐内容，并添加到明细表格中
+        /// Re-reads the bill from the database by its ID. If the read returns null, the current
+        /// object and the fields are left unchanged.
         /// </summary>
-        /// <param name="inPiaoID"></param>
-        private void Read_Soldalix_To_Dgv(int inPiaoID)
+        private void refresh_票显示()
         {
-            DataSet soldalix = new db_Soldalix_InNew().SelectBy_InPiaoID(inPiaoID.ToString());
-
-            // With no DataSet or no tables the grid is left unchanged and no error is reported.
-            if (soldalix == null || soldalix.Tables.Count < 1)
+            if (_oPiaoIn == null)
             {
                 return;
             }
 
-            DataTable dt_商品资料 = null;
-
-            // The full goods table is loaded only for receipts with more than 100 lines, and that
-            // one copy is shared by every row. For 100 lines or fewer, null is passed to Get_已存在商品
-            // instead.
-            if (soldalix.Tables[0].Rows.Count > 100)
+            int id = _oPiaoIn.入库票ID;
+            //从数据库中得到的票
+            Parameters.o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(id.ToString());
+            if (oPiaoIn == null)
             {
-                DataSet ds_商品资料 = new db_Goods().SelectAll();
-                if (ds_商品资料 != null)
-                {
-                    dt_商品资料 = ds_商品资料.Tables[0];
-                }
+                return;
+            }
+            _oPiaoIn = oPiaoIn;
+
+            txt_票号.Text = _oPiaoIn.票号;
+            this.dtp_日期.Value = _oPiaoIn.日期;
+            this.txt_采购员.Text = this.cb_采购员.Text = _oPiaoIn.采购员;
+            txt_单据号.Text = _oPiaoIn.单据号;
+
+            // A warehouse ID of 0 or less means none, so the selection is cleared. txt_仓库 keeps
+            // its previous text.
+            if (_oPiaoIn.仓库ID <= 0)
+            {
+                this.cb_仓库.SelectedIndex = -1;
+            }
+            else
+            {
+                this.cb_仓库.SelectedValue = _oPiaoIn.仓库ID;
+                this.txt_仓库.Text = this.cb_仓库.Text;
             }
 
-            for (int i = 0; i < soldalix.Tables[0].Rows.Count; i++)
-            {
-                Add_NewRow(soldalix.Tables[0].Rows[i], dt_商品资料);
-            }
-        }
-
-        /// <summary>
-        /// Copies one stored line into a new grid row, column by column. The row's column names
-        /// must match the DataRow's column names, or the indexer throws.
-        /// </summary>
-        private void Add_NewRow(DataRow DataRow, DataTable dt_商品资料缓存)
-        {
-            dgv_Main.Rows.Add();
-            // Rows.Add() inserts before the grid's trailing new-row placeholder, so the added row
-            // sits at Count - 2. This index holds only while that placeholder row exists.
-            DataGridViewRow dRow = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
-            dRow.Cells["商品ID"].Value = (DataRow["商品ID"]);
-            dRow.Cells["品名"].Value = (DataRow["品名"]);
-            dRow.Cells["规格"].Value = (DataRow["规格"]);
-            dRow.Cells["单位"].Value = (DataRow["单位"]);
-            dRow.Cells["数量"].Value = (DataRow["数量"]);
-            dRow.Cells["进价"].Value = (DataRow["进价"]);
-            dRow.Cells["金额"].Value = (DataRow["金额"]);
-            dRow.Cells["副数量"].Value = (DataRow["副数量"]);
-            dRow.Cells["副单位"].Value = (DataRow["副单位"]);
-            dRow.Cells["零售价"].Value = (DataRow["零售价"]);
-            dRow.Cells["品牌"].Value = (DataRow["品牌"]);
-            dRow.Cells["批号"].Value = (DataRow["批号"]);
-            dRow.Cells["序列号"].Value = (DataRow["序列号"]);
-            dRow.Cells["条码"].Value = (DataRow["条码"]);
-            dRow.Cells["序号"].Value = (DataRow["序号"]);
-            dRow.Cells["预警下限"].Value = DataRow["预警下限"];
-            dRow.Cells["默认进价"].Value = (DataRow["默认进价"]);
-            dRow.Cells["参考售价1"].Value = (DataRow["参考售价1"]);
-            dRow.Cells["参考售价2"].Value = (DataRow["参考售价2"]);
-            dRow.Cells["参考售价3"].Value = (DataRow["参考售价3"]);
-            dRow.Cells["最低限价"].Value = (DataRow["最低限价"]);
-            dRow.Cells["入库帐ID"].Value = (DataRow["入库帐ID"]);
-            dRow.Cells["入库票ID"].Value = (DataRow["入库票ID"]);
-            dRow.Cells["商家编码"].Value = (DataRow["商家编码"]);
-            dRow.Cells["商品备注"].Value = (DataRow["商品备注"]);
-            dRow.Cells["分类"].Value = (DataRow["分类"]);
-            dRow.Cells["分类编号"].Value = (DataRow["分类编号"]);
-            dRow.Cells["备注"].Value = (DataRow["备注"]);
-
-            // Lines brought in by Excel import skip the lookup against existing goods.
-            if (_WindowState != "Excel导入")
-            {
-                Get_已存在商品(dRow, dt_商品资料缓存);
-            }
-
-            // Every row filled here gets this marker in 商品资料, whether or not the lookup above ran.
-            dRow.Cells["商品资料"].Value = "这条商品是缓存中导入的";
-        }
-        /// <summary>
-        /// 保存帐相关操作
-        /// </summary>
-        /// <param name="oPiaoIn"></param>
-        /// <param name="SaveState"></param>
-        /// <returns></returns>
-        public string Save_PiaoSoldalix_采购新商品入库(o_Piao_In oPiaoIn, string SaveState)
-        {
-            // Returns an empty string on success, otherwise the message of the first step that
-            // failed. Steps that succeeded before that failure are not undone here.
-            try
-            {
-                if (SaveState == "保存")
-                {//新保存
-                    // The new ticket takes the next number of the day.
-                    oPiaoIn.票号 = Biz_Common.SelectMaxNum("Piao_In", DateTime.Now);
-                    int iID = 0;
-                    if (!biz_Piao_In.Add(oPiaoIn, ref iID))
-                    {
-                        throw new Exception("票信息表添加数据失败。");
-                    }
-
-                    oPiaoIn.入库票ID = iID;
-
-                    // The new ticket is marked busy, as every ticket open in an editor is.
-                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购入库, oPiaoIn.入库票ID))
-                    {
-                        throw new Exception("票信息--标记单据占用失败!");
-                    }
-                }
-                // This is a separate if, not an else. A SaveState other than "保存" or "修改" skips
-                // both receipt branches but still renumbers and saves the lines.
-                if (SaveState == "修改")
-                {
-                    // The receipt is re-read from the database so that the audit check uses the
-                    // stored state rather than the copy on screen.
-                    o_Piao_In old = biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
-                    if (old == null)
-                    {
-                        throw new Exception("单据曾存在，但现在已经找不到了。");
-                    }
-                    if (old.票状态 == "票审核")
-                    {
-                        throw new Exception("单据已经被审核，不可修改。");
-                    }
-
-                    if (!biz_Piao_In.Modify(oPiaoIn))
-                    {
-                        throw new Exception("员工 票表格数据修改失败!");
-                    }
-                }
-
-                // This runs after the receipt is added or updated so that every line carries the
-                // 入库票ID. On a new save that ID exists only once Add has returned it, and
-                // save_all_soldalix needs it on each line.
-                int iProgress = 1;
-                foreach (DataGridViewRow dgvRow in dgv_Main.Rows)
-                {
-                    if (dgvRow.IsNewRow) continue;
-
-                    dgvRow.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
-                    // Lines are renumbered from 1 in grid order, skipping the placeholder row, so
-                    // three lines become 1, 2, 3 whatever 序号 they had before.
-                    dgvRow.Cells["序号"].Value = iProgress++;
-                }
-
-                //此处要循环保存帐
-
-                string result = save_all_soldalix();
-                // save_all_soldalix reports success with an empty string. Any other text is wrapped
-                // into the exception message.
-                if (result != "")
-                {
-                    throw new Exception("保存帐信息失败错误信息是：" + result);
-                }
-            }
-            catch (Exception ex)
-            {
-                return ex.Message;
-            }
-
-            return "";
+            cb_备注.Text = _oPiaoIn.备注;
+            txt_备注.Text = _oPiaoIn.备注;
         }
     }
 }

@@ -1,269 +1,210 @@
 using System;
-using System.Data;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Parameters;
+using DevComponents.DotNetBar;
 using Common;
+using Frame;
 
 namespace Stock
 {
+    /// <summary>
+    /// 生产车间原料入库程序。
+    /// </summary>
     public partial class Frm_InLib_INI_B : Frame.FrmBaseSizeFrame
     {
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Panel panel_Bottom;
-        private DevComponents.DotNetBar.ButtonX btn_删除单据;
-        private DevComponents.DotNetBar.ButtonX btn_打印入库单;
-        private DevComponents.DotNetBar.ButtonX btn_审核入库;
-        private Frame.MyControls.dgvToolButton dgvToolButton_表格设置;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip_商品菜单;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_显示图片;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Panel ImgPanel_Center;
-        private System.Windows.Forms.DataGridView dgv_Main;
-        private System.Windows.Forms.Panel panel_PicTop;
-        private Frame.TextNumBox txt_单据号;
-        private System.Windows.Forms.Label lb_单据号标示;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
-        private System.Windows.Forms.Label label4;
-        private Frame.MyControls.LableLine txt_票号;
-        private Frame.MyControls.LableLine txt_日期;
-        private Frame.MyControls.LableLine lb_单据号;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
-        private Common.MyComboBox cb_仓库;
-        private Frame.MyControls.LableLine txt_仓库;
-        private System.Windows.Forms.Panel panel10;
-        private System.Windows.Forms.PictureBox pic_Left;
-        private System.Windows.Forms.Panel panel7;
-        private System.Windows.Forms.PictureBox pic_Right;
-        private System.Windows.Forms.Panel panel14;
-        private Frame.MyControls.LableLine txt_金额;
-        private DevComponents.DotNetBar.ButtonX btn_商品菜单;
-        private Common.btn_SmallDoc btn_小资料;
-        private Common.MyComboBox cb_备注;
-        private System.Windows.Forms.PictureBox pic_RightBottom;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.PictureBox pic_LeftBottom;
-        private Frame.MyControls.LableLine txt_备注;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label3;
-        private Frame.MyControls.LableLine txt_数量;
-        private Frame.MyControls.LableLine txt_品种;
-        private System.Windows.Forms.Label lb_金额;
-        private System.Windows.Forms.PictureBox pic_Bottom;
-        private System.Windows.Forms.Panel panel13;
-        private System.Windows.Forms.Label lb_PiaoTitle;
-        private Frame.MyControls.LableLine lableLine2;
-        private Frame.MyControls.LableLine lableLine1;
-        private System.Windows.Forms.PictureBox pic_RightTop;
-        private System.Windows.Forms.PictureBox pic_LeftTop;
-        private System.Windows.Forms.PictureBox pic_Top;
-        private DevComponents.DotNetBar.ButtonX btn_打印价签;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_按金额计算单价;
-        private System.Windows.Forms.ToolStripMenuItem 上移ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 下移ToolStripMenuItem;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库帐ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库票ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商家编码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 分类;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 金额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 副数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 副单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品备注;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 空白;
-        private System.Windows.Forms.DataGridViewButtonColumn btn_删除行;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 序号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 要保存吗;
+        public o_Piao_In _oPiaoInA { get { return _oPiaoIn; } }
 
-        public string _WindowState;
-        public string _PiaoInID;
-
-
-        Parameters.o_Piao_In _oPiaoIn;
-        bool _isDel;//是否删除
-        bool _IsHave_进价利润查看权;
-        bool _IsHave_日期修改权;
-        bool _IsHave_单据审核权;
-        bool _Is_InitOk;
-        string _PiaoType;
-        Parameters.My_System.BusyState_功能 _myBusyState;
-        int _iCurrentEditRowIndex;
-        Common.FrmD_商品图片 _FrmD_商品图片;
-
-        #region 读入帐
-        private void Read_Soldalix_To_Dgv(int inPiaoID)
+        public Frm_InLib_INI_B()
         {
-            System.Data.DataSet myData = new Parameters.db_Soldalix_In().SelectBy_InPiaoID(inPiaoID.ToString());
-            if (myData == null) return;
-            if (myData.Tables.Count < 1) return;
-            // The grid is cleared only after the data set is checked. A null or table-less result
-            // leaves the previous rows in place.
-            dgv_Main.Rows.Clear();
-            for (int i = 0; i < myData.Tables[0].Rows.Count; i++)
+            _PiaoInID = "";
+            // Method-B tickets are made by CaiGou.采购入库.New_入库单_库存初始化方式B as ordinary purchases
+            // held busy for 库存初始化; saving keeps that mode.
+            _PiaoType = "普通采购入库";
+            _myBusyState = Parameters.My_System.BusyState_功能.库存初始化;
+            _WindowState = "";
+            InitializeComponent();
+
+            dgv_Main.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(198, 223, 254);
+            this.dgv_Main.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        }
+
+        private void Frm_InLib_Edit_Load(object sender, EventArgs e)
+        {
+            new Frame.CommFun().dgv_添加行号(dgv_Main);
+
+            ReLoad();      
+        }
+        private void ReLoad()
+        {
+            if (_WindowState == "修改票" || _WindowState == "只读票")
             {
-                this.Add_NewRow(myData.Tables[0].Rows[i]);
+                _oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
+                if (_oPiaoIn == null)
+                {
+                    MessageBox.Show(@"单据不存在", @"警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            // Also catches an edit or audit whose document was not found, so the form continues on
+            // a new blank document after the warning.
+            if (_WindowState == "新增票" || _oPiaoIn == null)
+            {
+                _oPiaoIn = new o_Piao_In { };
+                _oPiaoIn.票状态 = "票待审核";
+            }
+
+            // The second-unit columns show only when second units are in use.
+            if (Frame.global_Set.Is_启用副单位 != "是")
+            {
+                dgv_Main.Columns["副数量"].Visible = dgv_Main.Columns["副单位"].Visible = false;
+            }
+
+            if (global_Set.en_版本名称 == en_软件版本.试用版) { ToolStripMenuItem_显示图片.Visible = false; }
+
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权");
+            _IsHave_日期修改权 = biz_Right.os_NowOperatorRights.HaveRight("财务", "日期修改");
+            _IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("审核单据管理", "审核");
+
+            // Only disables; nothing in this load path re-enables the button.
+            if (!_IsHave_单据审核权) { btn_审核入库.Enabled = false; }
+
+            if (!Frame.fenverel_Code._testOk)
+            {
+                dgv_Main.Columns[@"金额"].ReadOnly = dgv_Main.Columns[@"进价"].ReadOnly = true;
+            }
+            Init初始化通用外观();
+
+            // Runs after Init初始化通用外观 so it overrides the date and button states set there, and
+            // txt_日期 picks up the date already loaded by refresh_票显示.
+            if (_WindowState == "只读票") { setControlsReadOnly(); }
+
+            // Set last, so it is true only after the whole setup has run.
+            _Is_InitOk = true;
+        }
+        private void Frm_InLib_Edit_Shown(object sender, EventArgs e)
+        {
+            SetFirstFocus();           
+        }
+
+        private void Init初始化通用外观()
+        {
+            dtp_日期.Enabled = _IsHave_日期修改权;
+            dgv_Main.AllowUserToAddRows = false;
+            Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);
+            set_刷新合计();
+
+            if (_PiaoType == "领料" || _PiaoType == "退料")
+            {
+                cb_备注.Items.Add(@"自制原料");
+            }
+
+            if (_WindowState == "修改票" || _WindowState == "只读票")
+            {
+                refresh_票显示();
+            }
+
+            //-设置默认值
+            if (_WindowState == "新增票")
+            {
+                dtp_日期.Value = Biz_Common.CurrentDate();
+                txt_票号.Text = Biz_Common.SelectMaxNum("vs_Piao_In_入库_库存初始化", dtp_日期.Value).ToString();
+                // The limited warehouse is used only when one is set in chain mode; otherwise
+                // txt_仓库 takes whatever the combo shows.
+                if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
+                {
+                    cb_仓库.SelectedValue = Frame.global_Set.LimitLibID;
+                }
+                txt_仓库.Text = cb_仓库.Text;
+
+                cb_备注.Text = "";
+                txt_备注.Text = "";
+            }
+
+            if (Frame.global_Set.Is_入库窗口禁止修改成本价)
+            {
+                dgv_Main.Columns[@"进价"].ReadOnly = true;
+                dgv_Main.Columns[@"进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+            }
+
+            dgvToolButton_表格设置.Tag = @"Frm_InLib_INI_dgv_Main";
+        }
+
+        private void refresh_票显示()
+        {
+            if (_oPiaoIn == null) { return; }
+
+            // This local has the same name as the public property; assigning it to _oPiaoIn below
+            // replaces the form's document with the freshly read one, and a missing document
+            // leaves the current one untouched.
+            Parameters.o_Piao_In _oPiaoInA = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
+            if (_oPiaoInA == null) { return; }
+            _oPiaoIn = _oPiaoInA;
+
+            txt_票号.Text = _oPiaoIn.票号;
+            dtp_日期.Value = Convert.ToDateTime(_oPiaoIn.日期);
+            txt_单据号.Text = _oPiaoIn.单据号;
+            // An ID of zero or less clears the warehouse selection.
+            if (_oPiaoIn.仓库ID > 0)
+            {
+                cb_仓库.SelectedValue = _oPiaoIn.仓库ID;
+                txt_仓库.Text = cb_仓库.Text;
+            }
+            else
+                cb_仓库.SelectedIndex = -1;
+
+            cb_备注.Text = _oPiaoIn.备注;
+            txt_备注.Text = _oPiaoIn.备注;
+        }
+
+        private void setControlsReadOnly()
+        {
+            dtp_日期.Enabled = cb_仓库.Enabled = false;
+            btn_审核入库.Enabled = btn_删除单据.Enabled = false;
+            btn_打印入库单.Enabled = true;
+            dtp_日期.Visible = btn_小资料.Visible = cb_备注.Visible = false;
+            this.ToolStripMenuItem_按金额计算单价.Visible = false;
+            this.txt_日期.Text = dtp_日期.Value.ToString(@"yyyy年MM月dd日");
+            dgv_Main.ReadOnly = true;
+            dgvToolButton_表格设置.Visible = false;
+            dgv_Main.AllowUserToDeleteRows = false;
+        }
+        private void setControlsEdit()
+        {
+            dtp_日期.Enabled = cb_仓库.Enabled = true;
+            btn_审核入库.Enabled = btn_删除单据.Enabled = true;
+            dtp_日期.Visible = btn_小资料.Visible = cb_备注.Visible = true;
+            ToolStripMenuItem_按金额计算单价.Visible = true;
+            this.txt_日期.Text = dtp_日期.Value.ToString(@"yyyy年MM月dd日");
+            dgv_Main.ReadOnly = false;
+            dgvToolButton_表格设置.Visible = true;
+            dgv_Main.AllowUserToDeleteRows = true;
+
+            for (int i = 0; i < dgv_Main.Columns.Count; i++)
+            {
+                // A grey back colour marks a column locked by settings (see the price column in
+                // Init初始化通用外观), so after the whole grid is unlocked these columns are made
+                // read-only again. Keep the colour and this check in step.
+                if (dgv_Main.Columns[i].DefaultCellStyle.BackColor == Color.FromArgb(224, 224, 224))
+                    dgv_Main.Columns[i].ReadOnly = true;
             }
         }
-        #endregion
-
-        #region  增加新行
-        /// <summary>
-        /// 增加新行
-        /// </summary>
-        private void Add_NewRow(DataRow DataRow)
+        private void SetFirstFocus()
         {
-            int currentRowIndex = dgv_Main.Rows.Add();// 添加数据
-            System.Windows.Forms.DataGridViewRow NewRow
-                = dgv_Main.Rows[currentRowIndex];
-            // Every listed column must exist in the row's table, otherwise the DataRow indexer
-            // throws.
-            NewRow.Cells["入库帐ID" ].Value = DataRow["入库帐ID"];
-            NewRow.Cells["入库票ID" ].Value = DataRow["入库票ID"];
-            NewRow.Cells["商品ID" ].Value = DataRow["商品ID"];
-            NewRow.Cells["商品备注"].Value = DataRow["商品备注"];
-            NewRow.Cells["品牌"].Value = DataRow["品牌"];
-            NewRow.Cells["条码"].Value = DataRow["条码"];
-            NewRow.Cells["商家编码"].Value = DataRow["商家编码"];
-            NewRow.Cells["品名"].Value = DataRow["品名"];
-            NewRow.Cells["分类"].Value = DataRow["分类"];
-            NewRow.Cells["规格"].Value = DataRow["规格"];
-            NewRow.Cells["数量"].Value = DataRow["数量"];
-            NewRow.Cells["单位"].Value = DataRow["单位"];
-            NewRow.Cells["副数量"].Value = DataRow["副数量"];
-            NewRow.Cells["副单位"].Value = DataRow["副单位"];
-            NewRow.Cells["进价"].Value = DataRow["进价"];
-            NewRow.Cells["金额"].Value = DataRow["金额"];
-            NewRow.Cells["备注"].Value = DataRow["备注"];
+            // Commits any pending cell edit before focus moves.
+            dgv_Main.EndEdit();
 
-            // "-" marks a line as loaded and unchanged, so save skips it unless renumbering
-            // changes its sequence.
-            NewRow.Cells["要保存吗"].Value = "-";
-
-            NewRow.Cells["序号"].Value = DataRow["序号"];
-
-        }
-        #endregion
-
-        #region 保存
-        /// <summary>
-        /// 保存
-        /// </summary>
-        public string Save_PiaoSoldalix_采购入库(Parameters.o_Piao_In oPiaoIn, string SaveState)
-        {
-            Frame.Database.base_db.dbFunction.BeginTransaction();
-            try
+            if (_WindowState == "修改票")
             {
-                if (SaveState == "新增票")
+                dgv_Main.Focus();
+                // With no rows, the last-row index would be -1 and the cell lookup would throw.
+                if (dgv_Main.Rows.Count == 0)
                 {
-                    int inPiaoID = 0;
-                    if (Parameters.biz_Piao_In.Add(oPiaoIn, ref inPiaoID) == false)
-                        throw (new Exception("添加新单据失败"));
-                    // The new ID has to be set before the line loop, which stamps it onto every
-                    // row.
-                    oPiaoIn.入库票ID = inPiaoID;
-                    if (!Parameters.My_System.忙状态控制.SetBusy_票(this._myBusyState, oPiaoIn.入库票ID))
-                        throw (new Exception("更新忙标志失败"));
+                    return;
                 }
-                // A SaveState other than "新增票" or "修改票" writes no header, but the lines are still
-                // renumbered and saved.
-                if (SaveState == "修改票")
-                    if (Parameters.biz_Piao_In.Modify(oPiaoIn) == false)
-                        throw (new Exception("修改票失败"));
-
-
-                //帐_保存
-                int index = 1;
-                foreach (DataGridViewRow oRow in dgv_Main.Rows)//循环每一个重
-                {
-                    // Empty rows are skipped and use up no sequence position.
-                    if (oRow.IsNewRow) continue;
-                    // Every non-empty row gets the header ID, including rows that keep their
-                    // sequence. For a new receipt this is the ID just returned by Add.
-                    oRow.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
-                    // Renumbering example: sequence values 1, 2, 5, 6 become 1, 2, 3, 4, and only
-                    // the last two rows are marked for saving. A DBNull sequence keeps its empty
-                    // value but still uses up a position. A null value converts to 0, so that row
-                    // is renumbered.
-                    if (oRow.Cells["序号"].Value == System.DBNull.Value
-                        || Convert.ToInt32(oRow.Cells["序号"].Value) == index)
-                    {
-                        index++;
-                        continue;
-                    }
-                    oRow.Cells["序号"].Value = index++;
-                    // A row whose sequence changed is only marked "修改" if it was loaded unchanged
-                    // ("-"). Any other marker is left alone. A null marker leaves the new number
-                    // in the grid only, because save_all_soldalix never saves that row.
-                    if (oRow.Cells["要保存吗"].Value == null) continue;
-                    if (oRow.Cells["要保存吗"].Value.ToString() == "-")
-                        oRow.Cells["要保存吗"].Value = "修改";
-                }
-
-                // Lines are written only after the header succeeded. The receipt is flagged only
-                // after every marked line saved.
-                String msg = this.save_all_soldalix();
-                if (msg != "") throw (new Exception("保存帐时出错：" + msg));
-                else
-                {
-                    // The ticket's item count and amount follow the saved lines.
-                    string strErr = new Parameters.db_Piao_In().do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
-                    if (strErr != "") throw (new Exception(strErr));
-                }
-
-                // Committed only on success. On failure the catch rolls everything back and
-                // returns the message instead of throwing.
-                Frame.Database.base_db.dbFunction.Commit();
-                return "";
-            }
-            catch (Exception E)
-            {
-                Frame.Database.base_db.dbFunction.RollBack(E);
-                return (E.Message);
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[@"品名"];
             }
         }
-        #endregion
 
-        #region 保存帐
-        /// <summary>
-        /// Returns "" when all marked rows saved, otherwise the error text.
-        /// </summary>
-        string save_all_soldalix()
-        {
-            string sTMP;
-            string sErr;
-            try
-            {
-                foreach (DataGridViewRow row in dgv_Main.Rows)
-                {
-                    if (row.IsNewRow) continue;
-                    sTMP = getCellText(row.Cells["要保存吗"]);
-                    if (sTMP == "-") continue;
-                    // Only rows marked "修改" are written. Unchanged ("-"), null or any other marker
-                    // is skipped.
-                    if (sTMP != "修改") continue;
-
-                    // The first failing row stops the loop. Rows saved before it stay saved, and
-                    // the error comes back as text instead of a throw.
-                    sErr = this.saveRow(row, "修改");
-                    if (sErr != "")
-                        throw new Exception("保存帐1" + sErr);
-                }
-                return ("");
-            }
-            catch (Exception E)
-            {
-                return (E.Message);
-            }
-        }
-        #endregion
     }
-
 }
