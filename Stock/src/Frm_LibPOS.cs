@@ -1,311 +1,274 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
-
+using System.Windows.Forms.VisualStyles;
+using Common;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
+using Finance;
+using Frame;
+using Frame.MyControls;
 using Parameters;
 using RightManage;
 
 namespace Stock
 {
-    /// <summary>
-    /// 销售POS机 禁止选择单价列业务变动　【其实是禁止手动更改单价列】
-    /// </summary>
-    public partial class Frm_LibPOS : Frame.FrmBaseFrame
+    public partial class Frm_LibPOS : FrmBaseFrame
     {
-        /// <summary>
-        /// Holds result strings checked after the row pass. They are cleared once reported, so they
-        /// are shown only once.
-        /// </summary>
-        ArrayList deleted_帐 = new ArrayList();
-
-        private IContainer components;
-        private LabelX labelX1;
-        private DataGridViewX dgv_Goods;
-        private Frame.MyControls.LableLine txt_单号;
-        private ButtonX btn_改单价;
-        private ButtonX btn_改数量;
-        private ButtonX btn_钱箱;
-        private ButtonX btn_收款;
-        private ButtonX btn_调单;
-        private ButtonX btn_挂单;
-        private Frame.MyControls.LableLine txt_顾客;
-        private LabelX labelX4;
-        private LabelX labelX3;
-        private LabelX labelX2;
-        private Common.MyComboBox cb_仓库;
-        private ButtonX btn_删除;
-        private Common.MyComboBox cb_业务员;
-        private Frame.MyControls.LableLine txt_积分;
-        private LabelX labelX6;
-        private Frame.MyControls.LableLine txt_折扣;
-        private LabelX lb_折扣;
-        private TextBoxX txt_商品编码;
-        private DataGridView dgv_Main;
-        private PanelEx panel_Title;
-        private ButtonX btn_顾客;
-        private PanelEx panel_Buttons;
-        private PanelEx panel_Input;
-        private Panel panel_SellList;
-        private Panel panel_GoodsList;
-        private CheckBox chk_显示提示;
-        private ButtonX btn_退出;
-        private ButtonX btn_全清;
-        private ButtonX btn_重打;
-        private ButtonX btn_POS设置;
-        private Frame.MyControls.LableLine txt_仓库;
-        private ButtonX btn_赠品;
-        private ButtonX btn_反审核;
-        private Label lb_状态;
-        private ButtonX btn_切换退货状态;
-        private LabelX labelX12;
-        private LabelX lb_总数量;
-        private Frame.MyControls.LableLine txt_总数量;
-        private Frame.MyControls.LableLine txt_总金额;
-        private LabelX lb_应收额;
-        private Label label1;
-        private TextBoxX txt_备注;
-        private ButtonX btn_查询;
-        private Label lb_电子称模式;
-        private DataGridViewTextBoxColumn 拼音码;
-        private DataGridViewTextBoxColumn 帐供应商ID;
-        private DataGridViewTextBoxColumn 销售帐ID;
-        private DataGridViewTextBoxColumn 销售票ID;
-        private DataGridViewTextBoxColumn 商品ID;
-        private DataGridViewTextBoxColumn 仓库ID;
-        private DataGridViewTextBoxColumn 品名;
-        private DataGridViewTextBoxColumn 规格;
-        private DataGridViewTextBoxColumn 单位;
-        private DataGridViewTextBoxColumn 零售价;
-        private DataGridViewTextBoxColumn 单价;
-        private DataGridViewTextBoxColumn 数量;
-        private DataGridViewTextBoxColumn 金额;
-        private DataGridViewTextBoxColumn 批号;
-        private DataGridViewTextBoxColumn 条码;
-        private DataGridViewTextBoxColumn 仓库;
-        private DataGridViewTextBoxColumn 进价;
-        private DataGridViewTextBoxColumn 成本金额;
-        private DataGridViewTextBoxColumn 利润;
-        private DataGridViewTextBoxColumn 有效期;
-        private DataGridViewTextBoxColumn 赠品标志;
-        private DataGridViewTextBoxColumn 空白;
-        private DataGridViewTextBoxColumn 要保存吗;
-        private DataGridViewTextBoxColumn 不计算库存;
-        private Label label2;
-        private DataGridViewTextBoxColumn _库存ID;
-        private DataGridViewTextBoxColumn _商品ID;
-        private DataGridViewTextBoxColumn _仓库ID;
-        private DataGridViewTextBoxColumn _编码;
-        private DataGridViewTextBoxColumn _品名;
-        private DataGridViewTextBoxColumn _规格;
-        private DataGridViewTextBoxColumn 进价_选择;
-        private DataGridViewTextBoxColumn _单位;
-        private DataGridViewTextBoxColumn _数量;
-        private DataGridViewTextBoxColumn _零售价;
-        private DataGridViewTextBoxColumn _批号;
-        private DataGridViewTextBoxColumn 品牌;
-        private DataGridViewTextBoxColumn 是否特价商品;
-        internal ButtonX btn_业务员;
-        private ButtonX btn_保存;
-
-        // A new form holds an unsaved ticket until a ticket is saved or recalled.
-        private string _WindowState = Enum_State.未保存.ToString();
-        private o_Piao_Out _oPiaoOut;
-        private o_Customer _oCustomer;
-        private bool _IsHave_低于进价销售权;
-        private bool _IsHave_低于普通限价销售权;
-        private bool _IsHave_赠品销售权;
-        private bool _IsHave_修改销售价权;
-        private bool _IsHave_反审核权;
-        private bool _IsHave_重复打印;
-        private POSGlobalKey _postKey;
-        private string _str_隐藏列;
-        private bool _is_电子秤商品_当前商品;
-        private decimal _deci_电子称总金额_当前商品;
-        private decimal _deci_电子称单价_当前商品;
-        private System.Drawing.Printing.PrintDocument _printDoc;
-
-        private void Read_Soldalix_To_Dgv(int outPiaoID)
+        public Frm_LibPOS()
         {
-            DataSet ds = new db_Soldalix_Out().SelectBy_OutPiaoID(outPiaoID.ToString());
-            // A null result or an empty DataSet adds nothing. Rows are appended to the grid, not
-            // replacing it.
-            if (ds == null) return;
-            if (ds.Tables.Count < 1) return;
+            InitializeComponent();
+        }
+ 
+        private void Frm_POS_Load(object sender, EventArgs e)
+        {
+            // The rights are read first because Init初始化通用外观 and initKey (through getButtonXList)
+            // depend on them.
+            _IsHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", GetString(11138));
+            _IsHave_低于进价销售权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", GetString(11154));
+            _IsHave_低于普通限价销售权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", GetString(11200));
+            _IsHave_赠品销售权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", "赠品管理");
+            _IsHave_反审核权 = biz_Right.os_NowOperatorRights.HaveRight("销售单管理", "反审核");
+            _IsHave_重复打印 = biz_Right.os_NowOperatorRights.HaveRight(GetString(6674), GetString(62884));
 
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            if (_IsHave_反审核权 == false)
             {
-                Add_NewRow(ds.Tables[0].Rows[i]);
+                btn_反审核.Enabled = false;
+            }
+
+            if (_IsHave_重复打印 == false)
+            {
+                btn_重打.Enabled = false;
+            }
+
+            //获取一个默认顾客
+            _oCustomer = biz_Customer.Query_oByCond(GetString(62896));
+
+            Init初始化通用外观();
+
+            // The flag is set before the check, so the check runs at most once per process, even
+            // if the form is opened again or the check throws.
+            if (!Common.testSomething._tested)
+            {
+                Common.testSomething._tested = true;
+                if (!testSomething.dai_ma_right())
+                {
+                    Parameters.db_Soldalix_In o = new Parameters.db_Soldalix_In();
+                    DateTime today = testSomething.getNow_RRQQ();
+                    if (o.isOverMonthSix(today) == true)
+                    {
+                        Common.testSomething._testHenHao = false;
+                    }
+                }
+            }
+
+            showDgv(null);
+
+            txt_商品编码.Focus();
+            txt_商品编码.SelectAll();
+
+            initKey();
+
+            string str_界面放大倍数 = Frame.global_Set.str_界面放大倍数.Replace(GetString(62918), "");
+            double f_界面放大 = DataType.strToDouble(str_界面放大倍数);
+            if (f_界面放大 > 1)
+            {
+                set_界面放大((float)f_界面放大);
             }
         }
 
         /// <summary>
-        /// 新建行 采用实体中的数据显示
+        /// 初始化通用的外观
         /// </summary>
-        private void Add_NewRow(DataRow DataRow)
+        private void Init初始化通用外观()
         {
-            dgv_Main.Rows.Add();
-            DataGridViewRow dgvRow = dgv_Main.Rows[dgv_Main.Rows.Count - 1];
+            this.Left = 0;
+            this.Top = 0;
+            this.Width = Screen.PrimaryScreen.WorkingArea.Width;
+            this.Height = Screen.PrimaryScreen.WorkingArea.Height;
 
-            // The stored line's ID goes into 销售帐ID so that later saves can identify the existing
-            // line.
-            dgvRow.Cells["销售帐ID"].Value = DataRow["销售帐ID"];
-            dgvRow.Cells["销售票ID"].Value = DataRow["销售票ID"];
-            // The stored line holds the goods' ID only; its descriptive fields come from the goods.
-            o_Goods oGoods = biz_Goods.Query_oByID(DataRow["商品ID"].ToString()) ?? new o_Goods();
-            dgvRow.Cells["条码"].Value = oGoods.条码;
-            dgvRow.Cells["拼音码"].Value = oGoods.拼音码;
+            this.panel_GoodsList.Visible = false;
 
-            dgvRow.Cells["商品ID"].Value = DataRow["商品ID"];
-            dgvRow.Cells["仓库ID"].Value = DataRow["仓库ID"];
-            //费用项目
-            dgvRow.Cells["品名"].Value = oGoods.品名;
-            dgvRow.Cells["规格"].Value = oGoods.规格;
-            dgvRow.Cells["单位"].Value = oGoods.单位;
+            // A missing key defaults to 1, so the tip panel shows unless the file holds a
+            // different value.
+            int IsTouch = (CommonX.LoadReg(GetString(14392), GetString(62924), GetString(43874), 1) == 1) ? 1 : 0;
 
-            dgvRow.Cells["品牌"].Value = oGoods.品牌;
-            o_Lib oLib = biz_Lib.Query_oByID(DataRow["仓库ID"].ToString());
-            dgvRow.Cells["仓库"].Value = oLib == null ? "" : oLib.仓库名称;
+            this.chk_显示提示.Checked = (IsTouch == 1) ? true : false;
+            this.panel_Buttons.Visible = this.chk_显示提示.Checked;
 
-            dgvRow.Cells["单价"].Value = DataRow["卖价"];
-            dgvRow.Cells["数量"].Value = DataRow["数量"];
-            dgvRow.Cells["零售价"].Value = DataRow["折前售价"];
-            dgvRow.Cells["金额"].Value = DataRow["销售金额"];
-            dgvRow.Cells["进价"].Value = DataRow["进价"];
-            dgvRow.Cells["成本金额"].Value = DataRow["成本金额"];
-            dgvRow.Cells["利润"].Value = DataRow["利润"];
-            dgvRow.Cells["不计算库存"].Value = oGoods.不计算库存;
+            ShowCustomerInf(false);
 
-            dgvRow.Cells["批号"].Value = DataRow["批号"];
-            dgvRow.Cells["有效期"].Value = DataRow["有效期"];
-            dgvRow.Cells["赠品标志"].Value = DataRow["赠品标志"];
+            this.txt_单号.Text = GetString(11776) + Biz_Common.SelectMaxNum("Piao_Out", DateTime.Now);
 
-            dgvRow.Cells["帐供应商ID"].Value = DataRow["帐供应商ID"];
-            dgvRow.Cells["要保存吗"].Value = "";
+            ShowLib();
+
+            // Without the price-change right, the price column is read-only and greyed so the
+            // cashier can see it is locked.
+            if (_IsHave_修改销售价权 == false)
+            {
+                this.dgv_Main.Columns[GetString(8592)].ReadOnly = true;
+                this.dgv_Main.Columns[GetString(8592)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+            }
+
+            if (string.Equals(Frame.global_Set.str_界面放大倍数, GetString(11276)))
+            {
+                this.txt_折扣.Visible = false;
+                this.lb_折扣.Text = "";
+            }
+
+            this.lb_状态.Text = "";
+
+            // The columns the layout shows are the ones the POS settings may hide (initKey, SetPos).
+            _str_隐藏列 = "";
+            foreach (DataGridViewColumn col in this.dgv_Main.Columns)
+                if (col.Visible) _str_隐藏列 += (_str_隐藏列 == "" ? "" : ",") + col.Name;
         }
 
         /// <summary>
-        /// 返回空字符串表示成功
+        /// 仓库显示的控制
         /// </summary>
-        public string Save_PiaoSoldalix_销售出库(o_Piao_Out oPiaoOut, string SaveState)
+        private void ShowLib()
         {
-            // Header insert or update, stock-state sync and line writes share this one
-            // transaction, so a failure at any step rolls back all of them.
-            Frame.Database.base_db.dbFunction.BeginTransaction();
-            try
+            // The fixed warehouse applies only when all three settings agree. Its name is copied
+            // into Pos_OutLib and shown in a read-only box.
+            if (Frame.global_Set.isAccessDatabase == false
+                && Frame.global_Set.Pos_OutLib != ""
+                && Frame.global_Set.Pos_OutLib_Fixed)
             {
-                // Only 完成新增 inserts a header and only 完成修改 updates one. For any other SaveState
-                // the header is left alone, but the lines are still saved.
-                if (SaveState == Enum_State.未保存.ToString())   //新增销售帐无库存检查
-                {
-                    int OutPiaoID = 0;
-                    //以下给单据编码赋值
-                    oPiaoOut.票号 = Biz_Common.SelectMaxNum("Piao_Out", DateTime.Now);
-                    if (!biz_Piao_Out.Add(oPiaoOut, ref OutPiaoID))
-                    {
-                        throw new Exception($"Sorry!添加销售出库单失败");
-                    }
-                    // The new header ID is copied back so the rows stamped below point at the
-                    // inserted header.
-                    oPiaoOut.销售票ID = OutPiaoID;
-
-                    //挂单不减库存
-                    if (oPiaoOut.票状态 == FrmState.新增 && !Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售需出库, oPiaoOut.销售票ID)) throw new Exception($"Sorry!同步销售出库状态失败");
-                }
-
-                if (SaveState == Enum_State.已保存.ToString())
-                {
-                    // An update requires a header that has already been saved, with an ID of at
-                    // least 1.
-                    if (oPiaoOut.销售票ID < 1) throw new Exception($"没有销售出库ID，不能从修改状态转为完成。");//完成修改状态下，出库单ID已经加载了
-                    o_Piao_Out oPiao = biz_Piao_Out.Query_oByID(oPiaoOut.销售票ID.ToString());
-                    if (oPiao == null) throw new Exception($"无法读取出库单的单据信息。");
-                    // The stored copy is read again inside the transaction, and the update is
-                    // refused once the ticket has been audited.
-                    if (oPiao.票状态 == FrmState.审) throw new Exception($"出库单状态不对，不能将[完成修改]的单据更新到数据库。\r\n\r\n");
-
-                    if (!biz_Piao_Out.Modify(oPiaoOut)) throw new Exception($"更新单据失败。");
-                }
-
-                //必须要这样写 销售帐ID可能造成循环
-                foreach (DataGridViewRow dgvRow in dgv_Main.Rows)
-                {
-                    // Blank rows carry no line and are skipped here and in save_all_soldalix.
-                    if (dgvRow.IsNewRow || getCellText(dgvRow.Cells["商品ID"]) == "") continue;
-
-                    // Every non-blank row gets the header ID in the grid, but only rows with a
-                    // save state are written by save_all_soldalix.
-                    dgvRow.Cells["销售票ID"].Value = oPiaoOut.销售票ID;
-                }
-
-                // This must run after the header branches, because the rows need the 销售出库ID that
-                // the new-document branch assigns.
-                string str_result = save_all_soldalix();
-                // save_all_soldalix reports failure as text instead of throwing, so a non-empty
-                // result must be turned into an exception here, or the transaction would commit
-                // with lines half written.
-                if (str_result != "")
-                {
-                    throw new Exception($"保存明细帐失败。\r\n\r\n因为:{str_result}");
-                }
-                Frame.Database.base_db.dbFunction.Commit();
-
-                return "";
+                this.cb_仓库.Text = Frame.global_Set.Pos_OutLib;
+                Frame.global_Set.Pos_OutLib = this.cb_仓库.Text;
+                this.txt_仓库.Text = Frame.global_Set.Pos_OutLib;
+                this.txt_仓库.Visible = true;
+                this.cb_仓库.Visible = false;
+                return;
             }
-            catch (Exception ex)
+
+            // With an empty list nothing is selected, so txt_仓库 gets empty text.
+            if (this.cb_仓库.Items.Count != 0)
             {
-                Frame.Database.base_db.dbFunction.RollBack(ex);
-                return ex.Message;
+                this.cb_仓库.SelectedIndex = 0;
+            }
+
+            this.txt_仓库.Text = this.cb_仓库.Text;
+            this.txt_仓库.Visible = false;
+            this.cb_仓库.Visible = true;
+        }
+
+        /// <summary>
+        /// This takes the number that follows flag in str_color and strips the marker text. If the
+        /// pattern is not found, the empty match gives 0.
+        /// </summary>
+        private int getColorInt(string str_color, string flag)
+        {
+            return DataType.strToInt(System.Text.RegularExpressions.Regex.Match(str_color, flag + GetString(43946)).Value
+                .Replace(flag, "")
+                .Replace(GetString(39394), "")
+                .Replace(GetString(15028), ""));
+        }
+
+        /// <summary>
+        /// 给全局热键赋值
+        /// </summary>
+        private void initKey()
+        {
+            _postKey = new POSGlobalKey();
+            _postKey.initDic(Frame.global_Set.PosKey ?? "");
+
+            foreach (ButtonX item in this.getButtonXList())
+            {
+                // Every listed button must have a Tag, or ToString throws. Longer key names are
+                // cut to their first three characters to keep labels short.
+                string ds = _postKey.getKey(item.Tag.ToString());
+                if (ds.Length >= 3)
+                {
+                    ds = ds.Substring(0, 3);
+                }
+                item.Text = item.Tag.ToString() + GetString(2208) + ds;
+            }
+
+            Color cellColor = Color.Empty, foreColor = Color.Empty;
+
+            string colorStr = CommonX.LoadReg(GetString(43874), GetString(43888), GetString(43900), "");
+            if (colorStr != "")
+            {
+                // Color.FromArgb takes alpha, red, green, blue in that order, and throws if a
+                // value falls outside 0 to 255.
+                cellColor = Color.FromArgb(getColorInt(colorStr, GetString(43910)), getColorInt(colorStr, GetString(43916)), getColorInt(colorStr, GetString(43922)), getColorInt(colorStr, GetString(43928)));
+            }
+
+            colorStr = CommonX.LoadReg(GetString(43874), GetString(43888), GetString(43934), "");
+            if (colorStr != "")
+            {
+                foreColor = Color.FromArgb(getColorInt(colorStr, GetString(43910)), getColorInt(colorStr, GetString(43916)), getColorInt(colorStr, GetString(43922)), getColorInt(colorStr, GetString(43928)));
+            }
+
+            // The grid is restyled only if at least one colour was read. The other colour stays
+            // Color.Empty, so that part is left unset.
+            if (foreColor != Color.Empty || cellColor != Color.Empty)
+            {
+                this.dgv_Main.DefaultCellStyle.ForeColor = foreColor;
+                this.dgv_Main.DefaultCellStyle.BackColor = cellColor;
+
+                for (int col = 0; col < this.dgv_Main.Columns.Count; col++)
+                {
+                    this.dgv_Main.Columns[col].DefaultCellStyle.ForeColor = foreColor;
+                    this.dgv_Main.Columns[col].DefaultCellStyle.BackColor = cellColor;
+                }
+            }
+
+            // Columns in _str_隐藏列 are shown first, so the hidden list from the settings file,
+            // applied next, is the one that takes effect. Names matching no column are skipped.
+            string[] Hidden = _str_隐藏列.Split(',');
+            foreach (string columnName in Hidden)
+            {
+                if (this.dgv_Main.Columns[columnName] != null)
+                {
+                    this.dgv_Main.Columns[columnName].Visible = true;
+                }
+            }
+
+            string[] hideColumns = CommonX.LoadReg(GetString(43874), GetString(43888), GetString(27648), "").Split(',');
+            foreach (string columnName in hideColumns)
+            {
+                if (this.dgv_Main.Columns[columnName] != null)
+                {
+                    this.dgv_Main.Columns[columnName].Visible = false;
+                }
             }
         }
 
-        private string save_all_soldalix()
+        private System.Collections.Generic.List<ButtonX> getButtonXList()
         {
-            string str_result = "";
-            try
-            {
-                foreach (DataGridViewRow dgvRow in dgv_Main.Rows)//全部行
-                {
-                    if (dgvRow.IsNewRow || getCellText(dgvRow.Cells["商品ID"]) == "") continue;
+            System.Collections.Generic.List<ButtonX> getButtonList = new System.Collections.Generic.List<ButtonX>();
 
-                    string state = getCellText(dgvRow.Cells["要保存吗"]);
-                    // Only rows marked in 要保存吗 are written. Add_NewRow sets it to "", so lines
-                    // loaded from the database are not written again unless something marks them.
-                    if (state == "") continue;
+            getButtonList.Add(this.btn_收款);
+            getButtonList.Add(this.btn_顾客);
+            getButtonList.Add(this.btn_挂单);
+            getButtonList.Add(this.btn_调单);
+            getButtonList.Add(this.btn_钱箱);
+            getButtonList.Add(this.btn_全清);
 
-                    if (state == "修改" && !saveRow(dgvRow, "修改"))
-                    {
-                        throw new Exception($"因为:保存方式为[修改]的帐 保存失败。");
-                    }
+            getButtonList.Add(this.btn_改数量);
+            getButtonList.Add(this.btn_改单价);
+            getButtonList.Add(this.btn_删除);
+            // Without the reprint right, 重打 keeps its designer text and gets no hotkey label.
+            if (_IsHave_重复打印) { getButtonList.Add(this.btn_重打); }
+            getButtonList.Add(this.btn_赠品);
+            getButtonList.Add(this.btn_反审核);
+            getButtonList.Add(this.btn_POS设置);
+            getButtonList.Add(this.btn_切换退货状态);
 
-                    if (state == "新增" && !saveRow(dgvRow, "新增"))
-                    {
-                        throw new Exception($"因为:发现保存方式为[新增]但原始单据ID不为0。\r\n那么可能会保存出两张各自独立的原始单据。");
-                    }
-                }
-                // A failed delete only shows a message and does not fail the save. The list is
-                // cleared only when no row failed before this point.
-                if (deleted_帐.Count > 0)//用于在新增状态保存被过滤掉的帐
-                {
-                    for (int i = 0; i < deleted_帐.Count; i++)
-                    {
-                        str_result = (string)deleted_帐[i];
-                        if (!biz_Soldalix_Out.Delete(str_result))
-                            MessageBox.Show($"因为:[新增帐时]被移除的帐--保存时 没有成功删除");
-                    }
-                    deleted_帐.Clear();
-                }
-                return "";
-            }
-            catch (Exception ex)
-            {
-                // A failure is returned as text. The caller treats any non-empty text as a failure
-                // and rolls back.
-                return ex.Message;
-            }
+            return getButtonList;
+        }
+
+        /// <summary>
+        /// The form's hidden-string lookup (the obfuscation runtime's table).
+        /// </summary>
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }
