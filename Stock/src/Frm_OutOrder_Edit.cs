@@ -1,368 +1,246 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Common;
-using DevComponents.DotNetBar;
-using Frame;
+
 using Parameters;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors.DateTimeAdv;
-using Stock;
 
 namespace Stock
 {
-    public partial class Frm_OutOrder_Edit : FrmBaseSizeFrame
+    using Stock.Properties;
+    public partial class Frm_OutOrder_Edit : Frame.FrmBaseSizeFrame
     {
-        /// <summary>
-        /// IDs of saved lines removed from the grid. They are deleted from the database only when
-        /// save_all_soldalix runs.
-        /// </summary>
-        ArrayList deleted_帐 = new ArrayList();   //被删除的账ID
-
-        /// <summary>
-        /// 订单票的状态，取 Parameters.XiaoShou.销售订单 所用的值："1" 已审核（没有销售票时才能删除），
-        /// "2" 已完成（已转成销售单，不能再删除）；其余（新订单的空值）都是草稿。
-        /// </summary>
-        public const string 状态_草稿 = "", 状态_已审核 = "1", 状态_已完成 = "2";
-
-        /// <summary>
-        /// The status as the lists and messages name it.
-        /// </summary>
-        public static string 状态名称(string 状态)
+        public o_Piao_Out_Order _oPiaoOutOrderA { get { return _oPiaoOutOrder; } }
+        public Frm_OutOrder_Edit()
         {
-            if (状态 == 状态_已审核) return "已审核";
-            if (状态 == 状态_已完成) return "已完成";
-            return 状态 == 状态_草稿 ? "草稿" : 状态;
+            InitializeComponent();
         }
 
-        /// <summary>
-        /// 窗体状态
-        /// </summary>
-        public string _WindowState;
-        /// <summary>
-        /// 出库票ID
-        /// </summary>
-        public string _PiaoOutID;
-        /// <summary>
-        /// 出库票
-        /// </summary>
-        o_Piao_Out_Order _oPiaoOutOrder = null;
-
-        /// <summary>
-        /// True while the order is being added or edited, not only viewed.
-        /// </summary>
-        public bool IsEnable { get { return _WindowState == "新增" || _WindowState == "修改"; } }
-
-        o_Customer _oCustomer = null;  //关系单位 
-        bool _isDel = false;
-        o_CustomerType _oCustomerType = null;
-        private bool _IsInitOk = false; 
-        private bool _isHave_修改销售价权;
-        private bool isDGV折扣输入 = true;
-
-        bool _Is加载票时发生异常 = false;
-
-        /// <summary>
-        /// -1 means no row is being edited.
-        /// </summary>
-        int _iCurrentEditRowIndex = -1;
-
-        /// <summary>
-        /// Rows removed to the recycle bin, kept so they can be restored and saved again.
-        /// </summary>
-        List<DataGridViewRow> _lst_回收项 = new List<DataGridViewRow>(); //回收站中的行
-
-        private System.ComponentModel.IContainer components;
-        private DataGridView dgv_Main;
-        private Panel panel_Bottom;
-        private Label label3;
-        private Label label1;
-        private Label label4;
-        private Label label2;
-        private Label label5;
-        private ButtonX btn_删除单据;
-        private ButtonX btn_销售收款;
-        private Label label8;
-        private Label label7;
-        private Label label6;
-        private MyComboBox cb_业务员;
-        private Frame.MyControls.LableLine txt_顾客;
-        private ButtonX btn_顾客;
-        private TextBoxX txt_顾客IME;
-        private Frame.MyControls.LableLine txt_销售金额;
-        private Frame.MyControls.LableLine txt_数量;
-        private Frame.MyControls.LableLine txt_品种;
-        private ButtonX btn_选择商品;
-        private Frame.MyControls.LableLine txt_票号;
-        private ButtonX btn_打印销售单;
-        private Panel panel_PicTop;
-        private Frame.MyControls.LableLine txt_业务员;
-        private DateTimeInput dtp_日期;
-        private Panel ImgPanel_Center;
-        private ButtonX btn_回收站;
-        private ContextMenuStrip contextMenuStrip_回收站;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private ToolStripMenuItem toolStripMenuItem2;
-        private MyComboBox cb_备注;
-        private Frame.MyControls.LableLine txt_备注;
-        private Frame.MyControls.LableLine txt_日期;
-        private BalloonTip balloonTip_顾客;
-        private btn_SmallDoc btn_小资料;
-        private Panel panel_NewPiao;
-        private Panel panel_NewMain;
-        private PictureBox pic_Right;
-        private PictureBox pic_Left;
-        private Panel panel_PicBottom;
-        private PictureBox pic_Bottom;
-        private PictureBox pic_RightBottom;
-        private PictureBox pic_LeftBottom;
-        private Panel panel_PicCaption;
-        private Label lb_PiaoTitle;
-        private Frame.MyControls.LableLine lableLine2;
-        private Frame.MyControls.LableLine lableLine1;
-        private PictureBox pic_Top;
-        private PictureBox pic_RightTop;
-        private PictureBox pic_LeftTop;
-        private Splitter splitter_Product;
-        private Frame.MyControls.dgvToolButton dgvToolButton_表格设置;
-        private DateTimeInput dtp_交货日期;
-        private Label label9;
-        private Frame.MyControls.LableLine txt_交货日期;
-        private DataGridViewTextBoxColumn 订单金额;
-        private TextNumBox txt_单据号;
-        private Label lb_单据号标示;
-        private Frame.MyControls.LableLine lb_单据号;
-        private ButtonX btn_从Excel导入;
-        private ButtonX btn_顾客预收款;
-        internal ButtonX btn_业务员;
-        private DataGridViewTextBoxColumn 拼音码;
-        private DataGridViewTextBoxColumn 订单票ID;
-        private DataGridViewTextBoxColumn 订单帐ID;
-        private DataGridViewTextBoxColumn 商品ID;
-        private DataGridViewTextBoxColumn 商家编码;
-        private DataGridViewTextBoxColumn 品名;
-        private DataGridViewTextBoxColumn 分类;
-        private DataGridViewTextBoxColumn 规格;
-        private DataGridViewTextBoxColumn 单位;
-        private DataGridViewTextBoxColumn 条码;
-        private DataGridViewTextBoxColumn 零售价;
-        private DataGridViewTextBoxColumn 数量;
-        private DataGridViewTextBoxColumn 售价;
-        private DataGridViewTextBoxColumn 折扣;
-        private DataGridViewTextBoxColumn 金额;
-        private DataGridViewTextBoxColumn 备注;
-        private DataGridViewTextBoxColumn 最低限价;
-        private DataGridViewTextBoxColumn 普通限价;
-        private DataGridViewTextBoxColumn 赠品标志;
-        private DataGridViewTextBoxColumn 出库数量;
-        private DataGridViewTextBoxColumn 未出库数量;
-        private DataGridViewTextBoxColumn 库存数量;
-        private DataGridViewTextBoxColumn 品牌;
-        private DataGridViewTextBoxColumn 商品备注;
-        private DataGridViewTextBoxColumn 空白;
-        private DataGridViewButtonColumn btn_删除行;
-        private DataGridViewTextBoxColumn 要保存吗;
-
-        #region 窗体代码
-        /// <summary>
-        /// 读取单据内容到DataGridview,并把读取的行数设置到Piao.Handcount
-        /// </summary>
-        /// <param name="outOrderPiaoID"></param>
-        private bool Read_Soldalix_To_Dgv(int outOrderPiaoID)
+        #region "回调函数和方法"
+        //直接行内编辑完成保存修改
+        private bool saveRow(DataGridViewRow row, string editType)
         {
-            // IDs below 1 (a new order) have nothing to load. This counts as success and leaves
-            // the grid untouched.
-            if (outOrderPiaoID < 1) { return true; }
-            DataSet ds = new db_Soldalix_Out_Order().Get_Soldalix_Infos_By_Out_Order_Piao_ID(outOrderPiaoID.ToString(), "");
-            if (ds == null) { return false; }
-            if (ds.Tables.Count <= 0){ return false; }
-            int i;
-            // An empty result table still returns true with no rows added.
-            for (i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
+            o_Soldalix_Out_Order oT = new o_Soldalix_Out_Order();
+            // An empty line ID (a line not saved yet) reads as 0.
+            oT.订单帐ID = Frame.DataType.int_from_obj(getCellText(row.Cells[订单帐ID.Name]));
+            oT.订单票ID = Frame.DataType.int_from_obj(getCellText(row.Cells[订单票ID.Name]));
+            oT.商品ID = Frame.DataType.int_from_obj(getCellText(row.Cells[商品ID.Name]));
+            oT.售价 = Frame.DataType.decimal_from_obj(row.Cells[售价.Name].Value);
+            oT.数量 = Frame.DataType.decimal_from_obj(row.Cells[数量.Name].Value);
+            oT.折扣 = Frame.DataType.decimal_from_obj(row.Cells[折扣.Name].Value);
+            // A discount above 9999 is replaced by 1 before saving.
+            if (oT.折扣 > 9999)
             {
-                Add_NewRow(ds.Tables[0].Rows[i]); 
+                oT.折扣 = 1;
             }
+            if (row.Cells[备注.Name].Value != null)
+            {
+                oT.帐备注 = row.Cells[备注.Name].Value.ToString();
+            }
+            bool bl = false;
+            int id = 0;
+
+            if (editType == "新增")
+            {
+                id = 0;
+                bl = Parameters.biz_Soldalix_Out_Order.Add(oT, out id);
+                // The returned id is written to the row before the result is checked, so it is set
+                // even when Add fails.
+                row.Cells[订单帐ID.Name].Value = id;
+                if (bl == false)
+                {
+                    return false;
+                }
+            }
+            // Any editType other than these two skips both calls and still marks the row saved.
+            if (editType == "修改")
+            {
+                bl = new Parameters.db_Soldalix_Out_Order().Update(oT);
+                if (bl == false)
+                {
+                    return false;
+                }
+            }
+            // The row is marked saved (unchanged) only after the add or update succeeded.
+            row.Cells[要保存吗.Name].Value = "空白";
             return true;
         }
-
-        /// <summary>
-        /// 增加一行
-        /// </summary>
-        /// <param name="DataRow"></param>
-        private void Add_NewRow(DataRow DataRow)
+        private string getCellText(DataGridViewCell cell)
         {
-            dgv_Main.Rows.Add();//增加行    
-            // The index RowCount - 2 assumes the grid keeps its empty new-row placeholder last, so
-            // the row just added sits one above it. Without that placeholder this would pick the
-            // row before the added one.
-            DataGridViewRow row = dgv_Main.Rows[dgv_Main.RowCount - 2];
-
-            //复制值
-            row.Cells[拼音码.Name].Value = DataRow[拼音码.Name];
-            row.Cells[订单票ID.Name].Value = DataRow[订单票ID.Name];
-            row.Cells[订单帐ID.Name].Value = DataRow[订单帐ID.Name];
-            row.Cells[商品ID.Name].Value = DataRow[商品ID.Name];
-            row.Cells[商家编码.Name].Value = DataRow[商家编码.Name];
-            row.Cells[品名.Name].Value = DataRow[品名.Name];
-            row.Cells[规格.Name].Value = DataRow[规格.Name];
-            row.Cells[单位.Name].Value = DataRow[单位.Name];
-            row.Cells[条码.Name].Value = DataRow[条码.Name];
-            o_GoodsType oGoodsType = biz_GoodsType.Query_oByID(DataRow["分类1ID"].ToString());
-            if (oGoodsType != null)
-            {
-                row.Cells[分类.Name].Value = oGoodsType.名称; 
-            }
-            row.Cells[零售价.Name].Value = DataRow[零售价.Name];
-            row.Cells[最低限价.Name].Value = DataRow[最低限价.Name];
-            row.Cells[普通限价.Name].Value = DataRow[普通限价.Name];
-            row.Cells[数量.Name].Value = DataRow[数量.Name];
-            row.Cells[出库数量.Name].Value = DataRow[出库数量.Name];
-            row.Cells[未出库数量.Name].Value = DataRow[未出库数量.Name];
-
-            row.Cells[售价.Name].Value = DataRow[售价.Name];
-            row.Cells[折扣.Name].Value = DataRow[折扣.Name];
-            row.Cells[金额.Name].Value = DataRow[金额.Name];
-            row.Cells[库存数量.Name].Value = DataRow[库存数量.Name];
-            row.Cells[品牌.Name].Value = DataRow[品牌.Name];
-            row.Cells[备注.Name].Value = DataRow[备注.Name];
-            row.Cells[商品备注.Name].Value = DataRow["商品备注"];
-            // "空白" marks a row loaded from the database as unchanged, so save_all_soldalix skips it.
-            // An empty marker means insert as a new line, and "更改" means update the existing
-            // line.
-            row.Cells[要保存吗.Name].Value = "空白";
-        }
-
-        /// <summary>
-        /// 保存销售单，并刷新窗体(保存至打印机、保存至数据库、保存至XML。Hand,Piao,Soldalix
-        /// </summary>
-        /// <param name="oPiaoOutOrder"></param>
-        /// <param name="SaveState"></param>
-        /// <returns></returns>
-        public string Save_PiaoSoldalix_销售订单(o_Piao_Out_Order oPiaoOutOrder,string SaveState)
-        {
-            try
-            {
-                // Only the new-order path inserts the header and claims it as busy. A SaveState
-                // other than 新增 or 修改 skips the header and saves only the lines.
-                if (SaveState == "新增")
-                {
-                    int T_票ID = 0;
-                    if (biz_Piao_Out_Order.Add(oPiaoOutOrder, out T_票ID) == false)
-                    {
-                        throw new Exception("增加销售订单的票信息出错。");
-                    }
-                    else
-                    {
-                        oPiaoOutOrder.订单票ID = T_票ID;
-                    }
-                    if (Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.订单票ID) == false)
-                    {
-                        throw new Exception("未能设置销售订单的占用状态。");
-                    }
-                }
-                else if (SaveState == "修改")
-                {
-                    if (biz_Piao_Out_Order.Modify(oPiaoOutOrder, "") == false)
-                    {
-                        throw new Exception("修改销售订单的票信息出错。");
-                    }
-                }
-
-                // Every real row is stamped with the header ID before the lines are saved. This is
-                // how lines of a just-created order get the ID assigned above, so that assignment
-                // must come first.
-                foreach (DataGridViewRow row in dgv_Main.Rows)
-                {
-                    if (row.IsNewRow) { continue; }
-                    row.Cells[订单票ID.Name].Value = oPiaoOutOrder.订单票ID; 
-                }
-
-                // By this point the header is already written. A failure in the lines returns an
-                // error, but nothing here undoes the header change.
-                string Result = save_all_soldalix();
-                if (Result != "")
-                {
-                    throw new Exception(this.Name + ":" + Result);
-                }
-
+            if (cell == null)
                 return "";
-            }
-            catch (Exception e)
-            {
-                // Callers read an empty string as success and any other text as the full exception
-                // description.
-                return e.ToString();
-            }
-        }
-
-        /// <summary>
-        /// 把DGV表中的数据保存至数据库
-        /// </summary>
-        /// <returns></returns>
-        private string save_all_soldalix()
-        {
-            try
-            {
-                foreach (DataGridViewRow row in dgv_Main.Rows)
-                {
-                    // Rows the check reports as the new-row placeholder or as being edited are not
-                    // saved.
-                    if (row.IsNewRow){ continue; }
-                    string i_要保存吗 = getCellText(row.Cells[要保存吗.Name]);
-                    if (i_要保存吗 == "空白") { continue; }
-                    // A marker that is neither "更改" nor empty nor "空白" falls through both
-                    // branches, and that row is not saved.
-                    if (i_要保存吗 == "更改")
-                    {
-                        if (saveRow(row, "修改") == false)
-                        {
-                            throw new Exception("更改帐失败！");
-                        }
-                    }
-                    if (i_要保存吗 == "")
-                    {
-                        if (saveRow(row, "新增") == false)
-                        {
-                            throw new Exception("保存帐失败！");
-                        }
-                    }
-                }
-
-                // A failed delete only shows a message and does not stop the save. The list is
-                // cleared regardless, so a failed ID is not retried on a later save.
-                if (deleted_帐.Count > 0)
-                {
-                    for (int i = 0; i < deleted_帐.Count;i++ )
-                    {
-                        // Entries must be strings holding line IDs, or this cast throws.
-                        string del_soldalix_id = (string)deleted_帐[i];
-                        if (new db_Soldalix_Out_Order().Delete(del_soldalix_id)==false)
-                        {
-                            MessageBoxEx.Show("删除失败");
-                        }
-                    }
-
-                    deleted_帐.Clear();
-                }
-
-                // After saving, rows held in the recycle bin get an empty marker. Any of them put
-                // back into the grid is then inserted as a new line on the next save.
-                int index_要保存吗 = dgv_Main.Columns[要保存吗.Name].Index;
-                foreach (DataGridViewRow row in this._lst_回收项)
-                {
-                    row.Cells[index_要保存吗].Value = "";
-                }
-
+            if (cell.Value == null)
                 return "";
-            }
-            catch (Exception e)
+            return cell.Value.ToString();
+        }
+        /// <summary>
+        /// 公用方法
+        /// </summary>
+        /// <param name="oGoods">商品类</param>
+        public void Add_一行商品(o_Goods oGoods)
+        {
+            if (oGoods == null) return;
+            // CurrentRow must not be null here; the grid needs a current cell before a goods line
+            // is added.
+            if (dgv_Main.CurrentRow.IsNewRow)
             {
-                return e.ToString();
+                dgv_Main.Rows.Add();
+                // Rows.Add() places the new row just above the trailing new-row placeholder, so
+                // the added row is at RowCount - 2; moving the current cell there makes every
+                // later CurrentRow write land on it.
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[商家编码.Name];
             }
+            dgv_Main.CurrentRow.Cells[商品ID.Name].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells[this.商家编码.Name].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells[this.品名.Name].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells[this.拼音码.Name].Value = oGoods.拼音码;
+            dgv_Main.CurrentRow.Cells[this.规格.Name].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells[this.单位.Name].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells[this.商品备注.Name].Value = oGoods.商品备注;
+            dgv_Main.CurrentRow.Cells[this.条码.Name].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells[this.品牌.Name].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells[this.零售价.Name].Value = oGoods.零售价.ToString("0.000");
+            dgv_Main.CurrentRow.Cells[this.普通限价.Name].Value = oGoods.普通限价.ToString("0.000");
+            dgv_Main.CurrentRow.Cells[this.最低限价.Name].Value = oGoods.最低限价.ToString("0.000");
+
+            // Load always leaves _oCustomer non-null, falling back to the default or an empty
+            // customer, so this read does not fail. The price is the member price of the
+            // customer's type.
+            int i顾客类型ID = _oCustomer.顾客类型ID;
+            decimal dm = Parameters.biz_Goods.f_获得会员价(i顾客类型ID.ToString(), oGoods.商品ID.ToString());
+            dgv_Main.CurrentRow.Cells[售价.Name].Value = dm;
+            dgv_Main.CurrentRow.Cells[数量.Name].Value = 1;
+            dgv_Main.CurrentRow.Cells[金额.Name].Value = dm;
+
+            o_GoodsType _oT = Parameters.biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
+            if (_oT != null)
+            {
+                dgv_Main.CurrentRow.Cells[this.分类.Name].Value = _oT.名称;
+            }
+
+            decimal d折扣;
+            if (oGoods.零售价 == 0)
+            {
+                d折扣 = 1;
+            }
+            else
+            {
+                // The discount is the customer's price over the retail price, e.g. 8.5 / 10 gives
+                // 0.85. A zero retail price would divide by zero, so the discount is set to 1
+                // instead.
+                d折扣 = dm / oGoods.零售价;
+            }
+            dgv_Main.CurrentRow.Cells[折扣.Name].Value = d折扣;
+
+            decimal dbb = new Parameters.db_NowLib().SelectByID_库存数量(oGoods.商品ID.ToString());
+            dgv_Main.CurrentRow.Cells[库存数量.Name].Value = dbb;
+            // An empty marker: a new line, inserted on the next save.
+            dgv_Main.CurrentRow.Cells[要保存吗.Name].Value = "";
+        }
+        #endregion
+
+        #region "方法"
+        private void Frm_OutLib_Edit_Load(object sender, EventArgs e)
+        {
+            if (_WindowState == "修改" || _WindowState == "只读")
+            {
+                _oPiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByID(_PiaoOutID);
+                if (_oPiaoOutOrder == null)
+                {
+                    System.Windows.Forms.MessageBox.Show("未找到该销售订单！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    _Is加载票时发生异常 = true;
+                }
+            }
+            // If loading fails, a fresh ticket replaces the null one so the rest of Load can run;
+            // the error flag then closes the form once it is shown.
+            if (_WindowState == "新增" || _oPiaoOutOrder == null)
+            {
+                _oPiaoOutOrder = new o_Piao_Out_Order();
+                _oPiaoOutOrder.票号 = Parameters.Biz_Common.SelectMaxNum("Piao_Out_Order", DateTime.Now);
+                _oPiaoOutOrder.录入日期 = DateTime.Now;
+                _oPiaoOutOrder.交货日期 = DateTime.Now.Date;
+                _oPiaoOutOrder.操作员 = Frame.global_Set.sNowOperatorName;
+                _oPiaoOutOrder.状态 = 状态_草稿;
+            }
+            if (_WindowState == "只读" || !Parameters.biz_Right.os_NowOperatorRights.HaveRight("销售单", "顾客预收款"))
+            {
+                this.btn_顾客预收款.Enabled = false;
+            }
+
+            #region "加载销售状态"
+            if (_oPiaoOutOrder.顾客ID > 0)
+            {
+                _oCustomer = Parameters.biz_Customer.Query_oByID(_oPiaoOutOrder.顾客ID.ToString());
+            }
+
+            if (_oCustomer == null)
+            {
+                o_Customer o = Parameters.biz_Customer.GetDefaultCustomer();
+                if (o != null)
+                {
+                    _oCustomer = o;
+                }
+                else
+                {
+                    _oCustomer = new o_Customer();
+                }
+            }
+            // The customer type is looked up only for a positive type ID; otherwise it stays null.
+            if (_oCustomer.顾客类型ID > 0)
+            {
+                _oCustomerType = Parameters.biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
+            }
+            else
+            {
+                _oCustomerType = null;
+            }
+            #endregion
+
+            new Frame.CommFun().dgv_添加行号(this.dgv_Main);
+            _isHave_修改销售价权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进销存", "修改销售价");
+            // Without the price-edit right, the discount column becomes read-only and greyed out.
+            if (!_isHave_修改销售价权)
+            {
+                dgv_Main.Columns[折扣.Name].ReadOnly = !(_isHave_修改销售价权);
+                dgv_Main.Columns[折扣.Name].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+            }
+
+            string initStr = Init初始化通用外观();
+
+            if (initStr != "")
+            {
+                System.Windows.Forms.MessageBox.Show(initStr);
+                _Is加载票时发生异常 = true;
+            }
+            if (_WindowState == "只读")
+            {
+                setControlsReadOnly();
+            }
+            _IsInitOk = true;
         }
 
         #endregion
+
+        void Frm_OutLib_Edit_Shown(object sender, EventArgs e)
+        {
+            this.dgv_Main.Focus();
+            if (this._WindowState != "只读")
+            {
+                this.txt_顾客IME.Focus();
+                this.txt_顾客IME.Select();
+            }
+            if (this._WindowState == "修改")
+            {
+                this.dgv_Main.Select();
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells[商家编码.Name];
+            }
+            // Errors flagged during Load close the form here, after it has been shown.
+            if (this._Is加载票时发生异常)
+            {
+                this.Close();
+            }
+        }
+
     }
 }
