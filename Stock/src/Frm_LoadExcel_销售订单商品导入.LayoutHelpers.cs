@@ -19,7 +19,7 @@ namespace Stock
     [采用模板(false,false,"订单商品导入模板.xls","")]
     public partial class Frm_LoadExcel_销售订单商品导入 : FrmBaseFrame
     {
-        // The constructor is in Frm_LoadExcel_________.5.cs.
+        // The constructor is in Frm_LoadExcel_销售订单商品导入.cs.
 
         #region method
 
