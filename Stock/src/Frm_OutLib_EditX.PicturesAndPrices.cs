@@ -22,7 +22,7 @@ namespace Stock
             if (dgv_Main.CurrentRow == null)
                 return;
 
-            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells[f2i1Ux0Dm2XaooGymFwE(2874)].Value) == 0)
+            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells[GetString(2874)].Value) == 0)
                 return;
 
             // The window is built once and owned by this form. Later calls only change EditID, and
@@ -33,7 +33,7 @@ namespace Stock
                 this._FrmD_商品图片._groupName = this.FindForm().GetType().FullName;
                 this.AddOwnedForm(this._FrmD_商品图片);
             }
-            this._FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? f2i1Ux0Dm2XaooGymFwE(11838) : dgv_Main.CurrentRow.Cells[f2i1Ux0Dm2XaooGymFwE(2874)].Value.ToString());
+            this._FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? GetString(11838) : dgv_Main.CurrentRow.Cells[GetString(2874)].Value.ToString());
             this._FrmD_商品图片.Visible = true;
             // Gives focus back to the edit form so typing in the grid goes on after the picture
             // appears.
@@ -97,7 +97,7 @@ namespace Stock
 
             if (dgv_Main.CurrentRow == null)
                 return;
-            int r = Convert.ToInt32(dgv_Main.CurrentRow.Cells[f2i1Ux0Dm2XaooGymFwE(2874)].Value);
+            int r = Convert.ToInt32(dgv_Main.CurrentRow.Cells[GetString(2874)].Value);
             if (r < 0)
                 return;
 
@@ -110,20 +110,20 @@ namespace Stock
             if (goods.是否特价商品 == 0)
                 MenuItem_特价.Enabled = false;
 
-            MenuItem_参考售价.Text = f2i1Ux0Dm2XaooGymFwE(9358);
-            MenuItem_参考售价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(13926) + goods.参考售价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
-            MenuItem_参考价2.Text = f2i1Ux0Dm2XaooGymFwE(9400);
-            MenuItem_参考价2.ToolTipText = f2i1Ux0Dm2XaooGymFwE(13942) + goods.参考价2.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
-            MenuItem_参考价3.Text = f2i1Ux0Dm2XaooGymFwE(9442);
-            MenuItem_参考价3.ToolTipText = f2i1Ux0Dm2XaooGymFwE(13958) + goods.参考价3.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
-            MenuItem_普通限价.Text = f2i1Ux0Dm2XaooGymFwE(8724);
-            MenuItem_普通限价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(13974) + goods.普通限价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
-            MenuItem_最低限价.Text = f2i1Ux0Dm2XaooGymFwE(8712);
-            MenuItem_最低限价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(13990) + goods.最低限价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
-            MenuItem_售价.Text = f2i1Ux0Dm2XaooGymFwE(8576);
-            MenuItem_售价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(14006) + goods.零售价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
-            MenuItem_特价.Text = f2i1Ux0Dm2XaooGymFwE(9480);
-            MenuItem_特价.ToolTipText = f2i1Ux0Dm2XaooGymFwE(14018) + goods.特价.ToString(f2i1Ux0Dm2XaooGymFwE(4006));
+            MenuItem_参考售价.Text = GetString(9358);
+            MenuItem_参考售价.ToolTipText = GetString(13926) + goods.参考售价.ToString(GetString(4006));
+            MenuItem_参考价2.Text = GetString(9400);
+            MenuItem_参考价2.ToolTipText = GetString(13942) + goods.参考价2.ToString(GetString(4006));
+            MenuItem_参考价3.Text = GetString(9442);
+            MenuItem_参考价3.ToolTipText = GetString(13958) + goods.参考价3.ToString(GetString(4006));
+            MenuItem_普通限价.Text = GetString(8724);
+            MenuItem_普通限价.ToolTipText = GetString(13974) + goods.普通限价.ToString(GetString(4006));
+            MenuItem_最低限价.Text = GetString(8712);
+            MenuItem_最低限价.ToolTipText = GetString(13990) + goods.最低限价.ToString(GetString(4006));
+            MenuItem_售价.Text = GetString(8576);
+            MenuItem_售价.ToolTipText = GetString(14006) + goods.零售价.ToString(GetString(4006));
+            MenuItem_特价.Text = GetString(9480);
+            MenuItem_特价.ToolTipText = GetString(14018) + goods.特价.ToString(GetString(4006));
 
             // set_卖价 reads the chosen price back from Tag, so each item's Tag must hold a number
             // convertible to decimal.
@@ -142,16 +142,16 @@ namespace Stock
                 return;
 
             // Key values below 1 leave the line's price unchanged.
-            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells[f2i1Ux0Dm2XaooGymFwE(2874)].Value) < 1)
+            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells[GetString(2874)].Value) < 1)
                 return;
 
-            int rowindex = Convert.ToInt32(dgv_Main.CurrentRow.Cells[f2i1Ux0Dm2XaooGymFwE(2874)].Value);
+            int rowindex = Convert.ToInt32(dgv_Main.CurrentRow.Cells[GetString(2874)].Value);
 
             o_Goods goods = biz_Goods.Query_oByID(rowindex.ToString());
 
             if (goods == null)
             {
-                MessageBox.Show(f2i1Ux0Dm2XaooGymFwE(47332));
+                MessageBox.Show(GetString(47332));
                 return;
             }
 
@@ -159,7 +159,7 @@ namespace Stock
             // filled converts to 0.
             decimal 卖价 = Convert.ToDecimal(((ToolStripMenuItem)sender).Tag);
 
-            mod_销售明细.Edit_一行商品(dgv_Main.CurrentRow.Index, f2i1Ux0Dm2XaooGymFwE(8584), 卖价.ToString());
+            mod_销售明细.Edit_一行商品(dgv_Main.CurrentRow.Index, GetString(8584), 卖价.ToString());
         }
 
         #endregion
@@ -177,7 +177,7 @@ namespace Stock
 
             int cur = dgv_Main.CurrentRow.Index;
 
-            do_上下行整行交换_只有序号不换(up, cur, f2i1Ux0Dm2XaooGymFwE(9574));
+            do_上下行整行交换_只有序号不换(up, cur, GetString(9574));
         }
 
         private void MenuItem_下移_Click(object sender, EventArgs e)
@@ -193,7 +193,7 @@ namespace Stock
             // On the last row down can point at the new row or past the end.
             int down = dgv_Main.CurrentRow.Index + 1;
 
-            do_上下行整行交换_只有序号不换(cur, down, f2i1Ux0Dm2XaooGymFwE(9608));
+            do_上下行整行交换_只有序号不换(cur, down, GetString(9608));
         }
 
 
@@ -201,7 +201,7 @@ namespace Stock
         /// <summary>
         /// The form's hidden-string lookup (the obfuscation runtime's table).
         /// </summary>
-        private static string f2i1Ux0Dm2XaooGymFwE(int id)
+        private static string GetString(int id)
         {
             return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
