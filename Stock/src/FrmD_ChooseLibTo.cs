@@ -305,11 +305,11 @@ namespace Stock
             // user.
             if (cb_调出仓库.Text.Trim() != "")
             {
-                _oLibFrom = (o_Lib)biz_Lib.Query_oByID(cb_调出仓库.SelectedValue.ToString());
+                _oLibFrom = biz_Lib.Query_oByID(cb_调出仓库.SelectedValue.ToString());
             }
             if (cb_调入仓库.Text.Trim() != "")
             {
-                _oLibTo = (o_Lib)biz_Lib.Query_oByID(cb_调入仓库.SelectedValue.ToString());
+                _oLibTo = biz_Lib.Query_oByID(cb_调入仓库.SelectedValue.ToString());
             }
             cb_调出仓库.Select();
         }
@@ -331,7 +331,7 @@ namespace Stock
         private void InitList()
         {
             this.listView_Lib.Items.Clear();
-            os_Lib objs = (os_Lib)biz_Lib.Query_osByCond("");//取得所有仓库
+            os_Lib objs = biz_Lib.Query_osByCond("");//取得所有仓库
             // A null or empty result leaves the list with no tiles.
             if (objs == null) return;
             if (objs.objs == null) return;
@@ -340,7 +340,7 @@ namespace Stock
             o_Lib[] objLibs = objs.objs;
             for (int i = 0; i < objLibs.Length; i++)
             {
-                o_Lib objTemp = (o_Lib)objLibs[i];
+                o_Lib objTemp = objLibs[i];
                 ListViewItem item;
                 string[] strItems;
                 strItems = new string[1];
@@ -416,13 +416,13 @@ namespace Stock
             ListViewItem itemFrom = ((ListView)sender).FocusedItem;
             if (itemFrom != null)
             {
-                this._oLibFrom = (o_Lib)biz_Lib.Query_oByID(itemFrom.Tag.ToString());
+                this._oLibFrom = biz_Lib.Query_oByID(itemFrom.Tag.ToString());
                 this.cb_调出仓库.SelectedValue = _oLibFrom.仓库ID;
             }
             ListViewItem item = this.listView_Lib.GetItemAt(e.X, e.Y);
             if (item != null)
             {
-                this._oLibTo = (o_Lib)biz_Lib.Query_oByID(item.Tag.ToString());
+                this._oLibTo = biz_Lib.Query_oByID(item.Tag.ToString());
                 this.cb_调入仓库.SelectedValue = _oLibTo.仓库ID;
             }
 
@@ -446,7 +446,7 @@ namespace Stock
             // An empty selection keeps the warehouse chosen before.
             if (cb_调出仓库.Text.Trim() != "")
             {
-                _oLibFrom = (o_Lib)biz_Lib.Query_oByID(cb_调出仓库.SelectedValue.ToString()); 
+                _oLibFrom = biz_Lib.Query_oByID(cb_调出仓库.SelectedValue.ToString()); 
             }
         }
 
@@ -455,7 +455,7 @@ namespace Stock
             lb_ErrMsg.Text = "";
             if (cb_调入仓库.Text.Trim() != "")
             {
-                _oLibTo = (o_Lib)biz_Lib.Query_oByID(cb_调入仓库.SelectedValue.ToString()); 
+                _oLibTo = biz_Lib.Query_oByID(cb_调入仓库.SelectedValue.ToString()); 
             }
         }
     }

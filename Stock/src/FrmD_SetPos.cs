@@ -74,7 +74,7 @@ namespace Stock
                 System.Collections.IEnumerator myEnumerator = System.IO.Ports.SerialPort.GetPortNames().GetEnumerator();
                 while (myEnumerator.MoveNext())
                 {
-                    cb_钱箱端口.Items.Add(((object)myEnumerator.Current));
+                    cb_钱箱端口.Items.Add(myEnumerator.Current);
                 }
             }
             // Set after the list is filled; a stored port not currently present still shows as

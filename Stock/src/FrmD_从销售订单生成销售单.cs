@@ -92,7 +92,7 @@ namespace Stock
             {
                 str_cond = str_cond + GetString(29710) + global_Set.str_本机业务员ID + GetString(12554);
             }
-            os_Employee oLe = (os_Employee)biz_Employee.Query_osByCond(str_cond);
+            os_Employee oLe = biz_Employee.Query_osByCond(str_cond);
             //先初始化Menu
             Menu_业务员.Items.Clear();
             ToolStripMenuItem	Menu_All= new ToolStripMenuItem();
@@ -196,7 +196,7 @@ namespace Stock
             str_cond += GetString(29382);
             #endregion
             #region 查询结果放入DataGridView
-            DataSet ds = (DataSet)new db_Piao_Out_Order().SelectPiao_销售订单管理(str_cond);
+            DataSet ds = new db_Piao_Out_Order().SelectPiao_销售订单管理(str_cond);
 
             if (ds == null)
             { return; }
@@ -241,7 +241,7 @@ namespace Stock
             // The ID comes from a hidden column looked up by name. The order is then reloaded by
             // that ID, so the conversion works on the stored record rather than the grid row.
             ID = DataType.int_from_obj(r.Cells[GetString(19316)].Value.ToString());
-            oPiaoOrder = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(ID.ToString());
+            oPiaoOrder = biz_Piao_Out_Order.Query_oByID(ID.ToString());
             if (oPiaoOrder == null)
             {
                 MessageBox.Show(GetString(28416), GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -288,7 +288,7 @@ namespace Stock
         /// </summary>
         private static string GetString(int id)
         {
-            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
         #region Windows 窗体设计器生成的代码

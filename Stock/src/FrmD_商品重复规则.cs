@@ -171,12 +171,12 @@ namespace Stock
             // shows as the first item. These matches depend on the exact item texts.
             cb_重复检测.SelectedIndex = 0;
 
-            if ((string)global_Set.str_商品重复检测 == "以抛帐提示")
+            if (global_Set.str_商品重复检测 == "以抛帐提示")
             {
                 cb_重复检测.SelectedIndex = 1;
             }
 
-            if ((string)global_Set.str_商品重复检测 == "自动使用原辅料能自动填充商品")
+            if (global_Set.str_商品重复检测 == "自动使用原辅料能自动填充商品")
             {
                 cb_重复检测.SelectedIndex = 2;
             }
@@ -187,7 +187,7 @@ namespace Stock
             // The check runs only when the choice differs from the stored one.
             if (global_Set.str_商品重复检测 != cb_重复检测.Text)
             {
-                string _str = new db_Goods().check_切换商品重复规则的下拉框((string)cb_重复检测.Text);
+                string _str = new db_Goods().check_切换商品重复规则的下拉框(cb_重复检测.Text);
 
                 // A non-empty reply means the switch is rejected. The dialog stays open and the
                 // setting is left unchanged.

@@ -76,7 +76,7 @@ namespace Stock
                 str_objs += " and stockid=" + Frame.global_Set.LimitLibID.ToString();
             }
             str_objs += " order by Supplier_ID";
-            oPiao = (os_Piao_In_Order)biz_Piao_In_Order.Query_osByCond(str_objs);//获取入库订单
+            oPiao = biz_Piao_In_Order.Query_osByCond(str_objs);//获取入库订单
             // A null query result tells Refresh_Data to clear the grid and skip the totals.
             if (oPiao == null)
             {
@@ -121,7 +121,7 @@ namespace Stock
                 // the supplier in the Tag is used.
                 if (txt_供应商.Text.Trim() == "")
                 {
-                    oSupplier = (o_Supplier)biz_Supplier.Query_oByID(oPiao_in.供应商ID.ToString());
+                    oSupplier = biz_Supplier.Query_oByID(oPiao_in.供应商ID.ToString());
                 }
                 else
                 {
@@ -179,7 +179,7 @@ namespace Stock
             for (int i = ic; i > 0; i--)
             {
                 string str_PiaoID = dgv_已全部转化订单.SelectedRows[i - 1].Cells[订单票ID.Name].Value.ToString();
-                o_Piao_In_Order oPiao_InTemp = (o_Piao_In_Order)biz_Piao_In_Order.Query_oByID(str_PiaoID);
+                o_Piao_In_Order oPiao_InTemp = biz_Piao_In_Order.Query_oByID(str_PiaoID);
                 // Any failure below ends the whole loop; orders handled earlier in this loop stay
                 // reversed and removed from the grid.
                 if (oPiao_InTemp == null)

@@ -135,7 +135,7 @@ namespace Stock
             {
                 _str_where_序列号 += " and 仓库ID=" + global_Set.LimitLibID.ToString();
             }
-            o_NowLib_serial oNowLib_serial_tmp = (o_NowLib_serial)biz_NowLib_serial.Query_oByCond(_str_where_序列号);
+            o_NowLib_serial oNowLib_serial_tmp = biz_NowLib_serial.Query_oByCond(_str_where_序列号);
             if (oNowLib_serial_tmp == null)
             {
                 txt_序列号.SelectAll();
@@ -149,7 +149,7 @@ namespace Stock
             }
             o_NowLib oNowLib_tmp = biz_NowLib.Query_oByID(dgv_库存信息.CurrentRow.Cells["库存ID"].Value.ToString());
 
-            string strReturn = (string)add_一行商品_通过序列号(oNowLib_serial_tmp, oNowLib_tmp);
+            string strReturn = add_一行商品_通过序列号(oNowLib_serial_tmp, oNowLib_tmp);
             if (strReturn != "")
             {
                 txt_序列号.SelectAll();
@@ -181,7 +181,7 @@ namespace Stock
             {
                 _str_where_借鉴商战系列 += " and 仓库ID=" + global_Set.LimitLibID.ToString();
             }
-            o_NowLib_serial oNowLib_serial_tmp = (o_NowLib_serial)biz_NowLib_serial.Query_oByCond(_str_where_借鉴商战系列);
+            o_NowLib_serial oNowLib_serial_tmp = biz_NowLib_serial.Query_oByCond(_str_where_借鉴商战系列);
             if (oNowLib_serial_tmp == null)
             {
                 MessageBox.Show("序列号[" + txt_序列号.Text + "]不存在");

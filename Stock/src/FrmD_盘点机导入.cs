@@ -276,12 +276,12 @@ namespace Stock
         {
             o_Goods oGoods = null;
             o_PanJallabexDetail oPanJallabexDetail = null;
-            oGoods = biz_Goods.Query_oByCond(Get_条码条件(str_条码)) as o_Goods;
+            oGoods = biz_Goods.Query_oByCond(Get_条码条件(str_条码));
             if (oGoods == null)
             {
                 return "条码不存在于本系统中！";
             }
-            oPanJallabexDetail = biz_PanJallabexDetail.Query_oByCond(" 商品ID=" + oGoods.商品ID + " and 盘点批ID=" + _oCurrentPanJallabexPi.盘点批ID) as o_PanJallabexDetail;
+            oPanJallabexDetail = biz_PanJallabexDetail.Query_oByCond(" 商品ID=" + oGoods.商品ID + " and 盘点批ID=" + _oCurrentPanJallabexPi.盘点批ID);
             if (oPanJallabexDetail == null)
             {
                 return "";
@@ -302,7 +302,7 @@ namespace Stock
             // warehouse.
             if (oPanJallabexDetail.批号 == "")
             {
-                o_NowLib entity = biz_NowLib.Query_oByCond(" 商品ID=" + oGoods.商品ID + " and 仓库ID=" + _oCurrentPanJallabexPi.仓库ID) as o_NowLib;
+                o_NowLib entity = biz_NowLib.Query_oByCond(" 商品ID=" + oGoods.商品ID + " and 仓库ID=" + _oCurrentPanJallabexPi.仓库ID);
                 if (entity != null)
                 {
                     oPanJallabexDetail.批号 = entity.批号;

@@ -144,7 +144,7 @@ namespace Stock
         private void FrmD_选择商品匹配方式_Load(object sender, EventArgs e)
         {
             this.dgv_main.AutoGenerateColumns = false;
-            string str = (string) Frame.CommonX.LoadReg("AppSetup", "商品匹配方式", "商品匹配方式", "");
+            string str = Frame.CommonX.LoadReg("AppSetup", "商品匹配方式", "商品匹配方式", "");
             List<string> list = new List<string>();
             list.Add("材料名称+料件特征+采购批号");
             list.Add("材料名称+料件特征");

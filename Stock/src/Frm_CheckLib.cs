@@ -84,9 +84,9 @@ namespace Stock
             // discards any images already in the list. It also overrides the 8-bit depth set in
             // InitializeComponent.
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
-            temp = (Image)Common.CommonBiz.GetImageResource("盘点票16图");
+            temp = Common.CommonBiz.GetImageResource("盘点票16图");
             imageListMain.Images.Add("盘点票16图", temp);
-            temp = (Image)Common.CommonBiz.GetImageResource("盘点票Big图");
+            temp = Common.CommonBiz.GetImageResource("盘点票Big图");
             imageListMain.Images.Add("盘点票Big图", temp);
         }
 

@@ -126,7 +126,7 @@ namespace Stock
                 sql1 += " and 操作员ID=" + int_本人ID.ToString();
             sql1 += " ORDER BY 日期 DESC ";
 
-            ds = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).GetDataSet(sql1);
+            ds = Frame.Database.base_db.dbFunction.GetDataSet(sql1);
             // On an empty result the grid stays unbound and the list stays empty.
             if (ds == null)
                 return;

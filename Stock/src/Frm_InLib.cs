@@ -183,7 +183,7 @@ namespace Stock
             s = string.Concat(new object[] { s, " and 状态=", 0, " and 草稿=", 1, " " });
             s = s + " order by 日期 desc";
 
-            DataSet ds = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).GetDataSet("select * from 入库票" + s);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet("select * from 入库票" + s);
             if (ds == null) return;
             if (ds.Tables.Count < 1) return;
             if (ds.Tables[0].Rows.Count < 1) return;

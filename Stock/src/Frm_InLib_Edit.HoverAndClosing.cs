@@ -294,7 +294,7 @@ namespace Stock
 			okIndex = this.dgv_Main.RowCount - 1;
 			for (; okIndex >= 0; okIndex--)
 			{
-				oRow = (DataGridViewRow)(this.dgv_Main.Rows[okIndex]);
+				oRow = this.dgv_Main.Rows[okIndex];
 				if (oRow.IsNewRow)
 				{
 					continue;

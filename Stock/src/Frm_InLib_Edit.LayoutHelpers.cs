@@ -144,7 +144,7 @@ namespace Stock
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetToolStripItemName(System.Object e,System.Object o) { ((System.Windows.Forms.ToolStripItem)e).Name=((System.String)o); }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void SetToolStripItemSize(System.Object e,System.Drawing.Size o) { ((System.Windows.Forms.ToolStripItem)e).Size=((System.Drawing.Size)o); }
+      internal static void SetToolStripItemSize(System.Object e,System.Drawing.Size o) { ((System.Windows.Forms.ToolStripItem)e).Size=o; }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetToolStripItemText(System.Object e,System.Object o) { ((System.Windows.Forms.ToolStripItem)e).Text=((System.String)o); }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

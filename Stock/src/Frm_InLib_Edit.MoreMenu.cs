@@ -82,7 +82,7 @@ namespace Stock
 
                 // This works only because index_下 is index_上 + 1. For rows 2 and 3, row 3 is
                 // removed and inserted at 2, and the old row 2 shifts down to 3.
-                DataGridViewRow two_row = (DataGridViewRow)this.dgv_Main.Rows[index_下];
+                DataGridViewRow two_row = this.dgv_Main.Rows[index_下];
                 this.dgv_Main.Rows.RemoveAt(index_下);
                 this.dgv_Main.Rows.Insert(index_上, two_row);
                 // The saved values are written back by position, so each position keeps its

@@ -271,9 +271,9 @@ namespace Stock
                     strtmp = new string[5];
                     strtmp[0] = strResult;
                     strtmp[1] = str_行号;
-                    strtmp[2] = (String)"\n";
+                    strtmp[2] = "\n";
                     strtmp[3] = gds.品名;
-                    strtmp[4] = (String)" 没有 ";
+                    strtmp[4] = " 没有 ";
                     strResult = string.Concat(strtmp);
                 }
 
@@ -362,7 +362,7 @@ namespace Stock
             {
                 return true;
             }
-            if ((String)dgvr.Cells[columnName].Value.ToString().Trim() == "")
+            if (dgvr.Cells[columnName].Value.ToString().Trim() == "")
             {
                 return true;
             }
@@ -381,7 +381,7 @@ namespace Stock
             // checked.
             for (dgvRowCells = dgv_Main.Rows.Count - 1; dgvRowCells >= 0; dgvRowCells-- )
             {
-                dgvr = (DataGridViewRow)dgv_Main.Rows[dgvRowCells];
+                dgvr = dgv_Main.Rows[dgvRowCells];
 
                 if (dgvr.IsNewRow)
                 {

@@ -102,7 +102,7 @@ namespace Stock
 		private void Show_图片()
 		{
 			// The picture window is created once and reused. Later calls only update it.
-			if ((object)_FrmD_商品图片 == null)
+			if (_FrmD_商品图片 == null)
 			{
 				_FrmD_商品图片 = new FrmD_商品图片();
 				_FrmD_商品图片._groupName = this.FindForm().GetType().FullName;
@@ -118,7 +118,7 @@ namespace Stock
 		{
 			// Only a picture window that already exists is refreshed. Moving between cells never
 			// creates one.
-			if ((object)_FrmD_商品图片 != null && _FrmD_商品图片.Visible)
+			if (_FrmD_商品图片 != null && _FrmD_商品图片.Visible)
 			{
 				Show_图片();
 			}

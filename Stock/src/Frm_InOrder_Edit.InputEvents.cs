@@ -172,7 +172,7 @@ namespace Stock
             if (dgv_Main.CurrentCell == null)
                 return;
 
-            string columnName = (string)dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
+            string columnName = dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
             // Only quantity, price and sum are filtered; other columns take any key.
             switch (columnName)
             {

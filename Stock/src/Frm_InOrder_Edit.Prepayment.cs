@@ -37,7 +37,7 @@ namespace Stock
 				MessageBox.Show("供应商付款锁定失败;");
 				return;
 			}
-			var _Frm = new Finance.FrmD_公共付款对话框(Parameters.enumFinanceRec.供应商_预付, _o_供应商, (Parameters.o_Customer)null, 0);
+			var _Frm = new Finance.FrmD_公共付款对话框(Parameters.enumFinanceRec.供应商_预付, _o_供应商, null, 0);
 			_Frm._日期 = DateTime.Now.Date;
 
 			try

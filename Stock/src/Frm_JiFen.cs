@@ -665,7 +665,7 @@ namespace Stock
             // The customer is re-read from storage each time, so the balance reflects changes
             // saved by the adjust or redeem dialogs. If the lookup returns null, every field and
             // the grid keep their old contents.
-            o_Customer o_Cu = (o_Customer)Parameters.biz_Customer.Query_oByID(_strCustomerID);
+            o_Customer o_Cu = Parameters.biz_Customer.Query_oByID(_strCustomerID);
             if (o_Cu != null)
             {
                 txt_顾客名称.Text = o_Cu.顾客名称.ToString();
@@ -675,7 +675,7 @@ namespace Stock
                 txt_联系电话.Text = o_Cu.联系电话.ToString();
 
                 int oTyepID = o_Cu.顾客类型ID;
-                o_CustomerType oType = (o_CustomerType)Parameters.biz_CustomerType.Query_oByID(oTyepID.ToString());
+                o_CustomerType oType = Parameters.biz_CustomerType.Query_oByID(oTyepID.ToString());
 
                 cb_顾客类型.Text = (oType != null) ? oType.类型名称 : "";
                 txt_所属区域.Text = o_Cu.所属区域.ToString();
@@ -768,7 +768,7 @@ namespace Stock
             o_Customer o_Cu = null;
             if (_strCustomerID != "")
             {
-                o_Cu = (o_Customer)Parameters.biz_Customer.Query_oByID(_strCustomerID);
+                o_Cu = Parameters.biz_Customer.Query_oByID(_strCustomerID);
             }
             else
             {
@@ -799,7 +799,7 @@ namespace Stock
             o_Customer o_Cu = null;
             if (_strCustomerID != "")
             {
-                o_Cu = (o_Customer)biz_Customer.Query_oByID(_strCustomerID);
+                o_Cu = biz_Customer.Query_oByID(_strCustomerID);
             }
             else
             {

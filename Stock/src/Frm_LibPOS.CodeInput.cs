@@ -186,7 +186,7 @@ namespace Stock
                 return;
             }
             // A customer is needed first, since item prices depend on the customer's price level.
-            if ((object)_oCustomer == null)
+            if (_oCustomer == null)
             {
                 MessageBox.Show("请先选择客户！");
                 return;
@@ -226,7 +226,7 @@ namespace Stock
                 // passed.
                 intGoodID = Convert.ToInt32(dgvRow.Cells["商品ID"].Value);
                 oGoods = Parameters.biz_Goods.Query_oByID(intGoodID.ToString());
-                if ((object)oGoods == null)
+                if (oGoods == null)
                 {
                     str_提示 = string.Concat("指定商品ID：", intGoodID);
                     return str_提示;

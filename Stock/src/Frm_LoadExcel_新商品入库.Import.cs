@@ -76,7 +76,7 @@ namespace Stock
                     // Every row gets the same name, ID and code, overwriting any category already
                     // there.
                     this.dgv_Main[分类.Name, i].Value = oGoodsType.名称;
-                    this.dgv_Main[分类ID.Name, i].Value = (object)oGoodsType.分类ID;
+                    this.dgv_Main[分类ID.Name, i].Value = oGoodsType.分类ID;
                     this.dgv_Main[分类编号.Name, i].Value = oGoodsType.分类编号;
                 }
             }

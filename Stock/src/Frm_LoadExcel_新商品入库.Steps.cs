@@ -152,7 +152,7 @@ namespace Stock
             // duplicate name gives null, so an ambiguous name leaves the row unassigned.
             if (list.Count == 1)
             {
-                return (Parameters.o_GoodsType)list.ToArray()[0];
+                return list.ToArray()[0];
             }
 
 

@@ -158,7 +158,7 @@ namespace Stock
 
 			if (amd_Method.ShowDialog() == DialogResult.OK)
 			{
-				txt_匹配方式.Text = (string)Frame.CommonX.LoadReg("AppSetup", "商品匹配方式", "商品匹配方式", "");
+				txt_匹配方式.Text = Frame.CommonX.LoadReg("AppSetup", "商品匹配方式", "商品匹配方式", "");
 			}
 		}
 
@@ -167,7 +167,7 @@ namespace Stock
 		{
 			this.dgv_Main.Rows.Clear();
 
-			this._str_匹配方式s = ((string)this.txt_匹配方式.Text);
+			this._str_匹配方式s = this.txt_匹配方式.Text;
 
 			if (this._str_匹配方式s == "")
 			{

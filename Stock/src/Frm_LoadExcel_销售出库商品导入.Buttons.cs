@@ -118,7 +118,7 @@ namespace Stock
             FrmD_选择商品匹配方式 frmD_选择商品匹配方式 = new FrmD_选择商品匹配方式();
             if (frmD_选择商品匹配方式.ShowDialog() != DialogResult.Cancel)
             {
-                txt_匹配方式.Text = (string)Frame.CommonX.LoadReg("AppSetup", "商品匹配方式", "商品匹配方式", "");
+                txt_匹配方式.Text = Frame.CommonX.LoadReg("AppSetup", "商品匹配方式", "商品匹配方式", "");
             }
         }
 

@@ -97,7 +97,7 @@ namespace Stock
                         //给datagirdview添加一行
                         dgv_Main.Rows.Add();
                         // The row just added is always the last one in the grid.
-                        DataGridViewRow dr = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 1];
+                        DataGridViewRow dr = dgv_Main.Rows[dgv_Main.Rows.Count - 1];
 
                         // A null result, a null array and an empty array all count as not found.
                         if (os_obj == null || os_obj.objs == null || os_obj.objs.Length <= 0)

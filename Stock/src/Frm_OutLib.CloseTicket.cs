@@ -39,7 +39,7 @@ namespace Stock
             }
             #endregion
 
-            _oPiaoOut = (o_Piao_Out)return_销售票(int_销售票ID.ToString());
+            _oPiaoOut = return_销售票(int_销售票ID.ToString());
 
             #region 如果没有找到票,则刷新列表
             if (_oPiaoOut == null)
@@ -193,7 +193,7 @@ namespace Stock
                 }
                 else
                 {
-                    _oPiaoOut = (o_Piao_Out)return_销售票(_FrmOutLibEdit._state_PiaoOut.PiaoID.ToString());
+                    _oPiaoOut = return_销售票(_FrmOutLibEdit._state_PiaoOut.PiaoID.ToString());
                 }
             }
             #endregion

@@ -142,7 +142,7 @@ namespace Stock
             int_下行序号 = Convert.ToInt32(dgv_Main.Rows[index_下].Cells["序号"].Value);
 
             //行整体交换
-            dgvr = (DataGridViewRow)dgv_Main.Rows[index_下];
+            dgvr = dgv_Main.Rows[index_下];
             // The lower row is removed before it is inserted, because a DataGridView row that
             // still belongs to the grid cannot be inserted again. Inserting it at index_上 pushes
             // the old upper row down to index_下.

@@ -188,7 +188,7 @@ namespace Stock
             {
                 string Err;
                 // The 已审核 flag is passed on so the loader can lock the form after loading.
-                Err = this.do_加载_下_加载销售票和顾客_回写全局变量((int)this._state_PiaoOut.PiaoID, this._state_PiaoOut.State == Enum_State.已审核);
+                Err = this.do_加载_下_加载销售票和顾客_回写全局变量(this._state_PiaoOut.PiaoID, this._state_PiaoOut.State == Enum_State.已审核);
                 if (Err != "")
                 {
                     // On a load error the form stays open. The flag is set, the error is logged

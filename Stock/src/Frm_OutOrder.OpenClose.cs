@@ -22,7 +22,7 @@ namespace Stock
             // 未设置 is rejected before any field is touched.
             if (state_窗口票状态 == State_窗口票状态.未设置)
             {
-                MessageBox.Show((string)GetString(6876));
+                MessageBox.Show(GetString(6876));
                 return;
             }
 
@@ -42,7 +42,7 @@ namespace Stock
                 if (state_窗口票状态 == State_窗口票状态.修改
                     && Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售出库, _oPiaoOut.销售票ID) == false)
                 {
-                    MessageBox.Show((string)GetString(4798));
+                    MessageBox.Show(GetString(4798));
                     return;
                 }
             }
@@ -78,7 +78,7 @@ namespace Stock
             // A form must be non-top-level before it can be added to a panel's Controls. WinForms
             // rejects a top-level form there.
             _FrmOutLibEdit.TopLevel = false;
-            _FrmOutLibEdit._strOutLibType = (string)GetString(11102);
+            _FrmOutLibEdit._strOutLibType = GetString(11102);
             // The sales editor hides no parent of its own when it closes, so its closing is what
             // hides the panel and hands control back to Close_出库单.
             _FrmOutLibEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
@@ -125,7 +125,7 @@ namespace Stock
             // A failed release only shows a message; closing carries on.
             if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售订单))
             {
-                MessageBox.Show((string)GetString(4822));
+                MessageBox.Show(GetString(4822));
             }
             #endregion
 
@@ -151,21 +151,21 @@ namespace Stock
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
-            else if (_oPiaoOutOrder.状态 == (string)GetString(5964))
+            else if (_oPiaoOutOrder.状态 == GetString(5964))
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 System.Windows.Forms.Cursor.Position = _ClosePoint;
                 return;
             }
-            else if (_oPiaoOutOrder.状态 == (string)GetString(1788)
+            else if (_oPiaoOutOrder.状态 == GetString(1788)
                 && _state_窗口票状态 == State_窗口票状态.新增)
             {
                 refresh_List已审核();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
-            else if (_oPiaoOutOrder.状态 == (string)GetString(1788)
+            else if (_oPiaoOutOrder.状态 == GetString(1788)
                 && _state_窗口票状态 != State_窗口票状态.只读)
             {
                 refresh_List草稿();
@@ -189,7 +189,7 @@ namespace Stock
         {
             if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售出库))
             {
-                MessageBox.Show((string)GetString(4822));
+                MessageBox.Show(GetString(4822));
             }
 
             if (_FrmOutLibEdit != null)
@@ -228,11 +228,11 @@ namespace Stock
             {
                 if (tab_订单.SelectedTab == tab_已审核)
                 {
-                    PiaoOut_ID = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells[(string)GetString(19316)].Value.ToString());
+                    PiaoOut_ID = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells[GetString(19316)].Value.ToString());
                 }
                 else if (tab_订单.SelectedTab == tab_完成)
                 {
-                    PiaoOut_ID = Convert.ToInt32(dgv_订单完成.SelectedRows[0].Cells[(string)GetString(23014)].Value.ToString());
+                    PiaoOut_ID = Convert.ToInt32(dgv_订单完成.SelectedRows[0].Cells[GetString(23014)].Value.ToString());
                 }
             }
 
@@ -297,15 +297,15 @@ namespace Stock
             #endregion
 
             #region 2.过滤参数
-            string str_state = (string)GetString(29248);
+            string str_state = GetString(29248);
 
             // The user filter is appended only when a user ID is set and filtering by user is on:
             // an operator without the right to see every department's slips sees only his own.
             int int_本人ID = 本人单据.过滤操作员ID();
             if (int_本人ID != 0)
-                str_state = str_state + (string)GetString(82) + int_本人ID.ToString();
+                str_state = str_state + GetString(82) + int_本人ID.ToString();
 
-            str_state += (string)GetString(29270);
+            str_state += GetString(29270);
             #endregion
 
             #region 3.读取数据

@@ -138,7 +138,7 @@ namespace Stock
             // cases.
             if (this._oCustomer.默认业务员ID != 0)
             {
-                this.cb_业务员.SelectedValue = (object)this._oCustomer.默认业务员ID;
+                this.cb_业务员.SelectedValue = this._oCustomer.默认业务员ID;
             }
             this.cb_业务员.Focus();
         }
@@ -193,10 +193,10 @@ namespace Stock
                     dec_折扣 = 1;
                 }
 
-                row.Cells[折扣.Name].Value = (object)dec_折扣;
-                row.Cells[售价.Name].Value = (object)dec_新价格;
+                row.Cells[折扣.Name].Value = dec_折扣;
+                row.Cells[售价.Name].Value = dec_新价格;
                 // Math.Round defaults to banker's rounding, so 2.345 becomes 2.34.
-                row.Cells[金额.Name].Value = (object)Math.Round(dec_数量 * dec_新价格, 2);
+                row.Cells[金额.Name].Value = Math.Round(dec_数量 * dec_新价格, 2);
             }
             return true;
         }

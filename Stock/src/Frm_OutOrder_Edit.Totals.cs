@@ -229,7 +229,7 @@ namespace Stock
                 return;
             }
 
-            Finance.FrmD_公共付款对话框 _oFrmD_公共付款对话框 = new Finance.FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_预收, (Parameters.o_Supplier)null, _oNowCustomer, 0);
+            Finance.FrmD_公共付款对话框 _oFrmD_公共付款对话框 = new Finance.FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_预收, null, _oNowCustomer, 0);
             _oFrmD_公共付款对话框._日期 = Parameters.Biz_Common.CurrentDate().Date;
             try
             {

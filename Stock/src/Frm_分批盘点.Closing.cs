@@ -89,7 +89,7 @@ namespace Stock
                 return;
             }
 
-            string eMember = (string)(dgv_Main.Columns[e.ColumnIndex].Name);
+            string eMember = dgv_Main.Columns[e.ColumnIndex].Name;
 
             // Only edits to the counted quantity recalculate the difference, so writes to any
             // other column do not trigger it.

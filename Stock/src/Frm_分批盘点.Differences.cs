@@ -60,7 +60,7 @@ namespace Stock
                 // DrawString throws.
                 if (solidBrush != null)
                 {
-                    ((IDisposable)(solidBrush)).Dispose();
+                    solidBrush.Dispose();
                 }
             }
         }

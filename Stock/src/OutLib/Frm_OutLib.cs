@@ -31,7 +31,7 @@ namespace Stock.OutLib
         public Frm_OutLib()
         {
             InitializeComponent();
-            str_样式 = ((String)("图标"));
+            str_样式 = "图标";
             // With validation disabled, moving focus between controls does not raise Validating
             // events.
             this.AutoValidate = AutoValidate.Disable;
@@ -64,7 +64,7 @@ namespace Stock.OutLib
             // Every function name other than 新票 gets the return caption, including the
             // constructor's default 销售开单.
             lb_Caption.Text = FunctionName.Trim() == ("新票") ? ("新销售开单") : ("新销售退货");
-            str_样式 = ((String)(CommonX.LoadReg("详细信息", "大图标", "样式", str_样式)));
+            str_样式 = CommonX.LoadReg("详细信息", "大图标", "样式", str_样式);
 
             显示隐藏控件_样式();
 

@@ -469,7 +469,7 @@ namespace Stock.OutLib
                     frm.btn_回收站.Image = Common.CommonBiz.GetImageResource("u2143.png");
                     frm.btn_回收站.Tooltip = "回收站(有商品)";
                 }
-                _lst_回收项.Add((DataGridViewRow)frm.dgv_Main.Rows[index]);
+                _lst_回收项.Add(frm.dgv_Main.Rows[index]);
             }
 
             // Loaded ledger IDs are queued as strings and deleted only when the sale is saved.
@@ -819,7 +819,7 @@ namespace Stock.OutLib
             do_数据关联运算(rowData);
 
             #region 刷新信息到界面中
-            do_把数据显示到界面((DataGridViewRow)frm.dgv_Main.Rows[rowIndex], rowData, rowIndex, enum_添加商品_特定功能.无);
+            do_把数据显示到界面(frm.dgv_Main.Rows[rowIndex], rowData, rowIndex, enum_添加商品_特定功能.无);
             #endregion
 
             return "";
@@ -839,7 +839,7 @@ namespace Stock.OutLib
         public void do_关联计算并刷新界面(Row_Data rowData,int rowIndex)
         {
              do_数据关联运算(rowData);
-             do_把数据显示到界面((DataGridViewRow)frm.dgv_Main.Rows[rowIndex], rowData, rowIndex, enum_添加商品_特定功能.无);
+             do_把数据显示到界面(frm.dgv_Main.Rows[rowIndex], rowData, rowIndex, enum_添加商品_特定功能.无);
         }
         #endregion
         #region -- 私有函数 --
@@ -871,7 +871,7 @@ namespace Stock.OutLib
             rowData.oNowLib.批号 = oNowLib.批号;
             rowData.oNowLib.有效期 = oNowLib.有效期;
             rowData.oNowLib.进价 = oNowLib.进价;
-            rowData.oNowLib.仓库 = (string)frm.get_仓库名称byID(oNowLib.仓库ID);
+            rowData.oNowLib.仓库 = frm.get_仓库名称byID(oNowLib.仓库ID);
             rowData.oZhang信息.帐供应商ID = oNowLib.供应商ID;
             rowData.str_商品分类 = new Parameters.db_GoodsType().return_商品的分类名称(oGoods.商品ID);
 

@@ -301,7 +301,7 @@ namespace Stock.OutLib
                 //销售票ID总是存在
                 int int_ID = o.销售票ID;
                 // A 已保存 ticket is expected to carry the ID set when it was inserted.
-                o_Piao_Out o_数据库 = (o_Piao_Out)Parameters.biz_Piao_Out.Query_PiaoByID(int_ID.ToString());
+                o_Piao_Out o_数据库 = Parameters.biz_Piao_Out.Query_PiaoByID(int_ID.ToString());
                 if (o_数据库 == null)
                 {
                     throw new Exception("");
@@ -340,7 +340,7 @@ namespace Stock.OutLib
             if (is_已审核)
             {
                 //单据头
-                Parameters.o_Piao_Out o1 = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
+                Parameters.o_Piao_Out o1 = Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
 
                 if (o1 == null)
                 {
@@ -357,7 +357,7 @@ namespace Stock.OutLib
             else
             {
                 //单据头
-                frm._o数据层.oPiao = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
+                frm._o数据层.oPiao = Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
 
                 if (frm._o数据层.oPiao == null)
                 {
@@ -375,49 +375,49 @@ namespace Stock.OutLib
         public void do_从界面读数据_对数据层的Piao赋值(Frm_OutLib_EditX frm)
         {
             //赋值回顾客ID
-            ((o_Piao_Out)frm._o数据层.oPiao).顾客ID = ((o_Customer)frm._o数据层.oCustomer).顾客ID;
+            frm._o数据层.oPiao.顾客ID = frm._o数据层.oCustomer.顾客ID;
 
-            ((o_Piao_Out)frm._o数据层.oPiao).业务员 = frm.cb_业务员.Text;
+            frm._o数据层.oPiao.业务员 = frm.cb_业务员.Text;
 
-            ((o_Piao_Out)frm._o数据层.oPiao).单据号 = frm.txt_单据号.Text;
+            frm._o数据层.oPiao.单据号 = frm.txt_单据号.Text;
 
 
-            ((o_Piao_Out)frm._o数据层.oPiao).日期 = frm.dtp_日期.Value.Date;
-            ((o_Piao_Out)frm._o数据层.oPiao).时间 = System.DateTime.Now;
-            ((o_Piao_Out)frm._o数据层.oPiao).备注 = frm.cb_备注.Text;
-            ((o_Piao_Out)frm._o数据层.oPiao).操作员 = global_Set.sNowOperatorName;
+            frm._o数据层.oPiao.日期 = frm.dtp_日期.Value.Date;
+            frm._o数据层.oPiao.时间 = System.DateTime.Now;
+            frm._o数据层.oPiao.备注 = frm.cb_备注.Text;
+            frm._o数据层.oPiao.操作员 = global_Set.sNowOperatorName;
 
             //界面的行数包含新行
-            ((o_Piao_Out)frm._o数据层.oPiao).品种数 = frm.dgv_Main.Rows.Count - 1;
+            frm._o数据层.oPiao.品种数 = frm.dgv_Main.Rows.Count - 1;
 
-            ((o_Piao_Out)frm._o数据层.oPiao).销售金额 = CommFun.To_四舍五入(CommFun.GetSumFrom_Dgv(frm.dgv_Main, "列销售小计", ""), 2);
-            ((o_Piao_Out)frm._o数据层.oPiao).成本金额 = CommFun.To_四舍五入(CommFun.GetSumFrom_Dgv(frm.dgv_Main, "列成本小计", ""), 2);
-            ((o_Piao_Out)frm._o数据层.oPiao).利润 = CommFun.To_四舍五入(((o_Piao_Out)frm._o数据层.oPiao).销售金额 - ((o_Piao_Out)frm._o数据层.oPiao).成本金额, 2);
+            frm._o数据层.oPiao.销售金额 = CommFun.To_四舍五入(CommFun.GetSumFrom_Dgv(frm.dgv_Main, "列销售小计", ""), 2);
+            frm._o数据层.oPiao.成本金额 = CommFun.To_四舍五入(CommFun.GetSumFrom_Dgv(frm.dgv_Main, "列成本小计", ""), 2);
+            frm._o数据层.oPiao.利润 = CommFun.To_四舍五入(frm._o数据层.oPiao.销售金额 - frm._o数据层.oPiao.成本金额, 2);
 
             //强制仓库ID
             if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式 == true)
             {
                 //限定只能选择指定仓库
-                ((o_Piao_Out)frm._o数据层.oPiao).强制仓库ID = global_Set.LimitLibID;
+                frm._o数据层.oPiao.强制仓库ID = global_Set.LimitLibID;
             }
 
             // Only the warehouse field for the current mode is written. The other one keeps its
             // loaded value.
             if (frm._type_销售方式 == "退货")
             {
-                ((o_Piao_Out)frm._o数据层.oPiao).退入仓库ID = DataType.int_from_obj(frm.cb_仓库.SelectedValue);
+                frm._o数据层.oPiao.退入仓库ID = DataType.int_from_obj(frm.cb_仓库.SelectedValue);
             }
 
             if (frm._type_销售方式 == "销售")
             {
-                ((o_Piao_Out)frm._o数据层.oPiao).仓库ID = DataType.int_from_obj(frm.cb_仓库.SelectedValue);
+                frm._o数据层.oPiao.仓库ID = DataType.int_from_obj(frm.cb_仓库.SelectedValue);
             }
 
             //新票才设置销售方式和票状态
-            if (((o_Piao_Out)frm._o数据层.oPiao).销售票ID == 0)
+            if (frm._o数据层.oPiao.销售票ID == 0)
             {
-                ((o_Piao_Out)frm._o数据层.oPiao).销售方式 = frm._type_销售方式;
-                ((o_Piao_Out)frm._o数据层.oPiao).票状态 = "正常";
+                frm._o数据层.oPiao.销售方式 = frm._type_销售方式;
+                frm._o数据层.oPiao.票状态 = "正常";
             }
         }
 

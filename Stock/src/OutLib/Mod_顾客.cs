@@ -55,7 +55,7 @@ namespace Stock.OutLib
             // cleared.
             if (piaoID == "新建")
             {
-                frm._o数据层.oCustomer = (o_Customer)biz_Customer.GetDefaultCustomer();
+                frm._o数据层.oCustomer = biz_Customer.GetDefaultCustomer();
 
                 if (frm._o数据层.oCustomer == null)//没有默认客户时使用空客户
                 {
@@ -68,7 +68,7 @@ namespace Stock.OutLib
                     frm._o数据层.oCustomerType = null;
                     if (frm._o数据层.oCustomer.顾客类型ID > 0)
                     {
-                        frm._o数据层.oCustomerType = (o_CustomerType)ComRefresh_小资料仓库.Get_顾客类型(frm._o数据层.oCustomer.顾客类型ID);
+                        frm._o数据层.oCustomerType = ComRefresh_小资料仓库.Get_顾客类型(frm._o数据层.oCustomer.顾客类型ID);
                     }
 
                     frm.txt_顾客.Text = frm._o数据层.oCustomer.顾客名称 + Get_顾客_折扣(frm._o数据层.oCustomer, frm._o数据层.oCustomerType);
@@ -110,7 +110,7 @@ namespace Stock.OutLib
             //读取客户资料，写入客户放在内存中，保证能及时更新
             if (int顾客ID > 0)
             {
-                frm._o数据层.oCustomer = (o_Customer)biz_Customer.Query_oByID(int顾客ID.ToString());
+                frm._o数据层.oCustomer = biz_Customer.Query_oByID(int顾客ID.ToString());
             }
 
             // Fall back to the default customer when the ticket has no customer or the lookup
@@ -118,7 +118,7 @@ namespace Stock.OutLib
             // never null afterwards.
             if (int顾客ID <= 0 || frm._o数据层.oCustomer == null)
             {
-                o_Customer oDefault = (o_Customer)biz_Customer.GetDefaultCustomer();
+                o_Customer oDefault = biz_Customer.GetDefaultCustomer();
                 if (oDefault == null)
                     frm._o数据层.oCustomer = new o_Customer();
                 else
@@ -129,7 +129,7 @@ namespace Stock.OutLib
             frm._o数据层.oCustomerType = null;
             if (frm._o数据层.oCustomer.顾客类型ID > 0)
             {
-                frm._o数据层.oCustomerType = (o_CustomerType)ComRefresh_小资料仓库.Get_顾客类型(frm._o数据层.oCustomer.顾客类型ID);
+                frm._o数据层.oCustomerType = ComRefresh_小资料仓库.Get_顾客类型(frm._o数据层.oCustomer.顾客类型ID);
             }
         }
 
@@ -159,7 +159,7 @@ namespace Stock.OutLib
             frm._o数据层.oCustomerType = null;
             if (frm._o数据层.oCustomer.顾客类型ID > 0)
             {
-                frm._o数据层.oCustomerType = (o_CustomerType)Common.ComRefresh_小资料仓库.Get_顾客类型(frm._o数据层.oCustomer.顾客类型ID);
+                frm._o数据层.oCustomerType = Common.ComRefresh_小资料仓库.Get_顾客类型(frm._o数据层.oCustomer.顾客类型ID);
             }
 
             //设置textbox内容
