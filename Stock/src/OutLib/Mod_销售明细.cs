@@ -1014,9 +1014,7 @@ namespace Stock.OutLib
 
             if (rowData == null) return 0;
 
-            decimal dec_卖价 = Parameters.ShangPin.售价.Compute_销售价格(rowData.oGoods, frm._o数据层.oCustomer);
-
-            return dec_卖价;
+            return Parameters.ShangPin.售价.Compute_销售价格(rowData.oGoods, frm._o数据层.oCustomer);
         }
         public void do_计算卖价_by折扣(int rowIndex, Row_Data rowData)
         {
