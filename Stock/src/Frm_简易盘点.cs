@@ -21,14 +21,14 @@ namespace Stock
         {
             InitializeComponent();
             _oPanJallabexID = "";
-            _WindowState = Res.data(2762);
+            _WindowState = Res.GetString(2762);
         }
 
         // 窗体加载
         private void Frm_简易盘点_Load(object sender, EventArgs e)
         {
             //单据审核权限
-            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(Res.data(5938), Res.data(11222));
+            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(Res.GetString(5938), Res.GetString(11222));
             //
             cb_商品停用.SelectedIndex = 0;
             tree_Goods.Refresh_Tree(); //刷新树
@@ -44,10 +44,10 @@ namespace Stock
             if (tab_Libs.SelectedTab == null)
             {
                 panel_Top.Enabled = true;
-                MessageBox.Show(Res.data(16438));
+                MessageBox.Show(Res.GetString(16438));
                 return;
             }
-            _oCurrentLib = biz_Lib.Query_oByCond(Res.data(16418) + tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentLib = biz_Lib.Query_oByCond(Res.GetString(16418) + tab_Libs.SelectedTab.Tag.ToString());
             // 设置当前盘点批
             _oCurrentPanJallabexPi = set_当前盘点批(_oCurrentPanJallabex.盘点ID, _oCurrentLib.仓库ID);
             // Import is hidden whenever stock is split by supplier or by batch number.
@@ -68,13 +68,13 @@ namespace Stock
                 return;
             }
             //管理员才能拷贝
-            if (Frame.global_Set.sNowOperatorName == Res.data(11276))
+            if (Frame.global_Set.sNowOperatorName == Res.GetString(11276))
             {
-                dgv_Main.Columns.Remove(Res.data(16142));
-                dgv_Main.Columns.Remove(Res.data(16156));
-                dgv_Main.Columns.Remove(Res.data(16170));
+                dgv_Main.Columns.Remove(Res.GetString(16142));
+                dgv_Main.Columns.Remove(Res.GetString(16156));
+                dgv_Main.Columns.Remove(Res.GetString(16170));
             }
-            dgv_Main.Columns[Res.data(16184)].Visible = Frame.global_Set.Is_启用库存区分供应商;
+            dgv_Main.Columns[Res.GetString(16184)].Visible = Frame.global_Set.Is_启用库存区分供应商;
             Refresh_盘点商品列表();
 
             //根据状态选择合适的控件
@@ -86,11 +86,11 @@ namespace Stock
             if (_oCurrentPanJallabex == null) return;
             if (_oCurrentPanJallabex.区分供应商 == 0)
             {
-                dgv_Main.Columns[Res.data(16184)].Visible = false;
+                dgv_Main.Columns[Res.GetString(16184)].Visible = false;
             }
             if (_oCurrentPanJallabex.区分批号 == 0)
             {
-                dgv_Main.Columns[Res.data(5846)].Visible = false;
+                dgv_Main.Columns[Res.GetString(5846)].Visible = false;
             }
         }
         
@@ -101,18 +101,18 @@ namespace Stock
             int iID_盘点 = 0;
             // With the constructor's default state, a new count is created. The other branch opens
             // the count named by _oPanJallabexID.
-            if (_WindowState == Res.data(2762))
+            if (_WindowState == Res.GetString(2762))
             {
                 oPanJallabex = new o_PanJallabex();
                 oPanJallabex.开始日期 = DateTime.Now; // 刷新盘点时间
                 oPanJallabex.盘点结束 = 0;
                 // 盘点单位_面向库存 is kept in 备注, where Frm_CheckLib looks for the simple-count mark.
-                oPanJallabex.备注 = Res.data(4778);
+                oPanJallabex.备注 = Res.GetString(4778);
                 oPanJallabex.区分供应商 = _区分供应商;
                 oPanJallabex.区分批号 = _区分批号;
                 if (biz_PanJallabex.Add(oPanJallabex, ref iID_盘点) == false)
                 {
-                    MessageBox.Show(Res.data(16468), Res.data(16488), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Res.GetString(16468), Res.GetString(16488), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return null;
                 }
                 // The new ID must be stored before locking, because the lock is keyed on it.
@@ -121,16 +121,16 @@ namespace Stock
                 //检查锁定
                 if (Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.简易盘点, oPanJallabex.盘点ID) == false)
                 {
-                    MessageBox.Show(Res.data(16496));
+                    MessageBox.Show(Res.GetString(16496));
                     return null;
                 }
             }
-            else if (_WindowState == Res.data(2692))
+            else if (_WindowState == Res.GetString(2692))
             {
                 oPanJallabex = biz_PanJallabex.Query_oByID(_oPanJallabexID);
                 if (oPanJallabex == null)
                 {
-                    MessageBox.Show(Res.data(16520), Res.data(16488), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Res.GetString(16520), Res.GetString(16488), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return null;
                 }
             }
@@ -142,11 +142,11 @@ namespace Stock
         private o_PanJallabexPi set_当前盘点批(int ID_盘点, int ID_仓库)
         {
             o_PanJallabexPi oPanJallabexPi = null;
-            string strWhere = Res.data(16540)
+            string strWhere = Res.GetString(16540)
                         + ID_盘点.ToString()        //当前ID
-                        + Res.data(16554)
+                        + Res.GetString(16554)
                         + ID_仓库.ToString()
-                        + Res.data(16578);
+                        + Res.GetString(16578);
             oPanJallabexPi = biz_PanJallabexPi.Query_oByCond(strWhere);
             // An existing batch for this count and warehouse is reused, so reopening a tab never
             // adds a second one.
@@ -159,12 +159,12 @@ namespace Stock
             oPanJallabexPi = new o_PanJallabexPi();
             oPanJallabexPi.仓库ID = ID_仓库;
             oPanJallabexPi.盘点ID = ID_盘点;
-            oPanJallabexPi.盘点单位_面向库存 = Res.data(4778);
+            oPanJallabexPi.盘点单位_面向库存 = Res.GetString(4778);
             oPanJallabexPi.操作员 = Frame.global_Set.sNowOperatorName;
             string strResult = Parameters.KuCun.盘点.New_简易盘点批(oPanJallabexPi, _区分供应商, _区分批号, true);
             if (strResult != "")
             {
-                MessageBox.Show(Res.data(16610) + strResult);
+                MessageBox.Show(Res.GetString(16610) + strResult);
                 return null;
             }
             _oCurrentPanJallabexPi = oPanJallabexPi;
@@ -184,12 +184,12 @@ namespace Stock
             Image img;
             tab_Libs.Tabs.Clear();
             dgv_Main.AllowUserToAddRows = false;
-            strWhere = Res.data(16634);
+            strWhere = Res.GetString(16634);
             if (Frame.global_Set.LimitLibID > 0)
             {
-                strWhere = strWhere + Res.data(16554) + Frame.global_Set.LimitLibID.ToString();
+                strWhere = strWhere + Res.GetString(16554) + Frame.global_Set.LimitLibID.ToString();
             }
-            strWhere = strWhere + Res.data(16644);
+            strWhere = strWhere + Res.GetString(16644);
             oos = biz_Lib.Query_osByCond(strWhere);
             callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
             if (oos == null) return;
@@ -201,7 +201,7 @@ namespace Stock
             {
                 oLib = oLibs[i];
                 ti = new DevComponents.DotNetBar.TabItem();
-                ti.Name = Res.data(16668) + oLib.仓库名称;
+                ti.Name = Res.GetString(16668) + oLib.仓库名称;
                 ti.Text = oLib.仓库名称;
                 ti.Tag = oLib.仓库ID;
                 img = (Image)Stock.Properties.Resources.ResourceManager.GetObject(oLib.图片编号 ?? "");
@@ -226,15 +226,15 @@ namespace Stock
             if (_oCurrentPanJallabexPi.盘点进度 == 4)
             {
                 //表示单据已经审核：灰背景,只读
-                dgv_Main.Columns[Res.data(16206)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
-                dgv_Main.Columns[Res.data(16206)].ReadOnly = true;
+                dgv_Main.Columns[Res.GetString(16206)].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns[Res.GetString(16206)].ReadOnly = true;
                 chk_只显示差异行.Checked = true;
                 btn_修正库存.Enabled = false;
             }
             else
             {
-                dgv_Main.Columns[Res.data(16206)].DefaultCellStyle.BackColor = Color.White;
-                dgv_Main.Columns[Res.data(16206)].ReadOnly = false;
+                dgv_Main.Columns[Res.GetString(16206)].DefaultCellStyle.BackColor = Color.White;
+                dgv_Main.Columns[Res.GetString(16206)].ReadOnly = false;
                 chk_只显示差异行.Checked = false;
                 if (_IsHave_单据审核权 == true)
                 {
@@ -259,7 +259,7 @@ namespace Stock
             // 保存当前列表
             Save_盘点商品列表(null);
             //
-            _oCurrentLib = biz_Lib.Query_oByCond(Res.data(16418) + tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentLib = biz_Lib.Query_oByCond(Res.GetString(16418) + tab_Libs.SelectedTab.Tag.ToString());
             // 切换当前的盘点批
             _oCurrentPanJallabexPi = set_当前盘点批(_oCurrentPanJallabex.盘点ID, _oCurrentLib.仓库ID);
             // 初始化数据
@@ -285,7 +285,7 @@ namespace Stock
         /// <summary>Hidden-string lookup of this form.</summary>
         private static class Res
         {
-            internal static string data(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
+            internal static string GetString(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
         }
 
         public Boolean ThumbnailCallback()
