@@ -1,9 +1,0 @@
-using System.Windows.Forms;
-
-using grdesLib;
-using grproLib;
-using AxgrdesLib;
-
-namespace Common
-{
-}
