@@ -48,7 +48,7 @@ namespace Common
         }
 
        
-        private void FrmD_ChooseSupplier_Load(object sender, EventArgs e)
+        private void FrmD_ChooseEmployee_Load(object sender, EventArgs e)
         {
             // Only the designer columns are shown, bound by DataPropertyName. The lookups by
             // "员工ID" and "姓名" rely on those column names.
@@ -147,7 +147,7 @@ namespace Common
         /// <summary>
         /// KeyPreview is on, so Escape reaches the form even while the name box or grid has focus.
         /// </summary>
-        private void FrmD_ChooseSupplier_KeyDown(object sender, KeyEventArgs e)
+        private void FrmD_ChooseEmployee_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
@@ -199,7 +199,7 @@ namespace Common
         /// <summary>
         /// Shown runs after Load, when the form is visible, so focus is set again here.
         /// </summary>
-        private void FrmD_ChooseSupplier_Shown(object sender, EventArgs e)
+        private void FrmD_ChooseEmployee_Shown(object sender, EventArgs e)
         {
             txt_姓名.SelectAll();
             txt_姓名.Focus();
@@ -618,9 +618,9 @@ namespace Common
             this.MaximizeBox = true;
             this.Name = "FrmD_ChooseEmployee";
             this.Text = "选择员工";
-            this.Load += new System.EventHandler(this.FrmD_ChooseSupplier_Load);
-            this.Shown += new System.EventHandler(this.FrmD_ChooseSupplier_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_ChooseSupplier_KeyDown);
+            this.Load += new System.EventHandler(this.FrmD_ChooseEmployee_Load);
+            this.Shown += new System.EventHandler(this.FrmD_ChooseEmployee_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_ChooseEmployee_KeyDown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

@@ -96,7 +96,7 @@ namespace Common
             this.ClientSize = new Size(353, 150);
             this.Name = "FrmD_SetType";
             this.Text = "";
-            this.Load += new EventHandler(this.FrmD_SetType_Load);
+            this.Load += new EventHandler(this.FrmD_ChooseMyCombox_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
@@ -116,7 +116,7 @@ namespace Common
         /// myTitle is read only here, so set it before showing the dialog; later changes reach
         /// neither the title, caption nor label.
         /// </summary>
-        private void FrmD_SetType_Load(object sender, EventArgs e)
+        private void FrmD_ChooseMyCombox_Load(object sender, EventArgs e)
         {
             this.Text = this.myTitle;
             this.lb_Caption.Text = this.myTitle;

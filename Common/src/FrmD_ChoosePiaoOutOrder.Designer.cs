@@ -350,8 +350,8 @@ namespace Common
             this.MaximizeBox = true;
             this.Name = "FrmD_ChoosePiaoOutOrder";
             this.Text = "FrmD_ChoosePiaoOut";
-            this.Load += new System.EventHandler(this.FrmD_ChoosePiaoOut_Load);
-            this.Shown += new System.EventHandler(this.FrmD_ChoosePiaoOut_Shown);
+            this.Load += new System.EventHandler(this.FrmD_ChoosePiaoOutOrder_Load);
+            this.Shown += new System.EventHandler(this.FrmD_ChoosePiaoOutOrder_Shown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

@@ -19,7 +19,7 @@ namespace Common
             _strPiaoState = "新出票";
             _strPiaoID = "";
         }
-        private void FrmD_ChoosePiaoOut_Load(object sender, EventArgs e)
+        private void FrmD_ChoosePiaoOutOrder_Load(object sender, EventArgs e)
         {
             // Only the designer columns are shown, bound by DataPropertyName, even though the
             // query selects every field.
@@ -39,7 +39,7 @@ namespace Common
             RefreshData_Piao();
         }
 
-        private void FrmD_ChoosePiaoOut_Shown(object sender, EventArgs e)
+        private void FrmD_ChoosePiaoOutOrder_Shown(object sender, EventArgs e)
         {
             dgv_票.Focus();
         }

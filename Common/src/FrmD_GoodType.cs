@@ -18,7 +18,7 @@ namespace Common
             InitializeComponent();
         }
       
-        private void FrmI_GoodType_Load(object sender, EventArgs e)
+        private void FrmD_GoodType_Load(object sender, EventArgs e)
         {
             if (_isNew)
             {

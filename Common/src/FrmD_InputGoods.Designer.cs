@@ -1558,7 +1558,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(640, 502);
             this.Name = "FrmD_InputGoods";
             this.Text = "商品信息";
-            this.Load += new System.EventHandler(this.FrmD_InputCustomer_Load);
+            this.Load += new System.EventHandler(this.FrmD_InputGoods_Load);
             this.Shown += new System.EventHandler(this.FrmD_InputGoods_Shown);
             this.bar1.ResumeLayout(false);
             this.bar1.PerformLayout();

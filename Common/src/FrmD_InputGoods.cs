@@ -81,7 +81,7 @@ namespace Common
             setControl();
         }
 
-        private void FrmD_InputCustomer_Load(object sender, EventArgs e)
+        private void FrmD_InputGoods_Load(object sender, EventArgs e)
         {
             if (global_Set.en_版本名称 == en_软件版本.专业版)
             {

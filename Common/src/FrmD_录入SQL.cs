@@ -25,7 +25,7 @@ namespace Common
             _str_SQL = "";
         }
 
-        private void FrmD_查询性能设置_Load(object sender, EventArgs e)
+        private void FrmD_录入SQL_Load(object sender, EventArgs e)
         {
             if (_str_SQL != "")
                 txt_SQL.Text = _str_SQL;
@@ -297,7 +297,7 @@ namespace Common
             this.MaximizeBox = true;
             this.Name = "FrmD_录入SQL";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_查询性能设置_Load);
+            this.Load += new System.EventHandler(this.FrmD_录入SQL_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

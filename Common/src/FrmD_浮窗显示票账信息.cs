@@ -170,7 +170,7 @@ namespace Common
             dgv.AlternatingRowsDefaultCellStyle.BackColor = isOddEven ? Color.FromArgb(224, 224, 224) : dgv.DefaultCellStyle.BackColor;
         }
 
-        private void FrmD_商品图片_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmD_浮窗显示票账信息_FormClosing(object sender, FormClosingEventArgs e)
         {
             SaveSetting();
         }
@@ -182,7 +182,7 @@ namespace Common
         /// </summary>
         bool IsMouseDown = false;//标识是否开启鼠标移动  
 
-        private void FrmD_商品图片_MouseDown(object sender, MouseEventArgs e)
+        private void FrmD_浮窗显示票账信息_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -194,12 +194,12 @@ namespace Common
             mouseOffset = new Point(-e.X, -e.Y);
         }
 
-        private void FrmD_商品图片_MouseUp(object sender, MouseEventArgs e)
+        private void FrmD_浮窗显示票账信息_MouseUp(object sender, MouseEventArgs e)
         {
             IsMouseDown = false;
         }
 
-        private void FrmD_商品图片_MouseMove(object sender, MouseEventArgs e)
+        private void FrmD_浮窗显示票账信息_MouseMove(object sender, MouseEventArgs e)
         {
             Point mousePos;
 

@@ -20,7 +20,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_SelectSerial_Load(object sender, EventArgs e)
+        private void FrmD_选择网络报表样式_Load(object sender, EventArgs e)
         {
             if (_osReports != null)
             {
@@ -496,7 +496,7 @@ namespace Common
             this.Name = "FrmD_选择网络报表样式";
             this.Text = "";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.FrmD_SelectSerial_Load);
+            this.Load += new System.EventHandler(this.FrmD_选择网络报表样式_Load);
             this.Shown += new System.EventHandler(this.FrmD_选择网络报表样式_Shown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);

@@ -208,7 +208,7 @@ namespace Common
             this.Name = "Frm_CustomPrint";
             this.Text = "";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Frm_EditReport_Load);
+            this.Load += new System.EventHandler(this.Frm_CustomPrint_Load);
             this.panel_Close.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);
@@ -321,7 +321,7 @@ namespace Common
         /// <summary>
         /// 打开自定义报表：模板为 Frm_自定义报表管理 下载到本地的报表文件。
         /// </summary>
-        private void Frm_EditReport_Load(object sender, EventArgs e)
+        private void Frm_CustomPrint_Load(object sender, EventArgs e)
         {
             _ReportFile = Frame.global_Set.ReportPath + @"\" + _oCustomReport.FileID + ".rep";
             _TagName = _oCustomReport.报表名称;

@@ -36,7 +36,7 @@ namespace Common
         /// <summary>
         /// 打开自定义图表：模板为 Frm_自定义报表管理 下载到本地的报表文件。
         /// </summary>
-        private void FrmQ_采购曲线图_Load(object sender, EventArgs e)
+        private void Frm_CustomPrint_曲线图_Load(object sender, EventArgs e)
         {
             _ReportFile = Frame.global_Set.ReportPath + @"\" + _oCustomReport.FileID + ".rep";
             this.Text = _oCustomReport.报表名称;
@@ -182,7 +182,7 @@ namespace Common
             grid_view.Refresh();
         }
 
-        private void FrmQ_采购曲线图_Resize(object sender, EventArgs e)
+        private void Frm_CustomPrint_曲线图_Resize(object sender, EventArgs e)
         {
             // Resizes before _IsInitOk is set do not refresh the viewer.
             if (!_IsInitOk)
@@ -418,8 +418,8 @@ namespace Common
             this.Text = "";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmQ_采购曲线图_FormClosed);
-            this.Load += new System.EventHandler(this.FrmQ_采购曲线图_Load);
-            this.Resize += new System.EventHandler(this.FrmQ_采购曲线图_Resize);
+            this.Load += new System.EventHandler(this.Frm_CustomPrint_曲线图_Load);
+            this.Resize += new System.EventHandler(this.Frm_CustomPrint_曲线图_Resize);
             this.panel_Close.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

@@ -351,7 +351,7 @@ namespace Common
             this.Font = new System.Drawing.Font("微软雅黑", 10.5F);
             this.Name = "Frm_自定义报表管理";
             this.Text = "";
-            this.Load += new System.EventHandler(this.Frm_EditReport_Load);
+            this.Load += new System.EventHandler(this.Frm_自定义报表管理_Load);
             this.panel_Close.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

@@ -27,7 +27,7 @@ namespace Common
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Frm_EditReport_Load(object sender, EventArgs e)
+        private void Frm_自定义报表管理_Load(object sender, EventArgs e)
         {
             // This must be set before the first DataSource assignment, so only the designer
             // columns bound by DataPropertyName appear.
