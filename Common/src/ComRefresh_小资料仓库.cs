@@ -26,7 +26,7 @@ namespace Common
             {
                 #region 仓库
 
-                MyComboBox._ds_仓库 = (DataSet)new db_Lib().SelectByCond("");
+                MyComboBox._ds_仓库 = new db_Lib().SelectByCond("");
 
                 #endregion
             }
@@ -36,7 +36,7 @@ namespace Common
                 #region 小资料
 
                 MyComboBox._ds_小资料 =
-                    (DataSet)new db_doc_small_items().SelectAll();
+                    new db_doc_small_items().SelectAll();
 
                 #endregion
             }
@@ -46,7 +46,7 @@ namespace Common
                 #region 员工
 
                 MyComboBox._ds_员工 =
-                    (DataSet)new db_Employee().SelectAll();
+                    new db_Employee().SelectAll();
 
                 #endregion
             }
@@ -56,7 +56,7 @@ namespace Common
                 #region 支付方式
 
                 MyComboBox._ds_付款方式 =
-                    (DataSet)new db_Finance_ZiChan().SelectByCond("");
+                    new db_Finance_ZiChan().SelectByCond("");
 
                 #endregion
             }
@@ -68,7 +68,7 @@ namespace Common
                 #region 满足
 
 
-                _os_顾客类型 = (os_CustomerType)biz_CustomerType.QueryAll();
+                _os_顾客类型 = biz_CustomerType.QueryAll();
 
                 #endregion
             }

@@ -225,7 +225,7 @@ namespace Common
                 return;
 
             //重载
-            ds = (DataSet)(new db_CustomerTree()).SelectByCond("");
+            ds = (new db_CustomerTree()).SelectByCond("");
 
             // Old nodes are cleared even when the query returns nothing, which leaves only the
             // root.

@@ -165,7 +165,7 @@ namespace Common
             DateTime dtFirstThisMonty = Convert.ToDateTime(CurrentDate.ToString("yyyy-MM-1") + " 00:00:00");
             // Items are matched by their display text, so renaming a menu caption breaks its case;
             // unmatched text falls to default and only resyncs the fields.
-            string oper = (string)e.ClickedItem.Text;
+            string oper = e.ClickedItem.Text;
             switch (oper)
             {
                 case "今天":

@@ -193,7 +193,7 @@ namespace Common
             {
                 if ( this.dgv_Main.SelectedRows[0].Cells["顾客ID"].Value != null)
                 {
-                    oCustomer = (o_Customer)Parameters.biz_Customer.Query_oByID(
+                    oCustomer = Parameters.biz_Customer.Query_oByID(
                         this.dgv_Main.SelectedRows[0].Cells["顾客ID"].Value.ToString());
                 }
 
@@ -275,7 +275,7 @@ namespace Common
             FrmD_InputCustomer frmInputCustomer;
             if (dgv_Main.SelectedRows.Count > 0 && dgv_Main.SelectedRows[0].Cells["顾客ID"].Value != null)
             {
-                oCustomer = (o_Customer)Parameters.biz_Customer.Query_oByID(dgv_Main.SelectedRows[0].Cells["顾客ID"].Value.ToString());
+                oCustomer = Parameters.biz_Customer.Query_oByID(dgv_Main.SelectedRows[0].Cells["顾客ID"].Value.ToString());
             }
 
             if (oCustomer != null)

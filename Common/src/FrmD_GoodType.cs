@@ -28,7 +28,7 @@ namespace Common
             else
             {
                 lb_Caption.Text = "修改商品类别";
-                o_GoodsType oType = (o_GoodsType)biz_GoodsType.Query_oByID(_EditTypeID.ToString());
+                o_GoodsType oType = biz_GoodsType.Query_oByID(_EditTypeID.ToString());
                 if (null != oType)
                 {
                     txt_名称.Text = oType.名称;
@@ -61,7 +61,7 @@ namespace Common
                     txt_名称.Focus();
                     return;
                 }
-                string newCode = (string)new db_GoodsType().Get新编号(_ParentType);//获取编号
+                string newCode = new db_GoodsType().Get新编号(_ParentType);//获取编号
                 // "-1" means no code is left under this parent. The dialog stays open.
                 if (newCode == "-1")
                 {
@@ -72,7 +72,7 @@ namespace Common
                 oType.分类编号 = newCode;
 
                 //获取新序号
-                o_GoodsType oTemp = (o_GoodsType)biz_GoodsType.Query_oByCond("1=1 order by 序号 desc");
+                o_GoodsType oTemp = biz_GoodsType.Query_oByCond("1=1 order by 序号 desc");
                 // The sort number is one above the highest across all categories, not just this
                 // parent's. For example, a highest of 12 gives 13, and no categories at all gives
                 // 1.
@@ -83,7 +83,7 @@ namespace Common
             {
                 // The record is read again, so if it has disappeared since Load, the dialog stays
                 // open.
-                _oGoodsType = (o_GoodsType)biz_GoodsType.Query_oByID(_EditTypeID.ToString());
+                _oGoodsType = biz_GoodsType.Query_oByID(_EditTypeID.ToString());
                 if (null == _oGoodsType)
                 {
                     MessageBox.Show("请先选择或创建一个类别!");

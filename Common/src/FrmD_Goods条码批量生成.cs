@@ -229,7 +229,7 @@ namespace Common
             startNu = 1;
             strWhere = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
             db_Goods db = new db_Goods();
-            DataSet ds = (DataSet)db.SelectByCond(strWhere);
+            DataSet ds = db.SelectByCond(strWhere);
             if (ds != null)
             {
                 // Takes the number part of the first returned row's barcode and adds one; with no
@@ -277,7 +277,7 @@ namespace Common
             if (cb_商品范围.SelectedItem.ToString() == "所有商品") //所有商品
             {
                 string str条码 = chk_条码.Checked ? "" : "无条码";
-                os_Goods arr = (os_Goods)biz_Goods.QueryBy条码(str条码);
+                os_Goods arr = biz_Goods.QueryBy条码(str条码);
                 if (arr != null)
                 {
                     dataList = arr.objs;

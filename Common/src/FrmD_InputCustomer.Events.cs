@@ -205,8 +205,8 @@ namespace Common
             if (ocustomerTree.ShowDialog() != DialogResult.OK)
                 return;
             Parameters.o_CustomerTree o1 = ocustomerTree._oCustomerTree;
-            txt_分类.Text = _CustomerTreeText = (string)o1.名称;
-            _CustomerTreeNumber = (string)o1.分类编号;
+            txt_分类.Text = _CustomerTreeText = o1.名称;
+            _CustomerTreeNumber = o1.分类编号;
         }
 
         private void btn_生成拼音码_Click(object sender, EventArgs e)

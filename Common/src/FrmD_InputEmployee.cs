@@ -156,7 +156,7 @@ namespace Common
                 if (!int.TryParse(this.txt_员工ID.Text, out intID)) intID = int.MinValue;
                 strInfo = strInfo + " And 员工ID <> " + intID.ToString();
             }
-            oEmployee = (Parameters.os_Employee)Parameters.biz_Employee.Query_osByCond(strInfo);
+            oEmployee = Parameters.biz_Employee.Query_osByCond(strInfo);
             if (oEmployee != null && oEmployee.objs != null && oEmployee.objs.Length > 0)
             {
                 System.Windows.Forms.MessageBox.Show("系统中已存在该姓名的员工！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -232,7 +232,7 @@ namespace Common
             // false.
             if (_strOperatorType != "编辑") return b;
 
-            Parameters.o_Employee oEmployeeOld = (Parameters.o_Employee)Parameters.biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
+            Parameters.o_Employee oEmployeeOld = Parameters.biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
             if (oEmployeeOld == null)
             {
                 System.Windows.Forms.MessageBox.Show("数据出错！请转告管理人员。");
@@ -244,7 +244,7 @@ namespace Common
             {
                 // The rename prompt appears only when some slip carries the old name. Cancel there
                 // aborts the save.
-                Parameters.o_Piao_Out oPiao_Out = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByCond(" 业务员 = '" + SqlText(oEmployeeOld.姓名) + "'");
+                Parameters.o_Piao_Out oPiao_Out = Parameters.biz_Piao_Out.Query_oByCond(" 业务员 = '" + SqlText(oEmployeeOld.姓名) + "'");
                 if (oPiao_Out != null)
                 {
                     FrmD_InputEmployee_名称重复 frm = new FrmD_InputEmployee_名称重复();
@@ -339,7 +339,7 @@ namespace Common
         private void txt_折扣_TextChanged(object sender, EventArgs e)
         {
             decimal dec = Frame.DataType.decimal_from_obj(this.txt_折扣.Text);
-            if (dec > (decimal)100)
+            if (dec > 100)
             {
                 txt_折扣.Text = "0.00";
             }

@@ -135,7 +135,7 @@ namespace Common
             }
 
             // An empty string means success. Any other text is an error message for the user.
-            strResult = (string)biz_Finance_JingYing.保存经营分类(this._oJingYing);
+            strResult = biz_Finance_JingYing.保存经营分类(this._oJingYing);
 
             if (strResult != "")
             {

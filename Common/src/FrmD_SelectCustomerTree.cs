@@ -129,7 +129,7 @@ namespace Common
             // full path instead.
             if (tree_Menu.CheckBoxes)
             {
-                _CustomerTreeNums = (string)tree_Menu.GetSelectSQL("分类编号", _is优化返回值);
+                _CustomerTreeNums = tree_Menu.GetSelectSQL("分类编号", _is优化返回值);
                 // An empty selection keeps the dialog open.
                 if (_CustomerTreeNums == "")
                 {
@@ -145,7 +145,7 @@ namespace Common
                     return;
                 }
                 _oCustomerTree = (o_CustomerTree)tree_Menu.SelectedNode.Tag;
-                _CustomerTreeName = (string)tree_Menu.getFullPathName(tree_Menu.SelectedNode);
+                _CustomerTreeName = tree_Menu.getFullPathName(tree_Menu.SelectedNode);
             }
 
             // In listener mode the dialog stays open and only the handlers learn of the choice.

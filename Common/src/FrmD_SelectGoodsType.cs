@@ -223,7 +223,7 @@ namespace Common
         {
             if (tree_Menu.CheckBoxes)
             {
-                _GoodTypeNums = (string)tree_Menu.GetSelectSQL("goodsType", _is优化返回值);
+                _GoodTypeNums = tree_Menu.GetSelectSQL("goodsType", _is优化返回值);
                 if (_GoodTypeNums == "")
                 {
                     MessageBox.Show("请勾选分类项目!");
@@ -239,7 +239,7 @@ namespace Common
                     return;
                 }
                 _oGoodsType = (Parameters.o_GoodsType)tree_Menu.SelectedNode.Tag;
-                _GoodsTypeName = (string)tree_Menu.getFullPathName(tree_Menu.SelectedNode);
+                _GoodsTypeName = tree_Menu.getFullPathName(tree_Menu.SelectedNode);
             }
             // In event mode the return fields are filled before Boiled fires and the dialog stays
             // open, so the listener can read them from sender.

@@ -38,7 +38,7 @@ namespace Common
             dgv_Main.Rows.Add();
             // Takes the second-to-last row because Rows.Add inserts before the grid's trailing
             // new-row placeholder. This only picks the added row while that placeholder exists.
-            dgvRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            dgvRow = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             //商品信息
             Set_商品信息(dgvRow, oGoods);
@@ -78,7 +78,7 @@ namespace Common
                 if (Check_检查是否存在商品(dgv_Main, oGoods, "原料"))
                 {
                     int index = dgv_Main.Rows.Add();
-                    DataGridViewRow dgvRow = (DataGridViewRow)dgv_Main.Rows[index];
+                    DataGridViewRow dgvRow = dgv_Main.Rows[index];
                     Add_新行(dgvRow, oGoods, "原料", oNowLib, deci_原料数量);
                 }
             }

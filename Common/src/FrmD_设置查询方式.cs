@@ -16,7 +16,7 @@ namespace Common
 
         private static string ResString(int id)
         {
-            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
         private void FrmD_设置查询方式_Load(object sender, EventArgs e)
@@ -37,7 +37,7 @@ namespace Common
                 rbt_立即查询.Checked = false;
             }
 
-            string ss = (string)CommonX.LoadReg(ResString(41072), ResString(41086), ResString(41352), ResString(41364));
+            string ss = CommonX.LoadReg(ResString(41072), ResString(41086), ResString(41352), ResString(41364));
             cb_查询方式.Text = ss;
             // If the saved text leaves the box empty, pick the first item so Ok's empty check
             // passes.
@@ -47,7 +47,7 @@ namespace Common
             chk_启用条码包含功能.Checked = Frame.global_Set.is_启用条码包含功能;
 
             // The same resource string is both the default and the match.
-            chk_启用红色匹配渲染.Checked = (string)CommonX.LoadReg(ResString(41072), ResString(41086), ResString(41114), ResString(41134)) == ResString(41134);
+            chk_启用红色匹配渲染.Checked = CommonX.LoadReg(ResString(41072), ResString(41086), ResString(41114), ResString(41134)) == ResString(41134);
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)

@@ -27,7 +27,7 @@ namespace Common
                 _list_缓存数据 = new List<Frame.Service1.Web1.o_Reports>();
                 // The caller must set _osReports before showing the dialog, and its objs must be
                 // an o_Reports array, or this cast throws.
-                foreach (Frame.Service1.Web1.o_Reports oReports in (Frame.Service1.Web1.o_Reports[])_osReports.objs)
+                foreach (Frame.Service1.Web1.o_Reports oReports in _osReports.objs)
                 {
                     _list_缓存数据.Add(oReports);
                 }
@@ -232,7 +232,7 @@ namespace Common
             // The stream is left open because Image.FromStream needs it alive for the image's
             // lifetime.
             MemoryStream baseStream = new MemoryStream(myByte);
-            Image img = Image.FromStream((Stream)baseStream);
+            Image img = Image.FromStream(baseStream);
             return img;
         }
 

@@ -87,20 +87,20 @@ namespace Common
 
             // A null DataSet keeps the previous table. A DataSet with no tables throws on
             // Tables[0].
-            DataSet dsTemp = (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(SQL);
+            DataSet dsTemp = Frame.Database.base_db.dbFunction.GetDataSet(SQL);
             if (dsTemp == null)
                 return;
 
-            _ReportDetailGridData = (DataTable)dsTemp.Tables[0];
+            _ReportDetailGridData = dsTemp.Tables[0];
         }
 
         public void FillParameters_From_SQL(string SQL)
         {
-            DataSet dsTemp = (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(SQL);
+            DataSet dsTemp = Frame.Database.base_db.dbFunction.GetDataSet(SQL);
             if (dsTemp == null)
                 return;
 
-            _ParametersData = (DataTable)dsTemp.Tables[0];
+            _ParametersData = dsTemp.Tables[0];
         }
 
         public void set_隐藏或显示列(string str_列名称, bool is_是否显示)
@@ -131,7 +131,7 @@ namespace Common
             // throwing. Both forms then share one report object.
             try
             {
-                ((grproLib.IGRSubReport)(GridppReport.ControlByName(str_子报表名称).AsSubReport)).Report = frm_SubReport._GridppReport;
+                GridppReport.ControlByName(str_子报表名称).AsSubReport.Report = frm_SubReport._GridppReport;
             }
             catch (Exception ex)
             {
@@ -416,7 +416,7 @@ namespace Common
                 // The printer comes from a static box in the template. If that box is missing, the
                 // current printer setting stays.
                 this.GridppReport.Printer.PrinterName 
-                    = ((grproLib.IGRStaticBox)(this.GridppReport.ControlByName("网络打印机(直接打印)").AsStaticBox)).Text;
+                    = this.GridppReport.ControlByName("网络打印机(直接打印)").AsStaticBox.Text;
             }
             catch
             {

@@ -294,7 +294,7 @@ namespace Common
 
         private void Frm_ReportManage_Load(object sender, EventArgs e)
         {
-            _oOperator = (o_Operator)biz_Operator.Query_oByID(Frame.global_Set.sNowOperatorID);
+            _oOperator = biz_Operator.Query_oByID(Frame.global_Set.sNowOperatorID);
             // The list is only built once an operator has loaded, because refresh_List历史盘点 reads
             // _oOperator.
             if (_oOperator == null)
@@ -313,10 +313,10 @@ namespace Common
 
             // This overrides the designer's 8-bit depth before any images are added.
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
-            image = (Image)CommonBiz.GetImageResource(TT_ReportResources.bt标题);
+            image = CommonBiz.GetImageResource(TT_ReportResources.bt标题);
             imageListMain.Images.Add("bt标题", image);
 
-            image = (Image)CommonBiz.GetImageResource(TT_ReportResources.bt商户单笔缴费清单);
+            image = CommonBiz.GetImageResource(TT_ReportResources.bt商户单笔缴费清单);
             imageListMain.Images.Add("bt商户单笔缴费清单", image);
         }
 
@@ -334,7 +334,7 @@ namespace Common
             // The operator's reportIDs is a comma-separated list that the database function
             // fn_Split expands, so "3,7,12" shows reports 3, 7 and 12. Single quotes are doubled
             // so the list stays inside the SQL string literal.
-            osCustomReport = (os_CustomReport)Parameters.biz_CustomReport.Query_osByCond(
+            osCustomReport = Parameters.biz_CustomReport.Query_osByCond(
                 "ReportID in (select value from fn_Split('" + _oOperator.reportIDs.Replace("'", "''") + "',','))");
             // A null query result leaves the list empty.
             if (osCustomReport == null) return;
@@ -439,7 +439,7 @@ namespace Common
         //刷新
         private void btn_刷新_Click(object sender, System.EventArgs e)
         {
-            _oOperator = (o_Operator)biz_Operator.Query_oByID(Frame.global_Set.sNowOperatorID);
+            _oOperator = biz_Operator.Query_oByID(Frame.global_Set.sNowOperatorID);
             if (_oOperator == null)
             {
                 MessageBox.Show(@"初始化成员失败！");
@@ -562,7 +562,7 @@ namespace Common
             o_CustomReport o = null;
             // The record is queried again by ID, so the file ID and name come from the database
             // rather than the list's copy.
-            o = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());
+            o = biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (o == null) return "错误:" + int_ReportID;
 
             string file = Frame.global_Set.ReportPath + @"\" + o.FileID + ".rep";

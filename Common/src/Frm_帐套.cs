@@ -201,7 +201,7 @@ namespace Common
             _conMsg.sIniDataBase = "master";
             if (Check_Connect() == false)
                 return;
-            DBList = (DataSet)new FrmD_帐套管理().SQLDatabaseList(_conMsg);
+            DBList = new FrmD_帐套管理().SQLDatabaseList(_conMsg);
             if (DBList == null)
             {
                 dgv_账套.DataSource = null;

@@ -53,7 +53,7 @@ namespace Common
             {
                 str += " where 已停用=0 ";
             }
-            os_CustomReport oReportFiles = (os_CustomReport)biz_CustomReport.Query_osByCond(str);
+            os_CustomReport oReportFiles = biz_CustomReport.Query_osByCond(str);
             if (oReportFiles == null)
             {
                 return;
@@ -97,7 +97,7 @@ namespace Common
             int reportId = DataType.int_from_obj(dgv_Main.CurrentRow.Cells["ReportId"].Value);
             // The report is re-read by ID so the dialog edits the stored record, not the possibly
             // stale grid row.
-            o_CustomReport oreport = (o_CustomReport)biz_CustomReport.Query_oByID(reportId.ToString());
+            o_CustomReport oreport = biz_CustomReport.Query_oByID(reportId.ToString());
             if(oreport == null)
             {
                 MessageBox.Show("未发现自定义报表，ID为"+reportId);
@@ -122,7 +122,7 @@ namespace Common
             if (dgv_Main.CurrentRow == null)
                 return;
             int reportId = DataType.int_from_obj(dgv_Main.CurrentRow.Cells["ReportId"].Value);
-            o_CustomReport oreport = (o_CustomReport)biz_CustomReport.Query_oByID(reportId.ToString());
+            o_CustomReport oreport = biz_CustomReport.Query_oByID(reportId.ToString());
             if (oreport == null)
             {
                 MessageBox.Show("未发现自定义报表，ID为" + reportId);
@@ -197,12 +197,12 @@ namespace Common
         {
             // Static so other forms can fetch a template without this window. It returns "" on
             // success and a message otherwise.
-            Parameters.o_CustomReport oreport = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());
+            Parameters.o_CustomReport oreport = biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if(oreport == null)
             {
                 return "未发现报表" + int_ReportID;
             }
-            Parameters.o_Files ofile = (o_Files)biz_Files.Query_oByID(oreport.FileID.ToString());
+            Parameters.o_Files ofile = biz_Files.Query_oByID(oreport.FileID.ToString());
             if(ofile == null)
             {
                 return  "未发现文件" + oreport.FileID;
@@ -229,7 +229,7 @@ namespace Common
         /// <param name="int_ReportID"></param>
         private string  do_上传报表到服务器(int int_ReportID)
         {
-            Parameters.o_CustomReport oreport = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());
+            Parameters.o_CustomReport oreport = biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (oreport == null)
             {
                 return "找不到报表信息" + int_ReportID;
@@ -291,7 +291,7 @@ namespace Common
             if (dgv_Main.CurrentRow == null)
                 return;
             int reportId = DataType.int_from_obj(dgv_Main.CurrentRow.Cells["ReportId"].Value);
-            o_CustomReport oreport = (o_CustomReport)biz_CustomReport.Query_oByID(reportId.ToString());
+            o_CustomReport oreport = biz_CustomReport.Query_oByID(reportId.ToString());
             if (oreport == null)
             {
                 MessageBox.Show("未发现自定义报表，ID为" + reportId);

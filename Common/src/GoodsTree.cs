@@ -345,7 +345,7 @@ namespace Common
             {
                 // ret.objs is fully read before the recursion resets RowFilter on the same
                 // DataView, so the loop is not affected by the child filter.
-                tn = (TreeNode)tnParent.Nodes.Add(temp.名称);
+                tn = tnParent.Nodes.Add(temp.名称);
                 tn.Tag = temp;
                 CreateTreeNode(dv, temp.分类ID.ToString(), tn);
             }
@@ -718,7 +718,7 @@ namespace Common
             int typePrevID;
             int typePrevPosition;
 
-            tnCur = (TreeNode)this.SelectedNode;
+            tnCur = this.SelectedNode;
 
 
             if (tnCur == null)
@@ -734,19 +734,19 @@ namespace Common
             switch (Direction)
             {
                 case "上移":
-                    tnPrev = (TreeNode)tnCur.PrevNode;
+                    tnPrev = tnCur.PrevNode;
                     break;
 
                 case "下移":
-                    tnPrev = (TreeNode)tnCur.NextNode;
+                    tnPrev = tnCur.NextNode;
                     break;
 
                 case "上移到顶":
-                    tnPrev = (TreeNode)tnCur.Parent.FirstNode;
+                    tnPrev = tnCur.Parent.FirstNode;
                     break;
 
                 default:
-                    tnPrev = (TreeNode)tnCur.Parent.LastNode;
+                    tnPrev = tnCur.Parent.LastNode;
                     break;
             }
 
@@ -810,7 +810,7 @@ namespace Common
             }
 
             //树中的位置对调
-            tnParent = (TreeNode)tnCur.Parent;
+            tnParent = tnCur.Parent;
             // The tree is reordered only after the database commit succeeds. On failure the
             // message has already been shown and the nodes stay where they were.
             switch (Direction)

@@ -416,7 +416,7 @@ namespace Common
                 //未指定数据类型时，按显示格式推断
                 if (myCol.data_Type == null)
                 {
-                    ydcs = (DataGridViewCellStyle)_dgv_Using.Columns[i].DefaultCellStyle;
+                    ydcs = _dgv_Using.Columns[i].DefaultCellStyle;
                     if (ydcs != null)
                     {
                         if (ydcs.Format.Contains("yy") || ydcs.Format.Contains("MM") || ydcs.Format.Contains("HH") || ydcs.Format.Contains("yyyy-MM"))
@@ -707,7 +707,7 @@ namespace Common
             _Frm_新条件.cb_符号.Text = str_菜单中的符号.Substring(str_菜单中的符号.IndexOf(" ") + 1);
             _Frm_新条件.lb_列名.Text = this.dgv_Using.Columns[iDgv当前列].HeaderText;
             _Frm_新条件.txt_dgv列名.Text = this.dgv_Using.Columns[iDgv当前列].Name;
-            _Frm_新条件.format = (string)this.dgv_Using.Columns[iDgv当前列].DefaultCellStyle.Format;
+            _Frm_新条件.format = this.dgv_Using.Columns[iDgv当前列].DefaultCellStyle.Format;
 
             //将表格中的数据加入数据输入控件
             str_弹出值 = this.dgv_Using.Rows[iDgv当前行].Cells[iDgv当前列].Value.ToString();
@@ -805,12 +805,12 @@ namespace Common
         {
             columnMsg myCol;
             myCol = new columnMsg();
-            myCol.db_name = (string)dgvCol.DataPropertyName;
-            myCol.show_name = (string)dgvCol.HeaderText;
-            myCol.other_name = (string)dgvCol.ToolTipText;
-            myCol.is_HavingSql = ((string)dgvCol.ToolTipText).StartsWith("having");
+            myCol.db_name = dgvCol.DataPropertyName;
+            myCol.show_name = dgvCol.HeaderText;
+            myCol.other_name = dgvCol.ToolTipText;
+            myCol.is_HavingSql = dgvCol.ToolTipText.StartsWith("having");
             myCol.data_Type = dgvCol.ValueType;
-            myCol.format = (string)dgvCol.DefaultCellStyle.Format;
+            myCol.format = dgvCol.DefaultCellStyle.Format;
             return myCol;
         }
 

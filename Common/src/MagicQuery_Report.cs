@@ -352,11 +352,11 @@ namespace Common
                 // and the rest of the menu is still built.
                 try
                 {
-                    grproLib.IGRColumn myColumn = (grproLib.IGRColumn)_GridppReport_Using.DetailGrid.Columns[i];
+                    grproLib.IGRColumn myColumn = _GridppReport_Using.DetailGrid.Columns[i];
                     if (!myColumn.Visible)
                         continue;
 
-                    var myField = (grproLib.IGRField)_GridppReport_Using.FieldByName(myColumn.Name);
+                    var myField = _GridppReport_Using.FieldByName(myColumn.Name);
                     if (myField == null)
                         continue;
                     if (myField.Value == null)
@@ -553,7 +553,7 @@ namespace Common
             {
                 // One shared menu serves every column. The clicked column is read later from
                 // SelColumnName.
-                menu_Dgv右键菜单.Show((int)e.xPos, (int)e.yPos);
+                menu_Dgv右键菜单.Show(e.xPos, e.yPos);
             }
         }
 
@@ -569,11 +569,11 @@ namespace Common
             string Action = ((ToolStripMenuItem)sender).Text;
             grproLib.IGRColumn dgvColumn;
 
-            dgvColumn = (grproLib.IGRColumn)_GridppReport_Using.ColumnByName(_DisplayViewer_Using.SelColumnName);
+            dgvColumn = _GridppReport_Using.ColumnByName(_DisplayViewer_Using.SelColumnName);
             if (dgvColumn == null) return;
             grproLib.IGRField myField;
 
-            myField = (grproLib.IGRField)_GridppReport_Using.FieldByName(_DisplayViewer_Using.SelColumnName);
+            myField = _GridppReport_Using.FieldByName(_DisplayViewer_Using.SelColumnName);
 
             columnMsg_Report myColumn;
 

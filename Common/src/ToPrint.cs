@@ -32,47 +32,47 @@ namespace Common
                 return;
             }
 
-            sRecType = (String)GetRecType(oRec);
+            sRecType = GetRecType(oRec);
             if (sRecType == "收款")
             {
-                型号_建行 = (String)GetText(32008);
+                型号_建行 = GetText(32008);
                 IntUnit = GetUnitId(oRec);
-                oCstm = (Parameters.o_Customer)FindCustomer(IntUnit.ToString());
-                Main_Name_建行 = (String)GetCustomerName(oCstm);
+                oCstm = FindCustomer(IntUnit.ToString());
+                Main_Name_建行 = GetCustomerName(oCstm);
                 dec_result = GetCustomerBalance(oCstm);
-                Unit_Name_建行 = (String)GetCustomerUnit(oCstm);
-                sAmtType = (String)GetText(32018);
-                Tel_建行 = (String)GetCustomerTel(oCstm);
-                Info_建行 = (String)GetCustomerInfo(oCstm);
-                Add_Info_建行 = (String)GetCustomerAddress(oCstm);
+                Unit_Name_建行 = GetCustomerUnit(oCstm);
+                sAmtType = GetText(32018);
+                Tel_建行 = GetCustomerTel(oCstm);
+                Info_建行 = GetCustomerInfo(oCstm);
+                Add_Info_建行 = GetCustomerAddress(oCstm);
             }
             else if (sRecType == "付款")
             {
-                型号_建行 = (String)GetText(32026);
+                型号_建行 = GetText(32026);
                 IntUnit = GetUnitId(oRec);
-                oSpl = (Parameters.o_Supplier)FindSupplier(IntUnit.ToString());
-                Main_Name_建行 = (String)GetSupplierName(oSpl);
+                oSpl = FindSupplier(IntUnit.ToString());
+                Main_Name_建行 = GetSupplierName(oSpl);
                 dec_result = GetSupplierBalance(oSpl);
-                Unit_Name_建行 = (String)GetSupplierUnit(oSpl);
+                Unit_Name_建行 = GetSupplierUnit(oSpl);
                 // Only the supplier branch fills this, and it leaves phone, info and address
                 // empty, so those parameters and columns print blank for payments.
-                Spl_Info_建行 = (String)GetSupplierInfo(oSpl);
-                sAmtType = (String)GetText(2408);
+                Spl_Info_建行 = GetSupplierInfo(oSpl);
+                sAmtType = GetText(2408);
             }
             else
             {
                 // Any type other than the two above is treated as a customer record, but takes its
                 // caption from the same text as the payment branch.
-                型号_建行 = (String)GetText(32026);
+                型号_建行 = GetText(32026);
                 IntUnit = GetUnitId(oRec);
-                oCstm = (Parameters.o_Customer)FindCustomer(IntUnit.ToString());
-                Main_Name_建行 = (String)GetCustomerName(oCstm);
+                oCstm = FindCustomer(IntUnit.ToString());
+                Main_Name_建行 = GetCustomerName(oCstm);
                 dec_result = GetCustomerBalance(oCstm);
-                Unit_Name_建行 = (String)GetCustomerUnit(oCstm);
-                sAmtType = (String)GetText(32018);
-                Tel_建行 = (String)GetCustomerTel(oCstm);
-                Info_建行 = (String)GetCustomerInfo(oCstm);
-                Add_Info_建行 = (String)GetCustomerAddress(oCstm);
+                Unit_Name_建行 = GetCustomerUnit(oCstm);
+                sAmtType = GetText(32018);
+                Tel_建行 = GetCustomerTel(oCstm);
+                Info_建行 = GetCustomerInfo(oCstm);
+                Add_Info_建行 = GetCustomerAddress(oCstm);
             }
 
             Frm_PrintBase frm1 = new Frm_PrintBase("CwTemple01_建行.frx", 型号_建行, printtype);
@@ -101,13 +101,13 @@ namespace Common
             DataTable dt = new DataTable();
             // Column names come from GetText, and the same keys are used again when filling the
             // row, so both lists must change together.
-            dt.Columns.Add((String)GetText(32286), typeof(String));
-            dt.Columns.Add((String)GetText(32298), typeof(String));
-            dt.Columns.Add((String)GetText(32308), typeof(String));
+            dt.Columns.Add(GetText(32286), typeof(String));
+            dt.Columns.Add(GetText(32298), typeof(String));
+            dt.Columns.Add(GetText(32308), typeof(String));
             dt.Columns.Add("comment", typeof(String));
-            dt.Columns.Add((String)GetText(32330), typeof(String));
-            dt.Columns.Add((String)GetText(4696), typeof(String));
-            dt.Columns.Add((String)GetText(32340), typeof(Decimal));
+            dt.Columns.Add(GetText(32330), typeof(String));
+            dt.Columns.Add(GetText(4696), typeof(String));
+            dt.Columns.Add(GetText(32340), typeof(Decimal));
             dt.Columns.Add("amtmny", typeof(Decimal));
             dt.Columns.Add("amt_t", typeof(Decimal));
             dt.Columns.Add("guimen", typeof(String));
@@ -115,21 +115,21 @@ namespace Common
             dt.Columns.Add("CstmName", typeof(String));
             dt.Columns.Add("code", typeof(String));
             dt.Columns.Add("SplName", typeof(String));
-            dt.Columns.Add((String)GetText(32406), typeof(String));
-            dt.Columns.Add((String)GetText(1004), typeof(String));
-            dt.Columns.Add((String)GetText(1090), typeof(String));
-            dt.Columns.Add((String)GetText(32422), typeof(String));
+            dt.Columns.Add(GetText(32406), typeof(String));
+            dt.Columns.Add(GetText(1004), typeof(String));
+            dt.Columns.Add(GetText(1090), typeof(String));
+            dt.Columns.Add(GetText(32422), typeof(String));
 
             // The table always holds exactly one row, and it repeats the parameter values so the
             // template can bind to either source.
             DataRow dr = dt.NewRow();
-            dr[(String)GetText(32286)] = Main_Name_建行;
-            dr[(String)GetText(32298)] = GetBookkeeper(oRec);
-            dr[(String)GetText(32308)] = GetRecDate(oRec).ToString("yyyy年MM月dd日");
+            dr[GetText(32286)] = Main_Name_建行;
+            dr[GetText(32298)] = GetBookkeeper(oRec);
+            dr[GetText(32308)] = GetRecDate(oRec).ToString("yyyy年MM月dd日");
             dr["comment"] = GetComment(oRec);
-            dr[(String)GetText(32330)] = GetAmountInWords(oRec);
-            dr[(String)GetText(4696)] = GetAuditor(oRec);
-            dr[(String)GetText(32340)] = GetRecMny(oRec);
+            dr[GetText(32330)] = GetAmountInWords(oRec);
+            dr[GetText(4696)] = GetAuditor(oRec);
+            dr[GetText(32340)] = GetRecMny(oRec);
             dr["amtmny"] = dec_result;
             dr["amt_t"] = GetAmount(oRec).ToString("0.00");
             dr["guimen"] = ToMoneyText(GetRecMny(oRec), false);
@@ -137,10 +137,10 @@ namespace Common
             dr["CstmName"] = Unit_Name_建行;
             dr["code"] = GetCode(oRec);
             dr["SplName"] = Spl_Info_建行;
-            dr[(String)GetText(32406)] = sAmtType;
-            dr[(String)GetText(1004)] = Tel_建行;
-            dr[(String)GetText(1090)] = Info_建行;
-            dr[(String)GetText(32422)] = Add_Info_建行;
+            dr[GetText(32406)] = sAmtType;
+            dr[GetText(1004)] = Tel_建行;
+            dr[GetText(1090)] = Info_建行;
+            dr[GetText(32422)] = Add_Info_建行;
             dt.Rows.Add(dr);
 
             //创建打印数据列表
