@@ -87,7 +87,7 @@ namespace Common
                     _商品ID = 0;
                 }
             }
-            setCurrentValue_Lib("全部库位");
+            getCurrentValue_Lib("全部库位");
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace Common
             {
                 price_ = _oGoods.最低限价;
             }
-            decimal LowestPrice_销售价 = Convert.ToDecimal(setCurrentValue_Lib("销售价"));
+            decimal LowestPrice_销售价 = Convert.ToDecimal(getCurrentValue_Lib("销售价"));
             // The threshold is passed second, and check_修改销售价权 reads only its second argument.
             if (check_修改销售价权(LowestPrice_销售价, price_))
             {

@@ -14,7 +14,7 @@ namespace Common
         /// Returns "" unless both the goods grid and the stock grid have a selected row, even
         /// though only the goods row is read.
         /// </summary>
-        private string setCurrentValue_Good(string CellName)
+        private string getCurrentValue_Good(string CellName)
         {
             string _val = "";
             if (dgv_Goods.RowCount < 1) return "";
@@ -27,7 +27,7 @@ namespace Common
         /// <summary>
         /// Returns "" under the same two-grid rule; otherwise reads from the selected stock row.
         /// </summary>
-        private string setCurrentValue_Lib(string CellName)
+        private string getCurrentValue_Lib(string CellName)
         {
             string _val = "";
 

@@ -245,7 +245,7 @@ namespace Common
             decimal com=0;
             try
             {
-                com = Convert.ToDecimal(setCurrentValue_Lib("成本价"));
+                com = Convert.ToDecimal(getCurrentValue_Lib("成本价"));
                 
             }
             catch (Exception)
@@ -313,7 +313,7 @@ namespace Common
                         if (_IsHave_进价利润查看权)
                         {
                             panel_显示区域.Visible = !panel_显示区域.Visible;
-                            decimal com = Convert.ToDecimal(setCurrentValue_Lib("成本价"));
+                            decimal com = Convert.ToDecimal(getCurrentValue_Lib("成本价"));
                             lb_进价.Text = "";
                             lb_进价.Text = "进价：" + com.ToString("#,##0.#0");
                             return true;
