@@ -16,28 +16,22 @@ namespace Common
         /// </summary>
         private string getCurrentValue_Good(string CellName)
         {
-            string _val = "";
             if (dgv_Goods.RowCount < 1) return "";
             if (dgv_Goods.SelectedRows.Count < 1) return "";
             if (dgv_NowLib.RowCount < 1) return "";
             if (dgv_NowLib.SelectedRows.Count < 1) return "";
-            _val = dgv_Goods.SelectedRows[0].Cells[CellName].Value.ToString();
-            return _val;
+            return dgv_Goods.SelectedRows[0].Cells[CellName].Value.ToString();
         }
         /// <summary>
         /// Returns "" under the same two-grid rule; otherwise reads from the selected stock row.
         /// </summary>
         private string getCurrentValue_Lib(string CellName)
         {
-            string _val = "";
-
             if (dgv_Goods.RowCount < 1) return "";
             if (dgv_Goods.SelectedRows.Count < 1) return "";
             if (dgv_NowLib.RowCount < 1) return "";
             if (dgv_NowLib.SelectedRows.Count < 1) return "";
-            _val = dgv_NowLib.SelectedRows[0].Cells[CellName].Value.ToString();
-
-            return _val;
+            return dgv_NowLib.SelectedRows[0].Cells[CellName].Value.ToString();
         }
         private void rb_按分类树_CheckedChanged(object sender, EventArgs e)
         {

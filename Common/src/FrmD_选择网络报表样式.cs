@@ -232,8 +232,7 @@ namespace Common
             // The stream is left open because Image.FromStream needs it alive for the image's
             // lifetime.
             MemoryStream baseStream = new MemoryStream(myByte);
-            Image img = Image.FromStream(baseStream);
-            return img;
+            return Image.FromStream(baseStream);
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)
