@@ -29,14 +29,14 @@ namespace Finance.Metadata
 		/// runtime (stubs/ObfuscationRuntime) it does nothing.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void MUCbcXMjjrKrwaRMPTDs(object instance)
+		internal static void InitializeInstance(object instance)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MetadataTokenResolver()
 		{
-			MUCbcXMjjrKrwaRMPTDs(this);
+			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -21,14 +21,14 @@ namespace Finance.Startup
 		/// runtime (stubs/ObfuscationRuntime) it does nothing.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ujZ5OqMj063pMdQRKD94(object instance)
+		internal static void InitializeInstance(object instance)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Bootstrap()
 		{
-			ujZ5OqMj063pMdQRKD94(this);
+			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
