@@ -8,7 +8,7 @@ namespace Finance
 {
     public partial class FrmQ_往来记录_应付 : Frame.FrmBaseFrame
     {
-        FrmQ_往来记录_应付.BoiledEventHandler l;
+        FrmQ_往来记录_应付.BoiledEventHandler _boiledHandlers;
 
         //供应商
         int _供应商ID = 0;

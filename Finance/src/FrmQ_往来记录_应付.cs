@@ -16,8 +16,8 @@ namespace Finance
         /// </summary>
         public event BoiledEventHandler Boiled
         {
-            add { l += value; }
-            remove { l -= value; }
+            add { _boiledHandlers += value; }
+            remove { _boiledHandlers -= value; }
         }
 
         public FrmQ_往来记录_应付()
@@ -252,11 +252,11 @@ namespace Finance
             MessageBox.Show("作废完成！");
 
             //将当前类的指定事件分配给处理它的委托数组执行
-            if (l != null)
+            if (_boiledHandlers != null)
             {
                 // Listeners run before the caller reloads the grid, so the voided row is still
                 // shown while they handle it.
-                l(this);
+                _boiledHandlers(this);
             }
             return true;
         }
