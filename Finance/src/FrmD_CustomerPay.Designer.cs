@@ -12,113 +12,113 @@ namespace Finance
 {
     public partial class FrmD_CustomerPay : global::Frame.FrmBaseDialog
     {
-       internal static void AddEditingControlShowing(object e, object i)
+       internal static void AddEditingControlShowing(object target, object handler)
        {
-          (( DataGridView ) e).EditingControlShowing += ( DataGridViewEditingControlShowingEventHandler ) i;
+          (( DataGridView ) target).EditingControlShowing += ( DataGridViewEditingControlShowingEventHandler ) handler;
        }
-       internal static void AddEnter(object e, object i)
+       internal static void AddEnter(object target, object handler)
        {
-          (( Control ) e).Enter += ( EventHandler ) i;
+          (( Control ) target).Enter += ( EventHandler ) handler;
        }
-       internal static void SetColumnDataPropertyName(object e, object i)
+       internal static void SetColumnDataPropertyName(object target, object value)
        {
-          (( DataGridViewColumn ) e).DataPropertyName = ( string ) i;
+          (( DataGridViewColumn ) target).DataPropertyName = ( string ) value;
        }
-       internal static void SetColumnHeaderText(object e, object i)
+       internal static void SetColumnHeaderText(object target, object value)
        {
-          (( DataGridViewColumn ) e).HeaderText = ( string ) i;
+          (( DataGridViewColumn ) target).HeaderText = ( string ) value;
        }
-       internal static void SetColumnName(object e, object i)
+       internal static void SetColumnName(object target, object value)
        {
-          (( DataGridViewColumn ) e).Name = ( string ) i;
+          (( DataGridViewColumn ) target).Name = ( string ) value;
        }
-       internal static void SetBandReadOnly(object e, bool i)
+       internal static void SetBandReadOnly(object target, bool value)
        {
-          (( DataGridViewBand ) e).ReadOnly = i;
+          (( DataGridViewBand ) target).ReadOnly = value;
        }
-       internal static void SetBandVisible(object e, bool i)
+       internal static void SetBandVisible(object target, bool value)
        {
-          (( DataGridViewBand ) e).Visible = i;
+          (( DataGridViewBand ) target).Visible = value;
        }
-       internal static void SetColumnWidth(object e, int i)
+       internal static void SetColumnWidth(object target, int value)
        {
-          (( DataGridViewColumn ) e).Width = i;
+          (( DataGridViewColumn ) target).Width = value;
        }
-       internal static void SetCellStyleFormat(object e, object i)
+       internal static void SetCellStyleFormat(object target, object value)
        {
-          (( DataGridViewCellStyle ) e).Format = ( string ) i;
+          (( DataGridViewCellStyle ) target).Format = ( string ) value;
        }
-       internal static void SetBandDefaultCellStyle(object e, object i)
+       internal static void SetBandDefaultCellStyle(object target, object value)
        {
-          (( DataGridViewBand ) e).DefaultCellStyle = ( DataGridViewCellStyle ) i;
+          (( DataGridViewBand ) target).DefaultCellStyle = ( DataGridViewCellStyle ) value;
        }
        internal static Color GetBlueColor()
        {
           return Color.Blue;
        }
-       internal static void SetMaxInputLength(object e, int i)
+       internal static void SetMaxInputLength(object target, int value)
        {
-          (( DataGridViewTextBoxColumn ) e).MaxInputLength = i;
+          (( DataGridViewTextBoxColumn ) target).MaxInputLength = value;
        }
-       internal static void SetAutoSize(object e, bool i)
+       internal static void SetAutoSize(object target, bool value)
        {
-          (( Control ) e).AutoSize = i;
+          (( Control ) target).AutoSize = value;
        }
-       internal static void SetUseVisualStyleBackColor(object e, bool i)
+       internal static void SetUseVisualStyleBackColor(object target, bool value)
        {
-          (( ButtonBase ) e).UseVisualStyleBackColor = i;
+          (( ButtonBase ) target).UseVisualStyleBackColor = value;
        }
-       internal static void AddCheckedChanged(object e, object i)
+       internal static void AddCheckedChanged(object target, object handler)
        {
-          (( CheckBox ) e).CheckedChanged += ( EventHandler ) i;
+          (( CheckBox ) target).CheckedChanged += ( EventHandler ) handler;
        }
-       internal static void SetAccessibleRole(object e, AccessibleRole i)
+       internal static void SetAccessibleRole(object target, AccessibleRole value)
        {
-          (( Control ) e).AccessibleRole = i;
+          (( Control ) target).AccessibleRole = value;
        }
-       internal static void SetButtonColorTable(object e, eButtonColor i)
+       internal static void SetButtonColorTable(object target, eButtonColor value)
        {
-          (( ButtonX ) e).ColorTable = i;
+          (( ButtonX ) target).ColorTable = value;
        }
-       internal static void SetAcceptButton(object e, object i)
+       internal static void SetAcceptButton(object target, object value)
        {
-          (( Form ) e).AcceptButton = ( IButtonControl ) i;
+          (( Form ) target).AcceptButton = ( IButtonControl ) value;
        }
-       internal static void SetClientSize(object e, Size i)
+       internal static void SetClientSize(object target, Size value)
        {
-          (( Form ) e).ClientSize = i;
+          (( Form ) target).ClientSize = value;
        }
-       internal static void SetFormBorderStyle(object e, FormBorderStyle i)
+       internal static void SetFormBorderStyle(object target, FormBorderStyle value)
        {
-          (( Form ) e).FormBorderStyle = i;
+          (( Form ) target).FormBorderStyle = value;
        }
-       internal static void SetKeyPreview(object e, bool i)
+       internal static void SetKeyPreview(object target, bool value)
        {
-          (( Form ) e).KeyPreview = i;
+          (( Form ) target).KeyPreview = value;
        }
-       internal static void SetControlName(object e, object i)
+       internal static void SetControlName(object target, object value)
        {
-          (( Control ) e).Name = ( string ) i;
+          (( Control ) target).Name = ( string ) value;
        }
-       internal static void AddLoad(object e, object i)
+       internal static void AddLoad(object target, object handler)
        {
-          (( Form ) e).Load += ( EventHandler ) i;
+          (( Form ) target).Load += ( EventHandler ) handler;
        }
-       internal static void ResumeControlLayout(object e, bool i)
+       internal static void ResumeControlLayout(object target, bool performLayout)
        {
-          (( Control ) e).ResumeLayout(i);
+          (( Control ) target).ResumeLayout(performLayout);
        }
-       internal static void PerformControlLayout(object e)
+       internal static void PerformControlLayout(object target)
        {
-          (( Control ) e).PerformLayout();
+          (( Control ) target).PerformLayout();
        }
-       internal static void EndInit(object e)
+       internal static void EndInit(object target)
        {
-          (( ISupportInitialize ) e).EndInit();
+          (( ISupportInitialize ) target).EndInit();
        }
-       internal static void ResumeFormLayout(object e, bool i)
+       internal static void ResumeFormLayout(object target, bool performLayout)
        {
-          (( Control ) e).ResumeLayout(i);
+          (( Control ) target).ResumeLayout(performLayout);
        }
 
         private void InitializeComponent()

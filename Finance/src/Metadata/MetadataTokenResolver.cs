@@ -60,21 +60,21 @@ namespace Finance.Metadata
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Type GetTypeFromHandle(RuntimeTypeHandle e)
+		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
 		{
-			return Type.GetTypeFromHandle(e);
+			return Type.GetTypeFromHandle(handle);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetModules(object e)
+		internal static object GetModules(object assembly)
 		{
-			return ((Assembly)e).GetModules();
+			return ((Assembly)assembly).GetModules();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static ModuleHandle GetModuleHandle(object e)
+		internal static ModuleHandle GetModuleHandle(object module)
 		{
-			return ((Module)e).ModuleHandle;
+			return ((Module)module).ModuleHandle;
 		}
 	}
 }
