@@ -147,7 +147,7 @@ namespace Finance
             }
 
             //判断付款总额。
-            bool flag = false;
+            bool hasAmount = false;
 
             // At least one row must carry a nonzero payment or discount. A null cell counts as
             // nothing here.
@@ -155,7 +155,7 @@ namespace Finance
             {
                 if (dr.Cells["收款额"].Value != null && Convert.ToDecimal(dr.Cells["收款额"].Value.ToString()) != 0)
                 {
-                    flag = true; //有一个，就让它保存行
+                    hasAmount = true; //有一个，就让它保存行
                     break;
                 }
                 if (dr.Cells["优惠额"].Value == null)
@@ -166,11 +166,11 @@ namespace Finance
                 {
                     continue;
                 }
-                flag = true;
+                hasAmount = true;
                 break;
 
             }
-            if (flag == false)
+            if (hasAmount == false)
             {
                 MessageBox.Show("请确认付款信息！");
                 dgv_票.Focus();

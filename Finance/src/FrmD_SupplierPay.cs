@@ -93,25 +93,25 @@ namespace Finance
                 return;
             }
 
-            bool bll = false;
+            bool hasAmount = false;
             // At least one row must carry a nonzero payment or discount. Empty cells count as zero
             // here.
             foreach (DataGridViewRow drv in dgv_Main.Rows)
             {
                 if (drv.Cells["付款额"].Value != null && DataType.strToDecimal(drv.Cells["付款额"].Value.ToString()) != 0)
                 {
-                    bll = true;
+                    hasAmount = true;
                     break;
                 }
 
                 if (drv.Cells["优惠额"].Value != null && DataType.strToDecimal(drv.Cells["优惠额"].Value.ToString()) != 0)
                 {
-                    bll = true;
+                    hasAmount = true;
                     break;
                 }
             }
 
-            if (bll == false)
+            if (hasAmount == false)
             {
                 MessageBox.Show("请输入款子后保存。");
                 dgv_Main.Focus();

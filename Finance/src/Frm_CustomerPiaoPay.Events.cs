@@ -28,29 +28,29 @@ namespace Finance
                 MessageBox.Show("没有选择任何票据，不可以间行付款操作!");
                 return;
             }
-            decimal num = 0M;
+            decimal dec = 0M;
             // The selected ticket IDs go into the condition as they come from GetSelectPiaoID. A null
             // result leaves the total at zero, and the dialog still opens.
-            os_Piao_Out co_ = biz_Piao_Out.Query_osByCond("销售票ID in (" + strPiaoIDs + ")");
-            if (co_ != null && co_.objs != null)
+            os_Piao_Out piaos = biz_Piao_Out.Query_osByCond("销售票ID in (" + strPiaoIDs + ")");
+            if (piaos != null && piaos.objs != null)
             {
-                o_Piao_Out[] objs = co_.objs;
+                o_Piao_Out[] objs = piaos.objs;
                 for (int i = 0; i < objs.Length; i++)
                 {
-                    o_Piao_Out out2 = objs[i];
-                    num += out2.欠款额;
+                    o_Piao_Out piao = objs[i];
+                    dec += piao.欠款额;
                 }
             }
-            FrmD_CustomerPay pay2 = new FrmD_CustomerPay {
-                _JinE_总应收额 = num,
+            FrmD_CustomerPay frm = new FrmD_CustomerPay {
+                _JinE_总应收额 = dec,
                 _oCustomer = this._oCustomer,
                 _strPiaoIDs = this.GetSelectPiaoID()
             };
-            if (pay2.ShowDialog() == DialogResult.Cancel)
+            if (frm.ShowDialog() == DialogResult.Cancel)
             {
                 return;
             }
-            stru_付款返回 stru_返回 = Parameters.CaiWu.销售收款.Save_Transact_顾客_对销售票付款(pay2.stru_收款信息);
+            stru_付款返回 stru_返回 = Parameters.CaiWu.销售收款.Save_Transact_顾客_对销售票付款(frm.stru_收款信息);
             // An empty strMsg means the payment succeeded. Any other text is shown as a failure,
             // and the list is not refreshed.
             if ("" != stru_返回.strMsg)
@@ -59,12 +59,12 @@ namespace Finance
             }
             else
             {
-                SaveLog.Write_App("客户收款：操作成功,恭喜您获得" + pay2.stru_收款信息.金额.ToString("#0.00"));
-                SaveLog.Write_App("票据收款：操作成功,恭喜您获得" + pay2.stru_收款信息.金额.ToString("#0.00"));
+                SaveLog.Write_App("客户收款：操作成功,恭喜您获得" + frm.stru_收款信息.金额.ToString("#0.00"));
+                SaveLog.Write_App("票据收款：操作成功,恭喜您获得" + frm.stru_收款信息.金额.ToString("#0.00"));
                 this.RefreshDgv();
                 // Set only on the success path, after the list has been reloaded.
                 this._Is_已经收款 = true;
-                if (pay2._IsPrint)
+                if (frm._IsPrint)
                 {
                     // The receipt is looked up by the new payment record's ID. When printing, the
                     // success message box is skipped.

@@ -163,22 +163,22 @@ namespace Finance
         {
             if (this.dgv_PayFor.RowCount < 1)
                 return;
-            string ss = this.GetSelectPiaoID();
-            if (ss.Trim() == "")
+            string strPiaoIDs = this.GetSelectPiaoID();
+            if (strPiaoIDs.Trim() == "")
             {
                 MessageBox.Show("请先选择要付款的票");
                 return;
             }
             decimal dec = 0;
             
-            os_Piao_In l = biz_Piao_In.Query_osByCond("入库票ID in (" + ss + ")");
-            if (l != null && l.objs != null)
+            os_Piao_In piaos = biz_Piao_In.Query_osByCond("入库票ID in (" + strPiaoIDs + ")");
+            if (piaos != null && piaos.objs != null)
             {
-                o_Piao_In[] objs = l.objs;
+                o_Piao_In[] objs = piaos.objs;
                 for (int i = 0; i < objs.Length; i++)
                 {
-                    o_Piao_In oj = objs[i];
-                    dec += oj.欠款额;
+                    o_Piao_In piao = objs[i];
+                    dec += piao.欠款额;
                 }
             }
             FrmD_SupplierPay frm = new FrmD_SupplierPay();
