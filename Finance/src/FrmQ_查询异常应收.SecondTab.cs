@@ -9,12 +9,12 @@ namespace Finance
 {
     public partial class FrmQ_查询异常应收 : Frame.FrmBaseFrame
     {
-        private void Check_应付与统计应付2()
+        private void Check_应收与统计应收2()
         {
             // Empty text leaves 0, which turns off the start ID filter below.
-            int int_应付数量;
-            int.TryParse(txt_顾客ID2.Text.Trim(), out int_应付数量);
-            decimal deci_统计应付额 = 0;
+            int int_起始ID;
+            int.TryParse(txt_顾客ID2.Text.Trim(), out int_起始ID);
+            decimal deci_统计应收额 = 0;
             if (_dt_顾客应收2 == null)
             {
                 return;
@@ -33,9 +33,9 @@ namespace Finance
                 // Skipping only applies while the saved index is below 1, that is, on a fresh
                 // start. With 5 entered and 顾客ID values 3, 4, 5, the first two rows are skipped
                 // and the bar jumps to 2.
-                if (int_应付数量 > 0 && _当前数组下标2 < 1)//判断是否需要继续检索
+                if (int_起始ID > 0 && _当前数组下标2 < 1)//判断是否需要继续检索
                 {
-                    if (Convert.ToInt32(_dt_顾客应收2.Rows[inx]["顾客ID"]) < int_应付数量)
+                    if (Convert.ToInt32(_dt_顾客应收2.Rows[inx]["顾客ID"]) < int_起始ID)
                     {
                         progressBar2.Value = inx + 1;
                         continue;
@@ -45,13 +45,13 @@ namespace Finance
 
                 lb_检索位置2.Text = TextMsg(6716) + Convert.ToString(_dt_顾客应收2.Rows[inx]["顾客ID"]);
 
-                // Whatever the check writes into deci_统计应付额 becomes the mismatch row's diff.
+                // Whatever the check writes into deci_统计应收额 becomes the mismatch row's diff.
                 if (!Common.CheckData.Check_应收_By票(Convert.ToString(_dt_顾客应收2.Rows[inx]["顾客ID"]),
                     Frame.DataType.decimal_from_obj(_dt_顾客应收2.Rows[inx]["应收额"]),
                     Frame.DataType.decimal_from_obj(_dt_顾客应收2.Rows[inx]["期初欠款额"]),
-                    ref deci_统计应付额))
+                    ref deci_统计应收额))
                 {
-                    Add_异常应付2(inx, deci_统计应付额);
+                    Add_异常应收2(inx, deci_统计应收额);
                 }
 
                 progressBar2.Value = inx + 1;
@@ -69,11 +69,11 @@ namespace Finance
         }
  
         //添加一条异常记录
-        private void Add_异常应付2(int i,decimal deci_统计应付额)
+        private void Add_异常应收2(int i,decimal deci_统计应收额)
         {
             DataRow dr_差异 = _dt_应收差异2.NewRow();
             dr_差异["顾客ID"] = _dt_顾客应收2.Rows[i]["顾客ID"];
-            dr_差异["统计应收额"] = deci_统计应付额;
+            dr_差异["统计应收额"] = deci_统计应收额;
             dr_差异["顾客名称"] = _dt_顾客应收2.Rows[i]["顾客名称"];
             dr_差异["条码"] = _dt_顾客应收2.Rows[i]["条码"];
             dr_差异["应收额"] = _dt_顾客应收2.Rows[i]["应收额"];
@@ -86,7 +86,7 @@ namespace Finance
             // sets the next text and returns.
             if (btn_控制进度条2.Text == TextMsg(5666))
             {
-                Star_搜素异常应付2();
+                Star_搜素异常应收2();
                 // If the bar is already full after the search starts, nothing is checked.
                 if (_dt_顾客应收2 == null || progressBar2.Value == progressBar2.Maximum)
                 {
@@ -94,7 +94,7 @@ namespace Finance
                 }
                 _bl_执行2 = true;
                 btn_控制进度条2.Text = TextMsg(6760);
-                Check_应付与统计应付2();
+                Check_应收与统计应收2();
                 return;
             }
 
@@ -109,7 +109,7 @@ namespace Finance
             {
                 _bl_执行2 = true;
                 btn_控制进度条2.Text = TextMsg(6760);
-                Check_应付与统计应付2();
+                Check_应收与统计应收2();
                 return;
             }
 

@@ -24,7 +24,7 @@ namespace Finance
             this.tabControl1.SelectedTab = this.tabItem1;
         }
 
-        private void Star_搜素异常应付()
+        private void Star_搜素异常应收()
         {
 
             if (!txt_顾客ID.Text.Trim().Equals(""))
@@ -61,14 +61,14 @@ namespace Finance
             dgv_应收差异.DataSource = this._dt_应收差异;
         }
 
-        private void Check_应付与统计应付()
+        private void Check_应收与统计应收()
         {
             int Int32_Count = 0;
             if (!txt_顾客ID.Text.Trim().Equals(""))
             {
                 Int32_Count = Convert.ToInt32(txt_顾客ID.Text.Trim());
             }
-            decimal deci_统计应付额 = 0;
+            decimal deci_统计应收额 = 0;
             if (this._dt_顾客应收 == null)
             {
                 return;
@@ -95,10 +95,10 @@ namespace Finance
                     progressBar.Value = i;
                 }
                 lb_检索位置.Text = "检索位置：" + this._dt_顾客应收.Rows[i]["顾客ID"].ToString();
-                // deci_统计应付额 receives the recomputed total and is only kept when the check fails.
-                if (!Common.CheckData.Check_应收_By收款记录(this._dt_顾客应收.Rows[i]["顾客ID"].ToString(), Frame.DataType.decimal_from_obj(this._dt_顾客应收.Rows[i]["应收额"]), Frame.DataType.decimal_from_obj(this._dt_顾客应收.Rows[i]["期初应收额"]), ref deci_统计应付额))
+                // deci_统计应收额 receives the recomputed total and is only kept when the check fails.
+                if (!Common.CheckData.Check_应收_By收款记录(this._dt_顾客应收.Rows[i]["顾客ID"].ToString(), Frame.DataType.decimal_from_obj(this._dt_顾客应收.Rows[i]["应收额"]), Frame.DataType.decimal_from_obj(this._dt_顾客应收.Rows[i]["期初应收额"]), ref deci_统计应收额))
                 {
-                    this.Add_异常应付(i, deci_统计应付额);
+                    this.Add_异常应收(i, deci_统计应收额);
                 }
                 progressBar.Value = i + 1;
                 // This stores the index of the next row to process. A resumed
@@ -114,10 +114,10 @@ namespace Finance
             }
         }
 
-        private void Add_异常应付(int i, decimal deci_统计应付额)
+        private void Add_异常应收(int i, decimal deci_统计应收额)
         {
             DataRow dr_new = this._dt_应收差异.NewRow();
-            dr_new["统计应收额"] = deci_统计应付额;
+            dr_new["统计应收额"] = deci_统计应收额;
             dr_new["顾客ID"] = this._dt_顾客应收.Rows[i]["顾客ID"];
             dr_new["顾客名称"] = this._dt_顾客应收.Rows[i]["顾客名称"];
             dr_new["条码"] = this._dt_顾客应收.Rows[i]["条码"];
@@ -130,7 +130,7 @@ namespace Finance
         {
             if (btn_控制进度条.Text.Equals("执行"))
             {
-                this.Star_搜素异常应付();
+                this.Star_搜素异常应收();
                 // An empty customer table gives Maximum 0 and Value 0, so no scan starts and the
                 // button stays on 执行.
                 if (this._dt_顾客应收 == null || progressBar.Value == progressBar.Maximum)
@@ -139,7 +139,7 @@ namespace Finance
                 }
                 this._bl_执行 = true;
                 btn_控制进度条.Text = "暂停";
-                this.Check_应付与统计应付();
+                this.Check_应收与统计应收();
             }
             else if (btn_控制进度条.Text.Equals("暂停"))
             {
@@ -150,7 +150,7 @@ namespace Finance
             {
                 this._bl_执行 = true;
                 btn_控制进度条.Text = "暂停";
-                this.Check_应付与统计应付();
+                this.Check_应收与统计应收();
             }
             else if (btn_控制进度条.Text.Equals("重置"))
             {
@@ -227,7 +227,7 @@ namespace Finance
         /// <summary>
         /// This is the same setup for the second tab, using its own table, bar and input.
         /// </summary>
-        private void Star_搜素异常应付2()
+        private void Star_搜素异常应收2()
         {
 
             if (!txt_顾客ID2.Text.Trim().Equals(""))

@@ -452,7 +452,7 @@ namespace Finance
         #endregion      
 
         #region 搜索异常预收
-        private void Star_搜素异常应付()
+        private void Star_搜素异常预收()
         {
             // Empty input means start at the first customer. Any other text must parse to a
             // positive number, or the scan does not start.
@@ -488,10 +488,10 @@ namespace Finance
         #endregion
 
         #region 检查
-        private void Check_应付与统计应付()
+        private void Check_预收与统计预收()
         {
             int int_行数 = Frame.DataType.strToInt(this.txt_顾客ID.Text.Trim());
-            decimal deci_统计应付额 = 0;
+            decimal deci_统计预收额 = 0;
             decimal deci_预收款;
             decimal deci_期初预收额;
             if (_dt_顾客预收 == null)
@@ -526,10 +526,10 @@ namespace Finance
                 deci_预收款 = Frame.DataType.decimal_from_obj(this._dt_顾客预收.Rows[i]["预收款"]);
                 deci_期初预收额 = Frame.DataType.decimal_from_obj(this._dt_顾客预收.Rows[i]["期初预收额"]);
                 // Check_预收 returns false for a mismatch and writes the computed total into
-                // deci_统计应付额 through ref.
-                if (!Common.CheckData.Check_预收(this._dt_顾客预收.Rows[i]["顾客ID"].ToString(), deci_预收款, deci_期初预收额, ref deci_统计应付额))
+                // deci_统计预收额 through ref.
+                if (!Common.CheckData.Check_预收(this._dt_顾客预收.Rows[i]["顾客ID"].ToString(), deci_预收款, deci_期初预收额, ref deci_统计预收额))
                 {
-                    Add_异常应付(i, deci_统计应付额);
+                    Add_异常预收(i, deci_统计预收额);
                 }
                 // Value is i + 1, so it reaches Maximum only after the last row is checked; the
                 // finished captions below depend on this.
@@ -543,11 +543,11 @@ namespace Finance
             }
         }
 
-        private void Add_异常应付(int i, decimal deci_统计应付额)
+        private void Add_异常预收(int i, decimal deci_统计预收额)
         {
             DataRow dr = this._dt_预收差异.NewRow();
             dr["顾客条码"] = this._dt_顾客预收.Rows[i]["顾客条码"];
-            dr["统计预收款"] = deci_统计应付额;
+            dr["统计预收款"] = deci_统计预收额;
             dr["顾客名称"] = this._dt_顾客预收.Rows[i]["顾客名称"];
             dr["预收款"] = this._dt_顾客预收.Rows[i]["预收款"];
             dr["顾客ID"] = this._dt_顾客预收.Rows[i]["顾客ID"];
@@ -566,7 +566,7 @@ namespace Finance
         {
             if (btn_控制进度条.Text == "开始检查")
             {
-                Star_搜素异常应付();
+                Star_搜素异常预收();
                 // With no customers, Maximum is 0 and equals Value, so the scan never starts.
                 if (_dt_顾客预收 == null || progressBar.Value == progressBar.Maximum)
                 {
@@ -574,7 +574,7 @@ namespace Finance
                 }
                 _bl_执行 = true;
                 btn_控制进度条.Text = "暂停搜索";
-                Check_应付与统计应付();
+                Check_预收与统计预收();
             }
             else if (btn_控制进度条.Text == "暂停搜索")
             {
@@ -585,7 +585,7 @@ namespace Finance
             {
                 _bl_执行 = true;
                 btn_控制进度条.Text = "暂停搜索";
-                Check_应付与统计应付();
+                Check_预收与统计预收();
             }
             else if (btn_控制进度条.Text == "完成搜索")
             {
