@@ -149,7 +149,7 @@ namespace Finance
             this.结余金额.DataPropertyName = "结余金额";
             this.结余金额.HeaderText = "结余金额";
             this.结余金额.Name = "结余金额";
-            this.dgv_应付差异.SelectionChanged += new System.EventHandler(this.dgv_应收差异_SelectionChanged);
+            this.dgv_应付差异.SelectionChanged += new System.EventHandler(this.dgv_应付差异_SelectionChanged);
             this.tab_分页.Controls.Add(this.tabControlPanel2);
             this.tab_分页.Tabs.Add(this.tabItem2);
             this.tabItem2.AttachedControl = this.tabControlPanel2;
@@ -232,7 +232,7 @@ namespace Finance
             this.dataGridViewTextBoxColumn8.DataPropertyName = "余额";
             this.dataGridViewTextBoxColumn8.HeaderText = "余额";
             this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
-            this.dgv_应付差异2.SelectionChanged += new System.EventHandler(this.dgv_应收差异2_SelectionChanged);
+            this.dgv_应付差异2.SelectionChanged += new System.EventHandler(this.dgv_应付差异2_SelectionChanged);
             this.panel_Main.Controls.Add(this.tab_分页);
             this.panel_Main.Controls.SetChildIndex(this.tab_分页, 0);
             this.ClientSize = new System.Drawing.Size(820, 560);

@@ -211,7 +211,7 @@ namespace Finance
             dgv_往来2.DataSource = dt_往来;
         }
 
-        private void dgv_应收差异2_SelectionChanged(object sender, EventArgs e)
+        private void dgv_应付差异2_SelectionChanged(object sender, EventArgs e)
         {
             if (dgv_应付差异2.CurrentRow == null)
             {

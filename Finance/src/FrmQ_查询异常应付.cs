@@ -424,7 +424,7 @@ namespace Finance
         /// <summary>
         /// 供应商应付记录选中改变事件
         /// </summary>
-        private void dgv_应收差异_SelectionChanged(object sender, EventArgs e)
+        private void dgv_应付差异_SelectionChanged(object sender, EventArgs e)
         {
             // CurrentRow is null when the grid is empty or its DataSource has been cleared.
             if (this.dgv_应付差异.CurrentRow == null)

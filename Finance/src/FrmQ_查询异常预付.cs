@@ -192,17 +192,17 @@ namespace Finance
         }
         #endregion
         #region 控件事件
-        private void dgv_应收差异_SelectionChanged(object sender, EventArgs e)
+        private void dgv_预付差异_SelectionChanged(object sender, EventArgs e)
         {
             if (this.dgv_预付差异.CurrentRow == null)
             {
-                this.ReFresh_顾客应收明细("");
+                this.ReFresh_供应商预付明细("");
                 return;
             }
             string str_供应商ID = DataType.string_from_obj(this.dgv_预付差异.CurrentRow.Cells["供应商ID"].Value);
-            this.ReFresh_顾客应收明细(str_供应商ID);
+            this.ReFresh_供应商预付明细(str_供应商ID);
         }
-        private void ReFresh_顾客应收明细(string str_供应商ID)
+        private void ReFresh_供应商预付明细(string str_供应商ID)
         {
             if (str_供应商ID == "")
             {

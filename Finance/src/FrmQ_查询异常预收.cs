@@ -167,7 +167,7 @@ namespace Finance
             this.dgv_预收差异.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_预收差异.Size = new System.Drawing.Size(734, 169);
             this.dgv_预收差异.TabIndex = 97;
-            this.dgv_预收差异.SelectionChanged += new System.EventHandler(this.dgv_应收差异_SelectionChanged);
+            this.dgv_预收差异.SelectionChanged += new System.EventHandler(this.dgv_预收差异_SelectionChanged);
             // 
             // pl_进度条
             // 
@@ -611,20 +611,20 @@ namespace Finance
         }
         #endregion
 
-        private void dgv_应收差异_SelectionChanged(object sender, EventArgs e)
+        private void dgv_预收差异_SelectionChanged(object sender, EventArgs e)
         {
             // CurrentRow is null once the grid is unbound or empty; the detail grid is then
             // cleared.
             if (this.dgv_预收差异.CurrentRow == null)
             {
-                ReFresh_顾客应收明细("");
+                ReFresh_顾客预收明细("");
                 return;
             }
             String str_顾客ID = Frame.DataType.string_from_obj(this.dgv_预收差异.CurrentRow.Cells["顾客ID"].Value);
-            ReFresh_顾客应收明细(str_顾客ID);
+            ReFresh_顾客预收明细(str_顾客ID);
         }
 
-        private void ReFresh_顾客应收明细(String str_顾客ID)
+        private void ReFresh_顾客预收明细(String str_顾客ID)
         {
             if (str_顾客ID == "")
             {
