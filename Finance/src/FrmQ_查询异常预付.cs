@@ -53,7 +53,7 @@ namespace Finance
         /// <summary>
         /// 启动该功能的起始程序
         /// </summary>
-        private void Star_搜素异常应付()
+        private void Star_搜素异常预付()
         {
             if (txt_顾客ID.Text.Trim() != "")
             {
@@ -87,7 +87,7 @@ namespace Finance
             _dt_预付差异.Columns.Add("预付款", Type.GetType("System.Decimal"));
             _dt_预付差异.Columns.Add("统计预付款", Type.GetType("System.Decimal"));
 
-            // Binding here makes each mismatch appear as soon as Add_异常应付 adds it.
+            // Binding here makes each mismatch appear as soon as Add_异常预付 adds it.
             dgv_预付差异.DataSource = _dt_预付差异;
             #endregion
         }
@@ -95,11 +95,11 @@ namespace Finance
         /// <summary>
         /// 检查供应商预付款与系统统计预付款
         /// </summary>
-        private void Check_应付与统计应付()
+        private void Check_预付与统计预付()
         {
             // A value of zero or less turns the minimum-ID filter off.
             int i_顾客数 = DataType.strToInt(this.txt_顾客ID.Text.Trim());
-            decimal deci_统计应付 = 0;
+            decimal deci_统计预付 = 0;
             decimal deci_预付 = 0;
             decimal deci_期初预付;//期初预付
 
@@ -139,9 +139,9 @@ namespace Finance
 
                 // A false result means the stored balance differs from the recalculated total,
                 // which comes back through the ref argument.
-                if (Common.CheckData.Check_预付(_dt_供应商预付.Rows[i]["供应商ID"].ToString(), deci_预付, deci_期初预付, ref deci_统计应付) == false)
+                if (Common.CheckData.Check_预付(_dt_供应商预付.Rows[i]["供应商ID"].ToString(), deci_预付, deci_期初预付, ref deci_统计预付) == false)
                 {
-                    this.Add_异常应付(i, deci_统计应付);
+                    this.Add_异常预付(i, deci_统计预付);
                 }
                 // After the last row, Value equals Maximum, which the completion check below
                 // relies on.
@@ -163,11 +163,11 @@ namespace Finance
         /// 增加异常供应商
         /// </summary>
         /// <param name="i">供应商所在行</param>
-        /// <param name="deci_统计应付额">统计应付</param>
-        private void Add_异常应付(Int32 i, Decimal deci_统计应付额)
+        /// <param name="deci_统计预付额">统计预付</param>
+        private void Add_异常预付(Int32 i, Decimal deci_统计预付额)
         {
             DataRow dr = this._dt_预付差异.NewRow();
-            dr["统计预付款"] = deci_统计应付额;
+            dr["统计预付款"] = deci_统计预付额;
             // The source column is "供应商"; the result table names it "供应商名称".
             dr["供应商名称"] = ((DataRow)(this._dt_供应商预付.Rows[i]))["供应商"];
             dr["供应商ID"] = ((DataRow)(this._dt_供应商预付.Rows[i]))["供应商ID"];
@@ -232,7 +232,7 @@ namespace Finance
             if (btn_控制进度条.Text == "控制进度条")
             {
                 // The button text is the state: start, running, paused, finished.
-                this.Star_搜素异常应付();
+                this.Star_搜素异常预付();
                 if (this._dt_供应商预付 == null)
                 {
                     this.Clear_变量();
@@ -244,7 +244,7 @@ namespace Finance
 
                 this._bl_执行 = true;
                 this.btn_控制进度条.Text = "结束检查";
-                this.Check_应付与统计应付();
+                this.Check_预付与统计预付();
                 return;
             }
 
@@ -261,7 +261,7 @@ namespace Finance
             {
                 this._bl_执行 = true;
                 this.btn_控制进度条.Text = "结束检查";
-                this.Check_应付与统计应付();
+                this.Check_预付与统计预付();
                 return;
             }
 

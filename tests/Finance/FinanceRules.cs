@@ -84,7 +84,7 @@ namespace Tests
                 ((DevComponents.DotNetBar.Controls.ProgressBarX)Field(frm, "progressBar")).Maximum = 2;
                 ((Control)Field(frm, "txt_顾客ID")).Text = "5";
 
-                typeof(FrmQ_查询异常预付).GetMethod("Check_应付与统计应付", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                typeof(FrmQ_查询异常预付).GetMethod("Check_预付与统计预付", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
 
                 Assert.Equal("开始检查", ((Control)Field(frm, "btn_控制进度条")).Text);
             }
