@@ -490,7 +490,7 @@ namespace Finance
          }
       }
       private void Init资产分类() {
-         Parameters.os_Finance_ZiChan os = ( Parameters.os_Finance_ZiChan )Parameters.biz_Finance_ZiChan.Query_osByCond( " order by 名称 asc " );
+         Parameters.os_Finance_ZiChan os = Parameters.biz_Finance_ZiChan.Query_osByCond( " order by 名称 asc " );
          if( os != null && os.objs != null && os.objs.Length > 0 ) {
             DevComponents.Editors.ComboItem item;
             foreach( Parameters.o_Finance_ZiChan item_o in os.objs ) {
@@ -518,7 +518,7 @@ namespace Finance
          }
          // The category is looked up again by its display name, with single quotes doubled. A null
          // result means the category cannot be used, and nothing is saved.
-         Parameters.o_Finance_ZiChan oz = ( Parameters.o_Finance_ZiChan )Parameters.biz_Finance_ZiChan.Query_oByCond( string.Format( "select * from IM_Finance_资产分类 a left join IM_Finance_资产分类 b on a.图片编号=b.图片编号 where a.名称='{0}' and b.父ID!=54" , cb_资产分类.Text.Replace( "'" , "''" ) ) );
+         Parameters.o_Finance_ZiChan oz = Parameters.biz_Finance_ZiChan.Query_oByCond( string.Format( "select * from IM_Finance_资产分类 a left join IM_Finance_资产分类 b on a.图片编号=b.图片编号 where a.名称='{0}' and b.父ID!=54" , cb_资产分类.Text.Replace( "'" , "''" ) ) );
          if( oz == null) {
             MessageBox.Show( "请选择使用状态的资产分类。\r\n您选择的已经停止使用。" , "警告" , MessageBoxButtons.OK , MessageBoxIcon.Warning );
             cb_资产分类.Focus();

@@ -47,7 +47,7 @@ namespace Finance
         private void Init_资产分类()
         {
             //调到分类
-            Parameters.os_Finance_ZiChan os_资产分类 = (Parameters.os_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_osByCond("存在效用=1");
+            Parameters.os_Finance_ZiChan os_资产分类 = Parameters.biz_Finance_ZiChan.Query_osByCond("存在效用=1");
             // An empty or null result leaves both lists empty, so no index is selected and the
             // empty-text checks in btn_Ok_Click stop the save.
             if (os_资产分类 != null && os_资产分类.objs != null && os_资产分类.objs.Length > 0)
@@ -165,7 +165,7 @@ namespace Finance
             }
             // The category is looked up again by its display name, and single quotes in the name
             // are doubled so it stays inside the quoted literal.
-            Parameters.o_Finance_ZiChan objList1 = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("名称='" + this.cb_从资产分类.Text.Replace("'", "''") + "'");
+            Parameters.o_Finance_ZiChan objList1 = Parameters.biz_Finance_ZiChan.Query_oByCond("名称='" + this.cb_从资产分类.Text.Replace("'", "''") + "'");
             if (objList1 == null)
             {
                 MessageBox.Show("从资产分类不存在", "温馨提示",
@@ -173,7 +173,7 @@ namespace Finance
                 this.cb_从资产分类.Focus();
                 return;
             }
-            Parameters.o_Finance_ZiChan objList2 = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("名称='" + this.cb_到资产分类.Text.Replace("'", "''") + "'");
+            Parameters.o_Finance_ZiChan objList2 = Parameters.biz_Finance_ZiChan.Query_oByCond("名称='" + this.cb_到资产分类.Text.Replace("'", "''") + "'");
             if (objList2 == null)
             {
                 MessageBox.Show("到资产分类不存在", "温馨提示",

@@ -17,7 +17,7 @@ namespace Finance
             // between "欠款" and empty.
             if (this.cb_付款方式.Text == "赊账") return;
             {
-                if ((string)lb_欠款金额.Text == "欠款")
+                if (lb_欠款金额.Text == "欠款")
                     lb_欠款金额.Text = "";
                 else
                     lb_欠款金额.Text = "欠款";

@@ -206,7 +206,7 @@ namespace Finance
                 return;
             }
 
-            DataTable dt_往来 = (DataTable)ds.Tables[0];
+            DataTable dt_往来 = ds.Tables[0];
 
             dgv_往来2.DataSource = dt_往来;
         }

@@ -195,7 +195,7 @@ namespace Finance
 
                 if (ds != null)
                 {
-                    DataTable dt_应收 = (DataTable)ds.Tables[0];
+                    DataTable dt_应收 = ds.Tables[0];
                     decimal deci_资金流水 = 0;
 
                     foreach (DataRow dr in dt_应收.Rows)

@@ -214,7 +214,7 @@ namespace Finance
             DataTable dt;
             if (ds != null)
             {
-                dt = (DataTable)ds.Tables[0];
+                dt = ds.Tables[0];
                 this.dgv_往来.DataSource = dt;
             }
             else

@@ -639,10 +639,10 @@ namespace Finance
                 return;
             }
             Parameters.db_YingSF_rec db_YingSF_REC = new Parameters.db_YingSF_rec();
-            DataSet _ds = (System.Data.DataSet)db_YingSF_REC.Select_预收往来记录(" and 来往单位ID='" + int_顾客ID.ToString() + "'");
+            DataSet _ds = db_YingSF_REC.Select_预收往来记录(" and 来往单位ID='" + int_顾客ID.ToString() + "'");
             if (_ds != null)
             {
-                DataTable dt = (DataTable)_ds.Tables[0];
+                DataTable dt = _ds.Tables[0];
                 dgv_往来.DataSource = dt;
             }
             else

@@ -108,7 +108,7 @@ namespace Finance {
 						} else {
 							动态Count = 行Index - 1;
 						}
-						DataView dv = new DataView((System.Data.DataTable)ds.Tables[0]);
+						DataView dv = new DataView(ds.Tables[0]);
 						// The lookup runs against the whole loaded table, not just the rows
 						// visible in the grid.
 						dv.RowFilter = "序号 = " + 动态Count.ToString();
@@ -147,7 +147,7 @@ namespace Finance {
 						} else {
 							动态Count = 行Index - 1;
 						}
-						DataView dv = new DataView((System.Data.DataTable)ds.Tables[0]);
+						DataView dv = new DataView(ds.Tables[0]);
 						dv.RowFilter = "序号 = " + 动态Count.ToString();
 						if (dv.Count >= 1) {
 							string Direction;

@@ -151,7 +151,7 @@ namespace Finance
             {
                 for (int j = 0; j < os.objs.Length; j++)
                 {
-                    P.o_Finance_JingYing o = (P.o_Finance_JingYing)os.objs[j];
+                    P.o_Finance_JingYing o = os.objs[j];
                     ToolStripMenuItem tsmi = new ToolStripMenuItem();
                     tsmi.Name = "MenuItem_" + o.名称;
                     tsmi.Size = new Size(148, 22);
@@ -221,7 +221,7 @@ namespace Finance
             {
                 for (int j = 0; j < os.objs.Length; j++)
                 {
-                    P.o_Finance_JingYing o = (P.o_Finance_JingYing)os.objs[j];
+                    P.o_Finance_JingYing o = os.objs[j];
                     ToolStripMenuItem tsmi = new ToolStripMenuItem();
                     tsmi.Name = "MenuItem_" + o.名称;
                     tsmi.Size = new Size(148, 22);
