@@ -1,134 +1,260 @@
-using System.ComponentModel;
-using System.Data;
+using System;
 using System.Windows.Forms;
-using Frame;
-using Frame.MyControls;
 using Common;
+using Parameters;
+using Frame;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-
-
-
-
 
 namespace ItemsSetting
 {
     public partial class Frm_Goods : FrmBaseFrame
     {
-        /// <summary>
-        /// 必需的设计器变量。
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-
-        private DataGridViewX dgv_Main;
-        private Panel panel1;
-        private Label lb_顾客名称;
-        private TextNumBox txt_品名;
-        private Label lb_拼音码;
-        private TextNumBox txt_拼音码;
-        private Label label1;
-        private TextBoxLine txt_合计;
-        private ButtonX btn_删除;
-        private ButtonX btn_修改;
-        private ButtonX btn_新增;
-        private dgvToolButton dgvToolButton1;
-        private Label label2;
-        private TextNumBox txt_条码;
-        private ButtonX btn_复制新增;
-        private GoodsTree GoodsTypeTree;
-        private ButtonX btn_导入数据;
-        private Label label3;
-        private ContextMenuStrip Menu_功能;
-        private ToolStripMenuItem MenuItem_打印价签;
-        private ButtonX btn_更多功能;
-        private ToolStripMenuItem MenuItemPrint1;
-        private ToolStripMenuItem MenuItemPrintDuo;
-        private ToolStripMenuItem MenuItem_显示图片;
-        private ToolStripMenuItem MenuItemPrintChoice;
-        private ToolStripMenuItem menuItem添加到价签打印列表;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripMenuItem 界面所有商品ToolStripMenuItem;
-        private ToolStripMenuItem 设定商品分类ToolStripMenuItem;
-        private ToolStripMenuItem 批量条码生成ToolStripMenuItem;
-        private ToolStripMenuItem 设置积分金额ToolStripMenuItem;
-        private MyComboBox cb_数量显示类型;
-        private ComboItem ci_前100名;
-        private ComboItem ci_前1000名;
-        private ComboItem ci_全部显示;
-        private ButtonX btn_特定商品;
-        private ContextMenuStrip Menu_特定商品;
-        private ToolStripMenuItem toolStripMenuItem_全部商品;
-        private ToolStripMenuItem toolStripMenuItem_特价商品;
-        private ToolStripMenuItem toolStripMenuItem_非特价商品;
-        private ToolStripMenuItem toolStripMenuItem_停用商品;
-        private ToolStripMenuItem toolStripMenuItem_非停用商品;
-        private ToolStripSeparator toolStripSeparator2;
-        private ToolStripSeparator toolStripSeparator3;
-        private ToolStripMenuItem 重新生成所有商品拼音码ToolStripMenuItem;
-        private ToolStripMenuItem 设置预警下限ToolStripMenuItem;
-        private MagicQuery Query_商品;
-        private ToolStripSeparator toolStripSeparator4;
-        private ToolStripMenuItem 启用商品ToolStripMenuItem;
-        private ToolStripMenuItem 停用商品ToolStripMenuItem;
-        private ButtonX btn_编辑分类;
-        private DataGridViewTextBoxColumn 标识;
-        private DataGridViewTextBoxColumn 商品ID;
-        private DataGridViewTextBoxColumn 商家编码;
-        private DataGridViewTextBoxColumn 分类;
-        private DataGridViewTextBoxColumn 品名;
-        private DataGridViewTextBoxColumn 规格;
-        private DataGridViewTextBoxColumn 单位;
-        private DataGridViewTextBoxColumn 零售价;
-        private DataGridViewTextBoxColumn 参考售价1;
-        private DataGridViewTextBoxColumn 参考售价2;
-        private DataGridViewTextBoxColumn 参考售价3;
-        private DataGridViewTextBoxColumn 商品折扣;
-        private DataGridViewTextBoxColumn 特价;
-        private DataGridViewTextBoxColumn 积分金额;
-        private DataGridViewTextBoxColumn 特价商品;
-        private DataGridViewTextBoxColumn 是否不计算库存;
-        private DataGridViewTextBoxColumn 预警下限;
-        private DataGridViewTextBoxColumn 库存数量;
-        private DataGridViewTextBoxColumn 最低限价;
-        private DataGridViewTextBoxColumn 普通限价;
-        private DataGridViewTextBoxColumn 默认进价;
-        private DataGridViewTextBoxColumn 品牌;
-        private DataGridViewTextBoxColumn 拼音码;
-        private DataGridViewTextBoxColumn 条码;
-        private DataGridViewTextBoxColumn 是否已停用;
-        private DataGridViewTextBoxColumn 是否启用序列号;
-        private DataGridViewTextBoxColumn 分类编号;
-        private DataGridViewTextBoxColumn 商品备注;
-
-        private int _MoveLeftOrRight;
-        private int _商品ID;
-        private FrmD_商品图片 _FrmD_商品图片;
-        private bool isloaded;
-        private int _selectionIdx;
-        private bool _NoTip;
-        private int _拖动原点x;
-        private DataTable _dt_价签;
-        private enum_特定商品 _enum_特定商品类型;
-
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
+        public Frm_Goods()
         {
-            // components stays null when the form has no designer components that need a
-            // container, so this check prevents a NullReferenceException during disposal.
-            if (disposing && (components != null))
+            InitializeComponent();
+            this.dgv_Main.ContextMenuStrip = this.Menu_功能;
+        }
+
+        #region 窗体加载
+        void FrmQ_Goods_Load(object sender, EventArgs e)
+        {
+            _FrmD_商品图片 = new FrmD_商品图片();
+            // As an owned form, the image dialog is minimized and closed together with this
+            // window.
+            this.AddOwnedForm(_FrmD_商品图片);
+            _FrmD_商品图片._groupName = this.GetType().FullName;
+
+            this.Query_商品.refresh_Dgv所有列();
+
+            if (global_Set.en_版本名称 == en_软件版本.合作版)
             {
-                // Disposing the container also disposes every component registered in it, so they
-                // are released together with the form.
-                components.Dispose();
+                MenuItem_显示图片.Visible = false;
             }
-            // The base call runs whether disposing is true or false, so the base form always
-            // releases its own resources. This includes the finalizer path, where managed members
-            // must not be touched.
-            base.Dispose(disposing);
+
+            setControl();
+
+            if (!biz_Right.os_NowOperatorRights.HaveRight("商品资料", "批量条码生成"))
+            {
+                // The item is removed rather than hidden, so it cannot be made visible again while
+                // this form is open.
+                this.Menu_功能.Items.Remove(批量条码生成ToolStripMenuItem);
+            }
+        }
+        #endregion
+
+        #region 设置控件状态
+        public void setControl()
+        {
+            // An operator with the purchase-price right sees every column; for the others the
+            // three cost columns are hidden. When is_保存 is set, nothing is hidden for anyone.
+            if (dgvToolButton1.is_保存) { return; }
+            if (biz_Right.os_NowOperatorRights.HaveRight("商品资料", "进价查看权")) { return; }
+            dgv_Main.Columns["默认进价"].Visible = false;
+            dgv_Main.Columns["最低限价"].Visible = false;
+            dgv_Main.Columns["普通限价"].Visible = false;
+        }
+        #endregion
+
+        #region 窗体显示
+        void Frm_Goods_Shown(object sender, EventArgs e)
+        {
+            // This is set before the first refresh, so binding cannot add columns beyond the
+            // designed ones.
+            dgv_Main.AutoGenerateColumns = false;
+            GoodsTypeTree.Refresh_Tree();
+            cb_数量显示类型.SelectedIndex = 0;
+            isloaded = true;
+            // The list first opens showing only goods that are not disabled.
+            _enum_特定商品类型 = enum_特定商品.非停用;
+            btn_特定商品.Text = "非停用商品";
+            this.RefreshData();
+        }
+        #endregion
+
+        /// <summary>
+        /// 获取树菜单点击后的事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void GoodsTypeTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+        {
+            this.RefreshData();
+        }
+
+        #region 添加
+        void btn_新增_Click(object sender, EventArgs e)
+        {
+            this.Add(false);
+        }
+        void btn_复制新增_Click(object sender, EventArgs e)
+        {
+            this.Add(true);
+        }
+        private void Add(bool IsCopyNew)
+        {
+            if (IsCopyNew)
+            {
+                if (this.dgv_Main.RowCount < 1)
+                {
+                    return;
+                }
+
+                if (null == this.dgv_Main.CurrentRow)
+                {
+                    return;
+                }
+
+                string 商品ID = this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
+                // Convert.ToInt32 throws if the ID cell is not numeric.
+                _商品ID = Convert.ToInt32(商品ID);
+
+                Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(商品ID);
+                if (o_Goods == null)
+                {
+                    MessageBox.Show("商品不存在");
+                    return;
+                }
+
+                // The copy starts with no stock value rather than the source item's.
+                o_Goods.库存总金额 = 0;
+
+                FrmD_InputGoods frmD_InputGoods = new FrmD_InputGoods();
+                frmD_InputGoods._strOperatorType = "复制";
+                frmD_InputGoods._oGoods = o_Goods;
+                frmD_InputGoods._GoodsTypeName = Convert.ToString(this.dgv_Main.CurrentRow.Cells["分类"].Value);
+                frmD_InputGoods._GoodsTypeNumber = Convert.ToString(this.dgv_Main.CurrentRow.Cells["分类编号"].Value);
+
+                // The grid reloads only when the dialog is confirmed.
+                if (frmD_InputGoods.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+                {
+                    return;
+                }
+                this.RefreshData();
+                return;
+            }
+
+            FrmD_InputGoods frmInputGoodsNew = new FrmD_InputGoods();
+            frmInputGoodsNew._strOperatorType = "新增";
+            frmInputGoodsNew._oGoods = null;
+
+            if (this.GoodsTypeTree.SelectedNode != null)
+            {
+                // Only nodes below the root carry an o_GoodsType in Tag. At the root, the dialog
+                // opens with no category filled in.
+                if (this.GoodsTypeTree.SelectedNode.Level >= 1)
+                {
+                    frmInputGoodsNew._GoodsTypeNumber = ((Parameters.o_GoodsType)this.GoodsTypeTree.SelectedNode.Tag).分类编号;
+                    frmInputGoodsNew._GoodsTypeName = ((Parameters.o_GoodsType)this.GoodsTypeTree.SelectedNode.Tag).名称;
+                }
+            }
+
+            if (frmInputGoodsNew.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            {
+                return;
+            }
+            this.RefreshData();
+        }
+        #endregion
+
+        #region 修改
+        void btn_修改_Click(object sender, EventArgs e)
+        {
+            this.Modification();
+        }
+        private void Modification()
+        {
+            if (this.dgv_Main.RowCount < 1)
+            {
+                return;
+            }
+
+            if (null == this.dgv_Main.CurrentRow)
+            {
+                return;
+            }
+
+            string 商品ID = this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
+
+            _商品ID = Convert.ToInt32(商品ID);
+
+            Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(商品ID);
+            if (o_Goods == null)
+            {
+                MessageBox.Show("商品不存在");
+                return;
+            }
+
+            FrmD_InputGoods frmD_InputGoods = new FrmD_InputGoods();
+            frmD_InputGoods._oGoods = o_Goods;
+            frmD_InputGoods._strOperatorType = "修改";
+            frmD_InputGoods._GoodsTypeName = Convert.ToString(this.dgv_Main.CurrentRow.Cells["分类"].Value);
+            frmD_InputGoods._GoodsTypeNumber = Convert.ToString(this.dgv_Main.CurrentRow.Cells["分类编号"].Value);
+            if (frmD_InputGoods.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            {
+                return;
+            }
+            this.RefreshData();
+        }
+        #endregion
+
+        #region 删除
+        void btn_删除_Click(object sender, EventArgs e)
+        {
+            if (this.dgv_Main.RowCount < 1)
+            {
+                return;
+            }
+
+            if (this.dgv_Main.SelectedRows.Count < 1)
+            {
+                return;
+            }
+
+            // Deletion acts on the first selected row, not on CurrentRow, so with several rows
+            // selected only one item is handled.
+            string 商品ID = this.dgv_Main.SelectedRows[0].Cells["商品ID"].Value.ToString();
+
+            Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(商品ID);
+            if (o_Goods == null)
+            {
+                // Unlike edit and copy, a missing item here is skipped without a message.
+                return;
+            }
+
+            // Goods that bills already use cannot be deleted.
+            if (Parameters.biz_Goods.QueryGoods_Used(o_Goods.商品ID.ToString()))
+            {
+                MessageBox.Show("商品" + o_Goods.品名 + "已有业务单据，不能删除！");
+                return;
+            }
+
+            // Confirmation comes after the usage check, so the user is never asked about an item
+            // that cannot be deleted.
+            if (MessageBox.Show("确定要删除商品" + o_Goods.品名 + "吗？", "提示", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
+            {
+                return;
+            }
+
+            // A failed delete leaves the grid unrefreshed.
+            if (!new Parameters.db_Goods().Delete(商品ID))
+            {
+                MessageBox.Show("删除失败！");
+                return;
+            }
+            this.RefreshData();
+        }
+        #endregion
+
+        /// <summary>
+        /// 枚举特定商品类型
+        /// </summary>
+        enum enum_特定商品
+        {
+            全部,
+            特价,
+            非特价,
+            停用,
+            非停用
         }
     }
-} // end of namespace ItemsSetting
+}
