@@ -25,17 +25,17 @@ namespace ItemsSetting
         private void Frm_售价管理_Load(object sender, EventArgs e)
         {
             dgv_售价.AutoGenerateColumns = false;
-            if (global_Set.en_版本名称.ToString() == Uldm6u6F6X06C82Gfy3(88072))
+            if (global_Set.en_版本名称.ToString() == GetString(88072))
             {
-                dgv_售价.Columns.Remove(Uldm6u6F6X06C82Gfy3(90514));
-                dgv_售价.Columns.Remove(Uldm6u6F6X06C82Gfy3(90526));
-                dgv_售价.Columns.Remove(Uldm6u6F6X06C82Gfy3(90538));
+                dgv_售价.Columns.Remove(GetString(90514));
+                dgv_售价.Columns.Remove(GetString(90526));
+                dgv_售价.Columns.Remove(GetString(90538));
             }
-            if (global_Set.en_版本名称.ToString() == Uldm6u6F6X06C82Gfy3(88550))
+            if (global_Set.en_版本名称.ToString() == GetString(88550))
             {
-                dgv_售价.Columns.Remove(Uldm6u6F6X06C82Gfy3(89112));
+                dgv_售价.Columns.Remove(GetString(89112));
             }
-            cb_是否特价.Text = Uldm6u6F6X06C82Gfy3(89132);
+            cb_是否特价.Text = GetString(89132);
             Tree_售价.Refresh_Tree();
             Query_查询.refresh_Dgv所有列();
             Refresh_dgv();
@@ -50,7 +50,7 @@ namespace ItemsSetting
         {
             if (isDgv_数据修改了())
             {
-                if (MessageBox.Show(Uldm6u6F6X06C82Gfy3(89144), "", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show(GetString(89144), "", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     btn_保存售价.PerformClick();
                 }
@@ -68,7 +68,7 @@ namespace ItemsSetting
             if (_dt_售价 == null) return false;
             foreach (DataGridViewRow dgvr in dgv_售价.Rows)
             {
-                if (Convert.ToString(dgvr.Cells[Uldm6u6F6X06C82Gfy3(89174)].Value) == Uldm6u6F6X06C82Gfy3(89186))//状态为已修改的记录
+                if (Convert.ToString(dgvr.Cells[GetString(89174)].Value) == GetString(89186))//状态为已修改的记录
                 {
                     return true;
                 }
@@ -104,41 +104,41 @@ namespace ItemsSetting
             Parameters.o_GoodsType Typeid;
             if (isDgv_数据修改了())
             {
-                if (MessageBox.Show(Uldm6u6F6X06C82Gfy3(89144), "", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show(GetString(89144), "", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     btn_保存售价.PerformClick();
                 }
             }
-            Sql = Uldm6u6F6X06C82Gfy3(872);
+            Sql = GetString(872);
             if (Tree_售价.SelectedNode != null && Tree_售价.SelectedNode.Level != 0 && Tree_售价.SelectedNode.Tag != null)
             {
                 Typeid = (o_GoodsType)Tree_售价.SelectedNode.Tag;
 
                 if (Typeid.分类ID > 0)
                 {
-                    Sql = Sql + Uldm6u6F6X06C82Gfy3(89192) + Typeid.分类编号 + Uldm6u6F6X06C82Gfy3(970);
+                    Sql = Sql + GetString(89192) + Typeid.分类编号 + GetString(970);
                 }
             }
             if (txt_品名.Text.Trim() != "")
             {
                 string Name = txt_品名.Text.Trim().Replace("'", "''");
-                Sql = Sql + Uldm6u6F6X06C82Gfy3(93108) + Name + Uldm6u6F6X06C82Gfy3(89284) + Name + Uldm6u6F6X06C82Gfy3(1052);
+                Sql = Sql + GetString(93108) + Name + GetString(89284) + Name + GetString(1052);
             }
             if (txt_条码.Text.Trim() != "")
             {
-                Sql = Sql + Uldm6u6F6X06C82Gfy3(89322) + CommonFunction.sBianMa_Cond(txt_条码.Text);
+                Sql = Sql + GetString(89322) + CommonFunction.sBianMa_Cond(txt_条码.Text);
             }
-            if (cb_是否特价.Text == Uldm6u6F6X06C82Gfy3(89336))
+            if (cb_是否特价.Text == GetString(89336))
             {
-                Sql += Uldm6u6F6X06C82Gfy3(89348);
+                Sql += GetString(89348);
             }
-            if (cb_是否特价.Text == Uldm6u6F6X06C82Gfy3(89382))
+            if (cb_是否特价.Text == GetString(89382))
             {
-                Sql = Sql + Uldm6u6F6X06C82Gfy3(89396);
+                Sql = Sql + GetString(89396);
             }
 
-            Sql = Sql + Uldm6u6F6X06C82Gfy3(89322) + Query_查询.getWhere();
-            Sql += Uldm6u6F6X06C82Gfy3(89430);
+            Sql = Sql + GetString(89322) + Query_查询.getWhere();
+            Sql += GetString(89430);
 
             System.Data.DataSet ds = new db_Goods().Select_商品售价ByCond(Sql);
 
@@ -153,7 +153,7 @@ namespace ItemsSetting
             if (_dt_售价 != null)
             {
                 dgv_售价.DataSource = _dt_售价;
-                txt_合计售价.Text = Uldm6u6F6X06C82Gfy3(89490) + _dt_售价.Rows.Count.ToString();
+                txt_合计售价.Text = GetString(89490) + _dt_售价.Rows.Count.ToString();
             }
             else
             {
@@ -167,7 +167,7 @@ namespace ItemsSetting
             if (dgv_售价.Rows.Count < 1) return;
             if (!isDgv_数据修改了())
             {
-                MessageBox.Show(Uldm6u6F6X06C82Gfy3(89504), Uldm6u6F6X06C82Gfy3(2882));
+                MessageBox.Show(GetString(89504), GetString(2882));
                 return;
             }
 
@@ -175,25 +175,25 @@ namespace ItemsSetting
             {
                 int goodsid;
                 o_Goods gs;
-                if (Convert.ToString(dgvr.Cells[Uldm6u6F6X06C82Gfy3(89174)].Value) != Uldm6u6F6X06C82Gfy3(89186)) continue;//跳过没修改的记录
-                goodsid = Convert.ToInt32(dgvr.Cells[Uldm6u6F6X06C82Gfy3(89524)].Value.ToString());
+                if (Convert.ToString(dgvr.Cells[GetString(89174)].Value) != GetString(89186)) continue;//跳过没修改的记录
+                goodsid = Convert.ToInt32(dgvr.Cells[GetString(89524)].Value.ToString());
                 if (goodsid < 1) continue;
                 gs = biz_Goods.Query_oByID(goodsid.ToString());//方法获取对象）
                 if (gs == null) continue;
-                gs.默认进价 = Convert.ToDecimal(dgvr.Cells[Uldm6u6F6X06C82Gfy3(90712)].Value);
+                gs.默认进价 = Convert.ToDecimal(dgvr.Cells[GetString(90712)].Value);
                 //对实例对属性（仅修改了进价才保存）
 
-                if (biz_Goods.Modify(gs, Uldm6u6F6X06C82Gfy3(90712))) continue;
-                MessageBox.Show(Uldm6u6F6X06C82Gfy3(93144) + goodsid.ToString());
+                if (biz_Goods.Modify(gs, GetString(90712))) continue;
+                MessageBox.Show(GetString(93144) + goodsid.ToString());
             }
-            CommonFunction.MessageBox(Uldm6u6F6X06C82Gfy3(89644));
+            CommonFunction.MessageBox(GetString(89644));
             _dt_售价 = null;
             Refresh_dgv();
         }
 
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            MessageBox.Show(Uldm6u6F6X06C82Gfy3(89710));
+            MessageBox.Show(GetString(89710));
             if (dgv_售价.EditingControl != null)
             {
                 dgv_售价.EditingControl.Text = "";
@@ -209,9 +209,9 @@ namespace ItemsSetting
 
         private void dgv_售价_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv_售价.Columns[e.ColumnIndex].Name == Uldm6u6F6X06C82Gfy3(90712))
+            if (dgv_售价.Columns[e.ColumnIndex].Name == GetString(90712))
             {
-                dgv_售价.Rows[e.RowIndex].Cells[Uldm6u6F6X06C82Gfy3(89174)].Value = Uldm6u6F6X06C82Gfy3(89186);//使用单元格的值修改事件记录状态
+                dgv_售价.Rows[e.RowIndex].Cells[GetString(89174)].Value = GetString(89186);//使用单元格的值修改事件记录状态
             }
         }
 
@@ -222,7 +222,7 @@ namespace ItemsSetting
         /// <summary>
         /// The form's hidden-string lookup (the obfuscation runtime's table).
         /// </summary>
-        internal static string Uldm6u6F6X06C82Gfy3(int id)
+        internal static string GetString(int id)
         {
             return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
@@ -231,9 +231,9 @@ namespace ItemsSetting
         {
             foreach (DataGridViewRow item in dgv_售价.Rows)
             {
-                if (item.Cells[Uldm6u6F6X06C82Gfy3(89740)].Value == null) continue;
+                if (item.Cells[GetString(89740)].Value == null) continue;
 
-                if (item.Cells[Uldm6u6F6X06C82Gfy3(89740)].Value.ToString() == Uldm6u6F6X06C82Gfy3(2352)) continue;
+                if (item.Cells[GetString(89740)].Value.ToString() == GetString(2352)) continue;
 
                 return true;
             }
