@@ -124,7 +124,7 @@ namespace ItemsSetting
         {
             CheckedListBox list = (CheckedListBox)sender;
 
-            if ((int)((o_Enum)list_字段列表.SelectedItem).SelectedValue == (int)Type_导入字段.商家编码)
+            if (((o_Enum)list_字段列表.SelectedItem).SelectedValue == (int)Type_导入字段.商家编码)
             {
                 bool Is_选择商家编码 = false;
 

@@ -252,7 +252,7 @@ namespace ItemsSetting
 
 		private void send_短信(string str_手机号, string str_短信内容)
 		{
-			string text = (string)this._sendMessage.Send_短信(str_手机号, str_短信内容);
+			string text = this._sendMessage.Send_短信(str_手机号, str_短信内容);
 			// An empty reply or "提交成功" counts as success.
 			bool flag = text != "" && text != "提交成功";
 			if (flag)

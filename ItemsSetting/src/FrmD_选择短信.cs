@@ -96,7 +96,7 @@ namespace ItemsSetting
                 return;
             }
             // A missing value comes back as "", which the OK handler then rejects.
-            string text = (string)CommonX.LoadReg("SMS_CONTENT", "SMS",
+            string text = CommonX.LoadReg("SMS_CONTENT", "SMS",
                 this.dgv_Main.CurrentRow.Cells["名称"].Value.ToString(), "");
             this.txt_短信内容.Text = text;
         }

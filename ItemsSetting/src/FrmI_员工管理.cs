@@ -57,7 +57,7 @@ namespace ItemsSetting
             string cond = "";
             cond = cond_条件();
             db_Employee db = new db_Employee();
-            DataSet ds = (DataSet)db.SelectByCond(cond);
+            DataSet ds = db.SelectByCond(cond);
             return ds;
         }
 

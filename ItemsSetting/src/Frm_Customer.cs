@@ -95,7 +95,7 @@ namespace ItemsSetting
                 return;
             }
             _oCustomer = Parameters.biz_Customer.Query_oByID(strObjectName);
-            if ((object)_oCustomer == null)
+            if (_oCustomer == null)
             {
                 MessageBox.Show("没有找到对应的" + _strObjectName + "！");
                 return;
@@ -128,7 +128,7 @@ namespace ItemsSetting
                 return;
             }
             _oCustomer = Parameters.biz_Customer.Query_oByID(strNumber);
-            if ((object)_oCustomer == null)
+            if (_oCustomer == null)
             {
                 //如果获得的对象为null
                 return;
@@ -177,7 +177,7 @@ namespace ItemsSetting
                     return;
                 }
                 _oCustomer = Parameters.biz_Customer.Query_oByID(strObjectName);
-                if ((object)_oCustomer == null)
+                if (_oCustomer == null)
                 {
                     MessageBox.Show("没有找到对应的" + _strObjectName + "！");
                     return;

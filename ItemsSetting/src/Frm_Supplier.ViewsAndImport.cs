@@ -63,7 +63,7 @@ namespace ItemsSetting
             }
            
             obj = biz_Supplier.Query_oByID(Comm);
-            if ((object)obj == null)
+            if (obj == null)
             {
                 MessageBox.Show("请先选择一个对象！");
                 return;

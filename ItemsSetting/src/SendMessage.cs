@@ -538,7 +538,7 @@ namespace ItemsSetting
 				httpWebRequest.Timeout = 5000;
 				httpWebRequest.Method = "POST";
 				httpWebRequest.ContentType = "application/x-www-form-urlencoded";
-				httpWebRequest.ContentLength = (long)bData.Length;
+				httpWebRequest.ContentLength = bData.Length;
 				stream = httpWebRequest.GetRequestStream();
 				stream.Write(bData, 0, bData.Length);
 				stream.Close();
