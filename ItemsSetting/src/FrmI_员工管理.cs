@@ -57,8 +57,7 @@ namespace ItemsSetting
             string cond = "";
             cond = cond_条件();
             db_Employee db = new db_Employee();
-            DataSet ds = db.SelectByCond(cond);
-            return ds;
+            return db.SelectByCond(cond);
         }
 
         /// <summary>

@@ -30,8 +30,7 @@ namespace ItemsSetting
             }
             string str_sql = getSQL();
 
-            DataSet ds = new Parameters.db_Customer().SelectCustomerByCond(" where " + str_sql, i_top);
-            return ds;
+            return new Parameters.db_Customer().SelectCustomerByCond(" where " + str_sql, i_top);
         }
 
         /// <summary>
