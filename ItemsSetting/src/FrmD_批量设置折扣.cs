@@ -14,7 +14,7 @@ namespace ItemsSetting
             InitializeComponent();
         }
 
-        private void FrmD_批量设置价格_Load(object sender, EventArgs e)
+        private void FrmD_批量设置折扣_Load(object sender, EventArgs e)
         {
 
         }

@@ -18,7 +18,7 @@ namespace ItemsSetting
             InitializeComponent();
         }
 
-        private void FrmD_保存短信内容_Load(object sender, EventArgs e)
+        private void FrmD_选择短信_Load(object sender, EventArgs e)
         {
             // Only the designer column bound through DataPropertyName "名称" is shown.
             this.dgv_Main.AutoGenerateColumns = false;

@@ -129,7 +129,7 @@ namespace ItemsSetting
             // FrmD_选择顾客分类树
             // 
             this.ClientSize = new System.Drawing.Size(380, 183);
-            this.Load += new System.EventHandler(this.FrmD_选择顾客所属区域_Load);
+            this.Load += new System.EventHandler(this.FrmD_选择顾客分类树_Load);
             this.Name = "FrmD_选择顾客分类树";
             this.Text = "设置分类";
             this.panel_Top.ResumeLayout(false);

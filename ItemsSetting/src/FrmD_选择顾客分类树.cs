@@ -16,7 +16,7 @@ namespace ItemsSetting
             _IDs = "";
         }
 
-        private void FrmD_选择顾客所属区域_Load(object sender, EventArgs e)
+        private void FrmD_选择顾客分类树_Load(object sender, EventArgs e)
         {
             txt_分类.Text = "";
         }

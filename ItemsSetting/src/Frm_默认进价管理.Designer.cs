@@ -232,9 +232,9 @@ namespace ItemsSetting
             this.panel_Main.Controls.Add(this.tabControl1);
             this.Tree_售价.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel_Main.Controls.Add(this.Tree_售价);
-            this.Load += this.Frm_售价管理_Load;
-            this.Shown += this.Frm_售价管理_Shown;
-            this.FormClosing += this.Frm_售价管理_FormClosing;
+            this.Load += this.Frm_默认进价管理_Load;
+            this.Shown += this.Frm_默认进价管理_Shown;
+            this.FormClosing += this.Frm_默认进价管理_FormClosing;
             this.dgv_售价.KeyDown += this.dgv_售价_KeyDown;
             this.Tree_售价.AfterSelect += this.Tree_售价_AfterSelect;
             this.btn_保存售价.Click += this.btn_保存售价_Click;

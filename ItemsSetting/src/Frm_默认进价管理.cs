@@ -22,7 +22,7 @@ namespace ItemsSetting
 
         #region --窗口事件--
 
-        private void Frm_售价管理_Load(object sender, EventArgs e)
+        private void Frm_默认进价管理_Load(object sender, EventArgs e)
         {
             dgv_售价.AutoGenerateColumns = false;
             if (global_Set.en_版本名称.ToString() == GetString(88072))
@@ -41,12 +41,12 @@ namespace ItemsSetting
             Refresh_dgv();
         }
 
-        private void Frm_售价管理_Shown(object sender, EventArgs e)
+        private void Frm_默认进价管理_Shown(object sender, EventArgs e)
         {
             txt_品名.Focus();
         }
 
-        private void Frm_售价管理_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_默认进价管理_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (isDgv_数据修改了())
             {
