@@ -356,7 +356,7 @@ namespace ItemsSetting
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Height = 72;
             this.panel_Main.Controls.Add(this.panel1);
-            this.Load += this.FrmQ_Customer_Load;
+            this.Load += this.Frm_Customer_Load;
             this.Shown += this.Frm_Customer_Shown;
             this.btn_新增.Click += this.btn_新增_Click;
             this.btn_复制新增.Click += this.btn_复制新增_Click;

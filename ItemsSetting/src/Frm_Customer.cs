@@ -20,7 +20,7 @@ namespace ItemsSetting
             InitializeComponent();
         }
 
-        private void FrmQ_Customer_Load(object sender, EventArgs e)
+        private void Frm_Customer_Load(object sender, EventArgs e)
         {
             dgv_Main.DisabledAlternatingRowColors = false;
             this.Query_销售单.Hide();

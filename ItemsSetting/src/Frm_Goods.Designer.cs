@@ -349,7 +349,7 @@ namespace ItemsSetting
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Height = 72;
             this.panel_Main.Controls.Add(this.panel1);
-            this.Load += this.FrmQ_Goods_Load;
+            this.Load += this.Frm_Goods_Load;
             this.Shown += this.Frm_Goods_Shown;
             this.GoodsTypeTree.AfterSelect += this.GoodsTypeTree_AfterSelect;
             this.btn_新增.Click += this.btn_新增_Click;

@@ -16,7 +16,7 @@ namespace ItemsSetting
         }
 
         #region 窗体加载
-        void FrmQ_Goods_Load(object sender, EventArgs e)
+        void Frm_Goods_Load(object sender, EventArgs e)
         {
             _FrmD_商品图片 = new FrmD_商品图片();
             // As an owned form, the image dialog is minimized and closed together with this

@@ -228,7 +228,7 @@ namespace ItemsSetting
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_Lib";
             this.Text = "仓库设置";
-            this.Load += new System.EventHandler(this.FrmQ_Lib_Load);
+            this.Load += new System.EventHandler(this.Frm_Lib_Load);
             this.panel_Top.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);
@@ -245,7 +245,7 @@ namespace ItemsSetting
         /// </summary>
         /// <param name="sender">对象实例</param>
         /// <param name="e">事件</param>
-        private void FrmQ_Lib_Load(object sender, EventArgs e)
+        private void Frm_Lib_Load(object sender, EventArgs e)
         {
             // Rows are filled cell by cell in RefreshData. Without this, binding would add extra
             // columns.

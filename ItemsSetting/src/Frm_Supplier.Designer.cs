@@ -286,7 +286,7 @@ namespace ItemsSetting
             this.lstv_供应商.MouseDoubleClick += this.lstv_供应商_MouseDoubleClick;
             this.btn_导入数据.Click += this.btn_导入数据_Click;
             this.btn_修改期初预付额.Click += this.btn_修改期初预付额_Click;
-            this.Load += this.FrmQ_Supplier_Load;
+            this.Load += this.Frm_Supplier_Load;
             this.Shown += this.Frm_Supplier_Shown;
             this.btn_查询.Click += this.btn_查询_Click;
             this.btn_新增.Click += this.btn_新增_Click;

@@ -90,7 +90,7 @@ namespace ItemsSetting
         /// Startup shows the view saved by the 图形/表格 buttons. Only the value "图形" selects the
         /// icon view; any other value, including the default, falls through to the table view.
         /// </summary>
-        private void FrmQ_Supplier_Load(object sender, System.EventArgs e)
+        private void Frm_Supplier_Load(object sender, System.EventArgs e)
         {
             string SetData_BD_SupplierDisplayMode = "";
 
