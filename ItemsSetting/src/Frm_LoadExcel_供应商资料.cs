@@ -84,7 +84,7 @@ namespace ItemsSetting
                 
                 txt_Excel文件路径.Text = dialog.FileName;
                 // Cleared before probing so a previously loaded XML table does not take precedence
-                // over the newly chosen file in ReadGoodsInfo.
+                // over the newly chosen file in ReadSupplierInfo.
                 _dt_XmlDataTable = null;
                 try
                 {
@@ -141,7 +141,7 @@ namespace ItemsSetting
         ///     把选中的EXCEL 工作表导入到内存表中,并返回商品表
         /// </summary>
         /// <returns></returns>
-        private DataTable ReadGoodsInfo()
+        private DataTable ReadSupplierInfo()
         {
             // A loaded XML table always wins over the sheet selection.
             if (_dt_XmlDataTable!=null)
@@ -193,7 +193,7 @@ namespace ItemsSetting
             }
             // The table is reread on every Next click, so the grid always mirrors the file or XML
             // as it is now.
-            DataTable ExcelTable = ReadGoodsInfo();
+            DataTable ExcelTable = ReadSupplierInfo();
             dgv_Main.DataSource = ExcelTable;
             if (ExcelTable != null)
             {
