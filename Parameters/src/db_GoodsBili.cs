@@ -13,53 +13,53 @@ namespace Parameters
 
 		public bool Insert(o_GoodsBili obj1)
 		{
-			SqlBuilder @object = new SqlBuilder();
-			@object.SetTableName((string)obfuscator._DebugDecrypt(438862));
-			@object.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			@object.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			@object.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
-			return dbFunction.ExecuteSQL((string)@object.GetSql_Insert());
+			SqlBuilder sqlBuilder = new SqlBuilder();
+			sqlBuilder.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			return dbFunction.ExecuteSQL((string)sqlBuilder.GetSql_Insert());
 		}
 
 		public bool Insert(o_GoodsBili obj1, ref int autoID)
 		{
-			SqlBuilder @object = new SqlBuilder();
-			@object.SetTableName((string)obfuscator._DebugDecrypt(438862));
-			@object.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			@object.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			@object.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
-			return ((DBConnect)dbFunction).ExecuteSQL((string)@object.GetSql_Insert(), ref autoID);
+			SqlBuilder sqlBuilder = new SqlBuilder();
+			sqlBuilder.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			return ((DBConnect)dbFunction).ExecuteSQL((string)sqlBuilder.GetSql_Insert(), ref autoID);
 		}
 
 		public bool Update(o_GoodsBili obj1)
 		{
-			SqlBuilder @object = new SqlBuilder();
-			@object.SetTableName((string)obfuscator._DebugDecrypt(438862));
-			@object.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			@object.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			@object.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
-			@object.SetUpdateWhere((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			@object.SetUpdateWhere((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			return dbFunction.ExecuteSQL((string)@object.GetSql_Update());
+			SqlBuilder sqlBuilder = new SqlBuilder();
+			sqlBuilder.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			sqlBuilder.SetUpdateWhere((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.SetUpdateWhere((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			return dbFunction.ExecuteSQL((string)sqlBuilder.GetSql_Update());
 		}
 
 		public bool Update(o_GoodsBili obj1, string fieldList)
 		{
-			SqlBuilder @object = new SqlBuilder();
-			@object.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			SqlBuilder sqlBuilder = new SqlBuilder();
+			sqlBuilder.SetTableName((string)obfuscator._DebugDecrypt(438862));
 			string[] array = fieldList.Split(new char[] { ',' });
 			int i = 0;
 			while (i < array.Length)
 			{
-				if (!@object.AddField(array[i].Trim(), CommonX.ReturnPropertyResult(obj1, array[i].Trim())))
+				if (!sqlBuilder.AddField(array[i].Trim(), CommonX.ReturnPropertyResult(obj1, array[i].Trim())))
 				{
 					return false;
 				}
 				i++;
 			}
-			@object.SetUpdateWhere((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			@object.SetUpdateWhere((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			return dbFunction.ExecuteSQL((string)@object.GetSql_Update());
+			sqlBuilder.SetUpdateWhere((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.SetUpdateWhere((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			return dbFunction.ExecuteSQL((string)sqlBuilder.GetSql_Update());
 		}
 
 		public bool Delete(string str_上级ID, string str_下级ID)
