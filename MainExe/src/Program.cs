@@ -48,7 +48,7 @@ namespace MainExe
         [STAThread]
         static void Main(string[] args)
         {
-            string str_connect;
+            string str_检测结果;
 
             MainSpace.MainForm frm_MAIN = null;
             try
@@ -101,11 +101,11 @@ namespace MainExe
                 }
                 // An empty string means the check passed; any other text is the message shown
                 // before stopping.
-                str_connect = do_检测系统时间小数点设置();
+                str_检测结果 = do_检测系统时间小数点设置();
 
-                if (str_connect != "")
+                if (str_检测结果 != "")
                 {
-                    MessageBoxShow_Face(str_connect);
+                    MessageBoxShow_Face(str_检测结果);
                     return;
                 }
 
@@ -166,18 +166,18 @@ namespace MainExe
 
             string strPath = Application.StartupPath.Substring(0, Application.StartupPath.IndexOf(LookupText(2448)));
 
-            long time = Frame.GetDiskSN.GetHardDiskFreeSpace(strPath) * 1024;
+            long freeMB = Frame.GetDiskSN.GetHardDiskFreeSpace(strPath) * 1024;
 
             // Warns only for values from 1 to 99. Zero or negative values skip the warning, and
             // the warning never stops start-up.
-            if (time > 0 && time < 100)
+            if (freeMB > 0 && freeMB < 100)
             {
                 Face_Close();
                 string[] s_shujuku = new string[5];
                 s_shujuku[0] = LookupText(2454);
                 s_shujuku[1] = strPath;
                 s_shujuku[2] = LookupText(2460);
-                s_shujuku[3] = time.ToString();
+                s_shujuku[3] = freeMB.ToString();
                 s_shujuku[4] = LookupText(2494);
                 MessageBox.Show(string.Concat(s_shujuku), LookupText(2534));
             }
@@ -190,7 +190,7 @@ namespace MainExe
         static bool Load_本地全局设置()
         {
             string regStr;
-            string str_连接字符串;
+            string str_还原结果;
             SymmetryCrypt symCrypt;
 
             // Writes a default settings file when none exists, so the load below has something to
@@ -208,9 +208,9 @@ namespace MainExe
                 if (MessageBox.Show(LookupText(2550), LookupText(2640), MessageBoxButtons.OKCancel) != DialogResult.OK)
                     return false;
 
-                str_连接字符串 = Frame.global_Set.do_还原本地配置文件();
-                if (str_连接字符串 != "")
-                    MessageBox.Show(str_连接字符串);
+                str_还原结果 = Frame.global_Set.do_还原本地配置文件();
+                if (str_还原结果 != "")
+                    MessageBox.Show(str_还原结果);
                 else
                     MessageBox.Show(LookupText(2652));
                 return false;
@@ -789,8 +789,8 @@ namespace MainExe
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static void send_短信每日一报()
         {
-            System.Data.DataSet ds今日销售总据;
-            System.Data.DataSet dsLik;
+            System.Data.DataSet ds昨日销售;
+            System.Data.DataSet ds上周销售;
             System.DateTime 查询今天;
             string 查询的日期;
             string str_开始日期;
@@ -821,17 +821,17 @@ namespace MainExe
             // 昨日
             查询的日期 = 查询今天.AddDays(-1).ToString(LookupText(3108));
             pout = new Parameters.db_Piao_Out();
-            ds今日销售总据 = pout.acountPiaoSoldalix(查询的日期, 查询的日期);
-            d_昨日销售 = Frame.DataType.strToDecimal(ds今日销售总据.Tables[0].Rows[0][LookupText(4516)].ToString());
-            d_昨日数据1 = Frame.DataType.strToDecimal(ds今日销售总据.Tables[0].Rows[0][LookupText(4524)].ToString());
-            d_昨日数据2 = Frame.DataType.strToDecimal(ds今日销售总据.Tables[0].Rows[0][LookupText(4536)].ToString());
+            ds昨日销售 = pout.acountPiaoSoldalix(查询的日期, 查询的日期);
+            d_昨日销售 = Frame.DataType.strToDecimal(ds昨日销售.Tables[0].Rows[0][LookupText(4516)].ToString());
+            d_昨日数据1 = Frame.DataType.strToDecimal(ds昨日销售.Tables[0].Rows[0][LookupText(4524)].ToString());
+            d_昨日数据2 = Frame.DataType.strToDecimal(ds昨日销售.Tables[0].Rows[0][LookupText(4536)].ToString());
 
             // 上周日均
             d_上周日均 = 0;
             str_结束日期 = 查询今天.AddDays(-2).ToString(LookupText(3108));
             str_开始日期 = 查询今天.AddDays(-8).ToString(LookupText(3108));
-            dsLik = pout.acountPiaoSoldalix(str_开始日期, str_结束日期);
-            d_上周日均 = Frame.DataType.strToDecimal(dsLik.Tables[0].Rows[0][LookupText(4516)].ToString()) / 7m;
+            ds上周销售 = pout.acountPiaoSoldalix(str_开始日期, str_结束日期);
+            d_上周日均 = Frame.DataType.strToDecimal(ds上周销售.Tables[0].Rows[0][LookupText(4516)].ToString()) / 7m;
 
             s_昨日 = new string[9];
             s_昨日[0] = LookupText(4544);
