@@ -12,7 +12,7 @@ namespace Parameters
    {
       private static string GetString( int id )
       {
-         return (string)kgbOBx7BanbFa22Hp9.ol99ukmDA( id );
+         return kgbOBx7BanbFa22Hp9.ol99ukmDA( id );
       }
 
       /// <summary>
@@ -64,7 +64,7 @@ namespace Parameters
          {
             sql = sql.Replace( GetString( 355716 ), GetString( 355726 ) );
          }
-         string sDH = (string)base_db.dbFunction.GetStringValue( sql, false );
+         string sDH = base_db.dbFunction.GetStringValue( sql, false );
 
          // An empty result means no number exists yet for that date, so the first number for the
          // day is returned.
@@ -240,7 +240,7 @@ namespace Parameters
       /// <param name="int_商品ID"></param>
       public static String get_商品信息提示( String msg, int int_商品ID )
       {
-         o_Goods gs = (o_Goods)biz_Goods.Query_oByID( int_商品ID.ToString() );
+         o_Goods gs = biz_Goods.Query_oByID( int_商品ID.ToString() );
          if(gs != null)
          {
             // Every occurrence of the placeholder is replaced.

@@ -18,7 +18,7 @@ namespace Parameters
         /// <returns></returns>
         static o_Finance_ZiChan make_oZiChan(int i资产分类ID)
         {
-            o_Finance_ZiChan oZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
+            o_Finance_ZiChan oZiChan = biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
 
             if (oZiChan == null)
                 throw new Exception("资产分类ID 伴随的资产类别不正确！");
@@ -122,9 +122,9 @@ namespace Parameters
             o_Finance_JingYing oJingYIng = null;
 
             if (str顾客_供应商 == "顾客")
-                oJingYIng = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond("顾客_供应商='顾客'");
+                oJingYIng = biz_Finance_JingYing.Query_oByCond("顾客_供应商='顾客'");
             if (str顾客_供应商 == "供应商")
-                oJingYIng = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond("顾客_供应商='供应商'");
+                oJingYIng = biz_Finance_JingYing.Query_oByCond("顾客_供应商='供应商'");
 
             if (oJingYIng == null)
                 return -1;
@@ -197,12 +197,12 @@ namespace Parameters
             if (deci_作废金额 == 0)
                 return "";
 
-            o_FinanceRecord oKillRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond("付款记录ID=" + int_付款记录ID.ToString());
+            o_FinanceRecord oKillRecord = biz_FinanceRecord.Query_oByCond("付款记录ID=" + int_付款记录ID.ToString());
 
             if (oKillRecord == null)
                 return "要作废的财务记录不存在！";
 
-            o_Finance_ZiChan oZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(oKillRecord.资产分类ID.ToString());
+            o_Finance_ZiChan oZiChan = biz_Finance_ZiChan.Query_oByID(oKillRecord.资产分类ID.ToString());
 
             if (oZiChan == null)
                 return "财务记录的资产分类不存在！";
@@ -289,7 +289,7 @@ namespace Parameters
             if (oKillRecord != null)
             {
                 //取财务记录的财务分类ID对象
-                oZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(oKillRecord.资产分类ID.ToString());
+                oZiChan = biz_Finance_ZiChan.Query_oByID(oKillRecord.资产分类ID.ToString());
 
                 if (oZiChan == null)
                     return "财务记录的资产分类不存在！";

@@ -162,7 +162,7 @@ namespace Parameters
         public static os_CustomerTree QueryAll()
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            DataSet ds = (DataSet)dbObj.SelectAll();
+            DataSet ds = dbObj.SelectAll();
             os_CustomerTree os = new os_CustomerTree();
             if (!os.Mapping(ds))
                 return null;
@@ -173,7 +173,7 @@ namespace Parameters
         public static o_CustomerTree Query_oByID(string str_分类ID)
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            DataSet ds = (DataSet)dbObj.SelectByID(str_分类ID);
+            DataSet ds = dbObj.SelectByID(str_分类ID);
             os_CustomerTree os = new os_CustomerTree();
             if (!os.Mapping(ds))
                 return null;
@@ -183,7 +183,7 @@ namespace Parameters
         public static o_CustomerTree Query_oByCond(string cond)
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            DataSet ds = (DataSet)dbObj.SelectByCond(cond);
+            DataSet ds = dbObj.SelectByCond(cond);
             os_CustomerTree os = new os_CustomerTree();
             if (!os.Mapping(ds))
                 return null;
@@ -193,7 +193,7 @@ namespace Parameters
         public static os_CustomerTree Query_osByCond(string cond)
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            DataSet ds = (DataSet)dbObj.SelectByCond(cond);
+            DataSet ds = dbObj.SelectByCond(cond);
             os_CustomerTree os = new os_CustomerTree();
             if (!os.Mapping(ds))
                 return null;

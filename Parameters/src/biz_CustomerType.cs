@@ -99,7 +99,7 @@ namespace Parameters
         public static os_CustomerType QueryAll()
         {
             db_CustomerType myDB = new db_CustomerType();
-            DataSet objDS = (DataSet)myDB.SelectAll();
+            DataSet objDS = myDB.SelectAll();
             os_CustomerType os1 = new os_CustomerType();
             if (os1.Mapping(objDS)) { return os1; }
             return null;
@@ -113,7 +113,7 @@ namespace Parameters
                             )
         {
             db_CustomerType myDB = new db_CustomerType();
-            DataSet objDS = (DataSet)myDB.SelectByID(
+            DataSet objDS = myDB.SelectByID(
                             str_顾客类型ID
                         );
             os_CustomerType os1 = new os_CustomerType();
@@ -128,7 +128,7 @@ namespace Parameters
         public static o_CustomerType Query_oByCond(string cond)
         {
             db_CustomerType myDB = new db_CustomerType();
-            DataSet objDS = (DataSet)myDB.SelectByCond(cond);
+            DataSet objDS = myDB.SelectByCond(cond);
             os_CustomerType os1 = new os_CustomerType();
             if (os1.Mapping(objDS)) { return os1.objs[0]; }
             return null;
@@ -140,7 +140,7 @@ namespace Parameters
         public static os_CustomerType Query_osByCond(string cond)
         {
             db_CustomerType myDB = new db_CustomerType();
-            DataSet objDS = (DataSet)myDB.SelectByCond(cond);
+            DataSet objDS = myDB.SelectByCond(cond);
             os_CustomerType os1 = new os_CustomerType();
             if (os1.Mapping(objDS)) { return os1; }
             return null;

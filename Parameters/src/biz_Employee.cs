@@ -52,7 +52,7 @@ namespace Parameters
 		public static os_Employee QueryAll()
 		{
             db_Employee db_obj1 = new db_Employee();
-			DataSet ds = (DataSet)db_obj1.SelectAll();			
+			DataSet ds = db_obj1.SelectAll();			
 			os_Employee osResult = new os_Employee();
 			if (osResult.Mapping(ds ))
 			{
@@ -67,7 +67,7 @@ namespace Parameters
 		public static o_Employee  Query_oByID(string str_员工ID)
 		{
             db_Employee db_obj1 = new db_Employee();
-            DataSet ds = (DataSet)db_obj1.SelectByID(str_员工ID);
+            DataSet ds = db_obj1.SelectByID(str_员工ID);
 			os_Employee osResult = new os_Employee();
 			if (osResult.Mapping(ds ))
 			{
@@ -83,7 +83,7 @@ namespace Parameters
 		public static o_Employee  Query_oByCond(string cond)
 		{
 			db_Employee db_obj1 = new db_Employee();			
-			DataSet ds = (DataSet)db_obj1.SelectByCond(cond);
+			DataSet ds = db_obj1.SelectByCond(cond);
 			os_Employee osResult = new os_Employee();
 			if (osResult.Mapping(ds ))
 			{
@@ -99,7 +99,7 @@ namespace Parameters
 		public static os_Employee  Query_osByCond(string cond)
 		{
 			db_Employee db_obj1 = new db_Employee();
-			DataSet ds = (DataSet)db_obj1.SelectByCond( cond);
+			DataSet ds = db_obj1.SelectByCond( cond);
 			os_Employee osResult = new os_Employee();
 			if (osResult.Mapping(ds))
 			{

@@ -79,7 +79,7 @@ namespace Parameters
             db1 = new db_Files();
             // The cast throws InvalidCastException if SelectAll returns a non-null object that is
             // not a DataSet. A null result goes on to Mapping.
-            ds = (DataSet)db1.SelectAll();
+            ds = db1.SelectAll();
             objs = new os_Files();
             isValid = objs.Mapping(ds);
             if (!isValid)
@@ -102,7 +102,7 @@ namespace Parameters
             bool isValid = false;
 
             db1 = new db_Files();
-            ds = (DataSet)db1.SelectByID(str_FileID);
+            ds = db1.SelectByID(str_FileID);
             objs = new os_Files();
             isValid = objs.Mapping(ds);
             if (!isValid)
@@ -124,7 +124,7 @@ namespace Parameters
             bool isValid = false;
 
             db1 = new db_Files();
-            ds = (DataSet)db1.SelectByCond(cond);
+            ds = db1.SelectByCond(cond);
             objs = new os_Files();
             isValid = objs.Mapping(ds);
             if (!isValid)
@@ -146,7 +146,7 @@ namespace Parameters
             bool isValid = false;
 
             db1 = new db_Files();
-            ds = (DataSet)db1.SelectByCond(cond);
+            ds = db1.SelectByCond(cond);
             objs = new os_Files();
             isValid = objs.Mapping(ds);
             if (!isValid)

@@ -73,7 +73,7 @@ namespace Parameters  //业务类  biz_...数据库操作
         public static os_Finance_ZiChan QueryAll()
         {
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
-            DataSet dataSet = (DataSet)db_Finance_ZiChan.SelectAll();
+            DataSet dataSet = db_Finance_ZiChan.SelectAll();
             os_Finance_ZiChan os_Finance_ZiChan = new os_Finance_ZiChan();
             if (os_Finance_ZiChan.Mapping(dataSet))
             {
@@ -89,7 +89,7 @@ namespace Parameters  //业务类  biz_...数据库操作
         public static o_Finance_ZiChan Query_oByID(string str_资产分类ID)
         {
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
-            DataSet dataSet = (DataSet)db_Finance_ZiChan.SelectByID(str_资产分类ID);
+            DataSet dataSet = db_Finance_ZiChan.SelectByID(str_资产分类ID);
             os_Finance_ZiChan os_Finance_ZiChan = new os_Finance_ZiChan();
             // When mapping succeeds, only the first mapped object is returned; otherwise null.
             return os_Finance_ZiChan.Mapping(dataSet) ? os_Finance_ZiChan.objs[0] : null;
@@ -104,7 +104,7 @@ namespace Parameters  //业务类  biz_...数据库操作
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
             // The condition is passed on as written, so quoted values must be escaped by the
             // caller.
-            DataSet dataSet = (DataSet)db_Finance_ZiChan.SelectByCond(cond);
+            DataSet dataSet = db_Finance_ZiChan.SelectByCond(cond);
             os_Finance_ZiChan os_Finance_ZiChan = new os_Finance_ZiChan();
             bool flag = os_Finance_ZiChan.Mapping(dataSet);
             if (true == flag)
@@ -124,7 +124,7 @@ namespace Parameters  //业务类  biz_...数据库操作
         public static os_Finance_ZiChan Query_osByCond(string cond)
         {
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
-            DataSet dataSet = (DataSet)db_Finance_ZiChan.SelectByCond(cond);
+            DataSet dataSet = db_Finance_ZiChan.SelectByCond(cond);
             os_Finance_ZiChan os_Finance_ZiChan = new os_Finance_ZiChan();
             if (os_Finance_ZiChan.Mapping(dataSet))
             {

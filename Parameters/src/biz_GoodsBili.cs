@@ -63,7 +63,7 @@ namespace Parameters
             db_GoodsBili myDB = new db_GoodsBili();
             // The cast throws InvalidCastException if SelectAll returns anything other than a
             // DataSet.
-            DataSet objDS = (DataSet)myDB.SelectAll();
+            DataSet objDS = myDB.SelectAll();
             os_GoodsBili os1 = new os_GoodsBili();
             // Returns null, not an empty list, whenever Mapping reports false.
             if (os1.Mapping(objDS)) { return os1; }
@@ -79,7 +79,7 @@ namespace Parameters
                                     )
         {
             db_GoodsBili myDB = new db_GoodsBili();
-            DataSet objDS = (DataSet)myDB.SelectByID(
+            DataSet objDS = myDB.SelectByID(
                                             str_上级ID
                                             , str_下级ID
                                     );
@@ -98,7 +98,7 @@ namespace Parameters
             db_GoodsBili myDB = new db_GoodsBili();
             // cond goes into the query as written. The caller must quote string values and double
             // any single quotes in them.
-            DataSet objDS = (DataSet)myDB.SelectByCond(cond);
+            DataSet objDS = myDB.SelectByCond(cond);
             os_GoodsBili os1 = new os_GoodsBili();
             if (os1.Mapping(objDS)) { return os1.objs[0]; }
             return null;
@@ -110,7 +110,7 @@ namespace Parameters
         public static os_GoodsBili Query_osByCond(string cond)
         {
             db_GoodsBili myDB = new db_GoodsBili();
-            DataSet objDS = (DataSet)myDB.SelectByCond(cond);
+            DataSet objDS = myDB.SelectByCond(cond);
             os_GoodsBili os1 = new os_GoodsBili();
             if (os1.Mapping(objDS)) { return os1; }
             return null;

@@ -30,7 +30,7 @@ namespace Parameters
             db_Supplier db = new db_Supplier();
             // Only the first row with the flag set is returned. The result is null when no row
             // maps.
-            o_Supplier obj = (o_Supplier)biz_Supplier.Query_oByCond("默认供应商 = 1");
+            o_Supplier obj = biz_Supplier.Query_oByCond("默认供应商 = 1");
             return obj;
         }
 
@@ -112,7 +112,7 @@ namespace Parameters
             saveSupplier.供应商ID
             });
 
-            o_Supplier o = (o_Supplier)biz_Supplier.Query_oByCond(strCond);
+            o_Supplier o = biz_Supplier.Query_oByCond(strCond);
             if (o != null)
             {
                 return "供应商名称已存在";
@@ -123,7 +123,7 @@ namespace Parameters
             // before the insert or update below.
             if (saveSupplier.默认供应商 == 1)//主表中默认值
             {
-                o_Supplier p = (o_Supplier)biz_Supplier.Query_oByCond("默认供应商 = 1");
+                o_Supplier p = biz_Supplier.Query_oByCond("默认供应商 = 1");
                 if (p != null)
                 {
                     biz_Supplier.UpdateDefaultValueForTable();

@@ -17,7 +17,7 @@ namespace Parameters
         public static os_doc_small_items QueryByClass(string className)
         {
             db_doc_small_items db = new db_doc_small_items();
-            DataSet ds = (DataSet)db.SelectByClass(className);
+            DataSet ds = db.SelectByClass(className);
             os_doc_small_items obj = new os_doc_small_items();
 
             if (obj.Mapping(ds) == false) return null;
@@ -104,7 +104,7 @@ namespace Parameters
         {
             db_doc_small_items db = new db_doc_small_items();
 
-            DataSet ds = (DataSet)db.SelectAll();
+            DataSet ds = db.SelectAll();
             os_doc_small_items obj = new os_doc_small_items();
 
             if (obj.Mapping(ds) == false) return null;
@@ -115,7 +115,7 @@ namespace Parameters
         {
             db_doc_small_items db = new db_doc_small_items();
 
-            DataSet ds = (DataSet)db.SelectByID(str_MainID);
+            DataSet ds = db.SelectByID(str_MainID);
             os_doc_small_items obj = new os_doc_small_items();
 
             if (obj.Mapping(ds) == false) return null;
@@ -126,7 +126,7 @@ namespace Parameters
         {
             db_doc_small_items db = new db_doc_small_items();
 
-            DataSet ds = (DataSet)db.SelectByCond(cond);
+            DataSet ds = db.SelectByCond(cond);
             os_doc_small_items obj = new os_doc_small_items();
 
             if (obj.Mapping(ds) == false) return null;
@@ -139,7 +139,7 @@ namespace Parameters
         {
             db_doc_small_items db = new db_doc_small_items();
 
-            DataSet ds = (DataSet)db.SelectByCond(cond);
+            DataSet ds = db.SelectByCond(cond);
             os_doc_small_items obj = new os_doc_small_items();
 
             if (obj.Mapping(ds) == false) return null;

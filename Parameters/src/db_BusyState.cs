@@ -82,7 +82,7 @@ namespace Parameters
             Sql = "select * ";
             Sql += "from ";
             Sql += "Table_BusyState";
-            return (DataSet)dbFunction.GetDataSet(Sql);
+            return dbFunction.GetDataSet(Sql);
         }
         public DataSet SelectByID(string str_本机号,string str_功能)
         {
@@ -98,13 +98,13 @@ namespace Parameters
             arr_data[4] = str_功能 == null ? null : str_功能.Replace("'", "''");
             arr_data[5] = "'";
             Sql = string.Concat(arr_data);
-            return (DataSet)dbFunction.GetDataSet(Sql);
+            return dbFunction.GetDataSet(Sql);
         }
         public DataSet SelectByCond(string cond)
         {
             string Sql;
             Sql = "select * from Table_BusyState where " + cond;
-            return (DataSet)dbFunction.GetDataSet(Sql);
+            return dbFunction.GetDataSet(Sql);
         }
         public bool Clear_AllBusyPiao()
         {
@@ -121,7 +121,7 @@ namespace Parameters
         {
             string Sql;
             Sql = "select 功能,打开票ID,数量 from table_busystate";
-            return (DataSet)dbFunction.GetDataSet(Sql);
+            return dbFunction.GetDataSet(Sql);
         }
     }
 }

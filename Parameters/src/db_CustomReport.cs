@@ -84,7 +84,7 @@ namespace Parameters
             sb.AddField("序号", obj1.序号);
 
             string sql = sb.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(sql, ref autoID);
+            return dbFunction.ExecuteSQL(sql, ref autoID);
         }
 
         /// <summary>

@@ -97,7 +97,7 @@ namespace Parameters
 
             sb.AddField("累计消费金额", obj1.累计消费金额);
 
-            string strSQL = (string)sb.GetSql_Insert();
+            string strSQL = sb.GetSql_Insert();
             return dbFunction.ExecuteSQL(strSQL);
 
 		}
@@ -185,7 +185,7 @@ namespace Parameters
 
             sb.AddField("累计消费金额", obj1.累计消费金额);
 
-            return (string)sb.GetSql_Insert();
+            return sb.GetSql_Insert();
 
 		}
 
@@ -275,8 +275,8 @@ namespace Parameters
 
             sb.AddField("累计消费金额", obj1.累计消费金额);
 
-            string strSQL = (string)sb.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(strSQL,ref autoID);
+            string strSQL = sb.GetSql_Insert();
+            return dbFunction.ExecuteSQL(strSQL,ref autoID);
 
 		}
 		
@@ -372,7 +372,7 @@ namespace Parameters
 
             sb.SetUpdateWhere("顾客ID",obj1.顾客ID);
 
-            string strSQL = (string)sb.GetSql_Update();
+            string strSQL = sb.GetSql_Update();
 
 
             return dbFunction.ExecuteSQL(strSQL);
@@ -467,7 +467,7 @@ namespace Parameters
 
             sb.SetUpdateWhere("顾客ID",obj1.顾客ID);
 
-            return (string)sb.GetSql_Update();
+            return sb.GetSql_Update();
 
 		}
 
@@ -488,7 +488,7 @@ namespace Parameters
 
             sb.SetUpdateWhere("顾客ID",obj1.顾客ID);
 
-            string strSQL = (string)sb.GetSql_Update();
+            string strSQL = sb.GetSql_Update();
 
             return dbFunction.ExecuteSQL(strSQL);
 
@@ -537,7 +537,7 @@ namespace Parameters
 
             strSQL = "select * from T_Customer order by 顾客ID desc";
             
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
 
 		}
 
@@ -547,7 +547,7 @@ namespace Parameters
         public DataSet SelectByID(string str_顾客ID)
         { string strSQL = "select * from T_Customer";
             strSQL = strSQL + " where 顾客ID=" + ToSqlNumber(str_顾客ID);
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
 
 		}
 		
@@ -556,7 +556,7 @@ namespace Parameters
 
         public DataSet SelectByCond(string cond)
         { string strSQL = "select * from T_Customer" + cond;
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
 
 		}
 
@@ -587,7 +587,7 @@ namespace Parameters
             strSQL = strSQL.Replace("{cond}", cond);
             strSQL = strSQL.Replace("{top}", ToSqlNumber(str_top));
 
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
 
         }
 
@@ -600,7 +600,7 @@ namespace Parameters
             strSQL = strSQL.Replace("{cond}", cond);
             strSQL = strSQL.Replace("{topN}", top == 0 ? "" : "top " + top);
             
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
 
 		}
 
@@ -609,7 +609,7 @@ namespace Parameters
         public int SelectAllCount(string tableName)
         {
             string strSQL = "SELECT COUNT(*) FROM " + tableName;
-            return (int)dbFunction.GetIntValue(strSQL);
+            return dbFunction.GetIntValue(strSQL);
 
 		}
 
@@ -621,7 +621,7 @@ namespace Parameters
             strSQL = strSQL.Replace("{tableName}", tableName);
             strSQL = strSQL.Replace("{where}", str_where);
 
-            return (int)dbFunction.GetIntValue(strSQL);
+            return dbFunction.GetIntValue(strSQL);
 
 		}
 
@@ -636,7 +636,7 @@ namespace Parameters
             strSQL = strSQL.Replace("{cond_票}", cond_票);
             strSQL = strSQL.Replace("{cond_顾客}", cond_顾客);
 
-            DataSet ds = (DataSet)dbFunction.GetDataSet(strSQL);
+            DataSet ds = dbFunction.GetDataSet(strSQL);
             if (ds == null)
             { return null; }
             DataView dv = new DataView(ds.Tables[0]);
@@ -763,7 +763,7 @@ namespace Parameters
             strSQL = "select distinct 顾客ID,顾客名称,期初应收额,期初已收额,期初欠款额,期初优惠额,开户日期,联系方式2,应收额,储值金额 from T_Customer where 开户日期<='{endTime}' and 开户日期>='{startTime}'";
             strSQL = strSQL.Replace("{endTime}", ToSqlText(str_结束时间));
             strSQL = strSQL.Replace("{startTime}", ToSqlText(str_开始时间));
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
 
 		}
 
@@ -771,7 +771,7 @@ namespace Parameters
         public DataSet SelectSum_顾客金额(string cond)
         {
             string strSQL = "select * from T_Customer" + cond;
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
 
@@ -783,7 +783,7 @@ namespace Parameters
             strSQL = strSQL.Replace("{cond}", cond);
             strSQL = strSQL.Replace("{top}", ToSqlNumber(top));
 
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -793,7 +793,7 @@ namespace Parameters
             strSQL = strSQL.Replace("{top}", topCount == 0 ? "" : "top " + topCount);
             strSQL = strSQL.Replace("{cond}", cond);
 
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
 

@@ -126,7 +126,7 @@ namespace Parameters
 				}
 			}
 
-			cmd1 = (IDbCommand)dbFunction.dbCommand1;
+			cmd1 = dbFunction.dbCommand1;
 
 			if ( global_Set.isAccessDatabase )
 			{
@@ -140,7 +140,7 @@ namespace Parameters
 				cmd1.CommandText = str_sql + " Select @@IDENTITY";
 			}
 
-			cmd1.Connection = (IDbConnection)dbFunction.DbConnect1;
+			cmd1.Connection = dbFunction.DbConnect1;
 			adp1 = new OleDbDataAdapter();
 
 			if ( enum_数据连接 == enum_连接方式.OleDb )
@@ -156,9 +156,9 @@ namespace Parameters
 
 			try 
 			{
-				if( ((System.Data.IDbCommand)cmd1).Connection.State == ConnectionState.Closed ) 
+				if( cmd1.Connection.State == ConnectionState.Closed ) 
 				{
-					((System.Data.IDbCommand)cmd1).Connection.Open();
+					cmd1.Connection.Open();
 				}
 
 				if( isInsert )
@@ -192,7 +192,7 @@ namespace Parameters
 
 					// This succeeds only when exactly one row changed. A FileID with no matching
 					// row gives false.
-					return ( ((IDbCommand)adp1.UpdateCommand).ExecuteNonQuery() == 1? true:false );
+					return ( adp1.UpdateCommand.ExecuteNonQuery() == 1? true:false );
 				}
 			}
 			catch( Exception )
@@ -282,7 +282,7 @@ namespace Parameters
 			str_sql = str_sql.Replace( "{关联类型}", str_关联类型 != "" ? "关联类型='" + SqlText( str_关联类型 ) + "'" : "1=1" );
 			str_sql = str_sql.Replace( "{文件名称}", str_文件名称 != "" ? "文件名称='" + SqlText( str_文件名称 ) + "'" : "1=1" );
 
-			return (DataSet)dbFunction.GetDataSet( str_sql );
+			return dbFunction.GetDataSet( str_sql );
 		}
 
 		/// <summary>
@@ -445,7 +445,7 @@ namespace Parameters
 
 			str_sql = "Select * from Files";
 
-			return (DataSet)dbFunction.GetDataSet( str_sql );
+			return dbFunction.GetDataSet( str_sql );
 		}
 		/// <summary>
 		/// 由ID生成Select语句
@@ -459,7 +459,7 @@ namespace Parameters
 			str_sql = "Select * from Files where 1=1 ";
 
 			str_sql = str_sql+"and "+"FileID"+"="+SqlID( str_FileID )+"";
-			return (DataSet)dbFunction.GetDataSet( str_sql );
+			return dbFunction.GetDataSet( str_sql );
 		}
 		/// <summary>
 		/// 由条件生成Select语句
@@ -474,7 +474,7 @@ namespace Parameters
 			// cond is appended after "where 1=1 ", so it must start with its own connector, e.g.
 			// "and 长度>0". An empty cond returns all rows.
 			str_sql = str_sql + cond;
-			return (DataSet)dbFunction.GetDataSet( str_sql );
+			return dbFunction.GetDataSet( str_sql );
 		}
 		#endregion
 	}

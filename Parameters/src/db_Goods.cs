@@ -146,7 +146,7 @@ namespace Parameters
             build1.AddField("商家编码",obj1.商家编码);
             build1.AddField("启用序列号", obj1.启用序列号);
             
-            return ((DBConnect)dbFunction).ExecuteSQL(build1.GetSql_Insert(),ref autoID);
+            return dbFunction.ExecuteSQL(build1.GetSql_Insert(),ref autoID);
         }
         #endregion
 

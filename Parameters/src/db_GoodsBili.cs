@@ -14,39 +14,39 @@ namespace Parameters
 		public bool Insert(o_GoodsBili obj1)
 		{
 			SqlBuilder sqlBuilder = new SqlBuilder();
-			sqlBuilder.SetTableName((string)obfuscator._DebugDecrypt(438862));
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
-			return dbFunction.ExecuteSQL((string)sqlBuilder.GetSql_Insert());
+			sqlBuilder.SetTableName(obfuscator._DebugDecrypt(438862));
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			return dbFunction.ExecuteSQL(sqlBuilder.GetSql_Insert());
 		}
 
 		public bool Insert(o_GoodsBili obj1, ref int autoID)
 		{
 			SqlBuilder sqlBuilder = new SqlBuilder();
-			sqlBuilder.SetTableName((string)obfuscator._DebugDecrypt(438862));
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
-			return ((DBConnect)dbFunction).ExecuteSQL((string)sqlBuilder.GetSql_Insert(), ref autoID);
+			sqlBuilder.SetTableName(obfuscator._DebugDecrypt(438862));
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			return dbFunction.ExecuteSQL(sqlBuilder.GetSql_Insert(), ref autoID);
 		}
 
 		public bool Update(o_GoodsBili obj1)
 		{
 			SqlBuilder sqlBuilder = new SqlBuilder();
-			sqlBuilder.SetTableName((string)obfuscator._DebugDecrypt(438862));
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			sqlBuilder.AddField((string)obfuscator._DebugDecrypt(161156), obj1.拆分比例);
-			sqlBuilder.SetUpdateWhere((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			sqlBuilder.SetUpdateWhere((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			return dbFunction.ExecuteSQL((string)sqlBuilder.GetSql_Update());
+			sqlBuilder.SetTableName(obfuscator._DebugDecrypt(438862));
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			sqlBuilder.AddField(obfuscator._DebugDecrypt(161156), obj1.拆分比例);
+			sqlBuilder.SetUpdateWhere(obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.SetUpdateWhere(obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			return dbFunction.ExecuteSQL(sqlBuilder.GetSql_Update());
 		}
 
 		public bool Update(o_GoodsBili obj1, string fieldList)
 		{
 			SqlBuilder sqlBuilder = new SqlBuilder();
-			sqlBuilder.SetTableName((string)obfuscator._DebugDecrypt(438862));
+			sqlBuilder.SetTableName(obfuscator._DebugDecrypt(438862));
 			string[] array = fieldList.Split(new char[] { ',' });
 			int i = 0;
 			while (i < array.Length)
@@ -57,21 +57,21 @@ namespace Parameters
 				}
 				i++;
 			}
-			sqlBuilder.SetUpdateWhere((string)obfuscator._DebugDecrypt(101150), obj1.上级ID);
-			sqlBuilder.SetUpdateWhere((string)obfuscator._DebugDecrypt(161144), obj1.下级ID);
-			return dbFunction.ExecuteSQL((string)sqlBuilder.GetSql_Update());
+			sqlBuilder.SetUpdateWhere(obfuscator._DebugDecrypt(101150), obj1.上级ID);
+			sqlBuilder.SetUpdateWhere(obfuscator._DebugDecrypt(161144), obj1.下级ID);
+			return dbFunction.ExecuteSQL(sqlBuilder.GetSql_Update());
 		}
 
 		public bool Delete(string str_上级ID, string str_下级ID)
 		{
-			string text = (string)obfuscator._DebugDecrypt(11990);
-			text += (string)obfuscator._DebugDecrypt(438892);
+			string text = obfuscator._DebugDecrypt(11990);
+			text += obfuscator._DebugDecrypt(438892);
 			text = string.Concat(new string[]
 			{
 				text,
-				(string)obfuscator._DebugDecrypt(438936),
+				obfuscator._DebugDecrypt(438936),
 				EscapeValue(str_上级ID),
-				(string)obfuscator._DebugDecrypt(438966),
+				obfuscator._DebugDecrypt(438966),
 				EscapeValue(str_下级ID)
 			});
 			return dbFunction.ExecuteSQL(text);
@@ -79,43 +79,43 @@ namespace Parameters
 
 		public DataSet SelectAll()
 		{
-			string text = (string)obfuscator._DebugDecrypt(12088);
-			text += (string)obfuscator._DebugDecrypt(438992);
-			text += (string)obfuscator._DebugDecrypt(439034);
-			return (DataSet)dbFunction.GetDataSet(text);
+			string text = obfuscator._DebugDecrypt(12088);
+			text += obfuscator._DebugDecrypt(438992);
+			text += obfuscator._DebugDecrypt(439034);
+			return dbFunction.GetDataSet(text);
 		}
 
 		public DataSet SelectByID(string str_上级ID, string str_下级ID)
 		{
-			string text = (string)obfuscator._DebugDecrypt(439076);
+			string text = obfuscator._DebugDecrypt(439076);
 			text = string.Concat(new string[]
 			{
 				text,
-				(string)obfuscator._DebugDecrypt(438936),
+				obfuscator._DebugDecrypt(438936),
 				EscapeValue(str_上级ID),
-				(string)obfuscator._DebugDecrypt(438966),
+				obfuscator._DebugDecrypt(438966),
 				EscapeValue(str_下级ID)
 			});
-			return (DataSet)dbFunction.GetDataSet(text);
+			return dbFunction.GetDataSet(text);
 		}
 
 		public DataSet SelectByCond(string cond)
 		{
-			string text = (string)obfuscator._DebugDecrypt(439136);
+			string text = obfuscator._DebugDecrypt(439136);
 			text += cond;
-			return (DataSet)dbFunction.GetDataSet(text);
+			return dbFunction.GetDataSet(text);
 		}
 
 		public bool Delete_关联ID(string str_ID)
 		{
-			string text = (string)obfuscator._DebugDecrypt(11990);
-			text += (string)obfuscator._DebugDecrypt(438892);
+			string text = obfuscator._DebugDecrypt(11990);
+			text += obfuscator._DebugDecrypt(438892);
 			text = string.Concat(new string[]
 			{
 				text,
-				(string)obfuscator._DebugDecrypt(438936),
+				obfuscator._DebugDecrypt(438936),
 				EscapeValue(str_ID),
-				(string)obfuscator._DebugDecrypt(439208),
+				obfuscator._DebugDecrypt(439208),
 				EscapeValue(str_ID)
 			});
 			return dbFunction.ExecuteSQL(text);

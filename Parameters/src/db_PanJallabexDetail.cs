@@ -169,7 +169,7 @@ namespace Parameters
             string strSql;
             strSql = "SELECT 盘点明细ID,盘点批ID,a.商品ID,商品编码,商品名称,建议零售价,产地,规格,单位名称, 批号,  库存数量,盘点数量,"
                 + "差异数量,a.操作员,登录名  FROM dbo.tb_PanJallabex_Detail a LEFT JOIN dbo.tb_Goods b ON a.商品ID = b.商品ID  LEFT JOIN dbo.tb_Users c ON a.操作员=c.操作员ID";
-            return (DataSet)(dbFunction.GetDataSet(strSql));
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace Parameters
             string strSql="SELECT 盘点明细ID,盘点批ID,商品ID,批号,库存数量,盘点数量,"
                 +"差异数量,操作员 FROM "
                 +"tb_PanJallabex_Detail WHERE 盘点明细ID= " + QuoteSqlValue(str_盘点明细ID);
-            return (DataSet)(dbFunction.GetDataSet(strSql));
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace Parameters
         public DataSet SelectByCond(string cond)
         {
             string strSQL = "select * from tb_PanJallabex_Detail "+cond;
-            return (DataSet)(dbFunction.GetDataSet(strSQL));
+            return dbFunction.GetDataSet(strSQL);
         }
         
 
@@ -206,7 +206,7 @@ namespace Parameters
         public DataSet GetPiDetailByCond(string cond)
         {
             string strSQL = "select * from v_panJallabex_Detail " + cond + " order by 商品ID DESC";
-            return (DataSet)(dbFunction.GetDataSet(strSQL));
+            return dbFunction.GetDataSet(strSQL);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace Parameters
         public DataSet Get_商品列表(string cond)
         {
             string strSQL = "select * from v_Goods_List " + cond + " order by 商品ID DESC";
-            return (DataSet)(dbFunction.GetDataSet(strSQL));
+            return dbFunction.GetDataSet(strSQL);
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace Parameters
             }
            
             
-            return (DataSet)(dbFunction.GetDataSet(strSql));
+            return dbFunction.GetDataSet(strSql);
         }
 
 
@@ -282,7 +282,7 @@ namespace Parameters
             string strSql = "SELECT 盘点批id,((select SUM(差异数量)  from tb_pandian_detail  where tb_pandian_detail.盘点批ID=" + int_盘点ID.ToString() + ") )as 差异数量," +
                                             "  (select sum(差异数量*建议零售价) from tb_Goods c INNER JOIN tb_PanJallabex_Detail b on c.商品ID=b.商品ID" +
                                             "  where b.盘点批ID=" + int_盘点ID.ToString() + ")as 差异金额 from tb_PanJallabex_Detail where 盘点批ID=" + int_盘点ID.ToString();
-            return (DataSet)(dbFunction.GetDataSet(strSql));
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace Parameters
         public DataSet query_差异数量不正确(int PanJallabexPiID)
         {
             string strSql = "select * from tb_PanJallabex_Detail where 差异数量<>0  and 盘点批ID=" + PanJallabexPiID;
-            return (DataSet)(dbFunction.GetDataSet(strSql));
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace Parameters
         {
             string strSQL = "SELECT i.盘点批ID,l.鼠标提示,ISNULL(i.PanJallabexPiID,0) AS PanJallabexPiID,i.PiDate,j.供应商名称,Comment,操作员,i.will,close, l.ClosePerson ,l.CloseTime, l.操作员ID,l.登录名,l.状态  "
                 + "FROM dbo.tb_PanJallabexApply i  LEFT JOIN  tb_PanJallabex_List l ON	i.PanJallabexPiID=l.PianJallabexID left join dbo.tb_Suppliers j on i.Vendor=j.供应商ID " + cond + " order by PiceID desc";
-            return (DataSet)(dbFunction.GetDataSet(strSQL));
+            return dbFunction.GetDataSet(strSQL);
         }
 
         /// <summary>

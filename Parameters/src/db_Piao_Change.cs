@@ -23,7 +23,7 @@ namespace Parameters
 	public DataSet SelectPiao_ChaiFenByCond(string cond)
 	{
 		string str_sql = sql_Piao_ChaiFen + cond;
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
 		/// 票的合并数据集
@@ -31,7 +31,7 @@ namespace Parameters
 	public DataSet SelectPiao_HeBingByCond(string cond)
 	{
 		string str_sql = sql_Piao_HeBing + cond;
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
 		/// 返回票信息集
@@ -42,7 +42,7 @@ namespace Parameters
 		str_sql = str_sql.Replace("select ", "select " + top + " ");
 		str_sql = str_sql + " where " + cond;
 		str_sql = str_sql + sql_Piao_salf + "\r\n";
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
 		/// 返回票数据集
@@ -54,7 +54,7 @@ namespace Parameters
 		str_sql = str_sql.Replace("select ", "select " + top + " ");
 		str_sql = str_sql + " where " + cond;
 		str_sql = str_sql + sql_Piao_salf;
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
 		/// 票(账)加工明细表数据集合
@@ -71,7 +71,7 @@ namespace Parameters
 		str_sql = str_sql + " left join field_info on 票.经办人+0=field_info.field_info_id ";
 		str_sql = str_sql + " left join 供应商信息 on 票.票供应商ID=供应商信息.单位id ";
 		str_sql += " where 13012019=13012019" + cond;
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		//功能描述：单品流动报表
 	public DataSet Select_单品流通报表(int ID_商品, string str_批号, int 仓库ID)
@@ -154,14 +154,14 @@ namespace Parameters
 		str_sql = str_sql + ") as 票临时 ";
 		str_sql = str_sql + " where (票临时.票号 is not null or 票临时.仓库ID is not null) ";
 		str_sql = str_sql + " order by 转换票ID" + "--单品流通报表";
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		//功能描述：用于空票转票的时候能引用到
 		//参数说明：无
 	public int Select_空票()
 	{
 		string str_sql = "select count(*) from " + Names_Table.Table_票 + " where 转换票ID=0";
-		return (int) ((DBConnect) dbFunction).GetIntValue(str_sql);
+		return dbFunction.GetIntValue(str_sql);
 	}
 		/// <summary>
 		/// 构造函数
@@ -191,7 +191,7 @@ namespace Parameters
 		sb.AddField("备注", obj1.备注);
 		sb.AddField("票供应商ID", obj1.票供应商ID);
 		string SQLStr = sb.GetSql_Insert();
-		return ((DBConnect) dbFunction).ExecuteSQL(SQLStr);
+		return dbFunction.ExecuteSQL(SQLStr);
 	}
 		/// <summary>
 		/// 根据插入(返回自动编号)
@@ -216,7 +216,7 @@ namespace Parameters
 		sb.AddField("数量", obj1.数量);
 		sb.AddField("单价", obj1.单价);
 		string SQLStr = sb.GetSql_Insert();
-		return ((DBConnect) dbFunction).ExecuteSQL(SQLStr, ref autoID);
+		return dbFunction.ExecuteSQL(SQLStr, ref autoID);
 	}
 		/// <summary>
 		/// 修改一条记录
@@ -241,7 +241,7 @@ namespace Parameters
 		sb.AddField("数量", obj1.数量);
 		sb.AddField("单价", obj1.单价);
 		string SQLStr = sb.GetSql_Update();
-		return ((DBConnect) dbFunction).ExecuteSQL(SQLStr);
+		return dbFunction.ExecuteSQL(SQLStr);
 	}
 		/// <summary>
 		/// 按字段列表修改记录
@@ -262,7 +262,7 @@ namespace Parameters
 				return false;
 			}
 		}
-		return ((DBConnect) dbFunction).ExecuteSQL(sb.GetSql_Update());
+		return dbFunction.ExecuteSQL(sb.GetSql_Update());
 	}
 		/// <summary>
 		/// 删除一条记录
@@ -271,7 +271,7 @@ namespace Parameters
 	{
 		string str_sql = "delete from " + Names_Table.Table_票拆分合并;
 		str_sql = str_sql + " where 转换票ID=" + QuoteSql(str_转换票ID);
-		return ((DBConnect) dbFunction).ExecuteSQL(str_sql);
+		return dbFunction.ExecuteSQL(str_sql);
 	}
 		/// <summary>
 		/// 返回所有
@@ -281,7 +281,7 @@ namespace Parameters
 		string str_sql = null;
 		str_sql = str_sql + sql_ShouKuan_sall;
 		str_sql = str_sql + " order by 日期,时间 desc";
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
 		/// 根据ID返回
@@ -291,7 +291,7 @@ namespace Parameters
 		string str_sql = "";
 		str_sql = str_sql + sql_ShouKuan_sall;
 		str_sql = str_sql + " where 转换票ID=" + QuoteSql(str_转换票ID);
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
 		/// 根据条件返回
@@ -299,7 +299,7 @@ namespace Parameters
 	public DataSet SelectByCond(string cond)
 	{
 		string str_sql = sql_ShouKuan_sall + " Where " + cond;
-		return (DataSet) ((DBConnect) dbFunction).GetDataSet(str_sql);
+		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
 		/// 把值转成带引号的 SQL 字符串

@@ -93,7 +93,7 @@ namespace Parameters
                                     sb.AddField("订单票ID",obj1.订单票ID);
                                     sb.AddField("评价",obj1.评价);
                                 string strSql = sb.GetSql_Insert();
-            return ((DBConnect)base_db.dbFunction).ExecuteSQL(strSql,ref autoID);
+            return base_db.dbFunction.ExecuteSQL(strSql,ref autoID);
         }
         #endregion 插入(Insert)
         #region 修改(Update)
@@ -192,7 +192,7 @@ namespace Parameters
              strSql = "Select a.入库票ID as 入库票ID,供应商名称,仓库名称,入库方式,日期,票号,时间,操作员,采购员,品种数,入库金额,付款方式,付款额,欠款额,优惠额,票状态,备注,单据号,新商品标志,订单票ID,a.评价";
              strSql = strSql + " from 入库票 as a,仓库,供应商";
              strSql = strSql + " where (a.仓库ID*=仓库.仓库ID) And (a.供应商ID*=供应商.供应商ID)";
-             return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+             return base_db.dbFunction.GetDataSet(strSql);
         }
 
         // 取得(Select 入库票)
@@ -201,7 +201,7 @@ namespace Parameters
         {
             string strSql = "Select * from 入库票";
             strSql = strSql + " where 入库票ID=" + str_入库票ID;
-            return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
 
         // 查询(Select ByCond)
@@ -209,21 +209,21 @@ namespace Parameters
         {
             string strSql;
             strSql="Select a.入库票ID as 入库票ID,供应商名称,仓库名称,入库方式,日期,票号,时间,操作员,采购员,品种数,入库金额,付款方式,付款额,欠款额,优惠额,票状态,备注,单据号,新商品标志,订单票ID,a.评价 from 入库票 as a,仓库,供应商 where (a.仓库ID*=仓库.仓库ID) And (a.供应商ID*=供应商.供应商ID) And "+cond;
-             return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+             return base_db.dbFunction.GetDataSet(strSql);
         }
 
         // 取得记录数(SelectAll 记录个数)
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public int GetCount()
         {
             string strSql = "Select Count(入库票ID) from 入库票";
-            return ((DBConnect) base_db.dbFunction).GetIntValue(strSql);
+            return base_db.dbFunction.GetIntValue(strSql);
         }
 
         // 取得明细记录数
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public int GetCountLines()
         {
             string strSql = "Select Count(入库票明细ID) from 入库票明细";
-            int count = ((DBConnect) base_db.dbFunction).GetIntValue(strSql);
+            int count = base_db.dbFunction.GetIntValue(strSql);
             return count;
         }
 
@@ -234,7 +234,7 @@ namespace Parameters
             try
             {
                 string strSql = "select min(日期) from 入库票  ";
-                return ((DBConnect) base_db.dbFunction).GetDateTimeValue(strSql);
+                return base_db.dbFunction.GetDateTimeValue(strSql);
             }
             catch
             {
@@ -248,7 +248,7 @@ namespace Parameters
             try
             {
                 string strSql = "select max(日期) from 入库票  ";
-                return ((DBConnect) base_db.dbFunction).GetDateTimeValue(strSql);
+                return base_db.dbFunction.GetDateTimeValue(strSql);
             }
             catch
             {
@@ -260,7 +260,7 @@ namespace Parameters
         {
             string strSql;
             strSql="select *,评价.评价内容 as 供应商质量 from 入库票 left join 评价 on 入库票.评价=评价.评价ID  where (" + cond + ") ";
-            return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
 
         //带过滤条件的SelectPiaoInfoByCond
@@ -268,7 +268,7 @@ namespace Parameters
         {
         string strSql;
         strSql = "Select * From 入库票 Where " + Biz_Common.get_采购入库过滤条件() + " and " + cond;
-        return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+        return base_db.dbFunction.GetDataSet(strSql);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public System.Data.DataSet SelectSunYi_ByCond(string cond)
@@ -276,20 +276,20 @@ namespace Parameters
             string strSql;
             strSql = "select * from 入库票,损溢单 " ;
             strSql = strSql + " where (入库票.单据号 = 损溢单.损溢单ID) and " + cond;
-            return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public System.Data.DataSet selectPiaoSoldalixByCond(string cond)
         {
             string strSql;
             strSql = "Select * From 入库票台账 Where " + cond ;
-            return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public System.Data.DataSet selectPiaoSoldalixByCond_无票状态(string cond)
         {
             string strSql;
             strSql = "Select * From 入库票台账 Where " + cond + " and " + Biz_Common.get_采购入库过滤条件() ;
-            return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public System.Data.DataSet SelectSunYiMingXi_ByCond(string cond)
@@ -299,7 +299,7 @@ namespace Parameters
             strSql = strSql + " where (入库票.单据号 = 损溢单.损溢单ID) and (损溢单.损溢单ID = 损溢单明细.损溢单ID) " ;
             strSql = strSql + "and (损溢单明细.商品ID = 商品资料.商品ID) and ";
             strSql = strSql + cond;
-            return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
 
         //供应商出货排行榜
@@ -310,7 +310,7 @@ namespace Parameters
             strSql = strSql + " from 入库票";
             strSql = strSql + " where " + cond;
             System.Data.DataSet dsTemp;
-            dsTemp = ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            dsTemp = base_db.dbFunction.GetDataSet(strSql);
 
             if (dsTemp != null)
             {
@@ -336,7 +336,7 @@ namespace Parameters
             strSql = strSql + " from 入库票 as a,入库票明细 as buyDtl,供应商,供应商 As 供应商2,商品资料 as commodity,品种统计表 withProd,商品资料 as cutableProdunct";
             strSql=strSql+" where a.入库票ID=buyDtl.入库票ID And a.供应商ID = 供应商.供应商ID And commodity.供应商ID = 供应商2.供应商ID And buyDtl.单据明细ID=withProd.入库票明细ID And commodity.商品ID=withProd.商品ID And buyDtl.商品ID=cutableProdunct.商品ID";
             strSql=strSql+" And "+cond;
-            return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
         
         //分类排行
@@ -353,7 +353,7 @@ namespace Parameters
                 string strSql_分类检查;
                 strSql_分类检查 = "select {分类编号} from 分类表 limit 1";
                 strSql_分类检查 = strSql_分类检查.Replace("{分类编号}", str_分类编号);
-                System.Data.DataSet ds_分类检查 = ((DBConnect) base_db.dbFunction).GetDataSet(strSql_分类检查);
+                System.Data.DataSet ds_分类检查 = base_db.dbFunction.GetDataSet(strSql_分类检查);
                 if (ds_分类检查 == null)
                 {
                     strSql = "Select 商品资料.商品ID,商品资料.商品编号,商品资料.商品名称,商品资料.规格,商品资料.{分类编号} from 入库票,品种统计表,入库票明细,商品资料 where  入库票.入库票ID=入库票明细.入库票ID And 入库票明细.入库票明细ID = 品种统计表.单据ID And 品种统计表.商品ID = 商品资料.商品ID";
@@ -366,7 +366,7 @@ namespace Parameters
             strSql = strSql + " and ({cond})";
             strSql = strSql.Replace("{分类编号}", str_分类编号);
             strSql = strSql.Replace("{cond}", cond);
-            return ((DBConnect) base_db.dbFunction).GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public string Check_票帐数据一致性(int ID_入库票)
@@ -381,7 +381,7 @@ namespace Parameters
             decimal dec_入库票明细金额;
 
             strSql = "select * from 入库票 where 入库票ID=" + ID_入库票 + " ";
-            ds = ((DBConnect)dbFunction).GetDataSet(strSql);
+            ds = dbFunction.GetDataSet(strSql);
 
             if (ds != null)
             {
@@ -424,7 +424,7 @@ namespace Parameters
                 return "入库票不存在，ID=" + int_入库票ID;
             }
             strSql = "select * from 入库票 where 入库票ID=" + int_入库票ID + " ";
-            ds = ((DBConnect)dbFunction).GetDataSet(strSql);
+            ds = dbFunction.GetDataSet(strSql);
             if (ds == null)
             {
                 return "入库票明细统计不存在";
@@ -471,7 +471,7 @@ namespace Parameters
                 strSql = strSql.Replace("{供应商关系}", "");
             }
 
-            return ((DBConnect)dbFunction).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         //取得采购未完成草稿数量 草稿数量
@@ -487,7 +487,7 @@ namespace Parameters
             strSql = strSql + " and (" + Cond_in仓库 + " or " + Cond_out仓库 + ")" ;
 
 
-            return ((DBConnect)dbFunction).GetDecimalValue(strSql);
+            return dbFunction.GetDecimalValue(strSql);
         }
 
         //应用到此查询条件主要在订单查询 
@@ -495,7 +495,7 @@ namespace Parameters
         {
             string strSql;
             strSql = "select count(入库票ID) from 入库票 where " + strCond;
-            return ((DBConnect)dbFunction).GetIntValue(strSql);
+            return dbFunction.GetIntValue(strSql);
         }
 
         // 取入库票错误数据
@@ -504,21 +504,21 @@ namespace Parameters
         {
             string strSql;
             strSql = "select 入库票.入库票ID from 入库票 where abs(((select sum(入库票明细.数量*入库票明细.单价)+sum(入库票明细.税额) from 入库票明细 where 入库票ID=入库票.入库票ID)-入库票.入库金额))>0.01 and " + Biz_Common.get_采购入库过滤条件();
-            return ((DBConnect)dbFunction).GetIntValue(strSql);
+            return dbFunction.GetIntValue(strSql);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public int Select_空票_采购票()
         {
             string strSql;
             strSql="select * from 入库票 where (入库票.付款方式='现付' and 入库票.欠款额=入库票.入库金额 and 入库票.票状态=1) or ((入库票.付款方式='现付' or 入库票.付款方式='赊付') and 入库票.票状态=2)";
-            return ((DBConnect)dbFunction).GetIntValue(strSql);
+            return dbFunction.GetIntValue(strSql);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public int Select_空票_采购票_新商品入库草稿()
         {
             string strSql;
             strSql = "select * from 入库票 where ((入库票.付款方式='现付' and 入库票.欠款额=入库票.入库金额 and 入库票.票状态=1) or ((入库票.付款方式='现付' or 入库票.付款方式='赊付') and 新商品标志=1 ))";
-            return ((DBConnect)dbFunction).GetIntValue(strSql);
+            return dbFunction.GetIntValue(strSql);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public System.Data.DataSet Select_商品供应商信息(string str_商品ID)
@@ -527,13 +527,13 @@ namespace Parameters
              strSql="select 供应商.供应商ID,供应商名称,数量,单价,0.0001 as 匹配度 from 供应商,入库票,入库票明细,仓库";
              strSql=strSql+" where (入库票.供应商ID=供应商.供应商ID) and (入库票.入库票ID=入库票明细.入库票ID) and (入库票.仓库ID=仓库.仓库ID) and (入库票明细.商品ID="+str_商品ID+")";
 
-             return ((DBConnect)dbFunction).GetDataSet(strSql);
+             return dbFunction.GetDataSet(strSql);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public System.Data.DataSet Select_重复打印(string cond)
         {
         string strSql;
         strSql="select * from (select count(入库票ID) as 打印次数,入库票ID from 入库票打印表 group by 入库票ID) as wp,入库票 where (wp.入库票ID=入库票.入库票ID) and (wp.打印次数>1) and "+cond;
-        return ((DBConnect)dbFunction).GetDataSet(strSql);
+        return dbFunction.GetDataSet(strSql);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public decimal Select_总欠款额(string ids)
@@ -541,7 +541,7 @@ namespace Parameters
             string strSql;
             strSql="select ifnull(Sum(入库票.欠款额),0) as 入库票_欠款额 from 入库票 where 入库票ID in ("+ids+")";
 
-            return ((DBConnect)dbFunction).GetDecimalValue(strSql);
+            return dbFunction.GetDecimalValue(strSql);
         }
 
         //根据 cond,topCount查询入库票信息(特殊的查询)
@@ -550,7 +550,7 @@ namespace Parameters
             string strSql;
             strSql="select * from 入库票 as t where "+cond;
             strSql=strSql+" "+ (topCount==0?"" : "limit "+topCount);
-            return ((DBConnect)dbFunction).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
 
@@ -560,7 +560,7 @@ namespace Parameters
             strSql = "select * from 入库票 where " + cond ;
             strSql = strSql + orderType;
             strSql = strSql + " " + (topCount == 0 ? "" : "limit " + topCount);
-            return ((DBConnect)dbFunction).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace Parameters
             strSql = strSql.Replace("{附加字段}", str_Select);
 
 
-            return ((DBConnect)dbFunction).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         /// <summary>
         /// 通过字段筛选来获取入库票信息
@@ -592,7 +592,7 @@ namespace Parameters
         {
             string strSql;
             strSql = "select * from 入库票 where " + cond;
-            return ((DBConnect)dbFunction).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         #endregion
     }

@@ -32,7 +32,7 @@ namespace Parameters
                 "(日期 <> 付款日期 OR\n" +
                 "日期 = 付款日期 AND 时间 = 最早付款时间))";
             strSql = strSql.Replace("{0}", cond_日期.Replace("日期", "付款日期"));
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Parameters
             strSql += cond;
             strSql += " AND 实收额 <> 0 AND 成本金额 <> 0 GROUP BY 客户ID,票ID  ORDER BY 日期 DESC,时间 DESC LIMIT 0,50";
 
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 		#region SelectPiaoByCond
 		/// <summary>
@@ -59,7 +59,7 @@ namespace Parameters
 			strSql += cond;
 			strSql += " ORDER BY 日期 DESC,时间 DESC";
 			
-			return (DataSet)dbFunction.GetDataSet(strSql);
+			return dbFunction.GetDataSet(strSql);
 		}
 		#endregion
 
@@ -73,7 +73,7 @@ namespace Parameters
         {
             string strSql = "select * from View_销售票 where 1=1 ";
             strSql += cond;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         #endregion
 
@@ -87,7 +87,7 @@ namespace Parameters
 		{
 			string strSql = "select * from View_销售票  {cond}";
             strSql = strSql.Replace("{cond}", cond);
-			return (DataSet)dbFunction.GetDataSet(strSql);
+			return dbFunction.GetDataSet(strSql);
 		}
 		#endregion
 		#region acountPiaoSoldalix
@@ -104,7 +104,7 @@ namespace Parameters
             strSql = strSql.Replace("{开始时间}", str_开始时间);
             strSql = strSql.Replace("{结束时间}", str_结束时间);
             
-			return (DataSet)dbFunction.GetDataSet(strSql);
+			return dbFunction.GetDataSet(strSql);
 		}
 		#endregion
 
@@ -115,7 +115,7 @@ namespace Parameters
         {
             string strSql = "select * from View_报表库存统计(所有) where 1=1 {cond} " + Having;
             strSql = strSql.Replace("{cond}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace Parameters
             strSQL = strSQL.Replace("{票查询条件}", str_票查询条件);
             strSQL = strSQL.Replace("{商品查询条件}", str_商品查询条件);
 
-            DataSet dts = (DataSet)dbFunction.GetDataSet(strSQL);
+            DataSet dts = dbFunction.GetDataSet(strSQL);
             if (dts == null)
             {
                 return null;
@@ -190,7 +190,7 @@ namespace Parameters
             {
                 string strSql_P = "Select 分类名称 From 分类 where 分类.上级分类 = '{分类编号}'";
                 strSql_P = strSql_P.Replace("{分类编号}", str_分类编号);
-                DataSet ds_P = (DataSet)dbFunction.GetDataSet(strSql_P);
+                DataSet ds_P = dbFunction.GetDataSet(strSql_P);
                 if (ds_P == null)
                 {
                     strSql = "select 商品.商品ID,平台码,名称,规格,单价,商品.分类ID,分类代码,分类 , \n" +
@@ -209,7 +209,7 @@ namespace Parameters
             strSql += " {cond} group by 商品.商品ID ORDER BY 销售额 DESC";
             strSql = strSql.Replace("{分类编号}", str_分类编号);
             strSql = strSql.Replace("{cond}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         #region SelectTiChengByCond
@@ -227,7 +227,7 @@ namespace Parameters
 			string cond_P = cond.Replace("日期", "View_未收款时间日期.日期");
 			strSql = strSql.Replace("{条件}", cond_P);
 			
-			return (DataSet)dbFunction.GetDataSet(strSql);
+			return dbFunction.GetDataSet(strSql);
 		}
 		#endregion
 
@@ -240,7 +240,7 @@ namespace Parameters
         {
             string strSql = " SELECT * FROM View_销售票 {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         /// <summary>
         /// 业务员限价显示
@@ -251,7 +251,7 @@ namespace Parameters
         {
             string strSql = "SELECT * FROM  View_销售票售价表{0}";
             strSql = strSql.Replace("{0}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         /// <summary>
         /// 选业务员 - 销售单位没有收款
@@ -280,7 +280,7 @@ namespace Parameters
                 + "AND {条件} group by 销售票ID,商品名称 ,规格,入库数量 ,单价,季节 ,产地,入库数量,数量";
             string cond_P = cond.Replace("日期", "View_未收款时间日期.日期");
             strSql = strSql.Replace("{条件}", cond_P);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace Parameters
         {
             string strSql = "SELECT * FROM View_销售票订单票可加订单支付状态 {0}";
             strSql = strSql.Replace("{0}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         #region Select负库存商品
@@ -358,7 +358,7 @@ namespace Parameters
 
             resultString = resultString.Replace("{票ID}", piaoID);
 
-            return (DataSet)dbFunction.GetDataSet(resultString);
+            return dbFunction.GetDataSet(resultString);
         }
         #endregion
 
@@ -379,7 +379,7 @@ namespace Parameters
             strSql = strSql.Replace("{特价商品}", Is_包含特价商品金额 ? "" : " AND 特价商品 = 0");
             strSql = strSql.Replace("{商品积分}", is_不计算商品固定积分 ? " AND 商品积分销售 = 0" : "");
 
-            return (decimal)dbFunction.GetDecimalValue(strSql);
+            return dbFunction.GetDecimalValue(strSql);
         }
 
         /// <summary>
@@ -395,7 +395,7 @@ namespace Parameters
             strSql = strSql.Replace("{实收比例}", dec_实收比例.ToString());
             strSql = strSql.Replace("{特价商品}", Is_包含特价商品金额 ? "" : " AND 特价商品 = 0");
 
-            return (decimal)dbFunction.GetDecimalValue(strSql);
+            return dbFunction.GetDecimalValue(strSql);
         }
 
         #endregion
@@ -410,7 +410,7 @@ namespace Parameters
         {
             string strSql = "SELECT * FROM View_销售票商品销售汇总 {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         /// <summary>
         /// 销售票 - 销售明细 - 多张汇总
@@ -421,26 +421,26 @@ namespace Parameters
         {
             string strSql = "SELECT * FROM View_销售票商品销售抹零汇总 {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         #region 统计查询
         public DataSet query_日销售额(string cond)
         {
             string strSql = "SELECT * FROM view_日报表统计 "+cond+" ORDER BY 日期 ASC";
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         public DataSet query_月销售额利润(string cond)
         {
             string strSql = "SELECT * FROM view_月报表统计 ";
             strSql += cond;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         public DataSet query_今日来客量(string cond)
         {
             string strSql = "SELECT *,日期 as 日期合并 FROM View_顾客日统计" + cond + "ORDER BY 日期 DESC";
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace Parameters
             string strSql = "SELECT * FROM View_销售票 {cond} {limit}";
             strSql = strSql.Replace("{limit}", topCount == 0 ? "" : "LIMIT " + topCount);
             strSql = strSql.Replace("{cond}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace Parameters
             strSql = strSql.Replace("{limit}", topCount == 0 ? "" : "LIMIT " + topCount);
             strSql = strSql.Replace("{cond}", cond);
             strSql = strSql.Replace("{order}", orderType);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -497,7 +497,7 @@ namespace Parameters
             }
 
             strSql = strSql.Replace("{cond}", str_条件);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         #endregion
@@ -516,7 +516,7 @@ namespace Parameters
             }
             string strSql = "SELECT *{扩展字段} FROM View_销售票 WHERE 销售票ID=" + 票ID;
             strSql = strSql.Replace("{扩展字段}", strSql_P);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         #region 统计数量按票
         /// <summary>
@@ -527,7 +527,7 @@ namespace Parameters
         public int select_count(string cond)
         {
             string strSql = "SELECT count(*) FROM View_销售票 WHERE 1=1 " + cond;
-            return (int)dbFunction.GetIntValue(strSql);
+            return dbFunction.GetIntValue(strSql);
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace Parameters
             strSql += " GROUP BY 销售票ID ) AS AA";
             strSql += " WHERE ABS(金额_商品 - 金额_票) > 0.1 ";
 
-            return (int)dbFunction.GetIntValue(strSql);
+            return dbFunction.GetIntValue(strSql);
         }
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace Parameters
             strSql += "select DISTINCT 票ID from 销售票明细 ";
             strSql += ")";
 
-            return (int)dbFunction.GetIntValue(strSql);
+            return dbFunction.GetIntValue(strSql);
         }
         /// <summary>
         /// 统计票差异情况
@@ -584,7 +584,7 @@ namespace Parameters
                 strSql = "SELECT * FROM View_销售票 " + cond;
             }
 
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -594,7 +594,7 @@ namespace Parameters
         {
             string strSql = "SELECT 成本金额 FROM View_销售提成帐 WHERE 1=1" + cond;
 
-            return (decimal)dbFunction.GetDecimalValue(strSql);
+            return dbFunction.GetDecimalValue(strSql);
         }
         /// <summary>
         /// 重复打印
@@ -604,7 +604,7 @@ namespace Parameters
         public DataSet Select_重复打印(string cond)
         {
             string strSql = "SELECT * FROM View_销售票打印次数 " + cond;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace Parameters
             string strSql = "";
             strSql = "SELECT MIN(日期) FROM 销售票";
 
-            return (DateTime)dbFunction.GetDateTimeValue(strSql);
+            return dbFunction.GetDateTimeValue(strSql);
         }
         #endregion
 
@@ -631,7 +631,7 @@ namespace Parameters
 
             strSql = "SELECT SUM(欠款额) AS 总欠款额 FROM 销售票 WHERE 销售票ID IN(" + ids + ")";
 
-            return (decimal)dbFunction.GetDecimalValue(strSql);
+            return dbFunction.GetDecimalValue(strSql);
         }
 
         /// <summary>
@@ -643,7 +643,7 @@ namespace Parameters
         {
             string strSql = "SELECT * FROM View_超市 {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         #endregion
@@ -683,7 +683,7 @@ namespace Parameters
             strSql = strSql.Replace("{cond}", str_日期);
             strSql = strSql.Replace("{欠款条件}", "欠款额 >=" + deci_欠款金额.ToString("0.00"));
 
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
 
@@ -720,7 +720,7 @@ namespace Parameters
 
             strSql = strSql.Replace("{查询条件}", str_条件);
 
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         #region Insert
@@ -852,7 +852,7 @@ namespace Parameters
             sb.AddField("利润", obj1.利润);
 
             string strSql = sb.GetSql_Insert();
-            return ((Frame.Database.DBConnect)(dbFunction)).ExecuteSQL(strSql, ref autoID);
+            return dbFunction.ExecuteSQL(strSql, ref autoID);
         }
         #endregion
 
@@ -1004,7 +1004,7 @@ namespace Parameters
             string strSql = "SELECT * FROM ";
             strSql += "View_销售票";
             strSql += " ORDER BY 销售票ID DESC";
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -1014,7 +1014,7 @@ namespace Parameters
         {
             string strSql = "SELECT * FROM View_销售票";
             strSql = strSql + " WHERE 销售票ID=" + str_销售票ID;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -1023,7 +1023,7 @@ namespace Parameters
         public DataSet SelectByCond(string cond)
         {
             string strSql = "SELECT * FROM View_销售票 " + cond;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         #endregion
@@ -1036,7 +1036,7 @@ namespace Parameters
 		{
 			string strMsg = "票帐数据有误";
 			string strSql = "SELECT * FROM View_商品销售 WHERE 销售票ID =" + ID_销售票.ToString() + " GROUP BY 销售票ID";
-			DataSet dts = (DataSet)dbFunction.GetDataSet(strSql);
+			DataSet dts = dbFunction.GetDataSet(strSql);
 			if (dts == null || dts.Tables[0].Rows.Count <= 0)
 			{
 				return strMsg;
@@ -1071,7 +1071,7 @@ namespace Parameters
         public string do_更新销售票_品种数_成本金额_销售金额(int int_销售票ID)
         {
             string strMsg = "";
-            o_Piao_Out Info = (o_Piao_Out)biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
+            o_Piao_Out Info = biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
             if (Info == null)
             {
                 return "找不到销售票，ID：" + int_销售票ID;
@@ -1079,7 +1079,7 @@ namespace Parameters
 
             strMsg = "票帐数据有误";
             string strSql = "SELECT * FROM View_商品销售 WHERE 销售票ID =" + int_销售票ID.ToString() + " GROUP BY 销售票ID";
-            DataSet ds_L = (DataSet)dbFunction.GetDataSet(strSql);
+            DataSet ds_L = dbFunction.GetDataSet(strSql);
             if (null == ds_L || ds_L.Tables[0].Rows.Count <= 0)
             {
                 return strMsg;

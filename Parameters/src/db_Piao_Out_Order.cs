@@ -224,7 +224,7 @@ namespace Parameters
             builder.AddField("单据号", obj1.单据号);
             builder.AddField("顾客ID", obj1.顾客ID);
             string sql = builder.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(sql, ref autoID);
+            return dbFunction.ExecuteSQL(sql, ref autoID);
         }
         /// <summary>
         /// 更新－根据表结构

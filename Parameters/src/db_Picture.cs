@@ -186,10 +186,10 @@ namespace Parameters
             }
 
             dbFunction.IniConnect(dbFunction.conMsg);
-            IDbCommand dbCmd = (IDbCommand)dbFunction.iMakeCommand();
+            IDbCommand dbCmd = dbFunction.iMakeCommand();
             dbCmd.CommandText = sqlCmd;
             dbCmd.Connection = dbFunction.DbConnect1;
-            IDbDataAdapter dbAdp = (IDbDataAdapter)dbFunction.iMakeAdapter();
+            IDbDataAdapter dbAdp = dbFunction.iMakeAdapter();
 
             //根据不同的数据类型调用不同的参数设置方法~
             if (enum_数据连接 == enum_连接方式.OleDb)

@@ -149,7 +149,7 @@ namespace Parameters
 			sql +=	" From " ;
 			sql +=	" Soldalix_Change ";
 
-				return (DataSet)dbFunction.GetDataSet(sql);
+				return dbFunction.GetDataSet(sql);
 		}
 
 		/*************************************************************************
@@ -167,7 +167,7 @@ namespace Parameters
 			string sql  = " Select * from Soldalix_Change Where 转换帐ID = " + str_转换帐ID;
 
 			
-				return (DataSet)dbFunction.GetDataSet(sql);
+				return dbFunction.GetDataSet(sql);
 		}
 
 
@@ -182,7 +182,7 @@ namespace Parameters
 			string sql  = " Select * from Soldalix_Change " + cond;
 
 			
-				return (DataSet)dbFunction.GetDataSet(sql);
+				return dbFunction.GetDataSet(sql);
 		}
 
 		/// <summary>
@@ -190,7 +190,7 @@ namespace Parameters
 		/// </summary>
 		public DataSet SelectPiaoIDsByCond(string cond)
 		{
-			return (DataSet)dbFunction.GetDataSet(" Select distinct 转换票ID from Soldalix_Change " + cond);
+			return dbFunction.GetDataSet(" Select distinct 转换票ID from Soldalix_Change " + cond);
 		}
 
 		public DataSet SelectSoldalix_ByCond(string cond)
@@ -199,7 +199,7 @@ namespace Parameters
 				" left join 商品基本 on Soldalix_Change.商品ID = 商品基本.商品ID left join  计量单位 on 商品基本.P1计量单位ID = 计量单位.计量单位ID  " + cond;
 
 			
-				return (DataSet)dbFunction.GetDataSet(sql);
+				return dbFunction.GetDataSet(sql);
 		}
 
 	    /// <summary>
@@ -218,7 +218,7 @@ left join 国药准字  on 商品国药准字ID.国药准字ID = 国药准字.�
 left join 生产厂家 on 国药准字.生产厂家ID = 生产厂家.生产厂家ID
 left join 出库单据  on Soldalix.票ID = 出库单据.票ID ) left join 国药准字 GuoZhan on GuoZhan.国药准字ID = Soldalix_Change.帐供应商ID{cond}";
 		    sql = sql.Replace("{cond}", cond);
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 	    }
 
 		/*************************************************************************
@@ -236,7 +236,7 @@ left join 出库单据  on Soldalix.票ID = 出库单据.票ID ) left join 国�
 			string sql = "  select 帐供应商ID from Soldalix_Change where 转换票ID={转换票ID}";
 			sql = sql.Replace("{转换票ID}", str_转换票ID);
 
-			DataSet ds = (DataSet)dbFunction.GetDataSet(sql);
+			DataSet ds = dbFunction.GetDataSet(sql);
 			if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
 			{
 				return 0;
@@ -256,7 +256,7 @@ left join 出库单据  on Soldalix.票ID = 出库单据.票ID ) left join 国�
 			string sql  = " Select * from Zhang明细视图 " + cond;
 
 			
-				return (DataSet)dbFunction.GetDataSet(sql);
+				return dbFunction.GetDataSet(sql);
 		}
 	}
 }

@@ -205,7 +205,7 @@ where p.订单票ID=a.订单票ID and p.订单票ID={0}
             builder.AddField("进价", obj1.进价);
             builder.AddField("帐备注", obj1.帐备注);
             string strsql = builder.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(strsql, ref autoID);
+            return dbFunction.ExecuteSQL(strsql, ref autoID);
         }
 
         /// <summary>

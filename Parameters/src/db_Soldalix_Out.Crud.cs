@@ -124,7 +124,7 @@ namespace Parameters
 			//折扣
 			insertSql.AddField("折扣",obj1.折扣);
 			string mysql=insertSql.GetSql_Insert();
-			return ((DBConnect)dbFunction).ExecuteSQL(mysql,ref autoID);
+			return dbFunction.ExecuteSQL(mysql,ref autoID);
 		}
         
         /// <summary>
@@ -364,7 +364,7 @@ namespace Parameters
 			
 			//用于配合视图的排序规则，避免每次要写order by
             sql+="	order by a.时间 ";
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
         #endregion
 
@@ -382,7 +382,7 @@ namespace Parameters
 			sql+="	left join H_Goods b on a.销售票ID=b.ID ";
 			sql+=" where a.销售帐ID = '"+EscapeSqlText(str_销售帐ID)+"'";
 
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace Parameters
 		public DataSet SelectByCond(string cond)
 		{
 			string sql="select * from Soldalix_Out where "+cond;
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 		#endregion
 	}

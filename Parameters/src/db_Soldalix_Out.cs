@@ -21,7 +21,7 @@ namespace Parameters
             sql = sql + "	where a.销售票ID = '" + EscapeSqlText(OutPiaoID);
             sql = sql + "'";
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sql, "Table", false);
+            return dbFunction.GetDataSet(sql, "Table", false);
 
         }
         #region 删除销售帐数据
@@ -52,7 +52,7 @@ namespace Parameters
             sql = sql + " and b.销售票ID = '" + EscapeSqlText(InPiaoID);
             sql = sql + "'";
 
-            return (DataSet)dbFunction.GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         public DataSet GetPiaoIDs(string GoodNameOrShuRuMa, string Type)
@@ -76,7 +76,7 @@ namespace Parameters
                     break;
             }
             mysql = mysql.Replace("{0}", EscapeSqlText(GoodNameOrShuRuMa));
-            return (DataSet)dbFunction.GetDataSet(mysql);
+            return dbFunction.GetDataSet(mysql);
         }
         /// <summary>
         /// 根据查询类别，返回经营收费明细信息
@@ -104,7 +104,7 @@ namespace Parameters
             string mysql = "select 销售票ID, 利润,金额 from 经营收入 where " + QuoteSqlName(str_数据) + " = '" + EscapeSqlText(str_项目) + "'"
                 + " and  时间> '" + EscapeSqlText(str_起始日期) + "'"
                 + " and  时间< '" + EscapeSqlText(str_结束日期) + "'";
-            return (DataSet)dbFunction.GetDataSet(mysql);
+            return dbFunction.GetDataSet(mysql);
 
         }
 
@@ -138,7 +138,7 @@ namespace Parameters
         {
             string mysql = "select 商品ID,sum(数量) as 数量 from Soldalix_Out where 销售票ID='[销售票ID]' and 商品ID is not null group by 商品ID";
             mysql = mysql.Replace("[销售票ID]", EscapeSqlText(str_销售票ID));
-            return (DataSet)dbFunction.GetDataSet(mysql);
+            return dbFunction.GetDataSet(mysql);
         }
         #endregion
 
@@ -150,7 +150,7 @@ namespace Parameters
         {
             string mysql = "select ID 商品ID,1 as 数量 from H_Goods where ID='[销售票ID]' and ID is not null";
             mysql = mysql.Replace("[销售票ID]", EscapeSqlText(str_销售票ID));
-            return (DataSet)dbFunction.GetDataSet(mysql);
+            return dbFunction.GetDataSet(mysql);
         }
         #endregion
 

@@ -21,7 +21,7 @@ namespace Parameters
 			DataSet ds_Temp;
 			strSQL = " SELECT * FROM 供应商 WITH(NOLOCK) WHERE 供应商ID > 0 BaseFuelActualSales ";
 			strSQL = strSQL.Replace("BaseFuelActualSales", cond);
-			ds_Temp = (DataSet)dbFunction.GetDataSet(strSQL);
+			ds_Temp = dbFunction.GetDataSet(strSQL);
 			if(null != ds_Temp)
 			{
 				DataView dataView = new DataView(ds_Temp.Tables[0]);
@@ -45,7 +45,7 @@ namespace Parameters
 			string strSQL = "";
 
 			strSQL = "SELECT * FROM 供应商 WITH(NOLOCK) WHERE 供应商ID>0 ";
-			return (DataSet)dbFunction.GetDataSet(strSQL);
+			return dbFunction.GetDataSet(strSQL);
 		}
 
 
@@ -67,7 +67,7 @@ namespace Parameters
 				strSQL = strSQL + " ORDER BY 供应商.供应商ID ";
 			}
 			
-			return (DataSet)dbFunction.GetDataSet(strSQL);
+			return dbFunction.GetDataSet(strSQL);
 		}
 
 		/// <summary>
@@ -97,7 +97,7 @@ namespace Parameters
 			
 			sql = sql + cond;
             sql = sql.Replace("@top", topCount == 0 ? "" : "top " + topCount);
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 
 		
@@ -116,7 +116,7 @@ namespace Parameters
 			sql = sql.Replace("@结束时间", (str_结束时间 ?? "").Replace("'", "''"));
 			sql = sql.Replace("@开始时间", (str_开始时间 ?? "").Replace("'", "''"));
 			sql = sql.Replace("@过滤条件", Biz_Common.get_采购入库过滤条件());
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 
 		}
 
@@ -125,7 +125,7 @@ namespace Parameters
 		{			
 		
 			 string sql = "SELECT SUM(应付额) AS 各供应商应付总金额 FROM 供应商  WITH(NOLOCK) WHERE 供应商ID>0 " + cond;
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
             
         #region 方法
@@ -359,7 +359,7 @@ namespace Parameters
 			sql = sql + "SELECT 供应商.*  FROM 供应商  AS 供应商  WITH(NOLOCK) WHERE  供应商.供应商ID>0 ";
 			sql = sql + " ORDER BY 供应商.供应商ID  ";
 
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 
 
@@ -373,7 +373,7 @@ namespace Parameters
 			sql="SELECT 供应商.*  FROM 供应商  AS 供应商  WITH(NOLOCK) WHERE 供应商.供应商ID>0 ";
 			sql = sql + " AND 供应商.供应商ID =" + int_供应商ID;
 
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 
 
@@ -383,7 +383,7 @@ namespace Parameters
 			string sql=" SELECT * FROM 供应商  WITH(NOLOCK) WHERE 供应商ID>0 ";
 			sql = sql + cond;
 
-			return (DataSet)dbFunction.GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 
 		#endregion

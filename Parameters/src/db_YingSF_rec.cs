@@ -262,12 +262,12 @@ namespace  Parameters
 		public string Select_Out票号By付款记录ID(string str_付款记录ID)
 		{
 			string strSQL = "select 票号 from " + db.v_Detail_Out + " where 付款记录ID="+str_付款记录ID;			
-			return (string)dbFunction.GetStringValue(strSQL,false);
+			return dbFunction.GetStringValue(strSQL,false);
 		}
 		public string Select_In票号By付款记录ID(string str_付款记录ID)
 		{
             string strSQL = "select 票号 from " + db.v_Detail_In + " where 付款记录ID=" + str_付款记录ID;			
-			return (string)dbFunction.GetStringValue(strSQL,false);
+			return dbFunction.GetStringValue(strSQL,false);
 		}
 
 		public DataSet SelectPiaoDetailBy供应商(string strCond)

@@ -285,7 +285,7 @@ public void Mapping(DataRow dr)
         [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string LookupString(int key)
         {
-            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(key);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(key);
         }
 	}		
 }

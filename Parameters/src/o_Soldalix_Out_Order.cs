@@ -136,21 +136,21 @@ namespace Parameters
                     // Every value goes through ToString and then Parse under the current culture.
                     // An integer column holding 1024 maps to 1024. A value like 3.50 throws
                     // FormatException, and one beyond Int32 range throws OverflowException.
-                    this._订单帐ID = Int32.Parse((string)dr["订单帐ID"].ToString());
+                    this._订单帐ID = Int32.Parse(dr["订单帐ID"].ToString());
                 }
             }
             if (dr.Table.Columns.IndexOf("订单票ID") >= 0)
             {
                 if (dr["订单票ID"] != System.DBNull.Value)
                 {
-                    this._订单票ID = Int32.Parse((string)dr["订单票ID"].ToString());
+                    this._订单票ID = Int32.Parse(dr["订单票ID"].ToString());
                 }
             }
             if (dr.Table.Columns.IndexOf("商品ID") >= 0)
             {
                 if (dr["商品ID"] != System.DBNull.Value)
                 {
-                    this._商品ID = Int32.Parse((string)dr["商品ID"].ToString());
+                    this._商品ID = Int32.Parse(dr["商品ID"].ToString());
                 }
             }
             if (dr.Table.Columns.IndexOf("数量") >= 0)
@@ -159,14 +159,14 @@ namespace Parameters
                 {
                     // The decimal fields accept any text decimal.Parse takes, so 2.5 or 15.75 maps
                     // unchanged. Non-numeric text throws FormatException.
-                    this._数量 = decimal.Parse((string)dr["数量"].ToString());
+                    this._数量 = decimal.Parse(dr["数量"].ToString());
                 }
             }
             if (dr.Table.Columns.IndexOf("售价") >= 0)
             {
                 if (dr["售价"] != System.DBNull.Value)
                 {
-                    this._售价 = decimal.Parse((string)dr["售价"].ToString());
+                    this._售价 = decimal.Parse(dr["售价"].ToString());
                 }
             }
             if (dr.Table.Columns.IndexOf("帐备注") >= 0)
@@ -175,14 +175,14 @@ namespace Parameters
                 {
                     // The note is copied as text without parsing, so any non-null value maps
                     // without throwing.
-                    this._帐备注 = (string)dr["帐备注"].ToString();
+                    this._帐备注 = dr["帐备注"].ToString();
                 }
             }
             if (dr.Table.Columns.IndexOf("折扣") >= 0)
             {
                 if (dr["折扣"] != System.DBNull.Value)
                 {
-                    this._折扣 = decimal.Parse((string)dr["折扣"].ToString());
+                    this._折扣 = decimal.Parse(dr["折扣"].ToString());
                 }
             }
         }

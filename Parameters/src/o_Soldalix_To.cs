@@ -303,7 +303,7 @@ namespace Parameters
             {
                 isValid = true;
             }
-            dt = (System.Data.DataTable)ds.Tables[0];
+            dt = ds.Tables[0];
             // The array length equals the row count, so objs[i] corresponds to dt.Rows[i] in row
             // order.
             objs = new o_Soldalix_To[dt.Rows.Count];

@@ -29,7 +29,7 @@ namespace Parameters
 				return false ;
 			}
 			isValid = true ;
-			DataTable dt = (DataTable)ds.Tables[0];
+			DataTable dt = ds.Tables[0];
 			objs = new o_GoodsBili[dt.Rows.Count];
 			for(int i=0;i<dt.Rows.Count;i++)
 			{

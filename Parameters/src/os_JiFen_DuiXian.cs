@@ -36,7 +36,7 @@ namespace Parameters
 					else
 					{
 						isValid = true;
-						DataTable dt = (DataTable)ds.Tables[0];
+						DataTable dt = ds.Tables[0];
 						objs = new o_JiFen_DuiXian[dt.Rows.Count];
 						int i = 0;
 						foreach (DataRow dr in dt.Rows)

@@ -24,7 +24,7 @@ namespace Parameters
 
             DataTable datatable;
 
-            datatable = (DataTable)ds.Tables[0];
+            datatable = ds.Tables[0];
             if (datatable.Rows.Count < 1) return false;
 
             this.isValid = true;

@@ -40,7 +40,7 @@ namespace Parameters
 
             isValid = true;
 
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
 
             objs = new o_PanJallabexDetail[dt.Rows.Count];
 

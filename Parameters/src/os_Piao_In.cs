@@ -25,7 +25,7 @@ namespace Parameters
 			#endregion
 
 			// Only the first table is read; any others are ignored.
-			DataTable t = (DataTable) ds.Tables[0];
+			DataTable t = ds.Tables[0];
 			if (t.Rows.Count < 1)
 				return false;
 			// Set before any row is mapped; the earlier returns leave isValid and objs unchanged.

@@ -31,12 +31,12 @@ namespace Parameters
                 return false;
             }
             isValid = true;
-            DataTable table = ((System.Data.DataTable)(ds).Tables[0]);
+            DataTable table = (ds).Tables[0];
             objs = new o_doc_small_items[(table).Rows.Count];
             for (int i = 0; i < (table).Rows.Count; i++)
             {
                 objs[i] = new o_doc_small_items();
-                objs[i].Mapping(((System.Data.DataRow)(table).Rows[i]));
+                objs[i].Mapping(table.Rows[i]);
             }
             return true;
         }

@@ -23,7 +23,7 @@ namespace Parameters.CaiGou
             Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oPiaoByID(str票ID);
+                o_Piao_In oPiaoIn = biz_Piao_In.Query_oPiaoByID(str票ID);
                 if (oPiaoIn == null) throw new Exception("错误－001");
                 // Only tickets still in "票待审核" may be audited, which keeps the same ticket from
                 // changing stock twice.
@@ -57,7 +57,7 @@ namespace Parameters.CaiGou
                     }
                 }
 
-                os_Soldalix_In os_soldalix_in = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond("入库票ID = " + str票ID);
+                os_Soldalix_In os_soldalix_in = biz_Soldalix_In.Query_osByCond("入库票ID = " + str票ID);
                 if (os_soldalix_in == null) throw new Exception("错误－019");
                 if (os_soldalix_in.objs == null) throw new Exception("错误－019");
                 if (os_soldalix_in.objs.Length < 1) throw new Exception("错误－019");
@@ -137,7 +137,7 @@ namespace Parameters.CaiGou
         /// <param name="oPiaoIn"></param>
         private static void AddNewGoods_UpdateGoodsID_throwException(o_Piao_In oPiaoIn)
         {
-            os_Soldalix_InNew os_soldalixInNew = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
+            os_Soldalix_InNew os_soldalixInNew = biz_Soldalix_InNew.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
             if (os_soldalixInNew == null) throw new Frame.NoSendMessageException("错误－019");
             if (os_soldalixInNew.objs.Length < 1) throw new Frame.NoSendMessageException("错误－019");
 
@@ -177,7 +177,7 @@ namespace Parameters.CaiGou
                     str_sql_goods = "商家编码 = '" + ToSqlText(os_soldalixInNew.objs[i].商家编码) + "'";
                 }
 
-                o_Goods v_oGoods = (o_Goods)biz_Goods.Query_oByCond(str_sql_goods);
+                o_Goods v_oGoods = biz_Goods.Query_oByCond(str_sql_goods);
                 i商品ID = 0;
 
                 // A matching goods row is reused rather than added again.
@@ -241,7 +241,7 @@ namespace Parameters.CaiGou
         /// <returns></returns>
         private static bool Add_small_items_单位(o_Piao_In oPiaoIn)
         {
-            os_Soldalix_InNew os_soldalixInNew = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
+            os_Soldalix_InNew os_soldalixInNew = biz_Soldalix_InNew.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
             // Returns false when there are no new-detail rows or an insert fails. Units already in
             // the 单位 category are never added again.
             if (os_soldalixInNew == null) return false;
@@ -274,7 +274,7 @@ namespace Parameters.CaiGou
         /// <returns></returns>
         private static bool Add_small_items_品牌(o_Piao_In oPiaoIn)
         {
-            os_Soldalix_InNew os_soldalixInNew = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
+            os_Soldalix_InNew os_soldalixInNew = biz_Soldalix_InNew.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
             // Same rules as Add_small_items_单位, applied to the 品牌 category.
             if (os_soldalixInNew == null) return false;
             if (os_soldalixInNew.objs.Length < 1) return false;
@@ -321,7 +321,7 @@ namespace Parameters.CaiGou
                 // amount or the discount is non-zero.
                 if (((stru_付款参数集)stru_付款信息).金额 != 0 || ((stru_付款参数集)stru_付款信息).优惠额 != 0)
                 {
-                    oYingSF_rec = (o_YingSF_rec)Parameters.KuCun.库存管理.get_YingSF_rec((stru_付款参数集)stru_付款信息);
+                    oYingSF_rec = Parameters.KuCun.库存管理.get_YingSF_rec((stru_付款参数集)stru_付款信息);
                     if (biz_YingSF_rec.Add(oYingSF_rec, ref i付款记录ID) == false) throw new Exception("错误－058");
                     
                     o_YingSF_rec_detail oYingSF_rec_detail = new o_YingSF_rec_detail();
@@ -344,7 +344,7 @@ namespace Parameters.CaiGou
 
                 if (((stru_付款参数集)stru_付款信息).使用预付款)
                 {
-                    o_Supplier oSupplier = (o_Supplier)biz_Supplier.Query_oByID(((stru_付款参数集)stru_付款信息).顾客或供应商ID.ToString());
+                    o_Supplier oSupplier = biz_Supplier.Query_oByID(((stru_付款参数集)stru_付款信息).顾客或供应商ID.ToString());
                     if (oSupplier == null) throw new Exception("供应商未查到，请重新查询后再试！");
                     // A prepayment may not exceed the supplier's current 预付款. The deduction joins
                     // the debt change in one update.
@@ -383,7 +383,7 @@ namespace Parameters.CaiGou
             Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {                
-                o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(oPiaoInID);
+                o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(oPiaoInID);
                 if (oPiaoIn == null) throw new Frame.NoSendMessageException("执行采购入库票或采购退货票删除时，发现票ID(" + oPiaoInID + ")不存在，请重新查看真实结果！");
 
                 // Audited tickets must be un-audited before they can be deleted.
@@ -422,14 +422,14 @@ namespace Parameters.CaiGou
             Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oPiaoByID(str票ID);
+                o_Piao_In oPiaoIn = biz_Piao_In.Query_oPiaoByID(str票ID);
                 if (oPiaoIn == null) throw new Exception("错误－001");
                 if (oPiaoIn.票状态 != "票审核") throw new Exception("票未审核");
 
                 oPiaoIn.票状态 = "票待审核";
                 if (biz_Piao_In.Modify(oPiaoIn, "票状态") == false) throw new Exception("错误－002");
 
-                os_Soldalix_In os_soldalix_in = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
+                os_Soldalix_In os_soldalix_in = biz_Soldalix_In.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
                 if (os_soldalix_in == null) throw new Exception("错误－019");
                 if (os_soldalix_in.objs == null) throw new Exception("错误－019");
                 if (os_soldalix_in.objs.Length < 1) throw new Exception("错误－019");
@@ -497,7 +497,7 @@ namespace Parameters.CaiGou
             os_YingSF_rec oYingSF_rec;
 
             // Payment records are found through their detail rows linked to this ticket.
-            oYingSF_rec = (os_YingSF_rec)biz_YingSF_rec.Query_应收付记录("付款记录ID in(select 付款记录ID from YingSF_rec_detail_adv where 关联票ID=" + str_票ID + ")");
+            oYingSF_rec = biz_YingSF_rec.Query_应收付记录("付款记录ID in(select 付款记录ID from YingSF_rec_detail_adv where 关联票ID=" + str_票ID + ")");
             if (oYingSF_rec != null)
             {
                 // More than one linked record, or a batch payment, cannot be reversed for a single
@@ -712,7 +712,7 @@ where  a.品名 = b.品名 and a.规格 = b.规格 and a.单位 = b.单位 and a
         {
             // Status is checked before the transaction opens, and an error is returned without
             // starting one.
-            o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(str票ID);
+            o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(str票ID);
             if (oPiaoIn == null) return "错误－001";
             if (oPiaoIn.票状态 != "票待审核") return "票已审核";
 
@@ -737,11 +737,11 @@ where  a.品名 = b.品名 and a.规格 = b.规格 and a.单位 = b.单位 and a
         /// </summary>
         public static string UnAuditing_报损_报溢(string str票ID)
         {
-            o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(str票ID);
+            o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(str票ID);
             if (oPiaoIn == null) return "错误－001";
             if (oPiaoIn.票状态 != "票审核") return "票未审核";
 
-            os_Soldalix_In os_soldalix_in = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond(@"入库票ID = " + str票ID);
+            os_Soldalix_In os_soldalix_in = biz_Soldalix_In.Query_osByCond(@"入库票ID = " + str票ID);
             if (os_soldalix_in == null) throw new Exception("错误－019");
             if (os_soldalix_in.objs == null) throw new Exception("错误－019");
             if (os_soldalix_in.objs.Length < 1) throw new Exception("错误－019");
@@ -765,7 +765,7 @@ where  a.品名 = b.品名 and a.规格 = b.规格 and a.单位 = b.单位 and a
                     if (strMsg != "") throw new Exception(strMsg);
                 }
 
-                oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(str票ID);
+                oPiaoIn = biz_Piao_In.Query_oByID(str票ID);
                 if (oPiaoIn.票状态 != "票审核") throw new Exception("票未审核");
 
                 oPiaoIn.票状态 = "票待审核";
@@ -789,7 +789,7 @@ where  a.品名 = b.品名 and a.规格 = b.规格 and a.单位 = b.单位 and a
         {
             // The caller owns the transaction. Every failure is returned as a message for the
             // caller to roll back.
-            os_Soldalix_In os_soldalix_in = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
+            os_Soldalix_In os_soldalix_in = biz_Soldalix_In.Query_osByCond("入库票ID = " + oPiaoIn.入库票ID);
             if (os_soldalix_in == null) return "错误－019";
             if (os_soldalix_in.objs == null) return "错误－019";
             if (os_soldalix_in.objs.Length < 1) return "错误－019";

@@ -63,7 +63,7 @@ namespace Parameters.CaiWu {
                 Int32 int_NOBut = oRecord.付款记录ID;
                 // The detail rows say how much of this payment went to each invoice. Without at
                 // least one row there is nothing to reverse, so the void is refused.
-                os_YingSF_rec_detail os = (os_YingSF_rec_detail)biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + int_NOBut);
+                os_YingSF_rec_detail os = biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + int_NOBut);
                 if (os == null)
                 {
                     throw new Exception("收付记录中无记录！");
@@ -75,7 +75,7 @@ namespace Parameters.CaiWu {
                 foreach (o_YingSF_rec_detail o in os.objs)
                 {
                     int pID = o.关联票ID;
-                    o_Piao_In o_Pi = (o_Piao_In)biz_Piao_In.Query_oByID(pID.ToString());
+                    o_Piao_In o_Pi = biz_Piao_In.Query_oByID(pID.ToString());
                     if (o_Pi == null)
                     {
                         throw new Exception("找不到关联的票据！");
@@ -292,7 +292,7 @@ namespace Parameters.CaiWu {
                 int incomeId = oRecord.付款记录ID;
                 // Each detail row records what this receipt applied to one sales invoice. An empty
                 // result means there is nothing to reverse, so the void is refused.
-                os_YingSF_rec_detail os = (os_YingSF_rec_detail)biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + incomeId);
+                os_YingSF_rec_detail os = biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + incomeId);
                 if (os == null)
                 {
                     throw new Exception("收付记录中无记录！");
@@ -305,7 +305,7 @@ namespace Parameters.CaiWu {
                 {
                     int pID=o.关联票ID;
 
-                    o_Piao_Out o_Piao_outLocal = (o_Piao_Out)biz_Piao_Out.Query_oByID(pID.ToString());
+                    o_Piao_Out o_Piao_outLocal = biz_Piao_Out.Query_oByID(pID.ToString());
                     if (o_Piao_outLocal == null)
                     {
                         throw new Exception("找不到关联的票据！");

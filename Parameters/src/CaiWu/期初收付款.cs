@@ -38,7 +38,7 @@ namespace Parameters.CaiWu
                     {
                         // A non-empty result is the refusal message. Throwing it rolls back the
                         // record already added.
-                        string s = (string)Parameters.ZiLiao.顾客.Check_顾客预收款满足使用(stru_期初信息.顾客或供应商ID.ToString(), o期初.金额); //检修余额是否够预收款
+                        string s = Parameters.ZiLiao.顾客.Check_顾客预收款满足使用(stru_期初信息.顾客或供应商ID.ToString(), o期初.金额); //检修余额是否够预收款
                         if (s != "")
                         {
                             throw new Exception(s);
@@ -95,7 +95,7 @@ namespace Parameters.CaiWu
                     string strEB = string.Concat(strs);
                     if (stru_期初信息.使用预付款)
                     {
-                        string s = (string)Parameters.ZiLiao.供应商.Check_供应商预付款满足使用(stru_期初信息.顾客或供应商ID.ToString(), o期初.金额);
+                        string s = Parameters.ZiLiao.供应商.Check_供应商预付款满足使用(stru_期初信息.顾客或供应商ID.ToString(), o期初.金额);
                         if (s != "")
                         {
                             // This follows the same refusal rule as the customer path, but raises

@@ -53,7 +53,7 @@ namespace Parameters.CaiWu
                 {
 
                     //修改 票表的   欠款额,优惠额
-                    o_Piao_In obj_票 =(o_Piao_In)biz_Piao_In.Query_oByID(单票付款.票ID.ToString());
+                    o_Piao_In obj_票 = biz_Piao_In.Query_oByID(单票付款.票ID.ToString());
 
 
                     // Only invoices in normal state and belonging to the paying supplier are

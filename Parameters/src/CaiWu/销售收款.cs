@@ -63,7 +63,7 @@ namespace Parameters.CaiWu
 
 			#region 写入应收付款记录
 
-			o缴款Rec = (o_YingSF_rec)Parameters.KuCun.库存管理.get_YingSF_rec(stru_付款信息);
+			o缴款Rec = Parameters.KuCun.库存管理.get_YingSF_rec(stru_付款信息);
 			i_付款记录ID = 0;
 			if ( biz_YingSF_rec.Add(o缴款Rec, ref i_付款记录ID) == false )
 				throw new Exception("保存顾客仓收款记录失败");
@@ -81,7 +81,7 @@ namespace Parameters.CaiWu
 			for (int i = 0; i < a票付款明细.Length; i++)
 			{
 				o单票明细 = a票付款明细[i];
-				o票 = (o_Piao_Out)biz_Piao_Out.Query_oByID(o单票明细.票ID.ToString());
+				o票 = biz_Piao_Out.Query_oByID(o单票明细.票ID.ToString());
 
 				if ( o票.票状态 == "已销票作废" )
 					throw new Exception(o票.票号 + "已作废，不能收款");

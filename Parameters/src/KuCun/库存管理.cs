@@ -26,9 +26,9 @@ namespace Parameters.KuCun
             // The document number is drawn per date from the YingSF_rec numbering.
             oraArrive.单据号 = Biz_Common.SelectMaxNum("YingSF_rec", stru_信息.日期);
             oraArrive.付款方式 = stru_信息.付款方式;
-            oraArrive.金额 = (decimal)stru_信息.金额;
-            oraArrive.优惠额 = (decimal)stru_信息.优惠额;
-            oraArrive.日期 = (System.DateTime)stru_信息.日期;
+            oraArrive.金额 = stru_信息.金额;
+            oraArrive.优惠额 = stru_信息.优惠额;
+            oraArrive.日期 = stru_信息.日期;
             oraArrive.来源 = yingshouRule.付款记录来源;
             oraArrive.收款人 = stru_信息.收款人;
             // New records always start as not reversed.
@@ -261,7 +261,7 @@ namespace Parameters.KuCun
             }
             ret_库存批次 += " ORDER BY 入库日期";
 
-            os_NowLib oPCxxs = (os_NowLib)biz_NowLib.Query_osByCond(ret_库存批次);
+            os_NowLib oPCxxs = biz_NowLib.Query_osByCond(ret_库存批次);
             if (oPCxxs == null)
             {
                 o_Goods oGiven = biz_Goods.Query_oByID(int_商品ID.ToString());
@@ -366,7 +366,7 @@ namespace Parameters.KuCun
                 strSQL_库存查询 += " and 供应商ID=" + oNowLib.供应商ID.ToString();
             }
 
-			o_NowLib o = (o_NowLib)biz_NowLib.Query_oByCond(strSQL_库存查询);
+			o_NowLib o = biz_NowLib.Query_oByCond(strSQL_库存查询);
 		    return o;
 		}
 		
@@ -452,7 +452,7 @@ namespace Parameters.KuCun
                     (oInDB).销完日期 = System.DateTime.MinValue;
                 }
 				//存回至数据库中,如果提交失败,则表明并发操作
-				if (!biz_NowLib.Modify((o_NowLib)oInDB))
+				if (!biz_NowLib.Modify(oInDB))
 				{
 					// A failed update is reported to the user as a concurrent change.
 					return "并发操作,操作失败,请再试一次";

@@ -222,7 +222,7 @@ namespace Parameters.KuCun
             oNowLib.入库日期 = Biz_Common.CurrentDate().Date;
 
             // Failures throw, so this method either returns "" or throws.
-            string str_更改库存结果 = (string)库存管理.SaveNowLib(oNowLib, Enum_是否允许新增库存, false);
+            string str_更改库存结果 = 库存管理.SaveNowLib(oNowLib, Enum_是否允许新增库存, false);
 
             if (str_更改库存结果.Trim() != "")
             {
@@ -235,7 +235,7 @@ namespace Parameters.KuCun
                 int int_商品ID = oSoldalix.商品ID;
                 // The cost refresh runs after the stock change and uses the signed amount of the
                 // line.
-                str_更改库存结果 = (string)Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), oSoldalix.金额);
+                str_更改库存结果 = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), oSoldalix.金额);
                 if (str_更改库存结果.Trim() != "")
                 {
                     throw new Exception(str_更改库存结果);
@@ -268,7 +268,7 @@ namespace Parameters.KuCun
             oNowLib.供应商ID = oPiao.票供应商ID;
             oNowLib.入库日期 = Biz_Common.CurrentDate().Date;
 
-            string str_更改库存结果 = (string)库存管理.SaveNowLib(oNowLib, Enum_是否允许新增库存, false);
+            string str_更改库存结果 = 库存管理.SaveNowLib(oNowLib, Enum_是否允许新增库存, false);
 
             if (str_更改库存结果.Trim() != "")
             {
@@ -279,7 +279,7 @@ namespace Parameters.KuCun
             if (global_Set.str_成本核算 == Type_成本核算.加权平均价.ToString())
             {
                 int int_商品ID = oPiao.商品ID;
-                str_更改库存结果 = (string)Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), oPiao.金额);
+                str_更改库存结果 = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), oPiao.金额);
                 if (str_更改库存结果.Trim() != "")
                 {
                     throw new Exception(str_更改库存结果);
@@ -301,12 +301,12 @@ namespace Parameters.KuCun
         public static string Do_商品拆分(int int_仓库ID, int int_商品ID_拆前, decimal deci_拆前数量, int int库存ID)
         {
             // 检测基础信息 是否存在商品
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID_拆前.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID_拆前.ToString());
             // Every check up to the transaction returns a message without writing anything.
             if (oGoods == null) return "不存在商品，数据不完整或损坏，ID：" + int_商品ID_拆前;
 
             // 检测库存关系设置是否正确-----------------------------------
-            os_GoodsBili oGoodsBili = (os_GoodsBili)biz_GoodsBili.Query_osByCond("where 上级ID=" + int_商品ID_拆前);
+            os_GoodsBili oGoodsBili = biz_GoodsBili.Query_osByCond("where 上级ID=" + int_商品ID_拆前);
             if (oGoodsBili == null) return "商品未添加库存拆分商品关系，商品资料中设置的可拆分状态不匹配";
             if (oGoodsBili.objs.Length > 1)
             {
@@ -320,7 +320,7 @@ namespace Parameters.KuCun
 
             int int_商品ID_拆后 = oGoodsBiliPar.下级ID;
 
-            o_Goods oGoods拆后 = (o_Goods)biz_Goods.Query_oByID(int_商品ID_拆后.ToString());
+            o_Goods oGoods拆后 = biz_Goods.Query_oByID(int_商品ID_拆后.ToString());
             if (oGoods拆后 == null) return "拆分后商品不存在，数据不完整或损坏，ID：" + oGoodsBiliPar.下级ID;
             // 检测库存关系设置是否正确-----------------------------------
 
@@ -333,11 +333,11 @@ namespace Parameters.KuCun
             if (int库存ID == 0)
             {
                 dec_拆后库存数量 = new db_NowLib().SelectByID_库存数量(int_商品ID_拆前, int_仓库ID);
-                oNowLib库存objs = (os_NowLib)biz_NowLib.Query_osByCond("where 商品ID = " + int_商品ID_拆前 + " and 仓库ID = " + int_仓库ID);
+                oNowLib库存objs = biz_NowLib.Query_osByCond("where 商品ID = " + int_商品ID_拆前 + " and 仓库ID = " + int_仓库ID);
             }
             else
             {
-                os_NowLib oNowLib库存 = (os_NowLib)biz_NowLib.Query_osByCond("where ID=" + int库存ID);
+                os_NowLib oNowLib库存 = biz_NowLib.Query_osByCond("where ID=" + int库存ID);
                 if (oNowLib库存 == null || oNowLib库存.objs.Length == 0) return "ID[" + int库存ID + "]无库存信息";
                 dec_拆后库存数量 = oNowLib库存.objs[0].数量;
                 oNowLib库存objs = oNowLib库存;
@@ -361,7 +361,7 @@ namespace Parameters.KuCun
                 oPiaoChange.商品ID = 0;
                 oPiaoChange.日期 = Biz_Common.CurrentDate().Date;
                 oPiaoChange.时间 = Biz_Common.CurrentDate();
-                oPiaoChange.票号 = (string)Biz_Common.SelectMaxNum("转化票ID", Biz_Common.CurrentDate());
+                oPiaoChange.票号 = Biz_Common.SelectMaxNum("转化票ID", Biz_Common.CurrentDate());
                 oPiaoChange.操作员 = global_Set.sNowOperatorName;
                 oPiaoChange.备注 = "模块拆分产品";
 
@@ -384,7 +384,7 @@ namespace Parameters.KuCun
                 }
                 else
                 {
-                    o_NowLib oNowLib库存 = (o_NowLib)biz_NowLib.Query_oByID(int库存ID.ToString());
+                    o_NowLib oNowLib库存 = biz_NowLib.Query_oByID(int库存ID.ToString());
                     if (oNowLib库存 == null) throw new Exception("未查询到库存，库存ID：" + int库存ID);
                     // The stock row is reused with the requested quantity negated, so 4 becomes
                     // -4. It keeps the row's price, batch and supplier for the entries below.
@@ -493,11 +493,11 @@ namespace Parameters.KuCun
         public static string Do_商品合并(int int_仓库ID, int int_商品ID_合并前, decimal deci_合并前数量, int 库存ID)
         {
             // 检测基础信息 是否存在商品
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID_合并前.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID_合并前.ToString());
             if (oGoods == null) return "不存在商品，数据不完整或损坏，ID：" + int_商品ID_合并前;
 
             // 检测库存关系设置是否正确-----------------------------------
-            os_GoodsBili oGoodsBili = (os_GoodsBili)biz_GoodsBili.Query_osByCond("where 下级ID=" + int_商品ID_合并前);
+            os_GoodsBili oGoodsBili = biz_GoodsBili.Query_osByCond("where 下级ID=" + int_商品ID_合并前);
             if (oGoodsBili == null) return "商品未添加库存拆分商品关系，商品资料中设置的可拆分状态不匹配";
             if (oGoodsBili.objs.Length > 1)
             {
@@ -508,7 +508,7 @@ namespace Parameters.KuCun
 
             if (oGoodsBiliPar.拆分比例 == 0) return "拆分比例不可以为0！";
 
-            o_Goods oGoods下级 = (o_Goods)biz_Goods.Query_oByID(oGoodsBiliPar.下级ID.ToString());
+            o_Goods oGoods下级 = biz_Goods.Query_oByID(oGoodsBiliPar.下级ID.ToString());
             // 下级ID is the goods being merged, so this re-checks it through the relation.
             if (oGoods下级 == null) return "拆分后商品不存在，数据不完整或损坏，ID：" + oGoodsBiliPar.下级ID;
 
@@ -521,7 +521,7 @@ namespace Parameters.KuCun
             // returning a message.
             if (库存ID != 0)
             {
-                oNowLib = (os_NowLib)biz_NowLib.Query_osByCond("where ID = " + 库存ID);
+                oNowLib = biz_NowLib.Query_osByCond("where ID = " + 库存ID);
                 if (oNowLib == null || oNowLib.objs.Length == 0) throw new Exception("未查询到库存，库存ID：" + 库存ID);
             }
             else
@@ -530,7 +530,7 @@ namespace Parameters.KuCun
 
                 if (dec_合并后库存数量 < deci_合并前数量) return "仓库库存不足" + dec_合并后库存数量.ToString("0.00");
 
-                oNowLib = (os_NowLib)biz_NowLib.Query_osByCond("where 商品ID = " + int_商品ID_合并前 + " and 仓库ID = " + int_仓库ID);
+                oNowLib = biz_NowLib.Query_osByCond("where 商品ID = " + int_商品ID_合并前 + " and 仓库ID = " + int_仓库ID);
                 if (oNowLib == null) return "未查询到库存信息，商品ID：" + int_商品ID_合并前;
             }
             // 检测库存是否充足-----------------------------------
@@ -546,7 +546,7 @@ namespace Parameters.KuCun
                 oPiaoChange.商品ID = 0;
                 oPiaoChange.日期 = Biz_Common.CurrentDate().Date;
                 oPiaoChange.时间 = Biz_Common.CurrentDate();
-                oPiaoChange.票号 = (string)Biz_Common.SelectMaxNum("转化票ID", Biz_Common.CurrentDate());
+                oPiaoChange.票号 = Biz_Common.SelectMaxNum("转化票ID", Biz_Common.CurrentDate());
                 oPiaoChange.操作员 = global_Set.sNowOperatorName;
                 oPiaoChange.备注 = "模块拆分产品";
 
@@ -568,7 +568,7 @@ namespace Parameters.KuCun
                 }
                 else
                 {
-                    o_NowLib oNowLib库存 = (o_NowLib)biz_NowLib.Query_oByID(库存ID.ToString());
+                    o_NowLib oNowLib库存 = biz_NowLib.Query_oByID(库存ID.ToString());
                     if (oNowLib库存 == null) throw new Exception("未查询到库存，库存ID：" + 库存ID);
                     oNowLib库存.数量 = -deci_合并前数量;
                     lstNow = new List<o_NowLib>();
@@ -687,7 +687,7 @@ namespace Parameters.KuCun
                 string str = "";
 
                 oPiaoChange.时间 = Biz_Common.CurrentDate();
-                oPiaoChange.票号 = (string)Biz_Common.SelectMaxNum("转化票ID", Biz_Common.CurrentDate());
+                oPiaoChange.票号 = Biz_Common.SelectMaxNum("转化票ID", Biz_Common.CurrentDate());
 
                 int i_条 = 0;//返回转换票ID
 
@@ -707,7 +707,7 @@ namespace Parameters.KuCun
                     // group throws and rolls back.
                     int int_商品ID = list_原料[i][0].商品ID;
 
-                    o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+                    o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
 
                     if (oGoods == null)
                     {
@@ -788,7 +788,7 @@ namespace Parameters.KuCun
                         oNowLib.有效期 = (DateTime)dr["有效期"];
                     }
 
-                    o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+                    o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
 
                     if (oGoods == null)
                     {
@@ -798,7 +798,7 @@ namespace Parameters.KuCun
                     //不计算库存的商品不增加库存
                     if (oGoods.不计算库存 != 1)
                     {
-                        str = (string)库存管理.SaveNowLib(oNowLib, 库存管理.Enum是否允许新增库存.允许新增库存, false);
+                        str = 库存管理.SaveNowLib(oNowLib, 库存管理.Enum是否允许新增库存.允许新增库存, false);
 
                         if (str.Trim() != "")
                         {
@@ -810,7 +810,7 @@ namespace Parameters.KuCun
                             int int_成本商品ID = oNowLib.商品ID;
                             // The cost refresh uses 进价 × 数量 rounded to 2 places, so 3.46 × 2.5
                             // gives 8.65.
-                            str = (string)Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_成本商品ID.ToString(), CommFun.To_四舍五入(oNowLib.进价 * oNowLib.数量, 2));
+                            str = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_成本商品ID.ToString(), CommFun.To_四舍五入(oNowLib.进价 * oNowLib.数量, 2));
 
                             if (str != "")
                             {

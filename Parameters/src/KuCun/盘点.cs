@@ -23,7 +23,7 @@ namespace Parameters.KuCun
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_PanJallabex oPanJallabex = (o_PanJallabex)biz_PanJallabex.Query_oByID(oPanJallabexID);
+                o_PanJallabex oPanJallabex = biz_PanJallabex.Query_oByID(oPanJallabexID);
 
                 if (oPanJallabex == null)
                 {

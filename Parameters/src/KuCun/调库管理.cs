@@ -20,7 +20,7 @@ namespace Parameters.KuCun
         /// <returns has_err="Y"></returns>
         public static string AuditingPiaoTo(string s调库票ID, string s调库方式)
         {
-            o_Piao_To hava_piaoTo = (o_Piao_To)biz_Piao_To.Query_oByID(s调库票ID);
+            o_Piao_To hava_piaoTo = biz_Piao_To.Query_oByID(s调库票ID);
 
             if (hava_piaoTo == null)
                 return "该调库票不存在";
@@ -32,7 +32,7 @@ namespace Parameters.KuCun
             if (hava_piaoTo.票状态 == "已调出" && s调库方式 == "从本仓库调到目标仓")
                 return "该调库票已调出";
 
-            os_Soldalix_To Soldalix = (os_Soldalix_To)biz_Soldalix_To.Query_osByCond("调库票ID=" + hava_piaoTo.调库票ID.ToString());
+            os_Soldalix_To Soldalix = biz_Soldalix_To.Query_osByCond("调库票ID=" + hava_piaoTo.调库票ID.ToString());
 
             if (Soldalix == null || Soldalix.objs == null || Soldalix.objs.Length < 1)
                 return "该调库票没有提交需调库的明细";
@@ -78,7 +78,7 @@ namespace Parameters.KuCun
                         // Looks up the matching stock in the source warehouse so its expiry date
                         // carries over to the target. MinValue means there is no date to carry.
                         o_NowLib oNowLib_调入本仓库 = getNowLib(ukn_SoldalixTo, hava_piaoTo.从仓库ID, true);
-                        o_NowLib oNL_SoldalixTo_库存 = (o_NowLib)库存管理.Select_NowLib(oNowLib_调入本仓库);
+                        o_NowLib oNL_SoldalixTo_库存 = 库存管理.Select_NowLib(oNowLib_调入本仓库);
 
                         if (oNL_SoldalixTo_库存 != null && oNL_SoldalixTo_库存.有效期 != System.DateTime.MinValue)
                             dt_调库后有效期 = oNL_SoldalixTo_库存.有效期;
@@ -202,7 +202,7 @@ namespace Parameters.KuCun
             try
             {
 
-                o_Piao_To Piao_To = (o_Piao_To)biz_Piao_To.Query_oByID(oPiaoToID);
+                o_Piao_To Piao_To = biz_Piao_To.Query_oByID(oPiaoToID);
                 if (Piao_To == null)
                     throw new Exception("该ID：" + oPiaoToID + "不存在,请确认。");
                 // Only drafts can be deleted. The lines are deleted before the ticket, inside one

@@ -17,7 +17,7 @@ namespace Parameters.ShangPin
 		    {
 			    return 1;
 		    }
-		    string str_折扣规则 = (string)Frame.global_Set.str_折扣规则;
+		    string str_折扣规则 = Frame.global_Set.str_折扣规则;
 		    decimal_折扣_商品 = oGoods.商品折扣;
 
 
@@ -25,7 +25,7 @@ namespace Parameters.ShangPin
 		    if (oCustomer != null && oCustomer.顾客类型ID > 0)
 		    {
                 int int_折扣_会员ID = oCustomer.顾客类型ID;
-			        o_CustomerType o = (o_CustomerType)biz_CustomerType.Query_oByID(int_折扣_会员ID.ToString()) ;
+			        o_CustomerType o = biz_CustomerType.Query_oByID(int_折扣_会员ID.ToString()) ;
 			        if (o != null)
 				         decimal_折扣_会员 = o.折扣;
 		    }
@@ -73,7 +73,7 @@ namespace Parameters.ShangPin
 	    {
 		    o_Customer oCustomer = null;
 		    o_Goods oGoods;
-		    oGoods = (o_Goods)biz_Goods.Query_oByID(sGoodsID); //商品
+		    oGoods = biz_Goods.Query_oByID(sGoodsID); //商品
 
 		    if (oGoods == null)
 			    return 0;
@@ -82,11 +82,11 @@ namespace Parameters.ShangPin
 		    if (Frame.DataType.strToInt(sCustomerID) <= 0)
 			    oCustomer = null;
 		    else
-			    oCustomer =(o_Customer) biz_Customer.Query_oByID(sCustomerID);//顾客
+			    oCustomer = biz_Customer.Query_oByID(sCustomerID);//顾客
 
 
 		    return Compute_售价(Frame.global_Set.is_售价方案,
-					    (string)Frame.global_Set.str_折扣规则, 
+					    Frame.global_Set.str_折扣规则, 
 					    oGoods,
 					    oCustomer);
 	    }
@@ -104,7 +104,7 @@ namespace Parameters.ShangPin
 		    // Only this overload rounds; the ID-based overload returns the unrounded price.
 		    return Frame.CommFun.Deal_售价按规则四舍五入(
 			    Compute_售价(Frame.global_Set.is_售价方案,
-			    (string)Frame.global_Set.str_折扣规则,
+			    Frame.global_Set.str_折扣规则,
 			    oGoods,
 			    oCustomer));
 
@@ -130,7 +130,7 @@ namespace Parameters.ShangPin
             // default customer.
             if (oCustomer != null && Frame.global_Set.isDefaultPrice_History && oCustomer.是否默认顾客 != 1)
             {
-                oh = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond("顾客ID=" + oCustomer.顾客ID.ToString() + " And 商品ID=" + oGoods.商品ID.ToString());
+                oh = biz_HistoryPrice.Query_oByCond("顾客ID=" + oCustomer.顾客ID.ToString() + " And 商品ID=" + oGoods.商品ID.ToString());
                 if (oh != null)
                     return oh.购买价格;
             }
@@ -173,7 +173,7 @@ namespace Parameters.ShangPin
             if (oCustomer != null && ((o_Customer)oCustomer).顾客类型ID > 0)
             {
                 int_折扣_会员ID = ((o_Customer)oCustomer).顾客类型ID;
-                oCustomerType = (o_CustomerType)biz_CustomerType.Query_oByID(int_折扣_会员ID.ToString());
+                oCustomerType = biz_CustomerType.Query_oByID(int_折扣_会员ID.ToString());
                 // A customer type that is found counts as a member discount when its factor is
                 // not 0.
                 if (oCustomerType != null && oCustomerType.折扣 != 0)

@@ -78,9 +78,9 @@ namespace Parameters.ShangPin
                     // A product ID missing from dic商品资料 makes the lookup throw, which is reported
                     // as error code 1. A flag of 1 requires serials on the line and 0 forbids
                     // them.
-                    if ((int)dic商品资料[o.Int_商品ID].启用序列号 == 1 && o.str_多序列号.Length < 1)//如果商品管理是有序列号管理的
+                    if (dic商品资料[o.Int_商品ID].启用序列号 == 1 && o.str_多序列号.Length < 1)//如果商品管理是有序列号管理的
                         return dic商品资料[o.Int_商品ID].品名 + " 此商品为序列号管理!";
-                    else if ((int)dic商品资料[o.Int_商品ID].启用序列号 == 0 && o.str_多序列号.Length > 0)//该商品统一序列号管理
+                    else if (dic商品资料[o.Int_商品ID].启用序列号 == 0 && o.str_多序列号.Length > 0)//该商品统一序列号管理
                         return dic商品资料[o.Int_商品ID].品名 + " 此商品不应有序列号信息!";
                 }
                 catch { return Biz_Common.get_商品信息提示( "序列号与商品信息不符 错误编码:1", o.Int_商品ID); }
@@ -142,7 +142,7 @@ namespace Parameters.ShangPin
         public static string Check_InLib_序列号(int int_入库票ID, string str入库方式, bool is_反审核)
         {
             List<stru_多序列号检查> lst_多序列号信息  = new List<stru_多序列号检查>();//整个入库单的序列号检验
-            os_Soldalix_In osSoldalix_In = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond("入库票ID=" + int_入库票ID.ToString());
+            os_Soldalix_In osSoldalix_In = biz_Soldalix_In.Query_osByCond("入库票ID=" + int_入库票ID.ToString());
             stru_多序列号检查 o = new stru_多序列号检查();
             string str_多序列号检查方式;
             if (osSoldalix_In == null || osSoldalix_In.objs == null)
@@ -240,7 +240,7 @@ namespace Parameters.ShangPin
         public static string Check_OutLib_序列号(int int销售票ID, string str_增加或删除)
         {
             List<stru_多序列号检查> lst_多序列号信息 = new List<stru_多序列号检查>();//整个出库单的序列号检验
-            os_Soldalix_Out os = (os_Soldalix_Out)biz_Soldalix_Out.Query_osByCond("销售票ID=" + int销售票ID.ToString());
+            os_Soldalix_Out os = biz_Soldalix_Out.Query_osByCond("销售票ID=" + int销售票ID.ToString());
             if (os == null)
                 return "没有出库记录";
             o_Soldalix_Out[] oinfo = os.objs;
@@ -304,7 +304,7 @@ namespace Parameters.ShangPin
         {           
 
             List<stru_多序列号检查> lst_多序列号信息 = new List<stru_多序列号检查>();//整个出库单的序列号检验
-            os_Soldalix_To os = (os_Soldalix_To)biz_Soldalix_To.Query_osByCond("调库票ID=" + int调库票ID.ToString());
+            os_Soldalix_To os = biz_Soldalix_To.Query_osByCond("调库票ID=" + int调库票ID.ToString());
             if (os == null || os.objs == null || os.objs.Length < 1)
                 return "没有出库记录";
             o_Soldalix_To[] oinfo = os.objs;

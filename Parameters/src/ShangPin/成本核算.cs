@@ -18,7 +18,7 @@ namespace Parameters.ShangPin
         public static decimal Get_平均成本价(string str_商品ID)
         {
             decimal deci_平均成本价 = 0;//最终的平均成本价
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(str_商品ID);
+            o_Goods oGoods = biz_Goods.Query_oByID(str_商品ID);
             if (oGoods == null)
             {
                 return 0;
@@ -35,7 +35,7 @@ namespace Parameters.ShangPin
                 int int_商品ID;
                 if (int.TryParse(str_商品ID, out int_商品ID))
                 {
-                    o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByCond("商品ID=" + int_商品ID);
+                    o_NowLib oNowLib = biz_NowLib.Query_oByCond("商品ID=" + int_商品ID);
                     if (oNowLib != null)
                     {
                         deci_平均成本价 = oNowLib.进价;
@@ -58,7 +58,7 @@ namespace Parameters.ShangPin
         /// <returns></returns>
         public static string ComputeAndRefresh_成本核算(string str_商品Id, decimal deci_增减金额)
         {
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(str_商品Id);
+            o_Goods oGoods = biz_Goods.Query_oByID(str_商品Id);
             if (oGoods.不计算库存 == 1)
             {
                 return "";
@@ -111,7 +111,7 @@ namespace Parameters.ShangPin
             try
             {
                 int int_商品ID = oPriceChange.商品ID;
-                oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+                oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
                 oPriceChange.当时金额 = oGoods.库存总金额;
                 oPriceChange.时间 = DateTime.Now;
                 // The quantity was checked for zero above, so this division is defined. With a

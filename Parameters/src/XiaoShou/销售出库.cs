@@ -19,7 +19,7 @@ namespace Parameters.XiaoShou
            base_db.dbFunction.BeginTransaction();
            try
            {
-               o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(oPiaoOutID);
+               o_Piao_Out oPiaoOut = biz_Piao_Out.Query_oByID(oPiaoOutID);
 
                if (oPiaoOut == null)
                {
@@ -72,7 +72,7 @@ namespace Parameters.XiaoShou
             try
             {
                 auditing_销售审核_直接抛出异常(stru_销售收款, ref int_付款记录ID_微信支付, ref int_付款记录ID_支付宝支付);
-                o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
+                o_Piao_Out oPiaoOut = biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
                 if (oPiaoOut == null)
                 {
                     throw new NoSendMessageException("对不起，找不到票,审核失败");
@@ -114,7 +114,7 @@ namespace Parameters.XiaoShou
         /// </summary>
         public static void auditing_销售审核_直接抛出异常(stru_销售收款参数集 stru_销售收款,ref int int_付款记录ID_微信支付,ref int int_付款记录ID_支付宝支付)
         {
-            o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_PiaoByID(stru_销售收款.Int_票ID.ToString());
+            o_Piao_Out oPiaoOut = biz_Piao_Out.Query_PiaoByID(stru_销售收款.Int_票ID.ToString());
             os_Soldalix_Out osSoldalix_Out = null;
 
             if (oPiaoOut == null)
@@ -129,12 +129,12 @@ namespace Parameters.XiaoShou
                 throw new Exception("对不起，该票不是新增票，不能审核");
             }
 
-            o_Customer oCustomer = (o_Customer)biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
+            o_Customer oCustomer = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
             if (oCustomer == null)
             {
                 throw new Exception("对不起，系统找不到顾客,顾客ID=" + oPiaoOut.顾客ID.ToString());
             }
-            osSoldalix_Out = (os_Soldalix_Out)biz_Soldalix_Out.Query_osByCond("销售票ID="+oPiaoOut.销售票ID.ToString());
+            osSoldalix_Out = biz_Soldalix_Out.Query_osByCond("销售票ID="+oPiaoOut.销售票ID.ToString());
             if(osSoldalix_Out ==null || osSoldalix_Out.objs==null||osSoldalix_Out.objs.Length<1)
             {
                 throw new Exception("对不起,没有找到销售账");
@@ -317,7 +317,7 @@ namespace Parameters.XiaoShou
                 stru_work.财务记录类型 = enumFinanceRec.顾客_预收;
                 stru_work.日期 = oPiaoOut.日期;
                 stru_work.优惠额 = 0;
-                stru_work.资产分类ID = ((o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond("名称 ='预收款'")).资产分类ID;
+                stru_work.资产分类ID = biz_Finance_ZiChan.Query_oByCond("名称 ='预收款'").资产分类ID;
 
                 int int_work= 0;
                 #region 保存单据
@@ -366,7 +366,7 @@ namespace Parameters.XiaoShou
                 stru_work_付款.备注 = stru_work.str_备注;
 
                 #region 保存付款记录
-                oYingSF_rec = (o_YingSF_rec)Parameters.KuCun.库存管理.get_YingSF_rec(stru_work_付款);
+                oYingSF_rec = Parameters.KuCun.库存管理.get_YingSF_rec(stru_work_付款);
                 int_work = 0;
                 if (!biz_YingSF_rec.Add(oYingSF_rec, ref int_work))
                 {
@@ -511,7 +511,7 @@ namespace Parameters.XiaoShou
                 while (int_work > 0)
                 {
                     int_work--;
-                    oFR_微信 = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond("付款记录ID=" + int_付款记录ID_微信支付交易号);
+                    oFR_微信 = biz_FinanceRecord.Query_oByCond("付款记录ID=" + int_付款记录ID_微信支付交易号);
                     if (oFR_微信 == null)
                     {
                         continue;
@@ -536,7 +536,7 @@ namespace Parameters.XiaoShou
             while (int_work > 0)
             {
                 int_work--;
-                oFR_支付宝 = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond("付款记录ID=" + int_付款记录ID_支付宝支付交易号);
+                oFR_支付宝 = biz_FinanceRecord.Query_oByCond("付款记录ID=" + int_付款记录ID_支付宝支付交易号);
                 if (oFR_支付宝 == null)
                 {
                     continue;
@@ -558,7 +558,7 @@ namespace Parameters.XiaoShou
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_PiaoByID(str_票ID);
+                o_Piao_Out oPiaoOut = biz_Piao_Out.Query_PiaoByID(str_票ID);
                 if (oPiaoOut == null)
                 {
                     throw new NoSendMessageException("对不起，找不到票");
@@ -580,7 +580,7 @@ namespace Parameters.XiaoShou
                 }
 
                 string str_work = "";
-                os_Soldalix_Out osSoldalix_Out = (os_Soldalix_Out)biz_Soldalix_Out.Query_osByCond("销售票ID=" + oPiaoOut.销售票ID.ToString());
+                os_Soldalix_Out osSoldalix_Out = biz_Soldalix_Out.Query_osByCond("销售票ID=" + oPiaoOut.销售票ID.ToString());
                 if (osSoldalix_Out == null || osSoldalix_Out.objs == null || osSoldalix_Out.objs.Length < 1)
                 {
                     throw new NoSendMessageException("对不起,没有找到销售账");
@@ -615,7 +615,7 @@ namespace Parameters.XiaoShou
                     SaveLog_SoldalixOut(oSoldalix_Out, "反审核,票号:" + oPiaoOut.票号 + ",日期:" + oPiaoOut.日期.ToString("yyyy-MM-dd"));
                 }
 
-                o_Customer oCustomer = (o_Customer)biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
+                o_Customer oCustomer = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
                 if (oCustomer == null)
                 {
                     throw new Exception("对不起，系统找不到顾客,顾客ID=" + oPiaoOut.顾客ID.ToString());
@@ -627,7 +627,7 @@ namespace Parameters.XiaoShou
                     decimal deci_积分折现金额 = new decimal(0);
                     if (oPiaoOut.付款说明.Contains("积分"))
                     {
-                        o_JiFen_DuiXian oJiFen_DuiXian = (o_JiFen_DuiXian)biz_JiFen_DuiXian.Query_oByCond("销售票ID=" + oPiaoOut.销售票ID);
+                        o_JiFen_DuiXian oJiFen_DuiXian = biz_JiFen_DuiXian.Query_oByCond("销售票ID=" + oPiaoOut.销售票ID);
                         if (oJiFen_DuiXian == null)
                         {
                             throw new Exception("对不起,没有找到积分兑现记录");
@@ -807,7 +807,7 @@ namespace Parameters.XiaoShou
             {
                 return "";
             }
-            o_HistoryPrice oHistoryPrice = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond(str_work);
+            o_HistoryPrice oHistoryPrice = biz_HistoryPrice.Query_oByCond(str_work);
             if (oHistoryPrice == null)
             {
                 oHistoryPrice = new o_HistoryPrice();

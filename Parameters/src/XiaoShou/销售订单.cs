@@ -26,11 +26,11 @@ namespace Parameters.XiaoShou
             conn.BeginTransaction();//这是数据库的事务开始
             try
             {
-                o_Piao_Out_Order oPiaoOutOrder = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(str_订单票ID);
+                o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(str_订单票ID);
                 if (oPiaoOutOrder == null)
                     throw new Exception("没有查询出对应的订单项(str_订单票ID = '" + str_订单票ID + "'，对应的订单没有找到)。");
 
-                os_Soldalix_Out_Order os销售订单 = (os_Soldalix_Out_Order)biz_Soldalix_Out_Order.Query_osByCond("订单票ID = " + str_订单票ID);
+                os_Soldalix_Out_Order os销售订单 = biz_Soldalix_Out_Order.Query_osByCond("订单票ID = " + str_订单票ID);
                 if (os销售订单 == null || os销售订单.objs == null)
                     throw new Exception("没有查询出对应订单的帐数据。");
 
@@ -41,7 +41,7 @@ namespace Parameters.XiaoShou
 
                 // The supplier is looked up by a fixed name. If no such supplier exists, 供应商ID is
                 // left at its default and the order is still created.
-                o_Supplier got_供应商 = (o_Supplier)biz_Supplier.Query_oByCond("名称 = '销售订单自动生成'");
+                o_Supplier got_供应商 = biz_Supplier.Query_oByCond("名称 = '销售订单自动生成'");
                 if (got_供应商 != null)
                     oPiaoInOrder.供应商ID = got_供应商.供应商ID;
                 oPiaoInOrder.备注 = oPiaoOutOrder.备注 + (string.IsNullOrEmpty(oPiaoOutOrder.备注) ? "" : "；") + "转入票号:" + oPiaoOutOrder.票号 + "；经办人:" + oPiaoOutOrder.经办人;
@@ -68,7 +68,7 @@ namespace Parameters.XiaoShou
                     o_帐_采购.商品ID = os_Soldalix_In_Order.商品ID;
 
                     //根据 商品ID 获取默认进价..
-                    o_Goods got_商品 = (o_Goods)biz_Goods.Query_oByID(os_Soldalix_In_Order.商品ID.ToString());
+                    o_Goods got_商品 = biz_Goods.Query_oByID(os_Soldalix_In_Order.商品ID.ToString());
                     if (got_商品 == null)
                     {
                         throw new Exception("没有查询出对应商品的采购信息，无法生成采购订单( 帐 商品ID=" + os_Soldalix_In_Order.商品ID.ToString() + ")。");
@@ -171,7 +171,7 @@ namespace Parameters.XiaoShou
             conn.BeginTransaction();//这是数据库的事务开始
             try
             {
-                o_Piao_Out_Order o销售订单票 = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(oPiaoOutOrderID);
+                o_Piao_Out_Order o销售订单票 = biz_Piao_Out_Order.Query_oByID(oPiaoOutOrderID);
                 if (o销售订单票 == null)
                     throw new Exception("在修改销售订单时，表示您是否已审核的票不存在(ID = " + oPiaoOutOrderID + ")。");
                 // Status "2" (已完成) always blocks deletion. Status "1" (已审核) blocks it only when a
@@ -181,7 +181,7 @@ namespace Parameters.XiaoShou
 
                 if (o销售订单票.状态 == "1")
                 {
-                    os_Piao_Out os_销售出库票 = (os_Piao_Out)biz_Piao_Out.Query_osByCond("订单票ID = " + o销售订单票.订单票ID.ToString());
+                    os_Piao_Out os_销售出库票 = biz_Piao_Out.Query_osByCond("订单票ID = " + o销售订单票.订单票ID.ToString());
                     // A null result or an empty objs both mean that no delivery note exists.
                     if (os_销售出库票 != null)
                     {
