@@ -279,7 +279,7 @@ namespace MainExe
                 return false;
             }
 
-            if (((DBConnect)Frame.Database.base_db.dbFunction).IniConnect(cMsg) == false)
+            if (Frame.Database.base_db.dbFunction.IniConnect(cMsg) == false)
             {
                 do_处理连接失败();
                 return false;
@@ -430,7 +430,7 @@ namespace MainExe
 
             try
             {
-                str_系统时间 = ((DBConnect)Frame.Database.base_db.dbFunction).GetStringValue(sCmd, false);
+                str_系统时间 = Frame.Database.base_db.dbFunction.GetStringValue(sCmd, false);
                 if (str_系统时间 == "")
                 {
                     return message;
@@ -612,7 +612,7 @@ namespace MainExe
         static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
 
-            Exception ex = (Exception)e.Exception;
+            Exception ex = e.Exception;
             // Built the same way as in CurrentDomain_UnhandledException; keep the two handlers
             // alike.
             string message = ex.StackTrace + LookupText(4178) + ex.Message;
@@ -692,7 +692,7 @@ namespace MainExe
 
             Face_Close();
 
-            MessageBox.Show(LookupText(4234) + ((DBConnect)Frame.Database.base_db.dbFunction).sErrMsg);
+            MessageBox.Show(LookupText(4234) + Frame.Database.base_db.dbFunction.sErrMsg);
             // For Access only the error is shown. In server mode the manager is offered behind the
             // tool password, and start-up still ends afterwards.
             if (Frame.global_Set.isAccessDatabase)
