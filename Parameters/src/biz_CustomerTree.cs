@@ -127,36 +127,31 @@ namespace Parameters
         public static bool Add(o_CustomerTree obj1)
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            bool result = dbObj.Insert(obj1);
-            return result;
+            return dbObj.Insert(obj1);
         }
 
         public static bool Add(o_CustomerTree obj1, ref int autoID)
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            bool result = dbObj.Insert(obj1, ref autoID);
-            return result;
+            return dbObj.Insert(obj1, ref autoID);
         }
 
         public static bool Modify(o_CustomerTree obj1)
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            bool result = dbObj.Update(obj1);
-            return result;
+            return dbObj.Update(obj1);
         }
 
         public static bool Modify(o_CustomerTree obj1, string fieldList)
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            bool result = dbObj.Update(obj1, fieldList);
-            return result;
+            return dbObj.Update(obj1, fieldList);
         }
 
         public static bool Delete(string str_分类ID)
         {
             db_CustomerTree dbObj = new db_CustomerTree();
-            bool result = dbObj.Delete(str_分类ID);
-            return result;
+            return dbObj.Delete(str_分类ID);
         }
 
         public static os_CustomerTree QueryAll()

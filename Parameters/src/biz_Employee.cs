@@ -11,8 +11,7 @@ namespace Parameters
 		public static bool Add(o_Employee obj1)
 		{
             db_Employee db_obj1 = new db_Employee();
-			bool bResult = db_obj1.Insert(obj1);
-			return bResult;
+			return db_obj1.Insert(obj1);
 		}
 
         /// <summary>
@@ -21,29 +20,25 @@ namespace Parameters
         public static bool Add(o_Employee obj1,ref int autoID)
         {
             db_Employee db_obj1 = new db_Employee();
-            bool bResult = db_obj1.Insert(obj1,ref autoID);
-            return bResult;
+            return db_obj1.Insert(obj1,ref autoID);
         }
 
 		public static bool Modify(o_Employee obj1)
 		{
             db_Employee db_obj1 = new db_Employee();
-			bool bResult = db_obj1.Update(obj1);
-			return bResult;
+			return db_obj1.Update(obj1);
 		}
 
 		public static bool Modify(o_Employee obj1,string fieldList)
 		{
             db_Employee db_obj1 = new db_Employee();
-			bool bResult = db_obj1.Update(obj1,fieldList);
-			return bResult;
+			return db_obj1.Update(obj1,fieldList);
 		}
 
 		public static bool Delete(string str_员工ID)
 		{
             db_Employee db_obj1 = new db_Employee();
-			bool bResult = db_obj1.Delete(str_员工ID);
-			return bResult;
+			return db_obj1.Delete(str_员工ID);
 		}
 
 		/// <summary>

@@ -14,8 +14,7 @@ namespace Parameters
         public static bool Add(o_Files obj1)
         {
             db_Files db1 = new db_Files();
-            bool f = db1.Insert(obj1);
-            return f;
+            return db1.Insert(obj1);
         }
 
         /// <summary>
@@ -25,8 +24,7 @@ namespace Parameters
         public static bool Add(o_Files obj1, ref int autoID)
         {
             db_Files db1 = new db_Files();
-            bool f = db1.Insert(obj1, ref autoID);
-            return f;
+            return db1.Insert(obj1, ref autoID);
         }
 
 //:Insert End
@@ -36,22 +34,19 @@ namespace Parameters
         public static bool Modify(o_Files obj1)
         {
             db_Files db1 = new db_Files();
-            bool f = db1.Update(obj1);
-            return f;
+            return db1.Update(obj1);
         }
 
         public static bool Modify(o_Files obj1, ref int autoID)
         {
             db_Files db1 = new db_Files();
-            bool f = db1.Update(obj1, ref autoID);
-            return f;
+            return db1.Update(obj1, ref autoID);
         }
 
         public static bool Modify(o_Files obj1, string fieldList)
         {
             db_Files db1 = new db_Files();
-            bool f = db1.Update(obj1, fieldList);
-            return f;
+            return db1.Update(obj1, fieldList);
         }
 
 //:Modify End
@@ -61,8 +56,7 @@ namespace Parameters
         public static bool Delete(string str_FileID)
         {
             db_Files db1 = new db_Files();
-            bool f = db1.Delete(str_FileID);
-            return f;
+            return db1.Delete(str_FileID);
         }
 
 //:Delete End

@@ -101,34 +101,29 @@ namespace Parameters
     public static bool Add(o_Finance_JingYing obj1)
     {
       db_Finance_JingYing dbFinance_JingYing = new db_Finance_JingYing();
-      bool bl = dbFinance_JingYing.Insert(obj1);
-      return bl;
+      return dbFinance_JingYing.Insert(obj1);
     }
     public static bool Add(o_Finance_JingYing obj1, ref int autoID)
     {
       //usefull for auto increament primary key
       db_Finance_JingYing dbFinance_JingYing = new db_Finance_JingYing();
-      bool bl = dbFinance_JingYing.Insert(obj1, ref autoID);
-      return bl;
+      return dbFinance_JingYing.Insert(obj1, ref autoID);
     }
     public static bool Modify(o_Finance_JingYing obj1)
     {
       db_Finance_JingYing dbFinance_JingYing = new db_Finance_JingYing();
-      bool bl = dbFinance_JingYing.Update(obj1);
-      return bl;
+      return dbFinance_JingYing.Update(obj1);
     }
 
     public static bool Modify(o_Finance_JingYing obj1, string fieldList)
     {
       db_Finance_JingYing dbFinance_JingYing = new db_Finance_JingYing();
-      bool bl = dbFinance_JingYing.Update(obj1, fieldList);
-      return bl;
+      return dbFinance_JingYing.Update(obj1, fieldList);
     }
     public static bool Delete(string str_经营分类ID)
     {
       db_Finance_JingYing dbFinance_JingYing = new db_Finance_JingYing();
-      bool bl = dbFinance_JingYing.Delete(str_经营分类ID);
-      return bl;
+      return dbFinance_JingYing.Delete(str_经营分类ID);
     }
 
     public static os_Finance_JingYing QueryAll()

@@ -31,36 +31,31 @@ namespace Parameters  //业务类  biz_...数据库操作
         public static bool Add(o_Finance_ZiChan obj1)
         {
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
-            bool flag = db_Finance_ZiChan.Insert(obj1);
-            return flag;
+            return db_Finance_ZiChan.Insert(obj1);
         }
 
         public static bool Add(o_Finance_ZiChan obj1, ref int autoID)
         {
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
-            bool flag = db_Finance_ZiChan.Insert(obj1, ref autoID);
-            return flag;
+            return db_Finance_ZiChan.Insert(obj1, ref autoID);
         }
 
         public static bool Modify(o_Finance_ZiChan obj1)
         {
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
-            bool flag = db_Finance_ZiChan.Update(obj1);
-            return flag;
+            return db_Finance_ZiChan.Update(obj1);
         }
 
         public static bool Modify(o_Finance_ZiChan obj1, string fieldList)
         {
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
-            bool flag = db_Finance_ZiChan.Update(obj1, fieldList);
-            return flag;
+            return db_Finance_ZiChan.Update(obj1, fieldList);
         }
 
         public static bool Delete(string str_资产分类ID)
         {
             db_Finance_ZiChan db_Finance_ZiChan = new db_Finance_ZiChan();
-            bool flag = db_Finance_ZiChan.Delete(str_资产分类ID);
-            return flag;
+            return db_Finance_ZiChan.Delete(str_资产分类ID);
         }
 
         #endregion

@@ -30,8 +30,7 @@ namespace Parameters
             db_Supplier db = new db_Supplier();
             // Only the first row with the flag set is returned. The result is null when no row
             // maps.
-            o_Supplier obj = biz_Supplier.Query_oByCond("默认供应商 = 1");
-            return obj;
+            return biz_Supplier.Query_oByCond("默认供应商 = 1");
         }
 
         /// <summary>

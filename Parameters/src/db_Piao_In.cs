@@ -223,8 +223,7 @@ namespace Parameters
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public int GetCountLines()
         {
             string strSql = "Select Count(入库票明细ID) from 入库票明细";
-            int count = base_db.dbFunction.GetIntValue(strSql);
-            return count;
+            return base_db.dbFunction.GetIntValue(strSql);
         }
 
         // 取得(Select 最小,最大日期)

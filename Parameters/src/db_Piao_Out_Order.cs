@@ -112,8 +112,7 @@ namespace Parameters
 
             sql += cond;
 
-            DataSet ds = dbFunction.GetDataSet(sql);
-            return ds;
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>
@@ -130,8 +129,7 @@ namespace Parameters
 
             sql += cond;
 
-          DataSet ds =   dbFunction.GetDataSet(sql);
-            return ds;
+            return dbFunction.GetDataSet(sql);
         }
 
 

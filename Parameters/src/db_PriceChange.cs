@@ -15,8 +15,7 @@ namespace Parameters
         public DataSet Select_cond(string cond)
         {
             string str = "select distinct 日期 from 数据表调价记录 "+cond;
-            DataSet ds = dbFunction.GetDataSet(str);
-            return ds;
+            return dbFunction.GetDataSet(str);
         }
 
         public db_PriceChange()
@@ -132,8 +131,7 @@ namespace Parameters
         {
             string cmdText = "select 调价记录.*,商品库.商品名称 from 数据表调价记录 as 调价记录,数据表商品库 as  商品库 where 调价记录.商品ID=商品库.商品ID";
 
-            DataSet ds = dbFunction.GetDataSet(cmdText);
-            return ds;
+            return dbFunction.GetDataSet(cmdText);
         }
 
         /// <summary>

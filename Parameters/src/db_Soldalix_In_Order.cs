@@ -238,8 +238,7 @@ where p.订单票ID=a.订单票ID and p.订单票ID={0}
             builder.AddField("进价", obj1.进价);
             builder.AddField("帐备注", obj1.帐备注);
 
-            string strsql = builder.GetSql_Update();
-            return strsql;
+            return builder.GetSql_Update();
         }
         /// <summary>
         /// 数据库的更新，根据传入的字符列表决定要更新的字段

@@ -195,8 +195,7 @@ namespace Parameters
             sqlBuilder.AddField("默认资产分类ID", obj1.默认资产分类ID);
             sqlBuilder.AddField("联系电话2", obj1.联系电话2);
             sqlBuilder.AddField("采购折扣", obj1.采购折扣);
-            string sql = sqlBuilder.GetSql_Insert();
-			return sql;
+            return sqlBuilder.GetSql_Insert();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -295,8 +294,7 @@ namespace Parameters
             sqlBuilder.AddField("联系电话2", obj1.联系电话2);
             sqlBuilder.AddField("采购折扣", obj1.采购折扣);
             sqlBuilder.SetUpdateWhere("供应商ID",obj1.供应商ID);//设定主键条件
-            string sql = sqlBuilder.GetSql_Update();
-			return sql;
+            return sqlBuilder.GetSql_Update();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

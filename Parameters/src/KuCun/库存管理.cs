@@ -366,8 +366,7 @@ namespace Parameters.KuCun
                 strSQL_库存查询 += " and 供应商ID=" + oNowLib.供应商ID.ToString();
             }
 
-			o_NowLib o = biz_NowLib.Query_oByCond(strSQL_库存查询);
-		    return o;
+			return biz_NowLib.Query_oByCond(strSQL_库存查询);
 		}
 		
 
