@@ -21,15 +21,15 @@ namespace Parameters
             try
             {
 
-                db_Customer dal_b = new db_Customer();
-                if (!dal_b.DeleteByCond("WHERE 分类编号='" + SqlText(str_分类编号) + "'"))
+                db_Customer dbCustomer = new db_Customer();
+                if (!dbCustomer.DeleteByCond("WHERE 分类编号='" + SqlText(str_分类编号) + "'"))
                 {
                     throw new Exception("删除客户基本信息失败!");
                 }
 
 
-                db_CustomerTree dal_a = new db_CustomerTree();
-                if (!dal_a.Delete("WHERE 分类编号='" + SqlText(str_分类编号) + "' OR 上级编码 ='" + SqlText(str_分类编号) + "'"))
+                db_CustomerTree dbCustomerTree = new db_CustomerTree();
+                if (!dbCustomerTree.Delete("WHERE 分类编号='" + SqlText(str_分类编号) + "' OR 上级编码 ='" + SqlText(str_分类编号) + "'"))
                 {
                     throw new Exception("删除客户类型失败！");
                 }

@@ -79,7 +79,7 @@ where a.品种数=0  and CONVERT(varchar(100),a.订货日期,23)=CONVERT(varchar
         #endregion
         public bool save(o_Piao_In_Order piao, List<o_Soldalix_In_Order> list)
         {
-            db_Soldalix_In_Order o_db_soldalix_canqu = new db_Soldalix_In_Order();
+            db_Soldalix_In_Order dbSoldalixInOrder = new db_Soldalix_In_Order();
             int autoID;
             bool result;
 
@@ -92,7 +92,7 @@ where a.品种数=0  and CONVERT(varchar(100),a.订货日期,23)=CONVERT(varchar
                 foreach (o_Soldalix_In_Order One in list)
                 {
                     One.订单票ID = autoID;
-                    if (!o_db_soldalix_canqu.Insert(One)) throw new Exception("订单明细写入失败！");
+                    if (!dbSoldalixInOrder.Insert(One)) throw new Exception("订单明细写入失败！");
                 }
                 dbFunction.Commit();
                 result = true;

@@ -52,18 +52,18 @@ namespace Parameters.CaiWu {
                 // Reads the stored record again by ID inside the transaction. A record voided
                 // since the caller loaded it is then rejected instead of being reversed a second
                 // time.
-                o_YingSF_rec o_YongJP = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
+                o_YingSF_rec oStoredRecord = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
 
-                if (o_YongJP.已红冲 == 1)
+                if (oStoredRecord.已红冲 == 1)
                 {
                     throw new Exception("该收付记录已作废！");
                 }
 
                 //更改关联的票
-                Int32 int_NOBut = oRecord.付款记录ID;
+                Int32 int_付款记录ID = oRecord.付款记录ID;
                 // The detail rows say how much of this payment went to each invoice. Without at
                 // least one row there is nothing to reverse, so the void is refused.
-                os_YingSF_rec_detail os = biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + int_NOBut);
+                os_YingSF_rec_detail os = biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + int_付款记录ID);
                 if (os == null)
                 {
                     throw new Exception("收付记录中无记录！");
@@ -92,14 +92,14 @@ namespace Parameters.CaiWu {
                 }
 
                 //修改供应商余额
-                string xinRS = "-" + oRecord.金额 + ";" + oRecord.优惠额;
+                string str_修改值 = "-" + oRecord.金额 + ";" + oRecord.优惠额;
                 // With 金额 100 and 优惠额 5 the string is "-100;5". Paying from supplier prepayment
                 // appends the amount again, giving "-100;5;100".
                 if (oRecord.付款方式 == "供应商预付款")
                 {
-                    xinRS = xinRS + ";" + oRecord.金额;
+                    str_修改值 = str_修改值 + ";" + oRecord.金额;
                 }
-                if (!biz_Supplier.Update_供应商(xinRS, oRecord.单位ID.ToString()))
+                if (!biz_Supplier.Update_供应商(str_修改值, oRecord.单位ID.ToString()))
                 {
                     throw new Exception("修改供应商付款额失败!");
                 }
@@ -144,8 +144,8 @@ namespace Parameters.CaiWu {
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_YingSF_rec o_YongJP = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
-                if (o_YongJP.已红冲 == 1)
+                o_YingSF_rec oStoredRecord = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
+                if (oStoredRecord.已红冲 == 1)
                 {
                     throw new Exception("该收付记录已作废！");
                 }
@@ -216,8 +216,8 @@ namespace Parameters.CaiWu {
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_YingSF_rec o_YongJP = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
-                if (o_YongJP.已红冲 == 1)
+                o_YingSF_rec oStoredRecord = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
+                if (oStoredRecord.已红冲 == 1)
                 {
                     throw new Exception("该收付记录已作废！");
                 }
@@ -240,8 +240,8 @@ namespace Parameters.CaiWu {
 
                 // This is a single field, e.g. "-100" for 金额 100, unlike the amount;discount
                 // strings of the other kinds.
-                string incomeIDMoney = "-" + oRecord.金额.ToString();
-                if (!biz_Supplier.Update_供应商(incomeIDMoney, oRecord.单位ID.ToString()))
+                string str_修改值 = "-" + oRecord.金额.ToString();
+                if (!biz_Supplier.Update_供应商(str_修改值, oRecord.单位ID.ToString()))
                 {
                     throw new Exception("修改供应商预付款失败！");
                 }
@@ -282,8 +282,8 @@ namespace Parameters.CaiWu {
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_YingSF_rec o_YongJP = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
-                if (o_YongJP.已红冲 == 1)
+                o_YingSF_rec oStoredRecord = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
+                if (oStoredRecord.已红冲 == 1)
                 {
                     throw new Exception("该收付记录已作废！");
                 }
@@ -321,14 +321,14 @@ namespace Parameters.CaiWu {
                 }
 
                 //更改顾客余额
-                string InReStr = "-" + oRecord.金额 + ";" + oRecord.优惠额;
+                string str_修改值 = "-" + oRecord.金额 + ";" + oRecord.优惠额;
                 // Gives "-100;5" for 金额 100 and 优惠额 5. A receipt taken from customer advance
                 // appends the amount again, giving "-100;5;100".
                 if (oRecord.付款方式 == "顾客预收款")
                 {
-                    InReStr = InReStr + ";" + oRecord.金额;
+                    str_修改值 = str_修改值 + ";" + oRecord.金额;
                 }
-                if (!biz_Customer.Update_顾客(InReStr, oRecord.单位ID.ToString()))
+                if (!biz_Customer.Update_顾客(str_修改值, oRecord.单位ID.ToString()))
                 {
                     throw new Exception("修改顾客余额失败！");
                 }
@@ -372,8 +372,8 @@ namespace Parameters.CaiWu {
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_YingSF_rec o_YongJP = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
-                if (o_YongJP.已红冲 == 1)
+                o_YingSF_rec oStoredRecord = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
+                if (oStoredRecord.已红冲 == 1)
                 {
                     throw new Exception("该收付记录已作废！");
                 }
@@ -395,12 +395,12 @@ namespace Parameters.CaiWu {
                 // The array is object[], so string.Concat formats the boxed 优惠额 with ToString. The
                 // result is the same six-field string as in the supplier version, e.g.
                 // "-100;5;100;5;100;5".
-                string incomeIDMon = string.Concat(sArray);
+                string str_修改值 = string.Concat(sArray);
                 if (oRecord.付款方式 == "顾客预收款")
                 {
-                    incomeIDMon = incomeIDMon + ";" + oRecord.金额;
+                    str_修改值 = str_修改值 + ";" + oRecord.金额;
                 }
-                if (!biz_Customer.Update_顾客(incomeIDMon, oRecord.单位ID.ToString()))
+                if (!biz_Customer.Update_顾客(str_修改值, oRecord.单位ID.ToString()))
                 {
                     throw new Exception("修改顾客预付款失败！");
                 }
@@ -443,8 +443,8 @@ namespace Parameters.CaiWu {
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_YingSF_rec o_YongJP = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
-                if (o_YongJP.已红冲 == 1)
+                o_YingSF_rec oStoredRecord = biz_YingSF_rec.Query_oByID(oRecord.付款记录ID.ToString());
+                if (oStoredRecord.已红冲 == 1)
                 {
                     throw new Exception("该收付记录已作废！");
                 }
@@ -468,8 +468,8 @@ namespace Parameters.CaiWu {
                     }
                 }
 
-                string incomeIDMone = "-" + oRecord.金额.ToString();
-                if (!biz_Customer.Update_顾客(incomeIDMone, oRecord.单位ID.ToString()))
+                string str_修改值 = "-" + oRecord.金额.ToString();
+                if (!biz_Customer.Update_顾客(str_修改值, oRecord.单位ID.ToString()))
                 {
                     throw new Exception("修改顾客预付款失败！");
                 }

@@ -15,27 +15,27 @@ namespace Parameters.KuCun
 
         public static o_YingSF_rec get_YingSF_rec(stru_付款参数集 stru_信息)
         {
-            o_YingSF_rec oraArrive = new o_YingSF_rec();
+            o_YingSF_rec oYingSF_rec = new o_YingSF_rec();
             FinanceRecordRule yingshouRule = new FinanceRecordRule(stru_信息.财务记录类型);
             // Only the 顾客 type produces 收款; every other type produces 付款.
-            oraArrive.收款或付款 = yingshouRule.顾客或供应商 == "顾客" ? "收款" : "付款";
-            oraArrive.付款人 = stru_信息.付款人;
-            oraArrive.操作员 = global_Set.sNowOperatorName;
-            oraArrive.单位ID = stru_信息.顾客或供应商ID;
-            oraArrive.备注 = stru_信息.备注;
+            oYingSF_rec.收款或付款 = yingshouRule.顾客或供应商 == "顾客" ? "收款" : "付款";
+            oYingSF_rec.付款人 = stru_信息.付款人;
+            oYingSF_rec.操作员 = global_Set.sNowOperatorName;
+            oYingSF_rec.单位ID = stru_信息.顾客或供应商ID;
+            oYingSF_rec.备注 = stru_信息.备注;
             // The document number is drawn per date from the YingSF_rec numbering.
-            oraArrive.单据号 = Biz_Common.SelectMaxNum("YingSF_rec", stru_信息.日期);
-            oraArrive.付款方式 = stru_信息.付款方式;
-            oraArrive.金额 = stru_信息.金额;
-            oraArrive.优惠额 = stru_信息.优惠额;
-            oraArrive.日期 = stru_信息.日期;
-            oraArrive.来源 = yingshouRule.付款记录来源;
-            oraArrive.收款人 = stru_信息.收款人;
+            oYingSF_rec.单据号 = Biz_Common.SelectMaxNum("YingSF_rec", stru_信息.日期);
+            oYingSF_rec.付款方式 = stru_信息.付款方式;
+            oYingSF_rec.金额 = stru_信息.金额;
+            oYingSF_rec.优惠额 = stru_信息.优惠额;
+            oYingSF_rec.日期 = stru_信息.日期;
+            oYingSF_rec.来源 = yingshouRule.付款记录来源;
+            oYingSF_rec.收款人 = stru_信息.收款人;
             // New records always start as not reversed.
-            oraArrive.已红冲 = 0;
+            oYingSF_rec.已红冲 = 0;
             // 时间 is the moment of entry, while 日期 is the document date passed in.
-            oraArrive.时间 = System.DateTime.Now;
-            return oraArrive;
+            oYingSF_rec.时间 = System.DateTime.Now;
+            return oYingSF_rec;
         }
 
 		/// <summary>
@@ -261,12 +261,12 @@ namespace Parameters.KuCun
             }
             ret_库存批次 += " ORDER BY 入库日期";
 
-            os_NowLib oPCxxs = biz_NowLib.Query_osByCond(ret_库存批次);
-            if (oPCxxs == null)
+            os_NowLib os_库存批次 = biz_NowLib.Query_osByCond(ret_库存批次);
+            if (os_库存批次 == null)
             {
-                o_Goods oGiven = biz_Goods.Query_oByID(int_商品ID.ToString());
-                if (oGiven == null) { return "商品ID" + int_商品ID + "不存在"; }
-                return get_商品信息(oGiven) + "\r没有找到库存";
+                o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
+                if (oGoods == null) { return "商品ID" + int_商品ID + "不存在"; }
+                return get_商品信息(oGoods) + "\r没有找到库存";
             }
 
             decimal deci_进价 = 0;
@@ -279,9 +279,9 @@ namespace Parameters.KuCun
             // Walks batches oldest received first and stops once the request is covered. For
             // example, asking for 10 against batches of 6 and 8 yields -6 and -4, and the second
             // batch keeps 4.
-            for (int i = 0; (i < oPCxxs.objs.Length) && (d_数量 != 0); i++)
+            for (int i = 0; (i < os_库存批次.objs.Length) && (d_数量 != 0); i++)
             {
-                o_NowLib oNowLib = oPCxxs.objs[i];
+                o_NowLib oNowLib = os_库存批次.objs[i];
                 // The amount taken must be worked out before it is subtracted from the remainder
                 // and before its sign is flipped. The returned rows are the queried rows
                 // themselves, with 数量 replaced by the negative amount taken.

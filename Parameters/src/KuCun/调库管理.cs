@@ -20,19 +20,19 @@ namespace Parameters.KuCun
         /// <returns has_err="Y"></returns>
         public static string AuditingPiaoTo(string s调库票ID, string s调库方式)
         {
-            o_Piao_To hava_piaoTo = biz_Piao_To.Query_oByID(s调库票ID);
+            o_Piao_To oPiaoTo = biz_Piao_To.Query_oByID(s调库票ID);
 
-            if (hava_piaoTo == null)
+            if (oPiaoTo == null)
                 return "该调库票不存在";
 
-            if (hava_piaoTo.票状态 == "完成")
+            if (oPiaoTo.票状态 == "完成")
                 return "该调库票已审核过";
 
             // A ticket already sent out may still be received, but it cannot be sent out again.
-            if (hava_piaoTo.票状态 == "已调出" && s调库方式 == "从本仓库调到目标仓")
+            if (oPiaoTo.票状态 == "已调出" && s调库方式 == "从本仓库调到目标仓")
                 return "该调库票已调出";
 
-            os_Soldalix_To Soldalix = biz_Soldalix_To.Query_osByCond("调库票ID=" + hava_piaoTo.调库票ID.ToString());
+            os_Soldalix_To Soldalix = biz_Soldalix_To.Query_osByCond("调库票ID=" + oPiaoTo.调库票ID.ToString());
 
             if (Soldalix == null || Soldalix.objs == null || Soldalix.objs.Length < 1)
                 return "该调库票没有提交需调库的明细";
@@ -66,7 +66,7 @@ namespace Parameters.KuCun
 
                         // Outgoing stock is negated and may not create a new stock record. Missing
                         // source stock returns a message, which rolls back the whole ticket.
-                        s_检查继续调库提示1 = 调库管理.SoldalixTo_增减库存(ukn_SoldalixTo, hava_piaoTo.从仓库ID, 库存管理.Enum是否允许新增库存.禁止新增库存, true, System.DateTime.MinValue);
+                        s_检查继续调库提示1 = 调库管理.SoldalixTo_增减库存(ukn_SoldalixTo, oPiaoTo.从仓库ID, 库存管理.Enum是否允许新增库存.禁止新增库存, true, System.DateTime.MinValue);
                         if (s_检查继续调库提示1.Trim() != "")
                             throw new Exception(s_检查继续调库提示1);
                     }
@@ -77,19 +77,19 @@ namespace Parameters.KuCun
 
                         // Looks up the matching stock in the source warehouse so its expiry date
                         // carries over to the target. MinValue means there is no date to carry.
-                        o_NowLib oNowLib_调入本仓库 = getNowLib(ukn_SoldalixTo, hava_piaoTo.从仓库ID, true);
+                        o_NowLib oNowLib_调入本仓库 = getNowLib(ukn_SoldalixTo, oPiaoTo.从仓库ID, true);
                         o_NowLib oNL_SoldalixTo_库存 = 库存管理.Select_NowLib(oNowLib_调入本仓库);
 
                         if (oNL_SoldalixTo_库存 != null && oNL_SoldalixTo_库存.有效期 != System.DateTime.MinValue)
                             dt_调库后有效期 = oNL_SoldalixTo_库存.有效期;
 
-                        s_检查继续调库提示1 = 调库管理.SoldalixTo_增减库存(ukn_SoldalixTo, hava_piaoTo.到仓库ID, 库存管理.Enum是否允许新增库存.允许新增库存, false, dt_调库后有效期);
+                        s_检查继续调库提示1 = 调库管理.SoldalixTo_增减库存(ukn_SoldalixTo, oPiaoTo.到仓库ID, 库存管理.Enum是否允许新增库存.允许新增库存, false, dt_调库后有效期);
 
                         if (s_检查继续调库提示1.Trim() != "")
                             throw new Exception(s_检查继续调库提示1);
                     }
 
-                    s_检查继续调库提示1 = Parameters.ShangPin.序列号.Save_SoldalixTo_序列号(ukn_SoldalixTo, hava_piaoTo.到仓库ID, s调库方式);
+                    s_检查继续调库提示1 = Parameters.ShangPin.序列号.Save_SoldalixTo_序列号(ukn_SoldalixTo, oPiaoTo.到仓库ID, s调库方式);
                     if (s_检查继续调库提示1.Trim() != "")
                         throw new Exception(s_检查继续调库提示1);
                 }
@@ -104,17 +104,17 @@ namespace Parameters.KuCun
                 if (s_票状态 == "")
                     throw new Exception("调库方式不正确");
 
-                hava_piaoTo.票状态 = s_票状态;
+                oPiaoTo.票状态 = s_票状态;
                 // The total is set only on the outgoing pass. The incoming pass keeps the amount
                 // stored then.
                 if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均.ToString() && s调库方式.Contains("从本仓库调到目标仓"))
-                    hava_piaoTo.调库金额 = deci_调库金额总计;
-                if (!biz_Piao_To.Modify(hava_piaoTo, "调库完成，生成新的帐目记录!"))
+                    oPiaoTo.调库金额 = deci_调库金额总计;
+                if (!biz_Piao_To.Modify(oPiaoTo, "调库完成，生成新的帐目记录!"))
                     throw new Exception("在调用biz_Piao_To.Modify方法修改信息时出错，请检查调库票ID是否存在。");
 
                 // The consistency check runs before commit, so any message undoes every stock and
                 // cost change above.
-                string s_数据一致性提示 = new db_Piao_To().Check_票帐数据一致性(hava_piaoTo.调库票ID);
+                string s_数据一致性提示 = new db_Piao_To().Check_票帐数据一致性(oPiaoTo.调库票ID);
                 if (s_数据一致性提示 != "")
                     throw new Exception(s_数据一致性提示);
 
