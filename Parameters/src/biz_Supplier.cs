@@ -39,7 +39,7 @@ namespace Parameters
         /// <returns>分类字符串</returns>
         public static string getSupplierType()
         {
-            string __strNo = ""; db_Supplier obj = null;
+            string str_供应商分类 = ""; db_Supplier obj = null;
 
             obj = new db_Supplier();
             DataSet ds = obj.Select_供应商分类();
@@ -51,17 +51,17 @@ namespace Parameters
                 {
                     // Each value gets a leading comma, so the result starts with one: rows A and B
                     // give ",A,B". With no rows, or no data set, the result is an empty string.
-                    __strNo = __strNo + "," + ds.Tables[0].Rows[i]["供应商分类"].ToString();
+                    str_供应商分类 = str_供应商分类 + "," + ds.Tables[0].Rows[i]["供应商分类"].ToString();
                 }
 
-                return __strNo;
+                return str_供应商分类;
             }
             else
             {
-                __strNo = "";
+                str_供应商分类 = "";
             }
 
-            return __strNo;
+            return str_供应商分类;
         }
 
         /// <summary>

@@ -612,21 +612,21 @@ namespace Parameters
         {
             string strSql = "select 数量 as 库存数量 from 活动当前库存 " + strCond;
 
-            decimal decimal_1 = 0;
-            DataSet dataSet_1 = dbFunction.GetDataSet(strSql);
-            if (dataSet_1 != null)
+            decimal deci_数量 = 0;
+            DataSet ds = dbFunction.GetDataSet(strSql);
+            if (ds != null)
             {
-                if (dataSet_1.Tables[0] != null)
+                if (ds.Tables[0] != null)
                 {
-                    if (dataSet_1.Tables[0].Rows.Count > 0)
+                    if (ds.Tables[0].Rows.Count > 0)
                     {
-                        decimal_1 = Frame.DataType.decimal_from_obj(dataSet_1.Tables[0].Rows[0]["库存数量"]);
+                        deci_数量 = Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0]["库存数量"]);
                     }
                 }
             }
 
 
-            return decimal_1;
+            return deci_数量;
         }
 
 
@@ -639,21 +639,21 @@ namespace Parameters
         {
             string strSql = "select 副数量 as 库存数量 from 活动当前库存 " + strCond;
 
-            decimal decimal_1 = 0;
-            DataSet dataSet_1 = dbFunction.GetDataSet(strSql);
-            if (dataSet_1 != null)
+            decimal deci_数量 = 0;
+            DataSet ds = dbFunction.GetDataSet(strSql);
+            if (ds != null)
             {
-                if (dataSet_1.Tables[0] != null)
+                if (ds.Tables[0] != null)
                 {
-                    if (dataSet_1.Tables[0].Rows.Count > 0)
+                    if (ds.Tables[0].Rows.Count > 0)
                     {
-                        decimal_1 = Frame.DataType.decimal_from_obj(dataSet_1.Tables[0].Rows[0]["库存数量"]);
+                        deci_数量 = Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0]["库存数量"]);
                     }
                 }
             }
 
 
-            return decimal_1;
+            return deci_数量;
         }
        
         #endregion

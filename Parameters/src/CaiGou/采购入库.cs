@@ -492,7 +492,7 @@ namespace Parameters.CaiGou
         /// </summary>
         private static string KillRecord_付款_采购销售(object str_票ID, decimal deci_欠款额, object 供应商ID)
         {
-            string str__strMsg = "";
+            string str_修改值 = "";
 
             os_YingSF_rec oYingSF_rec;
 
@@ -509,7 +509,7 @@ namespace Parameters.CaiGou
                     if (oYingSF_rec.objs[0].付款方式 == "预付款")
                     {
                         // A payment made from prepayment is credited back to 预付款.
-                        str__strMsg = "预付款 = 预付款 + " + oYingSF_rec.objs[0].金额;
+                        str_修改值 = "预付款 = 预付款 + " + oYingSF_rec.objs[0].金额;
                     }
 
                     // The record is marked 已红冲 with operator and time rather than deleted.
@@ -530,16 +530,16 @@ namespace Parameters.CaiGou
 
             if (deci_欠款额 != 0)
             {
-                if (str__strMsg != "") str__strMsg = str__strMsg + ",";
+                if (str_修改值 != "") str_修改值 = str_修改值 + ",";
                 // Both changes go into one SET list. For example, a 600 prepayment and a 350 debt
                 // give "预付款 = 预付款 + 600,欠款 = 欠款 - 350".
-                str__strMsg = str__strMsg + "欠款 = 欠款 - " + deci_欠款额.ToString();
+                str_修改值 = str_修改值 + "欠款 = 欠款 - " + deci_欠款额.ToString();
             }
 
             // Nothing to restore means the supplier is not touched.
-            if (str__strMsg == "") return "";
+            if (str_修改值 == "") return "";
 
-            if (biz_Supplier.Update_供应商(str__strMsg, (string)供应商ID) == false)
+            if (biz_Supplier.Update_供应商(str_修改值, (string)供应商ID) == false)
                 return "错误－033";
 
             return "";

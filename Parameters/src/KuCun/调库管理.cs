@@ -45,7 +45,7 @@ namespace Parameters.KuCun
             {
                 decimal deci_调库金额总计 = 0;
 
-                foreach (o_Soldalix_To ukn_SoldalixTo in Soldalix.objs)
+                foreach (o_Soldalix_To oSoldalixTo in Soldalix.objs)
                 {
                     string s_检查继续调库提示1;
 
@@ -56,17 +56,17 @@ namespace Parameters.KuCun
                             // Average cost is read before this line's stock leaves the source,
                             // then rounded to 4 places and the amount to 2. For example, 12.34567
                             // becomes 12.3457, and 3 units give 37.0371, stored as 37.04.
-                            ukn_SoldalixTo.进价 = Frame.CommFun.To_四舍五入(Parameters.ShangPin.成本核算.Get_平均成本价(ukn_SoldalixTo.商品ID.ToString()), 4);
-                            ukn_SoldalixTo.金额 = Frame.CommFun.To_四舍五入(ukn_SoldalixTo.进价 * ukn_SoldalixTo.数量, 2);
-                            if (!biz_Soldalix_To.Modify(ukn_SoldalixTo, "调库,"))
+                            oSoldalixTo.进价 = Frame.CommFun.To_四舍五入(Parameters.ShangPin.成本核算.Get_平均成本价(oSoldalixTo.商品ID.ToString()), 4);
+                            oSoldalixTo.金额 = Frame.CommFun.To_四舍五入(oSoldalixTo.进价 * oSoldalixTo.数量, 2);
+                            if (!biz_Soldalix_To.Modify(oSoldalixTo, "调库,"))
                                 throw new Exception("修改单据状态时出错!");
 
-                            deci_调库金额总计 = deci_调库金额总计 + ukn_SoldalixTo.金额;
+                            deci_调库金额总计 = deci_调库金额总计 + oSoldalixTo.金额;
                         }
 
                         // Outgoing stock is negated and may not create a new stock record. Missing
                         // source stock returns a message, which rolls back the whole ticket.
-                        s_检查继续调库提示1 = 调库管理.SoldalixTo_增减库存(ukn_SoldalixTo, oPiaoTo.从仓库ID, 库存管理.Enum是否允许新增库存.禁止新增库存, true, System.DateTime.MinValue);
+                        s_检查继续调库提示1 = 调库管理.SoldalixTo_增减库存(oSoldalixTo, oPiaoTo.从仓库ID, 库存管理.Enum是否允许新增库存.禁止新增库存, true, System.DateTime.MinValue);
                         if (s_检查继续调库提示1.Trim() != "")
                             throw new Exception(s_检查继续调库提示1);
                     }
@@ -77,19 +77,19 @@ namespace Parameters.KuCun
 
                         // Looks up the matching stock in the source warehouse so its expiry date
                         // carries over to the target. MinValue means there is no date to carry.
-                        o_NowLib oNowLib_调入本仓库 = getNowLib(ukn_SoldalixTo, oPiaoTo.从仓库ID, true);
+                        o_NowLib oNowLib_调入本仓库 = getNowLib(oSoldalixTo, oPiaoTo.从仓库ID, true);
                         o_NowLib oNL_SoldalixTo_库存 = 库存管理.Select_NowLib(oNowLib_调入本仓库);
 
                         if (oNL_SoldalixTo_库存 != null && oNL_SoldalixTo_库存.有效期 != System.DateTime.MinValue)
                             dt_调库后有效期 = oNL_SoldalixTo_库存.有效期;
 
-                        s_检查继续调库提示1 = 调库管理.SoldalixTo_增减库存(ukn_SoldalixTo, oPiaoTo.到仓库ID, 库存管理.Enum是否允许新增库存.允许新增库存, false, dt_调库后有效期);
+                        s_检查继续调库提示1 = 调库管理.SoldalixTo_增减库存(oSoldalixTo, oPiaoTo.到仓库ID, 库存管理.Enum是否允许新增库存.允许新增库存, false, dt_调库后有效期);
 
                         if (s_检查继续调库提示1.Trim() != "")
                             throw new Exception(s_检查继续调库提示1);
                     }
 
-                    s_检查继续调库提示1 = Parameters.ShangPin.序列号.Save_SoldalixTo_序列号(ukn_SoldalixTo, oPiaoTo.到仓库ID, s调库方式);
+                    s_检查继续调库提示1 = Parameters.ShangPin.序列号.Save_SoldalixTo_序列号(oSoldalixTo, oPiaoTo.到仓库ID, s调库方式);
                     if (s_检查继续调库提示1.Trim() != "")
                         throw new Exception(s_检查继续调库提示1);
                 }

@@ -204,7 +204,7 @@ namespace Parameters.ShangPin
         {
             os_NowLib oDuplicate = biz_NowLib.Query_库存批次重复(bl_进价区分, bl_供应商区分);
             //被叠加的母体记录
-            int _int = 0;
+            int int_母体 = 0;
             //母体是否还需要保存
             bool bl_Exit = false;
             //如果oDuplicate.objs.Length 为 0 或 1 不需要重新修改
@@ -213,7 +213,7 @@ namespace Parameters.ShangPin
                 //循环 重复的记录
                 for (int j = 1; j < oDuplicate.objs.Length; j++)
                 {
-                    o_NowLib o母体 = oDuplicate.objs[_int];
+                    o_NowLib o母体 = oDuplicate.objs[int_母体];
                     o_NowLib o当前 = oDuplicate.objs[j];
                     // Only records that sit next to each other and match the current parent are
                     // merged, so a duplicate that is not adjacent to its parent starts a new group
@@ -242,7 +242,7 @@ namespace Parameters.ShangPin
                             return "请先进行盘检!";
                         }
                         //当前记录成为新的母体
-                        _int = j;
+                        int_母体 = j;
                         bl_Exit = false;
                     }
                 }
@@ -252,7 +252,7 @@ namespace Parameters.ShangPin
             // started a new group with nothing merged, no write is needed.
             if (bl_Exit)
             {
-                if (!biz_NowLib.Modify(oDuplicate.objs[_int]))
+                if (!biz_NowLib.Modify(oDuplicate.objs[int_母体]))
                 {
                     return "请先进行盘检!";
                 }

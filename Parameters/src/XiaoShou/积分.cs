@@ -124,7 +124,7 @@ namespace Parameters.XiaoShou
         public static string SaveJiFenZheXian(int int_CustomerID, decimal deci_积分折现金额, int 销售票ID)
         {
             o_Customer o_customer = null;// < 操作变量
-            decimal dec_var;// < 操作变量
+            decimal dec_消耗积分;// < 操作变量
             o_JiFen_DuiXian o_duixian = null;// < 操作变量
             // A customer ID below 1 is treated as no customer selected.
             if (int_CustomerID >= 1)
@@ -138,8 +138,8 @@ namespace Parameters.XiaoShou
                 {
                     // The cash amount is converted to points at the configured rate. For example,
                     // 10 at a rate of 100 costs 1000 points.
-                    dec_var = (deci_积分折现金额) * Frame.global_Set.JiFen_ZheXian;
-                    if ((o_customer.积分 - dec_var) < 0)
+                    dec_消耗积分 = (deci_积分折现金额) * Frame.global_Set.JiFen_ZheXian;
+                    if ((o_customer.积分 - dec_消耗积分) < 0)
                         return "你所兑换积分大于客户总和，请重新选择兑换项！";
                 }
             }
@@ -154,7 +154,7 @@ namespace Parameters.XiaoShou
             o_duixian.操作员 = Frame.global_Set.sNowOperatorName;//< 操作人
             o_duixian.兑现商品ID = 0;
             o_duixian.日期 = DateTime.Now.Date;
-            o_duixian.消耗积分 = -dec_var;
+            o_duixian.消耗积分 = -dec_消耗积分;
             // The remark keeps the cash face amount so the record shows what the points paid for.
             o_duixian.备注 = string.Concat("额面", deci_积分折现金额.ToString(), "积分折算");
             o_duixian.积分兑现或积分调整 = "兑现";
