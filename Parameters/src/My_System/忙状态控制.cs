@@ -56,10 +56,10 @@ namespace Parameters.My_System
             if (busyState_功能 == BusyState_功能.不执行任何操作)
             { return false; }
 
-            o_BusyState oo;
+            o_BusyState oBusyState;
             try
             {
-                oo = biz_BusyState.Query_oByID(Frame.global_Set.ComputerNum.ToString(), busyState_功能.ToString()) as o_BusyState;
+                oBusyState = biz_BusyState.Query_oByID(Frame.global_Set.ComputerNum.ToString(), busyState_功能.ToString());
             }
             catch
             {
@@ -68,14 +68,14 @@ namespace Parameters.My_System
             }
             // An existing row is reused by overwriting its ID, so one row is kept per function
             // instead of a new one on each open.
-            if (oo != null)
-            { oo.打开票ID = PiaoID; return biz_BusyState.Modify(oo); }
+            if (oBusyState != null)
+            { oBusyState.打开票ID = PiaoID; return biz_BusyState.Modify(oBusyState); }
 
-            oo = new o_BusyState();
-            oo.功能 = busyState_功能.ToString();
-            oo.本机号 = Frame.global_Set.ComputerNum;
-            oo.打开票ID = PiaoID;
-            return biz_BusyState.Add(oo);
+            oBusyState = new o_BusyState();
+            oBusyState.功能 = busyState_功能.ToString();
+            oBusyState.本机号 = Frame.global_Set.ComputerNum;
+            oBusyState.打开票ID = PiaoID;
+            return biz_BusyState.Add(oBusyState);
         }
 
         /// <summary>
@@ -142,8 +142,8 @@ namespace Parameters.My_System
             o_BusyState os;
             try
             {
-                string tem = "Service_BusyState" + busyState_功能.ToString() + "PiaoID" + PiaoID.ToString();
-                os = return_准确的忙状态_直接抛出异常(tem);
+                string cond = "Service_BusyState" + busyState_功能.ToString() + "PiaoID" + PiaoID.ToString();
+                os = return_准确的忙状态_直接抛出异常(cond);
             }
             catch
             {
@@ -204,14 +204,14 @@ namespace Parameters.My_System
             int int_本机号 = Frame.global_Set.ComputerNum;
             // The row is keyed by this machine's number and the function name, so each workstation
             // keeps its own record per function.
-            o_BusyState oo = biz_BusyState.Query_oByID(int_本机号.ToString(), busyState_功能.ToString()) as o_BusyState;
-            if (oo != null) { oo.打开票ID = PiaoID; return biz_BusyState.Modify(oo); }
+            o_BusyState oBusyState = biz_BusyState.Query_oByID(int_本机号.ToString(), busyState_功能.ToString());
+            if (oBusyState != null) { oBusyState.打开票ID = PiaoID; return biz_BusyState.Modify(oBusyState); }
 
-            oo = new o_BusyState();
-            oo.功能 = busyState_功能.ToString();
-            oo.本机号 = Frame.global_Set.ComputerNum;
-            oo.打开票ID = PiaoID;
-            return biz_BusyState.Add(oo);
+            oBusyState = new o_BusyState();
+            oBusyState.功能 = busyState_功能.ToString();
+            oBusyState.本机号 = Frame.global_Set.ComputerNum;
+            oBusyState.打开票ID = PiaoID;
+            return biz_BusyState.Add(oBusyState);
         }
 
         /// <summary>
@@ -266,18 +266,18 @@ namespace Parameters.My_System
             if (PiaoID <= 0)
                 return false;
 
-            string tem = "Service_BusyState_ForWt" + busyState_功能.ToString() + "PiaoID" + PiaoID.ToString();
+            string cond = "Service_BusyState_ForWt" + busyState_功能.ToString() + "PiaoID" + PiaoID.ToString();
             // There is no catch here, so a failing query reaches the caller instead of being
             // reported as busy.
-            o_BusyState oo = biz_BusyState.Query_oByCond(tem);
+            o_BusyState oBusyState = biz_BusyState.Query_oByCond(cond);
 
-            if (oo == null)
+            if (oBusyState == null)
                 return false;
 
-            if (oo.打开票ID <= 0)
+            if (oBusyState.打开票ID <= 0)
                 return false;
 
-            int_本机号 = oo.本机号;
+            int_本机号 = oBusyState.本机号;
             return true;
         }
 
