@@ -14,20 +14,20 @@ namespace Parameters
         {
             SqlBuilder sqlBuilder;
             sqlBuilder = new SqlBuilder();
-            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.ZONGHE__ZJK_SOLDALIX_IN);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_RU_KU_PIAOID, obj1.入库票ID);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PINID, obj1.商品ID);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_XU_HAO, obj1.序号);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHI_JIAN, obj1.时间);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHU_LIANG, obj1.数量);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_JIA_, obj1.进价);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_E_, obj1.金额);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_PI_HAO, obj1.批号);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_FU_SHU_LIANG, obj1.副数量);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PING_XU_LIE_HAO, obj1.序列号);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_YOU_XIAO_QI, obj1.有效期);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_HAN_ZI_BEI_ZHU, obj1.帐备注);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SOLDALIX_GONG_YING_SHANG_ID, obj1.帐供应商ID);
+            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.Soldalix_In);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.入库票ID, obj1.入库票ID);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.商品ID, obj1.商品ID);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.序号, obj1.序号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.时间, obj1.时间);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.数量, obj1.数量);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.进价, obj1.进价);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.金额, obj1.金额);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.批号, obj1.批号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.副数量, obj1.副数量);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.序列号, obj1.序列号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.有效期, obj1.有效期);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.备注, obj1.帐备注);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.供应商ID, obj1.帐供应商ID);
             string sql = sqlBuilder.GetSql_Insert();
             return dbFunction.ExecuteSQL(sql);
         }
@@ -37,20 +37,20 @@ namespace Parameters
         {
             SqlBuilder sqlBuilder;
             sqlBuilder = new SqlBuilder();
-            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.ZONGHE__ZJK_SOLDALIX_IN);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_RU_KU_PIAOID, obj1.入库票ID);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PINID, obj1.商品ID);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_XU_HAO, obj1.序号);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHI_JIAN, obj1.时间);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHU_LIANG, obj1.数量);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_JIA_, obj1.进价);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_E_, obj1.金额);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_PI_HAO, obj1.批号);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_FU_SHU_LIANG, obj1.副数量);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PING_XU_LIE_HAO, obj1.序列号);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_YOU_XIAO_QI, obj1.有效期);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_HAN_ZI_BEI_ZHU, obj1.帐备注);
-            sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SOLDALIX_GONG_YING_SHANG_ID, obj1.帐供应商ID);
+            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.Soldalix_In);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.入库票ID, obj1.入库票ID);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.商品ID, obj1.商品ID);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.序号, obj1.序号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.时间, obj1.时间);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.数量, obj1.数量);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.进价, obj1.进价);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.金额, obj1.金额);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.批号, obj1.批号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.副数量, obj1.副数量);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.序列号, obj1.序列号);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.有效期, obj1.有效期);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.备注, obj1.帐备注);
+            sqlBuilder.AddField(SqlOfficialText.Table_Column.供应商ID, obj1.帐供应商ID);
             string sql = sqlBuilder.GetSql_Insert();
             return dbFunction.ExecuteSQL(sql, ref autoID);
         }
@@ -59,21 +59,21 @@ namespace Parameters
 		{
 			SqlBuilder sqlBuilder;
 			sqlBuilder = new SqlBuilder();
-			sqlBuilder.SetTableName(SqlOfficialText.Table_Name.ZONGHE__ZJK_SOLDALIX_IN);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_RU_KU_PIAOID,  obj1.入库票ID);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PINID,  obj1.商品ID);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_XU_HAO,  obj1.序号);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHI_JIAN,  obj1.时间);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHU_LIANG,  obj1.数量);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_JIA_,  obj1.进价);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_JIN_E_,  obj1.金额);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_PI_HAO,  obj1.批号);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_FU_SHU_LIANG,  obj1.副数量);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SHANG_PING_XU_LIE_HAO,  obj1.序列号);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_YOU_XIAO_QI,  obj1.有效期);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_HAN_ZI_BEI_ZHU,  obj1.帐备注);
-			sqlBuilder.AddField(SqlOfficialText.Table_Column.ENGLISH_SOLDALIX_GONG_YING_SHANG_ID,  obj1.帐供应商ID);
-			sqlBuilder.SetUpdateWhere(SqlOfficialText.Table_Column.ENGLISH_RU_KU_ZHANGID,  obj1.入库帐ID);
+			sqlBuilder.SetTableName(SqlOfficialText.Table_Name.Soldalix_In);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.入库票ID,  obj1.入库票ID);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.商品ID,  obj1.商品ID);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.序号,  obj1.序号);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.时间,  obj1.时间);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.数量,  obj1.数量);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.进价,  obj1.进价);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.金额,  obj1.金额);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.批号,  obj1.批号);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.副数量,  obj1.副数量);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.序列号,  obj1.序列号);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.有效期,  obj1.有效期);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.备注,  obj1.帐备注);
+			sqlBuilder.AddField(SqlOfficialText.Table_Column.供应商ID,  obj1.帐供应商ID);
+			sqlBuilder.SetUpdateWhere(SqlOfficialText.Table_Column.入库帐ID,  obj1.入库帐ID);
 			string sql = sqlBuilder.GetSql_Update();
 			return dbFunction.ExecuteSQL(sql);
 		}
@@ -84,7 +84,7 @@ namespace Parameters
             SqlBuilder sqlBuilder;
             string[] filedArr = fieldList.Split(',');
             sqlBuilder = new SqlBuilder();
-            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.ZONGHE__ZJK_SOLDALIX_IN);
+            sqlBuilder.SetTableName(SqlOfficialText.Table_Name.Soldalix_In);
             for (int i = 0; i < filedArr.Length; i++)
             {
                 if (!sqlBuilder.AddField(filedArr[i].Trim(), CommonX.ReturnPropertyResult(obj1, filedArr[i].Trim())))
@@ -92,7 +92,7 @@ namespace Parameters
                     return false;
                 }
             }            
-            sqlBuilder.SetUpdateWhere(SqlOfficialText.Table_Column.ENGLISH_RU_KU_ZHANGID, obj1.入库帐ID);
+            sqlBuilder.SetUpdateWhere(SqlOfficialText.Table_Column.入库帐ID, obj1.入库帐ID);
             string sql = sqlBuilder.GetSql_Update();
             return dbFunction.ExecuteSQL(sql);
         }
