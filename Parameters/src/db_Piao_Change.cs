@@ -11,12 +11,12 @@ namespace Parameters
 	{
 		// The statements the methods below build on; split and merge tickets are rows of 票
 		// (拆分或合并 0 = split, 1 = merge), the goods' names are in 商品信息.
-		private const string sql_ShouKuan_sall = "select * from " + Names_Table.Table_票拆分合并;
-		private const string sql_Piao_ChaiFen = sql_ShouKuan_sall + " where 拆分或合并=0 ";
-		private const string sql_Piao_HeBing = sql_ShouKuan_sall + " where 拆分或合并=1 ";
-		private const string sql_Piao_in = sql_ShouKuan_sall + " where 1=1 ";
+		private const string sql_Piao_all = "select * from " + Names_Table.Table_票拆分合并;
+		private const string sql_Piao_ChaiFen = sql_Piao_all + " where 拆分或合并=0 ";
+		private const string sql_Piao_HeBing = sql_Piao_all + " where 拆分或合并=1 ";
+		private const string sql_Piao_in = sql_Piao_all + " where 1=1 ";
 		private const string sql_Piao_top = "select 票.*,商品信息.商品名称,商品信息.商品编号 from 票 left join 商品信息 on 票.商品id=商品信息.商品id";
-		private const string sql_Piao_salf = " order by 票.日期 desc,票.时间 desc";
+		private const string sql_Piao_orderBy = " order by 票.日期 desc,票.时间 desc";
 		/// <summary>
 		/// 票的拆分数据集
 		/// </summary> 
@@ -41,7 +41,7 @@ namespace Parameters
 		string str_sql = sql_Piao_top;
 		str_sql = str_sql.Replace("select ", "select " + top + " ");
 		str_sql = str_sql + " where " + cond;
-		str_sql = str_sql + sql_Piao_salf + "\r\n";
+		str_sql = str_sql + sql_Piao_orderBy + "\r\n";
 		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
@@ -53,7 +53,7 @@ namespace Parameters
 		str_sql = str_sql + sql_Piao_top;
 		str_sql = str_sql.Replace("select ", "select " + top + " ");
 		str_sql = str_sql + " where " + cond;
-		str_sql = str_sql + sql_Piao_salf;
+		str_sql = str_sql + sql_Piao_orderBy;
 		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>
@@ -279,7 +279,7 @@ namespace Parameters
 	public DataSet SelectAll()
 	{
 		string str_sql = null;
-		str_sql = str_sql + sql_ShouKuan_sall;
+		str_sql = str_sql + sql_Piao_all;
 		str_sql = str_sql + " order by 日期,时间 desc";
 		return dbFunction.GetDataSet(str_sql);
 	}
@@ -289,7 +289,7 @@ namespace Parameters
 	public DataSet SelectByID(string str_转换票ID)
 	{
 		string str_sql = "";
-		str_sql = str_sql + sql_ShouKuan_sall;
+		str_sql = str_sql + sql_Piao_all;
 		str_sql = str_sql + " where 转换票ID=" + QuoteSql(str_转换票ID);
 		return dbFunction.GetDataSet(str_sql);
 	}
@@ -298,7 +298,7 @@ namespace Parameters
 		/// </summary>
 	public DataSet SelectByCond(string cond)
 	{
-		string str_sql = sql_ShouKuan_sall + " Where " + cond;
+		string str_sql = sql_Piao_all + " Where " + cond;
 		return dbFunction.GetDataSet(str_sql);
 	}
 		/// <summary>

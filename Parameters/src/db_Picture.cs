@@ -24,13 +24,13 @@ namespace Parameters
 
         public db_Picture()
         {
-            exeHardMemDb();
+            Load_连接方式();
         }
         
         /// <summary>
         /// Reads which provider the shared connection uses, as SaveDb does again before each write.
         /// </summary>
-        private void exeHardMemDb()
+        private void Load_连接方式()
         {
             enum_数据连接 = get_连接方式();
         }
