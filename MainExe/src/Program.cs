@@ -173,13 +173,13 @@ namespace MainExe
             if (freeMB > 0 && freeMB < 100)
             {
                 Face_Close();
-                string[] s_shujuku = new string[5];
-                s_shujuku[0] = LookupText(2454);
-                s_shujuku[1] = strPath;
-                s_shujuku[2] = LookupText(2460);
-                s_shujuku[3] = freeMB.ToString();
-                s_shujuku[4] = LookupText(2494);
-                MessageBox.Show(string.Concat(s_shujuku), LookupText(2534));
+                string[] s_空间提示 = new string[5];
+                s_空间提示[0] = LookupText(2454);
+                s_空间提示[1] = strPath;
+                s_空间提示[2] = LookupText(2460);
+                s_空间提示[3] = freeMB.ToString();
+                s_空间提示[4] = LookupText(2494);
+                MessageBox.Show(string.Concat(s_空间提示), LookupText(2534));
             }
 
             return true;
@@ -644,20 +644,20 @@ namespace MainExe
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static void open_数据库管理工具()
         {
-            Frame.Database.FrmD_InputPath frm_在线安装_数据库;
+            Frame.Database.FrmD_InputPath frm_输入密码;
             Frame.Database.SG_Manager frm;
             string strMsg;
 
             Frame.global_Set.sCurrentWindowName = LookupText(4194);
 
-            frm_在线安装_数据库 = new Frame.Database.FrmD_InputPath();
-            frm_在线安装_数据库._InputType = LookupText(4212);
+            frm_输入密码 = new Frame.Database.FrmD_InputPath();
+            frm_输入密码._InputType = LookupText(4212);
 
-            if (frm_在线安装_数据库.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            if (frm_输入密码.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                 return;
 
             // The typed text is trimmed before being compared with sDBToolPwd.
-            if (frm_在线安装_数据库._strName.Trim() != Frame.global_Set.sDBToolPwd)
+            if (frm_输入密码._strName.Trim() != Frame.global_Set.sDBToolPwd)
             {
                 MessageBox.Show(LookupText(4220));
                 return;
@@ -687,7 +687,7 @@ namespace MainExe
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static void do_处理连接失败()
         {
-            Frame.Database.FrmD_InputPath frm_在线安装_数据库;
+            Frame.Database.FrmD_InputPath frm_输入密码;
             Frame.Database.SG_Manager frmDb_manager;
 
             Face_Close();
@@ -701,12 +701,12 @@ namespace MainExe
             if (MessageBox.Show(LookupText(4260), LookupText(4278), System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
                 return;
 
-            frm_在线安装_数据库 = new Frame.Database.FrmD_InputPath();
-            frm_在线安装_数据库._InputType = LookupText(4212);
-            if (frm_在线安装_数据库.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            frm_输入密码 = new Frame.Database.FrmD_InputPath();
+            frm_输入密码._InputType = LookupText(4212);
+            if (frm_输入密码.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                 return;
 
-            if (frm_在线安装_数据库._strName.Trim() != Frame.global_Set.sDBToolPwd)
+            if (frm_输入密码._strName.Trim() != Frame.global_Set.sDBToolPwd)
             {
                 MessageBox.Show(LookupText(4220));
                 return;
