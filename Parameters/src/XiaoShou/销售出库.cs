@@ -700,7 +700,7 @@ namespace Parameters.XiaoShou
             o_YingSF_rec oYingSF_rec = null;
             o_YingSF_rec[] oYingSF_rec_objs;
             int int_work = 0;
-            osYingSF_rec = (os_YingSF_rec)biz_YingSF_rec.Query_应收付记录("单据编号=" + (string)str_票ID);
+            osYingSF_rec = biz_YingSF_rec.Query_应收付记录("单据编号=" + (string)str_票ID);
             if (osYingSF_rec != null)
             {
                 oYingSF_rec_objs = osYingSF_rec.objs;
@@ -1005,7 +1005,7 @@ namespace Parameters.XiaoShou
             // days from today, means the return is too late.
             if (deci_work <= 0)
             {
-                oGoods = (o_Goods)biz_Goods.Query_oByID((string)str_商品ID);
+                oGoods = biz_Goods.Query_oByID((string)str_商品ID);
                 string[] ArrStr_temp_work = new string[6];
                 ArrStr_temp_work[0] = str_work_Return;
                 ArrStr_temp_work[1] = "\r\n";
@@ -1020,7 +1020,7 @@ namespace Parameters.XiaoShou
             // 3 < 5 flags the line.
             if (deci_work < -deci_总数量)
             {
-                oGoods = (o_Goods)biz_Goods.Query_oByID((string)str_商品ID);
+                oGoods = biz_Goods.Query_oByID((string)str_商品ID);
                 return str_work_Return + "\r\n" + oGoods.品名 + " 退货数量超过了销售数量";
             }
 
