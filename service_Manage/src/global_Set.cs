@@ -47,7 +47,7 @@ namespace service_Manage
         public static string str_时间格式 = "yyyy-MM-dd HH:mm:ss";
         public global_Set()
         {
-            Get_UntieUw();
+            Load_LocalSetting();
         }
 
         public static bool SaveAll_LocalSetting()
@@ -165,7 +165,7 @@ namespace service_Manage
         /// <summary>
         /// Reads the settings file into the fields.
         /// </summary>
-        private void Get_UntieUw()
+        private void Load_LocalSetting()
         {
             LoadAll_LocalSetting();
         }

@@ -142,11 +142,11 @@ namespace RightManage
             if(dgv_Main.Columns[e.ColumnIndex].Name == "选中")
             {
 
-                int zhongJallabex_old = DataType.int_from_obj(dgv_Main.Rows[e.RowIndex].Cells["选中"].Value);
+                int 选中_old = DataType.int_from_obj(dgv_Main.Rows[e.RowIndex].Cells["选中"].Value);
                 // Flips 0 to 1 and 1 to 0. The tick column is read-only, so this and the two
                 // buttons are the only ways to change it.
-                int zhongJallabex_new = 1 - zhongJallabex_old;
-                dgv_Main.Rows[e.RowIndex].Cells["选中"].Value = zhongJallabex_new;
+                int 选中_new = 1 - 选中_old;
+                dgv_Main.Rows[e.RowIndex].Cells["选中"].Value = 选中_new;
             }
         }
 
