@@ -216,7 +216,7 @@ namespace MainSpace
 
         private void   cb_售价方案_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Change_售价方案相关((string)cb_售价方案.Text, (string)cb_折扣规则.Text);
+            Change_售价方案相关(cb_售价方案.Text, cb_折扣规则.Text);
         }
 
         /// <summary>

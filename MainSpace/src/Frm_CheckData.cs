@@ -67,7 +67,7 @@ namespace MainSpace
             //打彻底清空数据标签
             lb_供应商.Text = lb_顾客.Text = lb_库存.Text = lb_票据.Text = lb_序列号.Text = "";
             //声明当前执行类型
-            _str_执行 = (string)"检测票帐正确性";
+            _str_执行 = "检测票帐正确性";
         }
         /// <summary>
         /// The button text doubles as the scan state. Each branch matches one of the texts set here
@@ -77,31 +77,31 @@ namespace MainSpace
         private void btn_控制_Click(object sender, EventArgs e)
         {
             //如果 执行按钮 启动状态
-            if (btn_控制.Text == (string)"启动检测")
+            if (btn_控制.Text == "启动检测")
             {
                 // The only place the start time is set; resuming keeps it.
                 _statTime = DateTime.Now;
                 _bl_执行 = true;
-                btn_控制.Text = (string)"停止检测";
+                btn_控制.Text = "停止检测";
                 //开始执行哦任务
                 Begin_检测异常数据();
             }
                 //否则如果 停止状态
-            else if (btn_控制.Text == (string)"停止检测")
+            else if (btn_控制.Text == "停止检测")
             {
                 _bl_执行 = false;
-                btn_控制.Text = (string)"继续检测";
+                btn_控制.Text = "继续检测";
             }
                 //否则如果 继续状态
-            else if (btn_控制.Text == (string)"继续检测")
+            else if (btn_控制.Text == "继续检测")
             {
                 _bl_执行 = true;
-                btn_控制.Text = (string)"停止检测";
+                btn_控制.Text = "停止检测";
                 // Resumes at the stage and row saved in _str_执行 and _Int_当前数组下标.
                 Begin_检测异常数据();
             }
                 //否则如果 结束状态
-            else if (btn_控制.Text == (string)"结束检测")
+            else if (btn_控制.Text == "结束检测")
             {
                 MessageBox.Show("检测数据将在处理完当前表格后停止");
             }
@@ -113,7 +113,7 @@ namespace MainSpace
         {
             //停止执行或已经结束检测 则返回
             if (!_bl_执行) return;
-            if (_str_执行 == (string)"结束检测") return;
+            if (_str_执行 == "结束检测") return;
 
             // The scan is a state machine keyed on _str_执行. The blocks below are separate ifs, not
             // else-ifs, so one call falls through every stage that completes. It stops at the
@@ -125,7 +125,7 @@ namespace MainSpace
                 Check_票帐正确性();
                 if (_Int_当前数组下标 == 9)
                 {
-                    _str_执行 = (string)"检测供应商";
+                    _str_执行 = "检测供应商";
                     //复位
                     _Int_当前数组下标 = _当前项错误 = 0;
                     _Dt = null;
@@ -144,7 +144,7 @@ namespace MainSpace
                     // unfinished.
                     if (_Dt == null)
                         progressBar_供应商.Value = progressBar_供应商.Maximum;
-                    _str_执行 = (string)"检测顾客";
+                    _str_执行 = "检测顾客";
                     //复位
                     _Int_当前数组下标 = _当前项错误 = 0;
                     _Dt = null;
@@ -158,7 +158,7 @@ namespace MainSpace
                 {
                     if (_Dt == null)
                         progressBar_顾客.Value = progressBar_顾客.Maximum;
-                    _str_执行 = (string)"检测库存";
+                    _str_执行 = "检测库存";
                     //复位
                     _Int_当前数组下标 = _当前项错误 = 0;
                     _Dt = null;
@@ -172,7 +172,7 @@ namespace MainSpace
                 {
                     if (_Dt == null)
                         progressBar_库存.Value = progressBar_库存.Maximum;
-                    _str_执行 = (string)"检测序列号";
+                    _str_执行 = "检测序列号";
                     //复位
                     _Int_当前数组下标 = _当前项错误 = 0;
                     _Dt = null;
@@ -188,15 +188,15 @@ namespace MainSpace
                 // From here the button is disabled and the state is final, so later calls to
                 // Begin_检测异常数据 return at the check at its top.
                 timer1.Stop();
-                _str_执行 = (string)"结束检测";
-                btn_控制.Text = (string)"结束检测";
+                _str_执行 = "结束检测";
+                btn_控制.Text = "结束检测";
                 //关闭执行按钮
                 btn_控制.Enabled = false;
                 _endTime = DateTime.Now;
             }
 
             #region 发送相关错误
-            if (_str_执行 == (string)"结束检测")
+            if (_str_执行 == "结束检测")
             {
                 if (lb_库存.Text != ""
                     || lb_顾客.Text != ""
@@ -274,12 +274,12 @@ namespace MainSpace
                 if (!_bl_执行) break;
 
                 DataRow Dr = _Dt.Rows[_Int_当前数组下标];
-                str_供应商ID = Frame.DataType.string_from_obj(Dr[(string)"供应商ID"]);
-                dec_上期余额 = Frame.DataType.decimal_from_obj(Dr[(string)"上期余额"]);
-                dec_余额 = Frame.DataType.decimal_from_obj(Dr[(string)"余额"]);
-                dec_预付 = Frame.DataType.decimal_from_obj(Dr[(string)"预付"]);
-                dec_发生额 = Frame.DataType.decimal_from_obj(Dr[(string)"发生额"]);
-                dec_应付 = Frame.DataType.decimal_from_obj(Dr[(string)"应收"]);
+                str_供应商ID = Frame.DataType.string_from_obj(Dr["供应商ID"]);
+                dec_上期余额 = Frame.DataType.decimal_from_obj(Dr["上期余额"]);
+                dec_余额 = Frame.DataType.decimal_from_obj(Dr["余额"]);
+                dec_预付 = Frame.DataType.decimal_from_obj(Dr["预付"]);
+                dec_发生额 = Frame.DataType.decimal_from_obj(Dr["发生额"]);
+                dec_应付 = Frame.DataType.decimal_from_obj(Dr["应收"]);
                 // 已付 starts at zero for each supplier and is passed by ref through the three
                 // checks in this order. Whatever the first check leaves in it is what the second
                 // and third receive, so reordering the checks changes their input.
@@ -335,12 +335,12 @@ namespace MainSpace
 
                 #region 顾客
                 DataRow Dr = _Dt.Rows[_Int_当前数组下标];
-                str_单位编号 = Frame.DataType.string_from_obj(Dr[(string)"供应商ID"]);
-                dec_上期余额 = Frame.DataType.decimal_from_obj(Dr[(string)"上期应收"]);
-                dec_余额 = Frame.DataType.decimal_from_obj(Dr[(string)"余额"]);
-                dec_预存 = Frame.DataType.decimal_from_obj(Dr[(string)"预存"]);
-                dec_发生额 = Frame.DataType.decimal_from_obj(Dr[(string)"发生额"]);
-                dec_应收 = Frame.DataType.decimal_from_obj(Dr[(string)"应收"]);
+                str_单位编号 = Frame.DataType.string_from_obj(Dr["供应商ID"]);
+                dec_上期余额 = Frame.DataType.decimal_from_obj(Dr["上期应收"]);
+                dec_余额 = Frame.DataType.decimal_from_obj(Dr["余额"]);
+                dec_预存 = Frame.DataType.decimal_from_obj(Dr["预存"]);
+                dec_发生额 = Frame.DataType.decimal_from_obj(Dr["发生额"]);
+                dec_应收 = Frame.DataType.decimal_from_obj(Dr["应收"]);
                 // As in the supplier loop, 已收 is reset for each customer and carried by ref
                 // through the three checks in order.
                 dec_已收 = 0;
@@ -391,10 +391,10 @@ namespace MainSpace
                 if (!_bl_执行) break;
                 //获取数据
                 DataRow Dr = _Dt.Rows[_Int_当前数组下标];
-                str_商品ID = Frame.DataType.string_from_obj(Dr[(string)"商品编号"]);
+                str_商品ID = Frame.DataType.string_from_obj(Dr["商品编号"]);
 
                 //检测库存
-                if (!Common.CheckData.Check_库存与统计库存(str_商品ID, Frame.DataType.decimal_from_obj(Dr[(string)"库存数量"]), Frame.DataType.decimal_from_obj(Dr[(string)"数量"]), ref dec_当前库存, ref dec_统计库存))
+                if (!Common.CheckData.Check_库存与统计库存(str_商品ID, Frame.DataType.decimal_from_obj(Dr["库存数量"]), Frame.DataType.decimal_from_obj(Dr["数量"]), ref dec_当前库存, ref dec_统计库存))
                 {
                     _当前项错误 += 1;
                     Refresh_界面错误数量(_str_执行, _当前项错误);
@@ -427,8 +427,8 @@ namespace MainSpace
                 if (!_bl_执行) break;
                 //获取数据
                 DataRow Dr = _Dt.Rows[_Int_当前数组下标];
-                str_商品编号 = Frame.DataType.string_from_obj( Dr[(string)"商品编号"]);
-                decimal 当前库存 = Frame.DataType.decimal_from_obj(Dr[(string)"库存数量"]);
+                str_商品编号 = Frame.DataType.string_from_obj( Dr["商品编号"]);
+                decimal 当前库存 = Frame.DataType.decimal_from_obj(Dr["库存数量"]);
 
                 //检测序列号
                 if (!CheckData.Check_商品序列号数(str_商品编号,当前库存, ref dec_库存))
@@ -454,26 +454,26 @@ namespace MainSpace
             // Send_Error treat empty Text as nothing found. The Tag keeps the bare count that
             // Send_Error sends. The bill label gets no Tag, because its detail goes out through
             // _Arr_票帐错误 instead.
-            if (str_当前执行类型 == (string)"检测库存")
+            if (str_当前执行类型 == "检测库存")
             {
                 lb_库存.Text = int_错误数量.ToString() + "项";
                 lb_库存.Tag = int_错误数量;
             }
-            else if (str_当前执行类型 == (string)"检测供应商")
+            else if (str_当前执行类型 == "检测供应商")
             {
                 lb_供应商.Text = int_错误数量.ToString() + "项";
                 lb_供应商.Tag = int_错误数量;
             }
-            else if (str_当前执行类型 == (string)"检测顾客")
+            else if (str_当前执行类型 == "检测顾客")
             {
                 lb_顾客.Text = int_错误数量.ToString() + "项";
                 lb_顾客.Tag = int_错误数量;
             }
-            else if (str_当前执行类型 == (string)"检测票帐正确性")
+            else if (str_当前执行类型 == "检测票帐正确性")
             {
                 lb_票据.Text = int_错误数量.ToString() + "项";
             }
-            else if (str_当前执行类型 == (string)"检测序列号")
+            else if (str_当前执行类型 == "检测序列号")
             {
                 lb_序列号.Text = int_错误数量.ToString() + "项";
                 lb_序列号.Tag = int_错误数量;
@@ -657,7 +657,7 @@ namespace MainSpace
         private void Frm_CheckData_FormClosing(object sender, FormClosingEventArgs e)
         {
             //如果没有结束检测 则发送错误信息
-            if ((string)_str_执行 != (string)"结束检测")
+            if (_str_执行 != "结束检测")
             {
                 // An unfinished scan still reports what it found so far. A finished one already
                 // sent its summary at the end of Begin_检测异常数据.

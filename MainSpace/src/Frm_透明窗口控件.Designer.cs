@@ -72,7 +72,7 @@ namespace MainSpace {
             this.btn_下载1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_下载1.TabIndex = 1;
             this.btn_下载1.Text = "下　载";
-            this.btn_下载1.Tooltip = (string)global::btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(16694);
+            this.btn_下载1.Tooltip = global::btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(16694);
             this.btn_下载1.Click += new System.EventHandler(this.btn_下载1_Click);
             // 
             // label1
@@ -150,7 +150,7 @@ namespace MainSpace {
             this.btn_打开教程2.Size = new System.Drawing.Size(235, 31);
             this.btn_打开教程2.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_打开教程2.TabIndex = 9;
-            this.btn_打开教程2.Text = (string)global::btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(16948);
+            this.btn_打开教程2.Text = global::btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(16948);
             this.btn_打开教程2.Tooltip = "打开在线升级文档";
             this.btn_打开教程2.Click += new System.EventHandler(this.btn_打开教程2_Click);
             // 

@@ -42,11 +42,11 @@ namespace MainSpace {
             }
 
             // An empty address means no download starts and the buttons stay idle.
-            string url = (string)global::Frame.WebService_API.Get_DownLoadURL("");
+            string url = global::Frame.WebService_API.Get_DownLoadURL("");
             if (url == "") {
                 return;
             }
-            url = url + (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(16182);
+            url = url + kgbOBx7BanbFa22Hp9.ol99ukmDA(16182);
 
             if (this._webClient.IsBusy) {
                 return;
@@ -132,7 +132,7 @@ namespace MainSpace {
             try {
                 System.Diagnostics.Process.Start(url_软件教程);
             } catch {
-                System.Diagnostics.Process.Start("IExplore.exe", (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(16348));
+                System.Diagnostics.Process.Start("IExplore.exe", kgbOBx7BanbFa22Hp9.ol99ukmDA(16348));
             }   
         }
 
@@ -142,16 +142,16 @@ namespace MainSpace {
         private static bool do_跳转到baizhu营销联系方式() {
             string url;
 
-            if (Frame.global_Set.sSoftSource == (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(5482))
+            if (Frame.global_Set.sSoftSource == kgbOBx7BanbFa22Hp9.ol99ukmDA(5482))
             {
-                url = (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(16534);
+                url = kgbOBx7BanbFa22Hp9.ol99ukmDA(16534);
             }
-            else if (Frame.global_Set.sSoftSource == (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(5410)
-                || Frame.global_Set.sSoftSource == (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(5426)
-                || Frame.global_Set.sSoftSource == (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(5444)
-                || Frame.global_Set.sSoftSource == (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(5464))
+            else if (Frame.global_Set.sSoftSource == kgbOBx7BanbFa22Hp9.ol99ukmDA(5410)
+                || Frame.global_Set.sSoftSource == kgbOBx7BanbFa22Hp9.ol99ukmDA(5426)
+                || Frame.global_Set.sSoftSource == kgbOBx7BanbFa22Hp9.ol99ukmDA(5444)
+                || Frame.global_Set.sSoftSource == kgbOBx7BanbFa22Hp9.ol99ukmDA(5464))
             {
-                url = (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(16444);
+                url = kgbOBx7BanbFa22Hp9.ol99ukmDA(16444);
             }
             else
             {
@@ -171,10 +171,10 @@ namespace MainSpace {
         /// Runs hidden in _teacPath, so a relative rarFileName resolves there.
         /// </summary>
         private void rar_x(string rarFileName) {
-            ProcessStartInfo processInfo = new ProcessStartInfo((string)kgbOBx7BanbFa22Hp9.ol99ukmDA(16626));
+            ProcessStartInfo processInfo = new ProcessStartInfo(kgbOBx7BanbFa22Hp9.ol99ukmDA(16626));
             processInfo.WorkingDirectory = this._teacPath;
             processInfo.WindowStyle = ProcessWindowStyle.Hidden;
-            processInfo.Arguments = (string)kgbOBx7BanbFa22Hp9.ol99ukmDA(16644) + rarFileName;
+            processInfo.Arguments = kgbOBx7BanbFa22Hp9.ol99ukmDA(16644) + rarFileName;
             try
             {
                 System.Diagnostics.Process.Start(processInfo);

@@ -88,7 +88,7 @@ namespace MainSpace
 			iRightindex = Parameters.biz_Right.os_NowOperatorRights.GetIndex((int)SubButton.Tag);
 			oRight = (Parameters.o_Right)Parameters.biz_Right.os_NowOperatorRights.objs[iRightindex];
 
-			Frame.global_Set.sCurrentWindowName = (string)oRight.CaptionName;
+			Frame.global_Set.sCurrentWindowName = oRight.CaptionName;
 
 			if (oRight.sRightName == "工具栏设置") //Tools tool button
 			{
@@ -126,7 +126,7 @@ namespace MainSpace
 								if (this.MdiChildren[k].Text == tabStrip_Nav.Tabs[j].Text)
 								{
 									this.MdiChildren[k].Activate();
-									Frame.global_Set.sCurrentWindowName = (string)tabStrip_Nav.Tabs[j].Text;
+									Frame.global_Set.sCurrentWindowName = tabStrip_Nav.Tabs[j].Text;
 									break;
 								}
 							}
@@ -162,7 +162,7 @@ namespace MainSpace
 			Frame.ControlParameters p;
 			p = new Frame.ControlParameters();
 			p.Caption = getNextCaption(oRight.CaptionName.Trim());
-			p.FunctionName = (string)oRight.sFunctionName;
+			p.FunctionName = oRight.sFunctionName;
 
 			p.isMdiWindow = (oRight.iWindow == 1);
 
@@ -186,7 +186,7 @@ namespace MainSpace
 			Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
 			string sImagePath;
-			sImagePath = (string)oRight.sImagePath;
+			sImagePath = oRight.sImagePath;
 
 			// An empty path or "无" falls back to the default icon.
 			if (sImagePath == "" || sImagePath == "无")
@@ -239,7 +239,7 @@ namespace MainSpace
 
 			for (i = 0; i < tabStrip_Nav.Tabs.Count; i++)
 			{
-				xpid = (string)oRight.getFormLimitStr(tabStrip_Nav.Tabs[i].Tag.ToString());
+				xpid = oRight.getFormLimitStr(tabStrip_Nav.Tabs[i].Tag.ToString());
 
 				if (xpid == "Main_开发缺省--1-3")
 				{
@@ -269,7 +269,7 @@ namespace MainSpace
 
 			for (i = 0; i < tabStrip_Nav.Tabs.Count; i++)
 			{
-				xpid = (string)oRight.getFormLimitStr(tabStrip_Nav.Tabs[i].Tag.ToString());
+				xpid = oRight.getFormLimitStr(tabStrip_Nav.Tabs[i].Tag.ToString());
 
 				//特殊菜单有显示
 				if (xpid == "Main_特殊菜单")

@@ -121,7 +121,7 @@ namespace MainSpace
                 }
 
                 ToolStripMenuItem menuItem
-                    = new ToolStripMenuItem((string)pdr0.菜单标题, null,
+                    = new ToolStripMenuItem(pdr0.菜单标题, null,
                              new System.EventHandler(this.menuItem_Click));
                 menuItem.Tag = pdr0.权限ID;
                 menuParent.DropDownItems.Add(menuItem);

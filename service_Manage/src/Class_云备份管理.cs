@@ -129,7 +129,7 @@ namespace service_Manage
                 string str_压缩文件名 = "\\cloud_backup.zip";
                 // Each card uploads into its own folder under the common FTP path, and the path
                 // ends in '/'.
-                string str_ftp服务器路径 = (string)global_Set._ftpPath + user_卡号 + '/';
+                string str_ftp服务器路径 = global_Set._ftpPath + user_卡号 + '/';
                 // The name is the account set name, an underscore, a 14-digit yyyyMMddHHmmss
                 // timestamp and ".zip". The timestamp is taken for each point separately.
                 string str_ftp文件名 = db_数据库帐套名 + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip";
@@ -198,7 +198,7 @@ namespace service_Manage
                     CommonX.Write_显示信息_换行(ctrl_显示, "正在云备份数据库帐套：" + row.DBName + " ...");
                     string str_导出文件 = global_Set.DB_备份目录 + "\\cloud_backup.bak";
                     string str_压缩文件名 = "\\cloud_backup.zip";
-                    string str_ftp服务器路径 = (string)global_Set._ftpPath + row.CardName + '/';
+                    string str_ftp服务器路径 = global_Set._ftpPath + row.CardName + '/';
                     string str_ftp文件名 = row.DBName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip";
 
                     //循环上传

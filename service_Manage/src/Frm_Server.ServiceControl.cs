@@ -43,7 +43,7 @@ public partial class Frm_Server : Form
 
 		WriteInfoLine(txt_日志_动态IP, GetStr(11592));
 		// A failed lookup is logged but does not stop the run, so the later lookups still execute.
-		string str_sIP_方式2 = (string)CommonX.return_本机外网IP_获取方式2();
+		string str_sIP_方式2 = CommonX.return_本机外网IP_获取方式2();
 		if (CommonX.IsIP(str_sIP_方式2))
 		{
 			WriteInfo(txt_日志_动态IP, ConcatThree(GetStr(11564), str_sIP_方式2, GetStr(11582)));
@@ -56,7 +56,7 @@ public partial class Frm_Server : Form
 		}
 
 		WriteInfoLine(txt_日志_动态IP, GetStr(11682));
-		string str_sIP_方式3 = (string)CommonX.return_本机外网IP_获取方式3();
+		string str_sIP_方式3 = CommonX.return_本机外网IP_获取方式3();
 		if (CommonX.IsIP(str_sIP_方式3))
 		{
 			WriteInfo(txt_日志_动态IP, ConcatThree(GetStr(11564), str_sIP_方式3, GetStr(11582)));
@@ -69,7 +69,7 @@ public partial class Frm_Server : Form
 		}
 
 		WriteInfoLine(txt_日志_动态IP, GetStr(11730));
-		string str_sIP_方式4 = (string)CommonX.return_本机外网IP_获取方式4();
+		string str_sIP_方式4 = CommonX.return_本机外网IP_获取方式4();
 		if (CommonX.IsIP(str_sIP_方式4))
 		{
 			WriteInfo(txt_日志_动态IP, ConcatThree(GetStr(11564), str_sIP_方式4, GetStr(11582)));
@@ -132,11 +132,11 @@ public partial class Frm_Server : Form
 		// passes the chosen IP.
 		if (global_Set.sIP获取方式 != 1)
 		{
-			str_RetMsg = (string)Common.SetIP_新海账号(str_新海账号, str_新海密码, str_sIP_当前);
+			str_RetMsg = Common.SetIP_新海账号(str_新海账号, str_新海密码, str_sIP_当前);
 		}
 		else
 		{
-			str_RetMsg = (string)Common.SetIP_新海账号(str_新海账号, str_新海密码);
+			str_RetMsg = Common.SetIP_新海账号(str_新海账号, str_新海密码);
 		}
 		// An empty reply means the report succeeded.
 		if (str_RetMsg == "")
@@ -219,6 +219,6 @@ public partial class Frm_Server : Form
 
 	private static string GetStr(int id)
 	{
-		return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+		return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
 	}
 }

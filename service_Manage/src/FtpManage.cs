@@ -58,7 +58,7 @@ namespace service_Manage
             this.client_上传 = new FtpClient(this._ftpIP, this._ftpUser, this._ftpPassWord);
             // The local path and file name are joined with nothing between them, so localPath must
             // end with a separator, e.g. "C:\data\" + "a.txt" gives "C:\data\a.txt".
-            this._return_Err = (string)client_上传.fileUpload((string)(_localPath + _localFileName), (string)(this._ftpPath), (string)(this._ftpFileName));
+            this._return_Err = client_上传.fileUpload((string)(_localPath + _localFileName), (string)(this._ftpPath), (string)(this._ftpFileName));
             return this._return_Err;
         }
 
@@ -115,7 +115,7 @@ namespace service_Manage
             client_上传.Set_BackgroundWorker((BackgroundWorker)sender);//调用重新设置以后的BackgroundWorker
             // The result goes to _return_Err, not e.Result, so RunWorkerCompleted handlers must
             // read it from this object.
-            this._return_Err = (string)client_上传.fileUpload((string)(args[0] + args[1]), (string)(args[2]), (string)(args[3]));
+            this._return_Err = client_上传.fileUpload((string)(args[0] + args[1]), (string)(args[2]), (string)(args[3]));
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace service_Manage
             this._ftpFileName = ftpFileName;
             this.client_下载 = new FtpClient(this._ftpIP, this._ftpUser, this._ftpPassWord);
             // Unlike upload, the path and name go to the client separately.
-            this._return_Err = (string)client_下载.fileDownload(_localPath, _localFileName, this._ftpPath, this._ftpFileName);
+            this._return_Err = client_下载.fileDownload(_localPath, _localFileName, this._ftpPath, this._ftpFileName);
             return this._return_Err;
         }
 
@@ -186,7 +186,7 @@ namespace service_Manage
             client_下载 = new FtpClient(this._ftpIP, this._ftpUser, this._ftpPassWord);
             //进度：新加入的处理
             client_下载.Set_BackgroundWorker((BackgroundWorker)sender);//调用重新设置以后的BackgroundWorker
-            this._return_Err = (string)client_下载.fileDownload(args[0], args[1], args[2], args[3]);
+            this._return_Err = client_下载.fileDownload(args[0], args[1], args[2], args[3]);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace service_Manage
             FtpClient ftpclient = null;
             ftpclient = new FtpClient(this._ftpIP, this._ftpUser, this._ftpPassWord);
             // A non-empty result is error text from the client.
-            retS = (string)ftpclient.fileDelete(ftpPath, ftpName);    
+            retS = ftpclient.fileDelete(ftpPath, ftpName);    
             if (retS!="")
                 return (retS);
             else
@@ -264,7 +264,7 @@ namespace service_Manage
                     }
                 }
                 //如果发现不存在，则需要创建目录
-                return (string)ftpclient.MakeDir(ftpPath + str_卡号);
+                return ftpclient.MakeDir(ftpPath + str_卡号);
             }
         }
     }

@@ -27,7 +27,7 @@ namespace Parameters
             sqb.AddField("权限ID", obj1.权限ID);
             sqb.AddField("权限值", obj1.权限值);
 
-            string strSQL = (string)sqb.GetSql_Insert();
+            string strSQL = sqb.GetSql_Insert();
 
             return dbFunction.ExecuteSQL(strSQL);
         }
@@ -42,7 +42,7 @@ namespace Parameters
             sqb.AddField("权限ID", obj1.权限ID);
             sqb.AddField("权限值", obj1.权限值);
             sqb.SetUpdateWhere("权限ID", obj1.权限ID);
-            strSQL = (string)sqb.GetSql_Update() + " and 操作员ID = " + obj1.操作员ID.ToString();
+            strSQL = sqb.GetSql_Update() + " and 操作员ID = " + obj1.操作员ID.ToString();
             return dbFunction.ExecuteSQL(strSQL);
         }
 

@@ -730,7 +730,7 @@ namespace RightManage
                 if (this.dg_Operator2.IsSelected(i))
                 {
                     objTmp.操作员ID = this.os_Operator2.objs[i].操作员ID;
-                    string str = (string)this.os_Operator2.objs[i].姓名;
+                    string str = this.os_Operator2.objs[i].姓名;
                     // Each selected operator is added on its own. A failure shows a message and
                     // the loop goes on with the next one.
                     if (!biz_OperatorRole.Add(objTmp))
