@@ -295,7 +295,7 @@ namespace MainSpace
                 return;
 
             frm = new Common.FrmQ_负进价及余库存金额();
-            frm._dt = (DataTable)ds.Tables[0];
+            frm._dt = ds.Tables[0];
 
             // Cancelling the balance dialog puts the costing method back to 负进价, so the switch to
             // 移动加权平均 only sticks once the user confirms it.

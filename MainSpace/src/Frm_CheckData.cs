@@ -500,7 +500,7 @@ namespace MainSpace
             #region 检测Web服务连接
             // When the service does not answer as expected, the summary is dropped without an
             // error shown.
-            if (!CheckActiveWebService((object)Client.Url)) return;
+            if (!CheckActiveWebService(Client.Url)) return;
             #endregion
             try
             {
@@ -606,7 +606,7 @@ namespace MainSpace
                 // endpoint as a web service.
                 string strUrl = url + "?wsdl";
 
-                httpWebRequest = (HttpWebRequest)WebRequest.Create((String)strUrl);
+                httpWebRequest = (HttpWebRequest)WebRequest.Create(strUrl);
 
                 httpWebRequest.UseDefaultCredentials = true;   
                 // HEAD fetches only the status and headers, which is all the checks below read.

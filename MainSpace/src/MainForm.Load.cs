@@ -99,25 +99,25 @@ namespace MainSpace
 
             if (Frame.global_Set.is_仓库软件)
             {//仓库
-                panel_TabBg.Style.BackgroundImage = (Image)Common.CommonBiz.GetImageResource("仓库背景");
+                panel_TabBg.Style.BackgroundImage = Common.CommonBiz.GetImageResource("仓库背景");
             }
 
             #region 功能  权限管理
             //界面切换图标 
-            btn_库存.Image = (Image)Common.CommonBiz.GetImageResource("界面切换库存");
-            Image imgStock = (Image)Common.CommonBiz.GetImageResource("界面切换库存选中");
+            btn_库存.Image = Common.CommonBiz.GetImageResource("界面切换库存");
+            Image imgStock = Common.CommonBiz.GetImageResource("界面切换库存选中");
             btn_库存.HoverImage = imgStock;
             btn_库存.PressedImage = imgStock;
-            btn_资金.Image = (Image)Common.CommonBiz.GetImageResource("界面切换资金");
-            Image imgCash = (Image)Common.CommonBiz.GetImageResource("界面切换资金选中");
+            btn_资金.Image = Common.CommonBiz.GetImageResource("界面切换资金");
+            Image imgCash = Common.CommonBiz.GetImageResource("界面切换资金选中");
             btn_资金.HoverImage = imgCash;
             btn_资金.PressedImage = imgCash;
-            btn_应收.Image = (Image)Common.CommonBiz.GetImageResource("界面切换销售");
-            Image imgSale = (Image)Common.CommonBiz.GetImageResource("界面切换销售选中");
+            btn_应收.Image = Common.CommonBiz.GetImageResource("界面切换销售");
+            Image imgSale = Common.CommonBiz.GetImageResource("界面切换销售选中");
             btn_应收.HoverImage = imgSale;
             btn_应收.PressedImage = imgSale;
-            btn_应付.Image = (Image)Common.CommonBiz.GetImageResource("界面切换采购");
-            Image imgPurchase = (Image)Common.CommonBiz.GetImageResource("界面切换采购选中");
+            btn_应付.Image = Common.CommonBiz.GetImageResource("界面切换采购");
+            Image imgPurchase = Common.CommonBiz.GetImageResource("界面切换采购选中");
             btn_应付.HoverImage = imgPurchase;
             btn_应付.PressedImage = imgPurchase;
 

@@ -86,7 +86,7 @@ namespace MainSpace
 			Parameters.o_Right oRight;
 
 			iRightindex = Parameters.biz_Right.os_NowOperatorRights.GetIndex((int)SubButton.Tag);
-			oRight = (Parameters.o_Right)Parameters.biz_Right.os_NowOperatorRights.objs[iRightindex];
+			oRight = Parameters.biz_Right.os_NowOperatorRights.objs[iRightindex];
 
 			Frame.global_Set.sCurrentWindowName = oRight.CaptionName;
 
@@ -194,7 +194,7 @@ namespace MainSpace
 				sImagePath = "Images\\default.png";
 			}
 
-			Image image = (Image)Image.FromFile(sImagePath);
+			Image image = Image.FromFile(sImagePath);
 
 			if (image != null)
 			{
@@ -204,7 +204,7 @@ namespace MainSpace
 			tabItem.MouseDown += new MouseEventHandler(tabItem_MouseDown);
 			// NowMdiHaveID reads this back with int.Parse, so the tab's Tag must stay the right
 			// ID.
-			tabItem.Tag = (object)oRight.iRightID;
+			tabItem.Tag = oRight.iRightID;
 
 			tabStrip_Nav.Tabs.Add(tabItem);
 			tabStrip_Nav.SelectedTab = tabItem;

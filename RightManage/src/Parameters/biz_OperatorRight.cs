@@ -101,7 +101,7 @@ namespace Parameters
         {
 
             db_OperatorRight objDB = new db_OperatorRight();
-            DataSet ds = (DataSet)objDB.SelectAll();
+            DataSet ds = objDB.SelectAll();
 
             os_OperatorRight objOS = new os_OperatorRight();
 

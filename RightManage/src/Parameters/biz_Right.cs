@@ -96,7 +96,7 @@ namespace Parameters
         public static os_Right QueryAll()
         {
             db_Right obj1 = new db_Right();
-            System.Data.DataSet ds1 = (System.Data.DataSet)obj1.SelectAll();
+            System.Data.DataSet ds1 = obj1.SelectAll();
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -112,7 +112,7 @@ namespace Parameters
         public static os_Right QueryByCondition(string strCond)
         {
             db_Right obj1 = new db_Right();
-            System.Data.DataSet ds1 = (System.Data.DataSet)obj1.SelectByCondition(strCond);
+            System.Data.DataSet ds1 = obj1.SelectByCondition(strCond);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -131,7 +131,7 @@ namespace Parameters
         public static os_Right QueryByCond(string strType, string strRoleID)
         {
             db_Right obj1 = new db_Right();
-            System.Data.DataSet ds1 = (System.Data.DataSet)obj1.SelectByCond(strType, strRoleID);
+            System.Data.DataSet ds1 = obj1.SelectByCond(strType, strRoleID);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -150,7 +150,7 @@ namespace Parameters
         public static os_Right QueryByOperator(string strType, string strOperatorID)
         {
             db_Right obj1 = new db_Right();
-            System.Data.DataSet ds1 = (System.Data.DataSet)obj1.SelectByOperator(strType, strOperatorID);
+            System.Data.DataSet ds1 = obj1.SelectByOperator(strType, strOperatorID);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -169,7 +169,7 @@ namespace Parameters
         public static os_Right QueryAllMenu(string strOperatorID)
         {
             db_Right obj1 = new db_Right();
-            System.Data.DataSet ds1 = (System.Data.DataSet)obj1.SelectAllMenu(strOperatorID);
+            System.Data.DataSet ds1 = obj1.SelectAllMenu(strOperatorID);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -192,7 +192,7 @@ namespace Parameters
             System.Data.DataSet ds1 = null;
 
             obj1 = new db_Right();
-            ds1 = (System.Data.DataSet)obj1.SelectAllByOperator(strOperatorID);
+            ds1 = obj1.SelectAllByOperator(strOperatorID);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -216,7 +216,7 @@ namespace Parameters
             System.Data.DataSet ds1 = null;
 
             obj1 = new db_Right();
-            ds1 = (System.Data.DataSet)obj1.SelectAllByOperator_强制读取(strOperatorID);
+            ds1 = obj1.SelectAllByOperator_强制读取(strOperatorID);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -238,7 +238,7 @@ namespace Parameters
             System.Data.DataSet ds1 = null;
 
             obj1 = new db_Right();
-            ds1 = (System.Data.DataSet)obj1.SelectRoleRight(strOperatorID);
+            ds1 = obj1.SelectRoleRight(strOperatorID);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -254,7 +254,7 @@ namespace Parameters
         public static os_Right QueryMenuByLevel(string strOperatorID, int iLevel, string programName)
         {
             db_Right obj1 = new db_Right();
-            System.Data.DataSet ds1 = (System.Data.DataSet)obj1.SelectMenuByLevel(strOperatorID, iLevel, programName);
+            System.Data.DataSet ds1 = obj1.SelectMenuByLevel(strOperatorID, iLevel, programName);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -270,7 +270,7 @@ namespace Parameters
         public static os_Right QueryMenuByParent(string strOperatorID, int iParentID)
         {
             db_Right obj1 = new db_Right();
-            System.Data.DataSet ds1 = (System.Data.DataSet)obj1.SelectMenuByParent(strOperatorID, iParentID);
+            System.Data.DataSet ds1 = obj1.SelectMenuByParent(strOperatorID, iParentID);
             os_Right obj2 = new os_Right();
             bool b1 = obj2.Mapping(ds1);
             if (b1)
@@ -303,7 +303,7 @@ namespace Parameters
             bool b1 = false;
 
             obj1 = new db_Right();
-            ds1 = (System.Data.DataSet)obj1.Select_oByID(str_权限ID);
+            ds1 = obj1.Select_oByID(str_权限ID);
             obj2 = new os_Right();
             b1 = obj2.Mapping(ds1);
             if (b1)

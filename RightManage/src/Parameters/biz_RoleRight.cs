@@ -99,7 +99,7 @@ namespace Parameters
             
             obj1 = new db_RoleRight();
 
-            oDataSet = (DataSet)obj1.SelectAll();
+            oDataSet = obj1.SelectAll();
 
             obj2 = new os_RoleRight();
 

@@ -94,7 +94,7 @@ namespace Parameters
             query = query + tableName;
             query = query + " order by 操作员ID" ;
             
-            return (DataSet)dbFunction.GetDataSet(query);
+            return dbFunction.GetDataSet(query);
         }
         //判断当前操作员是否拥有业务范围内的权限
         public bool OperatorHaveBizRight(string sRightText)
@@ -163,7 +163,7 @@ namespace Parameters
             sql = sql + tableName + " where " + cond;
             sql = sql + " order by 操作员ID";
 
-            return (DataSet)dbFunction.GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
     }

@@ -781,7 +781,7 @@ where 序号=" + str_ID_Value;
             string strTable;
             strTable = "select 菜单ID from OperatorRight as t where t.操作员ID=* union select 菜单ID from RoleRight as t where t.操作员ID in (select 角色ID from t_OperatorRole where 操作员ID=*)";
             strTable = strTable.Replace("*", strOperatorID);
-            return (DataSet)dbFunction.GetDataSet(strTable);
+            return dbFunction.GetDataSet(strTable);
         }
         /// <summary>
         /// 取得操作员所属角色可访问的菜单ID
@@ -793,7 +793,7 @@ where 序号=" + str_ID_Value;
             string strTable;
             strTable = "select 菜单ID from RoleRight as t where t.操作员ID in (select 角色ID from t_OperatorRole where 操作员ID=*)";
             strTable = strTable.Replace("*", strOperatorID);
-            return (DataSet)dbFunction.GetDataSet(strTable);
+            return dbFunction.GetDataSet(strTable);
         }
         /// <summary>
         /// 取得只授予操作员本人的菜单ID
@@ -806,7 +806,7 @@ where 序号=" + str_ID_Value;
             // A non-numeric ID gives null, which CreateFullMenu passes on as null.
             if (!long.TryParse(strOperatorID, out iOperatorID)) return null;
             string strTable = "select 菜单ID from OperatorRight where 操作员ID=" + iOperatorID.ToString();
-            return (DataSet)dbFunction.GetDataSet(strTable);
+            return dbFunction.GetDataSet(strTable);
         }
         /// <summary>
         /// 取得角色可访问的菜单ID
@@ -818,7 +818,7 @@ where 序号=" + str_ID_Value;
             long iRoleID;
             if (!long.TryParse(strRoleID, out iRoleID)) return null;
             string strTable = "select 菜单ID from RoleRight where 操作员ID=" + iRoleID.ToString();
-            return (DataSet)dbFunction.GetDataSet(strTable);
+            return dbFunction.GetDataSet(strTable);
         }
         public string Compare()
         {
@@ -837,7 +837,7 @@ where 序号=" + str_ID_Value;
                 if (权限ID_Right == null || 权限ID_Right.Count < 1)
                     return "菜单权限表检索失败，不存在xml文件或者结构错误";
 
-                DataSet dsDb = (DataSet)dbFunction.GetDataSet("select 权限ID  from 权限表");
+                DataSet dsDb = dbFunction.GetDataSet("select 权限ID  from 权限表");
                 if (dsDb == null || dsDb.Tables[0].Rows.Count < 1)
                 {
                     if (this.Add(权限ID_Right))

@@ -31,7 +31,7 @@ namespace Parameters
             {
                 return false;
             }
-            DataTable table = (DataTable) ds.Tables[0];
+            DataTable table = ds.Tables[0];
             this.objs = new o_Operator[table.Rows.Count];
             for (int i = 0; i < table.Rows.Count; i++)
             {

@@ -56,7 +56,7 @@ namespace Parameters
             foreach (DataRow dr in dt.Rows)
             {
                 objs[i] = new o_Role();
-                objs[i].Mapping((DataRow)dr);
+                objs[i].Mapping(dr);
                 i++;
             }
             return true;

@@ -62,7 +62,7 @@ namespace RightManage
             }
 
 
-            Parameters.os_Right data = (Parameters.os_Right)Parameters.biz_Right.QueryByCondition(strSQL);
+            Parameters.os_Right data = Parameters.biz_Right.QueryByCondition(strSQL);
 
             if (data == null || data.isValid == false)
             {
@@ -128,7 +128,7 @@ namespace RightManage
 
             // The ticked IDs are queried again, and the dialog stays open if none of them is
             // found.
-            Parameters.os_Right data = (Parameters.os_Right)Parameters.biz_Right.QueryByCondition("ID in(" + _strRightIDs + ")");
+            Parameters.os_Right data = Parameters.biz_Right.QueryByCondition("ID in(" + _strRightIDs + ")");
 
             if (data == null || data.objs == null || data.objs.Length < 1)
             {

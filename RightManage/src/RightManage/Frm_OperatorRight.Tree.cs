@@ -38,7 +38,7 @@ namespace RightManage
             }
 
             // Matching removes entries from Array_RightID, so the list is not reused afterwards.
-            FindNodeExt_New((TreeNode)tree_Menu.Nodes[0], ref Array_RightID, "状态");
+            FindNodeExt_New(tree_Menu.Nodes[0], ref Array_RightID, "状态");
             AddTreeRoleRight(iOperatorID);
         }
 
@@ -124,7 +124,7 @@ namespace RightManage
 
             if (ds.Tables[0] == null) return;
 
-            DataView dv = (DataView)ds.Tables[0].DefaultView;
+            DataView dv = ds.Tables[0].DefaultView;
 
             // FindRows below looks up by the sort key, so this sort is required.
             dv.Sort = "父ID";
@@ -287,7 +287,7 @@ namespace RightManage
                 for (int i = 0; i < osOperatorRight1.objs.Length; i++)
                 {
                     int iRightID = osOperatorRight1.objs[i].权限ID;
-                    FindNodeExt((TreeNode)tree_Menu.Nodes[0], iRightID, "按钮");
+                    FindNodeExt(tree_Menu.Nodes[0], iRightID, "按钮");
                 }
             }
         }

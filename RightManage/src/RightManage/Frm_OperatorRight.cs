@@ -213,7 +213,7 @@ namespace RightManage
             os_Right r_obj = biz_Right.QueryByOperator("os_Right", iOperatorID.ToString());
             // The whole tree is unticked before the operator's rights are applied, for the same
             // reason.
-            SetTreeAll((TreeNode)this.tree_Menu.Nodes[0], false, SystemColors.WindowText);
+            SetTreeAll(this.tree_Menu.Nodes[0], false, SystemColors.WindowText);
             if (r_obj != null && r_obj.isValid)
             {
                 ArrayList mAlist = new ArrayList();
@@ -222,7 +222,7 @@ namespace RightManage
                     int int_Tag = r_obj.objs[i].权限ID;
                     mAlist.Add(int_Tag);
                 }
-                FindNodeExt_New((TreeNode)this.tree_Menu.Nodes[0], ref mAlist, "0009C06");
+                FindNodeExt_New(this.tree_Menu.Nodes[0], ref mAlist, "0009C06");
             }
             AddTreeRoleRight(iOperatorID);
             Selected_控件按钮(iOperatorID);

@@ -81,7 +81,7 @@ namespace RightManage
         {
             int examples_number = 0;
 
-            os1 = (Parameters.os_Right)Parameters.biz_Right.QueryAll();
+            os1 = Parameters.biz_Right.QueryAll();
 
             // On a failed query the count is 0 and the grid is emptied.
             if ((os1 == null) || (!os1.isValid))
@@ -135,7 +135,7 @@ namespace RightManage
         {
             // The grid holds only "业务权限" records, while os1 holds all of them. So a grid row
             // number is not an os1 index, and handlers map through the hidden 权限ID column.
-            Parameters.os_Right os = (Parameters.os_Right)Parameters.biz_Right.QueryByCond("业务权限", "");
+            Parameters.os_Right os = Parameters.biz_Right.QueryByCond("业务权限", "");
 
             dgv_业务.AutoGenerateColumns = false;
 
@@ -182,12 +182,12 @@ namespace RightManage
             /* 先清除目录树上原有的结点,
              * 然后取得一级结点加入到目录树上, 再按父结点循环查寻子结点 */
 
-            DeleteAllTree((TreeNode)tree_菜单.Nodes[0]);
+            DeleteAllTree(tree_菜单.Nodes[0]);
 
             Parameters.db_Right db = new Parameters.db_Right();
             DataSet ds;
             //得到一级结点
-            ds = (DataSet)db.SelectByType("菜单权限");
+            ds = db.SelectByType("菜单权限");
 
             if (ds == null)
             {
@@ -263,7 +263,7 @@ namespace RightManage
             DataSet ds;
 
 
-            ds = (DataSet)db.SelectByType("分类权限");
+            ds = db.SelectByType("分类权限");
 
             if (ds == null)
             {
@@ -352,16 +352,16 @@ namespace RightManage
 
             if (targetNode == null) { return; }
 
-            Parameters.o_Right o = (Parameters.o_Right)Parameters.biz_Right.Query_oByID((string)selectedNode.Tag);
+            Parameters.o_Right o = Parameters.biz_Right.Query_oByID((string)selectedNode.Tag);
 
-            Parameters.o_Right targetNode_o = (Parameters.o_Right)Parameters.biz_Right.Query_oByID((string)targetNode.Tag);
+            Parameters.o_Right targetNode_o = Parameters.biz_Right.Query_oByID((string)targetNode.Tag);
 
             // 目标为下级结点时取其上级结点
             if ((targetNode_o != null) && (targetNode_o.上级菜单ID != 0))
             {
                 int parentId = targetNode_o.上级菜单ID;
 
-                targetNode_o = (Parameters.o_Right)Parameters.biz_Right.Query_oByID(parentId.ToString());
+                targetNode_o = Parameters.biz_Right.Query_oByID(parentId.ToString());
             }
 
             if (o == null) { return; }

@@ -197,9 +197,9 @@ namespace RightManage
 			if(os1.isValid == false)
 			   return;
 
-			txt_角色ID.Text = ((Parameters.o_Role)os1.objs[iPoint]).角色ID.ToString();
-			txt_名称.Text = ((Parameters.o_Role)os1.objs[iPoint]).名称;
-			txt_备注.Text = ((Parameters.o_Role)os1.objs[iPoint]).备注;
+			txt_角色ID.Text = (os1.objs[iPoint]).角色ID.ToString();
+			txt_名称.Text = (os1.objs[iPoint]).名称;
+			txt_备注.Text = (os1.objs[iPoint]).备注;
 		}
 
 		protected override bool SaveAll(string strOperate)
@@ -230,7 +230,7 @@ namespace RightManage
 		protected override bool Delete()
 		{
 			// Deletes the role at the current row position, passing its ID as a string.
-			return Parameters.biz_Role.Delete(((Parameters.o_Role)os1.objs[iNowPoint_base]).角色ID.ToString());
+			return Parameters.biz_Role.Delete(os1.objs[iNowPoint_base].角色ID.ToString());
 		}
 
 		protected override object GetItem(int iPoint)

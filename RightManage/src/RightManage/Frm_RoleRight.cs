@@ -532,7 +532,7 @@ namespace RightManage
                     for (int i = 0; i < viewArray2.Length; i++)
                     {
                         System.Data.DataRowView view2 = viewArray2[i];
-                        node = (TreeNode)this.tree_Menu.Nodes[0].Nodes.Add(view2.Row["权限"].ToString());
+                        node = this.tree_Menu.Nodes[0].Nodes.Add(view2.Row["权限"].ToString());
                         node.Tag = view2.Row["权限ID"].ToString();
                         node.Checked = false;
                         this.CreateTreeNode(view, node);
@@ -551,7 +551,7 @@ namespace RightManage
             for (int j = 0; j < viewArray2.Length; j++)
             {
                 System.Data.DataRowView view2 = viewArray2[j];
-                node = (TreeNode)tnParent.Nodes.Add(view2.Row["权限"].ToString());
+                node = tnParent.Nodes.Add(view2.Row["权限"].ToString());
                 node.Tag = view2.Row["权限ID"].ToString();
                 node.Checked = false;
                 this.CreateTreeNode(dv, node);
@@ -694,13 +694,13 @@ namespace RightManage
             this.os_BizRight = (os_Right)biz_Right.QueryByCond("SELECT * FROM 权限 ", iRoleID.ToString());
             // Clear every box first, so ticks left over from the previously shown role do not stay
             // on.
-            this.SetTreeAll((TreeNode)this.tree_Menu.Nodes[0], false);
+            this.SetTreeAll(this.tree_Menu.Nodes[0], false);
             if ((this.os_MenuRight != null) && this.os_MenuRight.isValid)
             {
                 for (int i = 0; i < this.os_MenuRight.objs.Length; i++)
                 {
                     int iRightID = this.os_MenuRight.objs[i].权限ID;
-                    this.FindNodeExt((TreeNode)this.tree_Menu.Nodes[0], iRightID);
+                    this.FindNodeExt(this.tree_Menu.Nodes[0], iRightID);
                 }
             }
             if ((this.os_BizRight == null) || !this.os_BizRight.isValid)
@@ -830,7 +830,7 @@ namespace RightManage
         private void btn_SaveMenu_Click(object sender, EventArgs e)
         {
             o_RoleRight objTmp;
-            if (((TreeNode)this.tree_Menu.Nodes[0]) == null)
+            if (this.tree_Menu.Nodes[0] == null)
             {
                 return;
             }
@@ -845,7 +845,7 @@ namespace RightManage
                 int iDelCount = 0;
                 // Counts are passed by ref through the recursion and reported once the whole tree
                 // has been walked. With no role loaded, Save does nothing and shows no message.
-                this.SaveTreeAll((TreeNode)this.tree_Menu.Nodes[0], objTmp, ref iAddCount, ref iDelCount);
+                this.SaveTreeAll(this.tree_Menu.Nodes[0], objTmp, ref iAddCount, ref iDelCount);
                 MessageBox.Show(string.Concat(new object[] { "操作完毕！新增", iAddCount, "条权限记录；删除", iDelCount, "条权限记录。" }));
             }
         }
