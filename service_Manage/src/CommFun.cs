@@ -683,7 +683,7 @@ namespace service_Manage
                 }
                 else
                 {
-                    Result.Append((char)source[i]);
+                    Result.Append(source[i]);
                 }
             }
             return Result.ToString();

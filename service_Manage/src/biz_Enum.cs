@@ -62,7 +62,7 @@ namespace service_Manage
             if (str == "InterComboBox")
             {
                 ComboBox cbox = (ComboBox)obj;
-                os_Enum os = (os_Enum)QueryAll(myType);
+                os_Enum os = QueryAll(myType);
                 if (os == null)
                 {
                     cbox.DataSource = null;

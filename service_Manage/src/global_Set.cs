@@ -101,7 +101,7 @@ namespace service_Manage
                 // No external DTD or entity is fetched while the file loads.
                 doc.XmlResolver = null;
                 doc.Load(FileName);
-                XmlElement node = (XmlElement)doc.DocumentElement;
+                XmlElement node = doc.DocumentElement;
                 FieldInfo[] fieldInfoArray;
                 Type t;  XmlNodeList lst;
                 lst = null;

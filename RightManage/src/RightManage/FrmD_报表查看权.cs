@@ -28,7 +28,7 @@ namespace RightManage
         {
             // Only the designer columns are shown, each bound by its DataPropertyName.
             dgv_Main.AutoGenerateColumns = false;//报表查看权
-            os_CustomReport os = (os_CustomReport)biz_CustomReport.Query_osByCond("");
+            os_CustomReport os = biz_CustomReport.Query_osByCond("");
             if (os != null)
             {
                 dgv_Main.DataSource = os.objs;
@@ -38,7 +38,7 @@ namespace RightManage
             {
                 sql = "ReportID in (" + filter_IDs(_reportIDs) + ")";
             }
-            os_CustomReport osTmp = (os_CustomReport)biz_CustomReport.Query_osByCond(sql);
+            os_CustomReport osTmp = biz_CustomReport.Query_osByCond(sql);
             if (osTmp == null)
             {
                 return;
@@ -178,7 +178,7 @@ namespace RightManage
             }
 
             string ss = "ReportID in (" + filter_IDs(reportIDs) + ")";
-            os_CustomReport os = (os_CustomReport)biz_CustomReport.Query_osByCond(ss);
+            os_CustomReport os = biz_CustomReport.Query_osByCond(ss);
             if (os == null)
             {
                 return "";

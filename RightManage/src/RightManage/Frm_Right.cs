@@ -232,7 +232,7 @@ namespace RightManage
         private void CreateTreeNode(DataView dv, TreeNode tnParent)
         {
             //得到根据父id得到下级数据的表
-            DataRowView[] rowView = (DataRowView[])dv.FindRows(tnParent.Tag);
+            DataRowView[] rowView = dv.FindRows(tnParent.Tag);
 
             //如果没有下一级树形的数据则直接返回
             if (rowView.Length == 0)

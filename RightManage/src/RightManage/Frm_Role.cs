@@ -97,7 +97,7 @@ namespace RightManage
 			// 
 			// lb_Caption
 			// 
-			((Frame.FrmBaseFrame)this).lb_Caption.Text = "角色";
+			this.lb_Caption.Text = "角色";
 			// 
 			// panel_Main
 			// 

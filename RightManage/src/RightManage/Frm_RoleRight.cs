@@ -504,7 +504,7 @@ namespace RightManage
 
         private void ReadAll_BizRights()
         {
-            os_Right rights = (os_Right)biz_Right.QueryByCond("SELECT * FROM 权限 ", "");
+            os_Right rights = biz_Right.QueryByCond("SELECT * FROM 权限 ", "");
             if ((rights == null) || !rights.isValid)
             {
                 return;
@@ -524,7 +524,7 @@ namespace RightManage
             {
                 System.Data.DataView view = set.Tables[0].DefaultView;
                 view.Sort = "权限ID asc";
-                System.Data.DataRowView[] viewArray = (System.Data.DataRowView[])view.FindRows(0);
+                System.Data.DataRowView[] viewArray = view.FindRows(0);
                 if (viewArray.Length > 0)
                 {
                     TreeNode node = null;
@@ -547,7 +547,7 @@ namespace RightManage
             TreeNode node = null;
             // Rows are looked up with the parent node's Tag string, matched against the DataView's
             // sort key.
-            System.Data.DataRowView[] viewArray2 = (System.Data.DataRowView[])dv.FindRows(tnParent.Tag);
+            System.Data.DataRowView[] viewArray2 = dv.FindRows(tnParent.Tag);
             for (int j = 0; j < viewArray2.Length; j++)
             {
                 System.Data.DataRowView view2 = viewArray2[j];
@@ -560,7 +560,7 @@ namespace RightManage
 
         private void ReadAll_Roles()
         {
-            this.os_Roles1 = (os_Role)biz_Role.QueryAll();
+            this.os_Roles1 = biz_Role.QueryAll();
             if (!this.NoAnyRole())
             {
                 this.dg_Role.DataSource = this.os_Roles1.objs;
@@ -655,7 +655,7 @@ namespace RightManage
 
         private void ShowTab_RoleOperationRight(string RoleID)
         {
-            this.os_BizRight = (os_Right)biz_Right.QueryByCond("SELECT * FROM 权限 ", RoleID);
+            this.os_BizRight = biz_Right.QueryByCond("SELECT * FROM 权限 ", RoleID);
             if ((this.os_BizRight == null) || !this.os_BizRight.isValid)
             {
                 this.dg_BizRight.DataSource = null;
@@ -668,8 +668,8 @@ namespace RightManage
 
         private void ShowTab_RoleOperator(int iRoleID)
         {
-            this.os_Operator1 = (os_Operator)biz_Operator.QueryByRoleID(iRoleID.ToString(), "");
-            this.os_Operator2 = (os_Operator)biz_Operator.QueryByRoleID(iRoleID.ToString(), "Like");
+            this.os_Operator1 = biz_Operator.QueryByRoleID(iRoleID.ToString(), "");
+            this.os_Operator2 = biz_Operator.QueryByRoleID(iRoleID.ToString(), "Like");
             if ((this.os_Operator1 == null) || !this.os_Operator1.isValid)
             {
                 this.dg_Operator1.DataSource = null;
@@ -690,8 +690,8 @@ namespace RightManage
 
         private void ShowTab_RoleRight(int iRoleID)
         {
-            this.os_MenuRight = (os_Right)biz_Right.QueryByCond("菜单", iRoleID.ToString());
-            this.os_BizRight = (os_Right)biz_Right.QueryByCond("SELECT * FROM 权限 ", iRoleID.ToString());
+            this.os_MenuRight = biz_Right.QueryByCond("菜单", iRoleID.ToString());
+            this.os_BizRight = biz_Right.QueryByCond("SELECT * FROM 权限 ", iRoleID.ToString());
             // Clear every box first, so ticks left over from the previously shown role do not stay
             // on.
             this.SetTreeAll(this.tree_Menu.Nodes[0], false);
