@@ -123,8 +123,7 @@ namespace MainSpace
 
 		string get权限ID(MyButton btn1){
 			// IndexOf gives -1 when there is no '_', so the whole 菜单ID is kept; "M_12" gives "12".
-			string rightid = btn1.菜单ID.Substring(btn1.菜单ID.IndexOf('_') + 1);
-			return rightid;
+			return btn1.菜单ID.Substring(btn1.菜单ID.IndexOf('_') + 1);
 		}
 		//设置和管理右键菜单
 

@@ -112,8 +112,7 @@ namespace service_Manage
                     }
 
                     //中断操作;
-                    bool b_ret = false;
-                    return b_ret;
+                    return false;
 
                 }
                 return true;

@@ -1063,8 +1063,7 @@ namespace service_Manage
             // Do_终止所有的数据库连接.
             string str_SqlCase = "RESTORE DATABASE " + return_SQL标识符(DBName) + " FROM DISK ='" + return_SQL字符串(FullBackFileName) + "'";
 
-            string str_Return = ExecuteNonQuery(str_SqlCase, str_ConnectionString);
-            return str_Return;
+            return ExecuteNonQuery(str_SqlCase, str_ConnectionString);
         }
 
         #endregion

@@ -33,8 +33,7 @@ namespace service_Manage
             {
                 // Goes through ToString and the current culture, so any value whose text is not a
                 // number gives 0.
-                decimal dec1 = Convert.ToDecimal(obj1.ToString());
-                return dec1;
+                return Convert.ToDecimal(obj1.ToString());
             }
             catch
             {
@@ -62,8 +61,7 @@ namespace service_Manage
             {
                 // Text with a fraction, such as "3.5", or beyond Int32 range gives 0 rather than a
                 // rounded or clipped value.
-                int int1 = Convert.ToInt32(obj1.ToString());
-                return int1;
+                return Convert.ToInt32(obj1.ToString());
             }
             catch
             {

@@ -36,8 +36,7 @@ namespace service_Manage
         public static int GetCount(Type myType)
         {
             Array array = Enum.GetValues(myType);
-            int i = array.Length;
-            return i;
+            return array.Length;
         }
 
         public static object GetType(Type myType, string str_Type)

@@ -28,8 +28,7 @@ namespace service_Manage
         {
             // Wraps the value in double quotes so a path or password with spaces stays one
             // argument, e.g. D:\my data becomes "D:\my data".
-            String retstr = String.Format("{0}{1}{0}", '"', arg);
-            return retstr;
+            return String.Format("{0}{1}{0}", '"', arg);
         }
 
 

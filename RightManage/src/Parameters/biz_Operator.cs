@@ -114,8 +114,7 @@ namespace Parameters {
 		已经验证过无误！
 		******/
 			db_Operator mydb = new db_Operator();
-			bool b = mydb.Insert (obj1);
-			return b;
+			return mydb.Insert (obj1);
 		}
 
 		public static bool Add(o_Operator obj1,ref int autoID) {
@@ -125,8 +124,7 @@ namespace Parameters {
 		******/
 
 			db_Operator mydb = new db_Operator();
-			bool b =mydb.Insert (obj1, ref autoID);
-			return b;
+			return mydb.Insert (obj1, ref autoID);
 		}
 
 		public static bool Modify(o_Operator obj1) {
@@ -135,8 +133,7 @@ namespace Parameters {
 		已经验证过无误！
 		******/
 			db_Operator mydb = new db_Operator();
-		    bool b = mydb.Update (obj1);
-			return b;
+		    return mydb.Update (obj1);
 
 
 		}
@@ -149,8 +146,7 @@ namespace Parameters {
 		******/
 			db_Operator mydb = new db_Operator();
 
-		    bool b = mydb.Update (obj1, fieldList);
-			return b;
+		    return mydb.Update (obj1, fieldList);
 		}
 
 		public static bool Delete(string str_操作员ID) {
@@ -161,8 +157,7 @@ namespace Parameters {
 		******/
 			db_Operator mydb = new db_Operator();
 
-		    bool b = mydb.Delete (str_操作员ID);
-			return b;
+		    return mydb.Delete (str_操作员ID);
 		}
 
 		public static os_Operator QueryAll() {

@@ -94,8 +94,7 @@ public DataSet SelectAll()
 	// Appending to null yields just the literal.
 	sqlCmd+=" select * from "+"t_OperatorRole"+" ";
 
-DataSet ds=dbFunction.GetDataSet(sqlCmd);
-	return ds;
+return dbFunction.GetDataSet(sqlCmd);
 }
 #endregion
 }

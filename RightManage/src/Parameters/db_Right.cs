@@ -484,8 +484,7 @@ where 序号=" + str_ID_Value;
             //先生成ID列表
             DataSet dsMenuID = SelectAllMenuID(strOperatorID);
             //根据ID列表，生成相应的数据结构
-            DataSet dsTable1 = CreateFullMenu(dsMenuID, "", is每次加载文件);
-            return dsTable1;
+            return CreateFullMenu(dsMenuID, "", is每次加载文件);
         }
         /// <summary>
         /// 返回的数据中，是级联已经 排序之后的数据结构

@@ -203,8 +203,7 @@ namespace RightManage
         {
             string sql = getSQL();
             Parameters.db_Operator db = new Parameters.db_Operator();
-            DataSet ds = db.SelectAllByCond(sql);
-            return ds;
+            return db.SelectAllByCond(sql);
         }
 
         private string getSQL()

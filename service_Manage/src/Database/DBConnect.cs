@@ -979,8 +979,7 @@ namespace service_Manage.Database
                     // Succeeds only when exactly one row was updated. A where clause that matches
                     // two rows updates both and still returns false, and one that matches none
                     // also returns false.
-                    bool success = (adapter.UpdateCommand.ExecuteNonQuery() == 1);
-                    return success;
+                    return adapter.UpdateCommand.ExecuteNonQuery() == 1;
                 }
                 catch (Exception)
                 {
