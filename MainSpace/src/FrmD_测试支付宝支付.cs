@@ -163,7 +163,7 @@ namespace MainSpace
             this.Font = new System.Drawing.Font("微软雅黑", 10.5F);
             this.Name = "微信支付参数";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_微信支付参数_Load);
+            this.Load += new System.EventHandler(this.FrmD_测试支付宝支付_Load);
             this.Shown += new System.EventHandler(this.FrmD_测试支付宝支付_Shown);
             this.panel_Top.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);
@@ -183,7 +183,7 @@ namespace MainSpace
         {
             InitializeComponent();
         }
-        private void FrmD_微信支付参数_Load(object sender, EventArgs e)
+        private void FrmD_测试支付宝支付_Load(object sender, EventArgs e)
         {
             // Order number is the time to the second plus a suffix from 1 to 9999 (Next's upper
             // bound is exclusive), so its length varies.

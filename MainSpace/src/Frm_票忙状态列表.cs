@@ -137,7 +137,7 @@ namespace MainSpace
             base.ClientSize = new Size(0x282, 0x143);
             base.Name = global::btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(17170);
             this.Text = "";
-            base.Load += new System.EventHandler(this.Frm_ZiChan_Load);
+            base.Load += new System.EventHandler(this.Frm_票忙状态列表_Load);
             base.panel_Top.ResumeLayout(false);
             base.panel_Close.ResumeLayout(false);
             base.panel_Main.ResumeLayout(false);
@@ -190,7 +190,7 @@ namespace MainSpace
             }
         }
 
-        private void Frm_ZiChan_Load(object sender, EventArgs e)
+        private void Frm_票忙状态列表_Load(object sender, EventArgs e)
         {
             // Only the three designer columns are shown. Each binds to the table through its
             // DataPropertyName, so any other table columns stay hidden.

@@ -708,7 +708,7 @@ namespace service_Manage
             this.MainMenuStrip = this.menu_菜单;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_Server_FormClosing);
-            this.Load += new System.EventHandler(this.Frm_云备份管理_Load);
+            this.Load += new System.EventHandler(this.Frm_Server_Load);
             this.Shown += new System.EventHandler(this.Frm_Server_Shown);
             this.menu_功能菜单.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

@@ -32,7 +32,7 @@ namespace service_Manage
             CommonX.Write_显示信息_换行(txt, msg);
         }
 
-        private void Frm_云备份管理_Load(object sender, EventArgs e)
+        private void Frm_Server_Load(object sender, EventArgs e)
         {
             string msg = global_Set.LoadAll_LocalSetting();
             if (msg != "")
