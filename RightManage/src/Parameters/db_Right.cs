@@ -19,7 +19,7 @@ namespace Parameters
         /// <summary>
         /// Column names of the menu rows that AllMenuInXML returns (the o_Right fields).
         /// </summary>
-        public const string cR = "菜单标题";
+        public const string cMenuTitle = "菜单标题";
         public const string cFunctionName = "菜单标题";
         public const string cFunctionID = "权限ID";
         /// <summary>

@@ -63,7 +63,7 @@ namespace RightManage
 
                 // These skips hide functions by costing method, database kind and edition. A
                 // skipped row's node and its subtree are left untouched.
-                if (r[db_Right.cR].ToString() == 操作.成本确认)
+                if (r[db_Right.cMenuTitle].ToString() == 操作.成本确认)
                 {
                     if (global_Set.str_成本核算 == Type_成本核算.按照工序.ToString())
                     {
@@ -73,11 +73,11 @@ namespace RightManage
 
                 if (global_Set.isAccessDatabase == false)
                 {
-                    if (r[db_Right.cR].ToString() == 操作.时装快线)
+                    if (r[db_Right.cMenuTitle].ToString() == 操作.时装快线)
                     {
                         continue;
                     }
-                    else if (r[db_Right.cR].ToString() == 操作.操作中心)
+                    else if (r[db_Right.cMenuTitle].ToString() == 操作.操作中心)
                     {
                         continue;
                     }
@@ -85,19 +85,19 @@ namespace RightManage
 
                 if (global_Set.en_版本名称 == en_软件版本.ERP工场版)
                 {
-                    if (r[db_Right.cR].ToString() == 操作.领料)
+                    if (r[db_Right.cMenuTitle].ToString() == 操作.领料)
                     {
                         continue;
                     }
-                    else if (r[db_Right.cR].ToString() == 操作.退料)
+                    else if (r[db_Right.cMenuTitle].ToString() == 操作.退料)
                     {
                         continue;
                     }
-                    else if (r[db_Right.cR].ToString() == 操作.工位)
+                    else if (r[db_Right.cMenuTitle].ToString() == 操作.工位)
                     {
                         continue;
                     }
-                    else if (r[db_Right.cR].ToString() == 操作.工序)
+                    else if (r[db_Right.cMenuTitle].ToString() == 操作.工序)
                     {
                         continue;
                     }
@@ -105,7 +105,7 @@ namespace RightManage
 
                 // The node must already exist under this key, because the string indexer returns
                 // null when it does not.
-                tn = (TreeNode)(tnParent.Nodes[r[db_Right.cR].ToString()]);
+                tn = (TreeNode)(tnParent.Nodes[r[db_Right.cMenuTitle].ToString()]);
 
                 tn.Text = r[db_Right.cFunctionName].ToString();
 
