@@ -95,7 +95,7 @@ namespace RightManage
         {
             int id = 0;
 
-            o_Operator sfz = null;
+            o_Operator oOperator = null;
             // Which view to read is taken from the toggle buttons. If both were checked, the
             // grid's selection would win. An id of 0 means nothing was selected.
             if (this.btn_图形.Checked)
@@ -119,23 +119,23 @@ namespace RightManage
                 return;
             }
 
-            sfz = biz_Operator.Query_oByID(id.ToString());
+            oOperator = biz_Operator.Query_oByID(id.ToString());
 
-            if (sfz == null)
+            if (oOperator == null)
             {
                 MessageBox.Show("未找到该操作员！");
                 return;
             }
 
             // Only the loaded object is changed here; nothing is saved unless the user confirms.
-            sfz.密码 = "";
+            oOperator.密码 = "";
 
             if (MessageBox.Show("删除密码", "确认", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
             {
                 return;
             }
 
-            if (!biz_Operator.Modify(sfz))
+            if (!biz_Operator.Modify(oOperator))
             {
                 MessageBox.Show("修改数据错误！");
                 return;
@@ -148,7 +148,7 @@ namespace RightManage
         private void btn_定制报表查看权_Click(object sender, EventArgs e)
         {
             string strID = "";
-            o_Operator sfz = null;
+            o_Operator oOperator = null;
             // Unlike the password handler, this picks the view from the selected tab. The grid row
             // is looked up by the column named _strObjectName plus "ID".
             if (tabControl1.SelectedTab == tabItem_表格)
@@ -162,7 +162,7 @@ namespace RightManage
                     return;
                 }
                 strID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
-                sfz = biz_Operator.Query_oByID(strID);
+                oOperator = biz_Operator.Query_oByID(strID);
             }
 
             if (tabControl1.SelectedTab == tabItem_图形)
@@ -176,26 +176,26 @@ namespace RightManage
                     return;
                 }
                 strID = this.lstv_顾客.SelectedItems[0].Tag.ToString();
-                sfz = biz_Operator.Query_oByID(strID);
+                oOperator = biz_Operator.Query_oByID(strID);
             }
 
-            if (sfz == null)
+            if (oOperator == null)
             {
                 MessageBox.Show("未找到" + _strObjectName + "！");
                 return;
             }
 
             FrmD_报表查看权 tFrmD_报表查看权 = new FrmD_报表查看权();
-            tFrmD_报表查看权._reportIDs = sfz.reportIDs;
+            tFrmD_报表查看权._reportIDs = oOperator.reportIDs;
 
             if (tFrmD_报表查看权.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
 
-            sfz.reportIDs = tFrmD_报表查看权._reportIDs;
+            oOperator.reportIDs = tFrmD_报表查看权._reportIDs;
             // Writes only the reportIDs field.
-            if (biz_Operator.Modify(sfz, "reportIDs"))
+            if (biz_Operator.Modify(oOperator, "reportIDs"))
             {
                 MessageBox.Show("修改成功！");
                 return;
