@@ -12,7 +12,7 @@ namespace Tests
     /// the free-text unit column, the number check of the new-goods import and the goods a stock
     /// initialisation takes.
     /// </summary>
-    public class StockRulesA
+    public class StockInRules
     {
         [Fact]
         public void Arrows_and_Enter_move_to_the_next_typable_cell_and_only_Enter_leaves_the_row()

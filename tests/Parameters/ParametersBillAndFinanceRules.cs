@@ -9,7 +9,7 @@ namespace Tests
     /// <summary>
     /// Rules of the bills and finance classes of Parameters that run without a database.
     /// </summary>
-    public class ParametersRulesB
+    public class ParametersBillAndFinanceRules
     {
         [Theory]
         [InlineData(enumFinanceRec.供应商_采购, "供应商", "支出", true, "供应商_付货款")]

@@ -8,7 +8,7 @@ namespace Tests
     /// Rules of the master-data classes of Parameters (goods and customer types, trees, busy
     /// locks) that run without a database.
     /// </summary>
-    public class ParametersRulesA
+    public class ParametersMasterDataRules
     {
         [Fact]
         public void A_category_list_drops_the_children_of_a_listed_parent()

@@ -10,7 +10,7 @@ namespace Tests
     /// Rules of Stock's stock-out half that run without a database: the price limits of a sales
     /// line, the count cell of both stock-take forms and the amount of a transfer line.
     /// </summary>
-    public class StockRulesB
+    public class StockOutRules
     {
         private static object Call(Type type, string name, object target, params object[] args)
         {
