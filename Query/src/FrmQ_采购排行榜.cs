@@ -23,14 +23,14 @@ namespace Query
         {
             // Remove detail columns by user rights. Removing a column by name throws if it is not
             // there, so this must run only once per form.
-            if (Parameters.biz_Right.os_NowOperatorRights.GetIndex(mGlZR1K5NHp95FD7f5r(24450)) >= 0)
+            if (Parameters.biz_Right.os_NowOperatorRights.GetIndex(GetString(24450)) >= 0)
             {
-                this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(11462));
-                this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(9352));
+                this.dgv_全部明细.Columns.Remove(GetString(11462));
+                this.dgv_全部明细.Columns.Remove(GetString(9352));
             }
-            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight(mGlZR1K5NHp95FD7f5r(4830), mGlZR1K5NHp95FD7f5r(4838)))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight(GetString(4830), GetString(4838)))
             {
-                this.dgv_全部明细.Columns.Remove(mGlZR1K5NHp95FD7f5r(1522));
+                this.dgv_全部明细.Columns.Remove(GetString(1522));
             }
 
             this.Tree_Goods_商品排行.Refresh_Tree();
@@ -46,15 +46,15 @@ namespace Query
 
             // Every start date is one month before the server's time, not the client's. It is
             // formatted, joined with a fixed suffix and parsed back.
-            dtp_商品排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            dtp_商品排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(GetString(382)) + GetString(4808));
             this.dtp_商品排行._EndDate = Parameters.Biz_Common.CurrentDate();
-            this.dtp_分类排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_分类排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(GetString(382)) + GetString(4808));
             this.dtp_分类排行._EndDate = Parameters.Biz_Common.CurrentDate();
-            this.dtp_供应商排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_供应商排行._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(GetString(382)) + GetString(4808));
             this.dtp_供应商排行._EndDate = Parameters.Biz_Common.CurrentDate();
-            this.dtp_分类排行_帐._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_分类排行_帐._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(GetString(382)) + GetString(4808));
             this.dtp_分类排行_帐._EndDate = Parameters.Biz_Common.CurrentDate();
-            this.dtp_供应商排行_票._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(mGlZR1K5NHp95FD7f5r(382)) + mGlZR1K5NHp95FD7f5r(4808));
+            this.dtp_供应商排行_票._BeginDate = Convert.ToDateTime(Parameters.Biz_Common.CurrentDate().AddMonths(-1).ToString(GetString(382)) + GetString(4808));
             this.dtp_供应商排行_票._EndDate = Parameters.Biz_Common.CurrentDate();
 
             // Only the goods ranking loads on open. The other tabs load when their query button is
@@ -68,18 +68,18 @@ namespace Query
         {
             string condition = "";
             string[] array = new string[5];
-            array[0] = mGlZR1K5NHp95FD7f5r(4856);
-            array[1] = this.dtp_商品排行._BeginDate.ToString(mGlZR1K5NHp95FD7f5r(382));
-            array[2] = mGlZR1K5NHp95FD7f5r(4872);
-            array[3] = this.dtp_商品排行._EndDate.ToString(mGlZR1K5NHp95FD7f5r(382));
-            array[4] = mGlZR1K5NHp95FD7f5r(4900);
+            array[0] = GetString(4856);
+            array[1] = this.dtp_商品排行._BeginDate.ToString(GetString(382));
+            array[2] = GetString(4872);
+            array[3] = this.dtp_商品排行._EndDate.ToString(GetString(382));
+            array[4] = GetString(4900);
             condition = string.Concat(array);
             // The root node (level 0) or a node without a tag adds no category filter, so all
             // goods in the range are ranked.
             if (this.Tree_Goods_商品排行.SelectedNode != null && this.Tree_Goods_商品排行.SelectedNode.Level != 0 && this.Tree_Goods_商品排行.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType goodsType = (Parameters.o_GoodsType)this.Tree_Goods_商品排行.SelectedNode.Tag;
-                condition = condition + mGlZR1K5NHp95FD7f5r(32538) + goodsType.ToString() + mGlZR1K5NHp95FD7f5r(13398);
+                condition = condition + GetString(32538) + goodsType.ToString() + GetString(13398);
             }
             return condition;
         }
@@ -99,7 +99,7 @@ namespace Query
             this.dgv_商品排行.DataSource = dataSet.Tables[0];
             // The summary shows the row count and two column sums, each with its own number
             // format.
-            this.txt_商品排行.Text = mGlZR1K5NHp95FD7f5r(9032) + this.dgv_商品排行.RowCount.ToString() + mGlZR1K5NHp95FD7f5r(46362) + CommFun.GetSumFrom_Dgv(this.dgv_商品排行, mGlZR1K5NHp95FD7f5r(46078), "").ToString(mGlZR1K5NHp95FD7f5r(4366)) + mGlZR1K5NHp95FD7f5r(46386) + CommFun.GetSumFrom_Dgv(this.dgv_商品排行, mGlZR1K5NHp95FD7f5r(46056), "").ToString(mGlZR1K5NHp95FD7f5r(604)) + mGlZR1K5NHp95FD7f5r(6234);
+            this.txt_商品排行.Text = GetString(9032) + this.dgv_商品排行.RowCount.ToString() + GetString(46362) + CommFun.GetSumFrom_Dgv(this.dgv_商品排行, GetString(46078), "").ToString(GetString(4366)) + GetString(46386) + CommFun.GetSumFrom_Dgv(this.dgv_商品排行, GetString(46056), "").ToString(GetString(604)) + GetString(6234);
         }
         private void btn_查询_Click(object sender, EventArgs e)
         {
@@ -129,24 +129,24 @@ namespace Query
             string text = "";
             bool showTotal = false;
             string[] array = new string[5];
-            array[0] = mGlZR1K5NHp95FD7f5r(4856);
-            array[1] = this.dtp_分类排行._BeginDate.ToString(mGlZR1K5NHp95FD7f5r(382));
-            array[2] = mGlZR1K5NHp95FD7f5r(4872);
-            array[3] = this.dtp_分类排行._EndDate.ToString(mGlZR1K5NHp95FD7f5r(382));
-            array[4] = mGlZR1K5NHp95FD7f5r(4900);
+            array[0] = GetString(4856);
+            array[1] = this.dtp_分类排行._BeginDate.ToString(GetString(382));
+            array[2] = GetString(4872);
+            array[3] = this.dtp_分类排行._EndDate.ToString(GetString(382));
+            array[4] = GetString(4900);
             string text2 = string.Concat(array);
             if (this.TreeGoods_分类排行.SelectedNode != null && this.TreeGoods_分类排行.SelectedNode.Level != 0 && this.TreeGoods_分类排行.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType goodsType = (Parameters.o_GoodsType)this.TreeGoods_分类排行.SelectedNode.Tag;
-                text2 = text2 + mGlZR1K5NHp95FD7f5r(7740) + goodsType.ToString() + mGlZR1K5NHp95FD7f5r(7624);
+                text2 = text2 + GetString(7740) + goodsType.ToString() + GetString(7624);
             }
-            if (text2.Contains(mGlZR1K5NHp95FD7f5r(7740)))
+            if (text2.Contains(GetString(7740)))
             {
                 // Take the text between the two markers in the condition as the category value
                 // passed separately to the ranking query. This only runs when the category
                 // fragment was appended above.
-                int num = text2.IndexOf(mGlZR1K5NHp95FD7f5r(42682)) + mGlZR1K5NHp95FD7f5r(42682).Length;
-                int num2 = text2.IndexOf(mGlZR1K5NHp95FD7f5r(42698));
+                int num = text2.IndexOf(GetString(42682)) + GetString(42682).Length;
+                int num2 = text2.IndexOf(GetString(42698));
                 text = text2.Substring(num, num2 - num);
             }
             // With no category picked, the value stays empty and the query is asked to include the
@@ -163,7 +163,7 @@ namespace Query
                 return;
             }
             this.dgv_分类排行.DataSource = dataSet.Tables[0];
-            this.txt_分类排行.Text = mGlZR1K5NHp95FD7f5r(9032) + this.dgv_分类排行.RowCount.ToString() + mGlZR1K5NHp95FD7f5r(46362) + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, mGlZR1K5NHp95FD7f5r(46198), "").ToString(mGlZR1K5NHp95FD7f5r(4366)) + mGlZR1K5NHp95FD7f5r(46386) + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, mGlZR1K5NHp95FD7f5r(46218), "").ToString(mGlZR1K5NHp95FD7f5r(604)) + mGlZR1K5NHp95FD7f5r(6234);
+            this.txt_分类排行.Text = GetString(9032) + this.dgv_分类排行.RowCount.ToString() + GetString(46362) + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, GetString(46198), "").ToString(GetString(4366)) + GetString(46386) + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, GetString(46218), "").ToString(GetString(604)) + GetString(6234);
         }
         private void TreeGoods_分类排行_AfterSelect(object sender, TreeViewEventArgs e)
         {
@@ -182,15 +182,15 @@ namespace Query
                 return;
             }
             string[] array = new string[5];
-            array[0] = mGlZR1K5NHp95FD7f5r(4856);
-            array[1] = this.dtp_分类排行_帐._BeginDate.ToString(mGlZR1K5NHp95FD7f5r(382));
-            array[2] = mGlZR1K5NHp95FD7f5r(4872);
-            array[3] = this.dtp_分类排行_帐._EndDate.ToString(mGlZR1K5NHp95FD7f5r(382));
-            array[4] = mGlZR1K5NHp95FD7f5r(4900);
+            array[0] = GetString(4856);
+            array[1] = this.dtp_分类排行_帐._BeginDate.ToString(GetString(382));
+            array[2] = GetString(4872);
+            array[3] = this.dtp_分类排行_帐._EndDate.ToString(GetString(382));
+            array[4] = GetString(4900);
             string cond = string.Concat(array);
             // The category comes from the selected ranking row, not from the tree.
-            cond = cond + mGlZR1K5NHp95FD7f5r(7740) + this.dgv_分类排行.CurrentRow.Cells[mGlZR1K5NHp95FD7f5r(11722)].Value.ToString() + mGlZR1K5NHp95FD7f5r(7624);
-            cond += mGlZR1K5NHp95FD7f5r(46408);
+            cond = cond + GetString(7740) + this.dgv_分类排行.CurrentRow.Cells[GetString(11722)].Value.ToString() + GetString(7624);
+            cond += GetString(46408);
             DataSet dataSet = new Parameters.db_Piao_In().selectPiaoSoldalixByCond(cond);
             if (dataSet == null)
             {
@@ -201,7 +201,7 @@ namespace Query
             {
                 this.dgv_全部明细.DataSource = dataSet.Tables[0];
                 // The summary counts the detail rows only and has no sums.
-                this.txt_合计分类排行帐.Text = mGlZR1K5NHp95FD7f5r(7848) + this.dgv_全部明细.RowCount + mGlZR1K5NHp95FD7f5r(32388);
+                this.txt_合计分类排行帐.Text = GetString(7848) + this.dgv_全部明细.RowCount + GetString(32388);
             }
         }
         #endregion
@@ -211,13 +211,13 @@ namespace Query
         {
             string condition = "";
             string[] array = new string[5];
-            array[0] = mGlZR1K5NHp95FD7f5r(4856);
-            array[1] = this.dtp_供应商排行._BeginDate.ToString(mGlZR1K5NHp95FD7f5r(382));
-            array[2] = mGlZR1K5NHp95FD7f5r(4872);
-            array[3] = this.dtp_供应商排行._EndDate.ToString(mGlZR1K5NHp95FD7f5r(382));
-            array[4] = mGlZR1K5NHp95FD7f5r(4900);
+            array[0] = GetString(4856);
+            array[1] = this.dtp_供应商排行._BeginDate.ToString(GetString(382));
+            array[2] = GetString(4872);
+            array[3] = this.dtp_供应商排行._EndDate.ToString(GetString(382));
+            array[4] = GetString(4900);
             condition = string.Concat(array);
-            return condition + mGlZR1K5NHp95FD7f5r(46526);
+            return condition + GetString(46526);
         }
 
         #endregion
@@ -225,7 +225,7 @@ namespace Query
         /// <summary>
         /// The form's hidden-string lookup (the obfuscation runtime's table).
         /// </summary>
-        private static string mGlZR1K5NHp95FD7f5r(int id)
+        private static string GetString(int id)
         {
             return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
