@@ -141,7 +141,7 @@ namespace Query
 		private void FrmD_选择经营分类_Load(object sender, EventArgs e)
 		{
 			db_Finance_JingYing db_Finance_JingYing = new db_Finance_JingYing();
-			DataSet dataSet = (DataSet)db_Finance_JingYing.SelectAll();
+			DataSet dataSet = db_Finance_JingYing.SelectAll();
 			if (dataSet == null)
 			{
 				// Returning here leaves only the two extra items, and even those are not

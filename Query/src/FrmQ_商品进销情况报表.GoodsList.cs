@@ -54,7 +54,7 @@ namespace Query
             {
                 if (this.dgv_商品列表.CurrentRow != null)
                 {
-                    _oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(this.dgv_商品列表.CurrentRow.Cells["商品id"].Value.ToString());
+                    _oGoods = Parameters.biz_Goods.Query_oByID(this.dgv_商品列表.CurrentRow.Cells["商品id"].Value.ToString());
                 }
             }
             //获取期初数据集

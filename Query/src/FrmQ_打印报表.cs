@@ -356,7 +356,7 @@ namespace Query
 
                 if (type == "收款" || type == "付款")
                 {
-                    o_YingSF_rec o = (o_YingSF_rec)biz_YingSF_rec.Query_oByCond("票ID=" + ID);
+                    o_YingSF_rec o = biz_YingSF_rec.Query_oByCond("票ID=" + ID);
                     string s单位名称 = "";
                     decimal d应收应付 = 0;
 
@@ -364,19 +364,19 @@ namespace Query
                     // name and 应收额 from the customer.
                     if (o.收款或付款 == "收款")
                     {
-                        o_Customer o顾客名称 = (o_Customer)biz_Customer.Query_oByID(o.单位ID.ToString());
+                        o_Customer o顾客名称 = biz_Customer.Query_oByID(o.单位ID.ToString());
                         s单位名称 = o顾客名称.顾客名称;
                         d应收应付 = o顾客名称.应收额;
                     }
                     else if (o.收款或付款 == "付款")
                     {
-                        o_Supplier o供应商名称 = (o_Supplier)biz_Supplier.Query_oByID(o.单位ID.ToString());
+                        o_Supplier o供应商名称 = biz_Supplier.Query_oByID(o.单位ID.ToString());
                         s单位名称 = o供应商名称.名称;
                         d应收应付 = o供应商名称.应付额;
                     }
                     else
                     {
-                        o_Customer o顾客名称 = (o_Customer)biz_Customer.Query_oByID(o.单位ID.ToString());
+                        o_Customer o顾客名称 = biz_Customer.Query_oByID(o.单位ID.ToString());
                         s单位名称 = o顾客名称.顾客名称;
                         d应收应付 = o顾客名称.应收额;
                     }
@@ -400,14 +400,14 @@ namespace Query
                 }
                 else// from sale
                 {
-                    o_Piao_Out o相关单 = (o_Piao_Out)biz_Piao_Out.Query_oByID(ID.ToString());
+                    o_Piao_Out o相关单 = biz_Piao_Out.Query_oByID(ID.ToString());
                     string s顾客名称 = "";
-                    o_Customer oFromCustomer = (o_Customer)biz_Customer.Query_oByID(o相关单.顾客ID.ToString());
+                    o_Customer oFromCustomer = biz_Customer.Query_oByID(o相关单.顾客ID.ToString());
                     s顾客名称 = oFromCustomer.顾客名称;
 
                     // The sale may have no matching receipt record. Payer and payee then print as
                     // empty strings.
-                    o_YingSF_rec oyssales = (o_YingSF_rec)biz_YingSF_rec.Query_销售审核收款记录(o相关单.销售票ID.ToString());
+                    o_YingSF_rec oyssales = biz_YingSF_rec.Query_销售审核收款记录(o相关单.销售票ID.ToString());
                     string s付款人 = oyssales == null ? "" : oyssales.付款人;
                     string s收款人 = oyssales == null ? "" : oyssales.收款人;
 

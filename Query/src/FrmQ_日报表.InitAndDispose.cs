@@ -40,7 +40,7 @@ namespace Query
                 return;
             }
 
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
             // The table must contain all five of these columns, or DataTable column removal
             // throws.
             dt.Columns.Remove("字段1");

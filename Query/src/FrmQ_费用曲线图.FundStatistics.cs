@@ -53,7 +53,7 @@ namespace Query
             // inclusive.
             conditions = string.Concat(columns);
             Parameters.db_FinanceRecord db_FinanceRecord = new Parameters.db_FinanceRecord();
-            ds = (DataSet)db_FinanceRecord.SelectByCond_资金流动表(" where " + conditions);
+            ds = db_FinanceRecord.SelectByCond_资金流动表(" where " + conditions);
             if (ds == null) { dgv_资金流动表.DataSource = null; return; }
             dgv_资金流动表.DataSource = ds.Tables[0];
             string[] sums = new string[8];
@@ -158,14 +158,14 @@ namespace Query
             //获取是否使用了分类统计
             if (this.cb_分类统计.Text.Equals("按月统计"))
             {
-                ds = (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(getCond_资金统计表_按月统计(), "", false);
+                ds = Frame.Database.base_db.dbFunction.GetDataSet(getCond_资金统计表_按月统计(), "", false);
                 // Only the monthly result is passed through convertColumnRowForDataTable, with
                 // 交易月份 as the key. The category result is bound as returned.
                 if (ds != null) { dt = convertColumnRowForDataTable(ds.Tables[0], _ColumnNames_资金使用统计, "交易月份"); }
             }
             else
             {
-                ds = (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(getCond_资金统计表_按经营分类统计(), "", false);
+                ds = Frame.Database.base_db.dbFunction.GetDataSet(getCond_资金统计表_按经营分类统计(), "", false);
                 if (ds != null) { dt = ds.Tables[0]; }
             }
             if (dt == null)

@@ -15,7 +15,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGridColumnName(object e)
             {
-            return (object)((System.Windows.Forms.DataGridViewColumn)e).Name;
+            return ((System.Windows.Forms.DataGridViewColumn)e).Name;
             }
         /// <summary>
         /// With AutoCheck on, checking one radio button clears the others in the same container.
@@ -45,43 +45,43 @@ namespace Query
             {
             // -1 means nothing is selected. A caller that uses the result to index a list must
             // check for it first.
-            return (int)((System.Windows.Forms.ListControl)e).SelectedIndex;
+            return ((System.Windows.Forms.ListControl)e).SelectedIndex;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.DateTime GetDateInputValue(object e)
             {
-            return (System.DateTime)((DevComponents.Editors.DateTimeAdv.DateTimeInput)e).Value;
+            return ((DevComponents.Editors.DateTimeAdv.DateTimeInput)e).Value;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object SelectOperatingProfit(object e, object i, object o, object u, object v)
             {
             // All four filter arguments must be strings or null. Any other type throws
             // InvalidCastException before the query is made.
-            return (object)((Parameters.db_Soldalix_Out)e).Select_经营利润((string)i, (string)o, (string)u, (string)v);
+            return ((Parameters.db_Soldalix_Out)e).Select_经营利润((string)i, (string)o, (string)u, (string)v);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConvertColumnRow(object e, object i, object o, object u)
             {
             // The first argument must be a DataTable and the other three strings or null, or the
             // cast fails before any reshaping.
-            return (object)Common.CommonFunction.convertColumnRowForDataTable((System.Data.DataTable)e, (string)i, (string)o, (string)u);
+            return Common.CommonFunction.convertColumnRowForDataTable((System.Data.DataTable)e, (string)i, (string)o, (string)u);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDataColumnAt(object e, int i)
             {
             // The index runs from 0 to Count - 1, and anything outside that range throws
             // IndexOutOfRangeException.
-            return (object)((System.Data.DataColumnCollection)e)[(int)i];
+            return ((System.Data.DataColumnCollection)e)[i];
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDataColumnName(object e)
             {
-            return (object)((System.Data.DataColumn)e).ColumnName;
+            return ((System.Data.DataColumn)e).ColumnName;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRowItem(object e, int i)
             {
-            return (object)((System.Data.DataRow)e)[(int)i];
+            return ((System.Data.DataRow)e)[i];
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ToDouble(object e)
@@ -99,7 +99,7 @@ namespace Query
             // Math.Round sends a midpoint to the even neighbour, so 2.5 rounded to 0 digits gives
             // 2 and 3.5 gives 4. Digits must lie between 0 and 15, otherwise
             // ArgumentOutOfRangeException is thrown.
-            return System.Math.Round((double)e, (int)i);
+            return System.Math.Round((double)e, i);
             }
         /// <summary>
         /// Blocks until the user closes the box, then returns the button pressed. e is the message
@@ -109,12 +109,12 @@ namespace Query
         internal static System.Windows.Forms.DialogResult ShowMessage(object e, object i
                 , System.Windows.Forms.MessageBoxButtons o)
             {
-            return (System.Windows.Forms.DialogResult)System.Windows.Forms.MessageBox.Show((string)e, (string)i, o);
+            return System.Windows.Forms.MessageBox.Show((string)e, (string)i, o);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSelectedTab(object e)
             {
-            return (object)((DevComponents.DotNetBar.TabControl)e).SelectedTab;
+            return ((DevComponents.DotNetBar.TabControl)e).SelectedTab;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetRowCount(object e)
@@ -122,14 +122,14 @@ namespace Query
             // Count includes the blank new-row placeholder while AllowUserToAddRows is true, so a
             // grid holding 10 data rows reports 11. With that flag false, the count is the data
             // rows alone.
-            return (int)((System.Windows.Forms.DataGridViewRowCollection)e).Count;
+            return ((System.Windows.Forms.DataGridViewRowCollection)e).Count;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Windows.Forms.Keys GetKeyCode(object e)
             {
             // KeyCode drops the modifier bits, so Ctrl+Enter and plain Enter both yield
             // Keys.Enter. Read Modifiers as well when the difference matters.
-            return (System.Windows.Forms.Keys)((System.Windows.Forms.KeyEventArgs)e).KeyCode;
+            return ((System.Windows.Forms.KeyEventArgs)e).KeyCode;
             }
         /// <summary>
         /// Raises the item's click as if the user had clicked it, so the item's click handlers run.
@@ -142,19 +142,19 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool SaveRegistryValue(object e, object i, object o, int u)
             {
-            return (bool)Frame.CommonX.SaveReg((string)e, (string)i, (string)o, (int)u);
+            return Frame.CommonX.SaveReg((string)e, (string)i, (string)o, u);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetQueryWhere(object e)
             {
-            return (object)((Common.MagicQuery)e).getWhere();
+            return ((Common.MagicQuery)e).getWhere();
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object QuerySlowMovingGoods(object e, object i, object o)
             {
             // Both arguments must be strings or null. Any other type throws InvalidCastException
             // before the query is made.
-            return (object)((Parameters.db_NowLib)e).Query_滞销品((string)i, (string)o);
+            return ((Parameters.db_NowLib)e).Query_滞销品((string)i, (string)o);
             }
         /// <summary>
         /// Passing true releases managed resources as well. Showing the form after this throws
@@ -199,7 +199,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetPanelStyle(object e)
             {
-            return (object)((DevComponents.DotNetBar.PanelEx)e).Style;
+            return ((DevComponents.DotNetBar.PanelEx)e).Style;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetItemStyleAlignment(object e, System.Drawing.StringAlignment i)
@@ -209,12 +209,12 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetBackColor1(object e)
             {
-            return (object)((DevComponents.DotNetBar.ItemStyle)e).BackColor1;
+            return ((DevComponents.DotNetBar.ItemStyle)e).BackColor1;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetWhiteColor()
             {
-            return (System.Drawing.Color)System.Drawing.Color.White;
+            return System.Drawing.Color.White;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetColorExColor(object e, System.Drawing.Color i)
@@ -224,19 +224,19 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetBackColor2(object e)
             {
-            return (object)((DevComponents.DotNetBar.ItemStyle)e).BackColor2;
+            return ((DevComponents.DotNetBar.ItemStyle)e).BackColor2;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color ColorFromRgb(int e, int i, int o)
             {
             // Each component must be between 0 and 255, otherwise ArgumentException is thrown.
             // Alpha is fixed at 255, so the result is always opaque.
-            return (System.Drawing.Color)System.Drawing.Color.FromArgb((int)e, (int)i, (int)o);
+            return System.Drawing.Color.FromArgb(e, i, o);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetBorderColor(object e)
             {
-            return (object)((DevComponents.DotNetBar.ItemStyle)e).BorderColor;
+            return ((DevComponents.DotNetBar.ItemStyle)e).BorderColor;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetColorSchemePart(object e, DevComponents.DotNetBar.eColorSchemePart i)
@@ -246,7 +246,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetItemStyleForeColor(object e)
             {
-            return (object)((DevComponents.DotNetBar.ItemStyle)e).ForeColor;
+            return ((DevComponents.DotNetBar.ItemStyle)e).ForeColor;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetGradientAngle(object e, int i)
@@ -261,7 +261,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetControls(object e)
             {
-            return (object)((System.Windows.Forms.Control)e).Controls;
+            return ((System.Windows.Forms.Control)e).Controls;
             }
         /// <summary>
         /// A control that already has a parent is first removed from that parent, because a control
@@ -379,7 +379,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetGradientActiveCaptionColor()
             {
-            return (System.Drawing.Color)System.Drawing.SystemColors.GradientActiveCaption;
+            return System.Drawing.SystemColors.GradientActiveCaption;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetCellStyleFont(object e, object i)
@@ -389,7 +389,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetWindowTextColor()
             {
-            return (System.Drawing.Color)System.Drawing.SystemColors.WindowText;
+            return System.Drawing.SystemColors.WindowText;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetCellStyleForeColor(object e, System.Drawing.Color i)
@@ -403,7 +403,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetHighlightColor()
             {
-            return (System.Drawing.Color)System.Drawing.SystemColors.Highlight;
+            return System.Drawing.SystemColors.Highlight;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetSelectionBackColor(object e, System.Drawing.Color i)
@@ -413,7 +413,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetHighlightTextColor()
             {
-            return (System.Drawing.Color)System.Drawing.SystemColors.HighlightText;
+            return System.Drawing.SystemColors.HighlightText;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetSelectionForeColor(object e, System.Drawing.Color i)
@@ -451,12 +451,12 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetWindowColor()
             {
-            return (System.Drawing.Color)System.Drawing.SystemColors.Window;
+            return System.Drawing.SystemColors.Window;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetControlTextColor()
             {
-            return (System.Drawing.Color)System.Drawing.SystemColors.ControlText;
+            return System.Drawing.SystemColors.ControlText;
             }
         /// <summary>
         /// NotSet inherits the wrap setting from the style this one overlays.
@@ -500,7 +500,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRowTemplate(object e)
             {
-            return (object)((System.Windows.Forms.DataGridView)e).RowTemplate;
+            return ((System.Windows.Forms.DataGridView)e).RowTemplate;
             }
         /// <summary>
         /// When the row passed in is the grid's RowTemplate, only rows created afterwards get this
@@ -596,7 +596,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetTransparentColor()
             {
-            return (System.Drawing.Color)System.Drawing.Color.Transparent;
+            return System.Drawing.Color.Transparent;
             }
         /// <summary>
         /// Color.Transparent is accepted only by controls that allow a transparent background, such
@@ -615,7 +615,7 @@ namespace Query
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetTextBoxBorder(object e)
             {
-            return (object)((DevComponents.DotNetBar.Controls.TextBoxX)e).Border;
+            return ((DevComponents.DotNetBar.Controls.TextBoxX)e).Border;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetBorderBottom(object e, DevComponents.DotNetBar.eStyleBorderType i)

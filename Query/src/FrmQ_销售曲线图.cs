@@ -164,7 +164,7 @@ namespace Query
 
             //初始化连接数据库
             DataSet objDataSet = null;
-            objDataSet = (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(
+            objDataSet = Frame.Database.base_db.dbFunction.GetDataSet(
                         getQueryStr(), "", false);
 
             if (objDataSet != null && objDataSet.Tables != null)

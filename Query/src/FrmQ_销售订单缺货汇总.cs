@@ -40,7 +40,7 @@ namespace Query
 			}
 			
 			Parameters.db_Soldalix_Out_Order db = new Parameters.db_Soldalix_Out_Order();
-			DataSet pds = (DataSet)db.Query_缺货汇总( cond );
+			DataSet pds = db.Query_缺货汇总( cond );
 			// A null result clears the grid and the totals line and stops.
 			if (pds == null)
 			{
@@ -53,9 +53,9 @@ namespace Query
 
             this.txt_明细合计.Text = "共 " + this.dgv_汇总.RowCount.ToString() + " 种";
 
-            decimal sumQty = ((decimal)Frame.CommFun.GetSumFromDataTable((System.Data.DataTable)pds.Tables[0], "数量"));
-            decimal outGoods = ((decimal)Frame.CommFun.GetSumFromDataTable((System.Data.DataTable)pds.Tables[0], "出库数量"));
-            decimal storeCount = ((decimal)Frame.CommFun.GetSumFromDataTable((System.Data.DataTable)pds.Tables[0], "库存数量"));
+            decimal sumQty = Frame.CommFun.GetSumFromDataTable(pds.Tables[0], "数量");
+            decimal outGoods = Frame.CommFun.GetSumFromDataTable(pds.Tables[0], "出库数量");
+            decimal storeCount = Frame.CommFun.GetSumFromDataTable(pds.Tables[0], "库存数量");
 
             decimal unfinished = sumQty - outGoods;
             // Negative means stock cannot cover what is still owed. For example, 100 ordered and
@@ -87,7 +87,7 @@ namespace Query
             this.lb_数量说明.Text = "共 " + (this.dgv_汇总.CurrentRow.Cells["品名"].Value.ToString()) + " 票";
 
             Parameters.db_Piao_Out_Order db = new Parameters.db_Piao_Out_Order();
-            DataSet ds = (DataSet)db.SelectPiaoInfoByCond商品ID(Id, "");
+            DataSet ds = db.SelectPiaoInfoByCond商品ID(Id, "");
             this.dgv_票.DataSource = ds.Tables[0];
         }
     }

@@ -177,7 +177,7 @@ namespace Query
             form._IsShowButton = false;
 
             Parameters.db_YingSF_rec qry = new Parameters.db_YingSF_rec();
-            DataSet ds = (DataSet)qry.Select_收银报表(this.dtp_报表日期.Value);
+            DataSet ds = qry.Select_收银报表(this.dtp_报表日期.Value);
             if (ds != null)
             {
                 form.fill_From_DataTable(ds.Tables[0]);
