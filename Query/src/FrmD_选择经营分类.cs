@@ -150,25 +150,25 @@ namespace Query
 			}
 			for (int j = 0; j < dataSet.Tables[0].Rows.Count; j++)
 			{
-				string text2 = dataSet.Tables[0].Rows[j][KindColumn].ToString();
-				string text3 = dataSet.Tables[0].Rows[j][NameColumn].ToString();
+				string kind = dataSet.Tables[0].Rows[j][KindColumn].ToString();
+				string name = dataSet.Tables[0].Rows[j][NameColumn].ToString();
 				// Any kind other than 收入 goes to the expense list.
-				if (text2 == "收入")
+				if (kind == "收入")
 				{
-					chk_经营分类_收入.Items.Add(text3);
-					if (isSelect(text3))
+					chk_经营分类_收入.Items.Add(name);
+					if (isSelect(name))
 					{
 						// IndexOf finds the first match, so only the first of two rows with the
 						// same name is ticked.
-						chk_经营分类_收入.SetItemChecked(chk_经营分类_收入.Items.IndexOf(text3), true);
+						chk_经营分类_收入.SetItemChecked(chk_经营分类_收入.Items.IndexOf(name), true);
 					}
 				}
 				else
 				{
-					chk_经营分类_支出.Items.Add(text3);
-					if (isSelect(text3))
+					chk_经营分类_支出.Items.Add(name);
+					if (isSelect(name))
 					{
-						chk_经营分类_支出.SetItemChecked(chk_经营分类_支出.Items.IndexOf(text3), true);
+						chk_经营分类_支出.SetItemChecked(chk_经营分类_支出.Items.IndexOf(name), true);
 					}
 				}
 			}
@@ -187,11 +187,10 @@ namespace Query
 		{
 			// _ColumnNames must be set before Load runs. Matching is exact and case-sensitive
 			// against each comma-separated part.
-			string[] array = _ColumnNames.Split(new char[1] { ',' });
-			string[] array2 = array;
-			foreach (string b in array2)
+			string[] parts = _ColumnNames.Split(new char[1] { ',' });
+			foreach (string part in parts)
 			{
-				if (b == name)
+				if (part == name)
 				{
 					return true;
 				}
@@ -210,9 +209,9 @@ namespace Query
 			{
 				_ColumnNames = _ColumnNames + ColumnSeparator + chk_经营分类_收入.CheckedItems[i].ToString();
 			}
-			for (int num = 0; num < chk_经营分类_支出.CheckedItems.Count; num++)
+			for (int i = 0; i < chk_经营分类_支出.CheckedItems.Count; i++)
 			{
-				_ColumnNames = _ColumnNames + ColumnSeparator + chk_经营分类_支出.CheckedItems[num].ToString();
+				_ColumnNames = _ColumnNames + ColumnSeparator + chk_经营分类_支出.CheckedItems[i].ToString();
 			}
 		}
 	}

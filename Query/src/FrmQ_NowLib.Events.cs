@@ -10,11 +10,11 @@ namespace Query
     {
         void refreshData_积压商品()
         {
-            decimal num = StrToDecimal(txt_库存数.Text);
+            decimal stockLevel = StrToDecimal(txt_库存数.Text);
             int int_date = StrToInt(txt_天数积压.Text);
             // Idle days count back from today, so 30 gives a start date 30 days before now; the
             // stock level is passed unchanged.
-            string strSql = "exec pro_getPageLowStock @i_startdate='" + System.DateTime.Now.AddDays(-int_date).ToString("yyyy-MM-dd") + "',@i_numberofsales=" + num.ToString();
+            string strSql = "exec pro_getPageLowStock @i_startdate='" + System.DateTime.Now.AddDays(-int_date).ToString("yyyy-MM-dd") + "',@i_numberofsales=" + stockLevel.ToString();
             // The placeholder entry means all warehouses the user may see, so a warehouse id is
             // sent only when a specific one is picked.
             if (cb_仓库.Text != "--权限内仓库--") strSql += ",@i_storageId=" + IntFromObject(GetSelectedValue(cb_仓库));

@@ -71,17 +71,17 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string getPiaoCond()
 		{
-			string text = null;
+			string condition = null;
 			string[] array = new string[5];
 			array[0] = "&local_biaoshi_str;";
 			array[1] = this.dtp_日期_调库单._BeginDate.ToString("D2");
 			array[2] = "single";
 			array[3] = this.dtp_日期_调库单._EndDate.ToString("D2");
 			array[4] = "&more_criteria;";
-			text = string.Concat(array);
+			condition = string.Concat(array);
 			if (Frame.global_Set.isAccessDatabase)
 			{
-				text += "and p.Jsbz= '' ";
+				condition += "and p.Jsbz= '' ";
 			}
 			else
 			{
@@ -89,17 +89,17 @@ namespace Query
 				// all-status criteria.
 				if (this.cb_票状态.SelectedItem == this.ci_已出库)
 				{
-					text += "and p.Jsbz = 1";
+					condition += "and p.Jsbz = 1";
 				}
 				else
 				{
 					if (this.cb_票状态.SelectedItem == this.ci_已入库)
 					{
-						text += "and p.Jsbz != 1";
+						condition += "and p.Jsbz != 1";
 					}
 					else
 					{
-						text += "&all_state_criteria;";
+						condition += "&all_state_criteria;";
 					}
 				}
 			}
@@ -107,18 +107,18 @@ namespace Query
 			// entered.
 			if (this.chk_从仓库.Checked && this.cb_从仓库.Text.Trim() != "")
 			{
-				text = text + "and p.FromStroesID = " + this.cb_从仓库.SelectedValue.ToString();
+				condition = condition + "and p.FromStroesID = " + this.cb_从仓库.SelectedValue.ToString();
 			}
 			if (this.chk_到仓库.Checked)
 			{
 				if (this.cb_到仓库.Text.Trim() != "")
 				{
-					text += "and p.ToStroesID = " + this.cb_到仓库.SelectedValue.ToString();
+					condition += "and p.ToStroesID = " + this.cb_到仓库.SelectedValue.ToString();
 				}
 			}
 			// The clause ends at "=", so whatever GetCondition returns supplies the value.
-			text += " and parter.GfId = ";
-			return text + this.Query_调库单.getWhere();
+			condition += " and parter.GfId = ";
+			return condition + this.Query_调库单.getWhere();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -155,7 +155,7 @@ namespace Query
 				this.dgv_明细.DataSource = null;
 				this.txt_票合计.Text = "";
 			}
-			string text = string.Concat(new string[]
+			string headerText = string.Concat(new string[]
 			{
 				"and convert(varchar(10),main.checkdate,120) between '",
 				this.dtp_日期_调库单._BeginDate.ToString("D2"),
@@ -163,7 +163,7 @@ namespace Query
 				this.dtp_日期_调库单._EndDate.ToString("D2")
 			});
 			// Style 120 gives yyyy-mm-dd, so the between test compares dates as fixed-width text.
-			this.dgvToolButton_调库单.TheHeaderText = text;
+			this.dgvToolButton_调库单.TheHeaderText = headerText;
 			// This is assigned after the totals are built, so the tool button gets the final text.
 			this.dgvToolButton_调库单.TheEndText = this.txt_票合计.Text;
 		}
@@ -171,33 +171,33 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string getMingXiCond()
 		{
-			string text = null;
+			string condition = null;
 			string[] array = new string[5];
 			array[0] = "&local_biaoshi_str;";
 			array[1] = this.dtp_日期_调库明细._BeginDate.ToString("D2");
 			array[2] = "single";
 			array[3] = this.dtp_日期_调库明细._EndDate.ToString("D2");
 			array[4] = "&more_criteria;";
-			text = string.Concat(array);
+			condition = string.Concat(array);
 			if (Frame.global_Set.isAccessDatabase)
 			{
-				text += "and main.jsbz= '' ";
+				condition += "and main.jsbz= '' ";
 			}
 			else
 			{
 				if (this.cb_票状态_调库明细.SelectedItem == this.ci_已出库_调库明细)
 				{
-					text += "and main.jsbz = 1";
+					condition += "and main.jsbz = 1";
 				}
 				else
 				{
 					if (this.cb_票状态_调库明细.SelectedItem == this.ci_已入库_调库明细)
 					{
-						text += "and main.jsbz != 1";
+						condition += "and main.jsbz != 1";
 					}
 					else
 					{
-						text += "&all_state_criteria;";
+						condition += "&all_state_criteria;";
 					}
 				}
 			}
@@ -205,24 +205,24 @@ namespace Query
 			{
 				if (this.cb_从仓库_调库明细.Text.Trim() != "")
 				{
-					text = text + "and main.FromStroesID = " + this.cb_从仓库_调库明细.SelectedValue.ToString();
+					condition = condition + "and main.FromStroesID = " + this.cb_从仓库_调库明细.SelectedValue.ToString();
 				}
 			}
 			if (this.chk_到仓库_调库明细.Checked)
 			{
 				if (this.cb_到仓库_调库明细.Text.Trim() != "")
 				{
-					text += "and main.ToStroesID = " + this.cb_到仓库_调库明细.SelectedValue.ToString();
+					condition += "and main.ToStroesID = " + this.cb_到仓库_调库明细.SelectedValue.ToString();
 				}
 			}
 			if (this.txt_拼音码_明细.Text.Trim() != "")
 			{
 				// Doubling single quotes keeps the typed code inside the literal. The trailing %
 				// makes it a prefix match.
-				text = text + "and m.pycode like '" + this.txt_拼音码_明细.Text.Trim().Replace("'", "''") + "%'";
+				condition = condition + "and m.pycode like '" + this.txt_拼音码_明细.Text.Trim().Replace("'", "''") + "%'";
 			}
-			text = text + " and parter.GfId = " + this.Query_调库明细.getWhere();
-			return text;
+			condition = condition + " and parter.GfId = " + this.Query_调库明细.getWhere();
+			return condition;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,14 +281,14 @@ namespace Query
 				this.dgv_全部明细.DataSource = null;
 				this.txt_明细合计.Text = "";
 			}
-			string text = string.Concat(new string[]
+			string headerText = string.Concat(new string[]
 			{
 				"and convert(varchar(10),main.checkdate,120) between '",
 				this.dtp_日期_调库明细._BeginDate.ToString("D2"),
 				"' and '",
 				this.dtp_日期_调库明细._EndDate.ToString("D2")
 			});
-			this.dgvToolButton_调库明细.TheHeaderText = text;
+			this.dgvToolButton_调库明细.TheHeaderText = headerText;
 			this.dgvToolButton_调库明细.TheEndText = this.txt_明细合计.Text;
 		}
 	}

@@ -37,17 +37,17 @@ namespace Query
                 }
                 int ResID = Convert.ToInt32(dgv_资产.Rows[i].Cells["ID"].Value);
                 decimal price = Convert.ToDecimal(dgv_资产.Rows[i].Cells["单价"].Value);
-                bool enabled = price > 0;
-                int DataResID = enabled ? ResID + 1 : ResID - 1;
+                bool isIncome = price > 0;
+                int DataResID = isIncome ? ResID + 1 : ResID - 1;
                 DataView dv = new DataView(ds.Tables[0]);
                 dv.RowFilter = "ID = " + DataResID.ToString();
                 if (dv.Count < 1)
                 {
                     continue;
                 }
-                string text = enabled ? "收入" : "支出";
-                text = text + Convert.ToString(dv[0]["摘要"]);
-                dgv_资产.Rows[i].Cells["流转"].Value = text;
+                string flowText = isIncome ? "收入" : "支出";
+                flowText = flowText + Convert.ToString(dv[0]["摘要"]);
+                dgv_资产.Rows[i].Cells["流转"].Value = flowText;
             }
         }
         private void do_Dgv填充流转字段_经营()
@@ -78,17 +78,17 @@ namespace Query
                 }
                 int ResID = Convert.ToInt32(dgv_经营.Rows[i].Cells["ID"].Value);
                 decimal price = Convert.ToDecimal(dgv_经营.Rows[i].Cells["单价"].Value);
-                bool enabled = price > 0;
-                int DataResID = enabled ? ResID + 1 : ResID - 1;
+                bool isIncome = price > 0;
+                int DataResID = isIncome ? ResID + 1 : ResID - 1;
                 DataView dv = new DataView(ds.Tables[0]);
                 dv.RowFilter = "ID = " + DataResID.ToString();
                 if (dv.Count < 1)
                 {
                     continue;
                 }
-                string text = enabled ? "收入" : "支出";
-                text = text + Convert.ToString(dv[0]["摘要"]);
-                dgv_经营.Rows[i].Cells["流转"].Value = text;
+                string flowText = isIncome ? "收入" : "支出";
+                flowText = flowText + Convert.ToString(dv[0]["摘要"]);
+                dgv_经营.Rows[i].Cells["流转"].Value = flowText;
             }
         }
         private void RowPrintColor(string sKind, DataGridView dgv)

@@ -126,7 +126,7 @@ namespace Query
         // 刷新【分类排行】
         private void Refresh_分类排行()
         {
-            string text = "";
+            string categoryValue = "";
             bool showTotal = false;
             string[] array = new string[5];
             array[0] = GetString(4856);
@@ -134,28 +134,28 @@ namespace Query
             array[2] = GetString(4872);
             array[3] = this.dtp_分类排行._EndDate.ToString(GetString(382));
             array[4] = GetString(4900);
-            string text2 = string.Concat(array);
+            string condition = string.Concat(array);
             if (this.TreeGoods_分类排行.SelectedNode != null && this.TreeGoods_分类排行.SelectedNode.Level != 0 && this.TreeGoods_分类排行.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType goodsType = (Parameters.o_GoodsType)this.TreeGoods_分类排行.SelectedNode.Tag;
-                text2 = text2 + GetString(7740) + goodsType.ToString() + GetString(7624);
+                condition = condition + GetString(7740) + goodsType.ToString() + GetString(7624);
             }
-            if (text2.Contains(GetString(7740)))
+            if (condition.Contains(GetString(7740)))
             {
                 // Take the text between the two markers in the condition as the category value
                 // passed separately to the ranking query. This only runs when the category
                 // fragment was appended above.
-                int num = text2.IndexOf(GetString(42682)) + GetString(42682).Length;
-                int num2 = text2.IndexOf(GetString(42698));
-                text = text2.Substring(num, num2 - num);
+                int valueStart = condition.IndexOf(GetString(42682)) + GetString(42682).Length;
+                int valueEnd = condition.IndexOf(GetString(42698));
+                categoryValue = condition.Substring(valueStart, valueEnd - valueStart);
             }
             // With no category picked, the value stays empty and the query is asked to include the
             // total.
-            if (text.Equals(""))
+            if (categoryValue.Equals(""))
             {
                 showTotal = true;
             }
-            DataSet dataSet = new Parameters.db_Piao_In().Select_分类排行(text2, text, showTotal);
+            DataSet dataSet = new Parameters.db_Piao_In().Select_分类排行(condition, categoryValue, showTotal);
             if (dataSet == null)
 			{
                 this.dgv_分类排行.DataSource = null;
