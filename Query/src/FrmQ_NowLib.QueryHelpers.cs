@@ -16,9 +16,9 @@ namespace Query
         /// GetNowLibByCond in the order given.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CallGetNowLibByCond(object db, object cond1, object cond2, object cond3, bool flag1, bool flag2, object cond4, object cond5)
+        internal static object CallGetNowLibByCond(object db, object top, object cond, object having, bool isDetail, bool showVirtualStock, object virtualStockMode, object cond2)
         {
-            return ((db_NowLib)db).GetNowLibByCond((string)cond1, (string)cond2, (string)cond3, flag1, flag2, (string)cond4, (string)cond5);
+            return ((db_NowLib)db).GetNowLibByCond((string)top, (string)cond, (string)having, isDetail, showVirtualStock, (string)virtualStockMode, (string)cond2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
