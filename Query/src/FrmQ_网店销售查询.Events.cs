@@ -493,7 +493,7 @@ namespace Query
  {
  ((System.Windows.Forms.DataGridView)(e)).RowHeadersWidth = i;
  }
-  // The obfuscated helpers the methods above call, by what they are called with.
+  // The helpers the methods above call.
  private static object SelectPiaoSoldalixByCond(object db , object cond)
  {
  return ((Parameters.db_Piao_Out)db).selectPiaoSoldalixByCond((string)cond);
