@@ -1080,7 +1080,7 @@ namespace Query
             this.Name = "FrmQ_业务员报表";
             this.Text = "业务员报表";
             this.lb_Caption.Text = "业务员报表";
-            this.Load += this.业务员报表_Load;
+            this.Load += this.FrmQ_业务员报表_Load;
             this.Shown += this.FrmQ_业务员报表_Shown;
             this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);

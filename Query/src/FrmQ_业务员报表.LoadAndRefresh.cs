@@ -14,7 +14,7 @@ namespace Query
 {
     public partial class FrmQ_业务员报表 : FrmBaseFrame
     {
-        private void 业务员报表_Load(object sender, EventArgs e)
+        private void FrmQ_业务员报表_Load(object sender, EventArgs e)
         {
             dgv_销售提成.ReadOnly = true;
             dgv_收款明细.ReadOnly = true;

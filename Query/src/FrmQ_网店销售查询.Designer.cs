@@ -1375,7 +1375,7 @@ namespace Query
             Font = new Font("宋体", 10.5f);
             Name = "FrmQ_网店销售查询";
             Text = "";
-            Load += new EventHandler(FrmQ_销售查询_Load);
+            Load += new EventHandler(FrmQ_网店销售查询_Load);
             panel_Top.ResumeLayout(false);
             panel_Close.ResumeLayout(false);
             panel_Main.ResumeLayout(false);

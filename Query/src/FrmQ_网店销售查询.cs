@@ -17,7 +17,7 @@ namespace Query
             InitializeComponent();
 
         }
-        private void FrmQ_销售查询_Load(object sender, EventArgs e)
+        private void FrmQ_网店销售查询_Load(object sender, EventArgs e)
         {
             // Sets the range to today from midnight to now. The date is turned into text and back
             // so the time of day is dropped.

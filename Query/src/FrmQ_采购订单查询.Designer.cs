@@ -626,7 +626,7 @@ namespace Query
             this.Name = "FrmQ_采购订单查询";
             this.Text = "采购订单查询";
             this.lb_Caption.Text = "采购订单查询";
-            this.Load += this.FrmQ_采购查询_Load;
+            this.Load += this.FrmQ_采购订单查询_Load;
             this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -113,7 +113,7 @@ namespace Query
             InitializeComponent();
         }
 
-        private void FrmQ_采购查询_Load( object sender, EventArgs e ) {
+        private void FrmQ_采购订单查询_Load( object sender, EventArgs e ) {
             _IsHave_进价利润查看权 = HasRight( GetNowOperatorRights(), "进价利润查看权", "进价利润查看权" );
             _ISHave_全仓库查询权 = HasRight( GetNowOperatorRights(), "全仓库查询权", "全仓库查询权" );
             if ( !_IsHave_进价利润查看权 ) {

@@ -60,7 +60,7 @@ namespace Query
         private System.Windows.Forms.DataGridViewTextBoxColumn 出库数量;
         private System.Windows.Forms.DataGridViewTextBoxColumn 未完成数量;
 
-        private void FrmD_订单缺货汇总_Load(object sender, EventArgs e)
+        private void FrmQ_销售订单按商品汇总_Load(object sender, EventArgs e)
         {
             dgv_汇总.AutoGenerateColumns = false;
             dgv_票.AutoGenerateColumns = false;
@@ -894,7 +894,7 @@ namespace Query
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "FrmQ_销售订单按商品汇总";
             this.Text = "销售订单按商品汇总";
-            this.Load += new System.EventHandler(this.FrmD_订单缺货汇总_Load);
+            this.Load += new System.EventHandler(this.FrmQ_销售订单按商品汇总_Load);
             this.panel_Top.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

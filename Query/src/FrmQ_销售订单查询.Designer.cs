@@ -684,7 +684,7 @@ namespace Query
             this.Name = "FrmQ_销售订单查询";
             this.Text = "销售订单查询";
             this.lb_Caption.Text = "销售订单查询";
-            this.Load += this.FrmQ_销售查询_Load;
+            this.Load += this.FrmQ_销售订单查询_Load;
             this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -13,7 +13,7 @@ namespace Query
             InitializeComponent();
         }
 
-        private void FrmQ_销售查询_Load(object sender,EventArgs e)
+        private void FrmQ_销售订单查询_Load(object sender,EventArgs e)
         {
             this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润查看权", "进价利润查看权");
 

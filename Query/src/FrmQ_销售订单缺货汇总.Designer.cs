@@ -637,7 +637,7 @@ namespace Query
             this.Font = new System.Drawing.Font("楷体_GB2312", 10.5F);
             this.Name = "FrmD_订单缺货汇总";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_订单缺货汇总_Load);
+            this.Load += new System.EventHandler(this.FrmQ_销售订单缺货汇总_Load);
             this.panel_Top.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

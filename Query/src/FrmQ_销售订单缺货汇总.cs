@@ -15,7 +15,7 @@ namespace Query
         {
             InitializeComponent();
         }
-        private void FrmD_订单缺货汇总_Load(object sender, EventArgs e)
+        private void FrmQ_销售订单缺货汇总_Load(object sender, EventArgs e)
         {
             // Turned off so only the designer columns appear, bound by DataPropertyName, and no
             // other query columns are added.
