@@ -15,19 +15,19 @@ namespace Query
  GetString(9032),
  dgv_全部明细.RowCount,
  GetString(26772),
- GetSumFromGrid(dgv_全部明细 , GetString(528) , "").ToString((string) GetString(4366)),
+ GetSumFromGrid(dgv_全部明细 , GetString(528) , "").ToString(GetString(4366)),
  GetString(56330),
- GetSumFromGrid(dgv_全部明细 , GetString(1646) , "").ToString((string) GetString(604)),
+ GetSumFromGrid(dgv_全部明细 , GetString(1646) , "").ToString(GetString(604)),
  GetString(188)
  });
  if (StringsDiffer(GetVersionName(), GetString(24450)) )
  {
- txt_明细合计.Text = txt_明细合计.Text + GetString(56352) + GetSumFromGrid(dgv_全部明细 , GetString(11462) , "").ToString((string) GetString(536)) + GetString(188);
+ txt_明细合计.Text = txt_明细合计.Text + GetString(56352) + GetSumFromGrid(dgv_全部明细 , GetString(11462) , "").ToString(GetString(536)) + GetString(188);
  }
  if (_IsHave_进价利润查看权)
  {
- txt_明细合计.Text = txt_明细合计.Text + GetString(56366) + GetSumFromGrid(dgv_全部明细 , GetString(1628) , "").ToString((string) GetString(604)) + GetString(12940);
- txt_明细合计.Text = txt_明细合计.Text + GetString(56384) + GetSumFromGrid(dgv_全部明细 , GetString(1698) , "").ToString((string) GetString(604)) + GetString(6234);
+ txt_明细合计.Text = txt_明细合计.Text + GetString(56366) + GetSumFromGrid(dgv_全部明细 , GetString(1628) , "").ToString(GetString(604)) + GetString(12940);
+ txt_明细合计.Text = txt_明细合计.Text + GetString(56384) + GetSumFromGrid(dgv_全部明细 , GetString(1698) , "").ToString(GetString(604)) + GetString(6234);
  }
  }
  else
@@ -35,7 +35,7 @@ namespace Query
  dgv_全部明细.DataSource = null;
  txt_明细合计.Text = "";
  }
- string str暂记账 = (string)ConcatFour(GetString(8530), GetBeginDate(dtp_日期_采购明细).ToString((string) GetString(382)) , GetString(8538) , GetEndDate(dtp_日期_采购明细).ToString((string) GetString(382)));
+ string str暂记账 = (string)ConcatFour(GetString(8530), GetBeginDate(dtp_日期_采购明细).ToString(GetString(382)) , GetString(8538) , GetEndDate(dtp_日期_采购明细).ToString(GetString(382)));
  dgvToolButton_销售明细.TheHeaderText = str暂记账;
  dgvToolButton_销售明细.TheEndText = txt_明细合计.Text;
  }
@@ -94,7 +94,7 @@ namespace Query
  if (dgv_全部明细.CurrentRow == null)
  return;
  Common.FrmD_QuerySerial f = new Common.FrmD_QuerySerial( );
- f._str_序列号 = dgv_全部明细.CurrentRow.Cells[(string) GetString(11594)].Value.ToString();
+ f._str_序列号 = dgv_全部明细.CurrentRow.Cells[GetString(11594)].Value.ToString();
  f.ShowDialog( );
  }
 
@@ -219,7 +219,7 @@ namespace Query
  }
 
  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
- internal static object GetString( int e)
+ internal static string GetString( int e)
  {
  return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA( e);
  }
