@@ -68,8 +68,8 @@ namespace Query
 			base.panel_Top.Style.Alignment = StringAlignment.Center;
 			base.panel_Top.Style.BackColor1.Color = Color.White;
 			base.panel_Top.Style.BackColor2.Color = Color.FromArgb(227, 239, 255);
-			base.panel_Top.Style.BorderColor.ColorSchemePart = (eColorSchemePart)53;
-			base.panel_Top.Style.ForeColor.ColorSchemePart = (eColorSchemePart)54;
+			base.panel_Top.Style.BorderColor.ColorSchemePart = eColorSchemePart.PanelBorder;
+			base.panel_Top.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
 			base.panel_Top.Style.GradientAngle = 90;
 			base.panel_Main.Controls.Add(label1);
 			base.panel_Main.Controls.Add(label2);
@@ -77,10 +77,10 @@ namespace Query
 			base.panel_Main.Controls.Add(chk_经营分类_支出);
 			base.panel_Main.Size = new Size(317, 289);
 			base.panel_Main.Style.Alignment = StringAlignment.Center;
-			base.panel_Main.Style.BackColor1.ColorSchemePart = (eColorSchemePart)51;
-			base.panel_Main.Style.BackColor2.ColorSchemePart = (eColorSchemePart)52;
-			base.panel_Main.Style.BorderColor.ColorSchemePart = (eColorSchemePart)53;
-			base.panel_Main.Style.ForeColor.ColorSchemePart = (eColorSchemePart)54;
+			base.panel_Main.Style.BackColor1.ColorSchemePart = eColorSchemePart.PanelBackground;
+			base.panel_Main.Style.BackColor2.ColorSchemePart = eColorSchemePart.PanelBackground2;
+			base.panel_Main.Style.BorderColor.ColorSchemePart = eColorSchemePart.PanelBorder;
+			base.panel_Main.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
 			base.panel_Main.Style.GradientAngle = 90;
 			base.panel_Main.Controls.SetChildIndex(chk_经营分类_支出, 0);
 			base.panel_Main.Controls.SetChildIndex(chk_经营分类_收入, 0);
