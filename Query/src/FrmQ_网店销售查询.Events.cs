@@ -35,8 +35,8 @@ namespace Query
  dgv_全部明细.DataSource = null;
  txt_明细合计.Text = "";
  }
- string str暂记账 = (string)ConcatFour(GetString(8530), GetBeginDate(dtp_日期_采购明细).ToString(GetString(382)) , GetString(8538) , GetEndDate(dtp_日期_采购明细).ToString(GetString(382)));
- dgvToolButton_销售明细.TheHeaderText = str暂记账;
+ string headerText = (string)ConcatFour(GetString(8530), GetBeginDate(dtp_日期_采购明细).ToString(GetString(382)) , GetString(8538) , GetEndDate(dtp_日期_采购明细).ToString(GetString(382)));
+ dgvToolButton_销售明细.TheHeaderText = headerText;
  dgvToolButton_销售明细.TheEndText = txt_明细合计.Text;
  }
 
