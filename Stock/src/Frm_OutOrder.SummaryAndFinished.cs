@@ -141,8 +141,7 @@ namespace Stock
         }
         private void 按顾客汇总ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // FrmQ_销售订单缺货汇总 is the form whose Load is FrmD_订单缺货汇总_Load; it has no customer
-            // filter to hand the chosen customer to.
+            // FrmQ_销售订单缺货汇总 has no customer filter to hand the chosen customer to.
             Query.FrmQ_销售订单缺货汇总 frm = new Query.FrmQ_销售订单缺货汇总();
             令界面相对于栈顶界面居中显示(frm);
         }

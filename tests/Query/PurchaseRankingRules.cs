@@ -7,7 +7,7 @@ namespace Tests
     /// <summary>
     /// Rules of Query's purchase ranking (FrmQ_采购排行榜) that run without a database.
     /// </summary>
-    public class QueryRulesB
+    public class PurchaseRankingRules
     {
         [Fact]
         public void The_purchase_ranking_switches_views_before_any_query_is_run()
