@@ -749,7 +749,7 @@ namespace Common
             this.Font = new System.Drawing.Font("微软雅黑", 10.5F);
             this.Name = "FrmD_合并数量";
             this.Text = "工具";
-            this.Load += new System.EventHandler(this.FrmD_合并数量_Load);
+            this.Load += new System.EventHandler(this.FrmD_合并_Load);
             this.Shown += new System.EventHandler(this.FrmD_合并_Shown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);

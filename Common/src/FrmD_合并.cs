@@ -10,7 +10,7 @@ namespace Common
         {
             InitializeComponent();
         }
-        private void FrmD_合并数量_Load(object sender, EventArgs e)
+        private void FrmD_合并_Load(object sender, EventArgs e)
         {
             // Without a current product, only the message is shown and the fields stay empty.
             if (_oGoods_当前商品 == null)

@@ -755,7 +755,7 @@ namespace Common
             this.Name = "FrmD_拆分";
             this.Text = "";
             this.Shown += new System.EventHandler(this.FrmD_拆分_Shown);
-            this.Load += new System.EventHandler(this.FrmD_拆分数量_Load);
+            this.Load += new System.EventHandler(this.FrmD_拆分_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

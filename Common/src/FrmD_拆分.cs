@@ -33,7 +33,7 @@ namespace Common
         /// With no current product this only shows a message and returns, so nothing else on the
         /// form is filled.
         /// </summary>
-        private void FrmD_拆分数量_Load(object sender, EventArgs e)
+        private void FrmD_拆分_Load(object sender, EventArgs e)
         {
             if (_oGoods_当前商品 == null)
             {

@@ -237,7 +237,7 @@ namespace Common
             btn_查询.PerformClick();
         }
 
-        private void FrmQ_采购曲线图_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_CustomPrint_曲线图_FormClosed(object sender, FormClosedEventArgs e)
         {
             
         }
@@ -417,7 +417,7 @@ namespace Common
             this.Name = "Frm_CustomPrint_曲线图";
             this.Text = "";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmQ_采购曲线图_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_CustomPrint_曲线图_FormClosed);
             this.Load += new System.EventHandler(this.Frm_CustomPrint_曲线图_Load);
             this.Resize += new System.EventHandler(this.Frm_CustomPrint_曲线图_Resize);
             this.panel_Close.ResumeLayout(false);

@@ -82,7 +82,7 @@ namespace Finance
         /// <summary>
         /// KeyPreview is true, so Escape cancels from whichever control has focus.
         /// </summary>
-        private void FrmD_FinanceRecord_KeyDown(object sender, KeyEventArgs e)
+        private void FrmD_Finance_流转_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {

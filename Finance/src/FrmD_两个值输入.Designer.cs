@@ -184,7 +184,7 @@ namespace Finance
             this.ClientSize = new System.Drawing.Size(394, 157);
             this.Name = "FrmD_两个值输入";
             this.Text = "FrmD_两个值输入";
-            this.Load += new System.EventHandler(this.FrmD_一两个值输入_Load); 
+            this.Load += new System.EventHandler(this.FrmD_两个值输入_Load); 
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();
             this.panel_BottomBtn.ResumeLayout(false);

@@ -13,7 +13,7 @@ namespace Finance
         }
 
         #region --- 窗体 窗体载入 ---
-        private void FrmD_一两个值输入_Load(object sender, EventArgs e)
+        private void FrmD_两个值输入_Load(object sender, EventArgs e)
         {
             if (this._int_名称_小数位数 > 0)
             {

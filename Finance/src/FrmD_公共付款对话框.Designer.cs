@@ -530,7 +530,7 @@ namespace Finance
             this.KeyPreview = true;
             this.Name = "FrmD_CommonPay";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_CommonPay_Load);
+            this.Load += new System.EventHandler(this.FrmD_公共付款对话框_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_公共付款对话框_KeyDown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();

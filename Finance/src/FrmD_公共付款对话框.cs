@@ -44,7 +44,7 @@ namespace Finance
         #endregion
 
         #region 打开窗口
-        private void FrmD_CommonPay_Load(object sender, EventArgs e)
+        private void FrmD_公共付款对话框_Load(object sender, EventArgs e)
         {
             txt_收付款日期.Text = _日期.ToString("yyyy-MM-dd");
             dtp_日期.Value = _日期;

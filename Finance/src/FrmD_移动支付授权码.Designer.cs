@@ -99,8 +99,8 @@ namespace Finance
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "FrmD_移动支付授权码";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_付款码_Load);
-            this.Shown += new System.EventHandler(this.FrmD_付款码_Shown);
+            this.Load += new System.EventHandler(this.FrmD_移动支付授权码_Load);
+            this.Shown += new System.EventHandler(this.FrmD_移动支付授权码_Shown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);

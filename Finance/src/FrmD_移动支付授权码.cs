@@ -16,12 +16,12 @@ namespace Finance
 
         public string _str_支付授权码 = "";
 
-        private void FrmD_付款码_Load(object sender, EventArgs e)
+        private void FrmD_移动支付授权码_Load(object sender, EventArgs e)
         {
 
         }
 
-        private void FrmD_付款码_Shown(object sender, EventArgs e)
+        private void FrmD_移动支付授权码_Shown(object sender, EventArgs e)
         {
             // Focus goes here so scanned input lands in the box.
             txt_微信条码.Focus();

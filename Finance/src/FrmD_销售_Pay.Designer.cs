@@ -623,7 +623,7 @@ namespace Finance
             this.KeyPreview = true;
             this.Name = "FrmD_POS_Pay";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_POS_Pay_Load);
+            this.Load += new System.EventHandler(this.FrmD_销售_Pay_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_销售_Pay_KeyDown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();

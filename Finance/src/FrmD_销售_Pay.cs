@@ -75,7 +75,7 @@ namespace Finance
         /// <summary>
         /// 加载窗体时
         /// </summary>
-        private void FrmD_POS_Pay_Load(object sender, EventArgs e)
+        private void FrmD_销售_Pay_Load(object sender, EventArgs e)
         {
             #region 加载收银参数
             //优惠金额。

@@ -25,7 +25,7 @@ namespace Finance
             InitializeComponent();
         }
 
-        private void FrmQ_供应商往来记录_应付_Load(object sender, EventArgs e)
+        private void FrmQ_往来记录_应付_Load(object sender, EventArgs e)
         {
             //默认单选
             dgv_往来.MultiSelect = false;

@@ -20,7 +20,7 @@ namespace Finance
             InitializeComponent();
         }
 
-        private void FrmQ_供应商往来记录_预付_Load(object sender, EventArgs e)
+        private void FrmQ_往来记录_预付_Load(object sender, EventArgs e)
         {
             // Only the designer columns show, bound through DataPropertyName.
             this.dgv_往来.AutoGenerateColumns = false;

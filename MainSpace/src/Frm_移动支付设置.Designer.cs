@@ -247,7 +247,7 @@ namespace MainSpace
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_移动支付设置";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_移动支付参数设置_Load);
+            this.Load += new System.EventHandler(this.Frm_移动支付设置_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);

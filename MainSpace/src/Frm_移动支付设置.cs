@@ -16,7 +16,7 @@ namespace MainSpace
         {
             InitializeComponent();
         }
-        private void FrmD_移动支付参数设置_Load(object sender, EventArgs e)
+        private void Frm_移动支付设置_Load(object sender, EventArgs e)
         {
 
             txt_密码.Text = new SymmetryCrypt().DecryptString(global_Set.str_用户密码);

@@ -196,8 +196,8 @@ namespace Stock
             this.ClientSize = new System.Drawing.Size(372, 227);
             this.Name = "FrmD_积分调整";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_SetJiFen_Load);
-            this.Shown += new System.EventHandler(this.FrmD_SetJiFen_Shown);
+            this.Load += new System.EventHandler(this.FrmD_积分调整_Load);
+            this.Shown += new System.EventHandler(this.FrmD_积分调整_Shown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

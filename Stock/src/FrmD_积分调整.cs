@@ -15,13 +15,13 @@ namespace Stock
             InitializeComponent();
         }
 
-        private void FrmD_SetJiFen_Load(object sender, EventArgs e)
+        private void FrmD_积分调整_Load(object sender, EventArgs e)
         {
             // "0.##" drops trailing zeros, so 12.50 shows as 12.5.
             txt_顾客积分.Text = _oCustomer != null?_oCustomer.积分.ToString("0.##"):"";
         }
 
-        private void FrmD_SetJiFen_Shown(object sender, EventArgs e)
+        private void FrmD_积分调整_Shown(object sender, EventArgs e)
         {
             this.txt_调整积分.Focus();
         }

@@ -477,8 +477,8 @@ namespace Stock
             this.Name = "Frm_InLib_INI";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             this.Text = "期初初始，七星日配系统";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_InLib_FormClosing);
-            this.Load += new System.EventHandler(this.Frm_InLib_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_InLib_INI_FormClosing);
+            this.Load += new System.EventHandler(this.Frm_InLib_INI_Load);
             this.Controls.SetChildIndex(this.panel_Top, 0);
             this.Controls.SetChildIndex(this.panel_Main, 0);
             this.Controls.SetChildIndex(this.panel_编辑窗口容器, 0);

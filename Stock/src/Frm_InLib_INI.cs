@@ -34,7 +34,7 @@ namespace Stock
             this.Top = 100;
         }
 
-        private void Frm_InLib_Load(object sender, EventArgs e)
+        private void Frm_InLib_INI_Load(object sender, EventArgs e)
         {
             #region lstv初始化
             // ColorDepth must be raised before any image is added, because changing it on an
@@ -510,7 +510,7 @@ namespace Stock
         /// If closing an embedded editor hides the panel, Close_库存初始化票 has already run and cleared
         /// both fields, so the form may close. Otherwise the close is cancelled.
         /// </summary>
-        private void Frm_InLib_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_InLib_INI_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.panel_编辑窗口容器.Visible == false)
             {

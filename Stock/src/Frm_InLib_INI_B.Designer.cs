@@ -608,10 +608,10 @@ namespace Stock
             this.cb_备注.Location = this.txt_备注.Location;
             this.txt_单据号.Location = this.lb_单据号.Location;
             this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
-            this.Load += new System.EventHandler(this.Frm_InLib_Edit_Load);
-            this.Shown += new System.EventHandler(this.Frm_InLib_Edit_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_InLib_Edit_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_InLib_Edit_FormClosed);
+            this.Load += new System.EventHandler(this.Frm_InLib_INI_B_Load);
+            this.Shown += new System.EventHandler(this.Frm_InLib_INI_B_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_InLib_INI_B_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_InLib_INI_B_FormClosed);
             this.txt_备注.MouseEnter += new System.EventHandler(this.lb_备注_MouseEnter);
             this.Name = "Frm_InLib_INI_B";
             this.Text = "库存初始化（方式B）";

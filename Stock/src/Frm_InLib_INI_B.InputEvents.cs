@@ -283,7 +283,7 @@ namespace Stock
         #endregion
 
         #region 关闭窗体事件
-        private void Frm_InLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_InLib_INI_B_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancelling keeps the form open when saving fails, so pending edits are not lost.
             if (!Do_挂单()) e.Cancel = true;
@@ -328,7 +328,7 @@ namespace Stock
         }
         #endregion
 
-        private void Frm_InLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_InLib_INI_B_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The grid column layout is saved on every close, including read-only ones.
             this.dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();

@@ -30,7 +30,7 @@ namespace Stock
             this.dgv_Main.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
-        private void Frm_InLib_Edit_Load(object sender, EventArgs e)
+        private void Frm_InLib_INI_B_Load(object sender, EventArgs e)
         {
             new Frame.CommFun().dgv_添加行号(dgv_Main);
 
@@ -82,7 +82,7 @@ namespace Stock
             // Set last, so it is true only after the whole setup has run.
             _Is_InitOk = true;
         }
-        private void Frm_InLib_Edit_Shown(object sender, EventArgs e)
+        private void Frm_InLib_INI_B_Shown(object sender, EventArgs e)
         {
             SetFirstFocus();           
         }

@@ -151,7 +151,7 @@ namespace Stock
         /// The guards come first: missing or failed orders, orders no longer drafts, read-only windows
         /// and deleted orders close without any checks.
         /// </summary>
-        private void Frm_InLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_InOrder_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_oPiaoInOrder == null)
                 return;
@@ -225,7 +225,7 @@ namespace Stock
                 _oPiaoInOrder = null;
             }
         }
-        private void Frm_InLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_InOrder_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
             dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
             // The editor sits in the list form's container panel; hiding it tells the list that

@@ -68,10 +68,10 @@ namespace Stock
         #endregion Add_一行商品
 
 
-        #region Frm_InLib_Edit_Load
+        #region Frm_InOrder_Edit_Load
 
         #region 原代码
-        private void Frm_InLib_Edit_Load(object sender, EventArgs e)
+        private void Frm_InOrder_Edit_Load(object sender, EventArgs e)
         {
             if (_WindowState == "修改" || _WindowState == "只读")
             {
@@ -139,12 +139,12 @@ namespace Stock
         }
         #endregion
 
-        #region Frm_InLib_Edit_Shown
+        #region Frm_InOrder_Edit_Shown
 
         /// <summary>
         /// 自动把光标放到指定位置
         /// </summary>
-        private void Frm_InLib_Edit_Shown(object sender, EventArgs e)
+        private void Frm_InOrder_Edit_Shown(object sender, EventArgs e)
         {
             SetFirstFocus();  //设置第一焦点
             // When loading failed, the form closes only after it has been shown and the focus set.

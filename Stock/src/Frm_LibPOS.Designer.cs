@@ -659,8 +659,8 @@ namespace Stock
             this.panel_Main.Controls.Add(this.panel_Title);
             this.Name = "Frm_LibPOS";
             this.Text = "销售POS机";
-            this.Load += new System.EventHandler(this.Frm_POS_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_POS_FormClosing);
+            this.Load += new System.EventHandler(this.Frm_LibPOS_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_LibPOS_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Goods)).EndInit();
             this.panel_GoodsList.ResumeLayout(false);

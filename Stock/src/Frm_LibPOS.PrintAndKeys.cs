@@ -311,7 +311,7 @@ namespace Stock
 
         }
 
-        private void Frm_POS_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_LibPOS_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The open bill is saved before the busy state is checked, even when that check fails.
             SavePiaoSoldalix();

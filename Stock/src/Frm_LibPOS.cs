@@ -22,7 +22,7 @@ namespace Stock
             InitializeComponent();
         }
  
-        private void Frm_POS_Load(object sender, EventArgs e)
+        private void Frm_LibPOS_Load(object sender, EventArgs e)
         {
             // The rights are read first because Init初始化通用外观 and initKey (through getButtonXList)
             // depend on them.

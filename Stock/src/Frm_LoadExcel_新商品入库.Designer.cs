@@ -449,7 +449,7 @@ namespace Stock
             this.btn_全选.Visible = this.btn_全不选.Visible = this.btn_选择分类.Visible = this.chk_启用商品分类管理.Visible = this.lb_提示.Visible = false;
             this.dgv_Main.AllowUserToAddRows = false;
             this.cb_ExcelWorkSheet.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
+            this.Load += new System.EventHandler(this.Frm_LoadExcel_新商品入库_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_LoadExcel_新商品入库_FormClosed);
             this.Name = "Frm_LoadExcel_新商品入库";
             this.Text = "从Excel导入新商品";

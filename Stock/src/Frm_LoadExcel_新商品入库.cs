@@ -23,7 +23,7 @@ namespace Stock
       /// </summary>
       /// <param name="sender"></param>
       /// <param name="e"></param>
-      private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
+      private void Frm_LoadExcel_新商品入库_Load(object sender, EventArgs e)
       {
          dgv_Main.ReadOnly = false;
          // The caption changes only when initialising in this mode.

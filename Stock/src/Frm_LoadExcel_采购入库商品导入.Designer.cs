@@ -436,7 +436,7 @@ namespace Stock
             this.dgv_Main.ReadOnly = true;
             this.btn_上一步.Enabled = false;
             this.btn_导入数据.Enabled = false;
-            this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
+            this.Load += new System.EventHandler(this.Frm_LoadExcel_采购入库商品导入_Load);
             this.Name = "Frm_LoadExcel_采购入库商品导入";
             this.Text = "从Excel导入采购入库商品";
             this.ClientSize = new System.Drawing.Size(900, 560);

@@ -18,7 +18,7 @@ namespace Stock
 
         }
 
-        private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
+        private void Frm_LoadExcel_采购入库商品导入_Load(object sender, EventArgs e)
         {
             // Rows are added by the matching step only.
             dgv_Main.AllowUserToAddRows = false;

@@ -445,7 +445,7 @@ namespace Stock
             this.btn_导入数据.Visible = false;
             this.cb_仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_仓库.option = "";
-            this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
+            this.Load += new System.EventHandler(this.Frm_LoadExcel_销售出库商品导入_Load);
             this.Name = "Frm_LoadExcel_销售出库商品导入";
             this.Text = "从Excel导入销售出库商品";
             this.ClientSize = new System.Drawing.Size(900, 560);

@@ -23,7 +23,7 @@ namespace Stock
         }
    
 
-        private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
+        private void Frm_LoadExcel_销售出库商品导入_Load(object sender, EventArgs e)
         {
             dgv_Main.AllowUserToAddRows = false;
 

@@ -15,7 +15,7 @@ namespace Stock
 {
     public partial class Frm_OutOrder_Edit : FrmBaseSizeFrame
     {
-        private void Frm_OutLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_OutOrder_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_oPiaoOutOrder == null)
                 return;
@@ -99,7 +99,7 @@ namespace Stock
             _oPiaoOutOrder = null;
         }
 
-        private void Frm_OutLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_OutOrder_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
             dgvToolButton_表格设置.Dispose(); //没有dispose掉，关闭当前窗口后再打开其他窗口时，表格偶尔变得很小。
             // Hiding the panel that holds the editor tells the list form that the editor closed.

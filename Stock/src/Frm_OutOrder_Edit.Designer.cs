@@ -309,10 +309,10 @@ namespace Stock
             this.panel_Main.Controls.Add(this.panel_Bottom);
             this.Name = "Frm_OutOrder_Edit";
             this.Text = "销售订单";
-            this.Load += new System.EventHandler(this.Frm_OutLib_Edit_Load);
-            this.Shown += new System.EventHandler(this.Frm_OutLib_Edit_Shown);
-            this.FormClosing += new FormClosingEventHandler(this.Frm_OutLib_Edit_FormClosing);
-            this.FormClosed += new FormClosedEventHandler(this.Frm_OutLib_Edit_FormClosed);
+            this.Load += new System.EventHandler(this.Frm_OutOrder_Edit_Load);
+            this.Shown += new System.EventHandler(this.Frm_OutOrder_Edit_Shown);
+            this.FormClosing += new FormClosingEventHandler(this.Frm_OutOrder_Edit_FormClosing);
+            this.FormClosed += new FormClosedEventHandler(this.Frm_OutOrder_Edit_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);

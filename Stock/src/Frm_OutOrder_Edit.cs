@@ -141,7 +141,7 @@ namespace Stock
         #endregion
 
         #region "方法"
-        private void Frm_OutLib_Edit_Load(object sender, EventArgs e)
+        private void Frm_OutOrder_Edit_Load(object sender, EventArgs e)
         {
             if (_WindowState == "修改" || _WindowState == "只读")
             {
@@ -222,7 +222,7 @@ namespace Stock
 
         #endregion
 
-        void Frm_OutLib_Edit_Shown(object sender, EventArgs e)
+        void Frm_OutOrder_Edit_Shown(object sender, EventArgs e)
         {
             this.dgv_Main.Focus();
             if (this._WindowState != "只读")

@@ -510,7 +510,7 @@ namespace service_Manage
             this.Name = "Frm_备份管理_租用服务器";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "租用服务器 查看/下载/删除 历史备份数据";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_管理互联网备份_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_备份管理_租用服务器_FormClosing);
             this.Shown += new System.EventHandler(this.Frm_备份管理_租用服务器_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_云文件列表)).EndInit();
             this.tabControl_Main.ResumeLayout(false);

@@ -583,7 +583,7 @@ namespace service_Manage
                 MessageBox.Show("终止[" + db_云备份还原 + "]的所有数据库连接成功。");
         }
 
-        private void Frm_管理互联网备份_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_备份管理_租用服务器_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is blocked while either the download worker or the restore worker is busy.
             if ((_backWork_下载进度 != null && _backWork_下载进度.IsBusy) || (_backWorker_还原 != null && _backWorker_还原.IsBusy))

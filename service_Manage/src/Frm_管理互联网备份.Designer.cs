@@ -462,8 +462,8 @@ namespace service_Manage
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "互联网备份";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_管理互联网备份_FormClosing);
-            this.Load += new System.EventHandler(this.Frm_云备份管理_Load);
-            this.Shown += new System.EventHandler(this.Frm_云备份管理_Shown);
+            this.Load += new System.EventHandler(this.Frm_管理互联网备份_Load);
+            this.Shown += new System.EventHandler(this.Frm_管理互联网备份_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_云文件列表)).EndInit();
             this.tabControl_Main.ResumeLayout(false);
             this.tabPage_备份.ResumeLayout(false);

@@ -38,7 +38,7 @@ namespace service_Manage
             frm.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
         }
 
-        private void Frm_云备份管理_Load(object sender, EventArgs e)
+        private void Frm_管理互联网备份_Load(object sender, EventArgs e)
         {
             dgv_云文件列表.AutoGenerateColumns = false;
 
@@ -54,7 +54,7 @@ namespace service_Manage
         /// Load has already filled the combo lists before these checks run; closing here stops any
         /// further use.
         /// </summary>
-        private void Frm_云备份管理_Shown(object sender, EventArgs e)
+        private void Frm_管理互联网备份_Shown(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(global_Set.Cloud_卡号) || string.IsNullOrEmpty(global_Set.Cloud_密码))
             {

@@ -594,8 +594,8 @@ namespace Frame.Database
             this.ClientSize = new System.Drawing.Size(560, 440);
             this.Name = "SG_Manager";
             this.Load += new System.EventHandler(this.SG_Manager_Load);
-            this.Shown += new System.EventHandler(this.SG_Manage_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SG_Manage_FormClosing);
+            this.Shown += new System.EventHandler(this.SG_Manager_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SG_Manager_FormClosing);
             this.panel_Top.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tabControl_Main)).EndInit();

@@ -70,7 +70,7 @@ namespace Frame.Database
         {
         }
 
-        private void SG_Manage_Shown(object sender, EventArgs e)
+        private void SG_Manager_Shown(object sender, EventArgs e)
         {
             if (global_Set.str_IP获取方式 == Type_IP获取方式.通过主机名称.ToString())
             {
@@ -99,7 +99,7 @@ namespace Frame.Database
             txt_实例名或端口号.Text = global_Set.str_实例名或端口号.ToString();
         }
 
-        private void SG_Manage_FormClosing(object sender, FormClosingEventArgs e)
+        private void SG_Manager_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Rebuilds connection info from the stored settings and applies it to the shared
             // connection; the message shown depends on whether that succeeds.
