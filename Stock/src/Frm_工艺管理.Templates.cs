@@ -122,7 +122,7 @@ namespace Stock
                 }
                 // Confirmation comes after the ID is read and before anything is deleted. Cancel
                 // leaves the data unchanged.
-                if (DialogResult.Cancel == MessageBox.Show(Str_000151, Str_000150, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
+                if (DialogResult.Cancel == MessageBox.Show(Str_确认删除工艺模板, Str_删除工艺模板, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                 {
                     return;
                 }
@@ -132,7 +132,7 @@ namespace Stock
                     MessageBox.Show(_str_Sql);
                     return;
                 }
-                MessageBox.Show(Str_000148);
+                MessageBox.Show(Str_删除成功);
                 if (o)
                 {
                     refreshDgv_工艺模板_双窗口("");
@@ -142,7 +142,7 @@ namespace Stock
                 return;
             }
 
-            if (DialogResult.Cancel == MessageBox.Show(Str_000151, Str_000150, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
+            if (DialogResult.Cancel == MessageBox.Show(Str_确认删除工艺模板, Str_删除工艺模板, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
                 return;
             }
@@ -170,9 +170,9 @@ namespace Stock
                     _arr = new string[5];
                     _arr[0] = _strCode;
                     _arr[1] = FnxCode_OLD;
-                    _arr[2] = Str_000138;
+                    _arr[2] = Str_冒号;
                     _arr[3] = _str_Sql;
-                    _arr[4] = Str_000126;
+                    _arr[4] = Str_换行;
                     _strCode = string.Concat(_arr);
                 }
             }
@@ -183,7 +183,7 @@ namespace Stock
                 MessageBox.Show(_strCode);
                 return;
             }
-            MessageBox.Show(Str_000148);
+            MessageBox.Show(Str_删除成功);
             if (o)
             {
                 refreshDgv_工艺模板_双窗口("");
@@ -203,8 +203,8 @@ namespace Stock
             Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                if (!new db_GongYi_Detail().DeleteBy工艺ID(_工艺ID)) throw new Exception(Str_000033);
-                if (!biz_Gongyi.Delete(_工艺ID)) throw new Exception(Str_000147);
+                if (!new db_GongYi_Detail().DeleteBy工艺ID(_工艺ID)) throw new Exception(Str_删除工艺明细失败);
+                if (!biz_Gongyi.Delete(_工艺ID)) throw new Exception(Str_删除工艺模板失败);
                 Frame.Database.base_db.dbFunction.Commit();
                 return "";
             }
@@ -224,15 +224,15 @@ namespace Stock
             return str == "1" || str.Equals("True", StringComparison.OrdinalIgnoreCase);
         }
 
-        private const string Str_000151 = "确定要删除选中的工艺模板吗？";
-        private const string Str_000150 = "删除工艺模板";
-        private const string Str_000148 = "删除成功！";
-        private const string Str_000147 = "删除工艺模板失败！";
-        private const string Str_000033 = "删除工艺明细失败！";
-        private const string Str_000138 = "：";
-        private const string Str_000126 = "\r\n";
-        private const string Str_000135 = "该工艺模板已停用，不能加工！";
-        private const string Str_000153 = "工艺模板";
+        private const string Str_确认删除工艺模板 = "确定要删除选中的工艺模板吗？";
+        private const string Str_删除工艺模板 = "删除工艺模板";
+        private const string Str_删除成功 = "删除成功！";
+        private const string Str_删除工艺模板失败 = "删除工艺模板失败！";
+        private const string Str_删除工艺明细失败 = "删除工艺明细失败！";
+        private const string Str_冒号 = "：";
+        private const string Str_换行 = "\r\n";
+        private const string Str_工艺模板已停用 = "该工艺模板已停用，不能加工！";
+        private const string Str_工艺模板 = "工艺模板";
 
         private void btn_加工_Click(object sender, EventArgs e)
         {
@@ -251,7 +251,7 @@ namespace Stock
                 // A stopped template is refused with a message, and the dialog does not open.
                 if (Is_停用(this.dgv_双窗口.CurrentRow.Cells["停用_双窗口"].Value))
                 {
-                    MessageBox.Show(Str_000135);
+                    MessageBox.Show(Str_工艺模板已停用);
                     return;
                 }
                 refreshDgv_工艺模板("");
@@ -262,7 +262,7 @@ namespace Stock
                 if (this.dgv_main.CurrentRow == null) { return; }
                 if (Is_停用(this.dgv_main.CurrentRow.Cells["是否停用"].Value))
                 {
-                    MessageBox.Show(Str_000135);
+                    MessageBox.Show(Str_工艺模板已停用);
                     return;
                 }
                 FnxCode_OLD = this.dgv_main.CurrentRow.Cells["工艺ID"].Value.ToString();
@@ -317,7 +317,7 @@ namespace Stock
             }
             dt_print.Rows.Add(dr_print);
 
-            _frmPrint = new Common.Frm_PrintBase(Common.global_Pub._fileName_DBReport, Str_000153, printType.A4_NOPreview);
+            _frmPrint = new Common.Frm_PrintBase(Common.global_Pub._fileName_DBReport, Str_工艺模板, printType.A4_NOPreview);
             _frmPrint.fill_From_DataTable(dt_print);
             _frmPrint.Is_显示工具条 = true;
             _frmPrint.ShowDialog();
