@@ -629,8 +629,9 @@ Where 1=1{日期条件} {cond}";
         /// 查询商品进销情况报表。
         /// <param name="cond">Sql条件。</param>
         /// <param name="topN">查询前N条</param>
+        /// <param name="values">cond 中各 "?" 的值。</param>
         /// </summary>
-        public DataSet Select_商品进销情况报表(string cond, string topN)
+        public DataSet Select_商品进销情况报表(string cond, string topN, params object[] values)
         {
             string sqlStr;
 
@@ -645,7 +646,7 @@ select billout_goods.商品ID,billout_goods.数量,billout_goods.金额,date_for
             sqlStr = sqlStr.Replace("{top}", string.IsNullOrEmpty(topN.Trim()) ? "" : " desc limit 0," + topN);
             sqlStr = sqlStr.Replace("{cond}", cond);
 
-            return dbFunction.GetDataSet(sqlStr);
+            return values.Length == 0 ? dbFunction.GetDataSet(sqlStr) : db_Command.Select(sqlStr, values);
         }
         public DataSet Select_商品进销情况报表_历史进销数据统计(string cond)
         {

@@ -21,7 +21,7 @@ namespace Query
                 string code = this.txt_编码.Text.Replace("'", "''");
                 sql = sql + " and (barcode like '%" + code + "%' or commodityname like '%" + code + "%')";
             }
-            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
+            DataSet ds = _condValues.Length == 0 ? Frame.Database.base_db.dbFunction.GetDataSet(sql) : Parameters.db_Command.Select(sql, _condValues);
             if (ds != null)
             {
                 this.dgv_商品列表.DataSource =ds.Tables[0];

@@ -80,9 +80,12 @@ namespace Query
             progressBar.Visible = false;
             lb_正在计算.Visible = false;
 		}
+        // The code filter's text, once for each "?" that getCond writes in its place.
+        private object[] _condValues = new object[0];
         private string getCond()
         {
             string sRet = "";
+            _condValues = new object[0];
             string[] str = new string[5];
             str[0] = "select  ";
             str[1] = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
@@ -93,7 +96,8 @@ namespace Query
 
             if (txt_编码.Text != "")
             {
-                string sCode = txt_编码.Text.Replace("'", "''");
+                string sCode = "?";
+                _condValues = new object[] { txt_编码.Text, txt_编码.Text };
                 string[] str1 = new string[6];
                 str1[0] = sRet;
                 str1[1] = " and ((recGoodsID>0 and ";
@@ -123,9 +127,9 @@ namespace Query
             }
             DataSet ds;
             if (cb_显示行数.Text == "所有结果")
-                ds = new Parameters.db_Goods().Select_商品进销情况报表(sCondition);
+                ds = new Parameters.db_Goods().Select_商品进销情况报表(sCondition, "", _condValues);
             else
-                ds = new Parameters.db_Goods().Select_商品进销情况报表(sCondition, cb_显示行数.Text);
+                ds = new Parameters.db_Goods().Select_商品进销情况报表(sCondition, cb_显示行数.Text, _condValues);
 
             if ( ds!=null )
             {

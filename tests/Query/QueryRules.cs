@@ -11,7 +11,7 @@ namespace Tests
     /// <summary>
     /// Rules of Query that run without a database: the serial list a line's serials are shown in,
     /// the month table the expense chart (FrmQ_费用曲线图) draws from, the purchase-order query's status filter,
-    /// the daily report's day range and the caret of an uppercased code box.
+    /// the daily report's day range, the stock report's code filter and the caret of an uppercased code box.
     /// </summary>
     public class QueryRules
     {
@@ -94,6 +94,18 @@ namespace Tests
                 ((DateTimePicker)frm.Controls.Find("dtp_报表日期", true)[0]).Value = new DateTime(2024, 3, 5, 14, 30, 0);
 
                 Assert.Equal(" and (Date>='2024-03-05T00:00:00' and Date<'2024-03-06T00:00:00')", Call(frm, "getSQLCond_报表_日期"));
+            }
+        }
+
+        [Fact]
+        public void The_stock_reports_code_filter_goes_to_the_database_as_a_value_not_as_SQL()
+        {
+            using (FrmQ_商品进销情况报表 frm = new FrmQ_商品进销情况报表())
+            {
+                frm.Controls.Find("txt_编码", true)[0].Text = "6901";
+
+                Assert.DoesNotContain("6901", (string)Call(frm, "getCond"));
+                Assert.Equal(new object[] { "6901", "6901" }, typeof(FrmQ_商品进销情况报表).GetField("_condValues", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm));
             }
         }
 
