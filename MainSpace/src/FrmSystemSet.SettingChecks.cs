@@ -10,8 +10,8 @@ namespace MainSpace
     {
         #region 转换代码
         /// <summary>
-        /// Rewrites every entry of os_Goods.objs to a single code. Empty and null entries are left
-        /// as they are.
+        /// Rewrites every stored goods barcode to a single code and saves them. Empty and null
+        /// entries are left as they are.
         /// </summary>
         void toConvertOneCode()
         {
@@ -19,7 +19,7 @@ namespace MainSpace
             int i,j;
             string str ;
             string[] s;
-            o_goods = new os_Goods();
+            o_goods = biz_Goods.QueryBy条码("");
 
             if (o_goods == null)
                 return;
@@ -50,6 +50,8 @@ namespace MainSpace
 
                 o_goods.objs[i].条码 = str;
             }
+
+            biz_Goods.modify条码ById(o_goods.objs);
         }
         #endregion
 
