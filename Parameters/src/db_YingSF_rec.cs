@@ -124,10 +124,10 @@ namespace  Parameters
 		public DataSet SelectLaiWangRecord_Out(string strCond)
 		{
 			string strSQL;
-			strSQL ="select 往来ID,付款记录ID,-金额 as 发生额,'' as 应付额,余额,'' as 应收额,'' as 发生方,操作员,时间  from "+db.t_laiwang;
+			strSQL ="select 往来ID,付款记录ID,-金额 as 发生额,'' as 应付额,余额,'' as 应收额,'' as 发生方,操作员,时间  from "+db.t_laiwang+" where curFlag<0 AND (金额>0 or 余额<0) ";
 			if (strCond.Trim()!="")
 			{
-				strSQL +=" where curFlag<0 AND (金额>0 or 余额<0) "+strCond;
+				strSQL +=strCond;
 			}
 			return dbFunction.GetDataSet(strSQL);
 		}
