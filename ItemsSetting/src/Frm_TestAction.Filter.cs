@@ -14,9 +14,8 @@ namespace ItemsSetting
         private void filter(string log_Content, string partten)
         {
             partten = filterPartten(partten);
-            // A backslash-escaped bracket becomes a bare "[" for matching, while the dialog is
-            // still given the filterPartten result.
-            string patterns = partten.Replace("\\[", "[");
+            // filterPartten escapes both brackets, so a bracket in the search text matches itself.
+            string patterns = partten;
 
             string[] _ss = Regex.Split(log_Content, @"\r?\n");
 

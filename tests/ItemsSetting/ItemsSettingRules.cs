@@ -1,8 +1,10 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
 using Frame;
 using ItemsSetting;
 using Parameters;
@@ -12,7 +14,8 @@ namespace Tests
 {
     /// <summary>
     /// Rules of ItemsSetting that run without a database: how an imported sheet row becomes a
-    /// supplier or a customer, and how an XML sheet becomes a table.
+    /// supplier or a customer, how an XML sheet becomes a table, and what the log's wildcard search
+    /// finds.
     /// </summary>
     public class ItemsSettingRules
     {
@@ -113,6 +116,32 @@ namespace Tests
 
             Assert.Equal("139", ReadXml(typeof(Frm_LoadExcel_顾客资料), "ReadXml_顾客资料", customers).Rows[0]["电话"]);
             Assert.Equal("139", ReadXml(typeof(Frm_LoadExcel_商品资料), "ReadXml_商品资料", goods).Rows[0]["电话"]);
+        }
+
+        [Fact]
+        public void A_wildcard_log_search_with_brackets_finds_the_bracketed_text()
+        {
+            int found = -1;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += (s, e) =>
+                {
+                    // Any modal box is closed, so a "no match" message cannot hang the run.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        FrmD_TestActionLog d = f as FrmD_TestActionLog;
+                        found = d == null ? 0 : d.int_结果数;
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                typeof(Frm_TestAction).GetMethod("filter", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(FormatterServices.GetUninitializedObject(typeof(Frm_TestAction)),
+                        new object[] { "log\n[ID:12] sold\n[ID:13] sold", "[ID:12]" });
+            }
+
+            Assert.Equal(1, found);
         }
     }
 }
