@@ -78,11 +78,11 @@ public partial class Frm_提成设置 : FrmBaseFrame
     {
         if (bl_修改业务员提成 == true)
         {
-            // OK saves the pending edits through the save button before reloading. Cancel drops
-            // the edit flag, and the reload still replaces the rows.
+            // OK saves the pending edits through the save button before reloading. Cancel keeps
+            // the edits and the rows as they are, with no reload.
             if (MessageBox.Show("您已经修改的业务员提成,现在点击刷新数据将会丢失两个数据" + "\r\n" + "确认继续刷新?", "注意", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
             {
-                bl_修改业务员提成 = false;
+                return;
             }
             else
             {
