@@ -470,7 +470,7 @@ namespace Stock
                 dValue = getCellValue(strValue);
             }
 
-            dgv_Main.CurrentRow.Cells["colBCSL"].Value = dValue;
+            dgv_Main.CurrentRow.Cells[strCol].Value = dValue;
         }
 
         private void dgv_Main_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -99,5 +99,26 @@ namespace Tests
                 Assert.Equal(" (1=0 OR 分类编号 = '01')", typeof(FrmD_InLib_INI_ChooseGoods).GetMethod("GetCond", any).Invoke(frm, null));
             }
         }
+
+        [Fact]
+        public void An_edited_unit_price_is_kept_as_a_number_in_its_own_cell_and_leaves_the_quantity()
+        {
+            using (Frm_InLib_Edit frm = new Frm_InLib_Edit())
+            {
+                DataGridView dgv = (DataGridView)typeof(Frm_InLib_Edit).GetField("dgv_Main", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                // Called once by hand: under Mono a write back in the handler raises it again without end.
+                dgv.CellValueChanged -= (DataGridViewCellEventHandler)Delegate.CreateDelegate(typeof(DataGridViewCellEventHandler), frm, "dgv_Main_CellValueChanged");
+                dgv.Columns.Add("colBCSL", "colBCSL");
+                dgv.Columns.Add("colHSPrice", "colHSPrice");
+                DataGridViewRow row = dgv.Rows[dgv.Rows.Add()];
+                row.Cells["colBCSL"].Value = 3m;
+                row.Cells["colHSPrice"].Value = "2.5";
+                dgv.CurrentCell = row.Cells["colHSPrice"];
+
+                typeof(Frm_InLib_Edit).GetMethod("dgv_Main_CellValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(dgv.Columns["colHSPrice"].Index, row.Index) });
+                Assert.Equal(3m, row.Cells["colBCSL"].Value);
+                Assert.Equal(2.5m, row.Cells["colHSPrice"].Value);
+            }
+        }
     }
 }
