@@ -90,10 +90,6 @@ namespace Stock
             Parameters.o_Piao_In o=null;
             int i_原本正在使用的票的编号, i_占用者编号;
 
-            // Detached so that ReLoad setting the warehouse does not run the change handler. It is
-            // attached again only at the end of a successful recall.
-            cb_仓库.SelectedIndexChanged -= new System.EventHandler(cb_仓库_SelectedIndexChanged);
-
             //挂入子窗口=============================
             f = new FrmD_ChoosePiaoIn();
             f._sPiaoType = _PiaoType;
@@ -182,6 +178,9 @@ namespace Stock
                 return;
             }
 
+            // Detached so that ReLoad setting the warehouse does not run the change handler, and only
+            // here, past every early return, so that it is always attached again below.
+            cb_仓库.SelectedIndexChanged -= new System.EventHandler(cb_仓库_SelectedIndexChanged);
             setControlsEdit();
             _is_进行了直接开新单操作 = true;
             _WindowState = GetString(2692);
