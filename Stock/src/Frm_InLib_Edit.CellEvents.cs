@@ -403,7 +403,7 @@ namespace Stock
             {
                 int K = 0;
                 bool flag = int.TryParse(e.FormattedValue.ToString(), out K);
-                if (e.FormattedValue.ToString().Length == 8 && flag)
+                if (e.FormattedValue.ToString().Length == 8 && flag && dgv_Main.EditingControl != null)
                 {
                     // An eight-digit entry is read as yyyyMMdd and gets dashes, so "12345678"
                     // becomes "1234-56-78". The dash at position 6 goes in first so that the
@@ -416,8 +416,12 @@ namespace Stock
                     try
                     {
                         // The text is parsed only to check it. A failed parse shows the exception
-                        // message and keeps the cell in edit mode.
-                        Convert.ToDateTime(dgv_Main.EditingControl.Text);
+                        // message and keeps the cell in edit mode. A cell left without an editor
+                        // was not typed in, so it is not checked.
+                        if (dgv_Main.EditingControl != null)
+                        {
+                            Convert.ToDateTime(dgv_Main.EditingControl.Text);
+                        }
                     }
                     catch (Exception ex)
                     {

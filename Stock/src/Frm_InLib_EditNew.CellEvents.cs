@@ -88,7 +88,7 @@ namespace Stock
             {
                 int num = 0;
                 bool result = int.TryParse(e.FormattedValue.ToString(), out num);
-                if (e.FormattedValue.ToString().Length == 8 && result)
+                if (e.FormattedValue.ToString().Length == 8 && result && this.dgv_Main.EditingControl != null)
                 {
                     // Eight digits become yyyy-MM-dd. The dash at index 6 goes in first so that
                     // index 4 still counts from the unchanged start.
@@ -99,8 +99,12 @@ namespace Stock
                     try
                     {
                         // This parses the editing text, which may have just been reformatted,
-                        // rather than the original FormattedValue.
-                        Convert.ToDateTime(this.dgv_Main.EditingControl.Text);
+                        // rather than the original FormattedValue. A cell left without an editor
+                        // was not typed in, so it is not checked.
+                        if (this.dgv_Main.EditingControl != null)
+                        {
+                            Convert.ToDateTime(this.dgv_Main.EditingControl.Text);
+                        }
                     }
                     catch (Exception ex)
                     {
