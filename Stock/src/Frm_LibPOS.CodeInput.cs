@@ -73,6 +73,8 @@ namespace Stock
                 // Weighed quantity is the scale total divided by the unit price, e.g. 12.50 / 5.00
                 // = 2.5.
                 deci_数量 = _deci_电子称总金额_当前商品 / deci_称价_本行更换;
+                // Cleared once used, so the amount is not applied to the next scanned item.
+                _deci_电子称总金额_当前商品 = 0;
             }
 
             int_指定行 = Get_商品所在行(dgv_Main, oGoods.商品ID, int_列ID, int_仓库ID, deci_进价, str_批号);

@@ -249,8 +249,6 @@ namespace Stock
                         {
                             ds.Tables[0].Rows[0]["单价"] = ((int)_deci_电子称单价_当前商品).ToString();
                         }
-                        // Cleared so the amount is not applied to the next scanned item.
-                        _deci_电子称总金额_当前商品 = 0;
                     }
                     //判断是否重复添加
                     if (this.dgv_Goods.RowCount > 1 && DataType.int_from_obj(this.dgv_Goods.Rows[this.dgv_Goods.RowCount - 1].Cells["_商品ID"].Value) == DataType.int_from_obj(ds.Tables[0].Rows[0]["商品ID"]))
@@ -292,7 +290,6 @@ namespace Stock
                             {
                                 ds.Tables[0].Rows[0]["单价"] = ((int)_deci_电子称单价_当前商品).ToString();
                             }
-                            _deci_电子称总金额_当前商品 = 0;
                         }
                         // The first row's customer price is tested against zero. On a match, the
                         // rows are listed for the cashier to choose from and focus returns to the
