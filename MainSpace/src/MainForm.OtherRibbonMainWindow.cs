@@ -98,11 +98,11 @@ namespace MainSpace
                                 ToolStripMenuItem item1 = (ToolStripMenuItem)Item;
                                 if (item1.Name == "closechild")
                                 {
-                                    item1.Click += new System.EventHandler(this.weiHuChildForm);
+                                    item1.Click += new System.EventHandler(this.closeAllChildForm);
                                 }
                                 if (item1.Name == "minborder")
                                 {
-                                    item1.Click += new System.EventHandler(this.closeAllChildForm);
+                                    item1.Click += new System.EventHandler(this.weiHuChildForm);
                                 }
                                 if (item1.Name == "maxborder")
                                 {
