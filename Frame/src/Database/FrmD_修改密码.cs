@@ -114,7 +114,7 @@ namespace Frame.Database
             this.lb_Name1.Name = "lb_Name1";
             this.lb_Name1.Size = new System.Drawing.Size(77, 19);
             this.lb_Name1.TabIndex = 6;
-            this.lb_Name1.Text = "原登录密码：";
+            this.lb_Name1.Text = "新登录密码：";
             this.lb_Name1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // txt_Name1
             this.txt_Name1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -146,7 +146,7 @@ namespace Frame.Database
             this.lb_Name2.Name = "lb_Name2";
             this.lb_Name2.Size = new System.Drawing.Size(77, 19);
             this.lb_Name2.TabIndex = 6;
-            this.lb_Name2.Text = "新登录密码：";
+            this.lb_Name2.Text = "确认新密码：";
             this.lb_Name2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // FrmD_修改密码
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
