@@ -62,8 +62,8 @@ namespace Finance
             if (cb_收款方式1.Text == "积分积分")
             {
                 this.lb_积分折现1.Visible = lb_积分余额.Visible = true;
-                // Empty or non-numeric text makes Convert.ToDecimal throw.
-                d1 = Convert.ToDecimal(this.txt_收款1.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
+                // Empty or non-numeric text counts as 0 points.
+                d1 = Frame.DataType.strToDecimal(this.txt_收款1.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
 
                 // "0" rounds to whole units, e.g. 1260 points at rate 100 give 12.6, shown as 13.
                 this.lb_积分折现1.Text = "积分折现：" + d1.ToString("0") + "元";
@@ -75,7 +75,7 @@ namespace Finance
                 if (cb_收款方式2.Text == "积分积分")
                 {
                     this.lb_积分折现2.Visible = lb_积分余额.Visible = true;
-                    d2 = Convert.ToDecimal(this.txt_收款2.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
+                    d2 = Frame.DataType.strToDecimal(this.txt_收款2.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
 
                     this.lb_积分折现2.Text = "积分折现：" + d2.ToString("0") + "元";
                 }
@@ -87,7 +87,7 @@ namespace Finance
                 if (cb_收款方式3.Text == "积分积分")
                 {
                     this.lb_积分折现3.Visible = lb_积分余额.Visible = true;
-                    d3 = Convert.ToDecimal(this.txt_收款3.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
+                    d3 = Frame.DataType.strToDecimal(this.txt_收款3.Text) / (decimal)Frame.global_Set.JiFen_ZheXian;
 
                     this.lb_积分折现3.Text = "积分折现：" + d3.ToString("0") + "元";
                 }

@@ -72,6 +72,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Choosing_points_payment_with_no_amount_yet_shows_a_zero_discount()
+        {
+            using (FrmD_销售_Pay frm = new FrmD_销售_Pay())
+            {
+                ComboBox method = (ComboBox)Field(frm, "cb_收款方式1");
+                method.Items.Add("积分积分");
+                method.SelectedIndex = 0;
+                Assert.Equal("积分折现：0元", ((Control)Field(frm, "lb_积分折现1")).Text);
+            }
+        }
+
+        [Fact]
         public void A_start_ID_above_every_supplier_finishes_the_prepaid_check()
         {
             using (FrmQ_查询异常预付 frm = new FrmQ_查询异常预付())
