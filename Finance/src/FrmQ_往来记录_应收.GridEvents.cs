@@ -82,9 +82,17 @@ string id="",i="";Parameters.o_YingSF_rec rec;string _单号="";
             		return false;
             	}
 
+            	// An opening-balance receipt is voided as such; any other one as one on tickets.
+            	string errInfo=rec.来源=="期初"?Parameters.CaiWu.付款记录.KillRecord_收款_期初(rec):Parameters.CaiWu.付款记录.KillRecord_收款_应收应付(rec);
+            	if(errInfo.Trim()!="")
+            	{
+            		MessageBox.Show("作废原单据失败："+errInfo);
+            		return false;
+            	}
+
             	MessageBox.Show("记录已作废");
-            	// Subscribers are notified only after every check above has passed and the user
-            	// has confirmed.
+            	// Subscribers are notified only after every check above has passed, the user
+            	// has confirmed and the void is saved.
             	if(Boiled!=null){Boiled(this);}
             return true;
         }
