@@ -83,7 +83,7 @@ namespace ItemsSetting
             this.txt_姓名.Border.Class = "TextBoxBorder";
             this.txt_姓名.DecimalPlaces = 0;
             this.txt_姓名.FocusHighlightEnabled = true;
-            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.整数;
+            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_姓名.Location = new System.Drawing.Point(61, 18);
             this.txt_姓名.MaxLength = 40;
             this.txt_姓名.Name = "txt_姓名";

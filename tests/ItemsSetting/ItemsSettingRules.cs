@@ -143,5 +143,21 @@ namespace Tests
 
             Assert.Equal(1, found);
         }
+
+        [Fact]
+        public void The_add_phone_dialog_takes_a_written_name()
+        {
+            using (FrmD_添加手机号 frm = new FrmD_添加手机号())
+            {
+                TextNumBox name = (TextNumBox)frm.Controls.Find("txt_姓名", true)[0];
+                KeyPressEventArgs key = new KeyPressEventArgs('李');
+                typeof(TextNumBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { key });
+                name.Text = "李四";
+                typeof(TextNumBox).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { EventArgs.Empty });
+
+                Assert.False(key.Handled);
+                Assert.Equal("李四", name.Text);
+            }
+        }
     }
 }
