@@ -159,5 +159,22 @@ namespace Tests
                 Assert.Equal("李四", name.Text);
             }
         }
+
+        [Fact]
+        public void The_goods_picture_window_opens_on_the_current_row_and_not_on_the_last_picture_shown()
+        {
+            using (Frm_Goods frm = new Frm_Goods())
+            using (Common.FrmD_商品图片 picture = new Common.FrmD_商品图片())
+            {
+                // The picture of the goods shown before the window was closed and the grid emptied.
+                picture.BackgroundImage = new System.Drawing.Bitmap(1, 1);
+                typeof(Frm_Goods).GetField("_FrmD_商品图片", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, picture);
+                ToolStripMenuItem menu = (ToolStripMenuItem)typeof(Frm_Goods).GetField("MenuItem_显示图片", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                menu.PerformClick();
+
+                Assert.True(picture.Visible);
+                Assert.Null(picture.BackgroundImage);
+            }
+        }
     }
 }
