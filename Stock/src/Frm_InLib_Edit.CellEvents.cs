@@ -390,8 +390,9 @@ namespace Stock
             if (dgv_Main.Columns[e.ColumnIndex].Name.ToString().Equals("colHSPrice"))
             {
                 // A negative unit price cancels the edit, which keeps the user in the cell until a
-                // valid value is entered.
-                decimal dValue = Convert.ToDecimal(e.FormattedValue);
+                // valid value is entered. Blank text and text that is not a number read as 0 here; the
+                // number check below warns of the latter.
+                decimal dValue = Frame.DataType.strToDecimal(Convert.ToString(e.FormattedValue));
                 if (dValue < 0)
                 {
                     MessageBox.Show("不能为负数");

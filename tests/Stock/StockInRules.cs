@@ -120,5 +120,20 @@ namespace Tests
                 Assert.Equal(2.5m, row.Cells["colHSPrice"].Value);
             }
         }
+
+        [Fact]
+        public void A_cleared_unit_price_passes_the_cell_check()
+        {
+            using (Frm_InLib_Edit frm = new Frm_InLib_Edit())
+            {
+                DataGridView dgv = (DataGridView)typeof(Frm_InLib_Edit).GetField("dgv_Main", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                dgv.Columns.Add("colHSPrice", "colHSPrice");
+                dgv.Columns["colHSPrice"].Tag = "Decimal";
+                DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)typeof(DataGridViewCellValidatingEventArgs).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int), typeof(int), typeof(object) }, null).Invoke(new object[] { dgv.Columns["colHSPrice"].Index, 0, "" });
+
+                typeof(Frm_InLib_Edit).GetMethod("dgv_Main_CellValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { dgv, e });
+                Assert.False(e.Cancel);
+            }
+        }
     }
 }
