@@ -330,6 +330,12 @@ namespace Stock
                     continue;
                 }
 
+                if (isSpaceCell(dgvr, "单价"))
+                {
+                    errLine++;
+                    continue;
+                }
+
                 #endregion
                 okLine++;
             }
@@ -413,8 +419,7 @@ namespace Stock
                     continue;
                 }
 
-                // Rows with a blank 单价 are also removed here, although check_SoldalixInfo does not
-                // test that column.
+                // As in check_SoldalixInfo, a blank 单价 also makes a row incomplete.
                 if (isSpaceCell(dgvr, "单价"))
                 {
                     dgv_Main.Rows.Remove(dgvr);

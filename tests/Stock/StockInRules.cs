@@ -122,6 +122,35 @@ namespace Tests
         }
 
         [Fact]
+        public void Closing_the_new_goods_editor_removes_just_the_lines_it_counted_as_incomplete()
+        {
+            using (Frm_InLib_EditNew frm = new Frm_InLib_EditNew())
+            {
+                BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic;
+                DataGridView dgv = (DataGridView)typeof(Frm_InLib_EditNew).GetField("dgv_Main", any).GetValue(frm);
+                dgv.Columns.Add("行号", "行号");
+                dgv.Columns.Add("仓库", "仓库");
+                dgv.Columns.Add("单价", "单价");
+                foreach (object[] line in new[] { new object[] { "1", "5", "" }, new object[] { "1", "", "5" }, new object[] { "1", "5", "5" } })
+                {
+                    DataGridViewRow row = dgv.Rows[dgv.Rows.Add()];
+                    row.Cells["行号"].Value = "1";
+                    row.Cells["仓库"].Value = "主仓";
+                    row.Cells["数量"].Value = line[0];
+                    row.Cells["金额"].Value = line[1];
+                    row.Cells["单价"].Value = line[2];
+                }
+                Type n = typeof(int).MakeByRefType();
+                object[] counts = { 0, 0 };
+
+                Assert.Equal("03", typeof(Frm_InLib_EditNew).GetMethod("check_SoldalixInfo", any, null, new[] { n, n }, null).Invoke(frm, counts));
+                int lines = dgv.Rows.Count;
+                typeof(Frm_InLib_EditNew).GetMethod("DeleteDgvErrorRows", any).Invoke(frm, null);
+                Assert.Equal(counts[0], lines - dgv.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void A_cleared_unit_price_passes_the_cell_check()
         {
             using (Frm_InLib_Edit frm = new Frm_InLib_Edit())
