@@ -65,9 +65,9 @@ namespace Stock
 
             int intErrorRow = 0;
             int intErrorColumn = 0;
-            // This check reports success with "OK", not an empty string.
+            // This check reports success with "00", not an empty string.
             str_abnormal = check_SoldalixInfo(out intErrorRow, out intErrorColumn);
-            if (str_abnormal != "OK")
+            if (str_abnormal != "00")
             {
                 MessageBox.Show(intErrorRow.ToString() + "行数据有误，请检查。");
                 dgv_Main.Focus();
