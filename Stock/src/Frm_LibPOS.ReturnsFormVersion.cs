@@ -95,7 +95,7 @@ namespace Stock
                     利润 = DataType.decimal_from_obj(row.Cells[col_利润.Name].Value);
                     数量 = DataType.decimal_from_obj(row.Cells[col_数量.Name].Value);
                     批号 = DataType.string_from_obj(row.Cells[col_批号.Name].Value);
-                    销售金额 = DataType.decimal_from_obj(row.Cells[col_成本金额.Name].Value);
+                    销售金额 = DataType.decimal_from_obj(row.Cells[col_金额.Name].Value);
                     赠品标志 = DataType.int_from_obj(row.Cells[col_赠品标志.Name].Value);
                     卖价 = DataType.decimal_from_obj(row.Cells[col_零售价.Name].Value);
                     // The time is stamped with the current clock for each row rather than read
