@@ -63,8 +63,8 @@ namespace Stock
             s = SavePiaoSoldalixData();
             if (s != "") { MessageBox.Show(s, _oPiaoIn.ToString()); dgv_Main.Focus(); return; }
 
-            // After the save, a form opened as 编辑 is marked 修改, even if a later step stops the
-            // run.
+            // After the save, a form opened as 窗口新增 is marked 窗口修改, even if a later step stops
+            // the run, so the next save updates the stored document.
             if (_WindowState == "窗口新增") { _WindowState = "窗口修改"; }
 
             if (_PiaoType == "采购退货")
