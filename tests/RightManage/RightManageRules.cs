@@ -120,5 +120,57 @@ namespace Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// Frm_RoleRight builds its menu tree from the rights file: top menus have 上级菜单ID 0 and
+        /// each menu hangs under the menu its 上级菜单ID names.
+        /// </summary>
+        [Fact]
+        public void The_role_screen_hangs_each_menu_under_its_parent_menu()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "rm_tree_" + Guid.NewGuid().ToString("N"));
+            string oldStart = Frame.global_Set.AppStartPath;
+            string oldFile = Frame.global_Set.xml_RightFile;
+            try
+            {
+                DataSet ds = new DataSet("根节点");
+                DataTable dt = ds.Tables.Add("菜单节点");
+                foreach (string c in new[] { "序号", "权限ID", "上级菜单ID" }) dt.Columns.Add(c, typeof(int));
+                dt.Columns.Add("权限");
+                dt.Columns.Add("窗体名称");
+                dt.Rows.Add(1, 1, 0, "销售", "菜单");
+                dt.Rows.Add(2, 2, 0, "库存", "菜单");
+                dt.Rows.Add(3, 3, 1, "销售单", "菜单");
+                Frame.global_Set.AppStartPath = Path.Combine(dir, "app");
+                Directory.CreateDirectory(Path.Combine(Frame.global_Set.AppStartPath, "XmlData"));
+                ds.WriteXmlSchema(Frame.global_Set.AppStartPath + @"\XmlData\权限表结构.xml");
+                Frame.global_Set.xml_RightFile = Path.Combine(dir, "rights.xml");
+                db_Right db = new db_Right();
+                MethodInfo encrypt = typeof(db_Right).GetMethod("Add_Pass", BindingFlags.NonPublic | BindingFlags.Instance);
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(ds.GetXml());
+                File.WriteAllText(Frame.global_Set.xml_RightFile, "<根节点>" + encrypt.Invoke(db, new object[] { doc.DocumentElement.InnerXml }) + "</根节点>");
+                db.ReadRight_重新读文件();
+
+                object form = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(RightManage.Frm_RoleRight));
+                System.Windows.Forms.TreeView tree = new System.Windows.Forms.TreeView();
+                tree.Nodes.Add("root");
+                typeof(RightManage.Frm_RoleRight).GetField("tree_Menu", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, tree);
+                typeof(RightManage.Frm_RoleRight).GetMethod("ReadAll_MenuTree", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                System.Windows.Forms.TreeNodeCollection top = tree.Nodes[0].Nodes;
+                Assert.Equal(2, top.Count);
+                Assert.Equal(new[] { "销售", "库存" }, new[] { top[0].Text, top[1].Text });
+                Assert.Equal("销售单", top[0].Nodes[0].Text);
+                Assert.Equal("3", top[0].Nodes[0].Tag);
+                Assert.Empty(top[1].Nodes);
+            }
+            finally
+            {
+                Frame.global_Set.AppStartPath = oldStart;
+                Frame.global_Set.xml_RightFile = oldFile;
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -523,7 +523,7 @@ namespace RightManage
             if ((set != null) && (set.Tables[0] != null))
             {
                 System.Data.DataView view = set.Tables[0].DefaultView;
-                view.Sort = "权限ID asc";
+                view.Sort = "上级菜单ID asc";
                 System.Data.DataRowView[] viewArray = view.FindRows(0);
                 if (viewArray.Length > 0)
                 {
