@@ -172,5 +172,27 @@ namespace Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        /// <summary>
+        /// Frm_OperatorRight's view buttons mark the view shown; either view can be chosen again.
+        /// </summary>
+        [Fact]
+        public void Both_view_buttons_stay_usable_after_switching_the_operator_view()
+        {
+            using (RightManage.Frm_OperatorRight form = new RightManage.Frm_OperatorRight())
+            {
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                DevComponents.DotNetBar.ButtonX graphic = (DevComponents.DotNetBar.ButtonX)typeof(RightManage.Frm_OperatorRight).GetField("btn_图形", flags).GetValue(form);
+                DevComponents.DotNetBar.ButtonX table = (DevComponents.DotNetBar.ButtonX)typeof(RightManage.Frm_OperatorRight).GetField("btn_表格", flags).GetValue(form);
+
+                typeof(RightManage.Frm_OperatorRight).GetMethod("btn_表格_Click", flags).Invoke(form, new object[] { table, EventArgs.Empty });
+                Assert.True(graphic.Enabled && table.Enabled);
+                Assert.True(table.Checked && !graphic.Checked);
+
+                typeof(RightManage.Frm_OperatorRight).GetMethod("btn_图形_Click", flags).Invoke(form, new object[] { graphic, EventArgs.Empty });
+                Assert.True(graphic.Enabled && table.Enabled);
+                Assert.True(graphic.Checked && !table.Checked);
+            }
+        }
     }
 }

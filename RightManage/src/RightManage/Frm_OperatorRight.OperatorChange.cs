@@ -15,8 +15,8 @@ namespace RightManage
             // The tab must be switched before changeOperator runs, because get_操作员ID reads the ID
             // from whichever tab is selected.
             this.tabControl1.SelectedTab = this.tabItem_表格;
-            this.btn_图形.Enabled = false;
-            this.btn_表格.Enabled = !this.btn_图形.Enabled;
+            this.btn_图形.Checked = false;
+            this.btn_表格.Checked = !this.btn_图形.Checked;
 
             changeOperator();
             this.Cursor = Cursors.Default;
@@ -26,8 +26,8 @@ namespace RightManage
         {
             this.Cursor = Cursors.WaitCursor;
             this.tabControl1.SelectedTab = this.tabItem_图形;
-            this.btn_图形.Enabled = true;
-            this.btn_表格.Enabled = !this.btn_图形.Enabled;
+            this.btn_图形.Checked = true;
+            this.btn_表格.Checked = !this.btn_图形.Checked;
 
             changeOperator();
             this.Cursor = Cursors.Default;
