@@ -215,18 +215,19 @@ namespace Common
                 System.Windows.Forms.MessageBox.Show(strField + "输入有误！");
                 return false;
             }
-            // This runs before Add or Modify, so the workstation list changes even when the
-            // database write fails or the rename prompt is cancelled.
-            Save_本机使用的业务员();
-
             if (_strOperatorType == "新增")
             {
-                b = Parameters.biz_Employee.Add(_oEmployee);
+                int intNewID = 0;
+                b = Parameters.biz_Employee.Add(_oEmployee, ref intNewID);
                 if (b == false)
                 {
                     System.Windows.Forms.MessageBox.Show("添加员工失败！");
                     return false;
                 }
+                // The workstation list takes the ID the database assigned, and changes only after
+                // a successful save.
+                _oEmployee.员工ID = intNewID;
+                Save_本机使用的业务员();
             }
             // Input ends here with Add's result. Any type other than Input or Modify returns
             // false.
@@ -278,6 +279,7 @@ namespace Common
                 Frame.Database.base_db.dbFunction.RollBack(exc);
                 b = false;
             }
+            if (b) Save_本机使用的业务员();
             return b;
 
         }
