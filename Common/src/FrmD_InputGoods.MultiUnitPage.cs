@@ -19,14 +19,14 @@ namespace Common
             {
                 return;
             }
-            // Stays true while the controls are filled from stored links and is cleared at the
-            // end.
-            this._is_正在初始化多单位显示 = true;
             this.refresh_多单位分页_商品信息显示();
             if (oGoods == null)
             {
                 return;
             }
+            // Stays true while the controls are filled from stored links and is cleared at the
+            // end.
+            this._is_正在初始化多单位显示 = true;
 
             // A link is Start → End from larger to smaller unit, so the upper link is the row
             // whose End is this goods.

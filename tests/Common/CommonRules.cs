@@ -98,5 +98,22 @@ namespace Tests
                 Assert.Equal("(数量 = 5)", query.getWhere());
             }
         }
+
+        [Fact]
+        public void Choosing_an_upper_goods_after_viewing_without_goods_unlocks_its_fields()
+        {
+            using (FrmD_InputGoods frm = new FrmD_InputGoods { _strOperatorType = "查看" })
+            {
+                BindingFlags nonPublic = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(FrmD_InputGoods).GetMethod("Init_多单位分页显示", nonPublic).Invoke(frm, new object[] { null });
+                ComboBox upper = (ComboBox)typeof(FrmD_InputGoods).GetField("cb_选择上级商品", nonPublic).GetValue(frm);
+                Control unit = (Control)typeof(FrmD_InputGoods).GetField("cb_单位_上级商品", nonPublic).GetValue(frm);
+                unit.Enabled = false;
+                upper.Items.Add(new o_Goods());
+                upper.SelectedIndex = 0;
+                // The "新增商品" entry (ID 0) lets the user type the upper goods' fields.
+                Assert.True(unit.Enabled);
+            }
+        }
     }
 }
