@@ -43,20 +43,18 @@ namespace Common
             }
             lb_Caption.Text = _strOperatorType + " 小资料/分类 ";
             txt_分类.Text = _strSmallDocType;
-            // In add mode the caller must supply a seed _oItem whose category matches; its values
-            // prefill the form, otherwise editing stays disabled.
-            if (_strOperatorType == "新增小资料")
+            // The caller must supply an _oItem whose category matches (a seed in add mode, the
+            // stored item in edit mode); its values prefill the form, otherwise the form stays
+            // disabled.
+            if (_oItem == null || _oItem.类别.Trim() != _strSmallDocType.Trim())
             {
-                if (_oItem == null || _oItem.类别.Trim() != _strSmallDocType.Trim())
-                {
-                    lb_Msg.Text = "无内容可用来初始化此卡片";
-                    panel_Edit.Enabled = false;
-                    return;
-                }
-                txt_Name.Text = _oItem.名称;
-                txt_Order.Text = _oItem.序号.ToString();
-                txt_Remark.Text = _oItem.备注;
+                lb_Msg.Text = "无内容可用来初始化此卡片";
+                panel_Main.Enabled = false;
+                return;
             }
+            txt_Name.Text = _oItem.名称;
+            txt_Order.Text = _oItem.序号.ToString();
+            txt_Remark.Text = _oItem.备注;
             txt_Name.SelectAll();
             txt_Name.Focus();
         }

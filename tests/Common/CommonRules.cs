@@ -115,5 +115,24 @@ namespace Tests
                 Assert.True(unit.Enabled);
             }
         }
+
+        [Fact]
+        public void Editing_a_small_item_shows_its_values_and_without_one_cannot_be_saved()
+        {
+            BindingFlags nonPublic = BindingFlags.Instance | BindingFlags.NonPublic;
+            MethodInfo load = typeof(FrmD_InputSmallDoc).GetMethod("FrmD_InputSmallDoc_Load", nonPublic);
+            o_doc_small_items item = new o_doc_small_items { MainID = 3, 类别 = "品牌", 名称 = "甲", 序号 = 5, 备注 = "旧备注" };
+            using (FrmD_InputSmallDoc frm = new FrmD_InputSmallDoc { _strOperatorType = "Edit", _strSmallDocType = "品牌", _oItem = item })
+            {
+                load.Invoke(frm, new object[] { frm, EventArgs.Empty });
+                Assert.Equal("5", ((Control)typeof(FrmD_InputSmallDoc).GetField("txt_Order", nonPublic).GetValue(frm)).Text);
+                Assert.Equal("旧备注", ((Control)typeof(FrmD_InputSmallDoc).GetField("txt_Remark", nonPublic).GetValue(frm)).Text);
+            }
+            using (FrmD_InputSmallDoc frm = new FrmD_InputSmallDoc { _strOperatorType = "Edit", _strSmallDocType = "品牌" })
+            {
+                load.Invoke(frm, new object[] { frm, EventArgs.Empty });
+                Assert.False(((Control)typeof(Frame.FrmBaseDialog).GetField("btn_Ok", nonPublic).GetValue(frm)).Enabled);
+            }
+        }
     }
 }
