@@ -137,7 +137,9 @@ namespace Common
             Frm_ActionForm frm = new Frm_ActionForm();
             if (ActionType == "闪光")
             {
-                frm._Speed = 5;
+                frm._ActionKind = ActionType;
+                // The fastest speed there is (1 to 3).
+                frm._Speed = 3;
                 frm._Opacity = true;
                 frm._Zoom = true;
                 frm._StartCtrl = ctrl_Start;

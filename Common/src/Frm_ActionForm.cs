@@ -191,6 +191,11 @@ namespace Common
                     _EndY = (_StartCtrl.PointToScreen(new System.Drawing.Point(0, 0))).Y + 150;
                     panel_Pic.BackgroundImage = null;
                     break;
+                case "闪光":
+                    // Flies from the start to the end control, shrinking and fading on the way.
+                    _ActionType = "进";
+                    _ChangeType = "缩放";
+                    break;
                 case "31":
                     _Opacity = true;
                     _ActionType = "曲";

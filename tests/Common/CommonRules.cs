@@ -134,5 +134,46 @@ namespace Tests
                 Assert.False(((Control)typeof(Frame.FrmBaseDialog).GetField("btn_Ok", nonPublic).GetValue(frm)).Enabled);
             }
         }
+
+        private class NoAction : Frame.IInterAction
+        {
+            public void ShowAction(string ActionType) { }
+            public object GetWindows_SelectGoods() { return null; }
+            public void RefreshTree_SelectGoods() { }
+            public string getTitle() { return ""; }
+            public System.Drawing.Icon getIcon() { return null; }
+        }
+
+        [Fact]
+        public void The_flash_played_when_a_row_goes_to_the_recycle_bin_runs_and_ends()
+        {
+            Frame.IInterAction saved = Frame.global_Set.IInteraction;
+            Frame.global_Set.IInteraction = new NoAction();
+            BindingFlags nonPublic = BindingFlags.Instance | BindingFlags.NonPublic;
+            try
+            {
+                using (Form owner = new Form())
+                {
+                    Button bin = new Button();
+                    owner.Controls.Add(bin);
+                    owner.Show();
+                    CommonFunction.PlayAction("闪光", null, bin, 100, 100, 0d, 0d);
+                    Frm_ActionForm frm = null;
+                    foreach (Form f in Application.OpenForms) if (f is Frm_ActionForm) frm = (Frm_ActionForm)f;
+                    using (frm)
+                    {
+                        // The ticks are driven by hand, so none reaches an unhandled-exception dialog.
+                        ((Timer)typeof(Frm_ActionForm).GetField("tim_Action", nonPublic).GetValue(frm)).Stop();
+                        MethodInfo tick = typeof(Frm_ActionForm).GetMethod("tim_Action_Tick", nonPublic);
+                        for (int i = 0; i < 30; i++) tick.Invoke(frm, new object[] { frm, EventArgs.Empty });
+                        Assert.False(frm.Visible);
+                    }
+                }
+            }
+            finally
+            {
+                Frame.global_Set.IInteraction = saved;
+            }
+        }
     }
 }
