@@ -17,8 +17,8 @@ namespace ItemsSetting
                 _FrmD_商品图片.Visible = true;
                 // Column 1 holds the 商品ID used as the window caption.
                 _FrmD_商品图片.Text = dgv_Main.CurrentRow == null ? "无匹配结果！" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
-                // The window opens on the current row's picture; SelectionChanged follows later rows.
-                _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
+                // The now open window shows the current row's picture, as on every later row change.
+                dgv_Main_SelectionChanged(sender, e);
             }
         }
 
