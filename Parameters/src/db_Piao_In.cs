@@ -379,7 +379,7 @@ namespace Parameters
             int int_入库票明细数量;
             decimal dec_入库票明细金额;
 
-            strSql = "select * from 入库票 where 入库票ID=" + ID_入库票 + " ";
+            strSql = "select 入库票.*,(select count(*) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 品种总数,(select sum(金额) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 金额总额 from 入库票 where 入库票ID=" + ID_入库票 + " ";
             ds = dbFunction.GetDataSet(strSql);
 
             if (ds != null)
@@ -422,7 +422,7 @@ namespace Parameters
             {
                 return "入库票不存在，ID=" + int_入库票ID;
             }
-            strSql = "select * from 入库票 where 入库票ID=" + int_入库票ID + " ";
+            strSql = "select 入库票.*,(select count(*) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 品种总数,(select sum(金额) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 金额总额 from 入库票 where 入库票ID=" + int_入库票ID + " ";
             ds = dbFunction.GetDataSet(strSql);
             if (ds == null)
             {
