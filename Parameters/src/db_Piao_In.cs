@@ -368,6 +368,10 @@ namespace Parameters
             return base_db.dbFunction.GetDataSet(strSql);
         }
 
+        // The ticket row with its lines' count (品种总数) and amount (金额总额), read alike by the check
+        // and the total update below; the ticket ID follows.
+        private const string Sql_入库票及明细合计 = "select 入库票.*,(select count(*) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 品种总数,(select sum(金额) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 金额总额 from 入库票 where 入库票ID=";
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public string Check_票帐数据一致性(int ID_入库票)
         {
 
@@ -379,7 +383,7 @@ namespace Parameters
             int int_入库票明细数量;
             decimal dec_入库票明细金额;
 
-            strSql = "select 入库票.*,(select count(*) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 品种总数,(select sum(金额) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 金额总额 from 入库票 where 入库票ID=" + ID_入库票 + " ";
+            strSql = Sql_入库票及明细合计 + ID_入库票 + " ";
             ds = dbFunction.GetDataSet(strSql);
 
             if (ds != null)
@@ -422,7 +426,7 @@ namespace Parameters
             {
                 return "入库票不存在，ID=" + int_入库票ID;
             }
-            strSql = "select 入库票.*,(select count(*) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 品种总数,(select sum(金额) from Soldalix_In where Soldalix_In.入库票ID=入库票.入库票ID) as 金额总额 from 入库票 where 入库票ID=" + int_入库票ID + " ";
+            strSql = Sql_入库票及明细合计 + int_入库票ID + " ";
             ds = dbFunction.GetDataSet(strSql);
             if (ds == null)
             {
